@@ -1,0 +1,7 @@
+namespace RensaTra.ActivateGarnoDor
+{
+    using System.CodeDom.Compiler;
+
+    [GeneratedCode("System.Web.Services", "2.0.50727.4927")]
+    public delegate void GetAuthorizationKeyCompletedEventHandler(object sender, GetAuthorizationKeyCompletedEventArgs e);
+}

@@ -1,0 +1,10 @@
+using System.Data;
+
+namespace RensaTra.Customers
+{
+    public struct ComplianceUpcoming
+    {
+        public bool Continue;
+        public DataTable dt;
+    }
+}

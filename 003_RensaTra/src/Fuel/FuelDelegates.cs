@@ -1,0 +1,25 @@
+using System.Data.SqlClient;
+using GarnoDorLib.Common;
+using GarnoDorLib.Database;
+using GarnoDorLib.Records;
+using GarnoDorLib.Records.Fuel;
+
+namespace RensaTra.Fuel
+{
+    public struct valMeters
+    {
+        public double[] m;
+        public bool Continue;
+    }
+    public enum On_Screen
+    {
+        Truck = 1,
+        Farm,
+        Tax,
+        Items
+    }
+    public delegate void LoadFuelList(Invoice.ListingType t);
+    public delegate void Successful_FuelTranfer(int FromItemID, int ToItemID);
+    public delegate void CreateFuelInvoice(long ID_RegNum, long ID_Customer);
+    public delegate void GotoWorkOrderItem(long WO_Estimate_ID, string TechnicianName);
+}

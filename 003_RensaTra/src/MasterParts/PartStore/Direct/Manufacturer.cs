@@ -1,0 +1,8 @@
+namespace RensaTra.MasterParts.PartStore.Direct
+{
+    public enum Manufacturer
+    {
+        Ixvavan,
+        Cirrus
+    }
+}

@@ -1,0 +1,5 @@
+namespace RensaTra.MasterParts.Rotables
+{
+    public delegate void UpdatedRotable();
+    public delegate void AddedNewRotable();
+}

@@ -1,0 +1,272 @@
+using System;
+using System.Windows.Forms;
+using System.Threading;
+using System.Diagnostics;
+
+using RensaTra.Settings;
+using RensaTra.Common;
+using RensaTra.TaskActions;
+using RensaTra.TunedComponents;
+using EBisLib;
+using EBisLib.Data;
+using EBisLib.Errors;
+using EBisLib.Customize.Reports;
+using EBisLib.Reports;
+namespace RensaTra.Reports
+{
+	public class ShowReport
+	{
+		public ShowReport()
+		{
+		}
+
+		public static void Show(DataDynamics.ActiveReports.ActiveReport rpt, Form form, string PreviewCaption)
+		{
+			Show(rpt, form, PreviewCaption, false );			
+		}
+
+		public static void Show(DataDynamics.ActiveReports.ActiveReport rpt, Form form, string PreviewCaption, bool DisablePrintButton)
+		{
+			bool ShowAgain = false;
+			bool ExportPutOnClipboardAsk = false;
+			bool ZoomOut2Pages = true;
+			try{ ExportPutOnClipboardAsk = ((mdiMain)form.MdiParent).mySettings.Export_PutOnClipboard_Ask; } catch(Exception exc) {}
+			try{ ZoomOut2Pages = ((mdiMain)form.MdiParent).mySettings.Preview_ZoomOut2Pages; } catch(Exception exc) {}
+
+			System.Windows.Forms.Cursor Savecur = form.Cursor;
+			form.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+
+            Preview frm = new Preview(DisablePrintButton);
+			try
+			{
+				PreviewCaption = PreviewCaption.Replace("\r\n", " ");
+				frm.Text = PreviewCaption;
+				frm.arViewer.Document = rpt.Document;
+				frm.WindowState = FormWindowState.Maximized;
+				frm.Export_PutOnClipboard_Ask = ExportPutOnClipboardAsk;
+				frm.ZoomOutByDefault = ZoomOut2Pages;
+
+				try 
+				{
+					frm.Show();
+				} 
+				catch (Exception ex) 
+				{
+					ShowAgain = true;
+				}
+
+				rpt.Run();
+
+				frm.Text = PreviewCaption;
+
+				if (ShowAgain) 
+				{
+					try 
+					{
+						frm.Show();
+					} 
+					catch (Exception ex) 
+					{
+						throw new System.ApplicationException(ex.Message + " (ID: 002)", ex.InnerException);	
+					}
+				}
+			}
+			catch(System.Exception excp)
+			{
+				if(excp.Message.ToLower().IndexOf("failed to add the custom paper size")!=-1)
+				{
+					MessageBox.Show("The printer you have selected does not support the custom paper size that needs to be used.\r\n\r\nPlease try a different printer and/or paper size and try again.");
+				}
+				else
+					throw new System.ApplicationException(excp.Message, excp.InnerException);
+
+				try
+				{
+					if(frm!=null)
+						frm.Close();
+				}
+				catch(System.Exception exc){};
+			}
+				
+			finally
+			{
+				form.Cursor = Savecur;
+			}
+		}
+
+		public static void Show_ForLogBookLabels(DataDynamics.ActiveReports.ActiveReport rpt, Form form, string PreviewCaption, bool DisablePrintButton, string PrinterName)
+		{
+			bool ShowAgain = false;
+			bool ExportPutOnClipboardAsk = false;
+			bool ZoomOut2Pages = true;
+			try{ ExportPutOnClipboardAsk = ((mdiMain)form.MdiParent).mySettings.Export_PutOnClipboard_Ask; } catch(Exception exc) {}
+			try{ ZoomOut2Pages = ((mdiMain)form.MdiParent).mySettings.Preview_ZoomOut2Pages; } catch(Exception exc) {}
+
+			System.Windows.Forms.Cursor Savecur = form.Cursor;
+			form.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+
+			Preview frm = new Preview(DisablePrintButton, rpt, PrinterName);
+			try
+			{
+				PreviewCaption = PreviewCaption.Replace("\r\n", " ");
+				frm.Text = PreviewCaption;
+				frm.arViewer.Document = rpt.Document;
+				frm.WindowState = FormWindowState.Maximized;
+				frm.Export_PutOnClipboard_Ask = ExportPutOnClipboardAsk;
+				frm.ZoomOutByDefault = ZoomOut2Pages;
+
+				try 
+				{
+					frm.Show();
+				} 
+				catch (Exception ex) 
+				{
+					ShowAgain = true;
+				}
+
+				rpt.Run();
+
+				frm.Text = PreviewCaption;
+
+				if (ShowAgain) 
+				{
+					try 
+					{
+						frm.Show();
+					} 
+					catch (Exception ex) 
+					{
+						throw new System.ApplicationException(ex.Message + " (ID: 002)", ex.InnerException);	
+					}
+				}
+			}
+			catch(System.Exception excp)
+			{
+				if(excp.Message.ToLower().IndexOf("failed to add the custom paper size")!=-1)
+				{
+					MessageBox.Show("The printer you have selected does not support the custom paper size that needs to be used.\r\n\r\nPlease try a different printer and/or paper size and try again.");
+				}
+				else
+					throw new System.ApplicationException(excp.Message, excp.InnerException);
+
+				try
+				{
+					if(frm!=null)
+						frm.Close();
+				}
+				catch(System.Exception exc){};
+			}
+				
+			finally
+			{
+				form.Cursor = Savecur;
+			}
+		}
+
+		private static Thread thrLoadReport = null;
+		
+		public static void Show(DataDynamics.ActiveReports.ActiveReport rpt, Form form, string PreviewCaption, bool DisablePrintButton, bool SeparateThread)
+		{
+			PreviewCaption = PreviewCaption.Replace("\r\n", " ");
+			_frm = form;
+			if (!SeparateThread) 
+			{
+				Show(rpt, form, PreviewCaption, DisablePrintButton);
+				return;
+			}
+			bool ExportPutOnClipboardAsk = false;
+			bool ZoomOut2Pages = true;
+			try{ ExportPutOnClipboardAsk = ((mdiMain)form.MdiParent).mySettings.Export_PutOnClipboard_Ask; } catch(Exception exc) {}
+			try{ ZoomOut2Pages = ((mdiMain)form.MdiParent).mySettings.Preview_ZoomOut2Pages; } catch(Exception exc) {}
+
+			System.Windows.Forms.Cursor Savecur = form.Cursor;
+			form.Cursor = System.Windows.Forms.Cursors.WaitCursor;
+
+			Preview frm = new Preview(DisablePrintButton);
+			try
+			{
+				//just open the report preview 
+				frm.Export_PutOnClipboard_Ask = ExportPutOnClipboardAsk;
+				frm.ZoomOutByDefault = ZoomOut2Pages;
+				frm.Text = PreviewCaption;
+				frm.arViewer.Document = rpt.Document;
+				frm.arViewer.Document.LoadCompleted += new DataDynamics.ActiveReports.Document.LoadCompletedEventHandler(Document_LoadCompleted);
+				frm.WindowState = FormWindowState.Maximized;
+				frm.Show();
+			
+				thrLoadReport = new System.Threading.Thread(new System.Threading.ThreadStart(rpt.Run));
+				thrLoadReport.Name = "LoadingReport";
+				thrLoadReport.Start();
+			
+				frm.Text = PreviewCaption;
+
+				frm.Closed += new System.EventHandler(myFrm_Closed);
+
+				myStatus = new LongStatus();
+				myStatus.Closed += new System.EventHandler(myStatus_Closed);
+				myStatus.Show();
+			}
+			catch(System.Exception excp)
+			{
+				if(excp.Message.ToLower().IndexOf("failed to add the custom paper size")!=-1)
+				{
+					MessageBox.Show("The printer you have selected does not support the custom paper size that needs to be used.\r\n\r\nPlease try a different printer and/or paper size and try again.");
+				}
+				else
+					RensaTra.Errors.ShowErrorMessage.ShowProperMessage(excp.Message, "5500\r\nPreviewCaption: " + PreviewCaption, excp.StackTrace);
+				frm.Close();
+			}
+				
+			finally
+			{
+				form.Cursor = Savecur;
+			}
+		}
+
+		static void Document_LoadCompleted(object sender, EventArgs e)
+		{
+			GeneralDelegate d = new GeneralDelegate(ActualCloseStatus);
+			_frm.Invoke(d);
+		}
+
+		static void ActualCloseStatus()
+		{
+			if(myStatus != null)
+				myStatus.Close();
+		}
+
+		private static LongStatus myStatus;
+		private static Form _frm;
+		private static void myFrm_Closed(object sender, EventArgs e)
+		{
+			try
+			{
+				if(thrLoadReport !=null && thrLoadReport.IsAlive)
+				{
+					thrLoadReport.Abort();
+				}
+			}
+			catch(Exception exp)
+			{
+				//sometimes it gets already finished since we marked the stop...
+			}
+
+			try
+			{
+				if(myStatus != null)
+				{
+					myStatus.Close();
+				}
+			}
+			catch(Exception exp)
+			{
+				//sometimes it gets already finished since we marked the stop...
+			}
+		}
+
+		private static void myStatus_Closed(object sender, EventArgs e)
+		{
+			myStatus = null;
+		}
+	}
+}

@@ -1,0 +1,7 @@
+using System.Data.SqlClient;
+using GarnoDorLib.Common;
+
+namespace RensaTra.WO.ActiveTimers
+{
+    public delegate void GotoWorkOrderItem(long WO_Estimate_ID, string TechnicianName);
+}

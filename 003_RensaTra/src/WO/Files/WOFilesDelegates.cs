@@ -1,0 +1,4 @@
+namespace RensaTra.WO.Files
+{
+    public delegate void GotoCaption(bool MovePrevious);
+}

@@ -1,0 +1,15 @@
+using System.Data.SqlClient;
+using GarnoDorLib.Common;
+using GarnoDorLib.Database;
+using GarnoDorLib.Controls;
+
+namespace RensaTra.WO.Items
+{
+    public delegate void DeletedItem();
+    public delegate void MovedItem(long WO_Estimate_ID);
+    public delegate void RefreshWOScreen();
+    public delegate void MoveItemSetLastUsedOption(string Option);
+    public delegate void RefreshEstServAfterMoving();
+
+    public enum DeleteItemResult {ReaddtoStockAndDelete, Delete, Cancel};
+}

@@ -1,0 +1,3 @@
+namespace RensaTra.WO.LogBooks
+{
+}

@@ -1,0 +1,25 @@
+using System.Data.SqlClient;
+using GarnoDorLib.Common;
+using GarnoDorLib.Database;
+using GarnoDorLib.Controls;
+using GarnoDorLib.Records;
+using GarnoDorLib.Records.Customers.Limits;
+using GarnoDorLib.Records.MasterParts.Contract;
+using GarnoDorLib.Records.MasterParts.Locations;
+using GarnoDorLib.Records.MasterParts.Limits;
+using GarnoDorLib.Records.MasterParts.Quantities;
+using GarnoDorLib.Records.MasterParts.PartsLists;
+
+namespace RensaTra.WO
+{
+    public delegate void GotoCustomer(string CustomerName, string RegNumber);
+    public delegate void GotoMasterPart(string PartNumber);
+    public delegate void GotoVendor(string VendorName);
+    public delegate void GotoPartKit(string KitName);
+    public delegate void RefreshPOList(bool Service);
+    public delegate void BeforeMPartsUpdate(string PartNumber);
+    public delegate void AfterMPartsUpdate(string PartNumber);
+    public delegate void ModifiedStockQuantity(string PartNumber);
+    public delegate void LoadMessagesForWO(long WO_ID, bool ShowAllMessagesForAllUsers);
+    public delegate void ShowRequisitionsForWO();
+}

@@ -1,0 +1,42 @@
+using System;
+
+namespace CalvaTia.Date
+{
+    public class LastDayInMonth
+    {
+        public LastDayInMonth()
+        {
+
+        }
+
+        //Calls from the start date and just changes the day to the last day of the month
+        public static DateTime GetLastDay (DateTime dtStartDate)
+        {
+            DateTime NewDate = new DateTime(dtStartDate.Year, dtStartDate.Month, DateTime.DaysInMonth(dtStartDate.Year, dtStartDate.Month) );
+            return NewDate;
+        }
+
+
+        //Calculates the # of days in each month including a calculation for leap years
+        public static int NumberOfDaysInMonth (DateTime dtDate)
+        {
+            switch (dtDate.Month) 
+            {
+                case 1:  case 3:  case 5:  case 7:  case 8:  case 10:  case 12:
+                    return 31;
+                    
+                case 4:  case 6:  case 9:  case 11:
+                    return 30;
+
+                case 2:
+                    if (dtDate.Year % 4 == 0)
+                        return 29;
+                    else
+                        return 28;
+
+                default:
+                    return 30;
+            }
+        }
+    }
+}

@@ -1,0 +1,11 @@
+namespace CalvaTia.FileIO
+{
+    public enum ExportFormats
+    {
+        CSV,
+        XML,
+        QuickBooks,
+        TAB,
+        XLS
+    }
+}

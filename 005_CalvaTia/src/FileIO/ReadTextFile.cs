@@ -1,0 +1,22 @@
+using System.IO;
+
+namespace CalvaTia.FileIO
+{
+	/// <summary>
+	/// Summary description for ReadTextFile.
+	/// </summary>
+	public class ReadTextFile
+	{
+		public ReadTextFile(){}
+
+		public static string ReadFile(string FullPath)
+		{
+			StreamReader sr = new StreamReader(FullPath);
+            string ReturnVal = sr.ReadToEnd();
+			sr.Close();
+			sr = null;
+	
+			return ReturnVal;
+		}
+	}
+}

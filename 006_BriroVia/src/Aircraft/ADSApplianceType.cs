@@ -1,0 +1,8 @@
+namespace BriroVia.Aircraft
+{
+    public enum AdsApplianceType
+    {
+        Ad, 
+        Appliance
+    }
+}

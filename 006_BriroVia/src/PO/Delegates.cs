@@ -1,0 +1,5 @@
+namespace BriroVia.PO
+{
+    public enum DestinationScreenType { AddScreen, EditScreen }
+    public delegate void UpdatedDestination();
+}

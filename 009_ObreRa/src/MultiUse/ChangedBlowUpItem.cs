@@ -1,0 +1,4 @@
+namespace ObreRa.MultiUse
+{
+    public delegate void ChangedBlowUpItem(string val);
+}

@@ -1,0 +1,4 @@
+namespace ObreRa.MultiUse
+{
+    public delegate void CustomButton2Clicked();
+}

@@ -1,0 +1,4 @@
+namespace ObreRa.MultiUse
+{
+    public delegate void GeneralDelegate_Boolean(bool b);
+}

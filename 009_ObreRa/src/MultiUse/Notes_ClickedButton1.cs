@@ -1,0 +1,4 @@
+namespace ObreRa.MultiUse
+{
+    public delegate void Notes_ClickedButton1();
+}

@@ -1,0 +1,21 @@
+namespace CalvaTia.FileIO
+{
+    public class ReadTextFile
+    {
+        public ReadTextFile()
+        {
+        }
+
+        public static string ReadFile(string FullPath)
+        {
+            System.IO.StreamReader MyStreamReader = new System.IO.StreamReader(FullPath);
+
+            string FileContents = MyStreamReader.ReadToEnd();
+
+            MyStreamReader.Close();
+            MyStreamReader = null;
+
+            return FileContents;
+        }
+    }
+}

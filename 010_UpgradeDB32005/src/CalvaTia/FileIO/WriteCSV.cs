@@ -1,0 +1,32 @@
+using System;
+using System.Runtime.InteropServices.ComTypes;
+using System.IO;
+
+namespace CalvaTia.FileIO
+{
+    public class WriteCSV
+    {
+        public WriteCSV()
+        {
+        }
+
+        public static void WriteStringToFile(string FullFileOutput, string StringToWrite)
+        {
+
+            try
+            {
+
+                System.IO.StreamWriter objStreamWriter = new System.IO.StreamWriter(FullFileOutput);
+
+                objStreamWriter.Write(StringToWrite);
+                objStreamWriter.Close();
+                objStreamWriter = null;
+
+            }
+            catch (Exception ex)
+            {
+                throw new ApplicationException(ex.Message, ex.InnerException);
+            }
+        }
+    }
+}
