@@ -190,7 +190,7 @@ namespace ComponentSpace.Ftp
 		public void Connect( string serverAddress, int port )
 		{
 			Ftp.Trace( "Connecting to " + serverAddress + ":" + port + Environment.NewLine );
-			OnCommandTraced(CommandTraceEntryType.Debug, "Connecting to " + serverAddress + ":" + port);
+			OnCommandTraced(CommandTraceEntryType.CommandConnection, "Connecting to " + serverAddress + ":" + port);
 
 			IPAddress remoteIpAddress;
 
@@ -221,7 +221,7 @@ namespace ComponentSpace.Ftp
 			}
 
 			Ftp.Trace( "Connected to " + serverAddress + ":" + port + Environment.NewLine );
-			OnCommandTraced(CommandTraceEntryType.Debug, "Connected to " + serverAddress + ":" + port);
+			OnCommandTraced(CommandTraceEntryType.CommandConnection, "Connected to " + serverAddress + ":" + port);
 		}
 
 		//

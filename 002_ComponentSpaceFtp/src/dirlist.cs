@@ -17,7 +17,8 @@ namespace ComponentSpace.Ftp
 		/// <summary>
 		/// In the comparer below, Other sorts between directories and files.
 		/// </summary>
-		Other		// Some other file type.
+		Other,		// Some other file type.
+		SoftLink = Other	// A soft link (Unix listings), sorted as Other.
 	}
 
 	/// <summary>

@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace CalvaTia.Records
 {
-    public enum Enum_Files_Types { Photos = 0, Files = 1, All = 2};
+    public enum Enum_Files_Types { Pictures = 0, Files = 1, All = 2};
 
     public enum NavigationFieldType { String = 0, Int = 1, Double = 2, BigInt = 3 };
 

@@ -1,0 +1,36 @@
+using System;
+using System.ComponentModel;
+using System.Net;
+using System.Net.Sockets;
+using GARLAVIO.Mail;
+using Xunit;
+
+namespace Tests.Mail
+{
+	public class EzSmtpTests
+	{
+		// The mail component checks for its licence when it is made; with none installed it must
+		// refuse to be made, so no message can be sent (the check stays in force).
+		[Fact]
+		public void WithoutLicenceTheComponentIsRefusedAndNothingIsSent()
+		{
+			TcpListener server = new TcpListener(IPAddress.Loopback, 0);
+			server.Start();
+			try
+			{
+				Assert.Throws<LicenseException>(() =>
+				{
+					ezSMTP mail = new ezSMTP();
+					mail.SMTPServer = "127.0.0.1";
+					mail.SMTPServerPort = ((IPEndPoint)server.LocalEndpoint).Port;
+					mail.SendMail();
+				});
+				Assert.False(server.Pending());
+			}
+			finally
+			{
+				server.Stop();
+			}
+		}
+	}
+}
