@@ -119,10 +119,10 @@ namespace RendaFen
 			{
 				switch(myLogoPrefs.logoSizing)
 				{
-					case Logo_Sizing.Original:
+					case Logo_Sizing.Clip:
 						mySizeMode = SizeModes.Clip;
 						break;
-					case Logo_Sizing.ShrinkWidth:
+					case Logo_Sizing.Stretch:
 						mySizeMode = SizeModes.Stretch;
 						break;
 					default:
@@ -131,16 +131,16 @@ namespace RendaFen
 				}
 				switch(myLogoPrefs.logoAlign)
 				{
-					case Logo_Alignment.Left:
+					case Logo_Alignment.Bottom_Left:
 						myPictureAlignment = PictureAlignment.BottomLeft;
 						break;
-					case Logo_Alignment.Right:
+					case Logo_Alignment.Bottom_Right:
 						myPictureAlignment = PictureAlignment.BottomRight;
 						break;
 					case Logo_Alignment.Center:
 						myPictureAlignment = PictureAlignment.Center;
 						break;
-					case Logo_Alignment.Zoom:
+					case Logo_Alignment.Top_Right:
 						myPictureAlignment = PictureAlignment.TopRight;
 						break;
 					default:
@@ -438,10 +438,10 @@ namespace RendaFen
 			{
 				switch(myLogoPrefs.logoSizing)
 				{
-					case Logo_Sizing.Original:
+					case Logo_Sizing.Clip:
 						mySizeMode = SizeModes.Clip;
 						break;
-					case Logo_Sizing.ShrinkWidth:
+					case Logo_Sizing.Stretch:
 						mySizeMode = SizeModes.Stretch;
 						break;
 					default:
@@ -450,16 +450,16 @@ namespace RendaFen
 				}
 				switch(myLogoPrefs.logoAlign)
 				{
-					case Logo_Alignment.Left:
+					case Logo_Alignment.Bottom_Left:
 						myPictureAlignment = PictureAlignment.BottomLeft;
 						break;
-					case Logo_Alignment.Right:
+					case Logo_Alignment.Bottom_Right:
 						myPictureAlignment = PictureAlignment.BottomRight;
 						break;
 					case Logo_Alignment.Center:
 						myPictureAlignment = PictureAlignment.Center;
 						break;
-					case Logo_Alignment.Zoom:
+					case Logo_Alignment.Top_Right:
 						myPictureAlignment = PictureAlignment.TopRight;
 						break;
 					default:

@@ -13,7 +13,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
-using GarnoDorLib.Records.Customers;
+using EBisLib.Records.Customers;
 
 namespace BriroVia.Aircraft
 {
@@ -340,7 +340,7 @@ namespace BriroVia.Aircraft
             {
                 DataTable dt = new DataTable();
                 // Fetched with the stored dbString and userID fields.
-                dt = GarnoDorLib.Records.Customers.Aircraft_Maint_Helicopter.RefreshLogBookValuesFromMaintenanceRecord(dbString, WO_ID, userID);
+                dt = EBisLib.Records.Customers.Aircraft_Maint_Helicopter.RefreshLogBookValuesFromMaintenanceRecord(dbString, WO_ID, userID);
 
                 // A one-column, one-row result is treated as a message from the record class, not
                 // as data. The text is shown and the panel is disabled.
@@ -402,7 +402,7 @@ namespace BriroVia.Aircraft
 
 			DataTable dt = new DataTable();
             // The record class returns either the record row or a single cell holding a message.
-            dt = GarnoDorLib.Records.Customers.Aircraft_Maint_Helicopter.LoadRecord(dbString, RegNumber, WO_ID, userID);
+            dt = EBisLib.Records.Customers.Aircraft_Maint_Helicopter.LoadRecord(dbString, RegNumber, WO_ID, userID);
 
             // The same message convention as in RefreshLogBookValues: show the text and disable
             // the panel.
@@ -447,7 +447,7 @@ namespace BriroVia.Aircraft
                 // 1234.5. The date goes as its string form and the weight as raw text. The
                 // argument order must match the record class's SaveRecord parameters exactly,
                 // since every numeric field has the same type and a swap would still compile.
-                strRetVal = GarnoDorLib.Records.Customers.Aircraft_Maint_Helicopter.SaveRecord(dbString, loadedID, userID, NotesOnLoad,
+                strRetVal = EBisLib.Records.Customers.Aircraft_Maint_Helicopter.SaveRecord(dbString, loadedID, userID, NotesOnLoad,
                     ((C1.Win.C1Input.C1TextBox)c1ACTT).ValueIsDbNull ? -1 : Convert.ToDouble(((C1.Win.C1Input.C1TextBox)c1ACTT).Value),
                     ((C1.Win.C1Input.C1TextBox)c1ACTC).ValueIsDbNull ? -1 : Convert.ToDouble(((C1.Win.C1Input.C1TextBox)c1ACTC).Value),
                     ((C1.Win.C1Input.C1TextBox)c1ACTRQ).ValueIsDbNull ? -1 : Convert.ToDouble(((C1.Win.C1Input.C1TextBox)c1ACTRQ).Value),

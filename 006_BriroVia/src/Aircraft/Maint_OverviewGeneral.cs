@@ -1191,22 +1191,22 @@ namespace BriroVia.Aircraft
 		/// </summary>
 		public void Edit_Cut()
 		{
-			EBisLib.FormAccess.Cut(ActiveControl);
+			FormAccess.Cut(ActiveControl);
 		}
 
 		public void Edit_Copy()
 		{
-			EBisLib.FormAccess.Copy(ActiveControl);
+			FormAccess.Copy(ActiveControl);
 		}
 
 		public void Edit_Paste()
 		{
-			EBisLib.FormAccess.Paste(ActiveControl);
+			FormAccess.Paste(ActiveControl);
 		}
 		
 		public void Edit_SelectAll( )
 		{
-			EBisLib.FormAccess.SelectAll(ActiveControl);
+			FormAccess.SelectAll(ActiveControl);
 		}
 
 	}

@@ -746,27 +746,27 @@ namespace BriroVia.Aircraft
 		/// top 152 to 0 and becomes visible while the other two stay hidden. A type not named in
 		/// the switch leaves every panel hidden.
 		/// </summary>
-		public void LoadLayout(GarnoDorLib.Records.Customers.MaintenanceType type)
+		public void LoadLayout(EBisLib.Records.Customers.MaintenanceType type)
 		{
 			DisableAll();
 
 			switch (type)
 			{
 				// Both piston types share the prop panel.
-				case GarnoDorLib.Records.Customers.MaintenanceType.PROP:
-				case GarnoDorLib.Records.Customers.MaintenanceType.JUNOIR_PROP:
+				case EBisLib.Records.Customers.MaintenanceType.PROP:
+				case EBisLib.Records.Customers.MaintenanceType.JUNOIR_PROP:
 					panelProp.Left = 0;   panelProp.Top = 0;
 					panelProp.Enabled = true;
 					panelProp.Visible = true;
 					break;
 
-				case GarnoDorLib.Records.Customers.MaintenanceType.TURBINE:
+				case EBisLib.Records.Customers.MaintenanceType.TURBINE:
 					panelTurbine.Left = 0;   panelTurbine.Top = 0;
 					panelTurbine.Enabled = true;
 					panelTurbine.Visible = true;
 					break;
 
-				case GarnoDorLib.Records.Customers.MaintenanceType.JET:
+				case EBisLib.Records.Customers.MaintenanceType.JET:
 					panelJet.Left = 0;   panelJet.Top = 0;
 					panelJet.Enabled = true;
 					panelJet.Visible = true;

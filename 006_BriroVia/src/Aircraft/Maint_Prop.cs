@@ -14,10 +14,7 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using EBisLib.Records;
 using EBisLib.Records.Customers;
-using EBisLib.Events;
 using ObreRa.Controls;
-using EBisLib.Library;
-using ObreRa.ExceptionHandler;
 using C1.Win.C1Input;
 
 

@@ -14,7 +14,6 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.OleDb;
 using EBisLib.Customize.Fields;
-using EBisLib.Errors;
 
 namespace BriroVia.CustomFields
 {
@@ -27,19 +26,9 @@ namespace BriroVia.CustomFields
 
         #region CustomFields Events
         /// <summary>
-        /// Raised by the IsDirty setter on every assignment, even when the value does not change,
-        /// with the new value as its argument.
-        /// </summary>
-        public delegate void IsDirtyChanged(bool newVal);
-        /// <summary>
         ///This event is fired when the dirty bit (m_bDirty) is changed.
         /// </summary>
         public event IsDirtyChanged IsDirty_Changed;
-        /// <summary>
-        /// Raised through AfterUpdatedRecord whenever the record object raises its own update
-        /// event, passing on the ID that event carries.
-        /// </summary>
-        public delegate void UpdatedRecord(long ID);
         /// <summary>
         ///This event is fired after the database is updated and the ID of the primary record is returned
         /// </summary>

@@ -21,12 +21,6 @@ using BriroVia;
 
 namespace BriroVia.MultiUse
 {
-	public delegate void UpdatedTaxMethod(string TaxMethod);
-	public delegate void UpdatedTaxRateStandard(double TaxRate_Standard);
-	public delegate void UpdatedTaxRateAbove(double TaxRate_Above);
-	public delegate void UpdatedTaxRateBelow(double TaxRate_Below);
-	public delegate void UpdatedTaxRateBreakoff(double TaxRate_Breakoff);
-	
 	public class Tax : UserControl
 	{
 		public event UpdatedTaxMethod TaxMethod_Updated;

@@ -20,6 +20,7 @@ using EBisLib.Records.MasterParts;
 using EBisLib.Records.Vendors;
 using LanraRel.Security;
 using ObreRa.Controls;
+using CalvaTia.Date;
 //-----------------------------------------------
 namespace BriroVia.Parts
 {
@@ -57,7 +58,7 @@ namespace BriroVia.Parts
     /// </summary>
     private EBisLib.Records.MasterParts.InspectionInfo myInspectionInfo; 
     
-    private LanraRel.Security.Security_Base mySec;
+    private EBisLib.Security.Security_Base mySec;
     /// <summary>
     /// Private copy of the inspector-initials list with exactly one blank row at index 0.
     /// SetFieldSecurity reads it; it is never bound to a control.
@@ -112,7 +113,7 @@ namespace BriroVia.Parts
 
       ClearInspectionStruct();
       
-      mySec = new Security_Base(ConnectionString, UserName, EBis_Sections.Master_Parts);
+      mySec = new EBisLib.Security.Security_Base(ConnectionString, UserName, EBis_Sections.Master_Parts);
       mySec.Load();
     }
 

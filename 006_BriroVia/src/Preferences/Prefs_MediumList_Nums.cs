@@ -18,14 +18,6 @@ using System.Data.SqlClient;
 namespace BriroVia.Preferences
 {
 
-	/// <summary>
-	/// Receives the row id, the text the row had when it was picked, and the new text.
-	/// </summary>
-	public delegate void UpdatedValue(long NewValue, string OldText, string NewText);
-	public delegate void DeletedValue(long DeletedID);
-	public delegate void DeletedValue_String(string DeletedValue);
-	public delegate void InsertedValue(string InsertedValue);
-	public delegate void UserPressedAddButton();
 
 	/// <summary>
 	/// Column names are set by Initialize and joined straight into SQL, while location, company,

@@ -16,27 +16,6 @@ namespace BriroVia.Preferences
 	using System.Windows.Forms;
 	using System.Data.SqlClient;
 
-	/// <summary>
-	/// Raised after a successful rename with the row id, the text the item had when it was
-	/// selected, and the new text.
-	/// </summary>
-	public delegate void UpdatedValue (long id, string oldValue, string newValue);
-	/// <summary>
-	/// Raised after a successful delete with the deleted row's id.
-	/// </summary>
-	public delegate void DeletedValue (long valueDeleted);
-	/// <summary>
-	/// Raised after a successful insert with the new item's text.
-	/// </summary>
-	public delegate void InsertedValue (object itemInserted);
-	/// <summary>
-	/// Raised after a successful delete with the deleted item's text, right after DeletedValue.
-	/// </summary>
-	public delegate void DeletedValue_String (string valueDeleted);
-	/// <summary>
-	/// Raised in place of the built-in add behaviour when OverrideAddEvent is true.
-	/// </summary>
-	public delegate void UserPressedAddButton();
 
 	public class Prefs_SmallList : System.Windows.Forms.UserControl
 	{

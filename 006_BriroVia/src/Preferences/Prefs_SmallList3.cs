@@ -12,7 +12,6 @@ using System.Drawing;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using SelectTree;
 using System.Data.SqlClient;
 
 namespace BriroVia.Preferences

@@ -21,22 +21,6 @@ using C1.Win.C1Input;
 
 namespace  BriroVia.Preferences
 {
-	//use this delegate/event if you want to add 
-	//"after insert" code to the "add" button.
-	public delegate void InsertedValue(string Inserted_Item);
-	//use this delegate/event if you want to add
-	//"after update" code to the "update" button.
-	public delegate void UpdatedValue(long UpdatedRecID, string OldValue, string NewValue);
-	//use this delegate/event if you want to add
-	//"after delete" code when the user deletes a value.
-	public delegate void DeletedValue(long DeletedRecID);
-	//use this delegate/event if you want to add
-	//"after delete" code when the user deletes a value.
-	public delegate void DeletedValue_String(string DeletedRecString);
-
-	//use this delegate/event if you want to override the
-	//"pure" add functionality with your own code.
-	public delegate void UserPressedAddButton();
 
 
     public class Prefs_SmallList_Num : System.Windows.Forms.UserControl

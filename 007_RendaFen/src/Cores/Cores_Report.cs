@@ -57,7 +57,7 @@ namespace RendaFen.Cores
 		private DataDynamics.ActiveReports.TextBox textBox2;
 		private DataDynamics.ActiveReports.Label label2;
 	
-		private GarnoDorLib.Reports.GarnoDorReportInfo objInfo = new GarnoDorLib.Reports.GarnoDorReportInfo();
+		private EBisLib.Reports.EBisReportInfo objInfo = new EBisLib.Reports.EBisReportInfo();
 		private string dateFrom;
 		private string dateTo;
 		private DataTable dt;
@@ -67,7 +67,7 @@ namespace RendaFen.Cores
 		/// Only stores its arguments; they are first read when ReportStart fires, so the report
 		/// must be built this way before it runs.
 		/// </summary>
-		public Cores_Report(GarnoDorLib.Reports.GarnoDorReportInfo info, DataTable DT, string DateFrom, string DateTo, bool UseGray)
+		public Cores_Report(EBisLib.Reports.EBisReportInfo info, DataTable DT, string DateFrom, string DateTo, bool UseGray)
 		{
 			InitializeComponent();
 

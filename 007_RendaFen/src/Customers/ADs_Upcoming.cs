@@ -2,18 +2,18 @@ using System;
 using System.Data;
 using DataDynamics.ActiveReports;
 
-using GarnoDorLib.Reports;
+using EBisLib.Reports;
 
 namespace RendaFen.Customers
 {
     public partial class ADs_Upcoming : DataDynamics.ActiveReports.ActiveReport
     {
         private DataTable dt;
-        GarnoDorReportInfo objInfo;
+        EBisReportInfo objInfo;
         int row;
         bool bUseGray;
 
-        public ADs_Upcoming(GarnoDorReportInfo info, DataTable t, bool UseGray)
+        public ADs_Upcoming(EBisReportInfo info, DataTable t, bool UseGray)
 		{
 			//
 			// Required for Windows Form Designer support

@@ -10,7 +10,6 @@
 using System;
 using System.Drawing;
 using System.ComponentModel;
-using System.Windows.Forms;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 
@@ -300,7 +299,7 @@ namespace RendaFen.Customers
 			// line breaks grows by 0.2 for each line past 7. For example, 9 breaks means 10 lines,
 			// so (10 − 7) × 0.2 = 0.6 is added and 1.125 becomes 1.725. Everything below it is
 			// then restacked the same way as in myLogo_MoveInvoiceWordingAtTop.
-			if (this.objInfo.logoPrefs.logoType != LanraRel.Config.Logo_Type.NoLogo)
+			if (this.objInfo.logoPrefs.logoType != LanraRel.Config.Logo_Type.No_Logo)
 			{
 				int newlines = CalvaTia.Text.TextFuncs.PatternCount(this.txtRptHead_CompInfo.Text, "\r\n");
 				float growSize = .2f;

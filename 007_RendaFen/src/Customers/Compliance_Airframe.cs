@@ -4,7 +4,7 @@ using System.Data;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 
-using GarnoDorLib.Reports;
+using EBisLib.Reports;
 using RendaFen.Customers;
 
 namespace RendaFen.Customers
@@ -12,7 +12,7 @@ namespace RendaFen.Customers
 	public class Compliance_Airframe : DataDynamics.ActiveReports.ActiveReport 
 	{
 		private DataSet ds;
-		private GarnoDorReportInfo objInfo;
+		private EBisReportInfo objInfo;
 		private int row;
 		private bool bUseGray;
 		private bool bSortByTimeDue;
@@ -141,7 +141,7 @@ namespace RendaFen.Customers
 
 
 
-		public Compliance_Airframe( GarnoDorReportInfo info, DataSet s, bool UseGray, bool SortByTimeDue)
+		public Compliance_Airframe( EBisReportInfo info, DataSet s, bool UseGray, bool SortByTimeDue)
 		{
 			InitializeComponent();
 

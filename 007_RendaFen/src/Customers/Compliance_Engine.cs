@@ -8,7 +8,7 @@ namespace RendaFen.Customers
 	public class Compliance_Engine : ActiveReport
 	{
 		private System.Data.DataSet ds;
-		private GarnoDorLib.Reports.GarnoDorReportInfo objInfo;
+		private EBisLib.Reports.EBisReportInfo objInfo;
         private int row;
 
 		private bool bUseGray;
@@ -123,7 +123,7 @@ namespace RendaFen.Customers
         private Label Label29;
         #endregion Controls
 
-		public Compliance_Engine ( GarnoDorLib.Reports.GarnoDorReportInfo info,
+		public Compliance_Engine ( EBisLib.Reports.EBisReportInfo info,
 									DataSet s,
 									bool UseGray,
 									bool SortByTimeDue,
@@ -152,7 +152,7 @@ namespace RendaFen.Customers
 		private void Compliance_Inspection_ReportStart ( object sender, System.EventArgs eArgs )
 		{
             this.PageSettings.Orientation = PageOrientation.Landscape;
-			bool bA4 = GarnoDorLib.Config.Options.IsA4Paper ( objInfo.ConnectionString,
+			bool bA4 = LanraRel.Config.Options.IsA4Paper ( objInfo.ConnectionString,
 															objInfo.LocationID );
 			if ( bA4 == true )
 			{

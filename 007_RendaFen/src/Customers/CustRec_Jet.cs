@@ -8,7 +8,6 @@ using CalvaTia.Formatting;
 using System.Globalization;
 
 using LanraRel.Config;
-using EBisLib.Records.Logo;
 using EBisLib.Records.Customers;
 using EBisLib.Reports;
 

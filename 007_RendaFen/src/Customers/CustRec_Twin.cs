@@ -5,9 +5,7 @@ using System.Drawing;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using EBisLib;
-using CalvaTia.Utilities;
 using DataDynamics.ActiveReports.Serialization;
-using static EBisLib.EBisConvert;
 
 namespace RendaFen.Customers
 {

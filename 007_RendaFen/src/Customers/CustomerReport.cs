@@ -11,11 +11,11 @@ namespace RendaFen.Customers
 	{
 		private DataTable dt;
 		private int row;
-		private GarnoDorLib.Reports.GarnoDorReportInfo objInfo = new GarnoDorLib.Reports.GarnoDorReportInfo();
+		private EBisLib.Reports.EBisReportInfo objInfo = new EBisLib.Reports.EBisReportInfo();
 		private bool bUseGray;
 		private Int64 lngCustomerID;
 
-		public CustomerReport(GarnoDorLib.Reports.GarnoDorReportInfo info,
+		public CustomerReport(EBisLib.Reports.EBisReportInfo info,
 			DataTable t, bool UseGray, Int64 ID_Customer)
 		{
 			InitializeComponent();
@@ -25,8 +25,8 @@ namespace RendaFen.Customers
 			lngCustomerID = ID_Customer;
 
 			//# setup our far91411 / far91413 labels.
-			string scFar411Rename = GarnoDorLib.Config.Options_All.Get_Far91411Rename(info.ConnectionString);
-			string scFar413Rename = GarnoDorLib.Config.Options_All.Get_Far91413Rename(info.ConnectionString);
+			string scFar411Rename = LanraRel.Config.Options_All.Get_Far91411Rename(info.ConnectionString);
+			string scFar413Rename = LanraRel.Config.Options_All.Get_Far91413Rename(info.ConnectionString);
 			if (scFar411Rename != "") this.far411.Text = "Next " + scFar411Rename;
 			if (scFar413Rename != "") this.far413.Text = "Next " + scFar413Rename;
 		}
@@ -35,7 +35,7 @@ namespace RendaFen.Customers
 		{
 			this.Document.Name = "GarnoDor Customer Report";
 
-			string scCustomerName = GarnoDorLib.Records.Customers.Customer.GetCustomerName_FromID(objInfo.ConnectionString, lngCustomerID);
+			string scCustomerName = EBisLib.Records.Customers.Customer.GetCustomerName_FromID(objInfo.ConnectionString, lngCustomerID);
 			objInfo.ReportName = objInfo.ReportName + " - " + scCustomerName;	
 			Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
 			GeneratePageHeader.SetPageHeader(PageHeader,

@@ -12,12 +12,12 @@ namespace RendaFen.Customers
     public partial class Upcoming_All_Notes : DataDynamics.ActiveReports.ActiveReport
     {
         private DataTable dt;
-        private GarnoDorLib.Reports.GarnoDorReportInfo objInfo;
+        private EBisLib.Reports.EBisReportInfo objInfo;
         private int row;
         private bool bUseGray;
         private string strSortBy;
 
-        public Upcoming_All_Notes(GarnoDorLib.Reports.GarnoDorReportInfo info, DataTable t, bool UseGray, string SortBy)
+        public Upcoming_All_Notes(EBisLib.Reports.EBisReportInfo info, DataTable t, bool UseGray, string SortBy)
         {
             InitializeComponent();
             this.objInfo = info;
@@ -65,7 +65,7 @@ namespace RendaFen.Customers
         {
             this.PageSettings.Orientation = PageOrientation.Landscape;
 
-            bool bUseA4 = GarnoDorLib.Config.Options.IsA4Paper(objInfo.ConnectionString, objInfo.LocationID);
+            bool bUseA4 = LanraRel.Config.Options.IsA4Paper(objInfo.ConnectionString, objInfo.LocationID);
             if (bUseA4)
             {
                 this.PageSettings.PaperWidth = Convert.ToSingle(11.69);
@@ -85,8 +85,8 @@ namespace RendaFen.Customers
                 this.PageSettings.Margins.Right = Convert.ToSingle(0.50);
             }
             
-            GarnoDorLib.Reports.GeneratePageHeader.SetPageHeader(this.PageHeader, objInfo.myType, objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, objInfo.logoPrefs, false, false, true);
-            GarnoDorLib.Reports_Customers.Common.SetPageFooters(this.PageFooter, false, true);
+            RendaFen.GeneratePageHeader.SetPageHeader(this.PageHeader, objInfo.myType, objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, objInfo.logoPrefs, false, false, true);
+            RendaFen.Common.SetPageFooters(this.PageFooter, false, true);
 
             this.DataSource =dt;
         }

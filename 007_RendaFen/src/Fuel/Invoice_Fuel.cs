@@ -6,10 +6,10 @@ using System.Resources;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 
-using GarnoDorLib.Config;
-using GarnoDorLib.Customize.Reports;
-using GarnoDorLib.Records.Fuel.Invoice;
-using GarnoDorLib.Reports;
+using LanraRel.Config;
+using EBisLib.Customize.Reports;
+using EBisLib.Records.Fuel.Invoice;
+using EBisLib.Reports;
 using CalvaTia.Formatting;
 
 namespace RendaFen.Fuel
@@ -24,14 +24,14 @@ namespace RendaFen.Fuel
 		private string actualcompanyname = "";
 		private DataSet ds;
 		private int row;
-		private GarnoDorLib.Records.Fuel.Invoice.Overview myOv;
-		GarnoDorLib.Reports.GarnoDorReportInfo objInfo = new GarnoDorLib.Reports.GarnoDorReportInfo();
+		private EBisLib.Records.Fuel.Invoice.Overview myOv;
+		EBisLib.Reports.EBisReportInfo objInfo = new EBisLib.Reports.EBisReportInfo();
 		private int lngInvoiceID;
 		private bool bUseGray;
 		private int intCurrencyLCID;
 		private bool bShow4Dec;
 	
-		public Invoice_Fuel(GarnoDorLib.Reports.GarnoDorReportInfo info, int InvoiceID, bool UseGrayShading, int CurrencyLCID, string InvoiceNumber, bool Show4Decimals)
+		public Invoice_Fuel(EBisLib.Reports.EBisReportInfo info, int InvoiceID, bool UseGrayShading, int CurrencyLCID, string InvoiceNumber, bool Show4Decimals)
 		{
 			//
 			// Required for Windows Form Designer support
@@ -1113,28 +1113,28 @@ namespace RendaFen.Fuel
 			this.Document.Name = "GarnoDor Line Services Invoice";
 
 			//get the invoice information
-			myOv = new GarnoDorLib.Records.Fuel.Invoice.Overview(objInfo.ConnectionString, "");
+			myOv = new EBisLib.Records.Fuel.Invoice.Overview(objInfo.ConnectionString, "");
 			myOv.Load(lngInvoiceID);
 			this.actualcompanyname = myOv.CompanyName;
 
 			//set the default from the config file
-			GarnoDorLib.Reports.Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
+			RendaFen.Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
 
 			//set controls
 			if (objInfo.DateOverride == null || objInfo.DateOverride == "")
 			{
-                GeneratePageHeader.SetPageHeader(PageHeader, PageHeaderChoice.FuelLineServicesInvoiceReport, objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, true, false, "", objInfo.logoPrefs, false, false, "", true);
+                GeneratePageHeader.SetPageHeader(PageHeader, PageHeaderChoice.NoLogo, objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, true, false, "", objInfo.logoPrefs, false, false, "", true);
 			}
 			else
 			{
-                GeneratePageHeader.SetPageHeader(PageHeader, PageHeaderChoice.FuelLineServicesInvoiceReport, objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, true, false, "", objInfo.logoPrefs, false, false, objInfo.DateOverride, true);
+                GeneratePageHeader.SetPageHeader(PageHeader, PageHeaderChoice.NoLogo, objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, true, false, "", objInfo.logoPrefs, false, false, objInfo.DateOverride, true);
 			}
 
 			//set the page footer
-			GarnoDorLib.Reports.Common.SetPageFooters(PageFooter);
+			RendaFen.Common.SetPageFooters(PageFooter);
 
 			//get the one-level dataset
-			ds = GarnoDorLib.Records.Fuel.Invoice.Overview.GetInvoice(objInfo.ConnectionString, lngInvoiceID);
+			ds = EBisLib.Records.Fuel.Invoice.Overview.GetInvoice(objInfo.ConnectionString, lngInvoiceID);
 
 			//tie the one-level dataset into the report
 			this.DataSource = ds.Tables[0];
@@ -1144,7 +1144,7 @@ namespace RendaFen.Fuel
                 this.Label22.Text = ds.Tables[1].Rows[0]["tax_wording"].ToString() + ":";
             }
 			
-			txtTotalRetail.OutputFormat = GarnoDorLib.Config.Currency.GetCurrencyFormat_CurrentCulture();
+			txtTotalRetail.OutputFormat = LanraRel.Config.Currency.GetCurrencyFormat_CurrentCulture();
 			if (bShow4Dec)
 			{
 				this.txtRetail.OutputFormat = "c6";
@@ -1153,7 +1153,7 @@ namespace RendaFen.Fuel
 			{
 				this.txtRetail.OutputFormat = txtTotalRetail.OutputFormat ;
 			}
-			this.txtTotal_Parts.OutputFormat = GarnoDorLib.Config.Currency.GetCurrencyFormat_CurrentCulture();
+			this.txtTotal_Parts.OutputFormat = LanraRel.Config.Currency.GetCurrencyFormat_CurrentCulture();
 
             txtTotal_FuelPreTax.OutputFormat = txtTotal_Parts.OutputFormat;
             txtTotal_FuelTax.OutputFormat = txtTotal_Parts.OutputFormat;
@@ -1181,19 +1181,19 @@ namespace RendaFen.Fuel
 			}
 			
 			//if we are not supposed to use a logo, or if the logo type is NoLogo, hide the logo
-			if(objInfo.logoPrefs.DoNotUseIfPossible || objInfo.logoPrefs.logoType == Logo_Type.NoLogo)
+			if(objInfo.logoPrefs.DoNotUseIfPossible || objInfo.logoPrefs.logoType == Logo_Type.No_Logo)
 			{
 				SetNoLogo();
 			}
-			else if(objInfo.logoPrefs.logoType == Logo_Type.LongLogo)
+			else if(objInfo.logoPrefs.logoType == Logo_Type.Long_Logo)
 			{
 				SetLongLogo();
 			}
-			else if(objInfo.logoPrefs.logoType == Logo_Type.SquareLogo)
+			else if(objInfo.logoPrefs.logoType == Logo_Type.Square_Logo)
 			{
 				SetSquareLogo();
 			}
-			else if(objInfo.logoPrefs.logoType == Logo_Type.SuperLongLogo)
+			else if(objInfo.logoPrefs.logoType == Logo_Type.Super_Long_Logo)
 			{
 				SetSuperLongLogo();
 			}
@@ -1355,10 +1355,10 @@ namespace RendaFen.Fuel
 			
 			switch(objInfo.logoPrefs.logoSizing)
 			{
-				case Logo_Sizing.ActualSize:
+				case Logo_Sizing.Clip:
 					pbSizeMode = SizeModes.Clip;
 					break;
-				case Logo_Sizing.StretchFit:
+				case Logo_Sizing.Stretch:
 					pbSizeMode = SizeModes.Stretch;
 					break;
 				default:
@@ -1368,13 +1368,13 @@ namespace RendaFen.Fuel
 			
 			switch(objInfo.logoPrefs.logoAlign)
 			{
-				case Logo_Alignment.TopRight:
+				case Logo_Alignment.Top_Right:
 					pbLogoAlignment = PictureAlignment.TopRight;
 					break;
-				case Logo_Alignment.BottomRight:
+				case Logo_Alignment.Bottom_Right:
 					pbLogoAlignment = PictureAlignment.BottomRight;
 					break;
-				case Logo_Alignment.BottomLeft:
+				case Logo_Alignment.Bottom_Left:
 					pbLogoAlignment = PictureAlignment.BottomLeft;
 					break;
 				case Logo_Alignment.Center:
@@ -1453,7 +1453,7 @@ namespace RendaFen.Fuel
 
 			txtInstructions.Text = "";
 
-			GarnoDorLib.Config.Options objOptions = new GarnoDorLib.Config.Options(objInfo.ConnectionString, objInfo.LocationID);
+			LanraRel.Config.Options objOptions = new LanraRel.Config.Options(objInfo.ConnectionString, objInfo.LocationID);
 			objOptions.LoadInfo();
 
 			//add in the tax breakdown
@@ -1488,11 +1488,11 @@ namespace RendaFen.Fuel
 					strCustomerDiscounts = CalvaTia.Formatting.Formatting.AddLineToString(strCustomerDiscounts, "This reflects a discount of " + myOv.Parts_Discount_Number.ToString("p") + " on parts.");
 					
 				}
-				if(System.Convert.ToDouble(ds.Tables[1].Rows[0]["total_fuel"]) > 0 && myOv.Discount_Use && myOv.Discount_Type == GarnoDorLib.Records.Fuel.Invoice.DiscountType.FuelDiscountPerGallon && myOv.Discount_Number != 0)
+				if(System.Convert.ToDouble(ds.Tables[1].Rows[0]["total_fuel"]) > 0 && myOv.Discount_Use && myOv.Discount_Type == EBisLib.Records.Fuel.Invoice.DiscountType.FuelDiscountPerGallon && myOv.Discount_Number != 0)
 				{
 					strCustomerDiscounts = CalvaTia.Formatting.Formatting.AddLineToString(strCustomerDiscounts, "This reflects a discount of " + myOv.Discount_Number.ToString("c") + " per gallon on fuel.");
 				}
-				else if(System.Convert.ToDouble(ds.Tables[1].Rows[0]["total_fuel"]) > 0 && myOv.Discount_Use && myOv.Discount_Type == GarnoDorLib.Records.Fuel.Invoice.DiscountType.FuelDiscountPercent && myOv.Discount_Number != 0)
+				else if(System.Convert.ToDouble(ds.Tables[1].Rows[0]["total_fuel"]) > 0 && myOv.Discount_Use && myOv.Discount_Type == EBisLib.Records.Fuel.Invoice.DiscountType.FuelDiscountPercent && myOv.Discount_Number != 0)
 				{
 					strCustomerDiscounts = CalvaTia.Formatting.Formatting.AddLineToString(strCustomerDiscounts, "This reflects a discount of " + myOv.Discount_Number.ToString("p") + " off retail on fuel.");
 				}
@@ -1505,7 +1505,7 @@ namespace RendaFen.Fuel
 			}
 
 			//add in the invoice instructions
-			GarnoDorLib.Config.Instructions objInstructions = new GarnoDorLib.Config.Instructions(objInfo.ConnectionString, "", objInfo.LocationID, this.actualcompanyname);
+			LanraRel.Config.Instructions objInstructions = new LanraRel.Config.Instructions(objInfo.ConnectionString, "", objInfo.LocationID, this.actualcompanyname);
 			objInstructions.Load();
 			string strLineServices_Invoice_Instructions = objInstructions.LineService_Invoice;
 
@@ -1515,7 +1515,7 @@ namespace RendaFen.Fuel
 				strDate = myOv.DateCompleted;
 			}
 
-			strLineServices_Invoice_Instructions = GarnoDorLib.Config.Instructions.AfterMarkupTranslation(objInfo.ConnectionString, objInfo.glb_loctype, myOv.LocationID, objInfo.CompanyName, strLineServices_Invoice_Instructions, "","", myOv.InvoiceNumber, false, false, strDate);
+			strLineServices_Invoice_Instructions = LanraRel.Config.Instructions.AfterMarkupTranslation(objInfo.ConnectionString, objInfo.glb_loctype, myOv.LocationID, objInfo.CompanyName, strLineServices_Invoice_Instructions, "","", myOv.InvoiceNumber, false, false, strDate);
 			if(txtInstructions.Text == "")
 			{
 				txtInstructions.Text = strLineServices_Invoice_Instructions;

@@ -25,9 +25,9 @@ namespace RendaFen.Fuel
         private double total_retail = 0;
         private int onRow = 0;
 
-        private GarnoDorLib.Reports.GarnoDorReportInfo objInfo = new GarnoDorLib.Reports.GarnoDorReportInfo();
+        private EBisLib.Reports.EBisReportInfo objInfo = new EBisLib.Reports.EBisReportInfo();
 
-        public Totals_Invoice(GarnoDorLib.Reports.GarnoDorReportInfo info, System.Data.DataTable t, bool DoNotUseMarkup)
+        public Totals_Invoice(EBisLib.Reports.EBisReportInfo info, System.Data.DataTable t, bool DoNotUseMarkup)
         {
             //
             // Required for Windows Form Designer support
@@ -37,7 +37,7 @@ namespace RendaFen.Fuel
             this.dt = t;
             bNoMarkup = DoNotUseMarkup;
         }
-        public Totals_Invoice(GarnoDorLib.Reports.GarnoDorReportInfo info, System.Data.DataView v, bool DoNotUseMarkup, bool GroupByRegNumber)
+        public Totals_Invoice(EBisLib.Reports.EBisReportInfo info, System.Data.DataView v, bool DoNotUseMarkup, bool GroupByRegNumber)
         {
             //
             // Required for Windows Form Designer support
@@ -80,14 +80,14 @@ namespace RendaFen.Fuel
             }
             if (objInfo.DateOverride == "" || objInfo.DateOverride == null)
             {
-                GeneratePageHeader.SetPageHeader(this.PageHeader, GarnoDorLib.Customize.Reports.PageHeaderChoice.Reports_WithLogo,
+                GeneratePageHeader.SetPageHeader(this.PageHeader, EBisLib.Customize.Reports.PageHeaderChoice.CommonSizeLogo,
                     objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName,
                     objInfo.glb_loctype, objInfo.LocationID, false, false, "", objInfo.logoPrefs
                     , false, true, "", true);
             }
             else
             {
-                GeneratePageHeader.SetPageHeader(this.PageHeader, GarnoDorLib.Customize.Reports.PageHeaderChoice.Reports_WithLogo,
+                GeneratePageHeader.SetPageHeader(this.PageHeader, EBisLib.Customize.Reports.PageHeaderChoice.CommonSizeLogo,
                     objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName,
                     objInfo.glb_loctype, objInfo.LocationID, false, false, "", objInfo.logoPrefs
                     , false, true, objInfo.DateOverride, true);

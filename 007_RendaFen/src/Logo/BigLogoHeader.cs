@@ -270,7 +270,7 @@ namespace RendaFen.Logo
                 case LanraRel.Config.Logo_Alignment.Bottom_Left:
                     align = DataDynamics.ActiveReports.PictureAlignment.BottomLeft;
                     break;
-                case LanraRel.Config.Logo_Alignment.Bottom_right:
+                case LanraRel.Config.Logo_Alignment.Bottom_Right:
                     align = DataDynamics.ActiveReports.PictureAlignment.BottomRight;
                     break;
                 case LanraRel.Config.Logo_Alignment.Center:

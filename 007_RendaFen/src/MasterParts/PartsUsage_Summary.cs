@@ -15,10 +15,10 @@ namespace RendaFen.MasterParts
 		int row;
 		bool bUseGray;
 		int memCounter;
-		GarnoDorLib.Records.MasterParts.Reports.FilterOptions filterOptions;
+		EBisLib.Records.MasterParts.Reports.FilterOptions filterOptions;
 		string strStart;
 		string strEnd;
-    private GarnoDorLib.Reports.GarnoDorReportInfo objInfo;
+    private EBisLib.Reports.EBisReportInfo objInfo;
     private DataDynamics.ActiveReports.TextBox textBox1;
     private DataDynamics.ActiveReports.Label label1;
     private DataDynamics.ActiveReports.PageHeader PageHeader;
@@ -39,7 +39,7 @@ namespace RendaFen.MasterParts
 		private DataDynamics.ActiveReports.TextBox txtQtyUsed;
 		private DataDynamics.ActiveReports.PageFooter PageFooter;
 	
-		public PartsUsage_Summary(GarnoDorLib.Reports.GarnoDorReportInfo info, DataView v, bool UseGray, GarnoDorLib.Records.MasterParts.Reports.FilterOptions o, string StartDate, string EndDate)
+		public PartsUsage_Summary(EBisLib.Reports.EBisReportInfo info, DataView v, bool UseGray, EBisLib.Records.MasterParts.Reports.FilterOptions o, string StartDate, string EndDate)
 		{
 			InitializeComponent();
 			objInfo = info;
@@ -70,7 +70,7 @@ namespace RendaFen.MasterParts
 			this.DataSource = dv;
 			txtCost.OutputFormat = "c";
 			txtRetail.OutputFormat = "c";
-			if (GarnoDorLib.Config.Options_All.UseFourDecimals(objInfo.ConnectionString))
+			if (LanraRel.Config.Options_All.UseFourDecimals(objInfo.ConnectionString))
 			{
 				txtCost.OutputFormat = "c4";
 			}

@@ -9,18 +9,18 @@ namespace RendaFen.MasterParts
 {
 	public class PhysicalInventory_Location : DataDynamics.ActiveReports.ActiveReport
 	{
-		GarnoDorLib.Reports.GarnoDorReportInfo objInfo;
+		EBisLib.Reports.EBisReportInfo objInfo;
 
 		System.Data.DataView dv;
 		private int row;
 		string serial = "";
 		bool bUseGray;
-		private GarnoDorLib.Records.MasterParts.Reports.FilterOptions filterOptions;
+		private EBisLib.Records.MasterParts.Reports.FilterOptions filterOptions;
 		private bool bisDT = false;
 		private System.Data.DataTable dt;
 		int memCounter;
-		public PhysicalInventory_Location(GarnoDorLib.Reports.GarnoDorReportInfo info, System.Data.DataView v, bool UseGray,
-			GarnoDorLib.Records.MasterParts.Reports.FilterOptions o, bool ShowCost_Instead, bool HideQty)
+		public PhysicalInventory_Location(EBisLib.Reports.EBisReportInfo info, System.Data.DataView v, bool UseGray,
+			EBisLib.Records.MasterParts.Reports.FilterOptions o, bool ShowCost_Instead, bool HideQty)
 		{
 			InitializeComponent();
 			
@@ -44,7 +44,7 @@ namespace RendaFen.MasterParts
 			}
 
 		}
-		public PhysicalInventory_Location(GarnoDorLib.Reports.GarnoDorReportInfo info, bool UseGray,
+		public PhysicalInventory_Location(EBisLib.Reports.EBisReportInfo info, bool UseGray,
 			bool ShowCost_Instead, bool HideQty)
 		{
 			InitializeComponent();
@@ -52,7 +52,7 @@ namespace RendaFen.MasterParts
 			objInfo = info;
 			bUseGray = UseGray;
 			bisDT = true;
-			dt = GarnoDorLib.Records.MasterParts.Reports.Reports.MParts_Breakdown_AllItems(objInfo.ConnectionString, objInfo.LocationID, false);
+			dt = EBisLib.Records.MasterParts.Reports.Reports.MParts_Breakdown_AllItems(objInfo.ConnectionString, objInfo.LocationID, false);
 			
 			if (ShowCost_Instead == true)
 			{
@@ -75,7 +75,7 @@ namespace RendaFen.MasterParts
 			this.Document.Name= "GarnoDor " + objInfo.ReportName;
 			objInfo.logoPrefs.FileName = "";
 			Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
-			GarnoDorLib.Reports.GeneratePageHeader.SetPageHeader
+			RendaFen.GeneratePageHeader.SetPageHeader
 				(this.PageHeader, objInfo.myType, objInfo.ReportName, objInfo.ConnectionString, 
 				objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, objInfo.logoPrefs);
 			Common.SetPageFooters(this.PageFooter);

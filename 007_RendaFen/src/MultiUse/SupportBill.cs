@@ -3,13 +3,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Data;
 using DataDynamics.ActiveReports;
-using EBisLib.Classes;
-using CalvaTia.Sending;
 using EBisLib.Reports;
 using System.Text;
-using EBisLib.Filing;
-using CalvaTia.Constants.General_Constants;
-using CalvaTia.Paths;
 using CalvaTia.Formatting;
 
 namespace RendaFen.MultiUse

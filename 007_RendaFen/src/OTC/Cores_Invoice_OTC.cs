@@ -13,16 +13,9 @@ using RendaFen.Labels;
 using LanraRel.Config;
 using LanraRel.Security;
 
-using CalvaTia.BarCodes;
-using EBisLib.Wrapper;
 using RendaFen.WO;
 using EBisLib.Records.WO;
-using EBisLib.Molecules_and_Cells;
-using RendaFen.SummaryLabels;
-using RendaFen.Molecules_and_Cells;
-using RendaFen.Customization;
 
-using RendaFen.Inventory;
 using RendaFen.OTC;
 
 
@@ -95,13 +88,13 @@ namespace RendaFen.OTC
 
             if (objInfo.DateOverride == "" || objInfo.DateOverride == null)
             {
-                GeneratePageHeader.SetPageHeader(PageHeader, EBisLib.Customize.Reports.PageHeaderChoice.OneLine,
+                GeneratePageHeader.SetPageHeader(PageHeader, EBisLib.Customize.Reports.PageHeaderChoice.NoLogo,
                     objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype,
                    objInfo.LocationID, true, false, "", objInfo.logoPrefs, false, false, "", true);
             }
             else
             {
-                GeneratePageHeader.SetPageHeader(PageHeader, EBisLib.Customize.Reports.PageHeaderChoice.OneLine,
+                GeneratePageHeader.SetPageHeader(PageHeader, EBisLib.Customize.Reports.PageHeaderChoice.NoLogo,
                     objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype,
                    objInfo.LocationID, true, false, "", objInfo.logoPrefs, false, false, objInfo.DateOverride, true);
 
@@ -222,7 +215,7 @@ namespace RendaFen.OTC
 
         private void FixIfFirstPageHeaderIsLarge()
         {
-            if (objInfo.logoPrefs.logoType != LanraRel.Config.Logo_Type.White_Table_logo)
+            if (objInfo.logoPrefs.logoType != LanraRel.Config.Logo_Type.Super_Long_Logo)
             {
                 int newLinesCount = CalvaTia.Text.TextFuncs.PatternCount(this.txtRptHead_CompInfo.Text, "\r\n");
                 float AdditionalSpace = 0.2F;

@@ -78,13 +78,13 @@ namespace RendaFen.OTC
             Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
             if ((objInfo.DateOverride == "") || (objInfo.DateOverride == null))
             {
-                GeneratePageHeader.SetPageHeader(this.PageHeader, PageHeaderChoice.PageNumber, objInfo.ReportName,
+                GeneratePageHeader.SetPageHeader(this.PageHeader, PageHeaderChoice.NoLogo, objInfo.ReportName,
                     objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID,    //objInfo defaults
                     true, false, "", objInfo.logoPrefs, false, false, "", true);    //other params
             }
             else
             {
-                GeneratePageHeader.SetPageHeader(this.PageHeader, PageHeaderChoice.PageNumber, objInfo.ReportName,
+                GeneratePageHeader.SetPageHeader(this.PageHeader, PageHeaderChoice.NoLogo, objInfo.ReportName,
                    objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID,    //objInfo defaults
                    true,false,"",objInfo.logoPrefs,false, false,objInfo.DateOverride,true);    //other params
             }
@@ -324,7 +324,7 @@ namespace RendaFen.OTC
 
         private void FixIfFirstPageHeaderIsLarge()
         {
-            if (objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.MIX__Logo_Company)
+            if (objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo)
             {
                 //don't change anything, since the logo is going to be large
             }

@@ -1,21 +1,17 @@
 using System;
-using GarnoDorLib;
+using EBisLib;
 using System.Drawing;
 using System.ComponentModel;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using System.Data;
 using RendaFen;
-using GarnoDorLib.Records.OTC;
+using EBisLib.Records.OTC;
 using RendaFen.Logo;
 using System.Globalization;
-using GarnoDorLib.Reports;
-using GarnoDorLib.Weblink;
-using GarnoDorPlainText;
-using GarnoDorLib.Records.Setup;
-using GarnoDorLib.Records.Customers;
-using GarnoDorLib.Config;
-using GarnoDorLib.Collect;
+using EBisLib.Reports;
+using EBisLib.Records.Customers;
+using LanraRel.Config;
 
 namespace RendaFen.OTC {
 	public class Invoice_OTC_SuperLongLogo :  DataDynamics.ActiveReports.ActiveReport {
@@ -33,13 +29,13 @@ namespace RendaFen.OTC {
 		private TranslateLanguage myTranslate;
 		private bool bShowLineNumber;
 		private RichTextBox txtInstructions;
-		private GarnoDorReportInfo objInfo = new GarnoDorReportInfo();
+		private EBisReportInfo objInfo = new EBisReportInfo();
 		private BigLogoHeader myLogo;
 		private bool reportHeader_FormatBeforePrint;
 		private float _custIDHeightBefore;
 
 		//Handles setup for other needed info for report
-		public Invoice_OTC_SuperLongLogo(GarnoDorReportInfo info,
+		public Invoice_OTC_SuperLongLogo(EBisReportInfo info,
 			long InvoiceID,
 			bool HidePOs, bool ShowLotNumbers, bool UseGrayShading,
 			int CurrencyLCID,
@@ -102,31 +98,31 @@ namespace RendaFen.OTC {
 			}
 
 			//Page sizes
-			GarnoDorLib.Reports.Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
+			RendaFen.Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
 			if (objInfo.DateOverride == "" || objInfo.DateOverride == null) {
 				GeneratePageHeader.SetPageHeader(PageHeader,
-					GarnoDorLib.Customize.Reports.PageHeaderChoice.AllPagesExceptFirstWithNoHeaderDesigner,
+					EBisLib.Customize.Reports.PageHeaderChoice.NoLogo,
 					objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, true, false,
 					"", objInfo.logoPrefs, false, false, "", true);
 			} else {
 				GeneratePageHeader.SetPageHeader(PageHeader,
-					GarnoDorLib.Customize.Reports.PageHeaderChoice.AllPagesExceptFirstWithNoHeaderDesigner,
+					EBisLib.Customize.Reports.PageHeaderChoice.NoLogo,
 					objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, true, false,
 					"", objInfo.logoPrefs, false, false, objInfo.DateOverride, true);
 			}
 
 			//Setup DataSources
 			ds = new System.Data.DataSet();
-			ds = GarnoDorLib.Records.OTC.Totals_SingleInvoice.GetOTCTotals(objInfo.ConnectionString, lngInvoiceID, bShowPOs, bShowLots);
+			ds = EBisLib.Records.OTC.Totals_SingleInvoice.GetOTCTotals(objInfo.ConnectionString, lngInvoiceID, bShowPOs, bShowLots);
 			this.DataSource = ds.Tables[0];
 
 			myTranslate = new TranslateLanguage(objInfo.ConnectionString, ds.Tables["OTC_Vert_Info"].Rows[0]["translate_to"].ToString());//Works even if there is no language.
 			//Page footer
 			if (ds.Tables["OTC_Vert_Info"].Rows[0]["translate_to"].ToString() != "") {
 				string[] s = myTranslate.PageFooter_Of_PrintedBy(ds.Tables["OTC_Vert_Info"].Rows[0]["translate_to"].ToString());
-				GarnoDorLib.Reports.Common.SetPageFooters(PageFooter, false, false, s[0], s[1]);
+				RendaFen.Common.SetPageFooters(PageFooter, false, false, s[0], s[1]);
 			} else {
-				GarnoDorLib.Reports.Common.SetPageFooters(PageFooter);
+				RendaFen.Common.SetPageFooters(PageFooter);
 			}
 
 			//Tax Wording
@@ -135,11 +131,11 @@ namespace RendaFen.OTC {
 			}
 
 			//Number Formats
-			txtRetail.OutputFormat = GarnoDorLib.Config.Currency.GetCurrencyFormat_CurrentCulture_NoSymbol();
+			txtRetail.OutputFormat = LanraRel.Config.Currency.GetCurrencyFormat_CurrentCulture_NoSymbol();
 			txtYourPrice.OutputFormat = txtRetail.OutputFormat;
 			txtTotalRetail.OutputFormat = txtRetail.OutputFormat;
 
-			txtTotal_Parts.OutputFormat = GarnoDorLib.Config.Currency.GetCurrencyFormat_CurrentCulture();
+			txtTotal_Parts.OutputFormat = LanraRel.Config.Currency.GetCurrencyFormat_CurrentCulture();
 			txtTotal_Other.OutputFormat = txtTotal_Parts.OutputFormat;
 			txtTotal_Shipping.OutputFormat = txtTotal_Parts.OutputFormat;
 			txtTotal_Tax.OutputFormat = txtTotal_Parts.OutputFormat;
@@ -148,7 +144,7 @@ namespace RendaFen.OTC {
 			txtTotal_Balance.OutputFormat = txtTotal_Parts.OutputFormat;
 			txtTotal_Restock.OutputFormat = txtTotal_Parts.OutputFormat;
 			//Hide MPart Retail Stuff
-			if (GarnoDorLib.Config.Options.HideMPartsRetailOnOTCInvoice(objInfo.ConnectionString, objInfo.LocationID)) {
+			if (LanraRel.Config.Options.HideMPartsRetailOnOTCInvoice(objInfo.ConnectionString, objInfo.LocationID)) {
 				bHideMParts = true;
 				lblMPartRetail.Visible = false;
 				txtRetail.Visible = false;
@@ -188,7 +184,7 @@ namespace RendaFen.OTC {
 			}
 
 			//'If we are handling deposits, show the correct label for POs
-			if (GarnoDorLib.Config.Options.Deposits__AreDepositsAndCredits(objInfo.ConnectionString, objInfo.LocationID)) {
+			if (LanraRel.Config.Options.Deposits__AreDepositsAndCredits(objInfo.ConnectionString, objInfo.LocationID)) {
 				lblDeposits.Text = "Deposits & Credits:";
 			}
 		}
@@ -227,7 +223,7 @@ namespace RendaFen.OTC {
 
 		private void SetCompanyInfo_ReportHeader() {
 			txtRptHead_CompName.Text = objInfo.CompanyName;
-			txtRptHead_CompInfo.Text = GarnoDorLib.Reports.HeaderInfo.MakeReportHeader_CompanyInfo(
+			txtRptHead_CompInfo.Text = EBisLib.Reports.HeaderInfo.MakeReportHeader_CompanyInfo(
 				objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, false, true);
 		}
 
@@ -318,7 +314,7 @@ namespace RendaFen.OTC {
 				//Do nothing
 			}
 
-			GarnoDorLib.Records.Customers.Customer.GetCustomerName_FromOTCId(objInfo.ConnectionString, myOv.CustomerID);
+			EBisLib.Records.Customers.Customer.GetCustomerName_FromOTCId(objInfo.ConnectionString, myOv.CustomerID);
 
 			//Names are in one Customers Table, 
 			string billto = "";
@@ -357,7 +353,7 @@ namespace RendaFen.OTC {
 		/// If the logo/name/company info/invoice wording is too large, move the wording around to fit.
 		/// </summary>
 		private void FixIfFirstPageHeaderIsLarge() {
-			if (objInfo.logoPrefs.logoType != Logo_Type.type3_JustLargeLogo) {
+			if (objInfo.logoPrefs.logoType != Logo_Type.Super_Long_Logo) {
 				int intRows = CalvaTia.Text.TextFuncs.PatternCount(txtRptHead_CompInfo.Text, "\r\n");
 				float intDefaultSpansRows = 7f;
 				float intOneLineSizeAdd = 0.200f;
@@ -477,7 +473,7 @@ namespace RendaFen.OTC {
 			txtTotal_Balance.Value = ds.Tables[1].Rows[0]["total_balance"];
 			txtTotal_Restock.Value = ds.Tables[1].Rows[0]["total_restock"];
 
-			GarnoDorLib.Config.Options opt = new GarnoDorLib.Config.Options(objInfo.ConnectionString, objInfo.LocationID);
+			LanraRel.Config.Options opt = new LanraRel.Config.Options(objInfo.ConnectionString, objInfo.LocationID);
 			opt.LoadInfo();
 
 			string strInstructions = "";
@@ -507,7 +503,7 @@ namespace RendaFen.OTC {
 				strInstructions = CalvaTia.Formatting.Formatting.AddLineToString(strInstructions, ds.Tables[1].Rows[0]["tax_breakdown"].ToString(), true);
 			}
 
-			GarnoDorLib.Config.Instructions instr = new GarnoDorLib.Config.Instructions(objInfo.ConnectionString, "", objInfo.LocationID, actualcompanyname);
+			LanraRel.Config.Instructions instr = new LanraRel.Config.Instructions(objInfo.ConnectionString, "", objInfo.LocationID, actualcompanyname);
 			instr.Load();
 			string strInstr;
 			if (!myOv.IsReturn) {
@@ -518,7 +514,7 @@ namespace RendaFen.OTC {
 			}
 			if ((strInstr.IndexOf("[*BankInfo*]") != -1) && (myOv.CurrencyOverride != "")) {
 				//Get Info
-				string strBankInfo = GarnoDorLib.Config.Currency.BankInfo_Get(objInfo.ConnectionString, myOv.CurrencyOverride);
+				string strBankInfo = LanraRel.Config.Currency.BankInfo_Get(objInfo.ConnectionString, myOv.CurrencyOverride);
 				//Replace
 				if (strBankInfo == "") {
 					strInstr = strInstr.Replace("[*BankInfo*]", "");
@@ -543,9 +539,9 @@ namespace RendaFen.OTC {
 			if (myOv.DateProcessed != "") {
 				strSmallDate = myOv.DateProcessed;
 			}
-			strInstr = GarnoDorLib.Config.Instructions.AfterMarkupTranslation(objInfo.ConnectionString, objInfo.glb_loctype, myOv.LocationID
+			strInstr = LanraRel.Config.Instructions.AfterMarkupTranslation(objInfo.ConnectionString, objInfo.glb_loctype, myOv.LocationID
 				, objInfo.CompanyName, strInstr, "", "", myOv.OTCNumber, false, false, strSmallDate);
-			strInstr = GarnoDorLib.Config.Instructions.AfterMarkupTranslation_CurrencyOnly(objInfo.ConnectionString, strInstr, myOv.CurrencyOverride, strSmallDate);
+			strInstr = LanraRel.Config.Instructions.AfterMarkupTranslation_CurrencyOnly(objInfo.ConnectionString, strInstr, myOv.CurrencyOverride, strSmallDate);
 			if (strInstructions == "") {
 				strInstructions = strInstr;
 			} else {
@@ -557,7 +553,7 @@ namespace RendaFen.OTC {
 
 			//Show Tax Disclaimer
 			if (!myOv.IsReturn) {
-				string strTaxDis = GarnoDorLib.Config.Options_All.TaxID__Disclaimer(objInfo.ConnectionString);
+				string strTaxDis = LanraRel.Config.Options_All.TaxID__Disclaimer(objInfo.ConnectionString);
 				if (strTaxDis != "" && ds.Tables[1].Rows[0]["tax_id"].ToString() != "") {
 					txtTaxDisclaimer.Visible = true;
 					txtTaxDisclaimer.Text = strTaxDis;

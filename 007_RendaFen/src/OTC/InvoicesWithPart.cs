@@ -15,7 +15,6 @@ using System.Threading;
 using DataDynamics.ActiveReports;
 using EBisLib;
 using LanraRel.Config;
-using EBisLib.Exceptions;
 using EBisLib.Records.OTC;
 using CalvaTia.Formatting;
 using EBisLib.Reports;

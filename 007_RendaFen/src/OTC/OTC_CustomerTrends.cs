@@ -15,7 +15,6 @@ using System.Resources;
 using EBisLib;
 using EBisLib.Customize.Reports;
 using EBisLib.Reports;
-using EBisLib.Records.Reference.Globals;
 
 namespace RendaFen.OTC
 {
@@ -75,12 +74,12 @@ namespace RendaFen.OTC
 		{
 			this.Document.Name = "EBis OTC Trend Report";
 
-			EBisLib.Reports.Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
+			RendaFen.Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
 
-			EBisLib.Customize.Reports.GeneratePageHeader.SetPageHeader
+			RendaFen.GeneratePageHeader.SetPageHeader
 				(this.PageHeader, objInfo.myType, "OTC Customer Trend Report (From: " + str1 + " to " + str2 + ")",
                     objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, false, false, "", objInfo.logoPrefs, false, false, "", true);
-			EBisLib.Reports.Common.SetPageFooters(this.PageFooter);
+			RendaFen.Common.SetPageFooters(this.PageFooter);
 
 			// Indexes 0 to 5 are read below as three start/end pairs, so at least six dates are
 			// required.

@@ -68,14 +68,14 @@ namespace RendaFen.OTC
             if (objInfo.DateOverride == "" || objInfo.DateOverride == null)
             {
                 GeneratePageHeader.SetPageHeader(this.PageHeader,
-                    EBisLib.Customize.Reports.PageHeaderChoice.PackingSlip,
+                    EBisLib.Customize.Reports.PageHeaderChoice.NoLogo,
                     objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID,
                     true, false, "", objInfo.logoPrefs, false, false, "", true);
             }
             else
             {
                 GeneratePageHeader.SetPageHeader(this.PageHeader,
-                    EBisLib.Customize.Reports.PageHeaderChoice.PackingSlip,
+                    EBisLib.Customize.Reports.PageHeaderChoice.NoLogo,
                     objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID,
                     true, false, "", objInfo.logoPrefs, false, false, objInfo.DateOverride, true);
             }
@@ -232,7 +232,7 @@ namespace RendaFen.OTC
         private void FixIfFirstPageHeaderIsLarge()
         {
             
-            if (objInfo.logoPrefs.logoType != LanraRel.Config.Logo_Type.CompanyName_Under_Image)
+            if (objInfo.logoPrefs.logoType != LanraRel.Config.Logo_Type.Super_Long_Logo)
             {
                 int NumberOfLines = CalvaTia.Text.TextFuncs.PatternCount(
                     this.txtRptHead_CompInfo.Text, "\r\n");

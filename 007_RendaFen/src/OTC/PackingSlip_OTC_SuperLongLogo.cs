@@ -67,11 +67,11 @@ public class PackingSlip_OTC_SuperLongLogo : ActiveReport
 		
 		if (objInfo.DateOverride == "" || objInfo.DateOverride == null)
 		{
-			GeneratePageHeader.SetPageHeader(this.PageHeader, PageHeaderChoice.Word_ContdOnPage, objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, true, false, "", objInfo.logoPrefs, false, false, "", true);
+			GeneratePageHeader.SetPageHeader(this.PageHeader, PageHeaderChoice.NoLogo, objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, true, false, "", objInfo.logoPrefs, false, false, "", true);
 		}
 		else
 		{
-			GeneratePageHeader.SetPageHeader(this.PageHeader, PageHeaderChoice.Word_ContdOnPage, objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, true, false, "", objInfo.logoPrefs, false, false, objInfo.DateOverride, true);
+			GeneratePageHeader.SetPageHeader(this.PageHeader, PageHeaderChoice.NoLogo, objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, true, false, "", objInfo.logoPrefs, false, false, objInfo.DateOverride, true);
 		}
 		
 		DataSet dsTotals = Totals_SingleInvoice.GetOTCTotals(objInfo.ConnectionString, lngInvoiceID, false, false);
@@ -220,7 +220,7 @@ public class PackingSlip_OTC_SuperLongLogo : ActiveReport
 	/// </summary>
 	private void FixIfFirstPageHeaderIsLarge()
 	{
-		if (objInfo.logoPrefs.logoType != Logo_Type.BigLogo_MoveInvoiceWording)  
+		if (objInfo.logoPrefs.logoType != Logo_Type.Super_Long_Logo)  
 		{
 			int lineNum = TextFuncs.PatternCount(txtRptHead_CompInfo.Text, "\r\n");
 			

@@ -84,7 +84,7 @@ namespace RendaFen.OTC {
             if (objInfo.DateOverride == "" || objInfo.DateOverride == null) {
                 GeneratePageHeader.SetPageHeader(
                 this.PageHeader,
-                PageHeaderChoice.HPRepair,
+                PageHeaderChoice.NoLogo,
                 objInfo.ReportName,
                 objInfo.ConnectionString,
                 objInfo.CompanyName,
@@ -102,7 +102,7 @@ namespace RendaFen.OTC {
             else {
                 GeneratePageHeader.SetPageHeader(
                 this.PageHeader,
-                PageHeaderChoice.HPRepair,
+                PageHeaderChoice.NoLogo,
                 objInfo.ReportName,
                 objInfo.ConnectionString,
                 objInfo.CompanyName,

@@ -6,15 +6,14 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using DataDynamics.ActiveReports.Toc;
 
-using RendaFen.Queries;
-using GarnoDorLib.Config;
-using GarnoDorLib;
-using GarnoDorLib.Records;
-using GarnoDorLib.Records.OTC;
-using GarnoDorLib.Reports;
-using Common = GarnoDorLib.Reports.Common;
+using LanraRel.Config;
+using EBisLib;
+using EBisLib.Records;
+using EBisLib.Records.OTC;
+using EBisLib.Reports;
+using Common = RendaFen.Common;
 using RendaFen.Logo;
-using GarnoDorLib.Customize.Reports;
+using EBisLib.Customize.Reports;
 
 #endregion
 
@@ -27,7 +26,7 @@ namespace RendaFen.OTC
         private DataDynamics.ActiveReports.TextBox txtBillTo;
         private DataDynamics.ActiveReports.Label lblBillTo;
 
-        private GarnoDorReportInfo objInfo = new GarnoDorReportInfo();
+        private EBisReportInfo objInfo = new EBisReportInfo();
 
         private int defaultCulture = System.Globalization.CultureInfo.CurrentCulture.LCID;
         private DataSet ds;
@@ -40,8 +39,8 @@ namespace RendaFen.OTC
         private bool bUseGray;
         private bool bShowStockQty = false;
         private bool bIsIndivInspection = false;
-        private GarnoDorLib.Records.OTC.OTC_Overview myOv;
-        private GarnoDorLib.Records.MasterParts.StockQuantity stkQty = new GarnoDorLib.Records.MasterParts.StockQuantity();
+        private EBisLib.Records.OTC.OTC_Overview myOv;
+        private EBisLib.Records.MasterParts.StockQuantity stkQty = new EBisLib.Records.MasterParts.StockQuantity();
         private TranslateLanguage myTranslate;
         private DataDynamics.ActiveReports.RichTextBox txtInstructions;
         private DataDynamics.ActiveReports.Label lblLine;
@@ -52,7 +51,7 @@ namespace RendaFen.OTC
         private bool _orderAcknolwedgement;
 
 	
-		public Quote_OTC(GarnoDorReportInfo info, long QuoteID, bool UseGrayShading, bool ShowStockQty, bool HidePartNumber, bool
+		public Quote_OTC(EBisReportInfo info, long QuoteID, bool UseGrayShading, bool ShowStockQty, bool HidePartNumber, bool
             IsIndivInspection, int CurrencyLCID, bool ShowLineNumbers, bool orderAcknolwedgement)
         {
 			InitializeComponent();
@@ -1245,7 +1244,7 @@ namespace RendaFen.OTC
             }
             Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
 
-            GeneratePageHeader.SetPageHeader(this.PageHeader, PageHeaderChoice.OTC_Quote, this.objInfo.ReportName, this.objInfo.ConnectionString, this.objInfo.CompanyName, this.objInfo.glb_loctype, this.objInfo.LocationID, true, false, "", objInfo.logoPrefs, false, false, "", true);
+            GeneratePageHeader.SetPageHeader(this.PageHeader, PageHeaderChoice.NoLogo, this.objInfo.ReportName, this.objInfo.ConnectionString, this.objInfo.CompanyName, this.objInfo.glb_loctype, this.objInfo.LocationID, true, false, "", objInfo.logoPrefs, false, false, "", true);
 
             this.ds = Totals_SingleInvoice.GetOTCTotals(this.objInfo.ConnectionString, this.lngQuoteID, false, false);
             this.DataSource = (DataTable)ds.Tables[0];
@@ -1254,11 +1253,11 @@ namespace RendaFen.OTC
             if (ds.Tables["OTC_Vert_Info"].Rows[0]["translate_to"].ToString() != "")
             {
                 string[] strLabels = myTranslate.PageFooter_Of_PrintedBy(ds.Tables["OTC_Vert_Info"].Rows[0]["translate_to"].ToString());
-                GarnoDorLib.Reports.Common.SetPageFooters(this.PageFooter, false, false, strLabels[0], strLabels[1]);
+                RendaFen.Common.SetPageFooters(this.PageFooter, false, false, strLabels[0], strLabels[1]);
             }
             else
             {
-                GarnoDorLib.Reports.Common.SetPageFooters(this.PageFooter);
+                RendaFen.Common.SetPageFooters(this.PageFooter);
             }
 
             if (this.ds.Tables[1].Rows[0]["tax_wording"].ToString() != "")
@@ -1267,20 +1266,20 @@ namespace RendaFen.OTC
             }
 
             //Currency format of total
-            txtRetail.OutputFormat = GarnoDorLib.Config.Currency.GetCurrencyFormat_CurrentCulture_NoSymbol();
+            txtRetail.OutputFormat = LanraRel.Config.Currency.GetCurrencyFormat_CurrentCulture_NoSymbol();
             txtYourPrice.OutputFormat = txtRetail.OutputFormat;
             txtTotalRetail.OutputFormat = txtRetail.OutputFormat;
             
-            txtTotal_Parts.OutputFormat = GarnoDorLib.Config.Currency.GetCurrencyFormat_CurrentCulture();
+            txtTotal_Parts.OutputFormat = LanraRel.Config.Currency.GetCurrencyFormat_CurrentCulture();
             txtTotal_Other.OutputFormat = txtTotal_Parts.OutputFormat; 
             txtTotal_Shipping.OutputFormat = txtTotal_Parts.OutputFormat;
             txtTotal_Tax.OutputFormat = txtTotal_Parts.OutputFormat;
             txtTotal_Estimate.OutputFormat = txtTotal_Parts.OutputFormat;
 
 
-            this.bShowShipTo = GarnoDorLib.Config.Options.OTC__ShowShipTo_OnQuote(this.objInfo.ConnectionString, this.objInfo.LocationID);
+            this.bShowShipTo = LanraRel.Config.Options.OTC__ShowShipTo_OnQuote(this.objInfo.ConnectionString, this.objInfo.LocationID);
 
-            if (GarnoDorLib.Config.Options.HideMPartsRetailOnOTCInvoice(this.objInfo.ConnectionString, this.objInfo.LocationID) || this._orderAcknolwedgement)
+            if (LanraRel.Config.Options.HideMPartsRetailOnOTCInvoice(this.objInfo.ConnectionString, this.objInfo.LocationID) || this._orderAcknolwedgement)
             {
                 this.lblMPartRetail.Visible = false;
                 this.bHideMParts = true;
@@ -1367,7 +1366,7 @@ namespace RendaFen.OTC
         private void SetCompanyInfo_ReportHeader()
         {
             this.txtRptHead_CompName.Text = this.objInfo.CompanyName;
-            this.txtRptHead_CompInfo.Text = GarnoDorLib.Reports.HeaderInfo.MakeReportHeader_CompanyInfo(this.objInfo.ConnectionString, this.objInfo.CompanyName,
+            this.txtRptHead_CompInfo.Text = EBisLib.Reports.HeaderInfo.MakeReportHeader_CompanyInfo(this.objInfo.ConnectionString, this.objInfo.CompanyName,
                 this.objInfo.glb_loctype, this.objInfo.LocationID, false, true);
         }
 
@@ -1397,7 +1396,7 @@ namespace RendaFen.OTC
             this.txtContact.Text = this.myOv.BuyerContact;
 
 
-            var customerName = GarnoDorLib.Records.Customers.Customer.GetCustomerName_FromOTCId(this.objInfo.ConnectionString, this.myOv.CustomerID);
+            var customerName = EBisLib.Records.Customers.Customer.GetCustomerName_FromOTCId(this.objInfo.ConnectionString, this.myOv.CustomerID);
             var bashShipTo = this.ds.Tables[1].Rows[0]["ship_billto"].ToString();
             string shipTo = "";
 
@@ -1438,7 +1437,7 @@ namespace RendaFen.OTC
 
         private void FixIfFirstPageHeaderIsLarge()
         {
-            if (this.objInfo.logoPrefs.logoType != GarnoDorLib.Config.Logo_Type.NoHeaderButTextAtTop)
+            if (this.objInfo.logoPrefs.logoType != LanraRel.Config.Logo_Type.Super_Long_Logo)
             {
                 int uiHeightType = CalvaTia.Text.TextFuncs.PatternCount(this.txtRptHead_CompInfo.Text, "\r\n");
                 float fileInchSmallPerNew = 0.20F;
@@ -1505,12 +1504,12 @@ namespace RendaFen.OTC
                 {
                     if (System.Convert.ToBoolean(dr["kit_is"]))
                     {
-                        txtStockQty.Text = GarnoDorLib.Records.Kits.PartsKits.StockQtyForKit(this.objInfo.ConnectionString, this.myOv.LocationID,
+                        txtStockQty.Text = EBisLib.Records.Kits.PartsKits.StockQtyForKit(this.objInfo.ConnectionString, this.myOv.LocationID,
                             dr["part_number"].ToString(), this.bIsIndivInspection).ToString();
                     }
                     else
                     {
-                        stkQty = GarnoDorLib.Records.MasterParts.StockInfo.GetStockInfo(this.objInfo.ConnectionString, dr["part_number"].ToString(),
+                        stkQty = EBisLib.Records.MasterParts.StockInfo.GetStockInfo(this.objInfo.ConnectionString, dr["part_number"].ToString(),
                             this.myOv.LocationID, this.bIsIndivInspection);
                         txtStockQty.Text = stkQty.Qty_Stock.ToString();
                     }
@@ -1585,7 +1584,7 @@ namespace RendaFen.OTC
 
             if (this.ds.Tables[1].Rows[0]["translate_to"].ToString() != "" && strBreakdown != "")
             {
-                strBreakdown = GarnoDorLib.Reports.Translate.ConvertTextToLanguage(this.objInfo.ConnectionString, this.ds.Tables[1].Rows[0]["translate_to"].ToString(), strBreakdown);
+                strBreakdown = EBisLib.Reports.Translate.ConvertTextToLanguage(this.objInfo.ConnectionString, this.ds.Tables[1].Rows[0]["translate_to"].ToString(), strBreakdown);
             }
 
 
@@ -1595,7 +1594,7 @@ namespace RendaFen.OTC
 
             if (this.ds.Tables[1].Rows[0]["translate_to"].ToString() != "")
             {
-                strDis = GarnoDorLib.Reports.Translate.Setup_Disclaimer_Load(this.objInfo.ConnectionString, this.ds.Tables[1].Rows[0]["translate_to"].ToString(),
+                strDis = EBisLib.Reports.Translate.Setup_Disclaimer_Load(this.objInfo.ConnectionString, this.ds.Tables[1].Rows[0]["translate_to"].ToString(),
                     "OTC Quote Disclaimer");
             }
 
@@ -1604,16 +1603,16 @@ namespace RendaFen.OTC
                 dt = this.myOv.DateProcessed;
             }
 
-            strDis = GarnoDorLib.Config.Instructions.AfterMarkupTranslation(this.objInfo.ConnectionString,
+            strDis = LanraRel.Config.Instructions.AfterMarkupTranslation(this.objInfo.ConnectionString,
                 this.objInfo.glb_loctype, this.myOv.LocationID,
                 this.objInfo.CompanyName, strDis, "", this.myOv.OTCNumber, "",
                 false, false, dt );
 
-            strDis = GarnoDorLib.Config.Instructions.AfterMarkupTranslation_CurrencyOnly(this.objInfo.ConnectionString, strDis, this.myOv.CurrencyOverride, dt);
+            strDis = LanraRel.Config.Instructions.AfterMarkupTranslation_CurrencyOnly(this.objInfo.ConnectionString, strDis, this.myOv.CurrencyOverride, dt);
 
             if (strDis.IndexOf("[*BankInfo*]") != -1 && this.myOv.CurrencyOverride != "")
             {
-                string strBank = GarnoDorLib.Config.Currency.BankInfo_Get(this.objInfo.ConnectionString, this.myOv.CurrencyOverride);
+                string strBank = LanraRel.Config.Currency.BankInfo_Get(this.objInfo.ConnectionString, this.myOv.CurrencyOverride);
                 if (strBank == "")
                 {
                     strDis = strDis.Replace("[*BankInfo*]", "");

@@ -5,13 +5,12 @@ using System.Threading;
 using System.Globalization;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using GarnoDorLib.Reports;
-using GarnoDorLib.Config;
-using GarnoDorLib.Records.Customers;
-using GarnoDorLib.Records.OTC;
-using GarnoDorLib.Records.Basics;
-using GarnoDorLib.Records.Kits;
-using GarnoDorLib.Records.MasterParts;
+using EBisLib.Reports;
+using LanraRel.Config;
+using EBisLib.Records.Customers;
+using EBisLib.Records.OTC;
+using EBisLib.Records.Kits;
+using EBisLib.Records.MasterParts;
 using CalvaTia.Text;
 using RendaFen.Labels;
 using RendaFen.Logo;
@@ -24,7 +23,7 @@ namespace RendaFen.OTC
 	public class Quote_OTC_SuperLongLogo: DataDynamics.ActiveReports.ActiveReport
 	{
 	#region Variables
-		private GarnoDorReportInfo	objInfo				= new GarnoDorReportInfo();
+		private EBisReportInfo	objInfo				= new EBisReportInfo();
 		private System.Data.DataSet	ds;
 		int		defaultCulture   = System.Globalization.CultureInfo.CurrentCulture.LCID; // track current culture to reset later
 		private int row;
@@ -60,7 +59,7 @@ namespace RendaFen.OTC
 
 	#region ActiveReports Designer generated code
 
-		public Quote_OTC_SuperLongLogo(GarnoDorReportInfo info, long QuoteID, bool UseGrayShading, bool ShowStockQty, bool HidePartNumber, bool IsIndivInspection, int CurrencyLCID, bool ShowLineNumbers, bool orderAcknolwedgement)
+		public Quote_OTC_SuperLongLogo(EBisReportInfo info, long QuoteID, bool UseGrayShading, bool ShowStockQty, bool HidePartNumber, bool IsIndivInspection, int CurrencyLCID, bool ShowLineNumbers, bool orderAcknolwedgement)
 		{
 			InitializeComponent();
 			objInfo 				= info;
@@ -119,14 +118,14 @@ namespace RendaFen.OTC
 			// Set report margins and page header/footer
 			Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
 			GeneratePageHeader.SetPageHeader(this.PageHeader, 
-				GarnoDorLib.Customize.Reports.PageHeaderChoice.Complete_Page_Header, 
+				EBisLib.Customize.Reports.PageHeaderChoice.NoLogo, 
 				objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, 
 				objInfo.glb_loctype, objInfo.LocationID,
 				true, false, "", objInfo.logoPrefs, false, false, "", 
 				true);
 
 			// Get recordset
-			ds = GarnoDorLib.Records.OTC.Totals_SingleInvoice.GetOTCTotals(objInfo.ConnectionString, lngQuoteID, false, false);
+			ds = EBisLib.Records.OTC.Totals_SingleInvoice.GetOTCTotals(objInfo.ConnectionString, lngQuoteID, false, false);
 
 			//  Bind dataset fields to rows using recordset
 			this.DataSource = ds.Tables[0];
@@ -153,12 +152,12 @@ namespace RendaFen.OTC
 			}
 
 			// Currency formats
-			this.txtRetail.OutputFormat		= GarnoDorLib.Config.Currency.GetCurrencyFormat_CurrentCulture_NoSymbol();
+			this.txtRetail.OutputFormat		= LanraRel.Config.Currency.GetCurrencyFormat_CurrentCulture_NoSymbol();
 			this.txtYourPrice.OutputFormat	= this.txtRetail.OutputFormat;
 			this.txtTotalRetail.OutputFormat= this.txtRetail.OutputFormat;
 
 			// Currency formats
-			this.txtTotal_Parts.OutputFormat		= GarnoDorLib.Config.Currency.GetCurrencyFormat_CurrentCulture();
+			this.txtTotal_Parts.OutputFormat		= LanraRel.Config.Currency.GetCurrencyFormat_CurrentCulture();
 			this.txtTotal_Other.OutputFormat		= this.txtTotal_Parts.OutputFormat;
 			this.txtTotal_Shipping.OutputFormat		= this.txtTotal_Parts.OutputFormat;
 			this.txtTotal_Tax.OutputFormat			= this.txtTotal_Parts.OutputFormat;
@@ -265,7 +264,7 @@ namespace RendaFen.OTC
 		private void SetCompanyInfo_ReportHeader()
 		{
 			txtRptHead_CompName.Text = objInfo.CompanyName;
-			txtRptHead_CompInfo.Text = GarnoDorLib.Reports.HeaderInfo.MakeReportHeader_CompanyInfo(objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, false, true);
+			txtRptHead_CompInfo.Text = EBisLib.Reports.HeaderInfo.MakeReportHeader_CompanyInfo(objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, false, true);
 		}
 
 		private void myLogo_MoveInvoiceWordingAtTop()
@@ -382,7 +381,7 @@ namespace RendaFen.OTC
 
 		private void FixIfFirstPageHeaderIsLarge()
 		{
-			if(objInfo.logoPrefs.logoType != GarnoDorLib.Config.Logo_Type.none)
+			if(objInfo.logoPrefs.logoType != LanraRel.Config.Logo_Type.No_Logo)
 			{
 				int lineCount = TextFuncs.PatternCount(txtRptHead_CompInfo.Text, "\r\n");
 				const float lineHeight = .20F;
@@ -518,7 +517,7 @@ namespace RendaFen.OTC
 			txtTotal_Estimate.Value 	= ds.Tables[1].Rows[0]["total_amount"];
 
 			string disclaimer = "";
-			GarnoDorLib.Config.Options options = new GarnoDorLib.Config.Options(objInfo.ConnectionString, objInfo.LocationID);
+			LanraRel.Config.Options options = new LanraRel.Config.Options(objInfo.ConnectionString, objInfo.LocationID);
 			options.LoadInfo();
 
 			if(options.Show_TaxedItems_Invoice && ds.Tables[1].Rows[0]["tax_items"].ToString() != "")
@@ -595,7 +594,7 @@ namespace RendaFen.OTC
 			// display the tax_id if relevent.
 			if(!myOv.IsReturn)
 			{
-				string tax_id_disclaim = GarnoDorLib.Config.Options_All.TaxID__Disclaimer(objInfo.ConnectionString);
+				string tax_id_disclaim = LanraRel.Config.Options_All.TaxID__Disclaimer(objInfo.ConnectionString);
 				if( (tax_id_disclaim != "")
 					&&
 					(ds.Tables[1].Rows[0]["tax_id"].ToString() != ""))

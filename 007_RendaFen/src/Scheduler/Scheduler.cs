@@ -11,13 +11,13 @@ namespace RendaFen.Scheduler
 
         #region private variables
         private System.Data.DataTable dt;
-        private GarnoDorLib.Reports.GarnoDorReportInfo objInfo;
+        private EBisLib.Reports.EBisReportInfo objInfo;
         private int onRow;
         private bool bUseGray;
         #endregion
 
         #region "Constructor"
-        public Scheduler(GarnoDorLib.Reports.GarnoDorReportInfo info, System.Data.DataTable t, bool UseGray, string Header)
+        public Scheduler(EBisLib.Reports.EBisReportInfo info, System.Data.DataTable t, bool UseGray, string Header)
         {
             InitializeComponent();
             objInfo = info;
@@ -34,7 +34,7 @@ namespace RendaFen.Scheduler
             GeneratePageHeader.SetPageHeader(PageHeader, objInfo.myType, objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, objInfo.logoPrefs);
             Common.SetPageFooters(PageFooter);
             this.DataSource = dt;
-            if (GarnoDorLib.Config.Options.DisplaySchedulerBy(objInfo.ConnectionString, objInfo.LocationID) == "Registration Number")
+            if (LanraRel.Config.Options.DisplaySchedulerBy(objInfo.ConnectionString, objInfo.LocationID) == "Registration Number")
             {
                 txtCustomer.DataField = "nnumber";
             }

@@ -11,7 +11,7 @@ namespace RendaFen.TimeClock
     public class Individual : ActiveReport
     {
         private DataTable dt;
-        private GarnoDorLib.Reports.GarnoDorReportInfo objInfo;
+        private EBisLib.Reports.EBisReportInfo objInfo;
         private Label label1;
         private bool bUseGray = false;
         private TextBox txtSummary;
@@ -38,7 +38,7 @@ namespace RendaFen.TimeClock
         private Label Label7;
         private Line Line3;
 
-        public Individual(GarnoDorLib.Reports.GarnoDorReportInfo info, DataTable t, bool UseGray, bool UseJobCodes)
+        public Individual(EBisLib.Reports.EBisReportInfo info, DataTable t, bool UseGray, bool UseJobCodes)
         {
             InitializeComponent();
             objInfo = info;

@@ -4,14 +4,14 @@ using System.ComponentModel;
 using System.Text;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using GarnoDorLib.Reports;
+using EBisLib.Reports;
 
 namespace RendaFen.TimeClock
 {
     public class Log : ActiveReport
     {
         private System.Data.DataTable dt;
-        private GarnoDorReportInfo objInfo;
+        private EBisReportInfo objInfo;
         private int row;
         private bool bUseGray;
 
@@ -27,7 +27,7 @@ namespace RendaFen.TimeClock
         private DataDynamics.ActiveReports.Line Line2;
         private PageFooter PageFooter;
 
-        public Log(GarnoDorReportInfo info, System.Data.DataTable t, bool UseGray)
+        public Log(EBisReportInfo info, System.Data.DataTable t, bool UseGray)
         {
             InitializeComponent();
             objInfo = info;

@@ -14,7 +14,7 @@ namespace RendaFen.TimeClock
 		private string dbString = "";
 		private DataTable dt;
 		private int onRow;
-		private GarnoDorLib.Reports.GarnoDorReportInfo objInfo;
+		private EBisLib.Reports.EBisReportInfo objInfo;
 		private bool prevIsTClock;
 		private PageHeader PageHeader;
 		private Detail Detail;
@@ -25,7 +25,7 @@ namespace RendaFen.TimeClock
 		private Line lineDetail;
 		private PageFooter PageFooter;
 
-		public TimeComparison(GarnoDorLib.Reports.GarnoDorReportInfo objInfo, DataTable dt)
+		public TimeComparison(EBisLib.Reports.EBisReportInfo objInfo, DataTable dt)
 		{
 			InitializeComponent();
 			this.objInfo = objInfo;

@@ -1,12 +1,10 @@
 using System;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using GarnoDorLib;
-using GarnoDorLib.Web;
-using GarnoDorLib.Grid;
-using GarnoDorLib.Records;
+using EBisLib;
+using EBisLib.Records;
 using CalvaTia;
-using GarnoDorLib.Reports;
+using EBisLib.Reports;
 
 namespace RendaFen.TimeClock
 {
@@ -14,7 +12,7 @@ namespace RendaFen.TimeClock
 	{
 		System.Data.DataSet ds;
 		System.Data.DataTable dt;
-		GarnoDorReportInfo objInfo;
+		EBisReportInfo objInfo;
 		int row;
 		int row_grp;
 		bool bUseGray;
@@ -24,7 +22,7 @@ namespace RendaFen.TimeClock
 		double total_overrides;
 		long _empID;
 
-		public WorkCompare(GarnoDorReportInfo info, System.Data.DataSet s, bool UseGray, long EmployeeID)
+		public WorkCompare(EBisReportInfo info, System.Data.DataSet s, bool UseGray, long EmployeeID)
 		{
 			//
 			// Required for Windows Form Designer support
@@ -133,7 +131,7 @@ namespace RendaFen.TimeClock
 
 				//plant override total hours
 				double overrideHrs =
-					GarnoDorLib.Records.WO.Service.TechLog_OverrideHrsForDay(objInfo.ConnectionString,
+					EBisLib.Records.WO.Service.TechLog_OverrideHrsForDay(objInfo.ConnectionString,
 					_empID,
 					Convert.ToDateTime(txtForDate.Text).ToShortDateString());
 

@@ -341,7 +341,7 @@ namespace RendaFen.WO
             
             //PAGE HEADER
             GeneratePageHeader.SetPageHeader(this.PageHeader,
-                EBisLib.Customize.Reports.PageHeaderChoice.Customer_REPORTNAME, objInfo.ReportName, objInfo.ConnectionString, 
+                EBisLib.Customize.Reports.PageHeaderChoice.NoLogo, objInfo.ReportName, objInfo.ConnectionString, 
                 objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, true, true, 
                 dr["number_wording_abbrev"].ToString(), objInfo.logoPrefs, false, false);
 
@@ -461,7 +461,7 @@ namespace RendaFen.WO
         {
             //fix the logo, if they use a company name fixup, the size might be longer or shorter
             //defaults to 7 lines
-            if (objInfo.logoPrefs.logoType != LanraRel.Config.Logo_Type.NameAtTop)
+            if (objInfo.logoPrefs.logoType != LanraRel.Config.Logo_Type.Super_Long_Logo)
             {
                 int iCount = CalvaTia.Text.TextFuncs.PatternCount(txtRptHead_CompInfo.Text, "\r\n");
                 float display_height = 0.20000000f;
@@ -828,7 +828,7 @@ namespace RendaFen.WO
 
             switch (objInfo.logoPrefs.logoSizing)
             {
-                case LanraRel.Config.Logo_Sizing.Normal:
+                case LanraRel.Config.Logo_Sizing.Clip:
                     objSizeMode = SizeModes.Clip;
                     break;
                 case LanraRel.Config.Logo_Sizing.Stretch:
@@ -841,16 +841,16 @@ namespace RendaFen.WO
 
             switch (objInfo.logoPrefs.logoAlign)
             {
-                case LanraRel.Config.Logo_Alignment.BottomCenter:
+                case LanraRel.Config.Logo_Alignment.Bottom_Left:
                     objAlignment = DataDynamics.ActiveReports.PictureAlignment.BottomLeft;
                     break;
-                case LanraRel.Config.Logo_Alignment.BottomRight:
+                case LanraRel.Config.Logo_Alignment.Bottom_Right:
                     objAlignment = DataDynamics.ActiveReports.PictureAlignment.BottomRight;
                     break;
-                case LanraRel.Config.Logo_Alignment.MiddleCenter:
+                case LanraRel.Config.Logo_Alignment.Center:
                     objAlignment = DataDynamics.ActiveReports.PictureAlignment.Center;
                     break;
-                case LanraRel.Config.Logo_Alignment.TopRight:
+                case LanraRel.Config.Logo_Alignment.Top_Right:
                     objAlignment = DataDynamics.ActiveReports.PictureAlignment.TopRight;
                     break;
                 default:

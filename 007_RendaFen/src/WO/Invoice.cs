@@ -16,7 +16,7 @@ namespace RendaFen.WO
 		private bool bHideMoney;
 		private bool bHideTimes;
 		private int defaultCulture = System.Globalization.CultureInfo.CurrentCulture.LCID;
-		private GarnoDorLib.Reports.GarnoDorReportInfo objInfo;
+		private EBisLib.Reports.EBisReportInfo objInfo;
 		private int onRow0 = 0;
 		private long onID;
 		private int onRow1 = 0;
@@ -176,7 +176,7 @@ namespace RendaFen.WO
         private DataDynamics.ActiveReports.TextBox txtDate;
 		#endregion
 
-		public Invoice(GarnoDorLib.Reports.GarnoDorReportInfo info, DataSet d, bool UseGray, int CurrencyLCID, bool HideMoney, bool HideTimes, bool IsProgressiveInvoice, bool HideParts, bool ShowAsDraft, bool HideAllItems, bool HideTopTotalAmount)
+		public Invoice(EBisLib.Reports.EBisReportInfo info, DataSet d, bool UseGray, int CurrencyLCID, bool HideMoney, bool HideTimes, bool IsProgressiveInvoice, bool HideParts, bool ShowAsDraft, bool HideAllItems, bool HideTopTotalAmount)
 		{
 			InitializeComponent();
 			objInfo = info;
@@ -256,9 +256,9 @@ namespace RendaFen.WO
 			txtTotal_Labor.OutputFormat = "c";
 			txtTotal_Parts.OutputFormat = "c";
 
-			this.envelopeHeader = GarnoDorLib.Config.Options.WO_Invoice_EnvelopeHeader(objInfo.ConnectionString, objInfo.LocationID);
+			this.envelopeHeader = LanraRel.Config.Options.WO_Invoice_EnvelopeHeader(objInfo.ConnectionString, objInfo.LocationID);
 
-			if(GarnoDorLib.Config.Options.WO_Invoice_RightJustifyItemTotals(objInfo.ConnectionString, objInfo.LocationID))
+			if(LanraRel.Config.Options.WO_Invoice_RightJustifyItemTotals(objInfo.ConnectionString, objInfo.LocationID))
 			{
 				txtItem_Total.Alignment = DataDynamics.ActiveReports.TextAlignment.Center;
 				txtItem_Total.Left = (float)6.333;
@@ -267,7 +267,7 @@ namespace RendaFen.WO
 			}
 			if(!bHideParts)
 			{
-				bHideParts = GarnoDorLib.Config.Options.WO__Invoice_AlwaysHideParts(objInfo.ConnectionString, objInfo.LocationID);
+				bHideParts = LanraRel.Config.Options.WO__Invoice_AlwaysHideParts(objInfo.ConnectionString, objInfo.LocationID);
 			}
 			if(bHideParts)
 			{
@@ -275,17 +275,17 @@ namespace RendaFen.WO
 			}
 			else
 			{
-				bHidePartsOnAuthNo = GarnoDorLib.Config.Options.WO__Invoice_HidePartsOnAuthNoItems(objInfo.ConnectionString, objInfo.LocationID);
+				bHidePartsOnAuthNo = LanraRel.Config.Options.WO__Invoice_HidePartsOnAuthNoItems(objInfo.ConnectionString, objInfo.LocationID);
 			}
-			if(GarnoDorLib.Config.Options.WO_Invoice_ShowShopLaborOnly_SubtotalField(objInfo.ConnectionString, objInfo.LocationID))
+			if(LanraRel.Config.Options.WO_Invoice_ShowShopLaborOnly_SubtotalField(objInfo.ConnectionString, objInfo.LocationID))
 			{
 				this.txtLaborTotal.DataField = "labor_justshop";
 			}
 
 			if(this.bHideMoney && this.bHideTimes)
-				this.bAlwaysHideDate = GarnoDorLib.Config.Options.WO__EstimateInvoice_NoDates(objInfo.ConnectionString, objInfo.LocationID);
+				this.bAlwaysHideDate = LanraRel.Config.Options.WO__EstimateInvoice_NoDates(objInfo.ConnectionString, objInfo.LocationID);
 
-			epa_rename = GarnoDorLib.Config.Options_All.Get_EPAChargeRename(objInfo.ConnectionString);
+			epa_rename = LanraRel.Config.Options_All.Get_EPAChargeRename(objInfo.ConnectionString);
 			if(epa_rename != "")
 			{
 				this.lblEPA.Text = epa_rename;
@@ -323,7 +323,7 @@ namespace RendaFen.WO
 			{
 				this.txtHoursDisplay.Visible = false;
 			}
-			if(GarnoDorLib.Config.Options.WO__ShowNoHoursOnEstimateInvoice(objInfo.ConnectionString, objInfo.LocationID)[1])
+			if(LanraRel.Config.Options.WO__ShowNoHoursOnEstimateInvoice(objInfo.ConnectionString, objInfo.LocationID)[1])
 			{
 				this.Label2.Text = "Labor";
 			}
@@ -335,7 +335,7 @@ namespace RendaFen.WO
 				this.txtMisc.Left = this.txtPilot.Left;
 			}
 
-			bool[] hideDisOpt = GarnoDorLib.Config.Options.WO__Invoice_HideDiscrepancy(info.ConnectionString, this.objInfo.LocationID);
+			bool[] hideDisOpt = LanraRel.Config.Options.WO__Invoice_HideDiscrepancy(info.ConnectionString, this.objInfo.LocationID);
 
             bHideDiscrep = Convert.ToBoolean(dsInv.Tables["Vert_Totals"].Rows[0]["is_warranty"]) ? hideDisOpt[1] : hideDisOpt[0];
 
@@ -387,7 +387,7 @@ namespace RendaFen.WO
 
             this.ReportHeader.Height = Line3.Y1 + 0.01f;
 
-            if(GarnoDorLib.Config.Options.WO_Invoice_KeepItem_Together(objInfo.ConnectionString, objInfo.LocationID))
+            if(LanraRel.Config.Options.WO_Invoice_KeepItem_Together(objInfo.ConnectionString, objInfo.LocationID))
             {
                 this.GroupHeader1.GroupKeepTogether = DataDynamics.ActiveReports.GroupKeepTogether.All;
             }
@@ -399,11 +399,11 @@ namespace RendaFen.WO
                 reportName = "Progressive Invoice";
 
             if(bAlwaysHideDate)
-                GeneratePageHeader.SetPageHeader(this.PageHeader, GarnoDorLib.Customize.Reports.PageHeaderChoice.PageNum, reportName, this.objInfo.ConnectionString, objInfo.CompanyName, this.objInfo.glb_loctype, objInfo.LocationID, true, true, thisRow["number_wording_abbrev"].ToString(), objInfo.logoPrefs, false, false, "none");
+                GeneratePageHeader.SetPageHeader(this.PageHeader, EBisLib.Customize.Reports.PageHeaderChoice.NoLogo, reportName, this.objInfo.ConnectionString, objInfo.CompanyName, this.objInfo.glb_loctype, objInfo.LocationID, true, true, thisRow["number_wording_abbrev"].ToString(), objInfo.logoPrefs, false, false, "none");
             else if (this.objInfo.DateOverride == null || this.objInfo.DateOverride == "")
-				GeneratePageHeader.SetPageHeader(this.PageHeader, GarnoDorLib.Customize.Reports.PageHeaderChoice.PageNum, reportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, true, true, thisRow["number_wording_abbrev"].ToString(), objInfo.logoPrefs, false, false);
+				GeneratePageHeader.SetPageHeader(this.PageHeader, EBisLib.Customize.Reports.PageHeaderChoice.NoLogo, reportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, true, true, thisRow["number_wording_abbrev"].ToString(), objInfo.logoPrefs, false, false);
 			else
-				GeneratePageHeader.SetPageHeader(this.PageHeader, GarnoDorLib.Customize.Reports.PageHeaderChoice.PageNum, reportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, true, true, thisRow["number_wording_abbrev"].ToString(), objInfo.logoPrefs, false, false, this.objInfo.DateOverride);
+				GeneratePageHeader.SetPageHeader(this.PageHeader, EBisLib.Customize.Reports.PageHeaderChoice.NoLogo, reportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, true, true, thisRow["number_wording_abbrev"].ToString(), objInfo.logoPrefs, false, false, this.objInfo.DateOverride);
 
 			if(thisRow["translate_to"].ToString() != "")
 			{
@@ -414,7 +414,7 @@ namespace RendaFen.WO
 				Common.SetPageFooters(this.PageFooter);
 			this.DataSource = dsInv.Tables[0];
 
-			bool alwaysHideAdditionalCharges = GarnoDorLib.Config.Options.WO__Invoice_AlwaysHideAddCharges(objInfo.ConnectionString, this.objInfo.LocationID);
+			bool alwaysHideAdditionalCharges = LanraRel.Config.Options.WO__Invoice_AlwaysHideAddCharges(objInfo.ConnectionString, this.objInfo.LocationID);
 			if(alwaysHideAdditionalCharges || Convert.ToBoolean(thisRow["is_warranty"]) || !Convert.ToBoolean(thisRow["is_primary_billto"]) || Convert.ToBoolean(thisRow["hide_add_charges"]))
 			{
 				this.RemoveAddChargesBox();
@@ -433,13 +433,13 @@ namespace RendaFen.WO
 				this.boxLaborSummary.BackColor = System.Drawing.Color.LightGray;
 			}
 
-			this.pilot_rename = GarnoDorLib.Config.Options_All.Get_PilotServicesRename(objInfo.ConnectionString);
+			this.pilot_rename = LanraRel.Config.Options_All.Get_PilotServicesRename(objInfo.ConnectionString);
 			if(this.pilot_rename != "")
 			{
 				this.lblPilot.Text = this.pilot_rename;
 			}
 
-            bool areDepositsAndCredits = GarnoDorLib.Config.Options.Deposits__AreDepositsAndCredits(objInfo.ConnectionString, objInfo.LocationID);
+            bool areDepositsAndCredits = LanraRel.Config.Options.Deposits__AreDepositsAndCredits(objInfo.ConnectionString, objInfo.LocationID);
             if (areDepositsAndCredits)
             {
                 this.lblDeposits.Text = "Deposits & Credits:";
@@ -692,7 +692,7 @@ namespace RendaFen.WO
 			this.txtLabor_OSR.Value = (double) thisRow["labor_justosr"];
 			
 			this.txtDiscountInfo.Text = thisRow["discount_text"].ToString();
-			string taxID_msg = GarnoDorLib.Config.Options_All.TaxID__Disclaimer(objInfo.ConnectionString);
+			string taxID_msg = LanraRel.Config.Options_All.TaxID__Disclaimer(objInfo.ConnectionString);
 			if(taxID_msg!="" && thisRow["tax_id"].ToString() != "" && Convert.ToDouble(thisRow["tax"])==0.0)
 				this.txtDiscountInfo.Text = taxID_msg + "\r\n" + this.txtDiscountInfo.Text;
 			
@@ -701,7 +701,7 @@ namespace RendaFen.WO
 			this.txtImportantInfo.Html = RichLines.MakeLine(disclaimerLines, 8, false, "", false, "pt");
 			this.txtInfoBox.Text = thisRow["info_box_text"].ToString().Replace("Pilot Services", this.pilot_rename);
 
-			string freeformSignatureLine = GarnoDorLib.Config.Options_All.Get_ReportRename(objInfo.ConnectionString, "wo_inv_override_sign");
+			string freeformSignatureLine = LanraRel.Config.Options_All.Get_ReportRename(objInfo.ConnectionString, "wo_inv_override_sign");
 			if(freeformSignatureLine=="")
                 this.txtSignature_CustomerName.Text = thisRow["customer_name"].ToString() + " or Authorized Representative";
 			else
@@ -784,7 +784,7 @@ namespace RendaFen.WO
 				txtInvoiceWording.Text = thisRow["report_name"].ToString();
 
 			string freeform_rename = Convert.ToBoolean(this.dsInv.Tables["Vert_Totals"].Rows[0]["is_warranty"]) ? "wo_invoice_warr" : "wo_invoice";
-            freeform_rename = GarnoDorLib.Config.Options_All.Get_ReportRename(objInfo.ConnectionString, freeform_rename);
+            freeform_rename = LanraRel.Config.Options_All.Get_ReportRename(objInfo.ConnectionString, freeform_rename);
 			if(freeform_rename != "")
 			{
 				txtInvoiceWording.Text = freeform_rename;
@@ -797,7 +797,7 @@ namespace RendaFen.WO
 				txtInvoiceWording.Text += " (DRAFT)";
 
 			freeform_rename = Convert.ToBoolean(this.dsInv.Tables["Vert_Totals"].Rows[0]["is_warranty"]) ? "wo_invoice_warr_line2" : "wo_invoice_line2";
-            freeform_rename = GarnoDorLib.Config.Options_All.Get_ReportRename(objInfo.ConnectionString, freeform_rename);
+            freeform_rename = LanraRel.Config.Options_All.Get_ReportRename(objInfo.ConnectionString, freeform_rename);
 			if(freeform_rename != "")
 			{
 				txtWOWording.Text = freeform_rename + " " + thisRow["number"].ToString();
@@ -849,7 +849,7 @@ namespace RendaFen.WO
 		#endregion
 		private void FixHeaderFormattingAtTop()
 		{
-			if(objInfo.logoPrefs.logoType != GarnoDorLib.Config.Logo_Type.LogoType_InTopFree)
+			if(objInfo.logoPrefs.logoType != LanraRel.Config.Logo_Type.Super_Long_Logo)
 			{
 				int lineBreakCount = CalvaTia.Text.TextFuncs.PatternCount(txtRptHead_CompInfo.Text, "\r\n");
 
@@ -893,7 +893,7 @@ namespace RendaFen.WO
 			DataRow thisRow = this.dsInv.Tables["Vert_Totals"].Rows[0];
 			txtRptHead_CompName.Text = objInfo.CompanyName; 
 
-			string compInfo = GarnoDorLib.Reports.HeaderInfo.MakeReportHeader_CompanyInfo(objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID);
+			string compInfo = EBisLib.Reports.HeaderInfo.MakeReportHeader_CompanyInfo(objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID);
 			if(!this.bAlwaysHideDate)
             {
                 compInfo = CalvaTia.Formatting.Formatting.AddLineToString(compInfo, "Date: " + thisRow["date_to_show"].ToString());

@@ -398,18 +398,18 @@ namespace RendaFen.WO
 			// SET LOGO
 
 			if(this.objInfo.logoPrefs.DoNotUseIfPossible ||
-				this.objInfo.logoPrefs.logoType == Logo_Type.NO_LOGO)
+				this.objInfo.logoPrefs.logoType == Logo_Type.No_Logo)
 			{
 				// DoNotUseIfPossible overrides any logo type; an unrecognised type leaves the
 				// designer layout unchanged.
 				this.SetNoLogo();
 			}
-			else if(this.objInfo.logoPrefs.logoType == Logo_Type.LONG_LOGO ||
-				this.objInfo.logoPrefs.logoType == Logo_Type.SUPERLONG_LOGO)
+			else if(this.objInfo.logoPrefs.logoType == Logo_Type.Long_Logo ||
+				this.objInfo.logoPrefs.logoType == Logo_Type.Super_Long_Logo)
 			{
 				this.SetLongLogo();
 			}
-			else if(this.objInfo.logoPrefs.logoType == Logo_Type.SQUARE_LOGO)
+			else if(this.objInfo.logoPrefs.logoType == Logo_Type.Square_Logo)
 			{
 				this.SetSquareLogo();
 			}
@@ -478,7 +478,7 @@ namespace RendaFen.WO
 
 			int cntCompInfoRows = CalvaTia.Text.TextFuncs.PatternCount(this.txtRptHead_CompInfo.Text, "\r\n");
 
-				if(this.objInfo.logoPrefs.logoType != Logo_Type.SUPERLONG_LOGO)
+				if(this.objInfo.logoPrefs.logoType != Logo_Type.Super_Long_Logo)
 				{
 					int iAbove7 = cntCompInfoRows - 7;
 
@@ -612,13 +612,13 @@ namespace RendaFen.WO
 				DataDynamics.ActiveReports.SizeModes.Clip;
 			switch(this.objInfo.logoPrefs.logoSizing)
 			{
-				case Logo_Sizing.STRETCH:
+				case Logo_Sizing.Clip:
 					showAs = DataDynamics.ActiveReports.SizeModes.Clip;
 					break;
-				case Logo_Sizing.SCALE:
+				case Logo_Sizing.Stretch:
 					showAs = DataDynamics.ActiveReports.SizeModes.Stretch;
 					break;
-				default:// Logo_Sizing.SIZETOFIT:
+				default:// Logo_Sizing.Zoom:
 					showAs = DataDynamics.ActiveReports.SizeModes.Zoom;
 					break;
 			}
@@ -629,16 +629,16 @@ namespace RendaFen.WO
 				DataDynamics.ActiveReports.PictureAlignment.TopLeft;
 			switch(this.objInfo.logoPrefs.logoAlign) 
 			{
-				case Logo_Alignment.LOWER_RIGHT:
+				case Logo_Alignment.Bottom_Right:
 					align = DataDynamics.ActiveReports.PictureAlignment.BottomRight;
 					break;
-				case Logo_Alignment.UPPPER_RIGHT:
+				case Logo_Alignment.Top_Right:
 					align = DataDynamics.ActiveReports.PictureAlignment.TopRight;
 					break;
-				case Logo_Alignment.CENTER:
+				case Logo_Alignment.Center:
 					align = DataDynamics.ActiveReports.PictureAlignment.Center;
 					break;
-				case Logo_Alignment.LOWER_LEFT:
+				case Logo_Alignment.Bottom_Left:
 					align = DataDynamics.ActiveReports.PictureAlignment.BottomLeft;
 					break;
 				default://UPPER_LEFT:

@@ -9,10 +9,9 @@ using CalvaTia.Data;
 using CalvaTia.Text;
 using RendaFen;
 using RendaFen.Logo;
-using CalvaTia.Files;
-using GarnoDorLib.Reports;
-using GarnoDorLib.Customize.Reports;
-using GarnoDorLib;
+using EBisLib.Reports;
+using EBisLib.Customize.Reports;
+using EBisLib;
 using System.Drawing;
 
 namespace RendaFen.WO
@@ -24,7 +23,7 @@ namespace RendaFen.WO
         bool bHideMoney;
         bool bHideTimes;
         	int defaultCulture = System.Globalization.CultureInfo.CurrentCulture.LCID;
-	GarnoDorReportInfo objInfo;
+	EBisReportInfo objInfo;
 	int onRow0 = 0;
 	long onID;
 	int onRow1 = 0;
@@ -190,7 +189,7 @@ namespace RendaFen.WO
 	private DataDynamics.ActiveReports.TextBox txtDate;
 
 
-        public Invoice_OSR(GarnoDorReportInfo info, System.Data.DataSet d, bool UseGray,
+        public Invoice_OSR(EBisReportInfo info, System.Data.DataSet d, bool UseGray,
 			int CurrencyLCID, bool HideMoney, bool HideTimes, bool IsProgressiveInvoice,
 			bool HideParts, bool ShowAsDraft, bool HideAllItems, bool HideTopTotalAmount)
  		{
@@ -218,7 +217,7 @@ namespace RendaFen.WO
 			myTranslate = new TranslateLanguage(objInfo.ConnectionString, d.Tables["Vert_Totals"].Rows[0]["translate_to"].ToString());
 
 			
-			envelopeHeader = GarnoDorLib.Config.Options.WO_Invoice_EnvelopeHeader(objInfo.ConnectionString, objInfo.LocationID);
+			envelopeHeader = LanraRel.Config.Options.WO_Invoice_EnvelopeHeader(objInfo.ConnectionString, objInfo.LocationID);
 			myLogo = new RendaFen.Logo.BigLogoHeader(objInfo, this.ReportHeader, this.txtRptHead_CompName, this.txtRptHead_CompInfo, this.logo, 0);
 			myLogo.MoveInvoiceWordingAtTop += new GeneralDelegate(myLogo_MoveInvoiceWordingAtTop);
 			
@@ -266,21 +265,21 @@ namespace RendaFen.WO
 			txtTotal_Labor.OutputFormat = "c";
 			txtTotal_Parts.OutputFormat = "c";
 			
-			if(GarnoDorLib.Config.Options.WO_Invoice_RightJustifyItemTotals(objInfo.ConnectionString,objInfo.LocationID)) 
+			if(LanraRel.Config.Options.WO_Invoice_RightJustifyItemTotals(objInfo.ConnectionString,objInfo.LocationID)) 
 			{
 			   txtItem_Total.Alignment = TextAlignment.Right;
 			   txtItem_Total.Left = (float)6.333;
 			   txtItem_Total.Width = (float).86;
 			   Label11.Left = (float)5.458;
 			}
-			if(!bHideParts) { bHideParts = GarnoDorLib.Config.Options.WO__Invoice_AlwaysHideParts(objInfo.ConnectionString,objInfo.LocationID);}
+			if(!bHideParts) { bHideParts = LanraRel.Config.Options.WO__Invoice_AlwaysHideParts(objInfo.ConnectionString,objInfo.LocationID);}
 			if(bHideParts)
 			{
 			bHidePartsOnAuthNo = false;
 			}
 			else
 			{
-			bHidePartsOnAuthNo = GarnoDorLib.Config.Options.WO__Invoice_HidePartsOnAuthNoItems(objInfo.ConnectionString,objInfo.LocationID);
+			bHidePartsOnAuthNo = LanraRel.Config.Options.WO__Invoice_HidePartsOnAuthNoItems(objInfo.ConnectionString,objInfo.LocationID);
 			}
 			
 			txtLaborTotal.DataField = "labor_justshop";
@@ -293,9 +292,9 @@ namespace RendaFen.WO
 			}
 			if(bHideMoney && bHideTimes)
 			{
-				bAlwaysHideDate = GarnoDorLib.Config.Options.WO__EstimateInvoice_NoDates(objInfo.ConnectionString,objInfo.LocationID);
+				bAlwaysHideDate = LanraRel.Config.Options.WO__EstimateInvoice_NoDates(objInfo.ConnectionString,objInfo.LocationID);
 			}
-			epa_rename = GarnoDorLib.Config.Options_All.Get_EPAChargeRename(objInfo.ConnectionString);
+			epa_rename = LanraRel.Config.Options_All.Get_EPAChargeRename(objInfo.ConnectionString);
 			if(epa_rename != "")
 			{
 			lblEPA.Text = epa_rename;
@@ -338,7 +337,7 @@ namespace RendaFen.WO
 				txtHoursDisplay.Visible = false;
 			}
 
-			if(   GarnoDorLib.Config.Options.WO__ShowNoHoursOnEstimateInvoice(objInfo.ConnectionString, objInfo.LocationID)[1] )
+			if(   LanraRel.Config.Options.WO__ShowNoHoursOnEstimateInvoice(objInfo.ConnectionString, objInfo.LocationID)[1] )
 			{
 				Label2.Text = "Labor"; 
 			}
@@ -352,7 +351,7 @@ namespace RendaFen.WO
 			}
 			
 			
-			bool[] hide = GarnoDorLib.Config.Options.WO__Invoice_HideDiscrepancy(info.ConnectionString, objInfo.LocationID);
+			bool[] hide = LanraRel.Config.Options.WO__Invoice_HideDiscrepancy(info.ConnectionString, objInfo.LocationID);
 			if(System.Convert.ToBoolean(dsInv.Tables["Vert_Totals"].Rows[0]["is_warranty"]))
 			{bHideDiscrep = hide[1];}
 			else	
@@ -429,7 +428,7 @@ namespace RendaFen.WO
 			this.ShowTopSpentBox(false);
 			ReportHeader.Height = Line3.Y1 + (float).01;
 			
-			if( GarnoDorLib.Config.Options.WO_Invoice_KeepItem_Together(objInfo.ConnectionString, objInfo.LocationID))
+			if( LanraRel.Config.Options.WO_Invoice_KeepItem_Together(objInfo.ConnectionString, objInfo.LocationID))
 			{
 				GroupHeader1.GroupKeepTogether = GroupKeepTogether.All;
 			}
@@ -445,7 +444,7 @@ namespace RendaFen.WO
 			{
 				GeneratePageHeader.SetPageHeader(
 					PageHeader,
-					PageHeaderChoice.TwoColumn,
+					PageHeaderChoice.NoLogo,
 					reportTitle,
 					objInfo.ConnectionString,
 					objInfo.CompanyName,
@@ -461,7 +460,7 @@ namespace RendaFen.WO
 			{
 			GeneratePageHeader.SetPageHeader(
 					PageHeader,
-					PageHeaderChoice.TwoColumn,
+					PageHeaderChoice.NoLogo,
 					reportTitle,
 					objInfo.ConnectionString,
 					objInfo.CompanyName,
@@ -477,7 +476,7 @@ namespace RendaFen.WO
 			{
 			GeneratePageHeader.SetPageHeader(
 					PageHeader,
-					PageHeaderChoice.TwoColumn,
+					PageHeaderChoice.NoLogo,
 					reportTitle,
 					objInfo.ConnectionString,
 					objInfo.CompanyName,
@@ -511,7 +510,7 @@ namespace RendaFen.WO
 
 			this.DataSource = dsInv.Tables[0];
 
-			if(GarnoDorLib.Config.Options.WO__Invoice_AlwaysHideAddCharges(objInfo.ConnectionString, objInfo.LocationID)
+			if(LanraRel.Config.Options.WO__Invoice_AlwaysHideAddCharges(objInfo.ConnectionString, objInfo.LocationID)
 				|| System.Convert.ToBoolean(dsInv.Tables["Vert_Totals"].Rows[0]["is_warranty"]) 
 				|| (!System.Convert.ToBoolean(dsInv.Tables["Vert_Totals"].Rows[0]["is_primary_billto"]))
 				||(System.Convert.ToBoolean(dsInv.Tables["Vert_Totals"].Rows[0]["hide_add_charges"]))
@@ -538,13 +537,13 @@ namespace RendaFen.WO
 				boxLaborSummary.BackColor = System.Drawing.Color.LightGray;
 			}
 			
-			pilot_rename = GarnoDorLib.Config.Options_All.Get_PilotServicesRename(objInfo.ConnectionString);
+			pilot_rename = LanraRel.Config.Options_All.Get_PilotServicesRename(objInfo.ConnectionString);
 			if(pilot_rename != "")
 			{
 			lblPilot.Text = pilot_rename;
 			}
 			
-			if(GarnoDorLib.Config.Options.Deposits__AreDepositsAndCredits(objInfo.ConnectionString, objInfo.LocationID))
+			if(LanraRel.Config.Options.Deposits__AreDepositsAndCredits(objInfo.ConnectionString, objInfo.LocationID))
 			{
 				lblDeposits.Text = "Deposits & Credits:";
 			}
@@ -798,7 +797,7 @@ namespace RendaFen.WO
 			this.txtLabor_Shop.Value = (double)dr["labor_justshop"];
 			this.txtLabor_OSR.Value = (double)dr["labor_justosr"];
 			this.txtDiscountInfo.Text = dr["discount_text"].ToString();
-			string taxDisclaimer = GarnoDorLib.Config.Options_All.TaxID__Disclaimer(objInfo.ConnectionString);
+			string taxDisclaimer = LanraRel.Config.Options_All.TaxID__Disclaimer(objInfo.ConnectionString);
 			if(taxDisclaimer != "" && dr["tax_id"].ToString() != "" && System.Convert.ToDouble(dr["tax"]) == 0)
 			{
 				txtDiscountInfo.Text = taxDisclaimer + "\r\n" + txtDiscountInfo.Text;
@@ -814,7 +813,7 @@ namespace RendaFen.WO
 
 
 
-			string overrideSig = GarnoDorLib.Config.Options_All.Get_ReportRename(objInfo.ConnectionString,"wo_inv_override_sign");
+			string overrideSig = LanraRel.Config.Options_All.Get_ReportRename(objInfo.ConnectionString,"wo_inv_override_sign");
 			if(overrideSig == "")
 			{
 				this.txtSignature_CustomerName.Text = dr["customer_name"].ToString() + " or Authorized Representative";
@@ -902,7 +901,7 @@ namespace RendaFen.WO
 				this.txtInvoiceWording.Text = dr["report_name"].ToString();
 			}
 			string firstOption = (System.Convert.ToBoolean(dsInv.Tables["Vert_Totals"].Rows[0]["is_warranty"])) ? "wo_invoice_warr" : "wo_invoice";
-			string titleRename = GarnoDorLib.Config.Options_All.Get_ReportRename(objInfo.ConnectionString, firstOption);
+			string titleRename = LanraRel.Config.Options_All.Get_ReportRename(objInfo.ConnectionString, firstOption);
 			if(titleRename != "")
 			{
 				this.txtInvoiceWording.Text = titleRename;
@@ -914,7 +913,7 @@ namespace RendaFen.WO
 			}
 
 			firstOption = (System.Convert.ToBoolean(dsInv.Tables["Vert_Totals"].Rows[0]["is_warranty"])) ? "wo_invoice_warr_line2" : "wo_invoice_line2";
-			string titleRename2 = GarnoDorLib.Config.Options_All.Get_ReportRename(objInfo.ConnectionString, firstOption);
+			string titleRename2 = LanraRel.Config.Options_All.Get_ReportRename(objInfo.ConnectionString, firstOption);
 			if(titleRename2 != "")
 			{
 				this.txtWOWording.Text = titleRename2 + " " + dr["number"];
@@ -963,7 +962,7 @@ namespace RendaFen.WO
 		}
 		private void FixHeaderFormattingAtTop()
 		{
-			if(objInfo.logoPrefs.logoType != Config.Logo_Type.LogoAbove)
+			if(objInfo.logoPrefs.logoType != Config.Logo_Type.Super_Long_Logo)
 			{
 				int count = TextFuncs.PatternCount(txtRptHead_CompInfo.Text,"\r\n");
 				float setHeightBy = (float).2;

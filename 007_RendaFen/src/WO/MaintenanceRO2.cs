@@ -4,9 +4,9 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using GarnoDorLib.Config;
-using GarnoDorLib.Records;
-using GarnoDorLib.Records.Customers;
+using LanraRel.Config;
+using EBisLib.Records;
+using EBisLib.Records.Customers;
 using CalvaTia.Data;
 using CalvaTia.Formatting;
 using System.Data;
@@ -50,7 +50,7 @@ namespace RendaFen.WO
 		private DataDynamics.ActiveReports.TextBox TextBox7;
 		private DataDynamics.ActiveReports.Line Line13;
 		private DataDynamics.ActiveReports.Label Label7;
-		private GarnoDorLib.Reports.GarnoDorReportInfo objInfo = new GarnoDorLib.Reports.GarnoDorReportInfo();
+		private EBisLib.Reports.EBisReportInfo objInfo = new EBisLib.Reports.EBisReportInfo();
 		System.Data.DataTable dt;
 
 		private DataDynamics.ActiveReports.Shape riiBox;
@@ -85,7 +85,7 @@ namespace RendaFen.WO
 		private bool TopDateUseBottom = false;
 		
 			
-		public MaintenanceRO2(GarnoDorLib.Reports.GarnoDorReportInfo info, bool UseGray, System.Data.DataTable t, string DateToShow, long WOID, bool Custom)
+		public MaintenanceRO2(EBisLib.Reports.EBisReportInfo info, bool UseGray, System.Data.DataTable t, string DateToShow, long WOID, bool Custom)
 		{
 			InitializeComponent();
 
@@ -96,9 +96,9 @@ namespace RendaFen.WO
 			isCustom = Custom;
 
 			_dateToShow = DateToShow;
-			if (GarnoDorLib.Config.Options.WO__Rpt_MaintPrintout_ShowRSN(objInfo.ConnectionString, objInfo.LocationID))
+			if (LanraRel.Config.Options.WO__Rpt_MaintPrintout_ShowRSN(objInfo.ConnectionString, objInfo.LocationID))
 			{
-				_rsNumber = GarnoDorLib.Config.CompanyInfo.GetRSNNumberForCompany(objInfo.ConnectionString, objInfo.CompanyName_ForReport, objInfo.glb_loctype, objInfo.LocationID);
+				_rsNumber = LanraRel.Config.CompanyInfo.GetRSNNumberForCompany(objInfo.ConnectionString, objInfo.CompanyName_ForReport, objInfo.glb_loctype, objInfo.LocationID);
 			}
 
 			if (isCustom)
@@ -135,7 +135,7 @@ namespace RendaFen.WO
 
 			//custom maintenance form here.
 			/***********************************************************************/
-			string s = GarnoDorLib.Config.Options_All.Get_ReportRename(objInfo.ConnectionString, "wo_maint_form_name");
+			string s = LanraRel.Config.Options_All.Get_ReportRename(objInfo.ConnectionString, "wo_maint_form_name");
 			if (s != "")
 			{
 				DataDynamics.ActiveReports.TextBox tb = new DataDynamics.ActiveReports.TextBox();
@@ -152,7 +152,7 @@ namespace RendaFen.WO
 
 
 
-			string sTimeRead = GarnoDorLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(objInfo.ConnectionString, "Maintenance Printout", this._WOID);
+			string sTimeRead = EBisLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(objInfo.ConnectionString, "Maintenance Printout", this._WOID);
 			if (sTimeRead != "")
 			{
 				DataDynamics.ActiveReports.RichTextBox rtb = new DataDynamics.ActiveReports.RichTextBox();
@@ -181,7 +181,7 @@ namespace RendaFen.WO
 
 
 
-				string html = GarnoDorLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(objInfo.ConnectionString, "Maintenance Printout", _WOID, true);
+				string html = EBisLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(objInfo.ConnectionString, "Maintenance Printout", _WOID, true);
 
 				html = "<html><body><font style=\"font-family:arial;font-size:8pt\">" + html + "</font></body></html>";
 
@@ -196,8 +196,8 @@ namespace RendaFen.WO
 		{
 			string sOtherSignoffs = "";
 
-			string signoffUserNeig = GarnoDorLib.Records.WO.Signoffs.FinalSignoff(objInfo.ConnectionString);
-			System.Data.DataTable dtSignoffs = GarnoDorLib.Records.WO.Signoffs.ListSignoffs_InPrefs(objInfo.ConnectionString);
+			string signoffUserNeig = EBisLib.Records.WO.Signoffs.FinalSignoff(objInfo.ConnectionString);
+			System.Data.DataTable dtSignoffs = EBisLib.Records.WO.Signoffs.ListSignoffs_InPrefs(objInfo.ConnectionString);
 			
 			if (dtSignoffs.Rows.Count > 0)
 			{

@@ -72,7 +72,7 @@ namespace RendaFen.WO
 		private DataDynamics.ActiveReports.Label Label7;
 		private DataDynamics.ActiveReports.Line Line14;
 		private DataDynamics.ActiveReports.PageFooter PageFooter;
-		private GarnoDorLib.Reports.GarnoDorReportInfo objInfo;
+		private EBisLib.Reports.EBisReportInfo objInfo;
 		private bool bUseGray;
 		private long _WOID;
 		private bool isCustom;
@@ -83,7 +83,7 @@ namespace RendaFen.WO
 		private bool bHideATA;
 		private string sExcludeSignoffs = "";
 		private bool TopDateUseBottom;
-		public MaintenanceWO2(GarnoDorLib.Reports.GarnoDorReportInfo info, bool UseGray, System.Data.DataTable t, string DateToShow, long WOID, bool Custom)
+		public MaintenanceWO2(EBisLib.Reports.EBisReportInfo info, bool UseGray, System.Data.DataTable t, string DateToShow, long WOID, bool Custom)
 		{
 			InitializeComponent();
 			objInfo = info;
@@ -93,9 +93,9 @@ namespace RendaFen.WO
 			isCustom = Custom;
 			_dateToShow = DateToShow;
 
-			if (GarnoDorLib.Config.Options.WO__Rpt_MaintPrintout_ShowRSN(objInfo.ConnectionString, objInfo.LocationID))
+			if (LanraRel.Config.Options.WO__Rpt_MaintPrintout_ShowRSN(objInfo.ConnectionString, objInfo.LocationID))
 			{
-				_rsNumber = GarnoDorLib.Config.CompanyInfo.GetRSNNumberForCompany(objInfo.ConnectionString, objInfo.CompanyName_ForReport, objInfo.glb_loctype, objInfo.LocationID);
+				_rsNumber = LanraRel.Config.CompanyInfo.GetRSNNumberForCompany(objInfo.ConnectionString, objInfo.CompanyName_ForReport, objInfo.glb_loctype, objInfo.LocationID);
 			}
 
 			if (isCustom)
@@ -152,7 +152,7 @@ namespace RendaFen.WO
 			}
 
 			//wo_maint_form_name
-			string strRename = GarnoDorLib.Config.Options_All.Get_ReportRename(objInfo.ConnectionString, "wo_maint_form_name");
+			string strRename = LanraRel.Config.Options_All.Get_ReportRename(objInfo.ConnectionString, "wo_maint_form_name");
 			if (strRename != "")
 			{
 				DataDynamics.ActiveReports.TextBox txtRename = new DataDynamics.ActiveReports.TextBox();
@@ -166,7 +166,7 @@ namespace RendaFen.WO
 			}
 
 			//Aircraft Times Profiles
-			string strRequestedReport = GarnoDorLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(objInfo.ConnectionString, "Maintenance Printout", _WOID);
+			string strRequestedReport = EBisLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(objInfo.ConnectionString, "Maintenance Printout", _WOID);
 			if (strRequestedReport != "") 
 			{
 				DataDynamics.ActiveReports.RichTextBox rtb = new DataDynamics.ActiveReports.RichTextBox();
@@ -193,7 +193,7 @@ namespace RendaFen.WO
 				if (strRequestedReport != "")
 				{
 					//format
-					string strHTML = GarnoDorLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(objInfo.ConnectionString, "Maintenance Printout", _WOID, true);
+					string strHTML = EBisLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(objInfo.ConnectionString, "Maintenance Printout", _WOID, true);
 					strHTML = "<html><body><font style=\"font-family:arial;font-size:8pt\">" + strHTML + "</font></body></html>";
 					rtb.Html = strHTML;
 				}
@@ -206,8 +206,8 @@ namespace RendaFen.WO
 		private void Detail_Format(object sender, System.EventArgs eArgs)
 		{
 			string sOtherSignoffs = "";
-			string strFinal = GarnoDorLib.Records.WO.Signoffs.FinalSignoff(objInfo.ConnectionString);
-			System.Data.DataTable tblSignoffs = GarnoDorLib.Records.WO.Signoffs.ListSignoffs_InPrefs(objInfo.ConnectionString);
+			string strFinal = EBisLib.Records.WO.Signoffs.FinalSignoff(objInfo.ConnectionString);
+			System.Data.DataTable tblSignoffs = EBisLib.Records.WO.Signoffs.ListSignoffs_InPrefs(objInfo.ConnectionString);
 			if (tblSignoffs.Rows.Count > 0)
 			{
 				string sTemp = "";

@@ -9,7 +9,7 @@ namespace RendaFen.WO
 	public class Maintenance_Task2 : DataDynamics.ActiveReports.ActiveReport
 	{
 		DataTable dt;
-		GarnoDorLib.Reports.GarnoDorReportInfo objInfo = null;
+		EBisLib.Reports.EBisReportInfo objInfo = null;
 		private string _dateToShow = "";
 		long _WOID;
 		private string _rsNumber = "";
@@ -97,7 +97,7 @@ namespace RendaFen.WO
 		private DataDynamics.ActiveReports.Detail Detail;
 		private DataDynamics.ActiveReports.PageFooter PageFooter;
 
-		public Maintenance_Task2(GarnoDorLib.Reports.GarnoDorReportInfo info, bool UseGray, DataTable t, string DateToShow, long WOID, string NNumber, string returnToServiceFullStatement, string returnToServiceUnderSignature)
+		public Maintenance_Task2(EBisLib.Reports.EBisReportInfo info, bool UseGray, DataTable t, string DateToShow, long WOID, string NNumber, string returnToServiceFullStatement, string returnToServiceUnderSignature)
 		{
 			InitializeComponent();
 			objInfo = info;
@@ -107,9 +107,9 @@ namespace RendaFen.WO
 			_nnumber = NNumber;
 			_dateToShow = DateToShow;
 
-			if (GarnoDorLib.Config.Options.WO__Rpt_MaintPrintout_ShowRSN(objInfo.ConnectionString, objInfo.LocationID) == true)
+			if (LanraRel.Config.Options.WO__Rpt_MaintPrintout_ShowRSN(objInfo.ConnectionString, objInfo.LocationID) == true)
 			{
-				_rsNumber = GarnoDorLib.Config.CompanyInfo.GetRSNNumberForCompany(objInfo.ConnectionString, objInfo.CompanyName_ForReport, objInfo.glb_loctype, objInfo.LocationID);
+				_rsNumber = LanraRel.Config.CompanyInfo.GetRSNNumberForCompany(objInfo.ConnectionString, objInfo.CompanyName_ForReport, objInfo.glb_loctype, objInfo.LocationID);
 			}
 
 
@@ -154,7 +154,7 @@ namespace RendaFen.WO
 
 
 			//A/C Info
-			string tAC = GarnoDorLib.Records.WO.Overview.GetMaintenanceTask_AircraftInfo(objInfo.ConnectionString, WOID, _nnumber);
+			string tAC = EBisLib.Records.WO.Overview.GetMaintenanceTask_AircraftInfo(objInfo.ConnectionString, WOID, _nnumber);
 			txtACInfo.Text = tAC;
 			txtACInfo2.Text = tAC;
 

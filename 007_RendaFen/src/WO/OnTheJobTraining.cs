@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using EBisLib.Data;
 using EBisLib.Reports;
 using System.Data;
 using System.Data.SqlClient;

@@ -8,7 +8,6 @@
  */
 using System;
 
-using CalvaTia.Passport;
 
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;

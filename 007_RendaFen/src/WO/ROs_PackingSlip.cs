@@ -1087,19 +1087,19 @@ namespace RendaFen.WO
 		{								
 			// DoNotUseIfPossible wins over any logo type. A type matching none of these branches
 			// leaves the designer layout with the logo control's empty image.
-			if (objInfo.logoPrefs.DoNotUseIfPossible || objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.None)
+			if (objInfo.logoPrefs.DoNotUseIfPossible || objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.No_Logo)
 			{
 				SetNoLogo();
 			}
-			else if (objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Long)
+			else if (objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Long_Logo)
 			{
 				SetLongLogo();
 			}
-			else if (objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Square)
+			else if (objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Square_Logo)
 			{
 				SetSquareLogo();
 			}
-			else if (objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long)
+			else if (objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo)
 			{
 				SetSuperLongLogo();
 			}
@@ -1172,7 +1172,7 @@ namespace RendaFen.WO
 
 			// Skipped for super-long logos, since that layout puts the name below the logo
 			// instead.
-			if (objInfo.logoPrefs.logoType != LanraRel.Config.Logo_Type.Super_Long) // This 'fills up' remaining space anyways
+			if (objInfo.logoPrefs.logoType != LanraRel.Config.Logo_Type.Super_Long_Logo) // This 'fills up' remaining space anyways
 			{
 				// This counts line separators, so the line count is lineCount + 1.
 				int lineCount = TextFuncs.PatternCount(txtRptHead_CompInfo.Text,
@@ -1245,7 +1245,7 @@ namespace RendaFen.WO
 			// Normal maps to Clip and Stretch to Stretch; any other sizing value zooms.
 			switch( objInfo.logoPrefs.logoSizing )
 			{
-				case LanraRel.Config.Logo_Sizing.Normal:
+				case LanraRel.Config.Logo_Sizing.Clip:
 					sizeType = SizeModes.Clip;
 					break;
 				case LanraRel.Config.Logo_Sizing.Stretch:
@@ -1258,16 +1258,16 @@ namespace RendaFen.WO
 			// Any alignment not listed, including TopLeft itself, maps to TopLeft.
 			switch( objInfo.logoPrefs.logoAlign )
 			{
-				case LanraRel.Config.Logo_Alignment.BottomLeft:
+				case LanraRel.Config.Logo_Alignment.Bottom_Left:
 					align = PictureAlignment.BottomLeft;
 					break;
-				case LanraRel.Config.Logo_Alignment.BottomRight:
+				case LanraRel.Config.Logo_Alignment.Bottom_Right:
 					align = PictureAlignment.BottomRight;
 					break;
 				case LanraRel.Config.Logo_Alignment.Center:
 					align = PictureAlignment.Center;
 					break;
-				case LanraRel.Config.Logo_Alignment.TopRight:
+				case LanraRel.Config.Logo_Alignment.Top_Right:
 					align = PictureAlignment.TopRight;
 					break;
 				default:

@@ -16,7 +16,6 @@ namespace RendaFen.WO
 	using System.Data;
 	using DataDynamics.ActiveReports;
 	using DataDynamics.ActiveReports.Document;
-	using CalvaTia.Classes;
 
 	public class WorkRequest : ActiveReport
 	{
@@ -96,13 +95,13 @@ namespace RendaFen.WO
         /// The constructor replaces this instance. It supplies the connection string, location and
         /// company name used for margins and header text.
         /// </summary>
-        private GarnoDorLib.Reports.GarnoDorReportInfo objInfo = new GarnoDorLib.Reports.GarnoDorReportInfo();
+        private EBisLib.Reports.EBisReportInfo objInfo = new EBisLib.Reports.EBisReportInfo();
 
         /// <summary>
         /// InitializeComponent must run first so every control exists before ReportStart touches
         /// it; no data is read here.
         /// </summary>
-        public WorkRequest(GarnoDorLib.Reports.GarnoDorReportInfo info, DataSet s, bool UseGray)
+        public WorkRequest(EBisLib.Reports.EBisReportInfo info, DataSet s, bool UseGray)
         {
             InitializeComponent();
 
@@ -259,7 +258,7 @@ namespace RendaFen.WO
 
             // Fix - 06/16/2014 - Print Company Info at Top of Statement. //
             txtRptHead_CompName.Text = objInfo.CompanyName;
-            txtRptHead_CompInfo.Text = GarnoDorLib.Reports.HeaderInfo.MakeReportHeader_CompanyInfo(objInfo.ConnectionString
+            txtRptHead_CompInfo.Text = EBisLib.Reports.HeaderInfo.MakeReportHeader_CompanyInfo(objInfo.ConnectionString
                             , objInfo.CompanyName
                             , objInfo.glb_loctype
                             , objInfo.LocationID

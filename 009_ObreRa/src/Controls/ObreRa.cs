@@ -188,7 +188,7 @@ namespace ObreRa.Controls {
 		private string	strID		= "";
 		private int		intID		= 0;
 		private long	lngID		= 0;
-		private ListVarType varType = ListVarType.Int;
+		private ListVarType varType = ListVarType.IntegerType;
 
 		public GetSetLastLoadedItem() {}
 		
@@ -239,7 +239,7 @@ namespace ObreRa.Controls {
 			if (c1List.RowSel >= c1List.Rows.Fixed) 
             {
 				try {
-					if (varType == ListVarType.Int) 
+					if (varType == ListVarType.IntegerType) 
                     {
 						intID = (int)c1List[c1List.RowSel, Column];
 					}
@@ -277,7 +277,7 @@ namespace ObreRa.Controls {
                 {
 					int intFoundRow = 0;
 
-					if (varType == ListVarType.Int)	
+					if (varType == ListVarType.IntegerType)	
                     {
 						intFoundRow = c1List.FindRow(Convert.ToString(intID), 0, Column, false, true, false);
 					}

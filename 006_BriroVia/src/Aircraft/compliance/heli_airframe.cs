@@ -23,20 +23,20 @@ namespace BriroVia.Aircraft.compliance
 		/// Raised on each user edit made outside a load, so the host can tell the record has
 		/// unsaved changes.
 		/// </summary>
-		public event BriroVia.MadeChange EditedRecord;
+		public event MadeChange EditedRecord;
 		/// <summary>
 		/// Raised at the end of every load that found a row, after the dirty flag has been cleared.
 		/// </summary>
-		public event BriroVia.MadeChange FinishedLoadingRecord;
+		public event MadeChange FinishedLoadingRecord;
 		/// <summary>
 		/// Raised after add and delete, and after a save that changed the name, when the set or
 		/// names of records may differ.
 		/// </summary>
-		public event BriroVia.MadeChange UpdatedGotoList;
+		public event MadeChange UpdatedGotoList;
 		/// <summary>
 		/// Raised after every save that reaches the database, and after a delete.
 		/// </summary>
-		public event BriroVia.MadeChange FinishedSavingRecord;
+		public event MadeChange FinishedSavingRecord;
 		#endregion
 		#region Vars
 		/// <summary>

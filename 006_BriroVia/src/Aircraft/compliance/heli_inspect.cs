@@ -51,7 +51,7 @@ namespace BriroVia.Aircraft.compliance
 		private System.Windows.Forms.TextBox txtC_ACTTRemain;
 		private System.Windows.Forms.Label lblACTTRemain;
 		private System.Windows.Forms.Label lblChanges;	
-		public BriroVia.MultiUse.GarnoDorTextBox txtNotes;
+		public BriroVia.MultiUse.EBisTextBox txtNotes;
 		private System.Windows.Forms.TextBox txtC_CalendarRemaining;
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label label2;
@@ -227,7 +227,7 @@ namespace BriroVia.Aircraft.compliance
 			this.cmbEngineNum = new System.Windows.Forms.ComboBox();
 			this.label15 = new System.Windows.Forms.Label();
 			this.cmbMeter = new System.Windows.Forms.ComboBox();
-			this.txtNotes = new BriroVia.MultiUse.GarnoDorTextBox();
+			this.txtNotes = new BriroVia.MultiUse.EBisTextBox();
 			this.panelUser = new System.Windows.Forms.Panel();
 			this.cmdUser_Cancel = new System.Windows.Forms.Button();
 			this.cmdUser_Continue = new System.Windows.Forms.Button();
@@ -1043,7 +1043,7 @@ namespace BriroVia.Aircraft.compliance
 			long acid = ((Navigate || GotoName != "") ?loadedACID : 0 );
 			int loadid = (Navigate ? loadedID : LoadID);
 
-			DataSet ds = GarnoDorLib.Records.Customers.Compliance.Inspections_Heli.LoadRecord(dbString, loadid, GotoName, acid, NavigateDirection);
+			DataSet ds = EBisLib.Records.Customers.Compliance.Inspections_Heli.LoadRecord(dbString, loadid, GotoName, acid, NavigateDirection);
 
 			if(ds.Tables[0].Rows.Count == 0){
 				this.Enabled = false;
@@ -1264,7 +1264,7 @@ namespace BriroVia.Aircraft.compliance
 				if(MessageBox.Show("Are you sure you want to remove this airframe compliance record?\r\n\r\nThis cannot be undone.  Continue?", "Delete airframe compliance record?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes){
 					// The library deletes the record and returns the record to show next; that
 					// result is painted, or the screen is blanked if it is empty.
-					DataSet ds = GarnoDorLib.Records.Customers.Compliance.Inspections_Heli.DeleteRecord(dbString, loadedID, userID, true);
+					DataSet ds = EBisLib.Records.Customers.Compliance.Inspections_Heli.DeleteRecord(dbString, loadedID, userID, true);
 					if(UpdatedGotoList != null){
 						UpdatedGotoList();
 					}
@@ -1291,7 +1291,7 @@ namespace BriroVia.Aircraft.compliance
 				if(isDirty && loadedID != 0){
 					SaveInfo(false);
 				}//end if
-				DataSet ds = GarnoDorLib.Records.Customers.Compliance.Inspections_Heli.AddNewRecord(dbString, userID, loadedACID);
+				DataSet ds = EBisLib.Records.Customers.Compliance.Inspections_Heli.AddNewRecord(dbString, userID, loadedACID);
 
 				if(UpdatedGotoList != null){
 					UpdatedGotoList();
@@ -1318,7 +1318,7 @@ namespace BriroVia.Aircraft.compliance
 		public void SaveInfo(bool ReloadRecord, bool ThenDoSignOff){
 			if(!mflgLoading && loadedID != 0){
 				if(isDirty || ReloadRecord){	//if it is flagged as being dirty or if they want to reload the record
-					DataSet ds = GarnoDorLib.Records.Customers.Compliance.Inspections_Heli.SaveRecord(dbString, userID, ReloadRecord,
+					DataSet ds = EBisLib.Records.Customers.Compliance.Inspections_Heli.SaveRecord(dbString, userID, ReloadRecord,
 						loadedID, txt_Name.Text, txt_Chapter.Text, txtNotes.Text, chkInactive.Checked, cmbType.Text, true,
 						chkDays.Checked, cmbEngineNum.Text, cmbMeter.Text, chkIsBulletin.Checked, txtAmendmentNo.Text, 
 						chkOneTime.Checked,
@@ -1534,7 +1534,7 @@ namespace BriroVia.Aircraft.compliance
 				if(MessageBox.Show("Are you sure you want to remove the selected sign-off?", "Remove signoff", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes){
 					// Column 0 of the selected row is the inspection id; the library deletes it
 					// and returns the record to repaint.
-					DataSet ds = GarnoDorLib.Records.Customers.Compliance.Inspections_Heli.DeleteInspection(dbString, loadedID, Convert.ToInt32(c1InspectHistory[c1InspectHistory.RowSel,0]));
+					DataSet ds = EBisLib.Records.Customers.Compliance.Inspections_Heli.DeleteInspection(dbString, loadedID, Convert.ToInt32(c1InspectHistory[c1InspectHistory.RowSel,0]));
 					ActualLoadInfoToScreen(ds);
 				}//end if
 			}//end if
@@ -1572,10 +1572,10 @@ namespace BriroVia.Aircraft.compliance
 			// user name, also does nothing, and the panel stays open.
 			if(txtPass.Text != ""){	//they actually did enter something
 				long useridag = 0;
-				GarnoDorLib.Config.BasicInspectInfo bii = GarnoDorLib.Config.Users.GetInspectorInfoFromPassword(dbString, txtPass.Text);
+				LanraRel.Config.BasicInspectInfo bii = LanraRel.Config.Users.GetInspectorInfoFromPassword(dbString, txtPass.Text);
 				if(bii.IsInspector || bii.LimitedInspector){
 					if(bii.UserName != ""){	//they are an inspector
-						useridag = GarnoDorLib.Config.Users.GetID(dbString, bii.UserName);
+						useridag = LanraRel.Config.Users.GetID(dbString, bii.UserName);
 						// With "Save credentials" ticked, the inspector's id is kept in
 						// inspectUserID. Later sign-offs and removals on this control then skip
 						// the password, because nothing shown here sets it back to 0.
@@ -1603,7 +1603,7 @@ namespace BriroVia.Aircraft.compliance
 
 			// Sends both the logged-in user and the inspector who gave the password. The date goes
 			// as a short date string.
-			DataSet ds = GarnoDorLib.Records.Customers.Compliance.Inspections_Heli.AddInspection(dbString,
+			DataSet ds = EBisLib.Records.Customers.Compliance.Inspections_Heli.AddInspection(dbString,
 				loadedID, userID, UserID, actt, actc, Convert.ToDateTime(c1InspectDate.Value.ToString()).ToShortDateString(),
 				chkInspectHistorical.Checked, txtInspectNotes.Text);
 

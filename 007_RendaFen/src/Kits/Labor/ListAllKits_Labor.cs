@@ -2,7 +2,6 @@ using System;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using System.Data.SqlClient;
-using EBisLib.Data;
 
 namespace RendaFen.Kits.Labor
 {

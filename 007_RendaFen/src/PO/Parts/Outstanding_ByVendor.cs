@@ -10,12 +10,12 @@ namespace RendaFen.PO.Parts
 	{
         private System.Data.DataView dv;
         private int row;
-        private GarnoDorLib.Reports.GarnoDorReportInfo objInfo = new GarnoDorLib.Reports.GarnoDorReportInfo();
+        private EBisLib.Reports.EBisReportInfo objInfo = new EBisLib.Reports.EBisReportInfo();
 
         private bool bUseGray;
         private string _forVendor = "";
 
-		public Outstanding_ByVendor(GarnoDorLib.Reports.GarnoDorReportInfo info, bool UseGray, string SpecificVendor)
+		public Outstanding_ByVendor(EBisLib.Reports.EBisReportInfo info, bool UseGray, string SpecificVendor)
 		{
 			//
 			// Required for Windows Form Designer support
@@ -42,7 +42,7 @@ namespace RendaFen.PO.Parts
 
             RendaFen.Common.SetPageFooters(this.PageFooter, false, true);
 
-            dv = GarnoDorLib.Records.PO.Parts.Reports.OutstandingParts_ByVendor(objInfo.ConnectionString, objInfo.LocationID);
+            dv = EBisLib.Records.PO.Parts.Reports.OutstandingParts_ByVendor(objInfo.ConnectionString, objInfo.LocationID);
 
             if (_forVendor != "")
                 dv.RowFilter = "vendor = '" + _forVendor.Replace("'", "''") + "'";
@@ -58,7 +58,7 @@ namespace RendaFen.PO.Parts
         {
             if (dv.Count > 0)
             {
-                this.txtDestinationInfo.Text = GarnoDorLib.Records.PO.Parts.Parts.MakeFullDestinationWording(dv[row]["dest"].ToString(), dv[row]["dest_num"].ToString(), System.Convert.ToInt32(dv[row]["dest_item"]));
+                this.txtDestinationInfo.Text = EBisLib.Records.PO.Parts.Parts.MakeFullDestinationWording(dv[row]["dest"].ToString(), dv[row]["dest_num"].ToString(), System.Convert.ToInt32(dv[row]["dest_item"]));
                 row++;
             }
 

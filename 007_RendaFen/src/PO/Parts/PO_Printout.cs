@@ -412,7 +412,7 @@ namespace RendaFen.PO.Parts {
         private void FixIfFirstPageHeaderIsLarge() {
             //If First Page Header is > Second... Some Companies have huge headers
             //we need to adjust for this
-            if (objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.BigLeft) {
+            if (objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo) {
                 //Big Left
                 return;
             }

@@ -504,7 +504,7 @@ namespace RendaFen.PO.Parts
 
 		private void FixIfFirstPageHeaderIsLarge()
 		{
-			if (objInfo.logoPrefs.logoType != LanraRel.Config.Logo_Type.logo)
+			if (objInfo.logoPrefs.logoType != LanraRel.Config.Logo_Type.Super_Long_Logo)
 			{
 				int iLineCount = CalvaTia.Text.TextFuncs.PatternCount(this.txtRptHead_CompInfo.Text, "\r\n");
 				float fStandardSize = 7;

@@ -8,18 +8,18 @@ using System.Globalization;
 
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using GarnoDorLib;
-using GarnoDorLib.Reports;
+using EBisLib;
+using EBisLib.Reports;
 using RendaFen.Logo;
-using Config = GarnoDorLib.Config;
-using Records = GarnoDorLib.Records;
-using Reports = GarnoDorLib.Reports;
+using Config = LanraRel.Config;
+using Records = EBisLib.Records;
+using Reports = EBisLib.Reports;
 
 namespace RendaFen.PO.Service
 {
 	public class PO_Printout_S : ActiveReport
 	{
-		GarnoDorReportInfo	objInfo		= null;
+		EBisReportInfo	objInfo		= null;
 		int defaultCulture = System.Globalization.CultureInfo.CurrentCulture.LCID;
 
 		DataSet	ds;
@@ -113,7 +113,7 @@ namespace RendaFen.PO.Service
 		private DataDynamics.ActiveReports.Label lblTax;
 		private DataDynamics.ActiveReports.TextBox txtTax;
 
-		public PO_Printout_S(GarnoDorReportInfo info, long ID_PO_Overview,
+		public PO_Printout_S(EBisReportInfo info, long ID_PO_Overview,
 			bool ShowDestinations, bool ShowPricing, bool ShowShipping,
 			bool NoSignatureRequired, bool UseGray, int CurrencyLCID, bool IsRequestOnly,
             bool ShowApprovalDraft)
@@ -472,7 +472,7 @@ namespace RendaFen.PO.Service
 		{
 			// Do not perform fix if above... (i.e. logo is above on page)
 			if (objInfo.logoPrefs.logoType !=
-				Config.Logo_Type.Logo_Above_Headerinfo_CenteredOnPrintLength)
+				Config.Logo_Type.Super_Long_Logo)
 			{
 				// tally rows..
 				int number	= CalvaTia.Text.TextFuncs.PatternCount(

@@ -385,7 +385,7 @@ namespace RendaFen.PO.Service
 
         private void FixIfFirstPageHeaderIsLarge()
         {
-            if (objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.LogoInTabularReport) return;
+            if (objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo) return;
 
             int lineCount = CalvaTia.Text.TextFuncs.PatternCount(txtRptHead_CompInfo.Text, "\r\n");
             const float lineSize = .2f;

@@ -285,19 +285,19 @@ namespace RendaFen.WO.LogBooks
 		#region - SetCompanyHeaderInfo -
 		private void SetCompanyHeaderInfo()
 		{
-			if ((this.objInfo.logoPrefs.DoNotUseIfPossible) || (this.objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.noLogo))
+			if ((this.objInfo.logoPrefs.DoNotUseIfPossible) || (this.objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.No_Logo))
 			{
 				this.SetNoLogo();
 			}
-			else if (this.objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.longLogo)
+			else if (this.objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Long_Logo)
 			{
 				this.SetLongLogo();
 			}
-			else if (this.objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.superLongLogo)
+			else if (this.objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo)
 			{
 				this.SetSuperLongLogo();
 			}
-			else if (this.objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.squareLogo)
+			else if (this.objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Square_Logo)
 			{
 				this.SetSquareLogo();
 			}
@@ -420,10 +420,10 @@ namespace RendaFen.WO.LogBooks
 			SizeModes sizeMode = SizeModes.Clip;
 			switch (this.objInfo.logoPrefs.logoSizing)
 			{
-				case LanraRel.Config.Logo_Sizing.noSizeAdjust:
+				case LanraRel.Config.Logo_Sizing.Clip:
 					sizeMode = SizeModes.Clip;
 					break;
-				case LanraRel.Config.Logo_Sizing.fitInto:
+				case LanraRel.Config.Logo_Sizing.Stretch:
 					sizeMode = SizeModes.Stretch;
 					break;
 				default:
@@ -433,16 +433,16 @@ namespace RendaFen.WO.LogBooks
 			PictureAlignment pictureAlignment = PictureAlignment.TopLeft;
 			switch (this.objInfo.logoPrefs.logoAlign)
 			{
-				case LanraRel.Config.Logo_Alignment.topRight:
+				case LanraRel.Config.Logo_Alignment.Top_Right:
 					pictureAlignment = PictureAlignment.TopRight;
 					break;
-				case LanraRel.Config.Logo_Alignment.bottomRight:
+				case LanraRel.Config.Logo_Alignment.Bottom_Right:
 					pictureAlignment = PictureAlignment.BottomRight;
 					break;
-				case LanraRel.Config.Logo_Alignment.bottomLeft:
+				case LanraRel.Config.Logo_Alignment.Bottom_Left:
 					pictureAlignment = PictureAlignment.BottomLeft;
 					break;
-				case LanraRel.Config.Logo_Alignment.center:
+				case LanraRel.Config.Logo_Alignment.Center:
 					pictureAlignment = PictureAlignment.Center;
 					break;
 				default:

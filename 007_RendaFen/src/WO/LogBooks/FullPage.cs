@@ -229,18 +229,18 @@ using DataDynamics.ActiveReports.Document;
 		}
 
 		private void SetCompanyHeaderInfo() {
-			if (this.objInfo.logoPrefs.DoNotUseIfPossible==true || this.objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.NoLogo) {
+			if (this.objInfo.logoPrefs.DoNotUseIfPossible==true || this.objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.No_Logo) {
 				this.SetNoLogo();
 			}
 			else {
 				switch (this.objInfo.logoPrefs.logoType) {
-					case LanraRel.Config.Logo_Type.LongLogo:
+					case LanraRel.Config.Logo_Type.Long_Logo:
 						this.SetLongLogo();
 						break;
-					case LanraRel.Config.Logo_Type.SuperLongLogo:
+					case LanraRel.Config.Logo_Type.Super_Long_Logo:
 						this.SetSuperLongLogo();
 						break;
-					case LanraRel.Config.Logo_Type.SquareLogo:
+					case LanraRel.Config.Logo_Type.Square_Logo:
 						this.SetSquareLogo();
 						break;
 				}//end switch
@@ -395,7 +395,7 @@ using DataDynamics.ActiveReports.Document;
 				case LanraRel.Config.Logo_Sizing.Stretch:
 					mode = SizeModes.Stretch;
 					break;
-				case LanraRel.Config.Logo_Sizing.DoNotZoomInNoStretch:
+				case LanraRel.Config.Logo_Sizing.Clip:
 					mode = SizeModes.Clip;
 					break;
 				default:
@@ -403,16 +403,16 @@ using DataDynamics.ActiveReports.Document;
 					break;
 			}
 			switch (this.objInfo.logoPrefs.logoAlign) {
-				case LanraRel.Config.Logo_Alignment.LeftAndCentered:
+				case LanraRel.Config.Logo_Alignment.Bottom_Left:
 					align = PictureAlignment.BottomLeft;
 					break;
-				case LanraRel.Config.Logo_Alignment.RightAndCentered:
+				case LanraRel.Config.Logo_Alignment.Bottom_Right:
 					align = PictureAlignment.BottomRight;
 					break;
-				case LanraRel.Config.Logo_Alignment.Top:
+				case LanraRel.Config.Logo_Alignment.Center:
 					align = PictureAlignment.Center;
 					break;
-				case LanraRel.Config.Logo_Alignment.Bottom:
+				case LanraRel.Config.Logo_Alignment.Top_Right:
 					align = PictureAlignment.TopRight;
 					break;
 				default:

@@ -514,19 +514,19 @@ namespace RendaFen.WO.LogBooks
 		{
 			if ((objInfo.logoPrefs.DoNotUseIfPossible)
 					|| (objInfo.logoPrefs.logoType ==
-					LanraRel.Config.Logo_Type.ReportsDoNotUseLogo))
+					LanraRel.Config.Logo_Type.No_Logo))
 			{
 				this.SetNoLogo();
 			}
-			else if (objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Long)
+			else if (objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Long_Logo)
 			{
 				this.SetLongLogo();
 			}
-			else if (objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.SuperLong)
+			else if (objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo)
 			{
 				this.SetSuperLongLogo();
 			}
-			else if (objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Square)
+			else if (objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Square_Logo)
 			{
 				this.SetSquareLogo();
 			}
@@ -657,16 +657,16 @@ namespace RendaFen.WO.LogBooks
 			}
 			switch (objInfo.logoPrefs.logoAlign)
 			{
-				case LanraRel.Config.Logo_Alignment.BottomLeft:
+				case LanraRel.Config.Logo_Alignment.Bottom_Left:
 					AlignMode = DataDynamics.ActiveReports.PictureAlignment.BottomLeft;
 					break;
-				case LanraRel.Config.Logo_Alignment.BottomRight:
+				case LanraRel.Config.Logo_Alignment.Bottom_Right:
 					AlignMode = DataDynamics.ActiveReports.PictureAlignment.BottomRight;
 					break;
 				case LanraRel.Config.Logo_Alignment.Center:
 					AlignMode = DataDynamics.ActiveReports.PictureAlignment.Center;
 					break;
-				case LanraRel.Config.Logo_Alignment.TopRight:
+				case LanraRel.Config.Logo_Alignment.Top_Right:
 					AlignMode = DataDynamics.ActiveReports.PictureAlignment.TopRight;
 					break;
 				default:

@@ -10,10 +10,7 @@ namespace RendaFen.WO.LogBooks
 	using DataDynamics.ActiveReports;
 	
 	using LanraRel.Config;
-	using EBisLib.Initialize;
-	using EBisLib.Reporting;
 	using EBisLib.Reports;
-	using EBisLib.Records.Reports;
 	using EBisLib.Records.WO.Reports;
 
 	public class SixByFour_Laser : ActiveReport
@@ -284,19 +281,19 @@ namespace RendaFen.WO.LogBooks
 		
 		private void SetCompanyHeaderInfo()
 		{
-			if(objInfo.logoPrefs.DoNotUseIfPossible || objInfo.logoPrefs.logoType == Logo_Type.None)
+			if(objInfo.logoPrefs.DoNotUseIfPossible || objInfo.logoPrefs.logoType == Logo_Type.No_Logo)
 			{
 				SetNoLogo();
 			}
-			else if(objInfo.logoPrefs.logoType == Logo_Type.Long)
+			else if(objInfo.logoPrefs.logoType == Logo_Type.Long_Logo)
 			{
 				SetLongLogo();
 			}
-			else if(objInfo.logoPrefs.logoType == Logo_Type.LongBonus)
+			else if(objInfo.logoPrefs.logoType == Logo_Type.Super_Long_Logo)
 			{
 				SetSuperLongLogo();
 			}
-			else if(objInfo.logoPrefs.logoType == Logo_Type.Square)
+			else if(objInfo.logoPrefs.logoType == Logo_Type.Square_Logo)
 			{
 				SetSquareLogo();
 			}
@@ -423,16 +420,16 @@ namespace RendaFen.WO.LogBooks
 			PictureAlignment align = new PictureAlignment();
 			switch (objInfo.logoPrefs.logoAlign)
 			{
-				case LanraRel.Config.Logo_Alignment.TopLeft:
+				case LanraRel.Config.Logo_Alignment.Top_Left:
 					align = PictureAlignment.TopLeft;
 					break;				
-				case LanraRel.Config.Logo_Alignment.TopRight: 
+				case LanraRel.Config.Logo_Alignment.Top_Right: 
 					align = PictureAlignment.TopRight; 
 					break;
-				case LanraRel.Config.Logo_Alignment.BottomLeft: 
+				case LanraRel.Config.Logo_Alignment.Bottom_Left: 
 					align = PictureAlignment.BottomLeft; 
 					break;
-				case LanraRel.Config.Logo_Alignment.BottomRight: 
+				case LanraRel.Config.Logo_Alignment.Bottom_Right: 
 					align = PictureAlignment.BottomRight; 
 					break;
 				default: 

@@ -311,19 +311,19 @@ namespace RendaFen.WO.LogBooks
         private void SetCompanyHeaderInfo()
         {
             if (objInfo.logoPrefs.DoNotUseIfPossible
-                || objInfo.logoPrefs.logoType == Logo_Type.NoLogo)
+                || objInfo.logoPrefs.logoType == Logo_Type.No_Logo)
             {
                 SetNoLogo();
             }
-            else if (objInfo.logoPrefs.logoType == Logo_Type.Long)
+            else if (objInfo.logoPrefs.logoType == Logo_Type.Long_Logo)
             {
                 SetLongLogo();
             }
-            else if (objInfo.logoPrefs.logoType == Logo_Type.Super)
+            else if (objInfo.logoPrefs.logoType == Logo_Type.Super_Long_Logo)
             {
                 SetSuperLongLogo();
             }
-            else if (objInfo.logoPrefs.logoType == Logo_Type.Square)
+            else if (objInfo.logoPrefs.logoType == Logo_Type.Square_Logo)
             {
                 SetSquareLogo();
             }
@@ -448,10 +448,10 @@ namespace RendaFen.WO.LogBooks
             SizeModes we = SizeModes.Clip;
             switch (objInfo.logoPrefs.logoSizing)
             {
-                case Logo_Sizing.No_Stretch:
+                case Logo_Sizing.Clip:
                     we = SizeModes.Clip;
                     break;
-                case Logo_Sizing.Stretch_Aspect_On:
+                case Logo_Sizing.Stretch:
                     we = SizeModes.Stretch;
                     break;
                 default:
@@ -462,13 +462,13 @@ namespace RendaFen.WO.LogBooks
             PictureAlignment pa = PictureAlignment.TopLeft;
             switch (objInfo.logoPrefs.logoAlign)
             {
-                case Logo_Alignment.BottomLeft:
+                case Logo_Alignment.Bottom_Left:
                     pa = PictureAlignment.BottomLeft;
                     break;
-                case Logo_Alignment.BottomRight:
+                case Logo_Alignment.Bottom_Right:
                     pa = PictureAlignment.BottomRight;
                     break;
-                case Logo_Alignment.TopRight:
+                case Logo_Alignment.Top_Right:
                     pa = PictureAlignment.TopRight;
                     break;
                 case Logo_Alignment.Center:

@@ -6,14 +6,9 @@ using DataDynamics.ActiveReports.Data;
 using System.Collections.Generic;
 using EBisLib;
 using LanraRel.Config;
-using EBisControls;
-using EBisLib.Controls;
 using EBisLib.Reports;
-using EBisLib.Enums.WO.Repair.PrintRelated;
-using RendaFen.WO.WorkOrder;
 using System.Drawing.Printing;
 using DataDynamics.ActiveReports.Interop;
-using RendaFen.Classes;
 
 namespace RendaFen.WO.LogBooks
 {
@@ -241,19 +236,19 @@ namespace RendaFen.WO.LogBooks
         {
             var LP = objInfo.logoPrefs;
 
-            if (LP.DoNotUseIfPossible || LP.logoType == Logo_Type.noLogo)
+            if (LP.DoNotUseIfPossible || LP.logoType == Logo_Type.No_Logo)
             {
                 SetNoLogo();
             }
-            else if (LP.logoType == Logo_Type.shortLogo)
+            else if (LP.logoType == Logo_Type.Long_Logo)
             {
                 SetLongLogo();
             }
-            else if (LP.logoType == Logo_Type.superShortLogo)
+            else if (LP.logoType == Logo_Type.Super_Long_Logo)
             {
                 SetSuperLongLogo();
             }
-            else if (LP.logoType == Logo_Type.longLogo)
+            else if (LP.logoType == Logo_Type.Square_Logo)
             {
                 SetSquareLogo();
             }
@@ -371,10 +366,10 @@ namespace RendaFen.WO.LogBooks
             SizeModes SizeMode = SizeModes.Clip;
             switch (objInfo.logoPrefs.logoSizing)
             {
-                case Logo_Sizing.noEnlargments:
+                case Logo_Sizing.Clip:
                     SizeMode = SizeModes.Clip;
                     break;
-                case Logo_Sizing.noStretch:
+                case Logo_Sizing.Stretch:
                     SizeMode = SizeModes.Stretch;
                     break;
                 default:

@@ -4,7 +4,7 @@ using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 
 using System.Data;
-using GarnoDorLib;
+using EBisLib;
 
 namespace RendaFen.WO.Parts
 {
@@ -37,8 +37,8 @@ namespace RendaFen.WO.Parts
         private DataDynamics.ActiveReports.Line Line4;
         private DataDynamics.ActiveReports.Line Line5;
         private PageFooter PageFooter;
-        private GarnoDorLib.Reports.GarnoDorReportInfo objInfo = new GarnoDorLib.Reports.GarnoDorReportInfo();
-        public CostAndAvailability(GarnoDorLib.Reports.GarnoDorReportInfo info, DataTable t, bool UseGray,
+        private EBisLib.Reports.EBisReportInfo objInfo = new EBisLib.Reports.EBisReportInfo();
+        public CostAndAvailability(EBisLib.Reports.EBisReportInfo info, DataTable t, bool UseGray,
             string RegNumber, string AircraftInfo, string AircraftSerial, bool NotInStockMode)
         {
             InitializeComponent();

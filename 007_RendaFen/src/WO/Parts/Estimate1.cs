@@ -24,9 +24,9 @@ namespace RendaFen.WO.Parts {
 		private System.Data.DataView dv;
 		private int numCurrencies = 0;
 		private string regNumber;
-		private GarnoDorLib.Reports.GarnoDorReportInfo objInfo = default(GarnoDorLib.Reports.GarnoDorReportInfo);
+		private EBisLib.Reports.EBisReportInfo objInfo = default(EBisLib.Reports.EBisReportInfo);
 
-		public Estimate1(GarnoDorLib.Reports.GarnoDorReportInfo info, System.Data.DataSet s, bool UseGray, string LocationID, string CompanyName, string RegNumber) {
+		public Estimate1(EBisLib.Reports.EBisReportInfo info, System.Data.DataSet s, bool UseGray, string LocationID, string CompanyName, string RegNumber) {
 			InitializeComponent();
 			// Vert_Totals must have at least one row whose number_currencies holds an int,
 			// otherwise construction throws.
@@ -60,7 +60,7 @@ namespace RendaFen.WO.Parts {
 			}
 			this.DataSource = dv;
 
-			GarnoDorLib.Config.Instructions c = new GarnoDorLib.Config.Instructions(objInfo.ConnectionString, "", strLocID, strCompName);
+			LanraRel.Config.Instructions c = new LanraRel.Config.Instructions(objInfo.ConnectionString, "", strLocID, strCompName);
 			c.Load();
 			txtDisclaimer.Text = c.WorkOrder_PartsEstimate;
 
@@ -68,12 +68,12 @@ namespace RendaFen.WO.Parts {
 			// least one token and the aircraft is found, otherwise they print as written.
 			if (regNumber != "") {
 				if (txtDisclaimer.Text.IndexOf("[*Make*]") != -1 || txtDisclaimer.Text.IndexOf("[*Model*]") != -1 || txtDisclaimer.Text.IndexOf("[*Year*]") != -1) {
-					GarnoDorLib.Records.Customers.Aircraft aircraft = new GarnoDorLib.Records.Customers.Aircraft(objInfo.ConnectionString, "");
+					EBisLib.Records.Customers.Aircraft aircraft = new EBisLib.Records.Customers.Aircraft(objInfo.ConnectionString, "");
 					aircraft.Load(regNumber);
 					if (aircraft.DidFindRecord == true) {
 						txtDisclaimer.Text = txtDisclaimer.Text.Replace("[*Make*]", (string)aircraft.AircraftMake).Replace("[*Model*]", (string)aircraft.AircraftModel).Replace("[*Year*]", (string)aircraft.AircraftYear);
 					}
-					((GarnoDorLib.Records.GarnoDorGeneral_Record)aircraft).DisposeEverything();
+					((EBisLib.Records.EBisGeneral_Record)aircraft).DisposeEverything();
 					aircraft = null;
 				}
 			}

@@ -6,13 +6,13 @@ using System.Drawing;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 
-using GarnoDorLib.Reports;
+using EBisLib.Reports;
 
 namespace RendaFen.WO.Parts
 {
 	public class PullTicket_WOP : DataDynamics.ActiveReports.ActiveReport
 	{
-		private GarnoDorReportInfo objInfo = new GarnoDorReportInfo();
+		private EBisReportInfo objInfo = new EBisReportInfo();
 		private bool bUseGray;
 		private long lngWOID;
 
@@ -20,7 +20,7 @@ namespace RendaFen.WO.Parts
 		private int row;
 		private PullTicketType type;
 
-		public PullTicket_WOP(GarnoDorReportInfo info, PullTicketType t, long WO_Overview_ID, bool UseGray)
+		public PullTicket_WOP(EBisReportInfo info, PullTicketType t, long WO_Overview_ID, bool UseGray)
 		{
 			//
 			// Required for Windows Form Designer support
@@ -39,7 +39,7 @@ namespace RendaFen.WO.Parts
 			Common.SetReportMargins(this, this.objInfo.ConnectionString,objInfo.LocationID);
 
 			// Setup the page header
-			GarnoDorLib.Reports.GeneratePageHeader.SetPageHeader(this.PageHeader,this.objInfo.myType, this.objInfo.ReportName, 
+			RendaFen.GeneratePageHeader.SetPageHeader(this.PageHeader,this.objInfo.myType, this.objInfo.ReportName, 
 				this.objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, objInfo.logoPrefs) ;
 
 			// Setup the page footers			
@@ -47,12 +47,12 @@ namespace RendaFen.WO.Parts
 
 			if (type == PullTicketType.Stock)
 			{
-				dv = new DataView(GarnoDorLib.Records.WO.Parts.List_PartsToPull_Stock(this.objInfo.ConnectionString, this.lngWOID));
+				dv = new DataView(EBisLib.Records.WO.Parts.List_PartsToPull_Stock(this.objInfo.ConnectionString, this.lngWOID));
 				dv.Sort = "part_location ASC, part_number ASC";
 			}
 			else
 			{
-				dv = new DataView(GarnoDorLib.Records.WO.Parts.List_PartsToPull_PurchaseOrders(this.objInfo.ConnectionString, this.lngWOID));
+				dv = new DataView(EBisLib.Records.WO.Parts.List_PartsToPull_PurchaseOrders(this.objInfo.ConnectionString, this.lngWOID));
 				dv.Sort = "pull_po_number ASC, part_number ASC";
 				this.txtLocation.DataField = "pull_po_number";
 				this.txtQty.DataField = "pull_po_qty";

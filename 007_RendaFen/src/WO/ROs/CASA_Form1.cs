@@ -4,8 +4,8 @@ using System.Data;
 using System.Data.OleDb;
 using DataDynamics.ActiveReports;
 
-using GarnoDorLib.Config;
-using GarnoDorLib.Reports;
+using LanraRel.Config;
+using EBisLib.Reports;
 
 namespace RendaFen.WO.ROs
 {
@@ -15,7 +15,7 @@ namespace RendaFen.WO.ROs
 	public class CASA_Form1 : DataDynamics.ActiveReports.ActiveReport
 	{
 		private System.Data.DataTable dt;
-		private GarnoDorReportInfo objInfo;
+		private EBisReportInfo objInfo;
 		private DataDynamics.ActiveReports.Shape block13Back;
 		private DataDynamics.ActiveReports.Picture picture1;
 		private DataDynamics.ActiveReports.Label label4;
@@ -101,7 +101,7 @@ namespace RendaFen.WO.ROs
 		private DataDynamics.ActiveReports.TextBox txtExtraRemarks;
 		private DataDynamics.ActiveReports.PageFooter PageFooter;
 
-		public CASA_Form1(GarnoDorReportInfo info, System.Data.DataTable t, bool IsProp)
+		public CASA_Form1(EBisReportInfo info, System.Data.DataTable t, bool IsProp)
 		{
 			//
 			// Required for Windows Form Designer support
@@ -146,13 +146,13 @@ namespace RendaFen.WO.ROs
 			}
             
             // Change the title
-            string[] easaRenamedData = GarnoDorLib.Config.Options_All.FAA8130_EasaRenames(objInfo.ConnectionString);
+            string[] easaRenamedData = LanraRel.Config.Options_All.FAA8130_EasaRenames(objInfo.ConnectionString);
             if (easaRenamedData[1] != "")
             {
                 this.lblTitle.Text = easaRenamedData[1];
             }
 
-			bool[] boolValues = GarnoDorLib.Config.Options_All.FAA8130_EasaUseUniqueTrackNumbers(objInfo.ConnectionString);
+			bool[] boolValues = LanraRel.Config.Options_All.FAA8130_EasaUseUniqueTrackNumbers(objInfo.ConnectionString);
 			if (boolValues[0])
 			{
 				//create a unique guid every time the report is loaded.
@@ -218,13 +218,13 @@ namespace RendaFen.WO.ROs
 
 		private void SetCompanyLogo()
 		{
-			if (objInfo.logoPrefs.DoNotUseIfPossible || objInfo.logoPrefs.logoType == Logo_Type.Logo_None)
+			if (objInfo.logoPrefs.DoNotUseIfPossible || objInfo.logoPrefs.logoType == Logo_Type.No_Logo)
 				SetNoLogo();
-			else if (objInfo.logoPrefs.logoType == Logo_Type.Logo_Long)
+			else if (objInfo.logoPrefs.logoType == Logo_Type.Long_Logo)
 				SetLongLogo();
-			else if (objInfo.logoPrefs.logoType == Logo_Type.Logo_Extra_Long)
+			else if (objInfo.logoPrefs.logoType == Logo_Type.Super_Long_Logo)
 				SetSuperLongLogo();
-			else if (objInfo.logoPrefs.logoType == Logo_Type.Logo_Square)
+			else if (objInfo.logoPrefs.logoType == Logo_Type.Square_Logo)
 				SetSquareLogo();
 		}
 
@@ -271,10 +271,10 @@ namespace RendaFen.WO.ROs
 			PictureAlignment picAlign = new PictureAlignment();
 			switch(objInfo.logoPrefs.logoSizing)
 			{
-				case Logo_Sizing.Logo_Clip:
+				case Logo_Sizing.Clip:
 					sizeMode = DataDynamics.ActiveReports.SizeModes.Clip;
 					break;
-				case Logo_Sizing.Logo_Fit:
+				case Logo_Sizing.Stretch:
 					sizeMode = DataDynamics.ActiveReports.SizeModes.Stretch;
 					break;
 				default:
@@ -283,19 +283,19 @@ namespace RendaFen.WO.ROs
 			}
 			switch(objInfo.logoPrefs.logoAlign)
 			{
-				case Logo_Alignment.Logo_Center:
+				case Logo_Alignment.Center:
 					picAlign = DataDynamics.ActiveReports.PictureAlignment.Center;
 					break;
-				case Logo_Alignment.Logo_TopLeft:
+				case Logo_Alignment.Top_Left:
 					picAlign = DataDynamics.ActiveReports.PictureAlignment.TopLeft;
 					break;
-				case Logo_Alignment.Logo_TopRight:
+				case Logo_Alignment.Top_Right:
 					picAlign = DataDynamics.ActiveReports.PictureAlignment.TopRight;
 					break;
-				case Logo_Alignment.Logo_BottomLeft:
+				case Logo_Alignment.Bottom_Left:
 					picAlign = DataDynamics.ActiveReports.PictureAlignment.BottomLeft;
 					break;
-				case Logo_Alignment.Logo_BottomRight:
+				case Logo_Alignment.Bottom_Right:
 					picAlign = DataDynamics.ActiveReports.PictureAlignment.BottomRight;
 					break;
 				default:

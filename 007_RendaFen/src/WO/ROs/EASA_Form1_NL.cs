@@ -13,12 +13,12 @@ namespace RendaFen.WO.ROs
 	public class EASA_Form1_NL : DataDynamics.ActiveReports.ActiveReport
 	{
 		private System.Data.DataTable dt;
-		private GarnoDorLib.Reports.GarnoDorReportInfo objInfo;
+		private EBisLib.Reports.EBisReportInfo objInfo;
 		private DataDynamics.ActiveReports.Shape block13Back;
 		private DataDynamics.ActiveReports.Label lblLowerRight;
         private bool IsProp;
 
-		public EASA_Form1_NL(GarnoDorLib.Reports.GarnoDorReportInfo info, System.Data.DataTable t, bool IsProp)
+		public EASA_Form1_NL(EBisLib.Reports.EBisReportInfo info, System.Data.DataTable t, bool IsProp)
 		{
 			//
 			// Required for Windows Form Designer support
@@ -1327,14 +1327,14 @@ namespace RendaFen.WO.ROs
             catch (Exception) { }
 
 
-            string[] s = GarnoDorLib.Config.Options_All.FAA8130_EasaRenames(objInfo.ConnectionString);
+            string[] s = LanraRel.Config.Options_All.FAA8130_EasaRenames(objInfo.ConnectionString);
             if (s[1] != "")
             {
                 lblTitle.Text = s[1];
             }
 
 
-            if (GarnoDorLib.Config.Options_All.FAA8130_EasaUseUniqueTrackNumbers(objInfo.ConnectionString)[0])
+            if (LanraRel.Config.Options_All.FAA8130_EasaUseUniqueTrackNumbers(objInfo.ConnectionString)[0])
             {
                 txt3.DataField = "";
                 txt3.Text = System.Guid.NewGuid().ToString().Replace("-", "").ToUpper().Substring(0, 18);                
@@ -1431,19 +1431,19 @@ namespace RendaFen.WO.ROs
 				return;
 			}
 
-			if (this.objInfo.logoPrefs.logoType == GarnoDorLib.Config.Logo_Type.Long)
+			if (this.objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Long_Logo)
 			{
 				SetLongLogo();
 			} 
-			else if (this.objInfo.logoPrefs.logoType == GarnoDorLib.Config.Logo_Type.NoLogo)
+			else if (this.objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.No_Logo)
 			{
 				SetNoLogo();
 			}
-            else if (this.objInfo.logoPrefs.logoType == GarnoDorLib.Config.Logo_Type.SuperWide)
+            else if (this.objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo)
             {
                 SetSuperLongLogo();
             }
-			else if (this.objInfo.logoPrefs.logoType == GarnoDorLib.Config.Logo_Type.Square)
+			else if (this.objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Square_Logo)
 			{
 				SetSquareLogo();
 			}
@@ -1504,10 +1504,10 @@ namespace RendaFen.WO.ROs
 
 			switch (objInfo.logoPrefs.logoSizing)
 			{
-				case GarnoDorLib.Config.Logo_Sizing.UseActualSize:
+				case LanraRel.Config.Logo_Sizing.Clip:
 					TSize = SizeModes.Clip;
 					break;
-				case GarnoDorLib.Config.Logo_Sizing.UseScaledChanceOfSquish:
+				case LanraRel.Config.Logo_Sizing.Stretch:
 					TSize = SizeModes.Stretch;
 					break;
 				default:
@@ -1517,16 +1517,16 @@ namespace RendaFen.WO.ROs
 
 			switch (objInfo.logoPrefs.logoAlign)
 			{
-				case GarnoDorLib.Config.Logo_Alignment.BottomLeft:
+				case LanraRel.Config.Logo_Alignment.Bottom_Left:
 					TAlign = PictureAlignment.BottomLeft;
 					break;
-				case GarnoDorLib.Config.Logo_Alignment.BottomRight:
+				case LanraRel.Config.Logo_Alignment.Bottom_Right:
 					TAlign = PictureAlignment.BottomRight;
 					break;
-				case GarnoDorLib.Config.Logo_Alignment.TopRight:
+				case LanraRel.Config.Logo_Alignment.Top_Right:
 					TAlign = PictureAlignment.TopRight;
 					break;
-                case GarnoDorLib.Config.Logo_Alignment.TopLeft:
+                case LanraRel.Config.Logo_Alignment.Top_Left:
                     TAlign = PictureAlignment.TopLeft;
                     break;
 				default:

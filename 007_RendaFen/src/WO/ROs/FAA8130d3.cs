@@ -4,7 +4,7 @@ namespace RendaFen.WO.ROs {
 	/// </summary>
 	public class FAA8130d3 : DataDynamics.ActiveReports.ActiveReport {
 		public FAA8130d3(
-			GarnoDorLib.Reports.GarnoDorReportInfo info, 
+			EBisLib.Reports.EBisReportInfo info, 
 			System.Data.DataTable t, 
 			bool IsProp, 
 			bool ForAustralia, 
@@ -24,7 +24,7 @@ namespace RendaFen.WO.ROs {
 		}
 
 		private System.Data.DataTable dt;
-		private GarnoDorLib.Reports.GarnoDorReportInfo objInfo;
+		private EBisLib.Reports.EBisReportInfo objInfo;
 		private bool IsProp;
 		private bool bIsAustralia;
 		private DataDynamics.ActiveReports.Shape _box13_gray;
@@ -76,11 +76,11 @@ namespace RendaFen.WO.ROs {
 				#endregion
 			}catch(System.Exception){}
 			this.SetCompanyLogo();
-			string[] faa8130_easa = GarnoDorLib.Config.Options_All.FAA8130_EasaRenames(this.objInfo.ConnectionString);
+			string[] faa8130_easa = LanraRel.Config.Options_All.FAA8130_EasaRenames(this.objInfo.ConnectionString);
 			if(faa8130_easa[0] != "") {
 				this.lblTitle.Text = faa8130_easa[0];
 			}
-			bool faa8130_easaTracking = GarnoDorLib.Config.Options_All.FAA8130_EasaUseUniqueTrackNumbers(this.objInfo.ConnectionString)[0];
+			bool faa8130_easaTracking = LanraRel.Config.Options_All.FAA8130_EasaUseUniqueTrackNumbers(this.objInfo.ConnectionString)[0];
 			if(faa8130_easaTracking == true) {
 				this.txt3.DataField = "";
 				this.txt3.Text = System.Guid.NewGuid().ToString().Replace("-","").ToUpper().Substring(0,18);
@@ -111,7 +111,7 @@ namespace RendaFen.WO.ROs {
 				this.lbl_Notes_2.Text = "Where the user/installer works in accordance with the national regulations of a National Aviation Authority (NAA) different than the NAA of the country specified in Block 1 it is essential that the user/installer ensures that his/her NAA accepts parts, components, assemblies from the NAA of the country specified in Block 1.";
 				this.lbl_Notes_3.Text = "Statements in Block 14 and 19 do not constitute installation certification. In all cases the aircraft maintenance record must contain an installation certification issued in accordance with the national regulations by the user/installer before the aircraft may be flown.";
 			}
-			string[] faa8130_replace = GarnoDorLib.Config.Options_All.FAA8130_SecondaryReport(this.objInfo.ConnectionString);
+			string[] faa8130_replace = LanraRel.Config.Options_All.FAA8130_SecondaryReport(this.objInfo.ConnectionString);
 			if (faa8130_replace[0] != "") {
 				this.lbl_Block2a.Text = faa8130_replace[0];
 				this.lbl_Block2b.Text = faa8130_replace[1];
@@ -164,22 +164,22 @@ namespace RendaFen.WO.ROs {
 		}
 
 		private void SetCompanyLogo() {
-			if(objInfo.logoPrefs.DoNotUseIfPossible || (objInfo.logoPrefs.logoType == GarnoDorLib.Config.Logo_Type.None)) {
+			if(objInfo.logoPrefs.DoNotUseIfPossible || (objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.No_Logo)) {
 				#region None
 				SetNoLogo();
 				return;
 				#endregion
-			} else if(objInfo.logoPrefs.logoType == GarnoDorLib.Config.Logo_Type.Long) {
+			} else if(objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Long_Logo) {
 				#region long
 				SetLongLogo();
 				return;
 				#endregion
-			} else if(objInfo.logoPrefs.logoType == GarnoDorLib.Config.Logo_Type.SuperLong) {
+			} else if(objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo) {
 				#region Super-long
 				SetSuperLongLogo();
 				return;
 				#endregion
-			} else if(objInfo.logoPrefs.logoType == GarnoDorLib.Config.Logo_Type.Square) {
+			} else if(objInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Square_Logo) {
 				#region Square
 				SetSquareLogo();
 				return;
@@ -233,10 +233,10 @@ namespace RendaFen.WO.ROs {
 
 			DataDynamics.ActiveReports.SizeModes tSizeMode = new DataDynamics.ActiveReports.SizeModes();
 			switch(objInfo.logoPrefs.logoSizing) {
-				case GarnoDorLib.Config.Logo_Sizing.Clip:
+				case LanraRel.Config.Logo_Sizing.Clip:
 					tSizeMode = DataDynamics.ActiveReports.SizeModes.Clip;
 					break;
-				case GarnoDorLib.Config.Logo_Sizing.Stretch:
+				case LanraRel.Config.Logo_Sizing.Stretch:
 					tSizeMode = DataDynamics.ActiveReports.SizeModes.Stretch;
 					break;
 				default:
@@ -246,16 +246,16 @@ namespace RendaFen.WO.ROs {
 
 			DataDynamics.ActiveReports.PictureAlignment tPicAlign = new DataDynamics.ActiveReports.PictureAlignment();
 			switch(objInfo.logoPrefs.logoAlign) {
-				case GarnoDorLib.Config.Logo_Alignment.BottomRight:
+				case LanraRel.Config.Logo_Alignment.Bottom_Right:
 					tPicAlign = DataDynamics.ActiveReports.PictureAlignment.BottomRight;
 					break;
-				case GarnoDorLib.Config.Logo_Alignment.TopRight:
+				case LanraRel.Config.Logo_Alignment.Top_Right:
 					tPicAlign = DataDynamics.ActiveReports.PictureAlignment.TopRight;
 					break;
-				case GarnoDorLib.Config.Logo_Alignment.BottomLeft:
+				case LanraRel.Config.Logo_Alignment.Bottom_Left:
 					tPicAlign = DataDynamics.ActiveReports.PictureAlignment.BottomLeft;
 					break;
-				case GarnoDorLib.Config.Logo_Alignment.TopLeft:
+				case LanraRel.Config.Logo_Alignment.Top_Left:
 					tPicAlign = DataDynamics.ActiveReports.PictureAlignment.TopLeft;
 					break;
 				default:

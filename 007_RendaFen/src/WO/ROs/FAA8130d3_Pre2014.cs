@@ -5,12 +5,10 @@ using System.Text;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using DataDynamics.ActiveReports.Toc;
-using GarnoDorLib.Config;
+using LanraRel.Config;
 using System.Xml.Serialization;
 using System.Data;
-using GarnoDorLib.Enums;
-using GarnoDorLib.Data;
-using GarnoDorLib.Reports;
+using EBisLib.Reports;
 using DataDynamics.ActiveReports.Data.Enums;
 using DataDynamics.ActiveReports.Export.Word;
 using DataDynamics.ActiveReports.Export.Text;
@@ -21,7 +19,7 @@ namespace RendaFen.WO.ROs
     public class FAA8130d3_Pre2014 : DataDynamics.ActiveReports.ActiveReport
     {
         DataTable dt;
-        GarnoDorReportInfo objInfo;
+        EBisReportInfo objInfo;
         private bool IsProp;
         private bool bIsAustralia;
         private bool bCustomHeadings;
@@ -119,7 +117,7 @@ namespace RendaFen.WO.ROs
         private DataDynamics.ActiveReports.TextBox TextBox16;
         private DataDynamics.ActiveReports.PageFooter PageFooter;
 
-        public FAA8130d3_Pre2014(GarnoDorLib.Reports.GarnoDorReportInfo info, DataTable t, bool IsProp, bool ForAustralia, bool CustomHeadings)
+        public FAA8130d3_Pre2014(EBisLib.Reports.EBisReportInfo info, DataTable t, bool IsProp, bool ForAustralia, bool CustomHeadings)
         {
             InitializeComponent();
             objInfo = info;
@@ -164,7 +162,7 @@ namespace RendaFen.WO.ROs
             SetCompanyLogo();
 
             // this is for report renames (ex: calling this a form 1)
-            string[] strRenames = GarnoDorLib.Config.Options_All.FAA8130_EasaRenames(objInfo.ConnectionString);
+            string[] strRenames = LanraRel.Config.Options_All.FAA8130_EasaRenames(objInfo.ConnectionString);
             if (strRenames[0] != "")
             {
                 lblTitle.Text = strRenames[0];
@@ -172,7 +170,7 @@ namespace RendaFen.WO.ROs
 
             // some EASA reports need unique track#s,
             // set them every time
-            bool bUniqueTrackingNumber = GarnoDorLib.Config.Options_All.FAA8130_EasaUseUniqueTrackNumbers(objInfo.ConnectionString)[0];
+            bool bUniqueTrackingNumber = LanraRel.Config.Options_All.FAA8130_EasaUseUniqueTrackNumbers(objInfo.ConnectionString)[0];
             if (bUniqueTrackingNumber)
             {
                 txt3.DataField = "";
@@ -236,7 +234,7 @@ namespace RendaFen.WO.ROs
             }
 
             // check for secondary report
-            string[] strSecondaryReport = GarnoDorLib.Config.Options_All.FAA8130_SecondaryReport(objInfo.ConnectionString);
+            string[] strSecondaryReport = LanraRel.Config.Options_All.FAA8130_SecondaryReport(objInfo.ConnectionString);
             if (strSecondaryReport[0] != "")
             {
                 lbl_Block2a.Text = strSecondaryReport[0];
@@ -303,25 +301,25 @@ namespace RendaFen.WO.ROs
         private void SetCompanyLogo()
         {
             if (objInfo.logoPrefs.DoNotUseIfPossible ||
-                objInfo.logoPrefs.logoType == Logo_Type.NoLogo)
+                objInfo.logoPrefs.logoType == Logo_Type.No_Logo)
             {
                 SetNoLogo();
                 return;
             }
 
-            if (objInfo.logoPrefs.logoType == Logo_Type.Rectangle)
+            if (objInfo.logoPrefs.logoType == Logo_Type.Long_Logo)
             {
                 SetLongLogo();
                 return;
             }
 
-            if (objInfo.logoPrefs.logoType == Logo_Type.SuperRectangle)
+            if (objInfo.logoPrefs.logoType == Logo_Type.Super_Long_Logo)
             {
                 SetSuperLongLogo();
                 return;
             }
 
-            if (objInfo.logoPrefs.logoType == Logo_Type.Square)
+            if (objInfo.logoPrefs.logoType == Logo_Type.Square_Logo)
             {
                 SetSquareLogo();
                 return;

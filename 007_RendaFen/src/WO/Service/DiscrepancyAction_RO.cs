@@ -64,14 +64,14 @@ namespace RendaFen.WO.Service
         	private void DiscrepancyAction_ReportStart(object sender, System.EventArgs eArgs)
 		{
 			this.Document.Name = "EBis " + objInfo.ReportName;
-            		EBisLib.Reports.Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
-			EBisLib.Reports.GeneratePageHeader.SetReportHeaderFormatting(reportHeader1, txtCompInfo1RH, txtCompInfo2RH, lineUnderCompanyInfoRH, 
+            		RendaFen.Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
+			RendaFen.GeneratePageHeader.SetReportHeaderFormatting(reportHeader1, txtCompInfo1RH, txtCompInfo2RH, lineUnderCompanyInfoRH, 
                 			picLogoRH, objInfo.myType, objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName_ForReport, objInfo.glb_loctype, 
                 			objInfo.LocationID, objInfo.logoPrefs, false, "");
-            		EBisLib.Reports.GeneratePageHeader.SetPageHeader(PageHeader, objInfo.myType, objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName_ForReport,
+            		RendaFen.GeneratePageHeader.SetPageHeader(PageHeader, objInfo.myType, objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName_ForReport,
                 			objInfo.glb_loctype, objInfo.LocationID, objInfo.logoPrefs, true, objInfo.MainNumber);
 
-            		EBisLib.Reports.Common.SetPageFooters(PageFooter);
+            		RendaFen.Common.SetPageFooters(PageFooter);
 
 			this.DataSource = dt;
 

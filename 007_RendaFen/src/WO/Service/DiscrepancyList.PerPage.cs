@@ -8,7 +8,7 @@ namespace RendaFen.WO.Service
 	public class Discrepancy_PerPage : ActiveReport
 	{
 		private System.Data.DataTable dt;
-		private GarnoDorLib.Reports.GarnoDorReportInfo objInfo;
+		private EBisLib.Reports.EBisReportInfo objInfo;
 		private DataDynamics.ActiveReports.Label lblRII;
 		private DataDynamics.ActiveReports.Line lineRII;
 		private DataDynamics.ActiveReports.Label dateRII;
@@ -37,7 +37,7 @@ namespace RendaFen.WO.Service
 		private DataDynamics.ActiveReports.Line topLine;
 		private DataDynamics.ActiveReports.PageFooter PageFooter;
 
-		public Discrepancy_PerPage(GarnoDorLib.Reports.GarnoDorReportInfo info, System.Data.DataTable t, bool NoPageBreak, bool showTechnician)
+		public Discrepancy_PerPage(EBisLib.Reports.EBisReportInfo info, System.Data.DataTable t, bool NoPageBreak, bool showTechnician)
 		{
 			InitializeComponent();
 			objInfo = info;
@@ -71,7 +71,7 @@ namespace RendaFen.WO.Service
 			this.DataSource = dt;
 
 			//Only show below fields if configured to do so
-			if(!GarnoDorLib.Config.Options.WO__Rpt_DiscrepancyList_ShowSignoffInfo(this.objInfo.ConnectionString, 
+			if(!LanraRel.Config.Options.WO__Rpt_DiscrepancyList_ShowSignoffInfo(this.objInfo.ConnectionString, 
 				this.objInfo.LocationID))
 			{
 				this.txtFinalInspector.Visible = false;

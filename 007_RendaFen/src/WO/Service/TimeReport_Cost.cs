@@ -1,7 +1,6 @@
 using System;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
-using CalvaTia.Reports;
 using System.Data;
 using System.Data.SqlClient;
 

@@ -6,7 +6,7 @@ using System.Data;
 using System.Data.SqlClient;
 using DDCssLib;
 
-using GarnoDorLib;
+using EBisLib;
 using CalvaTia;
 
 namespace RendaFen.WO.Totals
@@ -16,13 +16,13 @@ namespace RendaFen.WO.Totals
 	/// </summary>
 	public partial class Department : ActiveReport
 	{
-        GarnoDorLib.Reports.GarnoDorReportInfo objInfo;
+        EBisLib.Reports.EBisReportInfo objInfo;
         DataView dv;
         bool bUseGray;
         const string FINE_PRINT = "These totals do not include any deposits, additional charges, or tax.\r\n" + 
                                   "Parts Cost contains totals for shop only (no OSR).";
 
-		public Department(GarnoDorLib.Reports.GarnoDorReportInfo info, DataView v, bool UseGray)
+		public Department(EBisLib.Reports.EBisReportInfo info, DataView v, bool UseGray)
 		{
 			//
 			// Required for Windows Form Designer support
