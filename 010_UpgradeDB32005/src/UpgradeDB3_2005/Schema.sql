@@ -1,4 +1,7 @@
 -- Database schema: every table and column the code reads or writes (one CREATE TABLE block each).
+-- UpgradeDB3_2005 creates each table the catalog lacks and adds the columns a table lacks. Every statement ends
+-- at a line ending in a semicolon. An INSERT runs only right after its table was created (first rows of a new catalog).
+-- Fields that the builds add (Create_Field in Builds*.cs) are left to the builds.
 
 CREATE TABLE Errors_General (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -190,14 +193,32 @@ CREATE TABLE Custom_Fields_Values (
 CREATE TABLE Aircraft (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     nnumber varchar(50) NOT NULL,
-    eng_type varchar(50) NULL
+    year varchar(10) NULL,
+    eng_type varchar(50) NULL,
+    serial varchar(50) NULL,
+    sort_type varchar(50) NULL,
+    name varchar(50) NULL,
+    make varchar(50) NULL,
+    model varchar(50) NULL,
+    qb_class varchar(50) NULL
 );
 
 CREATE TABLE WO_Overview (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     work_order varchar(50) NULL,
     nnumber varchar(50) NULL,
-    status varchar(50) NULL
+    status varchar(50) NULL,
+    is_ro bit NOT NULL DEFAULT 0,
+    loc_id varchar(50) NULL,
+    primary_customer varchar(100) NULL,
+    is_quote bit NOT NULL DEFAULT 0,
+    company_name varchar(100) NULL,
+    date_complete datetime NULL,
+    sales_person varchar(50) NULL,
+    date_created datetime NULL,
+    due_by datetime NULL,
+    wo_type varchar(50) NULL,
+    status_type varchar(50) NULL
 );
 
 CREATE TABLE WO_Status (
@@ -218,10 +239,1004 @@ CREATE TABLE Users (
     is_inspect_limited bit NOT NULL DEFAULT 0,
     inspect_password varchar(50) NULL,
     parts_inspect bit NOT NULL DEFAULT 0,
-    parts_inspect_always bit NOT NULL DEFAULT 0
+    parts_inspect_always bit NOT NULL DEFAULT 0,
+    receive_parts_request_msgs bit NOT NULL DEFAULT 0,
+    timeclock_code varchar(50) NULL,
+    timeclock_offset float NOT NULL DEFAULT 0,
+    grouping varchar(50) NULL,
+    cost float NOT NULL DEFAULT 0,
+    ro_parts_edit bit NOT NULL DEFAULT 0,
+    wo_parts_edit bit NOT NULL DEFAULT 0,
+    admin_menu bit NOT NULL DEFAULT 0,
+    default_company varchar(100) NULL,
+    ac_duplicateadsappliances bit NOT NULL DEFAULT 0,
+    admin_menu_techtrack bit NOT NULL DEFAULT 0,
+    accessalllocations bit NOT NULL DEFAULT 0,
+    admin_delete_all bit NOT NULL DEFAULT 0,
+    colorful_ui bit NOT NULL DEFAULT 0,
+    create_otc bit NOT NULL DEFAULT 0,
+    create_po bit NOT NULL DEFAULT 0,
+    create_ro bit NOT NULL DEFAULT 0,
+    create_wo bit NOT NULL DEFAULT 0,
+    disableusedifferentcompany bit NOT NULL DEFAULT 0,
+    edit_customitems bit NOT NULL DEFAULT 0,
+    edit_actionitems bit NOT NULL DEFAULT 0,
+    edit_aircraft bit NOT NULL DEFAULT 0,
+    edit_currencies bit NOT NULL DEFAULT 0,
+    edit_lkits_atas bit NOT NULL DEFAULT 0,
+    edit_mp bit NOT NULL DEFAULT 0,
+    edit_po bit NOT NULL DEFAULT 0,
+    fuel_batchretailupdate bit NOT NULL DEFAULT 0,
+    fuel_invoice_view bit NOT NULL DEFAULT 0,
+    fuel_move bit NOT NULL DEFAULT 0,
+    fuel_setup_view bit NOT NULL DEFAULT 0,
+    fuel_sumping bit NOT NULL DEFAULT 0,
+    fuel_viewtruckinfolist bit NOT NULL DEFAULT 0,
+    import_export_wos bit NOT NULL DEFAULT 0,
+    po_assignpartstotech bit NOT NULL DEFAULT 0,
+    wo_preq_always_approve bit NOT NULL DEFAULT 0,
+    wo_preq_batch_approve bit NOT NULL DEFAULT 0,
+    wo_preq_mark_issued bit NOT NULL DEFAULT 0,
+    wo_preq_movebackuplist bit NOT NULL DEFAULT 0,
+    wo_preq_mark_received bit NOT NULL DEFAULT 0,
+    default_manuf_number bit NOT NULL DEFAULT 0,
+    rpt_twopageview bit NOT NULL DEFAULT 0,
+    timeclock_makeadjustments bit NOT NULL DEFAULT 0,
+    ac_times_only bit NOT NULL DEFAULT 0,
+    link_color_blue bit NOT NULL DEFAULT 0,
+    use_messenger bit NOT NULL DEFAULT 0,
+    viewactivetimeclocks bit NOT NULL DEFAULT 0,
+    view_at bit NOT NULL DEFAULT 0,
+    view_activetimers_full bit NOT NULL DEFAULT 0,
+    view_prefs bit NOT NULL DEFAULT 0,
+    view_tech bit NOT NULL DEFAULT 0,
+    view_sma_log bit NOT NULL DEFAULT 0,
+    view_cores bit NOT NULL DEFAULT 0,
+    view_otj_reports bit NOT NULL DEFAULT 0,
+    tclock_adjust bit NOT NULL DEFAULT 0,
+    view_tools bit NOT NULL DEFAULT 0,
+    view_cust bit NOT NULL DEFAULT 0,
+    view_mp bit NOT NULL DEFAULT 0,
+    view_mv bit NOT NULL DEFAULT 0,
+    view_otc bit NOT NULL DEFAULT 0,
+    view_po bit NOT NULL DEFAULT 0,
+    view_ro bit NOT NULL DEFAULT 0,
+    view_sch bit NOT NULL DEFAULT 0,
+    view_wo bit NOT NULL DEFAULT 0,
+    woro_big_export bit NOT NULL DEFAULT 0,
+    wo_techlog_delete bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Vendors (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    vendor varchar(50) NOT NULL
+    vendor varchar(50) NOT NULL,
+    phone varchar(50) NULL,
+    contact varchar(50) NULL,
+    address varchar(100) NULL,
+    address2 varchar(100) NULL,
+    city varchar(50) NULL,
+    state varchar(50) NULL,
+    zip varchar(50) NULL,
+    email varchar(100) NULL,
+    notes text NULL,
+    alt_phone varchar(50) NULL,
+    fax varchar(50) NULL,
+    account varchar(50) NULL,
+    class varchar(50) NULL
 );
+
+CREATE TABLE AC_Owner (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    nnumber varchar(50) NULL,
+    fid bigint NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Aircraft_Maint (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ac_tt float NOT NULL DEFAULT 0,
+    nnumber varchar(50) NULL,
+    is_wo bit NOT NULL DEFAULT 0,
+    ac_tach_corr float NOT NULL DEFAULT 0,
+    airframe_lndgs float NOT NULL DEFAULT 0,
+    ac_hobbs float NOT NULL DEFAULT 0,
+    ac_use_hobbs bit NOT NULL DEFAULT 0,
+    eng_serial_l varchar(50) NULL,
+    eng_serial_r varchar(50) NULL,
+    eng_model_l varchar(50) NULL,
+    eng_model_r varchar(50) NULL,
+    trb_eng1_tc float NOT NULL DEFAULT 0,
+    trb_eng2_tc float NOT NULL DEFAULT 0,
+    trb_eng3_tc float NOT NULL DEFAULT 0,
+    ac_tach float NOT NULL DEFAULT 0,
+    wo_id bigint NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Company (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    company_name varchar(100) NULL,
+    is_main bit NOT NULL DEFAULT 0,
+    loc_id varchar(50) NULL,
+    serial varchar(25) NULL,
+    serial_prox varchar(25) NULL,
+    serial_proxl varchar(25) NULL,
+    serial_mcomp varchar(25) NULL,
+    serial_otc varchar(25) NULL,
+    serial_ro varchar(25) NULL,
+    serial_sch varchar(25) NULL,
+    serial_timeclock varchar(25) NULL,
+    serial_partsle varchar(25) NULL,
+    serial_greatplains varchar(25) NULL,
+    serial_intlogging varchar(25) NULL,
+    licensed int NOT NULL DEFAULT 0,
+    extra_companies int NOT NULL DEFAULT 0,
+    mloc_companies int NOT NULL DEFAULT 0,
+    support_end varchar(20) NULL,
+    support_notes varchar(1000) NULL
+);
+
+CREATE TABLE Compliance_Airframe (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    due_next_hrs float NOT NULL DEFAULT 0,
+    time_limit float NOT NULL DEFAULT 0,
+    time_at_install float NOT NULL DEFAULT 0,
+    ac_tt_at_install float NOT NULL DEFAULT 0,
+    f_id bigint NOT NULL DEFAULT 0,
+    name varchar(50) NULL,
+    ata_code varchar(50) NULL,
+    type int NOT NULL DEFAULT 0,
+    part_number varchar(50) NULL,
+    serial varchar(50) NULL,
+    disable_time_limit bit NOT NULL DEFAULT 0,
+    date_installed datetime NULL
+);
+
+CREATE TABLE Compliance_Engine (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    due_next_hrs float NOT NULL DEFAULT 0,
+    due_next_engtt_willbe float NOT NULL DEFAULT 0,
+    due_next_cycles float NOT NULL DEFAULT 0,
+    due_next_engcycles_willbe float NOT NULL DEFAULT 0,
+    time_limit float NOT NULL DEFAULT 0,
+    time_at_install float NOT NULL DEFAULT 0,
+    f_id bigint NOT NULL DEFAULT 0,
+    eng_tt_at_install float NOT NULL DEFAULT 0,
+    time_limit_cycles float NOT NULL DEFAULT 0,
+    cycles_at_install float NOT NULL DEFAULT 0,
+    eng_cycles_at_install float NOT NULL DEFAULT 0,
+    name varchar(50) NULL,
+    ata_code varchar(50) NULL,
+    linked_engine smallint NOT NULL DEFAULT 0,
+    type int NOT NULL DEFAULT 0,
+    part_number varchar(50) NULL,
+    serial varchar(50) NULL,
+    disable_time_limit bit NOT NULL DEFAULT 0,
+    date_installed datetime NULL,
+    ac_tt_at_install float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Compliance_Insp (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    due_next_date datetime NULL,
+    due_next_hrs float NOT NULL DEFAULT 0,
+    f_id bigint NOT NULL DEFAULT 0,
+    due_ntrvl_hrs float NOT NULL DEFAULT 0,
+    due_ntrvl_months float NOT NULL DEFAULT 0,
+    name varchar(50) NULL,
+    ata_code varchar(50) NULL,
+    due_next_acttcalc_willbe float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Compliance_Insp_History (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    f_id bigint NOT NULL DEFAULT 0,
+    f_UserID bigint NOT NULL DEFAULT 0,
+    compl_date datetime NULL,
+    compl_hours float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Cores (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    loc_id varchar(50) NULL,
+    type int NOT NULL DEFAULT 0,
+    company_name varchar(100) NULL,
+    fid bigint NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Customers (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    name varchar(50) NULL,
+    phn_work varchar(50) NULL,
+    city varchar(50) NULL,
+    inactive bit NOT NULL DEFAULT 0,
+    name2 varchar(50) NULL,
+    title varchar(50) NULL,
+    show_name2 bit NOT NULL DEFAULT 0,
+    address varchar(100) NULL,
+    address2 varchar(100) NULL,
+    state varchar(50) NULL,
+    zip varchar(50) NULL,
+    country varchar(50) NULL,
+    use_country bit NOT NULL DEFAULT 0,
+    ship_address varchar(100) NULL,
+    ship_address2 varchar(100) NULL,
+    ship_city varchar(50) NULL,
+    ship_state varchar(50) NULL,
+    ship_zip varchar(50) NULL,
+    ship_country varchar(50) NULL,
+    ship_use_country bit NOT NULL DEFAULT 0,
+    phn_home varchar(50) NULL,
+    phn_cell varchar(50) NULL,
+    phn_fax varchar(50) NULL,
+    phn_pager varchar(50) NULL,
+    email varchar(100) NULL,
+    use_dealer bit NOT NULL DEFAULT 0,
+    taxable bit NOT NULL DEFAULT 0,
+    curr varchar(50) NULL,
+    curr_use bit NOT NULL DEFAULT 0,
+    cust_since datetime NULL,
+    county varchar(50) NULL,
+    terms varchar(50) NULL,
+    ro_acrate float NOT NULL DEFAULT 0,
+    ro_dis_labor float NOT NULL DEFAULT 0,
+    ro_dis_labor_use bit NOT NULL DEFAULT 0,
+    ro_dis_parts float NOT NULL DEFAULT 0,
+    ro_dis_parts_use bit NOT NULL DEFAULT 0,
+    ro_dis_parts_cost float NOT NULL DEFAULT 0,
+    approval_username varchar(50) NULL,
+    approval_password varchar(50) NULL,
+    last_modified datetime NULL,
+    last_user varchar(50) NULL,
+    last_program varchar(50) NULL,
+    tax_id bigint NOT NULL DEFAULT 0,
+    notify_notes bit NOT NULL DEFAULT 0,
+    sales_person varchar(50) NULL,
+    notify_notes_ro bit NOT NULL DEFAULT 0,
+    notes text NULL
+);
+
+CREATE TABLE Customers_OTCInfo (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    cust_id bigint NOT NULL DEFAULT 0,
+    fid bigint NOT NULL DEFAULT 0,
+    account varchar(50) NULL,
+    cc_type varchar(50) NULL,
+    cc_name varchar(50) NULL,
+    cc_expire varchar(50) NULL
+);
+
+CREATE TABLE Customers_Totals_OTC (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    otc_id bigint NOT NULL DEFAULT 0,
+    cust_id bigint NOT NULL DEFAULT 0,
+    num int NOT NULL DEFAULT 0,
+    name varchar(50) NULL,
+    date_processed datetime NULL,
+    total_cost float NOT NULL DEFAULT 0,
+    total_parts float NOT NULL DEFAULT 0,
+    total_parts_taxable float NOT NULL DEFAULT 0,
+    total_profit float NOT NULL DEFAULT 0,
+    total_markup float NOT NULL DEFAULT 0,
+    total_aog float NOT NULL DEFAULT 0,
+    total_dropship float NOT NULL DEFAULT 0,
+    total_hazard float NOT NULL DEFAULT 0,
+    total_misc float NOT NULL DEFAULT 0,
+    total_shipin float NOT NULL DEFAULT 0,
+    total_shipout float NOT NULL DEFAULT 0,
+    total_shipping float NOT NULL DEFAULT 0,
+    total_allothercharges float NOT NULL DEFAULT 0,
+    tax_items float NOT NULL DEFAULT 0,
+    tax_breakdown text NULL,
+    total_tax float NOT NULL DEFAULT 0,
+    total_amount float NOT NULL DEFAULT 0,
+    total_deposit float NOT NULL DEFAULT 0,
+    total_balance float NOT NULL DEFAULT 0,
+    conv_rate float NOT NULL DEFAULT 0,
+    restock_fee float NOT NULL DEFAULT 0,
+    usage_tax float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Customers_Totals_WORO (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    customer_name varchar(50) NULL
+);
+
+CREATE TABLE Deposits (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    who_paid varchar(50) NULL,
+    fid bigint NOT NULL DEFAULT 0,
+    type int NOT NULL DEFAULT 0,
+    type_payment int NOT NULL DEFAULT 0,
+    amount float NOT NULL DEFAULT 0,
+    currency varchar(50) NULL,
+    check_num varchar(50) NULL,
+    cc_number varchar(50) NULL,
+    cc_name varchar(50) NULL,
+    cc_type varchar(50) NULL,
+    cc_expire varchar(50) NULL,
+    cc_authorization varchar(50) NULL,
+    c_date datetime NULL
+);
+
+CREATE TABLE Fuel_Invent (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    qty float NOT NULL DEFAULT 0,
+    fid bigint NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Fuel_Items (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    name varchar(50) NULL,
+    loc_id varchar(50) NULL
+);
+
+CREATE TABLE Fuel_Meter (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    meter1_end float NOT NULL DEFAULT 0,
+    fid bigint NOT NULL DEFAULT 0,
+    meter2_end float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Internal_Messages (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    was_received bit NOT NULL DEFAULT 0,
+    msg_senton datetime NULL,
+    msg_to varchar(50) NULL,
+    msg_from varchar(50) NULL,
+    msg_subject varchar(100) NULL
+);
+
+CREATE TABLE Kits_Labor_Parts (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    part_number varchar(50) NULL
+);
+
+CREATE TABLE Kits_Parts_Indiv (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    part_number varchar(50) NULL,
+    qty float NOT NULL DEFAULT 0,
+    fid bigint NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Kits_Parts_Overview (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kit_name varchar(50) NULL,
+    descrip varchar(3999) NULL,
+    kit_price float NOT NULL DEFAULT 0,
+    kit_price_use bit NOT NULL DEFAULT 0,
+    owner varchar(50) NULL
+);
+
+CREATE TABLE MParts (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    part_number varchar(50) NULL,
+    manuf_number varchar(50) NULL,
+    descrip varchar(3999) NULL,
+    class varchar(50) NULL,
+    core_use bit NOT NULL DEFAULT 0,
+    general_cost float NOT NULL DEFAULT 0,
+    general_retail float NOT NULL DEFAULT 0,
+    supplier varchar(50) NULL,
+    no_autoupdate_retail bit NOT NULL DEFAULT 0,
+    unit_measure varchar(50) NULL,
+    always_use_retail bit NOT NULL DEFAULT 0,
+    online_price float NOT NULL DEFAULT 0,
+    online_price_retail float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE MParts_PerLoc (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    reorder_vendor varchar(50) NULL,
+    auto_reorder bit NOT NULL DEFAULT 0,
+    part_number varchar(50) NULL,
+    general_location varchar(50) NULL,
+    loc_id varchar(50) NULL
+);
+
+CREATE TABLE MParts_Serial (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    part_number varchar(50) NULL,
+    loc_id varchar(50) NULL,
+    cust_id varchar(50) NULL,
+    serial varchar(50) NULL,
+    cost float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE MParts_Stock (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    qty float NOT NULL DEFAULT 0,
+    part_number varchar(50) NULL,
+    cust_id varchar(50) NULL,
+    loc_id varchar(50) NULL,
+    cost float NOT NULL DEFAULT 0,
+    condition varchar(50) NULL,
+    inspect_date datetime NULL,
+    inspect_vendor varchar(50) NULL,
+    location varchar(50) NULL,
+    inspect_po varchar(50) NULL,
+    shelf_life varchar(50) NULL,
+    lot varchar(50) NULL,
+    retail float NOT NULL DEFAULT 0,
+    department varchar(50) NULL
+);
+
+CREATE TABLE OTC_Overview (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    sold_by varchar(50) NULL,
+    otc_return bit NOT NULL DEFAULT 0,
+    po_num varchar(50) NULL,
+    otc_type varchar(50) NULL,
+    loc_id varchar(50) NULL,
+    company_name varchar(100) NULL,
+    is_invoice bit NOT NULL DEFAULT 0,
+    status varchar(50) NULL,
+    cust_id bigint NOT NULL DEFAULT 0,
+    num int NOT NULL DEFAULT 0,
+    date_created datetime NULL,
+    date_proc datetime NULL
+);
+
+CREATE TABLE OTC_Parts (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    part_number varchar(50) NULL,
+    descrip varchar(3999) NULL,
+    qty_ship float NOT NULL DEFAULT 0,
+    cost_ea float NOT NULL DEFAULT 0,
+    ship_in float NOT NULL DEFAULT 0,
+    fid bigint NOT NULL DEFAULT 0,
+    inspect_vendor varchar(50) NULL,
+    inspect_po varchar(50) NULL,
+    your_price float NOT NULL DEFAULT 0,
+    po_num varchar(50) NULL,
+    lot varchar(50) NULL
+);
+
+CREATE TABLE Options (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    loc_id varchar(50) NULL,
+    lb_floatcategory varchar(50) NULL,
+    wo_check_nopriceparts_doall bit NOT NULL DEFAULT 0,
+    wo_check_zero_osrs bit NOT NULL DEFAULT 0,
+    wo_check_zero_osrs_all bit NOT NULL DEFAULT 0,
+    use_auto_price_parts bit NOT NULL DEFAULT 0,
+    parts_no_markup bit NOT NULL DEFAULT 0,
+    parts_indiv_inspect bit NOT NULL DEFAULT 0,
+    usegrayonprintouts bit NOT NULL DEFAULT 0,
+    nocarriagereturnsonprintout bit NOT NULL DEFAULT 0,
+    userichtextboxes bit NOT NULL DEFAULT 0,
+    use4decimalsforfuel bit NOT NULL DEFAULT 0,
+    use4decimalsforpo bit NOT NULL DEFAULT 0,
+    fuel_is_liters bit NOT NULL DEFAULT 0,
+    parts_usemanufacturerpartnum bit NOT NULL DEFAULT 0,
+    parts_otcpo_uselinenumbers bit NOT NULL DEFAULT 0,
+    parts_matrix bit NOT NULL DEFAULT 0,
+    mp_doallpricingmarkup bit NOT NULL DEFAULT 0,
+    po_usedepartment bit NOT NULL DEFAULT 0,
+    otc_showlinkedpo bit NOT NULL DEFAULT 0,
+    wo_parts_nodeductfromaddedit bit NOT NULL DEFAULT 0,
+    ro_parts_nodeductfromaddedit bit NOT NULL DEFAULT 0,
+    track_wo_itemadjustment_reasons bit NOT NULL DEFAULT 0,
+    timeclock_usejobcodes bit NOT NULL DEFAULT 0,
+    timeclock_entries_defaultandnoprompt bit NOT NULL DEFAULT 0,
+    timeclock_defaultjobcode varchar(50) NULL,
+    usedivisions bit NOT NULL DEFAULT 0,
+    usingsba bit NOT NULL DEFAULT 0,
+    defaultlcid int NULL,
+    ebisshared_override_ac varchar(255) NULL,
+    spellcheck_customfile varchar(255) NULL,
+    mooney_online bit NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Options_All (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    def_status varchar(50) NULL,
+    default_department_woro varchar(50) NULL,
+    is_motorcycle bit NOT NULL DEFAULT 0,
+    disable_vendor_msg bit NOT NULL DEFAULT 0,
+    disable_nopool_warning bit NOT NULL DEFAULT 0,
+    loc_type int NOT NULL DEFAULT 0,
+    heli_user_uptimesonly_allow_complrpt bit NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Options_AutoPartPricing (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    percentage float NOT NULL DEFAULT 0,
+    loc_id varchar(50) NULL
+);
+
+CREATE TABLE Options_PO_Departments (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    department_name varchar(50) NULL,
+    loc_id varchar(50) NULL
+);
+
+CREATE TABLE Options_Shipping (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ship varchar(50) NULL
+);
+
+CREATE TABLE Options_Signoffs (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    name varchar(50) NULL,
+    item_status_change bit NOT NULL DEFAULT 0,
+    print_on_invoice bit NOT NULL DEFAULT 0,
+    rnk int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PO_Overview (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    loc_id varchar(50) NULL,
+    status varchar(50) NULL,
+    vendor varchar(50) NULL,
+    po varchar(50) NULL,
+    ship_method varchar(50) NULL,
+    date_ordered datetime NULL,
+    date_arrive datetime NULL,
+    contact varchar(50) NULL,
+    company_name varchar(100) NULL,
+    is_service bit NOT NULL DEFAULT 0,
+    department varchar(50) NULL,
+    created_by varchar(50) NULL,
+    date_created datetime NULL
+);
+
+CREATE TABLE PO_Parts (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    part_number varchar(50) NULL,
+    fid bigint NOT NULL DEFAULT 0,
+    descrip varchar(3999) NULL,
+    qty float NOT NULL DEFAULT 0,
+    price float NOT NULL DEFAULT 0,
+    location_code varchar(50) NULL,
+    location_city varchar(50) NULL,
+    line_code varchar(50) NULL,
+    manufacturer varchar(50) NULL
+);
+
+CREATE TABLE PO_Parts_Dest (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    qty float NOT NULL DEFAULT 0,
+    qty_assign float NOT NULL DEFAULT 0,
+    fid bigint NOT NULL DEFAULT 0,
+    dest varchar(50) NULL,
+    dest_num varchar(50) NULL,
+    dest_item int NOT NULL DEFAULT 0,
+    processed bit NOT NULL DEFAULT 0,
+    wo_estimate_id bigint NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PO_Service (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    destination varchar(50) NULL,
+    work_order varchar(50) NULL,
+    item_num int NOT NULL DEFAULT 0,
+    part_number varchar(50) NULL,
+    old_sn varchar(50) NULL,
+    labor float NOT NULL DEFAULT 0,
+    parts float NOT NULL DEFAULT 0,
+    owner varchar(50) NULL,
+    estimate_arrival datetime NULL,
+    fid bigint NOT NULL DEFAULT 0,
+    is_proc bit NOT NULL DEFAULT 0,
+    wo_estimate_id bigint NOT NULL DEFAULT 0,
+    notes text NULL,
+    ship_in float NOT NULL DEFAULT 0,
+    ship_out float NOT NULL DEFAULT 0,
+    vendor_labor float NOT NULL DEFAULT 0,
+    vendor_parts float NOT NULL DEFAULT 0,
+    tax_labor bit NOT NULL DEFAULT 0,
+    tax_parts bit NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Scheduler (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    name varchar(50) NULL
+);
+
+CREATE TABLE TimeClock (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    logged_in datetime NULL,
+    logged_out datetime NULL,
+    time_hours_overtime_active bit NOT NULL DEFAULT 0,
+    tech varchar(50) NULL
+);
+
+CREATE TABLE TimeClock_Log (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    username varchar(50) NULL,
+    date_log datetime NULL,
+    result varchar(50) NULL
+);
+
+CREATE TABLE Users_IPs (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    username varchar(50) NULL,
+    hostname varchar(50) NULL,
+    ip_address varchar(50) NULL,
+    subnet varchar(50) NULL,
+    port int NOT NULL DEFAULT 0,
+    date_log datetime NULL
+);
+
+CREATE TABLE Users_IPs_Computers (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    hostname varchar(50) NULL,
+    ip_address varchar(50) NULL,
+    subnet varchar(50) NULL,
+    port int NOT NULL DEFAULT 0,
+    date_log datetime NULL
+);
+
+CREATE TABLE Users_Signoffs (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid_user bigint NOT NULL DEFAULT 0,
+    fid_inspect bigint NOT NULL DEFAULT 0
+);
+
+CREATE TABLE WO_ATACodes (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    code_name varchar(50) NULL,
+    code_description text NULL,
+    discrep text NULL,
+    caction text NULL,
+    category varchar(50) NULL,
+    logbook_category varchar(50) NULL,
+    logbook_donotuse bit NOT NULL DEFAULT 0,
+    grouping varchar(50) NULL,
+    labor_kit varchar(50) NULL,
+    billing_method varchar(50) NULL,
+    est_hours float NOT NULL DEFAULT 0,
+    flat_rate float NOT NULL DEFAULT 0,
+    flat_rate_qty float NOT NULL DEFAULT 0,
+    special_hr_rate float NOT NULL DEFAULT 0,
+    special_hr_rate_use bit NOT NULL DEFAULT 0,
+    warranty varchar(50) NULL,
+    warranty_use bit NOT NULL DEFAULT 0,
+    list_of_ac_only bit NOT NULL DEFAULT 0,
+    depart varchar(50) NULL,
+    limit_make_use bit NOT NULL DEFAULT 0,
+    limit_make int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE WO_ATACodes_Aircraft (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    reg_number varchar(50) NULL
+);
+
+CREATE TABLE WO_Estimate (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    item_num int NOT NULL DEFAULT 0,
+    bill_to varchar(50) NULL,
+    fid bigint NOT NULL DEFAULT 0,
+    depart varchar(50) NULL,
+    item_status varchar(50) NULL,
+    discrep text NULL,
+    owner_auth varchar(50) NULL,
+    billing_method varchar(50) NULL,
+    warranty_use bit NOT NULL DEFAULT 0,
+    warranty varchar(50) NULL,
+    adjust_hrs float NOT NULL DEFAULT 0,
+    status varchar(50) NULL,
+    caction text NULL,
+    item_status_n varchar(50) NULL,
+    grouping varchar(50) NULL,
+    item_notes text NULL,
+    ata_code varchar(50) NULL,
+    status_logbook varchar(50) NULL,
+    status_logbook_use bit NOT NULL DEFAULT 0,
+    labor_kit varchar(50) NULL
+);
+
+CREATE TABLE WO_Item_Status (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    status varchar(50) NULL
+);
+
+CREATE TABLE WO_OutsideRepair (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    vendor varchar(50) NULL,
+    part_number varchar(50) NULL,
+    fid bigint NOT NULL DEFAULT 0,
+    invoice varchar(50) NULL,
+    po_num varchar(50) NULL,
+    old_sn varchar(50) NULL,
+    new_sn varchar(50) NULL,
+    descrip varchar(3999) NULL,
+    labor_charge float NOT NULL DEFAULT 0,
+    labor_cost float NOT NULL DEFAULT 0,
+    parts_charge float NOT NULL DEFAULT 0,
+    parts_cost float NOT NULL DEFAULT 0,
+    tax_labor bit NOT NULL DEFAULT 0,
+    tax_parts bit NOT NULL DEFAULT 0,
+    ship_in float NOT NULL DEFAULT 0,
+    ship_out float NOT NULL DEFAULT 0,
+    inspect_by varchar(50) NULL,
+    inspect_date datetime NULL,
+    po_added bit NOT NULL DEFAULT 0,
+    condition varchar(50) NULL,
+    last_modified datetime NULL,
+    last_user varchar(50) NULL,
+    last_program varchar(50) NULL,
+    date_due datetime NULL,
+    added_by varchar(50) NULL,
+    added_by_date datetime NULL
+);
+
+CREATE TABLE WO_Parts (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    qty_used float NOT NULL DEFAULT 0,
+    part_number varchar(50) NULL,
+    inspect_vendor varchar(50) NULL,
+    new_sn varchar(50) NULL,
+    old_sn varchar(50) NULL,
+    inspect_po varchar(50) NULL,
+    inspect_invoice varchar(50) NULL,
+    fid bigint NOT NULL DEFAULT 0,
+    kit_ov_is bit NOT NULL DEFAULT 0,
+    descrip varchar(3999) NULL,
+    qty_needed float NOT NULL DEFAULT 0,
+    kit_ov_price_use bit NOT NULL DEFAULT 0,
+    kit_part_ov_id bigint NOT NULL DEFAULT 0,
+    kit_part_is bit NOT NULL DEFAULT 0,
+    kit_part_qty_need float NOT NULL DEFAULT 0,
+    cost float NOT NULL DEFAULT 0,
+    retail_price float NOT NULL DEFAULT 0,
+    discount float NOT NULL DEFAULT 0,
+    discount_use bit NOT NULL DEFAULT 0,
+    retail_price_afterdiscount float NOT NULL DEFAULT 0,
+    taxable bit NOT NULL DEFAULT 0,
+    ship_in float NOT NULL DEFAULT 0,
+    ship_out float NOT NULL DEFAULT 0,
+    condition varchar(50) NULL,
+    inspect_date datetime NULL,
+    inspect_lot varchar(50) NULL,
+    inspect_approved bit NOT NULL DEFAULT 0,
+    inspect_initials varchar(50) NULL,
+    inspect_shelf_life varchar(50) NULL,
+    part_location varchar(50) NULL,
+    original_retail float NOT NULL DEFAULT 0,
+    original_cost float NOT NULL DEFAULT 0,
+    pull_stock_number varchar(50) NULL,
+    pull_stock_qty float NOT NULL DEFAULT 0,
+    pull_po_number varchar(50) NULL,
+    pull_po_qty float NOT NULL DEFAULT 0,
+    date_needed datetime NULL,
+    warranty_status varchar(50) NULL,
+    last_modified datetime NULL,
+    last_user varchar(50) NULL,
+    last_program varchar(50) NULL,
+    warr_rejected bit NOT NULL DEFAULT 0,
+    warr_notes text NULL,
+    for_reload bit NOT NULL DEFAULT 0,
+    from_stock bit NOT NULL DEFAULT 0,
+    is_loaner bit NOT NULL DEFAULT 0,
+    added_by varchar(50) NULL,
+    inspect_warr bit NOT NULL DEFAULT 0,
+    added_by_date datetime NULL
+);
+
+CREATE TABLE WO_RO_Info (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ro_type varchar(50) NULL,
+    fid bigint NOT NULL DEFAULT 0
+);
+
+CREATE TABLE WO_Service (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    time_hours_overtime_active bit NOT NULL DEFAULT 0,
+    tech varchar(50) NULL,
+    fid bigint NOT NULL DEFAULT 0,
+    billing_style varchar(50) NULL,
+    rate float NOT NULL DEFAULT 0,
+    is_lead_tech bit NOT NULL DEFAULT 0,
+    time_hours float NOT NULL DEFAULT 0,
+    time_hours_override float NOT NULL DEFAULT 0,
+    time_hours_overtime float NOT NULL DEFAULT 0,
+    time_is_active bit NOT NULL DEFAULT 0,
+    time_login datetime NULL,
+    is_training bit NOT NULL DEFAULT 0,
+    training_signoff bit NOT NULL DEFAULT 0,
+    training_signoff_date datetime NULL,
+    last_modified datetime NULL,
+    last_user varchar(50) NULL,
+    last_program varchar(50) NULL
+);
+
+CREATE TABLE WO_Signoffs_ForWO (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    name varchar(50) NULL,
+    inspect_by varchar(50) NULL,
+    inspect_date datetime NULL
+);
+
+CREATE TABLE WO_TechLogs (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    tech_name varchar(50) NULL,
+    work_order varchar(50) NULL,
+    log_in datetime NULL,
+    log_out datetime NULL,
+    total_hours float NOT NULL DEFAULT 0,
+    wo_overview_id bigint NOT NULL DEFAULT 0,
+    is_ot bit NOT NULL DEFAULT 0,
+    wo_estimate_id bigint NOT NULL DEFAULT 0,
+    item_num int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE WO_Tools (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY
+);
+
+CREATE TABLE Company_Logos (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    company_name varchar(100) NULL,
+    loc_id varchar(50) NULL
+);
+
+CREATE TABLE Fuel_Truck (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    part_number varchar(50) NULL,
+    loc_id varchar(50) NULL,
+    cust_id bigint NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Integ_Trans (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    processed bit NOT NULL DEFAULT 0,
+    type varchar(50) NULL,
+    field2 varchar(255) NULL,
+    loc_id varchar(50) NULL,
+    field3 varchar(255) NULL,
+    processed_parts bit NOT NULL DEFAULT 0,
+    company_name varchar(100) NULL,
+    field1 varchar(255) NULL,
+    field4 varchar(255) NULL,
+    field5 varchar(255) NULL,
+    field6 varchar(255) NULL,
+    what_event int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE LogoPrefs (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    logo varchar(50) NULL
+);
+
+CREATE TABLE MParts_History (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    loc_id varchar(50) NULL,
+    part_number varchar(50) NULL
+);
+
+CREATE TABLE MParts_LostSales (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    loc_id varchar(50) NULL,
+    part_number varchar(50) NULL
+);
+
+CREATE TABLE MParts_Usage (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    loc_id varchar(50) NULL,
+    part_number varchar(50) NULL
+);
+
+CREATE TABLE Tools (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    loc_id varchar(50) NULL,
+    tool_name varchar(50) NULL,
+    serial varchar(50) NULL
+);
+
+CREATE TABLE System_Reminders (
+    reminder varchar(50) NOT NULL,
+    last_shown datetime NULL
+);
+
+CREATE TABLE Messages (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    msg_from varchar(50) NULL,
+    msg_to varchar(50) NULL,
+    subject varchar(255) NULL,
+    body varchar(4000) NULL,
+    sent_on datetime NULL,
+    is_read bit NOT NULL DEFAULT 0
+);
+
+CREATE TABLE UpgradeInfo (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    build_num int NOT NULL DEFAULT 0,
+    date_upgraded datetime NULL
+);
+
+CREATE TABLE Users_Windows (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    related_id bigint NOT NULL DEFAULT 0
+);
+
+CREATE TABLE WO_Warranty (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    name varchar(50) NULL,
+    contact varchar(50) NULL,
+    address varchar(100) NULL,
+    address2 varchar(100) NULL,
+    city varchar(50) NULL,
+    state varchar(50) NULL,
+    zip varchar(50) NULL,
+    email varchar(100) NULL,
+    notes text NULL,
+    phone varchar(50) NULL,
+    phone_alt varchar(50) NULL,
+    fax varchar(50) NULL
+);
+
+CREATE TABLE Integration_Log (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    type smallint NOT NULL DEFAULT 0,
+    info varchar(256) NULL,
+    date_log datetime NULL
+);
+
+CREATE TABLE Fuel_Invoice (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    num int NOT NULL DEFAULT 0,
+    fid_customer bigint NOT NULL DEFAULT 0,
+    loc_id varchar(50) NULL,
+    company_name varchar(100) NULL,
+    status varchar(50) NULL,
+    date_created datetime NULL,
+    date_processed datetime NULL,
+    taxable bit NOT NULL DEFAULT 0,
+    tax_rate float NOT NULL DEFAULT 0,
+    tax_wording varchar(50) NULL,
+    prepaid_amount float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Fuel_Invoice_Items (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    name varchar(50) NULL,
+    descrip varchar(3999) NULL,
+    type int NOT NULL DEFAULT 0,
+    qty float NOT NULL DEFAULT 0,
+    unit varchar(50) NULL,
+    retail float NOT NULL DEFAULT 0,
+    taxable bit NOT NULL DEFAULT 0,
+    dates_added varchar(255) NULL
+);
+
+-- procedures the accounting integration (RensaTra.Integ) calls; each is one statement, created when the catalog lacks it
+CREATE PROCEDURE INTEGRATION_LOG_ADD
+@type smallint, @info varchar(256)
+AS
+INSERT INTO Integration_Log (type, info, date_log) VALUES (@type, @info, GETDATE());
+
+CREATE PROCEDURE QB_GetACCustomer
+@id bigint
+AS
+DECLARE @list varchar(4000), @n varchar(50)
+SET @list = ''
+SELECT @n = min(nnumber) FROM AC_Owner WHERE fid = @id AND nnumber <> ''
+WHILE @n IS NOT NULL
+BEGIN
+SET @list = @list + CASE WHEN @list = '' THEN '' ELSE ', ' END + @n
+SELECT @n = min(nnumber) FROM AC_Owner WHERE fid = @id AND nnumber > @n
+END
+SELECT @list;
+
+CREATE PROCEDURE Aircraft_GetQBOverride_FromWONum
+@wo varchar(50)
+AS
+SELECT TOP 1 isnull(a.qb_class,'') FROM Aircraft a, WO_Overview o WHERE o.work_order = @wo AND a.nnumber = o.nnumber;
+
+CREATE PROCEDURE Integ_Trans_SelectJustPartMods
+@max_id bigint, @loc_id varchar(50)
+AS
+SELECT * FROM Integ_Trans WHERE processed_parts = 0 AND id <= @max_id AND loc_id = @loc_id
+AND type IN ('mparts', 'mparts_stock', 'mparts_serial', 'mparts_perloc') ORDER BY id ASC;
+
+-- first rows of a new catalog: the settings row shared by all locations, and a first user who can log in
+INSERT INTO Options_All DEFAULT VALUES;
+
+INSERT INTO Company (company_name, is_main) VALUES ('', 1);
+
+INSERT INTO Users (username, password, initials, admin_menu, ac_duplicateadsappliances, accessalllocations, admin_delete_all, colorful_ui, create_otc, create_po, create_ro, create_wo, edit_customitems, edit_actionitems, edit_aircraft, edit_currencies, edit_lkits_atas, edit_mp, edit_po, fuel_batchretailupdate, fuel_invoice_view, fuel_move, fuel_setup_view, fuel_sumping, fuel_viewtruckinfolist, import_export_wos, po_assignpartstotech, wo_preq_always_approve, wo_preq_batch_approve, wo_preq_mark_issued, wo_preq_movebackuplist, wo_preq_mark_received, default_manuf_number, rpt_twopageview, timeclock_makeadjustments, link_color_blue, use_messenger, viewactivetimeclocks, view_at, view_activetimers_full, view_prefs, view_tech, view_sma_log, view_cores, view_otj_reports, tclock_adjust, view_tools, view_cust, view_mp, view_mv, view_otc, view_po, view_ro, view_sch, view_wo, woro_big_export, wo_techlog_delete) VALUES ('admin', 'admin', 'ADM', 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);

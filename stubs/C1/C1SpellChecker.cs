@@ -1,0 +1,129 @@
+// Stands in for ComponentOne C1SpellChecker (C1.Win.C1SpellChecker): checks the words of the text boxes it
+// is set on against a Hunspell dictionary (WeCantSpell.Hunspell, with the system's en_US dictionary) plus a
+// user word list file, and offers suggestions on a right click. Only the members the project calls.
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using WeCantSpell.Hunspell;
+
+namespace C1.Win.C1SpellChecker
+{
+	/// <summary>The user's own words: a text file, one word a line.</summary>
+	public partial class UserDictionary
+	{
+		private string fileName = "";
+		internal readonly HashSet<string> words = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+
+		public string FileName
+		{
+			get { return fileName; }
+			set
+			{
+				fileName = value ?? "";
+				words.Clear();
+				try
+				{
+					if (fileName != "" && File.Exists(fileName))
+						foreach (string line in File.ReadAllLines(fileName)) if (line.Trim() != "") words.Add(line.Trim());
+				}
+				catch (Exception) { }
+			}
+		}
+
+		public bool AddWord(string word)
+		{
+			if (!words.Add(word)) return false;
+			try { if (fileName != "") File.AppendAllText(fileName, word + Environment.NewLine); } catch (Exception) { }
+			return true;
+		}
+	}
+
+	public partial class C1SpellChecker : Component
+	{
+		/// <summary>Folders searched for en_US.dic/.aff.</summary>
+		private static readonly string[] dictionaryFolders = { AppDomain.CurrentDomain.BaseDirectory, "/usr/share/hunspell", "/usr/share/myspell/dicts" };
+		private static WordList mainDictionary;
+		private static bool mainLoaded;
+		private static readonly Regex wordPattern = new Regex(@"[A-Za-z][A-Za-z']*");
+
+		private readonly UserDictionary userDictionary = new UserDictionary();
+		private readonly HashSet<TextBoxBase> checkedControls = new HashSet<TextBoxBase>();
+
+		public C1SpellChecker() { }
+		public C1SpellChecker(IContainer container) : this() { if (container != null) container.Add(this); }
+
+		public UserDictionary UserDictionary { get { return userDictionary; } }
+
+		/// <summary>Turns checking on or off for a text box: misspelt words then get suggestions on a right click.</summary>
+		public void SetSpellChecking(Control control, bool value)
+		{
+			TextBoxBase tb = control as TextBoxBase;
+			if (tb == null) return;
+			if (value && checkedControls.Add(tb)) tb.MouseUp += TextBox_MouseUp;
+			else if (!value && checkedControls.Remove(tb)) tb.MouseUp -= TextBox_MouseUp;
+		}
+
+		private static WordList Main
+		{
+			get
+			{
+				if (!mainLoaded)
+				{
+					mainLoaded = true;
+					foreach (string dir in dictionaryFolders)
+					{
+						string dic = Path.Combine(dir, "en_US.dic");
+						if (!File.Exists(dic)) continue;
+						try { mainDictionary = WordList.CreateFromFiles(dic); break; } catch (Exception) { }
+					}
+				}
+				return mainDictionary;
+			}
+		}
+
+		/// <summary>True when the word is in the main or the user dictionary (or no main dictionary is installed).</summary>
+		private bool CheckWord(string word)
+		{
+			if (userDictionary.words.Contains(word)) return true;
+			WordList main = Main;
+			return main == null || main.Check(word);
+		}
+
+		private IEnumerable<string> GetSuggestions(string word)
+		{
+			WordList main = Main;
+			return main == null ? new string[0] : main.Suggest(word);
+		}
+
+		private void TextBox_MouseUp(object sender, MouseEventArgs e)
+		{
+			if (e.Button != MouseButtons.Right) return;
+			TextBoxBase tb = (TextBoxBase)sender;
+			int pos = tb.GetCharIndexFromPosition(e.Location);
+			foreach (Match m in wordPattern.Matches(tb.Text))
+			{
+				if (pos < m.Index || pos > m.Index + m.Length || CheckWord(m.Value.Trim('\''))) continue;
+				Match word = m;
+				ContextMenuStrip menu = new ContextMenuStrip();
+				foreach (string s in GetSuggestions(word.Value))
+				{
+					string suggestion = s;
+					menu.Items.Add(suggestion, null, delegate
+					{
+						if (tb.ReadOnly) return;
+						tb.Select(word.Index, word.Length);
+						tb.SelectedText = suggestion;
+					});
+				}
+				if (menu.Items.Count > 0) menu.Items.Add(new ToolStripSeparator());
+				menu.Items.Add("Add to dictionary", null, delegate { userDictionary.AddWord(word.Value); });
+				menu.Closed += delegate { menu.BeginInvoke(new MethodInvoker(menu.Dispose)); };
+				menu.Show(tb, e.Location);
+				return;
+			}
+		}
+	}
+}
