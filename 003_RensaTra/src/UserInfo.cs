@@ -155,7 +155,7 @@ namespace RensaTra
 					if (StartUpPath == "") StartUpPath = @"c:";
 					try
 					{
-						FileIO.WriteCSV.WriteStringToFile(StartUpPath + @"\ValidateUser_Error" + Guid.NewGuid().ToString() + @"_ConnectLog.txt", "ID Record: " + ID.ToString() + " not found");
+						CalvaTia.FileIO.WriteCSV.WriteStringToFile(StartUpPath + @"\ValidateUser_Error" + Guid.NewGuid().ToString() + @"_ConnectLog.txt", "ID Record: " + ID.ToString() + " not found");
 					}
 					catch(Exception exerr){}
 				}
@@ -171,7 +171,7 @@ namespace RensaTra
 				if (StartUpPath == "") StartUpPath = @"c:";
 				try
 				{
-					FileIO.WriteCSV.WriteStringToFile(StartUpPath + @"\ValidateUser_Error" + Guid.NewGuid().ToString() + @"_ConnectLog.txt", ex.Message);
+					CalvaTia.FileIO.WriteCSV.WriteStringToFile(StartUpPath + @"\ValidateUser_Error" + Guid.NewGuid().ToString() + @"_ConnectLog.txt", ex.Message);
 				}
 				catch(Exception exerr){}
 			}
@@ -204,7 +204,7 @@ namespace RensaTra
 			{
 				try
 				{
-					FileIO.WriteCSV.WriteStringToFile(StartUpPath + @"\" + Guid.NewGuid().ToString().Substring(0, 10) + @"_close.txt",ex.Message);
+					CalvaTia.FileIO.WriteCSV.WriteStringToFile(StartUpPath + @"\" + Guid.NewGuid().ToString().Substring(0, 10) + @"_close.txt",ex.Message);
 				}
 				catch(Exception exerr){}
 				

@@ -12,36 +12,17 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using System.Management;
 using System.Drawing.Printing;
-using CalvaTia.Settings;
 using CalvaTia.Controls;
-using CalvaTia.Payroll;
-using CalvaTia.Printer;
-using CalvaTia.Toaster;
-using CalvaTia.Misc;
-using CalvaTia.Security;
 using CalvaTia.Data;
-using CalvaTia.PayrollWP;
 using RensaTra.Com;
-using RensaTra.Demo;
 using RensaTra.Admin;
-using RensaTra.Purchases;
 using RensaTra.Tools;
-using RensaTra.Parts;
-using RensaTra.ChartOfAccounts;
 using RensaTra.Customers;
-using RensaTra.HelpDesk;
 using RensaTra.MasterParts;
 using RensaTra.OTC;
-using RensaTra.PDA_Inventory;
-using RensaTra.Payroll;
-using RensaTra.Repairs;
-using RensaTra.Shipping;
-using RensaTra.Tools_Standing;
 using RensaTra.WO;
-using RensaTra.WO.Caps;
 using RensaTra.WO.Load;
 using RensaTra.WO.Parts;
-using RensaTra.WO.Scheduling;
 
 namespace RensaTra
 {

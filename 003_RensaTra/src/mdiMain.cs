@@ -16,10 +16,8 @@ using System.Windows.Forms;
 using C1.Win.C1Command;
 
 using System.Timers;
-using RensaTra.Interface;
 using System.Threading;
 
-using Atalasoft.dotImage.Lib;
 
 
 namespace RensaTra

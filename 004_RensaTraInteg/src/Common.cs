@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using RensaTra.CalvaTia;
-using CalvaTia.Data.Extensions;
 
 
 namespace RensaTra.Integ

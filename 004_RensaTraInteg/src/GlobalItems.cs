@@ -30,6 +30,7 @@ namespace RensaTra.Integ
 		TimeClock = 7,
 		County = 8,
 		Fuel = 10,
-		General = 20
+		General = 20,
+		Exception = 21
 	}
 }

@@ -679,22 +679,21 @@ TCP/IP should be selected for most setups.");
 				this.SetCursorWait(true);
 
 				//First determine the network library
-				string Network="DBMSSOCN";
-				// Combo text maps to a network library value; anything other than the two named
-				// choices, "TCP/IP" included, falls back to DBMSSOCN.
+				string Network="tcp:";
+				// Combo text maps to the protocol prefix of the data source; anything other than the
+				// two named choices, "TCP/IP" included, falls back to TCP.
 				if (cmbNetworkLibrary.Text=="Named Pipes")
 				{
-					Network="DBNMPNTW";
+					Network="np:";
 				}
 				else if (cmbNetworkLibrary.Text=="Multi-Protocol")
 				{
-					Network="DBMSRPCN";
+					Network="";
 				}
 
 				//Then build the connection string
 				SqlConnectionStringBuilder conBuilder = new SqlConnectionStringBuilder();
-				conBuilder.NetworkLibrary = Network;
-				conBuilder.DataSource = this.txtServer.Text;
+				conBuilder.DataSource = Network + this.txtServer.Text;
 				conBuilder.InitialCatalog = this.txtCatalog.Text;
 				conBuilder.UserID = this.txtUser.Text;
 				conBuilder.Password = this.txtPass.Text;

@@ -1,7 +1,6 @@
 using System;
 using System.Data;
 using System.Windows.Forms;
-using RensaTra.Class_Objects;
 using System.Data.SqlClient;
 using System.Data.OleDb;
 

@@ -1,9 +1,5 @@
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Database;
-using GarnoDorLib.Records;
 using C1.Win.C1FlexGrid;
-using GarnoDorLib.Records.Currency;
 
 namespace RensaTra.Currency
 {

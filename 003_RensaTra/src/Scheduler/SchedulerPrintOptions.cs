@@ -1,13 +1,11 @@
-using GarnoDorLib.Records;
+using EBisLib.Records;
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Database;
 
 namespace RensaTra.Scheduler
 {
     public struct SchedulerPrintOptions
     {
-        public bool GarnoDorServiceItems;
+        public bool EBisServiceItems;
         public bool Sick;
         public bool Training;
         public bool Vacation;

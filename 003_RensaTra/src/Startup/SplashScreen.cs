@@ -17,7 +17,7 @@ namespace RensaTra.Startup
 	/// <summary>
 	/// Summary description for SplashScreen.
 	/// </summary>
-	public class SplashScreen : System.Windows.Forms.Form
+	public partial class SplashScreen : System.Windows.Forms.Form
 	{
 		#region Instance Variables
 		private System.ComponentModel.Container components = null;

@@ -1,7 +1,5 @@
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Database;
-using GarnoDorLib.Records;
+using EBisLib.Records;
 
 namespace RensaTra.Startup
 {

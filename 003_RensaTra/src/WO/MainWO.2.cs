@@ -19,55 +19,26 @@ using C1.Win.C1SpellChecker;
 using C1.C1Zip;
 
 using CalvaTia.Data;
-using CalvaTia.IO;
 using CalvaTia.Text;
 using CalvaTia.Formatting;
 using CalvaTia.Processes;
-using CalvaTia.SecurityFuncs;
-using CalvaTia.Export;
-using CalvaTia.Db;
-using CalvaTia.Dates;
-using CalvaTia.FileSizes;
-using CalvaTia.Exceptions;
 
-using ObreRa.Tools;
-using ObreRa.Themes;
 using ObreRa.MultiUse;
-using ObreRa.MultiUse.Get_Item;
 using ObreRa.Controls;
-using ObreRa.Customize;
-using ObreRa.WO;
-using ObreRa.WO.Search;
-using ObreRa.WO.Reports;
-using ObreRa.WO.Parts;
-using ObreRa.WO.Service;
-using ObreRa.WO.Service.Calendar;
-using ObreRa.WO.Service.Calendar_Group;
-using ObreRa.WO.Service.BrowseWOs;
-using ObreRa.WO.Signoffs;
 
-using GarnoDorLib.Records;
-using GarnoDorLib.Records.Customers;
-using GarnoDorLib.Records.Estimate;
-using GarnoDorLib.Records.WO;
-using GarnoDorLib.Records.WO.Packs_and_Outs;
-using GarnoDorLib.Records.WO.Kits;
-using GarnoDorLib.Records.WO.Insp;
-using GarnoDorLib.Records.WO.FlightTest;
-using GarnoDorLib.Records.WO.Reports;
-using GarnoDorLib.Records.WO.Service;
-using GarnoDorLib.Records.WO.ROs;
+using EBisLib.Records;
+using EBisLib.Records.Customers;
+using EBisLib.Records.WO;
+using EBisLib.Records.WO.Reports;
      
-using GarnoDorLib.Ordering;
 
-using GarnoDorLib.Reports;
+using EBisLib.Reports;
 
 using RendaFen.WO;
 using RendaFen.WO.Parts;
 using RendaFen.WO.Service;
 using RendaFen.MultiUse;
 
-using RensaTra.WO.Individual;
 
 namespace RensaTra.WO
 {
@@ -84,7 +55,7 @@ namespace RensaTra.WO
             string tempStr = "";
             string tempStr2 = "";
             //---
-            GarnoDorReportInfo info = RensaTra.Reports.SetGarnoDorReportInfo.SetGeneralInfo(mySettings, "");
+            EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, "");
             //---
             if (mySettings.UseDivisions)
             {
@@ -97,19 +68,19 @@ namespace RensaTra.WO
                 info.CompanyName_ForReport = myOv.CompanyName;
             }
             //---
-            if (mySettings.UseDivisions) { info.logoPrefs = GarnoDorLib.Config.CompanyLogo.GetLogoInfo(mySettings.dbString, mySettings.UsingCompany_ForReports, myOv.LocationID); }
-            else { info.logoPrefs = GarnoDorLib.Config.CompanyLogo.GetLogoInfo(mySettings.dbString, myOv.CompanyName, myOv.LocationID); }
-            if (info.logoPrefs.logoType == GarnoDorLib.Config.Logo_Type.Image) { info.myType = GarnoDorLib.Customize.Reports.PageHeaderChoice.LogoAndText; }
-            else if (info.logoPrefs.logoType == GarnoDorLib.Config.Logo_Type.None) { info.myType = GarnoDorLib.Customize.Reports.PageHeaderChoice.Text; }
-            else if (info.logoPrefs.logoType == GarnoDorLib.Config.Logo_Type.Both) { info.myType = GarnoDorLib.Customize.Reports.PageHeaderChoice.Logo; }
-            else { info.myType = GarnoDorLib.Customize.Reports.PageHeaderChoice.Default; }
+            if (mySettings.UseDivisions) { info.logoPrefs = LanraRel.Config.CompanyLogo.GetLogoInfo(mySettings.dbString, mySettings.UsingCompany_ForReports, myOv.LocationID); }
+            else { info.logoPrefs = LanraRel.Config.CompanyLogo.GetLogoInfo(mySettings.dbString, myOv.CompanyName, myOv.LocationID); }
+            if (info.logoPrefs.logoType == LanraRel.Config.Logo_Type.Image) { info.myType = EBisLib.Customize.Reports.PageHeaderChoice.LogoAndText; }
+            else if (info.logoPrefs.logoType == LanraRel.Config.Logo_Type.None) { info.myType = EBisLib.Customize.Reports.PageHeaderChoice.Text; }
+            else if (info.logoPrefs.logoType == LanraRel.Config.Logo_Type.Both) { info.myType = EBisLib.Customize.Reports.PageHeaderChoice.Logo; }
+            else { info.myType = EBisLib.Customize.Reports.PageHeaderChoice.Default; }
             //---
 
             SetCursorWait(true);
 
             if (ReportName.IndexOf("All Parts Needed (Item #") != -1) 
             {
-                dt = GarnoDorLib.Records.WO.Reports.Reports.AllPartsNeeded_JustForItemNumber(mySettings.dbString, myOv.PrimaryKey, myEst.ItemNumber);
+                dt = EBisLib.Records.WO.Reports.Reports.AllPartsNeeded_JustForItemNumber(mySettings.dbString, myOv.PrimaryKey, myEst.ItemNumber);
                 if (dt.Rows.Count == 0) 
                 {
                     if (myEst.OwnerAuthorization != "Yes")
@@ -134,7 +105,7 @@ namespace RensaTra.WO
             }
             else if (ReportName.IndexOf("Parts List (Item #") != -1) 
             {
-                dt = GarnoDorLib.Records.WO.Reports.Reports.PartsList_JustItemNumber(mySettings.dbString, myOv.PrimaryKey, myEst.ItemNumber);
+                dt = EBisLib.Records.WO.Reports.Reports.PartsList_JustItemNumber(mySettings.dbString, myOv.PrimaryKey, myEst.ItemNumber);
                 if (dt.Rows.Count == 0) { MessageBox.Show("There are no parts on " + myOv.Wording_WO_or_RO + ", Item #" + myEst.ItemNumber.ToString() + "."); }
                 else 
                 { 
@@ -152,7 +123,7 @@ namespace RensaTra.WO
                 switch (ReportName)
                 {
                     case "Work Request Form":
-                        if (!myOv.Is_RepairOrder && GarnoDorLib.Records.Customers.Aircraft.TypeOfEngine(mySettings.dbString, myOv.RegNumber) == "Helicopter") { GarnoDorLib.Records.Customers.Aircraft_Maint_Helicopter.LoadRecord(mySettings.dbString, "", myOv.PrimaryKey, mySettings.lngUserID); }
+                        if (!myOv.Is_RepairOrder && EBisLib.Records.Customers.Aircraft.TypeOfEngine(mySettings.dbString, myOv.RegNumber) == "Helicopter") { EBisLib.Records.Customers.Aircraft_Maint_Helicopter.LoadRecord(mySettings.dbString, "", myOv.PrimaryKey, mySettings.lngUserID); }
                         else if (!myOv.Is_RepairOrder) { Aircraft_Maintenance myAM = new Aircraft_Maintenance(mySettings.dbString, mySettings.strUserName); myAM.Load(myOv.PrimaryKey, myOv.RegNumber); }
                         SqlCommand cmd = new SqlCommand();
                         cmd.Parameters.Add("@wo_id", SqlDbType.BigInt, 8);
@@ -200,7 +171,7 @@ namespace RensaTra.WO
                         break;
 
                     case "Address Envelope Insert":
-                        dt = GarnoDorLib.Records.WO.Estimate.ListBillToNames(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Estimate.ListBillToNames(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count > 1) { CustomerName = EnterName_FromDropDown.ShowScreen("Select a customer name", "Customer Name", myOv.PrimaryCustomer, true, dt, true); RefreshScreen(); }
                         else { CustomerName = myOv.PrimaryCustomer; }
                         if (CustomerName != "")
@@ -210,7 +181,7 @@ namespace RensaTra.WO
                             tempStr = cust.Name;
                             if (cust.Name2 != "" && cust.Show_name2) { tempStr += "\r\n" + cust.Name2; }
                             CustomerName = Formatting.MakeFullAddressInfo(tempStr, cust.Address, cust.Address2, "", cust.City, cust.State, cust.Zip, cust.Country, cust.Use_country);
-                            if (GarnoDorLib.Config.Options.Envelope__UseTwoWindows(mySettings.dbString, myOv.LocationID))
+                            if (LanraRel.Config.Options.Envelope__UseTwoWindows(mySettings.dbString, myOv.LocationID))
                             {
                                 EnvelopeAddress_Dual rpt5x = new EnvelopeAddress_Dual(mySettings.dbString, myOv.CompanyName, myOv.LocationID, CustomerName);
                                 if (!PrintDirectly) { RensaTra.Reports.ShowReport.Show(rpt5x, this, "Address Envelope Insert"); }
@@ -226,7 +197,7 @@ namespace RensaTra.WO
                         break;
 
                     case "Discrepancy Action Report (R/O Specific)":
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.BasicItemInfo(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.BasicItemInfo(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no item numbers on this " + myOv.Wording_WO_or_RO + "."); }
                         else
                         {
@@ -241,7 +212,7 @@ namespace RensaTra.WO
                     case "Discrepancy Action Report":
                     case "Discrepancy Action Report (Show Notes)":
                         if (ReportName == "Discrepancy Action Report (Show Notes)") { ShowNotes_InReport = true; }
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.BasicItemInfo(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.BasicItemInfo(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no item numbers on this " + myOv.Wording_WO_or_RO + "."); }
                         else
                         {
@@ -250,7 +221,7 @@ namespace RensaTra.WO
                             if (!myOv.Is_RepairOrder)
                             {
                                 info.ReportName += " - " + myOv.PrimaryCustomer + " (" + myOv.RegNumber + ")";
-                                tempStr = GarnoDorLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(mySettings.dbString, "Discrepancy Action Report", myOv.PrimaryKey);
+                                tempStr = EBisLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(mySettings.dbString, "Discrepancy Action Report", myOv.PrimaryKey);
                                 if (tempStr != "") { info.ReportName += "\r\n" + tempStr; }
                                 else 
                                 { 
@@ -260,7 +231,7 @@ namespace RensaTra.WO
                                     if (tempStr2 != "") { info.ReportName += "\r\n" + tempStr2; }
                                     if (mySettings.NoCarriageReturnsOnPrintout) { info.ReportName = info.ReportName.Replace("\r\n", " "); }
                                     acMaint.DisposeEverything(); acMaint = null;
-                                    GarnoDorLib.Records.Customers.Aircraft acRec = new GarnoDorLib.Records.Customers.Aircraft(mySettings.dbString, "");
+                                    EBisLib.Records.Customers.Aircraft acRec = new EBisLib.Records.Customers.Aircraft(mySettings.dbString, "");
                                     acRec.Load(myOv.RegNumber, false);
                                     if (acRec.DidFindRecord && !mySettings.IsMotorCycle) { info.ReportName += "\r\nS/N: " + acRec.Serial; }
                                     if (acRec.DidFindRecord && mySettings.IsMotorCycle) { info.ReportName += "\r\nVIN: " + acRec.Serial; }
@@ -276,7 +247,7 @@ namespace RensaTra.WO
                         break;
 
                     case "Signoffs":
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.Signoffs(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.Signoffs(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no item numbers on this " + myOv.Wording_WO_or_RO + "."); }
                         else
                         {
@@ -301,7 +272,7 @@ namespace RensaTra.WO
 
                     case "Discrepancy List":
                     case "Discrepancy List (No Page Breaks)":
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.BasicItemInfo(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.BasicItemInfo(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no item numbers on this " + myOv.Wording_WO_or_RO + "."); }
                         else
                         {
@@ -321,7 +292,7 @@ namespace RensaTra.WO
                             if (!myOv.Is_RepairOrder)
                             {
                                 info.ReportName += " - " + myOv.RegNumber;
-                                tempStr = GarnoDorLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(mySettings.dbString, "Discrepancy List", myOv.PrimaryKey);
+                                tempStr = EBisLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(mySettings.dbString, "Discrepancy List", myOv.PrimaryKey);
                                 if (tempStr != "") { info.ReportName += "\r\n" + tempStr; }
                                 else
                                 {
@@ -344,7 +315,7 @@ namespace RensaTra.WO
                         break;
 
                     case "OSR Profit Report":
-                        ds = GarnoDorLib.Records.WO.Reports.Reports.OutsideRepairProfit(mySettings.dbString, myOv.PrimaryKey);
+                        ds = EBisLib.Records.WO.Reports.Reports.OutsideRepairProfit(mySettings.dbString, myOv.PrimaryKey);
                         if (ds.Tables[0].Rows.Count == 0) { MessageBox.Show("There are no items that had an Outside Repair item."); }
                         else
                         {
@@ -357,7 +328,7 @@ namespace RensaTra.WO
                         break;
 
                     case "OSR Repair Orders":
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.OutsideRepair_RepairOrders(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.OutsideRepair_RepairOrders(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no OSR items that are linked to Repair Orders."); }
                         else
                         {
@@ -371,14 +342,14 @@ namespace RensaTra.WO
 
                     case "Service List (Missing Sign-off)":
                         //grab signoffs list
-                        dt = GarnoDorLib.Records.WO.Signoffs.ListSignoffs_InPrefs(mySettings.dbString).Copy();
-                        if (GarnoDorLib.Records.WO.Estimate.AreAnyRII_Items(mySettings.dbString, myOv.PrimaryKey)) { dt.Rows.Add(new object[] { "RII" }); }
+                        dt = EBisLib.Records.WO.Signoffs.ListSignoffs_InPrefs(mySettings.dbString).Copy();
+                        if (EBisLib.Records.WO.Estimate.AreAnyRII_Items(mySettings.dbString, myOv.PrimaryKey)) { dt.Rows.Add(new object[] { "RII" }); }
                         CustomerName = EnterName_FromDropDown.ShowScreen("Select a Sign-off", "Sign-off", "", true, dt, true);
                         RefreshScreen();
                         SetCursorWait(true);
                         if (CustomerName != "")
                         {
-                            dt = GarnoDorLib.Records.WO.Reports.Reports.BasicItemInfo(mySettings.dbString, myOv.PrimaryKey, CustomerName, "", false, "");
+                            dt = EBisLib.Records.WO.Reports.Reports.BasicItemInfo(mySettings.dbString, myOv.PrimaryKey, CustomerName, "", false, "");
 
                             if (dt.Rows.Count == 0) { MessageBox.Show("There are no item numbers on this " + myOv.Wording_WO_or_RO + " missing the signoff '" + CustomerName + "'."); }
                             else
@@ -389,7 +360,7 @@ namespace RensaTra.WO
                                 else { info.ReportName += " - " + myOv.PrimaryCustomer; }
                                 info.ReportName += "\r\nMissing Signoffs: " + CustomerName;
                                 if (mySettings.NoCarriageReturnsOnPrintout) { info.ReportName = info.ReportName.Replace("\r\n", " "); }
-                                tempStr = GarnoDorLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(mySettings.dbString, "Service List", myOv.PrimaryKey);
+                                tempStr = EBisLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(mySettings.dbString, "Service List", myOv.PrimaryKey);
                                 if (tempStr != "") { info.ReportName += "\r\n" + tempStr; }
 
                                 ServiceList rpt4 = new ServiceList(info, dt, mySettings.UseGrayOnPrintouts, false);
@@ -406,11 +377,11 @@ namespace RensaTra.WO
                         tempStr = "";
                         if (ReportName.IndexOf("One Group") != -1)
                         {
-                            tempStr = EnterName_FromDropDown.ShowScreen("Select a Group", "Group", "", true, GarnoDorLib.Records.WO.Estimate.ListGroupingForWO(mySettings.dbString, myOv.PrimaryKey), true);
+                            tempStr = EnterName_FromDropDown.ShowScreen("Select a Group", "Group", "", true, EBisLib.Records.WO.Estimate.ListGroupingForWO(mySettings.dbString, myOv.PrimaryKey), true);
                             if (tempStr == "") { return; }
                         }
                         //grab info
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.GroupingList_ItemStatus(mySettings.dbString, myOv.PrimaryKey, tempStr);
+                        dt = EBisLib.Records.WO.Reports.Reports.GroupingList_ItemStatus(mySettings.dbString, myOv.PrimaryKey, tempStr);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no items to show."); }
                         else
                         {
@@ -419,7 +390,7 @@ namespace RensaTra.WO
                             info.ReportName = "Items by Group - " + myOv.Wording_WO_or_RO_Abbrev + ": " + myOv.WorkOrderNumber;
                             if (!myOv.Is_RepairOrder) { info.ReportName += " - " + myOv.PrimaryCustomer + " (" + myOv.RegNumber + ")"; }
                             else { info.ReportName += " - " + myOv.PrimaryCustomer; }
-                            tempStr2 = GarnoDorLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(mySettings.dbString, "Service List", myOv.PrimaryKey);
+                            tempStr2 = EBisLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(mySettings.dbString, "Service List", myOv.PrimaryKey);
                             if (tempStr2 != "") { info.ReportName += "\r\n" + tempStr2; }
                             //Create report
                             RendaFen.WO.Service.ItemsByGroup_Status rpt45 = new RendaFen.WO.Service.ItemsByGroup_Status(info, dt, mySettings.UseGrayOnPrintouts, (ReportName.IndexOf("Hide") == -1 ? false : true));
@@ -430,7 +401,7 @@ namespace RensaTra.WO
 
                     case "Items By Group (Multiple Groups)":
                     case "Items By Group (Multiple Groups - Hide Details)":
-                        dt = GarnoDorLib.Records.WO.Estimate.ListGroupingForWO(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Estimate.ListGroupingForWO(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0)
                         {
                             MessageBox.Show("Please make sure this W/O has at least one group, and try again.");
@@ -440,7 +411,7 @@ namespace RensaTra.WO
                         tempStr = SelectMultiple.ShowScreen("Select One Or More Groups", "Group", dt, "grouping");
                         if (tempStr == "") { SetCursorWait(false); return; }
                         //grab info
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.GroupingList_ItemStatus_MultGroups(mySettings.dbString, myOv.PrimaryKey, tempStr);
+                        dt = EBisLib.Records.WO.Reports.Reports.GroupingList_ItemStatus_MultGroups(mySettings.dbString, myOv.PrimaryKey, tempStr);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no items to show."); }
                         else
                         {
@@ -449,7 +420,7 @@ namespace RensaTra.WO
                             info.ReportName = "Items by Group - " + myOv.Wording_WO_or_RO_Abbrev + ": " + myOv.WorkOrderNumber;
                             if (!myOv.Is_RepairOrder) { info.ReportName += " - " + myOv.PrimaryCustomer + " (" + myOv.RegNumber + ")"; }
                             else { info.ReportName += " - " + myOv.PrimaryCustomer; }
-                            tempStr2 = GarnoDorLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(mySettings.dbString, "Service List", myOv.PrimaryKey);
+                            tempStr2 = EBisLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(mySettings.dbString, "Service List", myOv.PrimaryKey);
                             if (tempStr2 != "") { info.ReportName += "\r\n" + tempStr2; }
                             //Create report
                             RendaFen.WO.Service.ItemsByGroup_Status rpt45 = new RendaFen.WO.Service.ItemsByGroup_Status(info, dt, mySettings.UseGrayOnPrintouts, (ReportName.IndexOf("Hide") == -1 ? false : true));
@@ -461,7 +432,7 @@ namespace RensaTra.WO
                     case "Service List (Item Status)":
                     case "Service List (Item Status - Hide Details)":
                         //grab info
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.ServiceList_ItemStatus(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.ServiceList_ItemStatus(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no item numbers on this " + myOv.Wording_WO_or_RO + "."); }
                         else
                         {
@@ -470,7 +441,7 @@ namespace RensaTra.WO
                             info.ReportName = "Service List (Item Status) - " + myOv.Wording_WO_or_RO_Abbrev + ": " + myOv.WorkOrderNumber;
                             if (!myOv.Is_RepairOrder) { info.ReportName += " - " + myOv.PrimaryCustomer + " (" + myOv.RegNumber + ")"; }
                             else { info.ReportName += " - " + myOv.PrimaryCustomer; }
-                            tempStr = GarnoDorLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(mySettings.dbString, "Service List", myOv.PrimaryKey);
+                            tempStr = EBisLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(mySettings.dbString, "Service List", myOv.PrimaryKey);
                             if (tempStr != "") { info.ReportName += "\r\n" + tempStr; }
                             //Create report
                             RendaFen.WO.Service.ServiceList_ByItemStatus rpt44 = new RendaFen.WO.Service.ServiceList_ByItemStatus(info, dt, mySettings.UseGrayOnPrintouts, (ReportName == "Service List (Item Status - Hide Details)" ? true : false));
@@ -483,20 +454,20 @@ namespace RensaTra.WO
                     case "Service List (Open Only)":
                     case "Service List (Requires RII Only)":
                     case "Service List (All Items, Particular Signoff)":
-                        if (ReportName.IndexOf("RII Only") != -1) { dt = GarnoDorLib.Records.WO.Reports.Reports.BasicItemInfo(mySettings.dbString, myOv.PrimaryKey, "", "", true, ""); }
+                        if (ReportName.IndexOf("RII Only") != -1) { dt = EBisLib.Records.WO.Reports.Reports.BasicItemInfo(mySettings.dbString, myOv.PrimaryKey, "", "", true, ""); }
                         else if (ReportName == "Service List (All Items, Particular Signoff)")
                         {
                             //grab signoffs list
-                            DataTable dt78 = GarnoDorLib.Records.WO.Signoffs.ListSignoffs_InPrefs(mySettings.dbString).Copy();
+                            DataTable dt78 = EBisLib.Records.WO.Signoffs.ListSignoffs_InPrefs(mySettings.dbString).Copy();
                             CustomerName = EnterName_FromDropDown.ShowScreen("Select a Sign-off", "Sign-off", "", true, dt78, true);
                             if (CustomerName == "")
                             {
                                 SetCursorWait(false);
                                 return;
                             }
-                            dt = GarnoDorLib.Records.WO.Reports.Reports.BasicItemInfo(mySettings.dbString, myOv.PrimaryKey, "", "", false, CustomerName);
+                            dt = EBisLib.Records.WO.Reports.Reports.BasicItemInfo(mySettings.dbString, myOv.PrimaryKey, "", "", false, CustomerName);
                         }
-                        else { dt = GarnoDorLib.Records.WO.Reports.Reports.BasicItemInfo(mySettings.dbString, myOv.PrimaryKey); }
+                        else { dt = EBisLib.Records.WO.Reports.Reports.BasicItemInfo(mySettings.dbString, myOv.PrimaryKey); }
                         if  (dt.Rows.Count == 0 && ReportName.IndexOf("RII Only") != -1) { MessageBox.Show("There are no item numbers on this " + myOv.Wording_WO_or_RO + " that require an RII inspection."); }
                         else if (dt.Rows.Count == 0) { MessageBox.Show("There are no item numbers on this " + myOv.Wording_WO_or_RO + "."); }
                         else
@@ -509,7 +480,7 @@ namespace RensaTra.WO
                             if (ReportName == "Service List (Open Only)") { OpenOnly = true; info.ReportName += "\r\nOpen Items Only"; if (mySettings.NoCarriageReturnsOnPrintout) { info.ReportName = info.ReportName.Replace("\r\n", " "); } }
                             else if (ReportName.IndexOf("RII Only") != -1) { info.ReportName += "\r\nItems That Require RII Inspection"; }
                             else if (ReportName == "Service List (All Items, Particular Signoff)") { info.ReportName += "\r\nSignoff: " + CustomerName; }
-                            tempStr = GarnoDorLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(mySettings.dbString, "Service List", myOv.PrimaryKey);
+                            tempStr = EBisLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(mySettings.dbString, "Service List", myOv.PrimaryKey);
                             if (tempStr != "") { info.ReportName += "\r\n" + tempStr; }
 
                             ServiceList rpt4 = new ServiceList(info, dt, mySettings.UseGrayOnPrintouts, OpenOnly);
@@ -521,7 +492,7 @@ namespace RensaTra.WO
                     case "Service List (By Category)":
                     case "Service List (By Grouping)":
                         tempStr = "";
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.BasicItemInfo(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.BasicItemInfo(mySettings.dbString, myOv.PrimaryKey);
                         DataView dv = new DataView(dt.Copy());
                         if (ReportName == "Service List (By Grouping)") { tempStr = "grouping"; dv.Sort = "grouping ASC, item_num ASC"; }
                         else { dv.Sort = "status ASC, item_num ASC"; }
@@ -533,7 +504,7 @@ namespace RensaTra.WO
                             info.ReportName = "Service List - " + myOv.Wording_WO_or_RO_Abbrev + ": " + myOv.WorkOrderNumber;
                             if (!myOv.Is_RepairOrder) { info.ReportName += " - " + myOv.PrimaryCustomer + " (" + myOv.RegNumber + ")"; }
                             else { info.ReportName += " - " + myOv.PrimaryCustomer; }
-                            tempStr2 = GarnoDorLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(mySettings.dbString, "Service List", myOv.PrimaryKey);
+                            tempStr2 = EBisLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(mySettings.dbString, "Service List", myOv.PrimaryKey);
                             if (tempStr2 != "") { info.ReportName += "\r\n" + tempStr2; }
 
                             ServiceList_ByCategory rptByD = new ServiceList_ByCategory(info, dt, mySettings.UseGrayOnPrintouts, false, tempStr);
@@ -543,12 +514,12 @@ namespace RensaTra.WO
                         break;
 
                     case "Service List (Open Only & Department Only)":
-                        tempStr = EnterName_FromDropDown.ShowScreen("Select a Department", "Department", "", true, GarnoDorLib.Config.WO_Departments.ListDepartments(mySettings.dbString, myOv.LocationID), true);
+                        tempStr = EnterName_FromDropDown.ShowScreen("Select a Department", "Department", "", true, LanraRel.Config.WO_Departments.ListDepartments(mySettings.dbString, myOv.LocationID), true);
                         RefreshScreen();
                         SetCursorWait(true);
                         if (tempStr != "")
                         {
-                            dt = GarnoDorLib.Records.WO.Reports.Reports.BasicItemInfo(mySettings.dbString, myOv.PrimaryKey, "", tempStr, false, "");
+                            dt = EBisLib.Records.WO.Reports.Reports.BasicItemInfo(mySettings.dbString, myOv.PrimaryKey, "", tempStr, false, "");
                             if (dt.Rows.Count == 0) { MessageBox.Show("There are no item numbers on this " + myOv.Wording_WO_or_RO + " that are open and have the department specified."); }
                             else
                             {
@@ -557,7 +528,7 @@ namespace RensaTra.WO
                                 if (!myOv.Is_RepairOrder) { info.ReportName += " - " + myOv.PrimaryCustomer + " (" + myOv.RegNumber + ")"; }
                                 else { info.ReportName += " - " + myOv.PrimaryCustomer; }
                                 info.ReportName += "\r\nOpen Items Only, Department: " + tempStr;
-                                tempStr = GarnoDorLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(mySettings.dbString, "Service List", myOv.PrimaryKey);
+                                tempStr = EBisLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(mySettings.dbString, "Service List", myOv.PrimaryKey);
                                 if (tempStr != "") { info.ReportName += "\r\n" + tempStr; }
                                 if (mySettings.NoCarriageReturnsOnPrintout) { info.ReportName = info.ReportName.Replace("\r\n", " "); }
 
@@ -569,12 +540,12 @@ namespace RensaTra.WO
                         break;
 
                     case "Service List (Department Only)":
-                        tempStr = EnterName_FromDropDown.ShowScreen("Select a Department", "Department", "", true, GarnoDorLib.Config.WO_Departments.ListDepartments(mySettings.dbString, myOv.LocationID), true);
+                        tempStr = EnterName_FromDropDown.ShowScreen("Select a Department", "Department", "", true, LanraRel.Config.WO_Departments.ListDepartments(mySettings.dbString, myOv.LocationID), true);
                         RefreshScreen();
                         SetCursorWait(true);
                         if (tempStr != "")
                         {
-                            dt = GarnoDorLib.Records.WO.Reports.Reports.BasicItemInfo(mySettings.dbString, myOv.PrimaryKey, "", tempStr, false, "");
+                            dt = EBisLib.Records.WO.Reports.Reports.BasicItemInfo(mySettings.dbString, myOv.PrimaryKey, "", tempStr, false, "");
                             if (dt.Rows.Count == 0) { MessageBox.Show("There are no item numbers on this " + myOv.Wording_WO_or_RO + " with the department '" + tempStr + "'."); }
                             else
                             {
@@ -583,7 +554,7 @@ namespace RensaTra.WO
                                 if (!myOv.Is_RepairOrder) { info.ReportName += " - " + myOv.PrimaryCustomer + " (" + myOv.RegNumber + ")"; }
                                 else { info.ReportName += " - " + myOv.PrimaryCustomer; }
                                 info.ReportName += "\r\nDepartment: " + tempStr;
-                                tempStr2 = GarnoDorLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(mySettings.dbString, "Service List", myOv.PrimaryKey);
+                                tempStr2 = EBisLib.Records.Customers.Aircraft_Times_Profiles.GetReadingsForReport(mySettings.dbString, "Service List", myOv.PrimaryKey);
                                 if (tempStr2 != "") { info.ReportName += "\r\n" + tempStr2; }
                                 if (mySettings.NoCarriageReturnsOnPrintout) { info.ReportName = info.ReportName.Replace("\r\n", " "); }
 
@@ -595,7 +566,7 @@ namespace RensaTra.WO
                         break;
 
                     case "Time Report (All)":
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.TimeReport_All(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.TimeReport_All(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no item numbers on this " + myOv.Wording_WO_or_RO + "."); }
                         else
                         {
@@ -610,7 +581,7 @@ namespace RensaTra.WO
                         break;
 
                     case "Time Report (Overrun)":
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.TimeReport_Overrun(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.TimeReport_Overrun(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no items with hours worked > estimated hours."); }
                         else
                         {
@@ -625,7 +596,7 @@ namespace RensaTra.WO
                         break;
 
                     case "Time Report (Technician)":
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.TimeReport_Tech(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.TimeReport_Tech(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no item numbers on this " + myOv.Wording_WO_or_RO + "."); }
                         else
                         {
@@ -640,7 +611,7 @@ namespace RensaTra.WO
                         break;
 
                     case "Time Report (Item, All Tech Logs)":
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.TimeReport_ByItem_AllLogs(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.TimeReport_ByItem_AllLogs(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no records to be displayed for this " + myOv.Wording_WO_or_RO + "."); }
                         else
                         {
@@ -657,7 +628,7 @@ namespace RensaTra.WO
 
                     case "Time Report (Item, All Tech Logs, With Notes)":
                     case "Time Report (Item, All Tech Logs) - Export":
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.TimeReport_ByItem_AllLogs(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.TimeReport_ByItem_AllLogs(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no records to be displayed for this " + myOv.Wording_WO_or_RO + "."); }
                         else 
                         {
@@ -704,7 +675,7 @@ namespace RensaTra.WO
                             EDate = SDate;    
                         }
                         //Get Dataset
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.TimeReport_ByDayForTechnician(mySettings.dbString, myOv.PrimaryKey, UseDateRange, SDate, EDate);
+                        dt = EBisLib.Records.WO.Reports.Reports.TimeReport_ByDayForTechnician(mySettings.dbString, myOv.PrimaryKey, UseDateRange, SDate, EDate);
                         if (dt.Rows.Count == 0)
                         { MessageBox.Show("There are no records to be displayed for this " + myOv.Wording_WO_or_RO + "."); }
                         else
@@ -722,7 +693,7 @@ namespace RensaTra.WO
                         break;
 
                     case "Time Report (Item Adjustment)":
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.ItemAdjustmentInfo(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.ItemAdjustmentInfo(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no item numbers on this " + myOv.Wording_WO_or_RO + " that have item adjustments."); }
                         else
                         {
@@ -737,7 +708,7 @@ namespace RensaTra.WO
                         break;
 
                     case "Time Report (Cost)":
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.TimeReport_TechCost(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.TimeReport_TechCost(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no technicians on this " + myOv.Wording_WO_or_RO + "."); }
                         else
                         {
@@ -753,11 +724,11 @@ namespace RensaTra.WO
 
                     case "Military Work Request Estimate":
                         //create inv object that does most of the work
-                        GarnoDorLib.Records.WO.Reports.EstimateInvoice inv8 = new GarnoDorLib.Records.WO.Reports.EstimateInvoice(mySettings.dbString, mySettings.strUserName, mySettings.glb_LocType);
+                        EBisLib.Records.WO.Reports.EstimateInvoice inv8 = new EBisLib.Records.WO.Reports.EstimateInvoice(mySettings.dbString, mySettings.strUserName, mySettings.glb_LocType);
                         inv8.IsExport = false;
                         inv8.ForceItemSort = true;
                         inv8.NEVER_GROUP_KITS = true;
-                        dsForPrint = inv8.CalculateEstimate(myOv.PrimaryKey, false, GarnoDorLib.Records.WO.Reports.InvoiceStyle.HideParts, false, false, false);
+                        dsForPrint = inv8.CalculateEstimate(myOv.PrimaryKey, false, EBisLib.Records.WO.Reports.InvoiceStyle.HideParts, false, false, false);
                         //
                         info.ReportName = ReportName;
                         MaintenanceMilitary rptMilitary = new MaintenanceMilitary(info, mySettings.UseGrayOnPrintouts, dsForPrint, "");
@@ -766,17 +737,17 @@ namespace RensaTra.WO
                         break;
 
                     case "Maintenance Printout":
-                        tempStr = GarnoDorLib.Config.Options_All.WOMaintenancePrintout_Rename(mySettings.dbString);
+                        tempStr = LanraRel.Config.Options_All.WOMaintenancePrintout_Rename(mySettings.dbString);
                         if (tempStr == "") { tempStr = "Maintenance Work Order"; }
 
                         bool IncludeMaints = MaintenanceReports_OpenOnly();
 
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.WorkOrder_MaintenanceReport(mySettings.dbString, myOv.PrimaryKey, IncludeMaints);
+                        dt = EBisLib.Records.WO.Reports.Reports.WorkOrder_MaintenanceReport(mySettings.dbString, myOv.PrimaryKey, IncludeMaints);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no items on this " + myOv.Wording_WO_or_RO + "."); }
                         else
                         {
                             string myDate = "";
-                            if (GarnoDorLib.Config.Options.WO__Rpt_MaintPrintout_AskForDate(mySettings.dbString, myOv.LocationID))
+                            if (LanraRel.Config.Options.WO__Rpt_MaintPrintout_AskForDate(mySettings.dbString, myOv.LocationID))
                             {
                                 myDate = EnterDate.ShowScreen("Please enter a date", "Enter Date to Show", DateTime.Now.ToShortDateString(), true);
                                 if (myDate == "") { SetCursorWait(false); return; }
@@ -794,7 +765,7 @@ namespace RensaTra.WO
                     case "Maintenance Printout (Custom - AU)":
                         bool IncludeMaints2 = MaintenanceReports_OpenOnly();
 
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.WorkOrder_MaintenanceReport(mySettings.dbString, myOv.PrimaryKey, IncludeMaints2);
+                        dt = EBisLib.Records.WO.Reports.Reports.WorkOrder_MaintenanceReport(mySettings.dbString, myOv.PrimaryKey, IncludeMaints2);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no items on this " + myOv.Wording_WO_or_RO + "."); }
                         else
                         {
@@ -814,7 +785,7 @@ namespace RensaTra.WO
                         dt = AccessSP.Table_SP(mySettings.dbString, "WO_REPORTS_MAINTPRINTOUT_TASK", paramsByTask);
                         paramsByTask.Dispose(); paramsByTask = null;
                         //
-                        tempStr = GarnoDorLib.Config.Options_All.WOMaintenancePrintout_Rename(mySettings.dbString);
+                        tempStr = LanraRel.Config.Options_All.WOMaintenancePrintout_Rename(mySettings.dbString);
                         if (tempStr == "") { tempStr = "Maintenance Work Order"; }
                         if (myOv.Is_RepairOrder) { tempStr = tempStr.Replace("Work Order", "Repair Order").Replace("W/O", "R/O"); }
                         info.ReportName = tempStr;
@@ -853,19 +824,19 @@ namespace RensaTra.WO
                         bool BlankOutData = false;
                         if (ReportName.IndexOf("Custom - Blank)") != -1) { BlankOutData = true; }
                         //---
-                        tempStr = GarnoDorLib.Config.Options_All.WOMaintenancePrintout_Rename(mySettings.dbString);
+                        tempStr = LanraRel.Config.Options_All.WOMaintenancePrintout_Rename(mySettings.dbString);
                         if (tempStr == "") { tempStr = "Maintenance Work Order"; }
                         if (myOv.Is_RepairOrder) { tempStr = tempStr.Replace("Work Order", "Repair Order").Replace("W/O", "R/O"); }
 
                         bool IncludeMaints3 = MaintenanceReports_OpenOnly();
 
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.WorkOrder_MaintenanceReport(mySettings.dbString, myOv.PrimaryKey, IncludeMaints3);
+                        dt = EBisLib.Records.WO.Reports.Reports.WorkOrder_MaintenanceReport(mySettings.dbString, myOv.PrimaryKey, IncludeMaints3);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no items on this " + myOv.Wording_WO_or_RO + "."); }
                         else
                         {
                             //Should we ask for date
                             tempStr2 = "";
-                            if (GarnoDorLib.Config.Options.WO__Rpt_MaintPrintout_AskForDate(mySettings.dbString, myOv.LocationID))
+                            if (LanraRel.Config.Options.WO__Rpt_MaintPrintout_AskForDate(mySettings.dbString, myOv.LocationID))
                             {
                                 tempStr2 = EnterDate.ShowScreen("Please enter a date", "Enter Date to Show", DateTime.Now.ToShortDateString(), true);
                                 if (tempStr2 == "") { SetCursorWait(false); return; }
@@ -901,7 +872,7 @@ namespace RensaTra.WO
                         break;
 
                     case "All Part Kits":
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.AllPartKits(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.AllPartKits(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no parts kits on this " + myOv.Wording_WO_or_RO + "."); }
                         else 
                         { 
@@ -915,7 +886,7 @@ namespace RensaTra.WO
 
                     case "All Parts Needed":
                     case "All Parts Needed (One-Line Discrepancy)":
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.AllPartsNeeded(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.AllPartsNeeded(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no parts that are needed on this " + myOv.Wording_WO_or_RO + "\r\n\r\nMake sure all of the necessary items have owner authorization \"Yes\" and try again."); }
                         else 
                         { 
@@ -931,7 +902,7 @@ namespace RensaTra.WO
                         break;
 
                     case "All Parts Needed (In Stock)":
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.AllPartsNeeded_InStock(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.AllPartsNeeded_InStock(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no parts that are needed and can be fulfilled with stock levels.\r\n\r\nMake sure all of the necessary items have owner authorization \"Yes\" and try again."); }
                         else 
                         { 
@@ -946,7 +917,7 @@ namespace RensaTra.WO
                         break;
 
                     case "Cost & Availability":
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.AllPartsNeeded(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.AllPartsNeeded(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no parts that are needed on this " + myOv.Wording_WO_or_RO + "."); }
                         else
                         {
@@ -961,7 +932,7 @@ namespace RensaTra.WO
                     case "Cost & Availability (Not in Stock)":
                         try
                         {
-                            dt = GarnoDorLib.Records.WO.Reports.Reports.AllPartsNeeded_NotInStock(mySettings.dbString, myOv.PrimaryKey);
+                            dt = EBisLib.Records.WO.Reports.Reports.AllPartsNeeded_NotInStock(mySettings.dbString, myOv.PrimaryKey);
                             if (dt.Rows.Count == 0) { MessageBox.Show("There are no parts that are needed on this " + myOv.Wording_WO_or_RO + "."); }
                             else
                             {
@@ -980,7 +951,7 @@ namespace RensaTra.WO
 
                     case "Outstanding Parts on P/Os":
                         //grab info
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.OutstandingParts(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.OutstandingParts(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no parts that are not checked in for this " + myOv.Wording_WO_or_RO + "."); }
                         else
                         {
@@ -995,7 +966,7 @@ namespace RensaTra.WO
                         break;
 
                     case "Parts Inspection Form":
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.PartsList(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.PartsList(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no parts on this " + myOv.Wording_WO_or_RO + "."); }
                         else 
                         { 
@@ -1010,7 +981,7 @@ namespace RensaTra.WO
                         break;
                     
                     case "Parts List":
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.PartsList(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.PartsList(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no parts on this " + myOv.Wording_WO_or_RO + "."); }
                         else 
                         { 
@@ -1033,7 +1004,7 @@ namespace RensaTra.WO
                     case "Pull Ticket (From Inventory - Report)":
                         try
                         {
-                            if (!myOv.Is_RepairOrder) { tempStr = GarnoDorLib.Records.WO.Overview.GetWarrantyDateForPullTicket(mySettings.dbString, myOv.PrimaryKey); }
+                            if (!myOv.Is_RepairOrder) { tempStr = EBisLib.Records.WO.Overview.GetWarrantyDateForPullTicket(mySettings.dbString, myOv.PrimaryKey); }
                         }
                         catch { }
                         info.ReportName = "Inventory Pull Ticket for " + myOv.Wording_WO_or_RO_Abbrev + ": " + myOv.WorkOrderNumber;
@@ -1045,7 +1016,7 @@ namespace RensaTra.WO
                         break;
 
                     case "Pull Ticket (From P/O - Report)":
-                        if (!myOv.Is_RepairOrder) { tempStr = GarnoDorLib.Records.WO.Overview.GetWarrantyDateForPullTicket(mySettings.dbString, myOv.PrimaryKey); }
+                        if (!myOv.Is_RepairOrder) { tempStr = EBisLib.Records.WO.Overview.GetWarrantyDateForPullTicket(mySettings.dbString, myOv.PrimaryKey); }
                         info.ReportName = "Purchase Order Pull Ticket for " + myOv.Wording_WO_or_RO_Abbrev + ": " + myOv.WorkOrderNumber;
                         if (tempStr != "") { info.ReportName += "\r\nWarranty Date: " + tempStr; }
                         if (!myOv.Is_RepairOrder) { info.ReportName += " (" + myOv.RegNumber + ")"; }
@@ -1057,11 +1028,11 @@ namespace RensaTra.WO
 
                     case "Parts Estimate":
                         //create inv object that does most of the work
-                        GarnoDorLib.Records.WO.Reports.EstimateInvoice inv7 = new GarnoDorLib.Records.WO.Reports.EstimateInvoice(mySettings.dbString, mySettings.strUserName, mySettings.glb_LocType);
-                        inv7.Update_PrintingStatus += new GarnoDorLib.Records.WO.Reports.UpdatePrintingStatus(inv_Update_PrintingStatus);
+                        EBisLib.Records.WO.Reports.EstimateInvoice inv7 = new EBisLib.Records.WO.Reports.EstimateInvoice(mySettings.dbString, mySettings.strUserName, mySettings.glb_LocType);
+                        inv7.Update_PrintingStatus += new EBisLib.Records.WO.Reports.UpdatePrintingStatus(inv_Update_PrintingStatus);
                         inv7.IsForAccounting = true;
                         inv7.IsMotorCycle = mySettings.IsMotorCycle;
-                        ds = inv7.CalculateEstimate(myOv.PrimaryKey, false, GarnoDorLib.Records.WO.Reports.InvoiceStyle.HideParts, false, false, false);
+                        ds = inv7.CalculateEstimate(myOv.PrimaryKey, false, EBisLib.Records.WO.Reports.InvoiceStyle.HideParts, false, false, false);
                         //
                         if (ds.Tables["Horiz_IndivItems"].Rows.Count == 0) { MessageBox.Show("There are no parts on this " + myOv.Wording_WO_or_RO + "."); }
                         else
@@ -1075,7 +1046,7 @@ namespace RensaTra.WO
                             string CompanyName = myOv.CompanyName;
                             if (mySettings.UseDivisions)
                             {
-                                if (GarnoDorLib.Config.Options.SecondCompanyDivision__UseSeparateInstructions(mySettings.dbString, myOv.LocationID))
+                                if (LanraRel.Config.Options.SecondCompanyDivision__UseSeparateInstructions(mySettings.dbString, myOv.LocationID))
                                 { CompanyName = mySettings.UsingCompany_ForReports; }
                             }
                             //
@@ -1115,11 +1086,11 @@ namespace RensaTra.WO
                             tempStr2 = DateTime.Parse(tempStr2).ToString("yyyy-MM-dd"); //to be safe MS SQL uses US Format - keep on seperate lines for commenting purposes
                         }
                         //create inv object that does most of the work
-                        GarnoDorLib.Records.WO.Reports.EstimateInvoice inv = new GarnoDorLib.Records.WO.Reports.EstimateInvoice(mySettings.dbString, mySettings.strUserName, mySettings.glb_LocType);
-                        inv.Update_PrintingStatus += new GarnoDorLib.Records.WO.Reports.UpdatePrintingStatus(inv_Update_PrintingStatus);
+                        EBisLib.Records.WO.Reports.EstimateInvoice inv = new EBisLib.Records.WO.Reports.EstimateInvoice(mySettings.dbString, mySettings.strUserName, mySettings.glb_LocType);
+                        inv.Update_PrintingStatus += new EBisLib.Records.WO.Reports.UpdatePrintingStatus(inv_Update_PrintingStatus);
                         inv.IsForAccounting = true;
                         inv.IsMotorCycle = mySettings.IsMotorCycle;
-                        ds = inv.CalculateInvoice(myOv.PrimaryKey, myOv.PrimaryCustomer, "", GarnoDorLib.Records.WO.Reports.InvoiceStyle.HideParts, false, false, false, true, false, false, false, false, false, true, false);
+                        ds = inv.CalculateInvoice(myOv.PrimaryKey, myOv.PrimaryCustomer, "", EBisLib.Records.WO.Reports.InvoiceStyle.HideParts, false, false, false, true, false, false, false, false, false, true, false);
                         //
                         if (ds.Tables["Horiz_IndivItems"].Rows.Count == 0) { MessageBox.Show("There are no parts on this " + myOv.Wording_WO_or_RO + "."); }
                         else
@@ -1132,7 +1103,7 @@ namespace RensaTra.WO
                             string CompanyName = myOv.CompanyName;
                             if (mySettings.UseDivisions)
                             {
-                                if (GarnoDorLib.Config.Options.SecondCompanyDivision__UseSeparateInstructions(mySettings.dbString, myOv.LocationID))
+                                if (LanraRel.Config.Options.SecondCompanyDivision__UseSeparateInstructions(mySettings.dbString, myOv.LocationID))
                                 { CompanyName = mySettings.UsingCompany_ForReports; }
                             }
                             //
@@ -1146,11 +1117,11 @@ namespace RensaTra.WO
 
                     case "Parts Percentage":
                     case "Export Parts Percentage":
-                        GarnoDorLib.Records.WO.Reports.EstimateInvoice inv2 = new GarnoDorLib.Records.WO.Reports.EstimateInvoice(mySettings.dbString, mySettings.strUserName, mySettings.glb_LocType);
-                        inv2.Update_PrintingStatus += new GarnoDorLib.Records.WO.Reports.UpdatePrintingStatus(inv_Update_PrintingStatus);
+                        EBisLib.Records.WO.Reports.EstimateInvoice inv2 = new EBisLib.Records.WO.Reports.EstimateInvoice(mySettings.dbString, mySettings.strUserName, mySettings.glb_LocType);
+                        inv2.Update_PrintingStatus += new EBisLib.Records.WO.Reports.UpdatePrintingStatus(inv_Update_PrintingStatus);
                         inv2.IsForAccounting = true;
                         inv2.IsMotorCycle = mySettings.IsMotorCycle;
-                        ds = inv2.CalculateInvoice(myOv.PrimaryKey, myOv.PrimaryCustomer, "", GarnoDorLib.Records.WO.Reports.InvoiceStyle.HideParts, false, false, false, true, false, false, false, false, false, true, false);
+                        ds = inv2.CalculateInvoice(myOv.PrimaryKey, myOv.PrimaryCustomer, "", EBisLib.Records.WO.Reports.InvoiceStyle.HideParts, false, false, false, true, false, false, false, false, false, true, false);
 
 
                         if (ds.Tables["Horiz_IndivItems"].Rows.Count == 0) { MessageBox.Show("There are no parts on this " + myOv.Wording_WO_or_RO + "."); }
@@ -1180,11 +1151,11 @@ namespace RensaTra.WO
 
                     case "Parts Percentage (Estimate)":
                     case "Export Parts Percentage (Estimate)":
-                        GarnoDorLib.Records.WO.Reports.EstimateInvoice inv3 = new GarnoDorLib.Records.WO.Reports.EstimateInvoice(mySettings.dbString, mySettings.strUserName, mySettings.glb_LocType);
-                        inv3.Update_PrintingStatus += new GarnoDorLib.Records.WO.Reports.UpdatePrintingStatus(inv_Update_PrintingStatus);
+                        EBisLib.Records.WO.Reports.EstimateInvoice inv3 = new EBisLib.Records.WO.Reports.EstimateInvoice(mySettings.dbString, mySettings.strUserName, mySettings.glb_LocType);
+                        inv3.Update_PrintingStatus += new EBisLib.Records.WO.Reports.UpdatePrintingStatus(inv_Update_PrintingStatus);
                         inv3.IsForAccounting = true;
                         inv3.IsMotorCycle = mySettings.IsMotorCycle;
-                        ds = inv3.CalculateEstimate(myOv.PrimaryKey, false, GarnoDorLib.Records.WO.Reports.InvoiceStyle.HideParts, false, false, false);
+                        ds = inv3.CalculateEstimate(myOv.PrimaryKey, false, EBisLib.Records.WO.Reports.InvoiceStyle.HideParts, false, false, false);
 
                         if (ds.Tables["Horiz_IndivItems"].Rows.Count == 0) { MessageBox.Show("There are no parts on this " + myOv.Wording_WO_or_RO + "."); }
                         else
@@ -1213,7 +1184,7 @@ namespace RensaTra.WO
                         break;
 
                     case "Tools List":
-                        dt = GarnoDorLib.Records.WO.Reports.Reports.Tools(mySettings.dbString, myOv.PrimaryKey);
+                        dt = EBisLib.Records.WO.Reports.Reports.Tools(mySettings.dbString, myOv.PrimaryKey);
                         if (dt.Rows.Count == 0) { MessageBox.Show("There are no tools on this " + myOv.Wording_WO_or_RO + "."); }
                         else 
                         { 
@@ -1240,9 +1211,9 @@ namespace RensaTra.WO
                             if (PrinterName == "") { SetCursorWait(false); return; }
                             //---
                             int SpecifyCyl = 0;
-                            RO_Info roInfo = new GarnoDorLib.Records.WO.RO_Info(mySettings.dbString, mySettings.strUserName);
+                            RO_Info roInfo = new EBisLib.Records.WO.RO_Info(mySettings.dbString, mySettings.strUserName);
                             roInfo.Load(myOv.PrimaryKey);
-                            if (roInfo.RepairOrder_Type != "Governor" && roInfo.RepairOrder_Type != "Accessory" && !GarnoDorLib.Records.WO.RO_Info.Is_Extra(mySettings.dbString, roInfo.RepairOrder_Type))
+                            if (roInfo.RepairOrder_Type != "Governor" && roInfo.RepairOrder_Type != "Accessory" && !EBisLib.Records.WO.RO_Info.Is_Extra(mySettings.dbString, roInfo.RepairOrder_Type))
                             {
                                 DataTable dtCyl = new DataTable();
                                 dtCyl.Columns.Add("one", Type.GetType("System.String"));
@@ -1268,11 +1239,11 @@ namespace RensaTra.WO
                             //---
                             SetCursorWait(true);
                             //---
-                            dt = GarnoDorLib.Records.WO.Reports.Reports.RO_TagPrinting(mySettings.dbString, myOv.PrimaryKey, SpecifyCyl);
+                            dt = EBisLib.Records.WO.Reports.Reports.RO_TagPrinting(mySettings.dbString, myOv.PrimaryKey, SpecifyCyl);
                             if (dt.Rows.Count == 0) { MessageBox.Show("There are no records to be printed."); }
                             else
                             {
-                                int ErrMode_OfPrintingBasedOnSetup = GarnoDorLib.Config.Options_All.Printer_ErrorHandleMode(mySettings.dbString);
+                                int ErrMode_OfPrintingBasedOnSetup = LanraRel.Config.Options_All.Printer_ErrorHandleMode(mySettings.dbString);
                                 info.ReportName = "R/O Equipment Tag - " + myOv.PrimaryCustomer;
                                 RendaFen.WO.ROs.Dymo_Tag01 TagGen = new RendaFen.WO.ROs.Dymo_Tag01(info, dt);
                                 TagGen.Document.Printer.PrinterName = PrinterName;
@@ -1311,7 +1282,7 @@ namespace RensaTra.WO
 
             if (ReportName.IndexOf("Time Report (Item") != -1 && ReportName.IndexOf("#") != -1)
             {
-                dt = GarnoDorLib.Records.WO.Reports.Reports.TimeReport_ByItem_AllLogs(mySettings.dbString, myOv.PrimaryKey);
+                dt = EBisLib.Records.WO.Reports.Reports.TimeReport_ByItem_AllLogs(mySettings.dbString, myOv.PrimaryKey);
                 DataView dv = new DataView(dt.Copy());
                 dv.RowFilter = "item_num = " + myEst.ItemNumber;
                 dt = dv.ToTable();				
@@ -1330,7 +1301,7 @@ namespace RensaTra.WO
             }
             else if (ReportName.IndexOf("Technicians on Item") != -1)
             {
-                dt = GarnoDorLib.Records.WO.Reports.Reports.TimeReport_Tech(mySettings.dbString, myOv.PrimaryKey);
+                dt = EBisLib.Records.WO.Reports.Reports.TimeReport_Tech(mySettings.dbString, myOv.PrimaryKey);
                 DataView dv = new DataView(dt.Copy());
                 if (ReportName.IndexOf("#") != -1)
                 {

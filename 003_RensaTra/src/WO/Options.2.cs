@@ -7,7 +7,6 @@
  */
 using System;
 using EBisLib.Records.WO;
-using EBisLib.Classes;
 
 namespace RensaTra.WO
 {

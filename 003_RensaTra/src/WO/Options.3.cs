@@ -17,10 +17,6 @@ namespace RensaTra.WO
 	public partial class Options : Form
 	{
 		#region Vars...
-		private Warranty_Rows myWarrRows = new Warranty_Rows();
-		private Misc_Rows myMisRows = new Misc_Rows();
-        private EBisLib.SPs.DeleteMaster SP1 = new EBisLib.SPs.DeleteMaster();
-        private EBis.Client.CAircraft_Calc AC_OBJ;
 		private System.Windows.Forms.Button cmdWarrUpdate;
 		private System.Windows.Forms.Button cmdResetOnlineInfo;
 		private System.Windows.Forms.Button cmdSetItemsDepartment;

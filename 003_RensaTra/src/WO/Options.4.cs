@@ -3,7 +3,6 @@ namespace RensaTra.WO {
 	using System.Windows.Forms;
 	using System.Data.SqlClient;
 	using EBisLib;
-	using EBisLib.Configuration;
 	using gMessageHandler = System.EventHandler;
 
 	public partial class Options : System.Windows.Forms.Form {

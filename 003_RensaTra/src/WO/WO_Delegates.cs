@@ -1,14 +1,5 @@
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Database;
-using GarnoDorLib.Controls;
-using GarnoDorLib.Records;
-using GarnoDorLib.Records.Customers.Limits;
-using GarnoDorLib.Records.MasterParts.Contract;
-using GarnoDorLib.Records.MasterParts.Locations;
-using GarnoDorLib.Records.MasterParts.Limits;
-using GarnoDorLib.Records.MasterParts.Quantities;
-using GarnoDorLib.Records.MasterParts.PartsLists;
+using EBisLib.Records;
 
 namespace RensaTra.WO
 {

@@ -1626,7 +1626,7 @@ namespace RensaTra.avtrak {
         
         private InstalledPartInformationSegmentTypeAircraftEvent iPT_SegmentField;
         
-        private EventCategory eventCategoryField;
+        private EventCategorySegmentType eventCategoryField;
         
         /// <remarks/>
         [System.Xml.Serialization.XmlElementAttribute(Form=System.Xml.Schema.XmlSchemaForm.Unqualified)]
@@ -1681,7 +1681,7 @@ namespace RensaTra.avtrak {
         }
         
         /// <remarks/>
-        public EventCategory EventCategory {
+        public EventCategorySegmentType EventCategory {
             get {
                 return this.eventCategoryField;
             }

@@ -1,11 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using CalvaTia.Data.Extensions;
-using RensaTra.CalvaTia;
-using SYSConfig = RensaTra.CalvaTia.SYSConfig;
 using CalvaTia.Data;
-using CalvaTia.General;
 using CalvaTia.FileIO;
 
 
@@ -146,11 +142,11 @@ namespace RensaTra.Integ.Customers
 
                         c.OTC_CreditCard_Address = dr["address"].ToString();
 
-                        c.OTC_CreditCard_Expiration = dr["cc_expire"].ToString();
+                        c.OTC_CreditCard_Expiration = dr2["cc_expire"].ToString();
 
-                        c.OTC_CreditCard_Name = dr["cc_name"].ToString();
+                        c.OTC_CreditCard_Name = dr2["cc_name"].ToString();
 
-                        c.OTC_CreditCard_Type = dr["cc_type"].ToString();
+                        c.OTC_CreditCard_Type = dr2["cc_type"].ToString();
 
                         c.OTC_CreditCard_Zipcode = dr["zip"].ToString();
 

@@ -1,12 +1,9 @@
 using System;
 using System.Data.SqlClient;
-using CalvaTia.Data.Extensions;
-using RensaTra.CalvaTia;
-using SYSConfig = RensaTra.CalvaTia.SYSConfig;
 using CalvaTia.Data;
-using CalvaTia.General;
 using CalvaTia.FileIO;
 using EBisLib.Records.Fuel;
+using Invoice = EBisLib.Records.Fuel.Invoice;
 
 namespace RensaTra.Integ.Fuel
 {

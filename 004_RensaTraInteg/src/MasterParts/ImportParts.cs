@@ -1,7 +1,5 @@
 using System.Data.OleDb;
 using EBisLib;
-using EBisLib.Options;
-using EBisLib.Handlers;
 using EBisLib.Records.MasterParts;
 
 namespace RensaTra.Integ.MasterParts

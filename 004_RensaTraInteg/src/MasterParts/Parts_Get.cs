@@ -1,11 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using CalvaTia.Data.Extensions;
-using RensaTra.CalvaTia;
-using SYSConfig = RensaTra.CalvaTia.SYSConfig;
 using CalvaTia.Data;
-using CalvaTia.General;
 using CalvaTia.FileIO;
 using LanraRel.Config;
 

@@ -1,7 +1,6 @@
 using System.Data;
 using System.Data.OleDb;
 using EBisLib;
-using EBisLib.Options;
 
 namespace RensaTra.Integ.OTC
 {

@@ -582,7 +582,7 @@ namespace CalvaTia.Data
             }
         }
 
-        public static bool Manual_Query_Boolean(string ConnectionString, string Query, SqlCommand all_params)
+        public static bool Manual_Query_Boolean(string ConnectionString, string Query, SqlCommand all_params = null)
         {
             try
             {
@@ -787,7 +787,7 @@ namespace CalvaTia.Data
             return txt;
         }
 
-        public static double Manual_Query_Double(string ConnectionString, string Query, SqlCommand all_params)
+        public static double Manual_Query_Double(string ConnectionString, string Query, SqlCommand all_params = null)
         {
             try
             {

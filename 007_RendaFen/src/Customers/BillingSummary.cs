@@ -220,9 +220,9 @@ namespace RendaFen.Customers
 
 		private void BillingSummary_ReportStart(object sender, EventArgs eArgs)
 		{
-			RendaFen.Customers.Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
+			RendaFen.Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
 			GeneratePageHeader.SetPageHeader(this.PageHeader, objInfo.myType, objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, objInfo.logoPrefs, false, false, this.strDateToDisplay);
-			RendaFen.Customers.Common.SetPageFooters(this.PageFooter);
+			RendaFen.Common.SetPageFooters(this.PageFooter);
 
 
 			// The data source is bound here, after layout and header settings, so grouping on

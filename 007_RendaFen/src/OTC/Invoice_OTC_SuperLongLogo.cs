@@ -562,7 +562,7 @@ namespace RendaFen.OTC {
 
 			//Ensure the line returns display correctly
 			strInstructions = strInstructions.Replace("\r\n", "<br>");
-			this.txtInstructions.Html = RendaFen.Labels.RichLines.MakeLine(strInstructions, RendaFen.Labels.RLineTypes.ReportReceiptsSpecial8NotBold, false, "", false, "pt");
+			this.txtInstructions.Html = RendaFen.Labels.RichLines.MakeLine(strInstructions, 8, false, "", false, "pt");
 
 			//Language
 			myTranslate.LabelsInSection(ReportFooter.Controls);

@@ -74,7 +74,7 @@ namespace RendaFen.OTC
 			bIncludeQuotes = IncludeQuotes;
 
 			//--Used to format the total_cost field
-			intCurrencyLCID = EBLib.Config.Currency_Default.GetDefault_LCID(info.ConnectionString);
+			intCurrencyLCID = LanraRel.Config.Currency_Default.GetDefault_LCID(info.ConnectionString);
 			
 			// ReportStart reads CurrentCulture for the date pattern, so dates follow this locale.
 			// The thread stays switched until ReportEnd.
@@ -110,7 +110,7 @@ namespace RendaFen.OTC
 
 			//--------NumberFormat changes
 			//Get the currency Format:
-			txtCost.OutputFormat = EBLib.Config.Currency.GetCurrencyFormat_CurrentCulture_NoSymbol();
+			txtCost.OutputFormat = LanraRel.Config.Currency.GetCurrencyFormat_CurrentCulture_NoSymbol();
 			txtRetail.OutputFormat = txtCost.OutputFormat;
 			txtWithDiscount.OutputFormat = txtCost.OutputFormat;
 			//------
@@ -121,7 +121,7 @@ namespace RendaFen.OTC
 
 			//-------------------------
 			
-			txtTotal_Cost.OutputFormat = EBLib.Config.Currency.GetCurrencyFormat_CurrentCulture();
+			txtTotal_Cost.OutputFormat = LanraRel.Config.Currency.GetCurrencyFormat_CurrentCulture();
 			txtTotal_Retail.OutputFormat = txtTotal_Cost.OutputFormat;
 		}
 

@@ -962,7 +962,7 @@ namespace RendaFen.WO
 		}
 		private void FixHeaderFormattingAtTop()
 		{
-			if(objInfo.logoPrefs.logoType != Config.Logo_Type.Super_Long_Logo)
+			if(objInfo.logoPrefs.logoType != LanraRel.Config.Logo_Type.Super_Long_Logo)
 			{
 				int count = TextFuncs.PatternCount(txtRptHead_CompInfo.Text,"\r\n");
 				float setHeightBy = (float).2;

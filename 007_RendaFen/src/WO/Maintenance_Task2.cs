@@ -117,7 +117,7 @@ namespace RendaFen.WO
 			_acInfoOverride = "";
 			_noRii = false;
 			DataTable dsOverride = CalvaTia.Data.AccessSP.Manual_Query_DataSet(objInfo.ConnectionString, "SELECT TOP 1 mainttask2_acinfo, mainttask2_norii, mainttask2_rts_rename " +
-					"FROM Report_Renames").Tables[0];
+					"FROM Report_Renames", null).Tables[0];
 			if (dsOverride.Rows.Count > 0)
 			{
 				_acInfoOverride = dsOverride.Rows[0][0].ToString();
@@ -165,12 +165,12 @@ namespace RendaFen.WO
 		{
 			Document.Name = "GarnoDor " + objInfo.ReportName;
 			PageSettings.Orientation = PageOrientation.Landscape;
-			Functions.Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
+			Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
 			PageSettings.Margins.Top = 0.35f;
 			PageSettings.Margins.Bottom = 0.35f;
 
-			Functions.GeneratePageHeader.SetPageHeader(PageHeader, objInfo.myType, objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, objInfo.logoPrefs, false, false, true);
-			Functions.Common.SetPageFooters(PageFooter, false, true, "", "");
+			GeneratePageHeader.SetPageHeader(PageHeader, objInfo.myType, objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, objInfo.logoPrefs, false, false, true);
+			Common.SetPageFooters(PageFooter, false, true, "", "");
 			this.DataSource = dt;
 
 			//Overrides

@@ -71,7 +71,7 @@ namespace RendaFen.WO
 			{
 				// Element 0 is used as the location id and element 1 as the company name; an empty
 				// element 0 keeps the location and company already in objInfo.
-				string [] strVals = LanraRel.Config.Company_MLocations.GetDefaultBillingCompany_ForPOs_PrisaRix(objInfo.ConnectionString);
+				string [] strVals = LanraRel.Config.Company_MLocations.GetDefaultBillingCompany_ForPOs_ProXXL(objInfo.ConnectionString);
 				if (strVals[0] != "")
 				{
 					objInfo.LocationID = strVals[0];

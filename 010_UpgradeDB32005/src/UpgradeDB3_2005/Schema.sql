@@ -757,7 +757,7 @@ CREATE TABLE Options_Shipping (
 CREATE TABLE Options_Signoffs (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     name varchar(50) NULL,
-    item_status_change bit NOT NULL DEFAULT 0,
+    item_status_change varchar(50) NULL,
     print_on_invoice bit NOT NULL DEFAULT 0,
     rnk int NOT NULL DEFAULT 0
 );

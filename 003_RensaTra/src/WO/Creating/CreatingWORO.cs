@@ -7,7 +7,7 @@ namespace RensaTra.WO.Creating
                 string overrideRegNumberName)
     {
       string Answer = "";
-      System.Data.DataTable dt = GarnoDorLib.Records.Customers.Aircraft.List_RegNumbers_And_Info(mySettings.dbString);
+      System.Data.DataTable dt = EBisLib.Records.Customers.Aircraft.List_RegNumbers_And_Info(mySettings.dbString);
       int[] ColumnWidths = new int[] { 90, 90, 90, 80, 100 };
       if (overrideRegNumberName == "License No.")
       {
@@ -30,14 +30,14 @@ namespace RensaTra.WO.Creating
       string RateName = "";
       if (IsRepairOrder)
       {
-        RateName = GarnoDorLib.Records.Customers.Customer.GetRepairOrderRate(mySettings.dbString, CustomerName);
+        RateName = EBisLib.Records.Customers.Customer.GetRepairOrderRate(mySettings.dbString, CustomerName);
       }
       else
       {
-        RateName = GarnoDorLib.Records.Customers.Aircraft.GetAircraftRate(mySettings.dbString,
+        RateName = EBisLib.Records.Customers.Aircraft.GetAircraftRate(mySettings.dbString,
                     RegistrationNumber);
       }
-      if (RateName != "" && GarnoDorLib.Config.Rates.DoesRateExist(mySettings.dbString,
+      if (RateName != "" && LanraRel.Config.Rates.DoesRateExist(mySettings.dbString,
             mySettings.glb_LocNow, mySettings.UsingCompany, IsRepairOrder, RateName))
       {
         ShowSelScreen = false;
@@ -45,7 +45,7 @@ namespace RensaTra.WO.Creating
       if (ShowSelScreen)
       {
         RateName = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen("Please select a rate", "Select Rate", "",
-            false, GarnoDorLib.Config.Rates.WORO_Rates(mySettings.dbString, mySettings.glb_LocNow,
+            false, LanraRel.Config.Rates.WORO_Rates(mySettings.dbString, mySettings.glb_LocNow,
             mySettings.UsingCompany, IsRepairOrder), true);
       }
       return RateName;
@@ -56,12 +56,12 @@ namespace RensaTra.WO.Creating
       int CustCount = 0;
       string CustomerName = "";
       bool CreateCust = false;
-      GarnoDorLib.Config.Users users = new GarnoDorLib.Config.Users(mySettings.dbString);
+      LanraRel.Config.Users users = new LanraRel.Config.Users(mySettings.dbString);
       users.Load(mySettings.strUserName);
       CreateCust = users.Create_cust;
       users.DisposeEverything();
       users = null;
-      CustCount = GarnoDorLib.Records.Customers.Aircraft.GetNumberOfCustomersThatUseAC(mySettings.dbString,
+      CustCount = EBisLib.Records.Customers.Aircraft.GetNumberOfCustomersThatUseAC(mySettings.dbString,
                 regnum);
       if (CustCount == 0)
       {
@@ -72,7 +72,7 @@ namespace RensaTra.WO.Creating
           if (CreateCust) //if they have access/create to etc to create new customers...
           {
             //Ask the FAA Database for this regnum...
-            GarnoDorLib.Records.Customers.strct_FAACustomer FAA_info = GarnoDorLib.Records.Customers.
+            EBisLib.Records.Customers.strct_FAACustomer FAA_info = EBisLib.Records.Customers.
                         Customers_FAA.Get_Info(mySettings.FAA_dbstring, regnum);
             if (FAA_info.Name != "")
             {
@@ -85,7 +85,7 @@ namespace RensaTra.WO.Creating
               if (useFaaAnswer == System.Windows.Forms.DialogResult.Yes)
               {
                 //add the customer
-                GarnoDorLib.Records.Customers.Customer dbCust = new GarnoDorLib.Records.Customers.Customer(
+                EBisLib.Records.Customers.Customer dbCust = new EBisLib.Records.Customers.Customer(
                             mySettings.dbString, mySettings.strUserName);
                 dbCust.AddNew(FAA_info.Name);
                 dbCust.Address = FAA_info.Address;
@@ -96,7 +96,7 @@ namespace RensaTra.WO.Creating
                 dbCust.Country = FAA_info.Country;
                 dbCust.SaveInfo();
                 //add the RegNum
-                GarnoDorLib.Records.Customers.Aircraft dbAircraft = new GarnoDorLib.Records.Customers.Aircraft(
+                EBisLib.Records.Customers.Aircraft dbAircraft = new EBisLib.Records.Customers.Aircraft(
                             mySettings.dbString, mySettings.strUserName);
                 dbAircraft.AddNew(regnum, dbCust.PrimaryKey);
                 dbAircraft.AircraftMake = FAA_info.AC_Make;
@@ -139,17 +139,17 @@ namespace RensaTra.WO.Creating
         if (!BeenHere)
         {
           //get a list of all customer names to show
-          System.Data.DataTable dt = GarnoDorLib.Records.Customers.Customer.ListAllCustomerNames(mySettings.dbString);
+          System.Data.DataTable dt = EBisLib.Records.Customers.Customer.ListAllCustomerNames(mySettings.dbString);
           CustomerName = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen("Enter a customer for Reg. Num: " + regnum,
                       "Customer for Reg. Num: " + regnum, "", false, dt, false);
           if (CustomerName != "")
           {
             //Check to see if this is already in the database...
-            if (GarnoDorLib.Records.Customers.Customer.DoesCustomerNameExist(mySettings.dbString, CustomerName))
+            if (EBisLib.Records.Customers.Customer.DoesCustomerNameExist(mySettings.dbString, CustomerName))
             {
               //yes, it is in the database, so add the aircraft to this customer...
-              long lngCustomerID = GarnoDorLib.Records.Customers.Customer.GetCustomerID(mySettings.dbString, CustomerName);
-              GarnoDorLib.Records.Customers.Aircraft dbAircraft = new GarnoDorLib.Records.Customers.Aircraft(mySettings.dbString,
+              long lngCustomerID = EBisLib.Records.Customers.Customer.GetCustomerID(mySettings.dbString, CustomerName);
+              EBisLib.Records.Customers.Aircraft dbAircraft = new EBisLib.Records.Customers.Aircraft(mySettings.dbString,
                           mySettings.strUserName);
               dbAircraft.AddNew(regnum, lngCustomerID);
             }
@@ -172,11 +172,11 @@ namespace RensaTra.WO.Creating
                 if (addCustomerAnswer == System.Windows.Forms.DialogResult.Yes)
                 {
                   //Yes, they still want to continue, so create the customer
-                  GarnoDorLib.Records.Customers.Customer dbCust = new GarnoDorLib.Records.Customers.Customer(mySettings.dbString,
+                  EBisLib.Records.Customers.Customer dbCust = new EBisLib.Records.Customers.Customer(mySettings.dbString,
                               mySettings.strUserName);
                   dbCust.AddNew(CustomerName);
                   //add the new AC and tailnum etc
-                  GarnoDorLib.Records.Customers.Aircraft dbAircraft = new GarnoDorLib.Records.Customers.Aircraft(mySettings.dbString,
+                  EBisLib.Records.Customers.Aircraft dbAircraft = new EBisLib.Records.Customers.Aircraft(mySettings.dbString,
                               mySettings.strUserName);
                   dbAircraft.AddNew(regnum, dbCust.PrimaryKey);
                 }
@@ -192,13 +192,13 @@ namespace RensaTra.WO.Creating
       else if (CustCount > 1)
       {
         //if more then 1, allow one to be selected..
-        System.Data.DataTable dt = GarnoDorLib.Records.Customers.Aircraft.ListCustomersForAircraft(mySettings.dbString, regnum);
+        System.Data.DataTable dt = EBisLib.Records.Customers.Aircraft.ListCustomersForAircraft(mySettings.dbString, regnum);
         CustomerName = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen("Please select a primary customer",
                     "Primary Customer Name", "", false, dt, true);
       }
       else
       {
-        CustomerName = GarnoDorLib.Records.Customers.Aircraft.GetAnyCustomerName_ForRegistrationNumber(mySettings.dbString,
+        CustomerName = EBisLib.Records.Customers.Aircraft.GetAnyCustomerName_ForRegistrationNumber(mySettings.dbString,
                     regnum);
       }
       return CustomerName;
@@ -210,7 +210,7 @@ namespace RensaTra.WO.Creating
       string WindowName = "Create New Repair Order";
       if (IsQuote)
         WindowName = "Create New Repair Order Quote";
-      System.Data.DataTable dt = GarnoDorLib.Records.Customers.Customer.ListAllCustomerNames(mySettings.dbString);
+      System.Data.DataTable dt = EBisLib.Records.Customers.Customer.ListAllCustomerNames(mySettings.dbString);
       CustomerName = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen(WindowName, "Customer Name", "", false,
                 dt, true);
       return CustomerName;
@@ -231,7 +231,7 @@ namespace RensaTra.WO.Creating
       string RatName = "";
       bool UseRates = false;
       string formName = "";
-      GarnoDorLib.Config.Users users = new GarnoDorLib.Config.Users(mySettings.dbString);
+      LanraRel.Config.Users users = new LanraRel.Config.Users(mySettings.dbString);
       users.Load(mySettings.strUserName);
       bool DBCreate = users.Create_wo;
       if (!DBCreate)
@@ -245,8 +245,8 @@ namespace RensaTra.WO.Creating
       if (RetVal)
       {
         //See if we're using rates
-        UseRates = GarnoDorLib.Config.Rates.IsUsingRates(mySettings.dbString, mySettings.glb_LocNow, mySettings.UsingCompany, false);
-        if (UseRates && !GarnoDorLib.Config.Rates.AreAnyRates(mySettings.dbString, mySettings.glb_LocNow,
+        UseRates = LanraRel.Config.Rates.IsUsingRates(mySettings.dbString, mySettings.glb_LocNow, mySettings.UsingCompany, false);
+        if (UseRates && !LanraRel.Config.Rates.AreAnyRates(mySettings.dbString, mySettings.glb_LocNow,
               mySettings.UsingCompany, false))
         {
           //using rates, but there aren't any...
@@ -286,7 +286,7 @@ namespace RensaTra.WO.Creating
         if (RetVal)
         {
           //List open W/O's or W/O Quote's and ask if you want to continue
-          string WO_ListInfo = GarnoDorLib.Records.WO.Overview.OpenListOfWorkOrders(mySettings.dbString, regnum, "", IsQuote);
+          string WO_ListInfo = EBisLib.Records.WO.Overview.OpenListOfWorkOrders(mySettings.dbString, regnum, "", IsQuote);
           if (WO_ListInfo != "")
           {
             string wowoQuotes = IsQuote ? "work order quotes" : "work orders";
@@ -305,7 +305,7 @@ namespace RensaTra.WO.Creating
       {
         if (UseRates)
         {
-          if (!GarnoDorLib.Records.Customers.Aircraft.IsContractRates(mySettings.dbString, regnum))
+          if (!EBisLib.Records.Customers.Aircraft.IsContractRates(mySettings.dbString, regnum))
           {
             //ask them for the rate
             RatName = GetRateName(mySettings, false, regnum, "");
@@ -318,7 +318,7 @@ namespace RensaTra.WO.Creating
       if (RetVal)
       {
         customNumber = "";
-        if (GarnoDorLib.Config.Numbers.UseCustomNumbers(mySettings.dbString, mySettings.UsingCompany,
+        if (LanraRel.Config.Numbers.UseCustomNumbers(mySettings.dbString, mySettings.UsingCompany,
               mySettings.glb_LocNow) || Override_AskForCustomNumber)
         {
           //ask for a custom number
@@ -337,7 +337,7 @@ namespace RensaTra.WO.Creating
             else
             {
               //check that they haven't entered a duplicate
-              if (GarnoDorLib.Records.WO.Overview.DoesExist(mySettings.dbString, mySettings.glb_LocNow,
+              if (EBisLib.Records.WO.Overview.DoesExist(mySettings.dbString, mySettings.glb_LocNow,
                     mySettings.UsingCompany, CNum, false))
               {
                 System.Windows.Forms.MessageBox.Show("This number already exists in the database.  Please try again.");
@@ -373,7 +373,7 @@ namespace RensaTra.WO.Creating
         CustomerName = MainCustomerName;
       string RatName = "";
       bool UseRates = false;
-      GarnoDorLib.Config.Users users = new GarnoDorLib.Config.Users(mySettings.dbString);
+      LanraRel.Config.Users users = new LanraRel.Config.Users(mySettings.dbString);
       users.Load(mySettings.strUserName);
       bool DBCreate = users.Create_ro;
       if (!DBCreate)
@@ -387,8 +387,8 @@ namespace RensaTra.WO.Creating
       if (RetVal)
       {
         //See if we're using rates
-        UseRates = GarnoDorLib.Config.Rates.IsUsingRates(mySettings.dbString, mySettings.glb_LocNow, mySettings.UsingCompany, true);
-        if (UseRates && !GarnoDorLib.Config.Rates.AreAnyRates(mySettings.dbString, mySettings.glb_LocNow, mySettings.UsingCompany, true))
+        UseRates = LanraRel.Config.Rates.IsUsingRates(mySettings.dbString, mySettings.glb_LocNow, mySettings.UsingCompany, true);
+        if (UseRates && !LanraRel.Config.Rates.AreAnyRates(mySettings.dbString, mySettings.glb_LocNow, mySettings.UsingCompany, true))
         {
           //using rates, but there aren't any...
           System.Windows.Forms.MessageBox.Show("Please setup your rates in Preferences > Billing Info and then try this again.");
@@ -410,7 +410,7 @@ namespace RensaTra.WO.Creating
         if (RetVal)
         {
           //List open R/O's or R/O Quote's and ask if you want to continue
-          string WO_ListInfo = GarnoDorLib.Records.WO.Overview.OpenListOfWorkOrders(mySettings.dbString, "", CustomerName, IsQuote);
+          string WO_ListInfo = EBisLib.Records.WO.Overview.OpenListOfWorkOrders(mySettings.dbString, "", CustomerName, IsQuote);
           if (WO_ListInfo != "")
           {
             string wowoQuotes = IsQuote ? "repair order quotes" : "repair orders";
@@ -438,7 +438,7 @@ namespace RensaTra.WO.Creating
       if (RetVal)
       {
         customNumber = "";
-        if (GarnoDorLib.Config.Numbers.UseCustomNumbers(mySettings.dbString, mySettings.UsingCompany,
+        if (LanraRel.Config.Numbers.UseCustomNumbers(mySettings.dbString, mySettings.UsingCompany,
               mySettings.glb_LocNow) || Override_AskForCustomNumber)
         {
           //ask for a custom number
@@ -454,7 +454,7 @@ namespace RensaTra.WO.Creating
             else
             {
               //check that they haven't entered a duplicate
-              if (GarnoDorLib.Records.WO.Overview.DoesExist(mySettings.dbString, mySettings.glb_LocNow,
+              if (EBisLib.Records.WO.Overview.DoesExist(mySettings.dbString, mySettings.glb_LocNow,
                     mySettings.UsingCompany, CNum, false))
               {
                 System.Windows.Forms.MessageBox.Show("This number already exists in the database.  Please try again.");

@@ -13,11 +13,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using CalvaTia;
 using EBisLib;
-using BriroVia.Records_Comp;
 using RensaTra.Errors;
-using RensaTra.ScreenPopFuncs;
 using ObreRa.MultiUse;
-using BriroVia.Definitions_Comp;
 using EBisLib.Records;
 
 namespace RensaTra.WO.Files

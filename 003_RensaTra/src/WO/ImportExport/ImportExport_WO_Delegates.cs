@@ -1,5 +1,4 @@
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
 
 namespace RensaTra.WO.ImportExport
 {

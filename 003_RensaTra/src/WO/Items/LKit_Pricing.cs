@@ -13,7 +13,6 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using LanraRel.Config;
-using EBisLib.Tiers;
 using EBisLib.Records.WO;
 
 

@@ -15,7 +15,7 @@ using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1Input;
 using C1.Win.C1List;
-using GarnoDorLib.Records.WO;
+using EBisLib.Records.WO;
 using ObreRa.Controls;
 using RensaTra.WO.Items;
 
@@ -364,7 +364,7 @@ namespace RensaTra.WO.Items
 				// Holds the id and type keys already imported, so a row that appears twice in the
 				// view becomes only one line item.
 				System.Collections.ArrayList added = new System.Collections.ArrayList();
-				bool addNotes = GarnoDorLib.Config.Options.WO__ComplianceAddWithNotes(this.mySettings.dbString, this._locID);
+				bool addNotes = LanraRel.Config.Options.WO__ComplianceAddWithNotes(this.mySettings.dbString, this._locID);
 				int count = 0;
 				long firstID = 0L;
 				for (int i = 0; i < v.Count; i++)

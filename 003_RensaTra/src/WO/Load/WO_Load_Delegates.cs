@@ -2,12 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
-using GarnoDorLib.Common;
-using GarnoDorLib.Database;
-using GarnoDorLib.Records;
-using GarnoDorLib.Records.Customers.Limits;
-using GarnoDorLib.Records.WO.WO_Warranty;
-using GarnoDorLib.Records.WO.Limits;
+using EBisLib.Records;
 
 namespace RensaTra.WO.Load
 {

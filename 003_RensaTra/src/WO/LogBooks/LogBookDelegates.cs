@@ -1,10 +1,6 @@
-using GarnoDorLib.Records;
-using GarnoDorLib.Records.WO.Limits;
+using EBisLib.Records;
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Database;
-using GarnoDorLib.Controls;
-using GarnoDorLib.Records.WO.Reports;
+using EBisLib.Records.WO.Reports;
 
 namespace RensaTra.WO.LogBooks
 {

@@ -19,7 +19,6 @@ using EBisLib.Records.WO;
 
 using ObreRa.Controls;
 
-using RensaTra.Shared_Forms;
 
 namespace RensaTra.WO.LogBooks
 {

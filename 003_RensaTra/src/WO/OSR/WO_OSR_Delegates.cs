@@ -1,13 +1,6 @@
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Database;
 using System.Windows.Forms;
-using GarnoDorLib.Controls;
-using GarnoDorLib.Records;
-using GarnoDorLib.Records.WO.Limits;
-using GarnoDorLib.Records.Customers.Limits;
-using GarnoDorLib.Records.WO.WO_OSR;
-using GarnoDorLib.Records.WO.Items;
+using EBisLib.Records;
 
 namespace RensaTra.WO.OSR
 {

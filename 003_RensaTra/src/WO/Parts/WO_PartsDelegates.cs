@@ -1,17 +1,7 @@
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Database;
-using GarnoDorLib.Controls;
 using System.Windows.Forms;
-using GarnoDorLib.Records.MasterParts.Quantities;
-using GarnoDorLib.Records;
-using GarnoDorLib.Records.MasterParts.Limits;
-using GarnoDorLib.Records.WO.Limits;
-using GarnoDorLib.Records.MasterParts.Locations;
-using GarnoDorLib.Records.WO.Parts;
-using GarnoDorLib.Records.WO.Reports;
-using GarnoDorLib.Records.MasterParts.Kits;
-using GarnoDorLib.Records.Common.Interface;
+using EBisLib.Records;
+using EBisLib.Records.WO.Reports;
 
 namespace RensaTra.WO.Parts
 {

@@ -15,8 +15,6 @@ using LanraRel.Config;
 
 using RensaTra.Reports;
 using System.Data.SqlClient;
-using EBisLib.Perform;
-using EBisLib.Administration;
 
 namespace RensaTra.WO.Reports
 {

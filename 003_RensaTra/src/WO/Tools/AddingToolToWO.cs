@@ -1,6 +1,6 @@
 using System.Data;
 using System.Windows.Forms;
-using GarnoDorLib.Records.Tools;
+using EBisLib.Records.Tools;
 using ObreRa.MultiUse;
 
 namespace RensaTra.WO.Tools

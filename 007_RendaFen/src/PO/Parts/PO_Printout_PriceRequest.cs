@@ -154,7 +154,7 @@ namespace RendaFen.PO.Parts
 			//Fix BillTo
 			if (objInfo.LocationID != "")
 			{
-				string[] strBillTo = LanraRel.Config.Company_MLocations.GetDefaultBillingCompany_ForPOs_PrisaRix(objInfo.ConnectionString);
+				string[] strBillTo = LanraRel.Config.Company_MLocations.GetDefaultBillingCompany_ForPOs_ProXXL(objInfo.ConnectionString);
 				if (strBillTo[0] != "")
 				{
 					objInfo.LocationID = strBillTo[0];

@@ -134,7 +134,7 @@ namespace RendaFen.PO.Service
             string[] ss;
             if (objInfo.LocationID != "")
             {
-                ss = LanraRel.Config.Company_MLocations.GetDefaultBillingCompany_ForPOs_PrisaRix(objInfo.ConnectionString);
+                ss = LanraRel.Config.Company_MLocations.GetDefaultBillingCompany_ForPOs_ProXXL(objInfo.ConnectionString);
 
                 if (ss[0] != "")
                 {

@@ -16,7 +16,7 @@ namespace LanraRel.Config
 		/// Creates an default instance of the configuration file for EBis. This function must be passed true or false so that ourgovernment application may default to true (do not encrypt)
 		/// </summary>
 		/// <param name="DoNotEncrypt">Whether or not you want to encrypt the EBis.ini file.  PA or GA Government version should always pass true</param>
-		public CreateConfigFile(bool DoNotEncrypt)
+		public CreateConfigFile(bool DoNotEncrypt, string FileName = "EBis.ini")
 		{			
 			DataTable dtable;
 			DataSet ds;
@@ -45,7 +45,7 @@ namespace LanraRel.Config
 				sWriteXml = LanraRel.Security.EBisEncryption.DoActualWork(true,sWriteXml,"CONFIG_ENCRYPTION_KEY_PLACEHOLDER");
 			}
 			StreamWriter sw;
-			sw = new StreamWriter("EBis.ini",false);
+			sw = new StreamWriter(FileName,false);
 			sw.Write(sWriteXml);
 			sw.Close();
 		}
@@ -54,7 +54,7 @@ namespace LanraRel.Config
 	/// <summary>
 	/// Configuration file to contain information about database connectivity on demand and possibly other development bits
 	/// </summary>
-	public class ConfigFile
+	public partial class ConfigFile
 	{
 		/// <summary>
 		/// The internal XML dataset that we'll use to read, write, and contain the information in question
@@ -102,7 +102,7 @@ namespace LanraRel.Config
 		{
 		
 			string FileContents;
-			StreamReader sr = new StreamReader("EBis.ini");
+			StreamReader sr = new StreamReader(FileName);
 			FileContents = sr.ReadToEnd();
 			sr.Close();
 			if(!IsNotEncrypted)
@@ -154,7 +154,7 @@ namespace LanraRel.Config
 			}
 			catch(FileNotFoundException)
 			{
-				new CreateConfigFile(IsNotEncrypted);
+				new CreateConfigFile(IsNotEncrypted, FileName);
 				ds=GetDataset(IsNotEncrypted);	
 			}			
 			servername= ds.Tables["configuration"].Rows[0]["server"].ToString();
@@ -201,7 +201,7 @@ namespace LanraRel.Config
 				sWriteXml = LanraRel.Security.EBisEncryption.DoActualWork(true,sWriteXml,"CONFIG_ENCRYPTION_KEY_PLACEHOLDER");
 			}
 			StreamWriter sw;
-			sw = new StreamWriter("EBis.ini",false); // truncate the file
+			sw = new StreamWriter(FileName,false); // truncate the file
 			sw.Write(sWriteXml);
 			sw.Close();
 		}
@@ -268,27 +268,29 @@ namespace LanraRel.Config
 		{							
 			get
 			{
-				return "Data Source="+servername+";Initial Catalog="+SQLCatalog+";User ID="+username+";Password="+password+";"+GetNetworkLibraryName();
+				return "Data Source="+GetNetworkLibraryName()+servername+";Initial Catalog="+SQLCatalog+";User ID="+username+";Password="+password+(DisableNetworkPooling ? ";Pooling=False" : "");
 			}
 		}
 
 
 		private string GetNetworkLibraryName()
 		{
+			// The library is named by the protocol prefix of the Data Source ("Network Library"
+			// is refused by the SqlClient of Mono); multi-protocol has no prefix.
 			string strNetworkLibName;
-			strNetworkLibName="Network Library=";
+			strNetworkLibName="";
 			
 			if(networklibrary.ToLower()=="multi-protocol")
 			{
-				strNetworkLibName +="dbmsrpcn";
+				strNetworkLibName +="";
 			}
 			else if(networklibrary.ToLower()=="named pipes")
 			{
-				strNetworkLibName  += "dbnmpntw";
+				strNetworkLibName  += "np:";
 			}
 			else
 			{
-				strNetworkLibName += "dbmssocn";
+				strNetworkLibName += "tcp:";
 			}
 			return strNetworkLibName;
 

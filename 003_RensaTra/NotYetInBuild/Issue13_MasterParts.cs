@@ -1,0 +1,81 @@
+/*
+ * NOT PROJECT CODE: placeholders so that the main window (mdiMain) compiles and starts while
+ * 003's MasterParts/, Kits/, Cores/, Tools/ and PartsStore/ folder is not in the build (issue 13). Each class here stands only for the type that
+ * mdiMain names, with the members mdiMain calls; its constructor refuses. Each Click handler here
+ * is a menu command of that issue, left empty until its screen is in the build.
+ * When the folder comes into RensaTra.csproj: delete each placeholder that the real class
+ * replaces (the build reports them as duplicates, CS0101/CS0111), write the handlers in a mdiMain
+ * piece of your own in the pattern of mdiMain.4.cs, and delete this file when it is empty.
+ */
+using System;
+using System.Windows.Forms;
+using C1.Win.C1Command;
+
+namespace RensaTra.MasterParts
+{
+	public partial class MasterParts : Form
+	{
+		public MasterParts() { throw new NotSupportedException("MasterParts is not in the build yet"); }
+		public bool QtyOK_IsAdjustmentScreenOpen() { return false; }
+		public string OnPartNumber = "";
+	}
+	public partial class LabelDesigner : Form { public LabelDesigner() { throw new NotSupportedException("LabelDesigner is not in the build yet"); } }
+}
+namespace RensaTra.MasterParts.PartStore
+{
+	public partial class GetPartPricing : Form { public GetPartPricing() { throw new NotSupportedException("GetPartPricing is not in the build yet"); } }
+	public partial class ListPreOrders : Form { public ListPreOrders() { throw new NotSupportedException("ListPreOrders is not in the build yet"); } }
+	public partial class SpecificPreOrder : Form { public SpecificPreOrder() { throw new NotSupportedException("SpecificPreOrder is not in the build yet"); } }
+}
+namespace RensaTra.MasterParts.PartStore.Direct
+{
+	public partial class GetPartPricing : Form { public GetPartPricing() { throw new NotSupportedException("GetPartPricing is not in the build yet"); } }
+}
+namespace RensaTra.Vendors
+{
+	public partial class Vendors_Main : Form { public Vendors_Main() { throw new NotSupportedException("Vendors_Main is not in the build yet"); } }
+}
+namespace RensaTra.Tools
+{
+	public partial class Tools_Main : Form { public Tools_Main() { throw new NotSupportedException("Tools_Main is not in the build yet"); } }
+}
+namespace RensaTra.Cores
+{
+	public partial class Cores_Load : Form { public Cores_Load() { throw new NotSupportedException("Cores_Load is not in the build yet"); } }
+	public partial class Cores_Main : Form { public Cores_Main() { throw new NotSupportedException("Cores_Main is not in the build yet"); } }
+	public partial class Cores_List : Form { public Cores_List() { throw new NotSupportedException("Cores_List is not in the build yet"); } }
+}
+namespace RensaTra.Kits.Parts
+{
+	public partial class EditKit : Form { public EditKit() { throw new NotSupportedException("EditKit is not in the build yet"); } }
+	public partial class PartAnalyzer : Form { public PartAnalyzer() { throw new NotSupportedException("PartAnalyzer is not in the build yet"); } }
+}
+namespace RensaTra.Kits.Labor
+{
+	public partial class EditKit : Form { public EditKit() { throw new NotSupportedException("EditKit is not in the build yet"); } }
+}
+namespace RensaTra
+{
+	public partial class mdiMain
+	{
+		/// <summary>Every RUN_NOTIFICATIONS seconds (on the message check's thread): the notifications users chose (expiring parts and tools, parts below minimum, vendor approvals).</summary>
+		private void RunNotifications() { }
+		private void c1MasterParts_Click(object sender, ClickEventArgs e) { }
+		private void c1RequestForStock_Click(object sender, ClickEventArgs e) { }
+		private void c1Tools_Click(object sender, ClickEventArgs e) { }
+		private void c1Cores_Click(object sender, ClickEventArgs e) { }
+		private void c1FindOnline_Click(object sender, ClickEventArgs e) { }
+		private void c1PreOrders_Click(object sender, ClickEventArgs e) { }
+		private void c1LaborKits_Click(object sender, ClickEventArgs e) { }
+		private void c1PartsKits_Click(object sender, ClickEventArgs e) { }
+		private void c1LabelDesigner_Click(object sender, ClickEventArgs e) { }
+		private void c1AutoPartPricing_Click(object sender, ClickEventArgs e) { }
+		private void c1OutsidePart_Click(object sender, ClickEventArgs e) { }
+		private void c1Warranty_Click(object sender, ClickEventArgs e) { }
+		private void c1ExportLKit_Click(object sender, ClickEventArgs e) { }
+		private void c1Vendors_Click(object sender, ClickEventArgs e) { }
+		private void c1OrderParts_Click(object sender, ClickEventArgs e) { }
+		private void c1AutoMatrixOnline_Click(object sender, ClickEventArgs e) { }
+		private void c1AvialTest_Click(object sender, ClickEventArgs e) { }
+	}
+}

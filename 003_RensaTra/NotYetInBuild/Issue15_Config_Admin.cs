@@ -1,0 +1,54 @@
+/*
+ * NOT PROJECT CODE: placeholders so that the main window (mdiMain) compiles and starts while
+ * 003's Config/ and Admin/ folder is not in the build (issue 15). Each class here stands only for the type that
+ * mdiMain names, with the members mdiMain calls; its constructor refuses. Each Click handler here
+ * is a menu command of that issue, left empty until its screen is in the build.
+ * When the folder comes into RensaTra.csproj: delete each placeholder that the real class
+ * replaces (the build reports them as duplicates, CS0101/CS0111), write the handlers in a mdiMain
+ * piece of your own in the pattern of mdiMain.4.cs, and delete this file when it is empty.
+ */
+using System;
+using System.Windows.Forms;
+using C1.Win.C1Command;
+
+namespace RensaTra.Config
+{
+	public partial class Preferences_New : Form { public Preferences_New() { throw new NotSupportedException("Preferences_New is not in the build yet"); } }
+}
+namespace RensaTra.Admin
+{
+	public partial class AdminMain : Form { public AdminMain() { throw new NotSupportedException("AdminMain is not in the build yet"); } }
+	public partial class OTC_Totals : Form { public OTC_Totals() { throw new NotSupportedException("OTC_Totals is not in the build yet"); } }
+	public partial class PO_Totals : Form { public PO_Totals() { throw new NotSupportedException("PO_Totals is not in the build yet"); } }
+	public partial class WO_Totals : Form { public WO_Totals() { throw new NotSupportedException("WO_Totals is not in the build yet"); } }
+	public partial class WO_TechLogs_Delete : Form
+	{
+		public WO_TechLogs_Delete(Settings settings) { throw new NotSupportedException("WO_TechLogs_Delete is not in the build yet"); }
+	}
+}
+namespace RensaTra.Accounting
+{
+	public partial class SBA_Log : Form { public SBA_Log() { throw new NotSupportedException("SBA_Log is not in the build yet"); } }
+}
+namespace RensaTra
+{
+	public partial class mdiMain
+	{
+		private void c1CurrencyConversion_CheckedChanged(object sender, CheckedChangedEventArgs e) { }
+		private void c1DefaultManufPart_CheckedChanged(object sender, CheckedChangedEventArgs e) { }
+		private void c1Prefs_Click(object sender, ClickEventArgs e) { }
+		private void c1Background_Click(object sender, ClickEventArgs e) { }
+		private void c1CountyDB_Click(object sender, ClickEventArgs e) { }
+		private void c1OnlineOptions_Click(object sender, ClickEventArgs e) { }
+		private void c1WOROTotals_Click(object sender, ClickEventArgs e) { }
+		private void c1ShowAdmin_Click(object sender, ClickEventArgs e) { }
+		private void c1UseDivision_Click(object sender, ClickEventArgs e) { }
+		private void c1UseDifferentComp_Click(object sender, ClickEventArgs e) { }
+		private void c1ChangeLocation_Click(object sender, ClickEventArgs e) { }
+		private void c1AccountingLog_Click(object sender, ClickEventArgs e) { }
+		private void c1OTJReports_Click(object sender, ClickEventArgs e) { }
+		private void c1TimeClockAdjustment_Click(object sender, ClickEventArgs e) { }
+		private void c1CurrencyConversion_Click(object sender, ClickEventArgs e) { }
+		private void c1DefaultManufPart_Click(object sender, ClickEventArgs e) { }
+	}
+}

@@ -1,0 +1,17 @@
+using CalvaTia.Records;
+
+namespace EBisLib.Messages
+{
+	public partial class ErrorMessages
+	{
+		/// <summary>
+		/// The user's text for an error number (such as ui102); anything that is not a known
+		/// number is shown as it is.
+		/// </summary>
+		public static string GetErrorMessage(string ErrorNumber)
+		{
+			string s = ErrorMessages_General.GetErrorMessage(ErrorNumber);
+			return s == "" ? ErrorNumber : s;
+		}
+	}
+}

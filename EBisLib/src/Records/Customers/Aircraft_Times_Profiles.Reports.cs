@@ -1,0 +1,42 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace EBisLib.Records.Customers
+{
+	/// <summary>
+	/// Times profiles: which of the times recorded for a work order (Aircraft_Maint) a report prints for an aircraft.
+	/// An aircraft names its profile (Aircraft.times_profile); the profile's readings (AC_Times_Profiles_Items) say
+	/// what each is called, which Aircraft_Maint column holds it and on which reports it prints (names separated by "|").
+	/// </summary>
+	public partial class Aircraft_Times_Profiles
+	{
+		public static string GetReadingsForReport(string ConnectionString, string ReportName, long WO_ID)
+		{
+			return GetReadingsForReport(ConnectionString, ReportName, WO_ID, false);
+		}
+
+		/// <summary>"Name: value" of each reading the profile prints on the report, separated by ", " (or "&lt;br&gt;" for HTML); "" when none.</summary>
+		public static string GetReadingsForReport(string ConnectionString, string ReportName, long WO_ID, bool AsHtml)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@wo_id", WO_ID);
+			DataSet ds = CalvaTia.Data.AccessSP.Manual_Query_DataSet(ConnectionString,
+				"SELECT i.reading_name, i.maint_column, i.reports FROM AC_Times_Profiles_Items i, Aircraft a, WO_Overview o " +
+				"WHERE o.id = @wo_id AND a.nnumber = o.nnumber AND i.profile = a.times_profile ORDER BY i.id;" +
+				"SELECT TOP 1 * FROM Aircraft_Maint WHERE wo_id = @wo_id AND is_wo = 1", cmd);
+			if (ds.Tables[1].Rows.Count == 0)
+				return "";
+			DataRow times = ds.Tables[1].Rows[0];
+			string s = "";
+			foreach (DataRow r in ds.Tables[0].Rows)
+			{
+				string col = r["maint_column"].ToString();
+				if (("|" + r["reports"].ToString() + "|").IndexOf("|" + ReportName + "|") == -1 || !times.Table.Columns.Contains(col))
+					continue;
+				s = CalvaTia.Formatting.Formatting.AddToLine(s, r["reading_name"].ToString() + ": " + times[col].ToString(), AsHtml ? "<br>" : ", ");
+			}
+			return s;
+		}
+	}
+}

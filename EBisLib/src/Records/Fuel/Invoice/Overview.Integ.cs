@@ -1,0 +1,82 @@
+/*
+ * One line services (fuel) invoice: Fuel_Invoice, its lines Fuel_Invoice_Items and the customer billed.
+ * A line's type is that of its item (Fuel_Items.type, see procedure Fuel_Items021): 1 fuel, 20 defuel,
+ * 10 a master part, any other a service or charge.
+ */
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using CalvaTia.Data;
+
+namespace EBisLib.Records.Fuel.Invoice
+{
+	public partial class Overview
+	{
+		/// <summary>
+		/// Tables Items (0: the lines, total_retail = qty * retail), Vert_Info (1: the invoice, the customer's
+		/// name and address and the totals: fuel, parts and other lines, tax at the invoice's rate on its
+		/// taxable lines when the invoice is taxable, the prepaid credit and the balance), Customer (2: the
+		/// customer's record) and Taxes (3: name and amount_total of each tax charged).
+		/// </summary>
+		public static DataSet GetInvoice(string dbString, int InvoiceID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@id", InvoiceID);
+			DataSet ds = AccessSP.Manual_Query_DataSet(dbString,
+				"SELECT i.*, i.qty * i.retail as total_retail FROM Fuel_Invoice_Items i WHERE i.fid = @id ORDER BY i.id;"
+				+ "SELECT f.*, isnull(c.name,'') as name, isnull(c.address,'') as address, isnull(c.address2,'') as address2, isnull(c.city,'') as city, "
+				+ "isnull(c.state,'') as state, isnull(c.zip,'') as zip, isnull(c.country,'') as country, isnull(c.use_country,0) as use_country, "
+				+ "isnull(f.date_processed, f.date_created) as date_display "
+				+ "FROM Fuel_Invoice f LEFT JOIN Customers c ON c.id = f.fid_customer WHERE f.id = @id;"
+				+ "SELECT c.* FROM Customers c, Fuel_Invoice f WHERE c.id = f.fid_customer AND f.id = @id", cmd);
+			cmd.Dispose();
+			ds.Tables[0].TableName = "Items";
+			ds.Tables[1].TableName = "Vert_Info";
+			ds.Tables[2].TableName = "Customer";
+			DataTable taxes = ds.Tables.Add("Taxes");
+			taxes.Columns.Add("name", typeof(string));
+			taxes.Columns.Add("amount_total", typeof(double));
+
+			DataTable vert = ds.Tables[1];
+			foreach (string c in new string[] { "total_fuel_pretax", "total_fuel_taxes", "total_fuel", "total_parts", "total_other", "total_tax", "total", "balance_due" })
+				vert.Columns.Add(c, typeof(double));
+			if (vert.Rows.Count == 0) { return ds; }
+			DataRow v = vert.Rows[0];
+			bool taxable = Flag(v["taxable"]);
+			double rate = Num(v["tax_rate"]) / 100;
+			double fuel = 0, fuelTax = 0, parts = 0, other = 0, otherTax = 0;
+			foreach (DataRow r in ds.Tables[0].Rows)
+			{
+				double amt = Num(r["total_retail"]);
+				double tax = taxable && Flag(r["taxable"]) ? amt * rate : 0;
+				int type = Convert.ToInt32(Num(r["type"]));
+				if (type == 1 || type == 20) { fuel += amt; fuelTax += tax; }
+				else if (type == 10) { parts += amt; otherTax += tax; }
+				else { other += amt; otherTax += tax; }
+			}
+			v["total_fuel_pretax"] = fuel;
+			v["total_fuel_taxes"] = fuelTax;
+			v["total_fuel"] = fuel + fuelTax;
+			v["total_parts"] = parts;
+			v["total_other"] = other;
+			v["total_tax"] = fuelTax + otherTax;
+			v["total"] = fuel + parts + other + fuelTax + otherTax;
+			v["balance_due"] = Num(v["total"]) - Num(v["prepaid_amount"]);
+			if (fuelTax + otherTax != 0)
+			{
+				taxes.Rows.Add(new object[] { v["tax_wording"].ToString(), fuelTax + otherTax });
+			}
+			return ds;
+		}
+
+		private static double Num(object o)
+		{
+			return o == null || o == DBNull.Value || o.ToString() == "" ? 0 : Convert.ToDouble(o);
+		}
+
+		private static bool Flag(object o)
+		{
+			return o != null && o != DBNull.Value && Convert.ToBoolean(o);
+		}
+	}
+}

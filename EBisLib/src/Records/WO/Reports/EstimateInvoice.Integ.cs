@@ -1,0 +1,210 @@
+/*
+ * The invoice of a work or repair order for one bill-to customer or one warranty vendor, worked out
+ * from the items that procedure WO_Invoice_SelectBasic selects for them (items, labor, outside repairs,
+ * parts, kits, kit parts). Items the owner has not authorized ('Yes') or billed 'No Charge', and on a
+ * customer's invoice the items a warranty vendor pays for, stay on the invoice at no charge.
+ * Tables: Horiz_IndivItems (the parts lines), Horiz_Items (the items with their amounts), Vert_Totals
+ * (one row of totals) and, with AlsoBreakDownByDepartment, Depart_Totals (the amounts per department).
+ */
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using CalvaTia.Data;
+
+namespace EBisLib.Records.WO.Reports
+{
+	public partial class EstimateInvoice
+	{
+		private string inv_dbString;
+		private string inv_UserName;
+		private int inv_LocType;
+
+		/// <summary>Adds a table of the amounts per department (WO_Estimate.depart).</summary>
+		public bool AlsoBreakDownByDepartment = false;
+
+		public EstimateInvoice(string ConnectionString, string UserName, int LocType)
+		{
+			inv_dbString = ConnectionString;
+			inv_UserName = UserName;
+			inv_LocType = LocType;
+		}
+
+		public EstimateInvoice(string ConnectionString, string UserName, VersionType Version)
+			: this(ConnectionString, UserName, (int)Version)
+		{
+		}
+
+		/// <summary>
+		/// The invoice of order WO_ID for BillTo, or for the warranty vendor Warranty when it is not "".
+		/// Style says how it prints; OrderByStatus, NoGrouping and ShowAllItems choose and order the items
+		/// as WO_Invoice_SelectBasic does.
+		/// </summary>
+		public DataSet CalculateInvoice(long WO_ID, string BillTo, string Warranty, InvoiceStyle Style, bool OrderByStatus, bool NoGrouping, bool ShowAllItems)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@wo_overview_id", WO_ID);
+			cmd.Parameters.AddWithValue("@bill_to", BillTo ?? "");
+			cmd.Parameters.AddWithValue("@warranty_name", Warranty ?? "");
+			cmd.Parameters.AddWithValue("@order_status", OrderByStatus);
+			cmd.Parameters.AddWithValue("@no_grouping", NoGrouping);
+			cmd.Parameters.AddWithValue("@show_all_items", ShowAllItems);
+			cmd.Parameters.AddWithValue("@is_avionics_estimate", false);
+			cmd.Parameters.AddWithValue("@is_inv_adjust", false);
+			cmd.Parameters.AddWithValue("@is_pitot", false);
+			cmd.Parameters.AddWithValue("@is_rejected_only", false);
+			cmd.Parameters.AddWithValue("@open_items_only", false);
+			DataSet src = AccessSP.DataSet_SP(inv_dbString, "WO_Invoice_SelectBasic", cmd);
+			DataTable items = src.Tables[0], labor = src.Tables[1], osrs = src.Tables[2], parts = src.Tables[3], kits = src.Tables[4], kitParts = src.Tables[5];
+
+			SqlCommand cmdOv = new SqlCommand();
+			cmdOv.Parameters.AddWithValue("@id", WO_ID);
+			DataTable ov = AccessSP.Manual_Query_DataSet(inv_dbString, "SELECT work_order, primary_customer, is_ro, loc_id, company_name FROM WO_Overview WHERE id = @id", cmdOv).Tables[0];
+			string primary = ov.Rows.Count > 0 ? ov.Rows[0]["primary_customer"].ToString() : "";
+
+			DataSet ds = new DataSet("Invoice");
+			DataTable lines = ds.Tables.Add("Horiz_IndivItems");
+			foreach (string c in new string[] { "wo_estimate_id", "item_num", "part_number", "descrip", "unit_measure", "new_sn", "condition", "owner_auth", "primary_customer" })
+				lines.Columns.Add(c, c == "wo_estimate_id" || c == "item_num" ? typeof(long) : typeof(string));
+			foreach (string c in new string[] { "qty", "price_each", "extended", "cost" })
+				lines.Columns.Add(c, typeof(double));
+			lines.Columns.Add("part_is_kit", typeof(bool));
+			lines.Columns.Add("taxable", typeof(bool));
+
+			DataTable horiz = items.Copy();
+			horiz.TableName = "Horiz_Items";
+			horiz.Columns.Add("wo_estimate_id", typeof(long));
+			horiz.Columns.Add("primary_customer", typeof(string));
+			foreach (string c in new string[] { "parts", "labor", "osr", "shipping_in", "shipping_out", "item_subtotal" })
+				horiz.Columns.Add(c, typeof(double));
+			ds.Tables.Add(horiz);
+
+			foreach (DataRow it in horiz.Rows)
+			{
+				long estID = Convert.ToInt64(it["id"]);
+				bool charged = it["owner_auth"].ToString() == "Yes" && it["billing_method"].ToString() != "No Charge"
+					&& ((Warranty ?? "") != "" || !Flag(it["warranty_use"]));
+				double partsAmt = 0, laborAmt = 0, osrAmt = 0, shipIn = 0, shipOut = 0;
+
+				foreach (DataRow p in parts.Select("fid = " + estID))
+				{
+					double price = Price(p);
+					AddLine(lines, it, p, primary, price, false);
+					partsAmt += Num(p["qty_used"]) * price;
+					shipIn += Num(p["ship_in"]); shipOut += Num(p["ship_out"]);
+				}
+				foreach (DataRow k in kits.Select("fid = " + estID))
+				{
+					// a kit is priced as a whole when its price is set, else as the sum of its parts
+					double price = Price(k);
+					if (!Flag(k["kit_ov_price_use"]))
+					{
+						price = 0;
+						foreach (DataRow kp in kitParts.Select("kit_part_ov_id = " + Convert.ToInt64(k["id"])))
+							price += Num(kp["qty_used"]) * Price(kp);
+						price = Num(k["qty_used"]) == 0 ? 0 : price / Num(k["qty_used"]);
+					}
+					AddLine(lines, it, k, primary, price, true);
+					partsAmt += Num(k["qty_used"]) * price;
+					shipIn += Num(k["ship_in"]); shipOut += Num(k["ship_out"]);
+				}
+				foreach (DataRow l in labor.Select("wo_estimate_id = " + estID))
+					laborAmt += (Num(l["time_hours"]) + Num(l["time_hours_override"])) * Num(l["rate"]);
+				foreach (DataRow o in osrs.Select("wo_estimate_id = " + estID))
+				{
+					osrAmt += Num(o["labor_charge"]) + Num(o["parts_charge"]);
+					shipIn += Num(o["ship_in"]); shipOut += Num(o["ship_out"]);
+				}
+				if (!charged)
+				{
+					partsAmt = laborAmt = osrAmt = shipIn = shipOut = 0;
+				}
+				it["wo_estimate_id"] = estID;
+				it["primary_customer"] = primary;
+				it["parts"] = partsAmt; it["labor"] = laborAmt; it["osr"] = osrAmt;
+				it["shipping_in"] = shipIn; it["shipping_out"] = shipOut;
+				it["item_subtotal"] = partsAmt + laborAmt + osrAmt + shipIn + shipOut;
+			}
+
+			DataTable tot = ds.Tables.Add("Vert_Totals");
+			tot.Columns.Add("wo_overview_id", typeof(long));
+			foreach (string c in new string[] { "work_order", "bill_to", "loc_id", "company_name", "invoice_style" })
+				tot.Columns.Add(c, typeof(string));
+			tot.Columns.Add("is_ro", typeof(bool));
+			tot.Columns.Add("is_warranty", typeof(bool));
+			tot.Columns.Add("is_primary_billto", typeof(bool));
+			foreach (string c in new string[] { "total_parts", "total_labor", "total_osr", "total_shipping", "total_amount" })
+				tot.Columns.Add(c, typeof(double));
+			bool isWarranty = (Warranty ?? "") != "";
+			tot.Rows.Add(new object[] { WO_ID,
+				ov.Rows.Count > 0 ? ov.Rows[0]["work_order"].ToString() : "", isWarranty ? Warranty : BillTo,
+				ov.Rows.Count > 0 ? ov.Rows[0]["loc_id"].ToString() : "", ov.Rows.Count > 0 ? ov.Rows[0]["company_name"].ToString() : "", Style.ToString(),
+				ov.Rows.Count > 0 && Flag(ov.Rows[0]["is_ro"]), isWarranty, !isWarranty && BillTo == primary,
+				Sum(horiz, "parts"), Sum(horiz, "labor"), Sum(horiz, "osr"), Sum(horiz, "shipping_in") + Sum(horiz, "shipping_out"), Sum(horiz, "item_subtotal") });
+
+			if (AlsoBreakDownByDepartment)
+			{
+				DataTable dep = ds.Tables.Add("Depart_Totals");
+				dep.Columns.Add("depart", typeof(string));
+				foreach (string c in new string[] { "parts", "labor", "osr", "shipping", "total" })
+					dep.Columns.Add(c, typeof(double));
+				foreach (DataRow it in horiz.Rows)
+				{
+					string d = it["depart"].ToString();
+					DataRow[] found = dep.Select("depart = '" + d.Replace("'", "''") + "'");
+					DataRow r = found.Length > 0 ? found[0] : dep.Rows.Add(new object[] { d, 0, 0, 0, 0, 0 });
+					r["parts"] = Num(r["parts"]) + Num(it["parts"]);
+					r["labor"] = Num(r["labor"]) + Num(it["labor"]);
+					r["osr"] = Num(r["osr"]) + Num(it["osr"]);
+					r["shipping"] = Num(r["shipping"]) + Num(it["shipping_in"]) + Num(it["shipping_out"]);
+					r["total"] = Num(r["total"]) + Num(it["item_subtotal"]);
+				}
+			}
+			return ds;
+		}
+
+		private static void AddLine(DataTable lines, DataRow item, DataRow p, string primary, double price, bool isKit)
+		{
+			DataRow r = lines.NewRow();
+			r["wo_estimate_id"] = Convert.ToInt64(item["id"]);
+			r["item_num"] = Convert.ToInt64(Num(item["item_num"]));
+			r["part_number"] = p["part_number"].ToString();
+			r["descrip"] = p["descrip"].ToString();
+			r["unit_measure"] = p.Table.Columns.Contains("unit_measure") ? p["unit_measure"].ToString() : "";
+			r["new_sn"] = p["new_sn"].ToString();
+			r["condition"] = p["condition"].ToString();
+			r["owner_auth"] = item["owner_auth"].ToString();
+			r["primary_customer"] = primary;
+			r["qty"] = Num(p["qty_used"]);
+			r["price_each"] = price;
+			r["extended"] = Num(p["qty_used"]) * price;
+			r["cost"] = Num(p["cost"]);
+			r["part_is_kit"] = isKit;
+			r["taxable"] = Flag(p["taxable"]);
+			lines.Rows.Add(r);
+		}
+
+		/// <summary>The part's retail price, less its discount (a percent) when one is set.</summary>
+		private static double Price(DataRow p)
+		{
+			double price = Num(p["retail_price"]);
+			return Flag(p["discount_use"]) ? price * (1 - Num(p["discount"]) / 100) : price;
+		}
+
+		private static double Sum(DataTable t, string Column)
+		{
+			double s = 0;
+			foreach (DataRow r in t.Rows) s += Num(r[Column]);
+			return s;
+		}
+
+		private static double Num(object o)
+		{
+			return o == null || o == DBNull.Value || o.ToString() == "" ? 0 : Convert.ToDouble(o);
+		}
+
+		private static bool Flag(object o)
+		{
+			return o != null && o != DBNull.Value && Convert.ToBoolean(o);
+		}
+	}
+}
