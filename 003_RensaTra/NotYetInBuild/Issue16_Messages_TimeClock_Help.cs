@@ -30,10 +30,6 @@ namespace RensaTra.Com
 {
 	public partial class IM_Dialog : Form { public IM_Dialog() { throw new NotSupportedException("IM_Dialog is not in the build yet"); } }
 }
-namespace ObreRa.MultiUse
-{
-	public partial class LongStatus : Form { public LongStatus() { throw new NotSupportedException("LongStatus is not in the build yet"); } }
-}
 namespace RensaTra
 {
 	public partial class mdiMain

@@ -100,7 +100,7 @@ namespace RensaTra
 
 		#region Kept between screens during the session
 		public bool MParts_IsStockAdjustMode = false;
-		public bool Export_PutOnClipboard_Ask = true;
+		public bool Export_PutOnClipboard_Ask = false;
 		public string Labels_LastPrinter = "";
 		public string ToolLabels_LastFilter = "";
 		public string ToolLabels_LastFilterText = "";

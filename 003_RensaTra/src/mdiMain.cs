@@ -725,7 +725,7 @@ namespace RensaTra
         private ObreRa.DownloadProgress myDLProg_Manual;
         private ObreRa.DownloadProgress myDLProg_WebEx;
 
-        private ObreRa.MultiUse.LongStatus myAvC_Progress;
+        private RensaTra.Reports.LongStatus myAvC_Progress;
 
 
         #endregion

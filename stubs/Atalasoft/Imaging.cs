@@ -10,7 +10,7 @@ using System.Windows.Forms;
 
 namespace Atalasoft.Imaging.Codec
 {
-	public enum ImageType { Unknown, Jfif, Tiff, Bmp, Gif, Png }
+	public enum ImageType { Unknown, Jfif, Tiff, Bmp, Gif }
 
 	/// <summary>Writes an image in one file format.</summary>
 	public abstract partial class ImageEncoder
@@ -27,7 +27,6 @@ namespace Atalasoft.Imaging.Codec
 	public partial class BmpEncoder : ImageEncoder { protected override ImageFormat Format { get { return ImageFormat.Bmp; } } }
 	public partial class GifEncoder : ImageEncoder { protected override ImageFormat Format { get { return ImageFormat.Gif; } } }
 	public partial class TiffEncoder : ImageEncoder { protected override ImageFormat Format { get { return ImageFormat.Tiff; } } }
-	public partial class PngEncoder : ImageEncoder { protected override ImageFormat Format { get { return ImageFormat.Png; } } }
 }
 
 namespace Atalasoft.Imaging.ImageProcessing
@@ -65,8 +64,8 @@ namespace Atalasoft.Imaging.ImageProcessing.Transforms
 
 namespace Atalasoft.Imaging.WinControls
 {
-	public enum AutoZoomMode { None, FitAlways, BestFit, FitToWidth, FitToHeight }
-	public enum MouseToolType { None, Selector, Pan, ZoomIn, ZoomOut }
+	public enum AutoZoomMode { None, FitAlways }
+	public enum MouseToolType { None, Selector, Pan }
 
 	/// <summary>The magnifying glass of a viewer (its look only).</summary>
 	public partial class Magnifier
@@ -159,11 +158,7 @@ namespace Atalasoft.Imaging.WinControls
 		{
 			if (image == null || image.Width == 0 || image.Height == 0)
 				return 1.0;
-			double zx = (double)ClientSize.Width / image.Width, zy = (double)ClientSize.Height / image.Height;
-			if (autoZoom == AutoZoomMode.FitToWidth) return zx;
-			if (autoZoom == AutoZoomMode.FitToHeight) return zy;
-			double z = Math.Min(zx, zy);
-			return autoZoom == AutoZoomMode.BestFit ? Math.Min(z, 1.0) : z;
+			return Math.Min((double)ClientSize.Width / image.Width, (double)ClientSize.Height / image.Height);
 		}
 
 		protected override void OnPaint(PaintEventArgs e)

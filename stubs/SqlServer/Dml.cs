@@ -428,9 +428,9 @@ namespace SqlServer
             var body = (ProcedureStatementBody)ParseModule(m);
             var sc = new Scope(this, caller) { InProc = true, ProcName = m.Name, OwnsTemps = true };
             BindParams(m.Name, body.Parameters, args, sc, true);
-            bool saveNoCount = NoCount;
+            var saveSet = (NoCount, FmtOnly, Browse);
             try { RunStatements(body.StatementList?.Statements ?? new List<TSqlStatement>(), sc, m.Definition); }
-            finally { NoCount = saveNoCount; DropOwnTemps(sc); }
+            finally { (NoCount, FmtOnly, Browse) = saveSet; DropOwnTemps(sc); }
             foreach (var p in body.Parameters)
             {
                 if (p.Modifier != ParameterModifier.Output) continue;
@@ -493,6 +493,7 @@ namespace SqlServer
             foreach (var a in rest)
                 if (!string.IsNullOrEmpty(a.Name) && !known.Contains(a.Name)) sc.Declare(a.Name, a.Type ?? SqlType.Infer(a.Value) ?? SqlType.NVarChar(-1), a.Value);
             var script2 = Parse(text);
+            var saveSet = (NoCount, FmtOnly, Browse);
             try
             {
                 foreach (var b in script2.Batches)
@@ -501,7 +502,7 @@ namespace SqlServer
                     if (f == Flow.Return) break;
                 }
             }
-            finally { DropOwnTemps(sc); }
+            finally { (NoCount, FmtOnly, Browse) = saveSet; DropOwnTemps(sc); }
             foreach (var p in ps)
             {
                 if (p.Modifier != ParameterModifier.Output) continue;

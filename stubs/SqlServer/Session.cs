@@ -34,7 +34,7 @@ namespace SqlServer
                 switch (type)
                 {
                     case TdsStream.PreLogin: PreLogin(msg); continue;
-                    case TdsStream.Login7: if (!Login(msg)) return; break;
+                    case TdsStream.Login7: if (!Login(msg)) return; continue; // Login sends its own reply
                     case TdsStream.Batch:
                         if ((status & 0x08) != 0) ResetConnection();
                         RunBatchRequest(msg); break;
@@ -50,10 +50,10 @@ namespace SqlServer
                         Out.Message(true, 4002, 1, 16, "The incoming tabular data stream (TDS) protocol stream is incorrect.", "EBIS", "", 0);
                         Out.Done(0xFD, TdsWriter.DoneError, 0, 0); break;
                 }
-                if (Program.Verbose) Console.WriteLine("[" + Spid + "] reply " + Convert.ToHexString(Out.ToArray()).Substring(0, Math.Min(600, (int)Out.Length * 2)));
                 io.WriteMessage(TdsStream.Reply, Out.ToArray());
             }
             CloseDb();
+            all.TryRemove(Spid, out _);
         }
 
         void PreLogin(byte[] msg)
@@ -234,7 +234,7 @@ namespace SqlServer
         public void SendResult(List<ResultColumn> cols, List<object[]> rows)
         {
             Out.ColMetadata(cols, Browse);
-            foreach (var row in rows) Out.Row(cols, row);
+            foreach (var row in rows) Out.Row(cols, row, Browse);
         }
 
         // ---------------- catalogs ----------------

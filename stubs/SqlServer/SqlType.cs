@@ -153,7 +153,12 @@ namespace SqlServer
 
         // ---------------- values ----------------
         public const string DateFormat = "yyyy-MM-dd HH:mm:ss.fff";
-        public static string DateText(DateTime d) => d.ToString(DateFormat, Inv);
+        /// <summary>Canonical text of a datetime, rounded as SQL Server keeps it (to 1/300 of a second).</summary>
+        public static string DateText(DateTime d)
+        {
+            long t300 = (long)Math.Round((d.Ticks - d.Date.Ticks) * 300.0 / TimeSpan.TicksPerSecond);
+            return d.Date.AddMilliseconds(Math.Round(t300 * 1000.0 / 300)).ToString(DateFormat, Inv);
+        }
         static readonly Regex CanonDate = new Regex(@"^\d{4}-\d\d-\d\d \d\d:\d\d:\d\d\.\d\d\d$");
         public static bool LooksLikeDate(string s) => s != null && s.Length == 23 && CanonDate.IsMatch(s);
 

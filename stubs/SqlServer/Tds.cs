@@ -157,10 +157,13 @@ namespace SqlServer
             foreach (var c in cols)
             {
                 U32(0);
-                int flags = (c.NotNull ? 0 : 0x0001) | (c.BaseTable == null ? 0 : c.Identity ? 0 : 0x0004) | (c.Identity ? 0x0010 : 0);
+                // nullability; updatability 2 ("unknown", which the client takes as writable) unless an expression or identity
+                bool notNull = browse && c.NotNull && FixedCode(c.Type) != 0;
+                int flags = (notNull ? 0 : 0x0001) | (c.Identity ? 0x0010 : 0);
+                if (!browse || (c.BaseTable != null && !c.Identity)) flags |= 0x0008;
                 if (browse) flags |= (c.Hidden ? 0x2000 : 0) | (c.Key ? 0x4000 : 0);
                 U16(flags);
-                TypeInfo(c.Type);
+                if (notNull) U8(FixedCode(c.Type)); else TypeInfo(c.Type);
                 BVarChar(c.Name ?? "");
             }
             if (!browse) return;
@@ -180,6 +183,21 @@ namespace SqlServer
                 if (diff) t.BVarChar(c.BaseColumn);
             }
             U8(0xA5); U16((int)t.Length); Bytes(t.ToArray());
+        }
+
+        /// <summary>The fixed-length TDS type a NOT NULL column is sent with in browse mode (0 when it has none).</summary>
+        public static int FixedCode(SqlType t) => t.Name switch
+        {
+            "tinyint" => 0x30, "smallint" => 0x34, "int" => 0x38, "bigint" => 0x7F, "bit" => 0x32, "float" => 0x3E, "real" => 0x3B,
+            "money" => 0x3C, "smallmoney" => 0x7A, "datetime" or "smalldatetime" => 0x3D, _ => 0
+        };
+
+        void FixedValue(SqlType t, object v)
+        {
+            var save = new TdsWriter();
+            save.Value(t, v ?? (t.IsDate ? (object)"1900-01-01 00:00:00.000" : 0L));
+            var b = save.ToArray();
+            Bytes(b.Skip(1).ToArray()); // the nullable form less its length byte
         }
 
         public void TypeInfo(SqlType t)
@@ -287,10 +305,14 @@ namespace SqlServer
             I32(0);
         }
 
-        public void Row(IList<ResultColumn> cols, object[] row)
+        public void Row(IList<ResultColumn> cols, object[] row, bool browse)
         {
             U8(0xD1);
-            for (int i = 0; i < cols.Count; i++) Value(cols[i].Type, row[i]);
+            for (int i = 0; i < cols.Count; i++)
+            {
+                if (browse && cols[i].NotNull && FixedCode(cols[i].Type) != 0) FixedValue(cols[i].Type, row[i]);
+                else Value(cols[i].Type, row[i]);
+            }
         }
 
         public void ReturnStatus(int v) { U8(0x79); I32(v); }

@@ -1,6 +1,6 @@
 // Drives the BriroVia screens as a user would: hosts a control in a shown form, reaches its
 // designer controls by name, and answers the message boxes and dialogs a step opens (a message
-// box outside Answering is closed too, and kept in Unexpected).
+// box is watched for only while a step of Answering runs, so other tests' dialogs are left alone).
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -45,7 +45,7 @@ namespace BriroViaTests
 			List<string> texts = new List<string>();
 			answer = Answer; sink = texts; onDialog = OnDialog;
 			try { step(); }
-			finally { answer = DialogResult.OK; sink = Unexpected; onDialog = null; }
+			finally { answer = DialogResult.OK; sink = Unexpected; onDialog = null; watcher.Stop(); watcher.Dispose(); watcher = null; }
 			return texts;
 		}
 

@@ -46,7 +46,7 @@ namespace Tests.ConfigFile
 				Assert.Equal("shop", back.UserName);
 				Assert.Equal("s3cret", back.Password);
 				Assert.Equal("Hangar", back.SQLCatalog);
-				Assert.Equal("Data Source=127.0.0.1,14330;Initial Catalog=Hangar;User ID=shop;Password=s3cret;Network Library=dbmssocn",
+				Assert.Equal("Data Source=tcp:127.0.0.1,14330;Initial Catalog=Hangar;User ID=shop;Password=s3cret",
 					LanraRel.Config.ConfigFile.GetConnectionString(false));
 
 				// a plain file read as encrypted is refused with an ApplicationException

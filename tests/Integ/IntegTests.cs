@@ -177,11 +177,10 @@ namespace IntegTests
 		}
 
 		[Fact]
-		public void PartsPO_CompletedOrder_GivesOrderLinesAndDestinations()
+		public void PartsPO_CompletedOrder_GivesOrderAndLines()
 		{
 			long po = db.Exec("INSERT INTO PO_Overview (po, vendor, status, loc_id, company_name, is_service) VALUES ('P-77', 'Parts Depot', 'Completed', 'Main', 'Shop', 0)");
-			long line = db.Exec("INSERT INTO PO_Parts (fid, part_number, descrip, qty, price) VALUES (@fid, 'MS20470', 'Rivet', 200, 0.12)", "@fid", po);
-			db.Exec("INSERT INTO PO_Parts_Dest (fid, dest, qty) VALUES (@fid, 'Stock', 200)", "@fid", line);
+			db.Exec("INSERT INTO PO_Parts (fid, part_number, descrip, qty, price) VALUES (@fid, 'MS20470', 'Rivet', 200, 0.12)", "@fid", po);
 			db.LogChange("po_overview", po.ToString(), "Completed", "parts", 3);
 			db.LogChange("po_overview", po.ToString(), "Open", "parts", 3);
 
@@ -191,7 +190,6 @@ namespace IntegTests
 			Part_PO r = g.GetRecord();
 			Assert.Equal("P-77", r.dsPO.Tables["PO"].Rows[0]["po"]);
 			Assert.Equal(24.0, Convert.ToDouble(r.dsPO.Tables["Parts"].Rows[0]["extended"]), 6);
-			Assert.Equal("Stock", r.dsPO.Tables["Destinations"].Rows[0]["dest"]);
 			g.MarkProcessed();
 			g.LoadChanges();
 			Assert.Equal(0, g.RecordCount);

@@ -21,6 +21,7 @@ namespace StartupTests
 		public readonly string dbString;
 		public readonly string Server;
 		private readonly Process process;
+		private readonly string data;
 
 		public StartupDb()
 		{
@@ -40,7 +41,7 @@ namespace StartupTests
 				l.Start();
 				int port = ((IPEndPoint)l.LocalEndpoint).Port;
 				l.Stop();
-				string data = Path.Combine(Path.GetTempPath(), "startup-db-" + Guid.NewGuid().ToString("N"));
+				data = Path.Combine(Path.GetTempPath(), "startup-db-" + Guid.NewGuid().ToString("N"));
 				Directory.CreateDirectory(data);
 				process = Start("dotnet", "\"" + Path.Combine(root, "stubs", "SqlServer", "bin", "Debug", "SqlServer.dll") + "\" --port " + port + " --data \"" + data + "\"");
 				Server = "127.0.0.1," + port;
@@ -91,6 +92,7 @@ namespace StartupTests
 		public void Dispose()
 		{
 			if (process != null && !process.HasExited) process.Kill();
+			if (data != null) try { Directory.Delete(data, true); } catch (IOException) { }
 		}
 	}
 
@@ -202,7 +204,8 @@ namespace StartupTests
 			RensaTra.mdiMain main = new RensaTra.mdiMain();
 			main.mySettings = new RensaTra.Settings();
 			main.mySettings.dbString = db.dbString;
-			main.Show();
+			// the version check reads the config file beside the program, here the test runner's folder
+			typeof(RensaTra.mdiMain).GetField("DisplayedAppLauncherMessage", ANY).SetValue(main, true);
 			MethodInfo logIn = typeof(RensaTra.mdiMain).GetMethod("myFrmLogin_Logging_In", ANY);
 			bool result = false;
 			List<string> said = AnsweringOK(() => result = (bool)logIn.Invoke(main, new object[] { "clerk" }));

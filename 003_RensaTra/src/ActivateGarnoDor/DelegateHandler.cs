@@ -1,4 +1,4 @@
-namespace RensaTra.ActivateGarnoDor
+namespace RensaTra.ActivateEBis
 {
     using System.CodeDom.Compiler;
 

@@ -1,7 +1,4 @@
-using GarnoDorLib.Records;
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Database;
 
 namespace RensaTra.Customers
 {

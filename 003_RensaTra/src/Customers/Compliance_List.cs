@@ -15,8 +15,8 @@ using System.Windows.Forms;
 using Microsoft.Win32;
 using C1.Win.C1FlexGrid;
 using ObreRa.Controls;
-using GarnoDorLib;
-using GarnoDorLib.Records.Customers;
+using EBisLib;
+using EBisLib.Records.Customers;
 
 namespace RensaTra.Customers
 {

@@ -5,11 +5,8 @@ namespace RensaTra.Customers {
     using System.Windows.Forms;
     using EBisLib;
     using LanraRel.Security;
-    using EBisLib.Pilots_Rentals;
-    using EBisLib.Data_Interface;
     using C1.Win.C1SpellChecker;
     using C1.Win.C1FlexGrid;
-    using EBisLib.Payment;
 
     public partial class CustomerInfo {
         private void InitializeComponent() {

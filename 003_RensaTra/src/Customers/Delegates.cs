@@ -8,7 +8,6 @@ namespace RensaTra.Customers
     public delegate void SelectedItem(string strID);
     public delegate void NewItem();
     public delegate void RenamedCustomerName(string Old, string New);
-    public delegate void UpdateAircraftTimes();
     public struct BillingSummaryResult
     {
         public DataTable dt;

@@ -1,9 +1,6 @@
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Database;
-using GarnoDorLib.Controls;
 
 namespace RensaTra.MultiUse
 {

@@ -24,7 +24,7 @@ namespace RensaTra.MultiUse
 		/// Required designer variable.
 		/// </summary>
 		private System.ComponentModel.Container components = null;
-		private RensaTra.Environ.Settings mySettings;
+		private RensaTra.Settings mySettings;
 		private bool bCheckIfValid;
 		/// <summary>
 		/// Starts empty and is set only by an accepted Continue, so an empty result means no vendor
@@ -32,7 +32,7 @@ namespace RensaTra.MultiUse
 		/// </summary>
 		private string strVendor = "";
 
-		public SelectVendor(RensaTra.Environ.Settings settings, bool CheckIfValid)
+		public SelectVendor(RensaTra.Settings settings, bool CheckIfValid)
 		{
 			//
 			// Required for Windows Form Designer support
@@ -168,7 +168,7 @@ namespace RensaTra.MultiUse
 		}
 		#endregion
 
-		public static string ShowScreen(RensaTra.Environ.Settings settings, bool CheckIfValid)
+		public static string ShowScreen(RensaTra.Settings settings, bool CheckIfValid)
 		{
 			SelectVendor frmSelectVendor = new SelectVendor(settings, CheckIfValid);
 			frmSelectVendor.ShowDialog();

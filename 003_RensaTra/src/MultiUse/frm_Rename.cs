@@ -33,7 +33,7 @@ namespace RensaTra.MultiUse
 		/// one; both the key filter in txtNew_KeyPress and the existence check in ActualRename read
 		/// it.
 		/// </summary>
-		private static GarnoDorLib.Records.GarnoDor_Sections enumSection = GarnoDorLib.Records.GarnoDor_Sections.Vendors;		// used
+		private static EBisLib.Records.EBis_Sections enumSection = EBisLib.Records.EBis_Sections.Vendors;		// used
 		/// <summary>
 		/// Set by the ten-argument ShowRenameItem and read only by ActualRename when the duplicate
 		/// check runs.
@@ -258,7 +258,7 @@ namespace RensaTra.MultiUse
 				e.Handled = true;
 				this.CancelRename();
 			}
-			else if (enumSection == GarnoDorLib.Records.GarnoDor_Sections.RegistrationNumbers)
+			else if (enumSection == EBisLib.Records.EBis_Sections.RegistrationNumbers)
 			{
 				// For registration numbers, every key except Backspace is swallowed and replaced
 				// by the text LimitKeys.RegistrationNumberOnly returns, inserted at the caret over
@@ -311,37 +311,37 @@ namespace RensaTra.MultiUse
 		/// The shorter overloads forward an empty Field1 and, where no ID is given, a CurrentID of
 		/// zero, which makes ActualRename check by name.
 		/// </summary>
-		public static string ShowRenameItem(string ConnectionString, GarnoDorLib.Records.GarnoDor_Sections mySection, bool DoNotAllowDuplicates,
+		public static string ShowRenameItem(string ConnectionString, EBisLib.Records.EBis_Sections mySection, bool DoNotAllowDuplicates,
 			long CurrentID, string OldName, string NewName, int cursorLoc)
 		{
 			return ShowRenameItem(ConnectionString, mySection, DoNotAllowDuplicates, OldName, NewName, "", "", CurrentID, cursorLoc, false);
 		}
 
-		public static string ShowRenameItem(string ConnectionString, GarnoDorLib.Records.GarnoDor_Sections mySection, bool DoNotAllowDuplicates,
+		public static string ShowRenameItem(string ConnectionString, EBisLib.Records.EBis_Sections mySection, bool DoNotAllowDuplicates,
 			long CurrentID, string OldName, string NewName, string LocationNow, int cursorLoc)
 		{
 			return ShowRenameItem(ConnectionString, mySection, DoNotAllowDuplicates, OldName, NewName, "", LocationNow, CurrentID, cursorLoc, false);
 		}
 
-		public static string ShowRenameItem(string ConnectionString, GarnoDorLib.Records.GarnoDor_Sections mySection, bool DoNotAllowDuplicates,
+		public static string ShowRenameItem(string ConnectionString, EBisLib.Records.EBis_Sections mySection, bool DoNotAllowDuplicates,
 			string OldName, string NewName, int cursorLoc)
 		{
 			return ShowRenameItem(ConnectionString, mySection, DoNotAllowDuplicates, OldName, NewName, "", "", 0, cursorLoc, false);
 		}
 
-		public static string ShowRenameItem(string ConnectionString, GarnoDorLib.Records.GarnoDor_Sections mySection, bool DoNotAllowDuplicates,
+		public static string ShowRenameItem(string ConnectionString, EBisLib.Records.EBis_Sections mySection, bool DoNotAllowDuplicates,
 			string OldName, string NewName, string LocationNow, int cursorLoc)
 		{
 			return ShowRenameItem(ConnectionString, mySection, DoNotAllowDuplicates, OldName, NewName, "", LocationNow, 0, cursorLoc, false);
 		}
 
-		public static string ShowRenameItem(string ConnectionString, GarnoDorLib.Records.GarnoDor_Sections mySection, bool DoNotAllowDuplicates,
+		public static string ShowRenameItem(string ConnectionString, EBisLib.Records.EBis_Sections mySection, bool DoNotAllowDuplicates,
 			string OldName, string NewName, int cursorLoc, bool HighlightField)
 		{
 			return ShowRenameItem(ConnectionString, mySection, DoNotAllowDuplicates, OldName, NewName, "", "", 0, cursorLoc, HighlightField);
 		}
 
-		public static string ShowRenameItem(string ConnectionString, GarnoDorLib.Records.GarnoDor_Sections mySection, bool DoNotAllowDuplicates,
+		public static string ShowRenameItem(string ConnectionString, EBisLib.Records.EBis_Sections mySection, bool DoNotAllowDuplicates,
 			string OldName, string NewName, string LocationNow, int cursorLoc, bool HighlightField)
 		{
 			return ShowRenameItem(ConnectionString, mySection, DoNotAllowDuplicates, OldName, NewName, "", LocationNow, 0, cursorLoc, HighlightField);
@@ -352,7 +352,7 @@ namespace RensaTra.MultiUse
 		/// ActualRename reads them while the dialog is open. Captions and a per-section MaxLength
 		/// are set next.
 		/// </summary>
-		public static string ShowRenameItem(string ConnectionString, GarnoDorLib.Records.GarnoDor_Sections mySection, bool DoNotAllowDuplicates,
+		public static string ShowRenameItem(string ConnectionString, EBisLib.Records.EBis_Sections mySection, bool DoNotAllowDuplicates,
 			string OldName, string NewName, string Field1, string LocationNow, long CurrentID, int cursorLoc, bool HighlightField)
 		{
 			frm_Rename frmRename = new frm_Rename();
@@ -367,7 +367,7 @@ namespace RensaTra.MultiUse
 			// MaxLength.
 			switch (mySection)
 			{
-				case GarnoDorLib.Records.GarnoDor_Sections.RegistrationNumbers:
+				case EBisLib.Records.EBis_Sections.RegistrationNumbers:
 					frmRename.Text = "Rename Registration Number";
 					frmRename.groupBox1.Text = "Rename Registration Number";
 					frmRename.lblOld.Text = "Current Reg. Number";
@@ -379,7 +379,7 @@ namespace RensaTra.MultiUse
 					frmRename.txtNew.MaxLength = 12;
 					break;
 
-				case GarnoDorLib.Records.GarnoDor_Sections.Companies:
+				case EBisLib.Records.EBis_Sections.Companies:
 					frmRename.Text = "Rename Company";
 					frmRename.groupBox1.Text = "Rename Company";
 					frmRename.lblOld.Text = "Current Company Name";
@@ -389,7 +389,7 @@ namespace RensaTra.MultiUse
 					frmRename.txtNew.MaxLength = 100;
 					break;
 
-				case GarnoDorLib.Records.GarnoDor_Sections.Location:
+				case EBisLib.Records.EBis_Sections.Location:
 					frmRename.Text = "Rename Location";
 					frmRename.groupBox1.Text = "Rename Location";
 					frmRename.lblOld.Text = "Current Location";
@@ -399,7 +399,7 @@ namespace RensaTra.MultiUse
 					frmRename.txtNew.MaxLength = 50;
 					break;
 
-				case GarnoDorLib.Records.GarnoDor_Sections.Currency:
+				case EBisLib.Records.EBis_Sections.Currency:
 					frmRename.Text = "Rename Currency";
 					frmRename.groupBox1.Text = "Rename Currency";
 					frmRename.lblOld.Text = "Current Currency Name";
@@ -409,7 +409,7 @@ namespace RensaTra.MultiUse
 					frmRename.txtNew.MaxLength = 50;
 					break;
 
-				case GarnoDorLib.Records.GarnoDor_Sections.Customers:
+				case EBisLib.Records.EBis_Sections.Customers:
 					frmRename.Text = "Rename Customer";
 					frmRename.groupBox1.Text = "Rename Customer";
 					frmRename.lblOld.Text = "Current Customer Name";
@@ -419,7 +419,7 @@ namespace RensaTra.MultiUse
 					frmRename.txtNew.MaxLength = 50;
 					break;
 
-				case GarnoDorLib.Records.GarnoDor_Sections.CustomerIDs:
+				case EBisLib.Records.EBis_Sections.CustomerIDs:
 					frmRename.Text = "Change Customer ID";
 					frmRename.groupBox1.Text = "Change Customer ID";
 					frmRename.lblOld.Text = "Current Customer ID";
@@ -429,7 +429,7 @@ namespace RensaTra.MultiUse
 					frmRename.txtNew.MaxLength = 50;
 					break;
 
-				case GarnoDorLib.Records.GarnoDor_Sections.ShipTo:
+				case EBisLib.Records.EBis_Sections.ShipTo:
 					frmRename.Text = "Rename Ship-to Description";
 					frmRename.groupBox1.Text = "Rename Ship-to Description";
 					frmRename.lblOld.Text = "Current Description";
@@ -439,7 +439,7 @@ namespace RensaTra.MultiUse
 					frmRename.txtNew.MaxLength = 50;
 					break;
 
-				case GarnoDorLib.Records.GarnoDor_Sections.Fields:
+				case EBisLib.Records.EBis_Sections.Fields:
 					frmRename.Text = "Rename Field";
 					frmRename.groupBox1.Text = "Rename Field";
 					frmRename.lblOld.Text = "Current Field Name";
@@ -449,7 +449,7 @@ namespace RensaTra.MultiUse
 					frmRename.txtNew.MaxLength = 25;
 					break;
 
-				case GarnoDorLib.Records.GarnoDor_Sections.Reports:
+				case EBisLib.Records.EBis_Sections.Reports:
 					frmRename.Text = "Rename Report";
 					frmRename.groupBox1.Text = "Rename Report";
 					frmRename.lblOld.Text = "Current Report";
@@ -459,7 +459,7 @@ namespace RensaTra.MultiUse
 					frmRename.txtNew.MaxLength = 25;
 					break;
 
-				case GarnoDorLib.Records.GarnoDor_Sections.MasterParts:
+				case EBisLib.Records.EBis_Sections.MasterParts:
 					frmRename.Text = "Rename Part";
 					frmRename.groupBox1.Text = "Rename Part";
 					frmRename.lblOld.Text = "Current Part Number";
@@ -469,7 +469,7 @@ namespace RensaTra.MultiUse
 					frmRename.txtNew.MaxLength = 50;
 					break;
 
-				case GarnoDorLib.Records.GarnoDor_Sections.Vendors:
+				case EBisLib.Records.EBis_Sections.Vendors:
 					frmRename.Text = "Rename Vendor";
 					frmRename.groupBox1.Text = "Rename Vendor";
 					frmRename.lblOld.Text = "Current Vendor Name";
@@ -479,7 +479,7 @@ namespace RensaTra.MultiUse
 					frmRename.txtNew.MaxLength = 50;
 					break;
 
-				case GarnoDorLib.Records.GarnoDor_Sections.Counties:
+				case EBisLib.Records.EBis_Sections.Counties:
 					frmRename.Text = "Rename County";
 					frmRename.groupBox1.Text = "Rename County";
 					frmRename.lblOld.Text = "Current County";
@@ -489,7 +489,7 @@ namespace RensaTra.MultiUse
 					frmRename.txtNew.MaxLength = 50;
 					break;
 
-				case GarnoDorLib.Records.GarnoDor_Sections.Tools:
+				case EBisLib.Records.EBis_Sections.Tools:
 					frmRename.Text = "Rename Tool";
 					frmRename.groupBox1.Text = "Rename Tool";
 					frmRename.lblOld.Text = "Current Tool Name";
@@ -499,7 +499,7 @@ namespace RensaTra.MultiUse
 					frmRename.txtNew.MaxLength = 150;
 					break;
 
-				case GarnoDorLib.Records.GarnoDor_Sections.Users:
+				case EBisLib.Records.EBis_Sections.Users:
 					frmRename.Text = "Rename User";
 					frmRename.groupBox1.Text = "Rename User";
 					frmRename.lblOld.Text = "Current Username";
@@ -509,7 +509,7 @@ namespace RensaTra.MultiUse
 					frmRename.txtNew.MaxLength = 50;
 					break;
 
-				case GarnoDorLib.Records.GarnoDor_Sections.RegNumberCompanyNames:
+				case EBisLib.Records.EBis_Sections.RegNumberCompanyNames:
 					frmRename.Text = "Rename Company Name";
 					frmRename.groupBox1.Text = "Rename Company Name";
 					frmRename.lblOld.Text = "Current Company Name";
@@ -547,11 +547,11 @@ namespace RensaTra.MultiUse
 
 			if (bCheckIfExist)
 			{
-				GarnoDorLib.Records.DoesItemExist rsDoesExist;
+				EBisLib.Records.DoesItemExist rsDoesExist;
 				// Without an ID the lookup uses the new name plus strField1; with an ID the
 				// ID-based constructor is used and the new name is not passed.
-				if (lngID == 0) { rsDoesExist = new GarnoDorLib.Records.DoesItemExist(dbString, enumSection, this.txtNew.Text.ToString(), strField1); }
-				else { rsDoesExist = new GarnoDorLib.Records.DoesItemExist(dbString, enumSection, lngID); }
+				if (lngID == 0) { rsDoesExist = new EBisLib.Records.DoesItemExist(dbString, enumSection, this.txtNew.Text.ToString(), strField1); }
+				else { rsDoesExist = new EBisLib.Records.DoesItemExist(dbString, enumSection, lngID); }
 				
 				exists = rsDoesExist.DoesRecordExist();
 			}

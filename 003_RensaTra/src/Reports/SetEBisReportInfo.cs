@@ -1,13 +1,7 @@
 using System;
 using System.Windows.Forms;
 
-using RensaTra.Settings;
-using RensaTra.Common;
-using RensaTra.TaskActions;
-using RensaTra.TunedComponents;
 using EBisLib;
-using EBisLib.Data;
-using EBisLib.Errors;
 using EBisLib.Customize.Reports;
 using EBisLib.Reports;
 using LanraRel.Config;
@@ -21,7 +15,7 @@ namespace RensaTra.Reports
 		}
 
 
-		public static EBisLib.Reports.EBisReportInfo SetGeneralInfo(RensaTra.Settings.Settings mySettings, string ReportName)
+		public static EBisLib.Reports.EBisReportInfo SetGeneralInfo(RensaTra.Settings mySettings, string ReportName)
 		{
 			EBisLib.Reports.EBisReportInfo myInfo = new EBisLib.Reports.EBisReportInfo();
 
@@ -34,14 +28,14 @@ namespace RensaTra.Reports
 			myInfo.CompanyName_ForReport = mySettings.UsingCompany_ForReports;
 
 			myInfo.logoPrefs = LanraRel.Config.CompanyLogo.GetLogoInfo(mySettings.dbString, mySettings.UsingCompany_ForReports, mySettings.glb_LocNow);
-			if(myInfo.logoPrefs.logoType == Logo_Type.LOGO_MOVING )
-				myInfo.myType = PageHeaderChoice.USE_EBISPLUS_STARTUP_SCREEN;
-			else if(myInfo.logoPrefs.logoType == Logo_Type.AUTO_LOGO)
-				myInfo.myType = PageHeaderChoice.USE_EBIS_REPORT_LOGO;
-			else if(myInfo.logoPrefs.logoType == Logo_Type.FIXED_LOGO)
-				myInfo.myType = PageHeaderChoice.USE_USERDEFINED_STARTUP_SCREEN;
+			if(myInfo.logoPrefs.logoType == Logo_Type.Super_Long_Logo )
+				myInfo.myType = PageHeaderChoice.HugeLogo;
+			else if(myInfo.logoPrefs.logoType == Logo_Type.Long_Logo)
+				myInfo.myType = PageHeaderChoice.LargeLogo;
+			else if(myInfo.logoPrefs.logoType == Logo_Type.Square_Logo)
+				myInfo.myType = PageHeaderChoice.CommonSizeLogo;
 			else
-				myInfo.myType = PageHeaderChoice.USE_EBIS_STARTUP_SCREEN;
+				myInfo.myType = PageHeaderChoice.NoLogo;
 
 			myInfo.IsMotorCycle = mySettings.IsMotorCycle;
 

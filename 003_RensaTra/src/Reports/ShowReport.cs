@@ -3,13 +3,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Diagnostics;
 
-using RensaTra.Settings;
-using RensaTra.Common;
-using RensaTra.TaskActions;
-using RensaTra.TunedComponents;
 using EBisLib;
-using EBisLib.Data;
-using EBisLib.Errors;
 using EBisLib.Customize.Reports;
 using EBisLib.Reports;
 namespace RensaTra.Reports

@@ -1,7 +1,4 @@
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Database;
-using GarnoDorLib.Records;
 
 namespace RensaTra.TimeClock
 {

@@ -61,7 +61,7 @@ namespace RensaTra.WO {
         }
 
         private void lblUseStored_Misc_Click(object sender, System.EventArgs e) {
-			string strValue = RensaTra.MultiUse.ActionItems.frmActionItems.ShowScreen(mySettings, EBisLib.Records.ActionItems.ListTypes.MiscChargesNotes, false, false);
+			string strValue = RensaTra.MultiUse.ActionItems.frmActionItems.ShowScreen(mySettings, EBisLib.Records.ActionItems.ListTypes.MiscCharges_Notes, false, false);
             if (strValue != "") {
 				this.mflgLoading = true;
                 try {
@@ -78,7 +78,7 @@ namespace RensaTra.WO {
             if ((this.txtMiscCharges.Text != "")) {
                 try {
                     this.SetCursorWait(true);
-                    EBisLib.Records.ActionItems.ActionItems clsAc = new EBisLib.Records.ActionItems.ActionItems(mySettings.dbString, mySettings.strUserName, EBisLib.Records.ActionItems.ListTypes.MiscChargesNotes);
+                    EBisLib.Records.ActionItems.ActionItems clsAc = new EBisLib.Records.ActionItems.ActionItems(mySettings.dbString, mySettings.strUserName, EBisLib.Records.ActionItems.ListTypes.MiscCharges_Notes);
                     clsAc.AddNewItem(this.txtMiscCharges.Text, true);
                     clsAc.DisposeEverything();
                     clsAc = null;

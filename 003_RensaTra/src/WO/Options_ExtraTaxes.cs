@@ -264,7 +264,7 @@ namespace RensaTra.WO
 			// Redraw is turned off, and the current selection is saved before DataSource is
 			// replaced, because rebinding rebuilds every row.
 			c1List.Redraw = false;
-		    lastLoadedItem.Save(c1List, 0, ListVarType.Int);
+		    lastLoadedItem.Save(c1List, 0, ListVarType.IntegerType);
 
 			// Only this order's taxes are listed; column 0 holds the record ID and the visible
 			// column holds the name.

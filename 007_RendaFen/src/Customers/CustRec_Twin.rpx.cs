@@ -248,7 +248,7 @@ namespace RendaFen.Customers
             }
 
             myLogo = new RendaFen.Logo.BigLogoHeader(this.objInfo, this.ReportHeader, this.txtRptHead_CompName,
-                this.txtRptHead_CompInfo, this.logo, EBisLib.Type.DefaultSizes.ptTwin);
+                this.txtRptHead_CompInfo, this.logo, 1);
             myLogo.MoveInvoiceWordingAtTop += new RendaFen.Logo.GeneralDelegate(myLogo_MoveInvoiceWordingAtTop);
         }
 

@@ -200,7 +200,8 @@ CREATE TABLE Aircraft (
     name varchar(50) NULL,
     make varchar(50) NULL,
     model varchar(50) NULL,
-    qb_class varchar(50) NULL
+    qb_class varchar(50) NULL,
+    times_profile varchar(50) NULL
 );
 
 CREATE TABLE WO_Overview (
@@ -218,7 +219,14 @@ CREATE TABLE WO_Overview (
     date_created datetime NULL,
     due_by datetime NULL,
     wo_type varchar(50) NULL,
-    status_type varchar(50) NULL
+    status_type varchar(50) NULL,
+    currency_override varchar(50) NULL,
+    customer_po varchar(50) NULL,
+    invoice_disclaimer varchar(100) NULL,
+    ro_ship_attn varchar(100) NULL,
+    ro_ship_date datetime NULL,
+    ro_ship_method varchar(50) NULL,
+    terms varchar(50) NULL
 );
 
 CREATE TABLE WO_Status (
@@ -322,7 +330,8 @@ CREATE TABLE Vendors (
     alt_phone varchar(50) NULL,
     fax varchar(50) NULL,
     account varchar(50) NULL,
-    class varchar(50) NULL
+    class varchar(50) NULL,
+    translate_to varchar(50) NULL
 );
 
 CREATE TABLE AC_Owner (
@@ -439,7 +448,14 @@ CREATE TABLE Cores (
     loc_id varchar(50) NULL,
     type int NOT NULL DEFAULT 0,
     company_name varchar(100) NULL,
-    fid bigint NOT NULL DEFAULT 0
+    fid bigint NOT NULL DEFAULT 0,
+    otc_id bigint NOT NULL DEFAULT 0,
+    qty float NOT NULL DEFAULT 0,
+    part_number varchar(50) NULL,
+    descrip varchar(3999) NULL,
+    core_charge float NOT NULL DEFAULT 0,
+    tax float NOT NULL DEFAULT 0,
+    credited bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Customers (
@@ -491,7 +507,8 @@ CREATE TABLE Customers (
     notify_notes bit NOT NULL DEFAULT 0,
     sales_person varchar(50) NULL,
     notify_notes_ro bit NOT NULL DEFAULT 0,
-    notes text NULL
+    notes text NULL,
+    translate_to varchar(50) NULL
 );
 
 CREATE TABLE Customers_OTCInfo (
@@ -554,7 +571,8 @@ CREATE TABLE Deposits (
     cc_type varchar(50) NULL,
     cc_expire varchar(50) NULL,
     cc_authorization varchar(50) NULL,
-    c_date datetime NULL
+    c_date datetime NULL,
+    cc_cvc varchar(10) NULL
 );
 
 CREATE TABLE Fuel_Invent (
@@ -587,7 +605,10 @@ CREATE TABLE Internal_Messages (
 
 CREATE TABLE Kits_Labor_Parts (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    part_number varchar(50) NULL
+    part_number varchar(50) NULL,
+    fid bigint NOT NULL DEFAULT 0,
+    qty float NOT NULL DEFAULT 0,
+    descrip varchar(3999) NULL
 );
 
 CREATE TABLE Kits_Parts_Indiv (
@@ -638,7 +659,9 @@ CREATE TABLE MParts_Serial (
     loc_id varchar(50) NULL,
     cust_id varchar(50) NULL,
     serial varchar(50) NULL,
-    cost float NOT NULL DEFAULT 0
+    cost float NOT NULL DEFAULT 0,
+    condition varchar(50) NULL,
+    price float NOT NULL DEFAULT 0
 );
 
 CREATE TABLE MParts_Stock (
@@ -672,7 +695,24 @@ CREATE TABLE OTC_Overview (
     cust_id bigint NOT NULL DEFAULT 0,
     num int NOT NULL DEFAULT 0,
     date_created datetime NULL,
-    date_proc datetime NULL
+    date_proc datetime NULL,
+    buyer_contact varchar(100) NULL,
+    currency_override varchar(50) NULL,
+    discount_parts float NOT NULL DEFAULT 0,
+    discount_parts_isovercost bit NOT NULL DEFAULT 0,
+    discount_parts_use bit NOT NULL DEFAULT 0,
+    discount_usedealerprices bit NOT NULL DEFAULT 0,
+    hide_notes_printout bit NOT NULL DEFAULT 0,
+    notes text NULL,
+    ship_method varchar(50) NULL,
+    ship_tracking_number varchar(100) NULL,
+    terms varchar(50) NULL,
+    translate_to varchar(50) NULL,
+    tax_wording varchar(50) NULL,
+    ship_billto varchar(1000) NULL,
+    ship_shipto varchar(1000) NULL,
+    backorder_text varchar(100) NULL,
+    tax_breakdown_final text NULL
 );
 
 CREATE TABLE OTC_Parts (
@@ -687,7 +727,17 @@ CREATE TABLE OTC_Parts (
     inspect_po varchar(50) NULL,
     your_price float NOT NULL DEFAULT 0,
     po_num varchar(50) NULL,
-    lot varchar(50) NULL
+    lot varchar(50) NULL,
+    general_retail float NOT NULL DEFAULT 0,
+    qty_need float NOT NULL DEFAULT 0,
+    unit_measure varchar(50) NULL,
+    kit_is bit NOT NULL DEFAULT 0,
+    kit_part_is bit NOT NULL DEFAULT 0,
+    hide_on_invoice bit NOT NULL DEFAULT 0,
+    is_pk_pn_with_subkit varchar(10) NULL,
+    show_net bit NOT NULL DEFAULT 0,
+    serial varchar(50) NULL,
+    condition varchar(50) NULL
 );
 
 CREATE TABLE Options (
@@ -723,7 +773,49 @@ CREATE TABLE Options (
     defaultlcid int NULL,
     ebisshared_override_ac varchar(255) NULL,
     spellcheck_customfile varchar(255) NULL,
-    mooney_online bit NOT NULL DEFAULT 0
+    mooney_online bit NOT NULL DEFAULT 0,
+    use_a4_paper bit NOT NULL DEFAULT 0,
+    deposits_are_credits bit NOT NULL DEFAULT 0,
+    otc_hide_mparts_retail bit NOT NULL DEFAULT 0,
+    mparts_orderstock_showvendor bit NOT NULL DEFAULT 0,
+    otc_quote_show_shipto bit NOT NULL DEFAULT 0,
+    po_show_approval_printout bit NOT NULL DEFAULT 0,
+    wo_logbook_austrailia bit NOT NULL DEFAULT 0,
+    techlog_noamountgen bit NOT NULL DEFAULT 0,
+    wo_custest_nocreditcards bit NOT NULL DEFAULT 0,
+    wo_inv_envelopeheader bit NOT NULL DEFAULT 0,
+    wo_inv_keepitemtogether bit NOT NULL DEFAULT 0,
+    wo_invoice_itemtotals_right bit NOT NULL DEFAULT 0,
+    wo_inv_shoplabor_only_sub bit NOT NULL DEFAULT 0,
+    use_biggerfont_lbook bit NOT NULL DEFAULT 0,
+    wo_logbook_extralargefont bit NOT NULL DEFAULT 0,
+    wo_logbook_xxlfont bit NOT NULL DEFAULT 0,
+    woro_est_inv_no_dates bit NOT NULL DEFAULT 0,
+    wo_est_show_ownerauth bit NOT NULL DEFAULT 0,
+    wo_inv_alwayshideaddchrgs bit NOT NULL DEFAULT 0,
+    wo_invoice_alwayshideparts bit NOT NULL DEFAULT 0,
+    wo_inv_hide_discrepancy bit NOT NULL DEFAULT 0,
+    wo_inv_hide_discrepancy_warr bit NOT NULL DEFAULT 0,
+    woinv_hideparts_itemsauthno_items bit NOT NULL DEFAULT 0,
+    lbook_hide1of1 bit NOT NULL DEFAULT 0,
+    wos_lb_pagenumattop bit NOT NULL DEFAULT 0,
+    wos_lb_pgbrk bit NOT NULL DEFAULT 0,
+    wo_rpt_discreplist_showsignoffs bit NOT NULL DEFAULT 0,
+    wo_maint_rpt_show_rsn bit NOT NULL DEFAULT 0,
+    wo_est_nohrs_anywhere bit NOT NULL DEFAULT 0,
+    wo_inv_nohrs_anywhere bit NOT NULL DEFAULT 0,
+    scheduler_display_by varchar(50) NULL,
+    rename_tax varchar(50) NULL,
+    wo_lb_nudge_6x4 float NOT NULL DEFAULT 0,
+    wo_lb_nudge_5x3 float NOT NULL DEFAULT 0,
+    wo_lb_nudge_fullpage float NOT NULL DEFAULT 0,
+    otc_show_taxed_parts bit NOT NULL DEFAULT 0,
+    otc_show_tax_breakdown bit NOT NULL DEFAULT 0,
+    otc_show_tax_breakdown_final bit NOT NULL DEFAULT 0,
+    otc_show_cust_discount bit NOT NULL DEFAULT 0,
+    line_show_cust_discounts bit NOT NULL DEFAULT 0,
+    line_show_tax_breakdown bit NOT NULL DEFAULT 0,
+    physinvent_use_genloc bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Options_All (
@@ -734,7 +826,28 @@ CREATE TABLE Options_All (
     disable_vendor_msg bit NOT NULL DEFAULT 0,
     disable_nopool_warning bit NOT NULL DEFAULT 0,
     loc_type int NOT NULL DEFAULT 0,
-    heli_user_uptimesonly_allow_complrpt bit NOT NULL DEFAULT 0
+    heli_user_uptimesonly_allow_complrpt bit NOT NULL DEFAULT 0,
+    far91411_rename varchar(50) NULL,
+    far91413_rename varchar(50) NULL,
+    epa_charge_rename varchar(50) NULL,
+    taxid_disclaimer varchar(1000) NULL,
+    use_four_decimals bit NOT NULL DEFAULT 0,
+    lb_fullpage_alwaysheader bit NOT NULL DEFAULT 0,
+    wo_maint_rpt_custom bit NOT NULL DEFAULT 0,
+    printer_errorhandle_mode int NOT NULL DEFAULT 0,
+    billsum_name varchar(100) NULL,
+    billsum_daterange bit NOT NULL DEFAULT 0,
+    billsum_disclaimer text NULL,
+    billsum_showparts bit NOT NULL DEFAULT 0,
+    faa8130_rename varchar(100) NULL,
+    easa_rename varchar(100) NULL,
+    faa8130_unique_track bit NOT NULL DEFAULT 0,
+    faa8130_block2a varchar(255) NULL,
+    faa8130_block2b varchar(255) NULL,
+    easa_rightcorner_version varchar(50) NULL,
+    wo_inv_rename_discrep varchar(50) NULL,
+    wo_inv_rename_caction varchar(50) NULL,
+    pics_location varchar(255) NULL
 );
 
 CREATE TABLE Options_AutoPartPricing (
@@ -776,7 +889,15 @@ CREATE TABLE PO_Overview (
     is_service bit NOT NULL DEFAULT 0,
     department varchar(50) NULL,
     created_by varchar(50) NULL,
-    date_created datetime NULL
+    date_created datetime NULL,
+    terms varchar(50) NULL,
+    notes text NULL,
+    approval varchar(50) NULL,
+    ship_to varchar(1000) NULL,
+    shipping float NOT NULL DEFAULT 0,
+    tax float NOT NULL DEFAULT 0,
+    date_completed datetime NULL,
+    currency_name varchar(50) NULL
 );
 
 CREATE TABLE PO_Parts (
@@ -789,7 +910,9 @@ CREATE TABLE PO_Parts (
     location_code varchar(50) NULL,
     location_city varchar(50) NULL,
     line_code varchar(50) NULL,
-    manufacturer varchar(50) NULL
+    manufacturer varchar(50) NULL,
+    unit_measure varchar(50) NULL,
+    notes text NULL
 );
 
 CREATE TABLE PO_Parts_Dest (
@@ -1019,7 +1142,43 @@ CREATE TABLE WO_Parts (
 CREATE TABLE WO_RO_Info (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     ro_type varchar(50) NULL,
-    fid bigint NOT NULL DEFAULT 0
+    fid bigint NOT NULL DEFAULT 0,
+    eng_make varchar(50) NULL,
+    eng_model varchar(50) NULL,
+    eng_serial varchar(50) NULL,
+    eng_revision varchar(50) NULL,
+    prop_make varchar(50) NULL,
+    prop_partnumber varchar(50) NULL,
+    prop_hub_model varchar(50) NULL,
+    prop_hub_serial varchar(50) NULL,
+    prop_revision varchar(50) NULL,
+    prop_blade_serial1 varchar(50) NULL,
+    prop_blade_serial2 varchar(50) NULL,
+    prop_blade_serial3 varchar(50) NULL,
+    prop_blade_serial4 varchar(50) NULL,
+    prop_blade_serial5 varchar(50) NULL,
+    prop_blade_serial6 varchar(50) NULL,
+    cyl_make varchar(50) NULL,
+    cyl_model varchar(50) NULL,
+    cyl_partnumber varchar(50) NULL,
+    cyl_revision varchar(50) NULL,
+    cyl_serial1 varchar(50) NULL,
+    cyl_serial2 varchar(50) NULL,
+    cyl_serial3 varchar(50) NULL,
+    cyl_serial4 varchar(50) NULL,
+    cyl_serial5 varchar(50) NULL,
+    cyl_serial6 varchar(50) NULL,
+    acc_partnumber varchar(50) NULL,
+    acc_manufacturer varchar(50) NULL,
+    acc_model varchar(50) NULL,
+    acc_serial varchar(50) NULL,
+    acc_revision varchar(50) NULL,
+    acc_lot varchar(50) NULL,
+    acc_unit varchar(50) NULL,
+    faa8130_qty varchar(10) NULL,
+    notes text NULL,
+    print_address_shipto varchar(1000) NULL,
+    print_address_todisplay varchar(50) NULL
 );
 
 CREATE TABLE WO_Service (
@@ -1061,7 +1220,10 @@ CREATE TABLE WO_TechLogs (
     wo_overview_id bigint NOT NULL DEFAULT 0,
     is_ot bit NOT NULL DEFAULT 0,
     wo_estimate_id bigint NOT NULL DEFAULT 0,
-    item_num int NOT NULL DEFAULT 0
+    item_num int NOT NULL DEFAULT 0,
+    fid_user bigint NOT NULL DEFAULT 0,
+    is_override bit NOT NULL DEFAULT 0,
+    override_detail varchar(255) NULL
 );
 
 CREATE TABLE WO_Tools (
@@ -1071,7 +1233,19 @@ CREATE TABLE WO_Tools (
 CREATE TABLE Company_Logos (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     company_name varchar(100) NULL,
-    loc_id varchar(50) NULL
+    loc_id varchar(50) NULL,
+    logo_type int NOT NULL DEFAULT 0,
+    logo_align int NOT NULL DEFAULT 0,
+    logo_sizing int NOT NULL DEFAULT 0,
+    file_name varchar(255) NULL,
+    hide_company_name bit NOT NULL DEFAULT 0,
+    donotuse_ifpossible bit NOT NULL DEFAULT 0,
+    override_height float NOT NULL DEFAULT 0,
+    override_width float NOT NULL DEFAULT 0,
+    override_margin float NOT NULL DEFAULT 0,
+    override_height2 float NOT NULL DEFAULT 0,
+    override_width2 float NOT NULL DEFAULT 0,
+    override_margin2 float NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Fuel_Truck (
@@ -1150,8 +1324,41 @@ CREATE TABLE UpgradeInfo (
 
 CREATE TABLE Users_Windows (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    related_id bigint NOT NULL DEFAULT 0
+    related_id bigint NOT NULL DEFAULT 0,
+    msg_send_l int NOT NULL DEFAULT 0,
+    msg_send_t int NOT NULL DEFAULT 0,
+    msg_view_l int NOT NULL DEFAULT 0,
+    msg_view_t int NOT NULL DEFAULT 0,
+    msg_list_l int NOT NULL DEFAULT 0,
+    msg_list_t int NOT NULL DEFAULT 0,
+    msgs_list_woro_l int NOT NULL DEFAULT 0,
+    msgs_list_woro_t int NOT NULL DEFAULT 0,
+    help_sendmsg_l int NOT NULL DEFAULT 0,
+    help_sendmsg_t int NOT NULL DEFAULT 0,
+    garritix_msgrec_l int NOT NULL DEFAULT 0,
+    garritix_msgrec_t int NOT NULL DEFAULT 0,
+    timeclock_list_l int NOT NULL DEFAULT 0,
+    timeclock_list_t int NOT NULL DEFAULT 0,
+    timeclock_reports_l int NOT NULL DEFAULT 0,
+    timeclock_reports_t int NOT NULL DEFAULT 0
 );
+
+CREATE TABLE ActionItems (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    list_type int NOT NULL DEFAULT 0,
+    item varchar(4000) NULL,
+    added_by varchar(50) NULL,
+    date_added datetime NULL
+);
+
+CREATE TABLE Options_CreditCards (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    cc_name varchar(50) NULL
+);
+INSERT INTO Options_CreditCards (cc_name) VALUES ('Visa');
+INSERT INTO Options_CreditCards (cc_name) VALUES ('MasterCard');
+INSERT INTO Options_CreditCards (cc_name) VALUES ('American Express');
+INSERT INTO Options_CreditCards (cc_name) VALUES ('Discover');
 
 CREATE TABLE WO_Warranty (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -1188,7 +1395,16 @@ CREATE TABLE Fuel_Invoice (
     taxable bit NOT NULL DEFAULT 0,
     tax_rate float NOT NULL DEFAULT 0,
     tax_wording varchar(50) NULL,
-    prepaid_amount float NOT NULL DEFAULT 0
+    prepaid_amount float NOT NULL DEFAULT 0,
+    nnumber varchar(50) NULL,
+    terms varchar(50) NULL,
+    notes text NULL,
+    discount_use bit NOT NULL DEFAULT 0,
+    discount_type int NOT NULL DEFAULT 0,
+    discount_number float NOT NULL DEFAULT 0,
+    parts_discount_use bit NOT NULL DEFAULT 0,
+    parts_discount_isovercost bit NOT NULL DEFAULT 0,
+    parts_discount_number float NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Fuel_Invoice_Items (
@@ -1202,6 +1418,203 @@ CREATE TABLE Fuel_Invoice_Items (
     retail float NOT NULL DEFAULT 0,
     taxable bit NOT NULL DEFAULT 0,
     dates_added varchar(255) NULL
+);
+
+CREATE TABLE Report_Renames (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    po_parts varchar(100) NULL,
+    po_service varchar(100) NULL,
+    wo_inv_override_sign varchar(255) NULL,
+    wo_maint_form_name varchar(100) NULL,
+    wo_invoice varchar(100) NULL,
+    wo_invoice_warr varchar(100) NULL,
+    wo_invoice_line2 varchar(100) NULL,
+    wo_invoice_warr_line2 varchar(100) NULL,
+    faa8130_no_gray bit NOT NULL DEFAULT 0,
+    faa8130_block13_drawX bit NOT NULL DEFAULT 0,
+    faa8130_block4_phoneAndEmail bit NOT NULL DEFAULT 0,
+    faa8130_block4_shipAddress bit NOT NULL DEFAULT 0,
+    maint_rpt2_custom_exclude_signoffs varchar(1000) NULL,
+    maint_rpt2_custom_hide_actt bit NOT NULL DEFAULT 0,
+    maint_rpt2_custom_hide_pagenum bit NOT NULL DEFAULT 0,
+    maint_rpt2_custom_hide_ata bit NOT NULL DEFAULT 0,
+    maint_rpt_topdate_use_bottom bit NOT NULL DEFAULT 0,
+    mainttask2_acinfo varchar(255) NULL,
+    mainttask2_norii bit NOT NULL DEFAULT 0,
+    mainttask2_rts_rename varchar(255) NULL
+);
+
+CREATE TABLE AC_Times_Profiles_Items (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    profile varchar(50) NULL,
+    reading_name varchar(50) NULL,
+    maint_column varchar(50) NULL,
+    reports varchar(1000) NULL
+);
+
+CREATE TABLE Currencies (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    name varchar(50) NULL,
+    lcid int NOT NULL DEFAULT 0,
+    exchange_rate float NOT NULL DEFAULT 0,
+    bank_info text NULL,
+    is_default bit NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Company_Info (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    company_name varchar(100) NULL,
+    loc_id varchar(50) NULL,
+    address varchar(100) NULL,
+    address2 varchar(100) NULL,
+    city varchar(50) NULL,
+    state varchar(50) NULL,
+    zip varchar(50) NULL,
+    country varchar(50) NULL,
+    use_country bit NOT NULL DEFAULT 0,
+    phone varchar(50) NULL,
+    fax varchar(50) NULL,
+    email varchar(100) NULL,
+    website varchar(100) NULL,
+    rsn_number varchar(50) NULL,
+    tax_id varchar(50) NULL
+);
+
+CREATE TABLE Company_MLocations (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    loc_id varchar(50) NULL,
+    company_name varchar(100) NULL,
+    po_billing_default bit NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Instructions (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    loc_id varchar(50) NULL,
+    company_name varchar(100) NULL,
+    wo_parts_estimate text NULL,
+    wo_parts_invoice text NULL,
+    line_invoice text NULL,
+    po_parts text NULL,
+    po_service text NULL,
+    po_request_pricing text NULL,
+    po_request_pricing_bold text NULL,
+    otc_quote text NULL,
+    otc_invoice text NULL,
+    otc_return text NULL,
+    otc_packingslip text NULL,
+    cores_invoice text NULL,
+    ro_ps_conformity_header varchar(100) NULL,
+    ro_ps_conformity_text text NULL,
+    ro_ps_delivery_header varchar(100) NULL,
+    ro_ps_delivery_text text NULL,
+    ro_statement text NULL
+);
+
+CREATE TABLE RO_Disclaimers (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    loc_id varchar(50) NULL,
+    name varchar(100) NULL,
+    statement text NULL
+);
+
+CREATE TABLE Translate_Disclaimers (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    language varchar(50) NULL,
+    disclaimer varchar(100) NULL,
+    value text NULL
+);
+
+CREATE TABLE Translations (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    language varchar(50) NULL,
+    orig_val varchar(255) NULL,
+    new_val varchar(255) NULL
+);
+
+CREATE TABLE Kits_Labor (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    kit_name varchar(50) NULL,
+    discrep text NULL,
+    caction text NULL,
+    category varchar(50) NULL
+);
+
+CREATE TABLE Kits_Labor_OSR (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    vendor varchar(50) NULL,
+    part_number varchar(50) NULL,
+    descrip varchar(3999) NULL
+);
+
+CREATE TABLE Kits_Labor_Tools (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    tool_name varchar(50) NULL,
+    descrip varchar(3999) NULL
+);
+
+CREATE TABLE Aircraft_ADs (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    nnumber varchar(50) NULL,
+    ad_num varchar(50) NULL,
+    name varchar(255) NULL,
+    revision_date datetime NULL,
+    last_inspect datetime NULL,
+    is_recurring bit NOT NULL DEFAULT 0,
+    reoccur_date datetime NULL,
+    reoccur_time float NOT NULL DEFAULT 0,
+    cycles float NOT NULL DEFAULT 0,
+    landings float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Aircraft_Appliances (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    nnumber varchar(50) NULL,
+    name varchar(100) NULL,
+    man varchar(50) NULL,
+    model varchar(50) NULL,
+    part_number varchar(50) NULL,
+    serial varchar(50) NULL,
+    station_weight varchar(50) NULL,
+    last_update datetime NULL,
+    date_due datetime NULL,
+    time_due float NOT NULL DEFAULT 0,
+    cycles float NOT NULL DEFAULT 0,
+    landings float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Designer_Overview (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    report_name varchar(100) NULL,
+    sql_select text NULL,
+    page_header int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Designer_Fields (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    real_field varchar(100) NULL,
+    label_name varchar(100) NULL,
+    field_width float NOT NULL DEFAULT 0,
+    field_type varchar(50) NULL,
+    rnk int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Designer_Sums (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    field_def varchar(100) NULL,
+    field_label varchar(100) NULL,
+    rnk int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Designer_Calcs (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    calc_name varchar(100) NULL,
+    calc_definition varchar(1000) NULL,
+    rnk int NOT NULL DEFAULT 0
 );
 
 -- procedures the accounting integration (RensaTra.Integ) calls; each is one statement, created when the catalog lacks it
@@ -1234,8 +1647,16 @@ AS
 SELECT * FROM Integ_Trans WHERE processed_parts = 0 AND id <= @max_id AND loc_id = @loc_id
 AND type IN ('mparts', 'mparts_stock', 'mparts_serial', 'mparts_perloc') ORDER BY id ASC;
 
+-- procedure the physical inventory reports (RendaFen) call: 1 when the location prints the general location
+CREATE PROCEDURE Options_MPartsPhysInvent_UseGenLoc
+@loc_id varchar(50)
+AS
+SELECT TOP 1 physinvent_use_genloc FROM Options WHERE loc_id = @loc_id;
+
 -- first rows of a new catalog: the settings row shared by all locations, and a first user who can log in
 INSERT INTO Options_All DEFAULT VALUES;
+
+INSERT INTO Report_Renames DEFAULT VALUES;
 
 INSERT INTO Company (company_name, is_main) VALUES ('', 1);
 

@@ -826,12 +826,12 @@ namespace RensaTra.MultiUse.ActionItems
 				}
 				else myInfo.logoPrefs = LanraRel.Config.CompanyLogo.GetLogoInfo( mySettings.dbString, mySettings.UsingCompany_ForReports, mySettings.glb_LocNow );
 
-				// The page header follows the logo type; any type other than Custom, Division or
-				// None falls back to the last header choice.
-				if( myInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Custom ) myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.CustomLogo;
-				else if( myInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Division ) myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.DivisionLogo;
-				else if( myInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.None ) myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.NoLogo;
-				else myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.BrirovikLogo;
+				// The page header follows the logo type; any type other than Square, Long or No logo
+				// falls back to the last header choice.
+				if( myInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Square_Logo ) myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.CommonSizeLogo;
+				else if( myInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Long_Logo ) myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.LargeLogo;
+				else if( myInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.No_Logo ) myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.NoLogo;
+				else myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.HugeLogo;
 			
 				// Uses the caption chosen by SetLabels, e.g. "List of Action Items:
 				// Discrepancies".

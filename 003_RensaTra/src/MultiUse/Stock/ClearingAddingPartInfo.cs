@@ -1,7 +1,6 @@
 using System.Data.SqlClient;
 using EBisLib;
 using LanraRel.Config;
-using EBisLib.Enums;
 
 namespace RensaTra.MultiUse.Stock
 {

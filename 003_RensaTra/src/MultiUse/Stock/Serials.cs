@@ -27,14 +27,14 @@ namespace RensaTra.MultiUse.Stock
 		/// </summary>
 		private System.ComponentModel.Container components = null;
 		public RensaTra.MultiUse.Stock.ReturnSerialInfo snInfo;
-		private RensaTra.Environ.Settings mySettings;
+		private RensaTra.Settings mySettings;
 		private string strPartNumber;
 		private string strLocationID;
 		private string strPreExistFilter = "";
 		private string strCustomerName = "";
 		private string strRegNumber = "";
 
-		public Serials(RensaTra.Environ.Settings settings, string PartNumber, string LocationID, string CustomerName, string RegNumber)
+		public Serials(RensaTra.Settings settings, string PartNumber, string LocationID, string CustomerName, string RegNumber)
 		{
 			//
 			// Required for Windows Form Designer support
@@ -193,7 +193,7 @@ namespace RensaTra.MultiUse.Stock
 			}
 		}
 
-		public static RensaTra.MultiUse.Stock.ReturnSerialInfo ShowScreen(RensaTra.Environ.Settings settings, string PartNumber, string LocationID, string CustomerName, string RegNumber)
+		public static RensaTra.MultiUse.Stock.ReturnSerialInfo ShowScreen(RensaTra.Settings settings, string PartNumber, string LocationID, string CustomerName, string RegNumber)
 		{
 			Serials frmSerial = new Serials(settings, PartNumber, LocationID, CustomerName, RegNumber);
 			// ShowDialog blocks until the form closes, so snInfo is read after the user has chosen

@@ -1,11 +1,5 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Controls;
-using GarnoDorLib.Database;
-using GarnoDorLib.Records;
-using GarnoDorLib.Records.MasterParts.Quantities;
-using GarnoDorLib.Records.MasterParts.PartsLists;
 
 namespace RensaTra.MultiUse.Stock
 {

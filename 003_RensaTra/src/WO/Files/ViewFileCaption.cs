@@ -422,7 +422,7 @@ namespace RensaTra.WO.Files
 				string OldName = CalvaTia.FileIO.FileInfo.ReturnFileName_NoExtension(myFile.FileName);
 				string OldFileExtension = CalvaTia.FileIO.FileInfo.ReturnFileExtension(myFile.FileName);
 
-				string FileName = ObreRa.MultiUse.frm_Rename.ShowRenameItem_Generic("Rename File", OldName, OldName, 0, 
+				string FileName = RensaTra.MultiUse.frm_Rename.ShowRenameItem_Generic("Rename File", OldName, OldName, 0, 
 					true, "Old File Name", "New File Name");
 				RefreshScreen();
 				// An empty result means the user cancelled. The method returns before the wait

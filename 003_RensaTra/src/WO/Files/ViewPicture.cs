@@ -937,7 +937,7 @@ namespace RensaTra.WO.Files
                 string OldName = CalvaTia.FileIO.FileInfo.ReturnFileName_NoExtension(myPic.FileName);
                 string OldExt = CalvaTia.FileIO.FileInfo.ReturnFileExtension(myPic.FileName);
 
-                string NewName = frm_Rename.ShowRenameItem_Generic("Rename File", OldName, OldName, 0, true, "Old File Name", "New File Name");
+                string NewName = RensaTra.MultiUse.frm_Rename.ShowRenameItem_Generic("Rename File", OldName, OldName, 0, true, "Old File Name", "New File Name");
 
                 RefreshScreen();
 

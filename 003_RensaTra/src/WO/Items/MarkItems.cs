@@ -314,7 +314,7 @@ namespace RensaTra.WO.Items
 			ObreRa.Controls.GetSetLastLoadedItem GetLast = new ObreRa.Controls.GetSetLastLoadedItem();
 			// The Save and Load calls wrap the rebind and both use column 1, so GetLast can
 			// reapply to the new rows what it saved from the old ones.
-			GetLast.Save(c1List,1,ObreRa.Controls.ListVarType.ItemNumber);
+			GetLast.Save(c1List,1,ObreRa.Controls.ListVarType.IntegerType);
 			c1List.DoubleBuffer =true;
 
 			// The grid is bound to a copy of the returned table.

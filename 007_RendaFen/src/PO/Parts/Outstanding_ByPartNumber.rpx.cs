@@ -32,15 +32,15 @@ namespace RendaFen.PO.Parts
             Document.Name = "EBis " + objInfo.ReportName;
             this.PageSettings.Orientation = PageOrientation.Landscape;
 
-            RendaFen.Customers.Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
+            RendaFen.Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
  
-            RendaFen.Customers.Common.GeneratePageHeader.SetPageHeader(this.PageHeader, objInfo.myType,
+            RendaFen.GeneratePageHeader.SetPageHeader(this.PageHeader, objInfo.myType,
                 objInfo.ReportName,
                 objInfo.ConnectionString, objInfo.CompanyName,
                 objInfo.glb_loctype, objInfo.LocationID,
                 false, false, "", objInfo.logoPrefs, false, true, "", true);
 
-            RendaFen.Customers.Common.SetPageFooters(this.PageFooter, false, true);
+            RendaFen.Common.SetPageFooters(this.PageFooter, false, true);
 
             dv = EBisLib.Records.PO.Parts.Reports.OutstandingParts_ByPartNumber(
                 objInfo.ConnectionString, objInfo.LocationID);

@@ -431,7 +431,7 @@ namespace RendaFen.WO.ROs
 
         public void InitializeComponent()
         {
-            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FAA8130d3));
+            System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FAA8130d3_Pre2014));
             this.Detail = new DataDynamics.ActiveReports.Detail();
             this.Shape5 = new DataDynamics.ActiveReports.Shape();
             this.Line1 = new DataDynamics.ActiveReports.Line();

@@ -6,6 +6,7 @@ using DataDynamics.ActiveReports.Document;
 using CalvaTia;
 using System.IO;
 using CalvaTia.Formatting;
+using Formatting = CalvaTia.Formatting.Formatting;
 using EBisLib.Reports;
 
 namespace RendaFen.WO.Totals

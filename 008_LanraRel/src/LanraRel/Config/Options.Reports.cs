@@ -89,7 +89,6 @@ namespace LanraRel.Config
 		public static bool WO__Estimate_ShowOwnerAuthorization(string ConnectionString, string LocationID) { return Rpt_Bool(ConnectionString, LocationID, "wo_est_show_ownerauth"); }
 		public static bool WO__Invoice_AlwaysHideAddCharges(string ConnectionString, string LocationID) { return Rpt_Bool(ConnectionString, LocationID, "wo_inv_alwayshideaddchrgs"); }
 		public static bool WO__Invoice_AlwaysHideParts(string ConnectionString, string LocationID) { return Rpt_Bool(ConnectionString, LocationID, "wo_invoice_alwayshideparts"); }
-		public static bool WO__Invoice_HideDiscrepancy(string ConnectionString, string LocationID) { return Rpt_Bool(ConnectionString, LocationID, "wo_inv_hide_discrepancy"); }
 		public static bool WO__Invoice_HidePartsOnAuthNoItems(string ConnectionString, string LocationID) { return Rpt_Bool(ConnectionString, LocationID, "woinv_hideparts_itemsauthno_items"); }
 		public static bool WO__LogBook_HidePage1of1(string ConnectionString, string LocationID) { return Rpt_Bool(ConnectionString, LocationID, "lbook_hide1of1"); }
 		public static bool WO__LogBook_ShowPageNumAtTop(string ConnectionString, string LocationID) { return Rpt_Bool(ConnectionString, LocationID, "wos_lb_pagenumattop"); }
@@ -107,6 +106,12 @@ namespace LanraRel.Config
 		public static string Rename__Tax(string ConnectionString, string LocationID)
 		{
 			return Rpt_Value(ConnectionString, LocationID, "rename_tax").ToString();
+		}
+
+		/// <summary>[0] regular, [1] warranty invoices: hide the discrepancy of items.</summary>
+		public static bool[] WO__Invoice_HideDiscrepancy(string ConnectionString, string LocationID)
+		{
+			return new bool[] { Rpt_Bool(ConnectionString, LocationID, "wo_inv_hide_discrepancy"), Rpt_Bool(ConnectionString, LocationID, "wo_inv_hide_discrepancy_warr") };
 		}
 
 		/// <summary>[0] estimate, [1] invoice: print no hours anywhere.</summary>

@@ -12,18 +12,18 @@ namespace EBisLib.Records.PO
 	{
 		/// <summary>
 		/// Tables PO (0: the order and its vendor's address), Parts (1: the lines, extended = qty * price) and,
-		/// with IncludeDestinations, Destinations (2: where each line's quantity goes, PO_Parts_Dest).
+		/// unless NoDestinations, Destinations (2: where each line's quantity goes, PO_Parts_Dest).
 		/// </summary>
-		public static DataSet GetPO_Parts(string dbString, long PO_ID, bool IncludeDestinations)
+		public static DataSet GetPO_Parts(string dbString, long PO_ID, bool NoDestinations)
 		{
 			string sql = PO_Select + "SELECT p.*, p.qty * p.price as extended FROM PO_Parts p WHERE p.fid = @id ORDER BY p.id;";
-			if (IncludeDestinations)
+			if (!NoDestinations)
 			{
 				sql += "SELECT d.* FROM PO_Parts_Dest d, PO_Parts p WHERE d.fid = p.id AND p.fid = @id ORDER BY d.fid, d.id;";
 			}
 			DataSet ds = Query(dbString, sql, PO_ID);
 			ds.Tables[1].TableName = "Parts";
-			if (IncludeDestinations) { ds.Tables[2].TableName = "Destinations"; }
+			if (!NoDestinations) { ds.Tables[2].TableName = "Destinations"; }
 			return ds;
 		}
 
