@@ -11,6 +11,14 @@ using System;
 using System.Windows.Forms;
 using C1.Win.C1Command;
 
+namespace RensaTra.Files
+{
+	public partial class Media : Form
+	{
+		public Media() { throw new NotSupportedException("Media is not in the build yet"); }
+		public void CloseScreensIfOpen() { }
+	}
+}
 namespace RensaTra.Customers
 {
 	public partial class CustomerInfo : Form

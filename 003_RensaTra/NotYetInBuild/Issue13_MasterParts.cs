@@ -31,14 +31,6 @@ namespace RensaTra.MasterParts.PartStore.Direct
 {
 	public partial class GetPartPricing : Form { public GetPartPricing() { throw new NotSupportedException("GetPartPricing is not in the build yet"); } }
 }
-namespace RensaTra.Vendors
-{
-	public partial class Vendors_Main : Form { public Vendors_Main() { throw new NotSupportedException("Vendors_Main is not in the build yet"); } }
-}
-namespace RensaTra.Tools
-{
-	public partial class Tools_Main : Form { public Tools_Main() { throw new NotSupportedException("Tools_Main is not in the build yet"); } }
-}
 namespace RensaTra.Cores
 {
 	public partial class Cores_Load : Form { public Cores_Load() { throw new NotSupportedException("Cores_Load is not in the build yet"); } }
@@ -62,7 +54,6 @@ namespace RensaTra
 		private void RunNotifications() { }
 		private void c1MasterParts_Click(object sender, ClickEventArgs e) { }
 		private void c1RequestForStock_Click(object sender, ClickEventArgs e) { }
-		private void c1Tools_Click(object sender, ClickEventArgs e) { }
 		private void c1Cores_Click(object sender, ClickEventArgs e) { }
 		private void c1FindOnline_Click(object sender, ClickEventArgs e) { }
 		private void c1PreOrders_Click(object sender, ClickEventArgs e) { }
@@ -72,8 +63,6 @@ namespace RensaTra
 		private void c1AutoPartPricing_Click(object sender, ClickEventArgs e) { }
 		private void c1OutsidePart_Click(object sender, ClickEventArgs e) { }
 		private void c1Warranty_Click(object sender, ClickEventArgs e) { }
-		private void c1ExportLKit_Click(object sender, ClickEventArgs e) { }
-		private void c1Vendors_Click(object sender, ClickEventArgs e) { }
 		private void c1OrderParts_Click(object sender, ClickEventArgs e) { }
 		private void c1AutoMatrixOnline_Click(object sender, ClickEventArgs e) { }
 		private void c1AvialTest_Click(object sender, ClickEventArgs e) { }

@@ -11,10 +11,6 @@ using System;
 using System.Windows.Forms;
 using C1.Win.C1Command;
 
-namespace RensaTra.Currency
-{
-	public partial class Currencies : Form { public Currencies() { throw new NotSupportedException("Currencies is not in the build yet"); } }
-}
 namespace RensaTra.OTC
 {
 	public partial class OTCMainScreen : Form
@@ -63,7 +59,6 @@ namespace RensaTra
 		private void c1MoveFuel_Click(object sender, ClickEventArgs e) { }
 		private void c1UpdateFuelRetails_Click(object sender, ClickEventArgs e) { }
 		private void c1LineServices_Click(object sender, ClickEventArgs e) { }
-		private void c1Currencies_Click(object sender, ClickEventArgs e) { }
 		private void c1CurrencyRates_Click(object sender, ClickEventArgs e) { }
 		private void c1DiscountCodes_Click(object sender, ClickEventArgs e) { }
 		private void c1ExtraTaxes_Click(object sender, ClickEventArgs e) { }

@@ -17,14 +17,13 @@ namespace RensaTra.Config
 }
 namespace RensaTra.Admin
 {
-	public partial class AdminMain : Form { public AdminMain() { throw new NotSupportedException("AdminMain is not in the build yet"); } }
 	public partial class OTC_Totals : Form { public OTC_Totals() { throw new NotSupportedException("OTC_Totals is not in the build yet"); } }
 	public partial class PO_Totals : Form { public PO_Totals() { throw new NotSupportedException("PO_Totals is not in the build yet"); } }
-	public partial class WO_Totals : Form { public WO_Totals() { throw new NotSupportedException("WO_Totals is not in the build yet"); } }
 	public partial class WO_TechLogs_Delete : Form
 	{
 		public WO_TechLogs_Delete(Settings settings) { throw new NotSupportedException("WO_TechLogs_Delete is not in the build yet"); }
 	}
+	public partial class WO_Totals : Form { public WO_Totals() { throw new NotSupportedException("WO_Totals is not in the build yet"); } }
 }
 namespace RensaTra.Accounting
 {
@@ -34,21 +33,13 @@ namespace RensaTra
 {
 	public partial class mdiMain
 	{
-		private void c1CurrencyConversion_CheckedChanged(object sender, CheckedChangedEventArgs e) { }
-		private void c1DefaultManufPart_CheckedChanged(object sender, CheckedChangedEventArgs e) { }
 		private void c1Prefs_Click(object sender, ClickEventArgs e) { }
 		private void c1Background_Click(object sender, ClickEventArgs e) { }
 		private void c1CountyDB_Click(object sender, ClickEventArgs e) { }
 		private void c1OnlineOptions_Click(object sender, ClickEventArgs e) { }
 		private void c1WOROTotals_Click(object sender, ClickEventArgs e) { }
-		private void c1ShowAdmin_Click(object sender, ClickEventArgs e) { }
-		private void c1UseDivision_Click(object sender, ClickEventArgs e) { }
-		private void c1UseDifferentComp_Click(object sender, ClickEventArgs e) { }
-		private void c1ChangeLocation_Click(object sender, ClickEventArgs e) { }
 		private void c1AccountingLog_Click(object sender, ClickEventArgs e) { }
 		private void c1OTJReports_Click(object sender, ClickEventArgs e) { }
 		private void c1TimeClockAdjustment_Click(object sender, ClickEventArgs e) { }
-		private void c1CurrencyConversion_Click(object sender, ClickEventArgs e) { }
-		private void c1DefaultManufPart_Click(object sender, ClickEventArgs e) { }
 	}
 }

@@ -41,9 +41,8 @@ namespace IntegTests
 				psi.UseShellExecute = false;
 				psi.RedirectStandardOutput = true;
 				psi.RedirectStandardError = true;
+				// its output (a line at start) stays unread: reading it asynchronously can hang Mono's runner at exit
 				server = Process.Start(psi);
-				server.BeginOutputReadLine();
-				server.BeginErrorReadLine();
 			}
 			for (int i = 0; ; i++)
 			{
@@ -109,7 +108,7 @@ namespace IntegTests
 
 		public void Dispose()
 		{
-			if (server != null) { try { server.Kill(); server.WaitForExit(5000); } catch (Exception) { } }
+			if (server != null) { try { server.Kill(); } catch (Exception) { } }
 			if (dataDir != null) { try { Directory.Delete(dataDir, true); } catch (Exception) { } }
 		}
 	}

@@ -41,7 +41,6 @@ namespace ReportsTests
 			RendaFen.OTC.Invoice_OTC rpt = new RendaFen.OTC.Invoice_OTC(db.Info("OTC Invoice"), id, true, false, false, 1033, false);
 			List<List<string>> pages = ReportsDb.Pages(rpt);
 			List<string> all = pages.SelectMany(p => p).ToList();
-			Console.WriteLine(string.Join(" | ", all));
 
 			Assert.Single(pages);
 			Assert.Contains("1001", all);

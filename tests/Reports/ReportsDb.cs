@@ -57,6 +57,7 @@ namespace ReportsTests
 			dbString = UpgradeDB3_2005.AccessData.Create_ConnectionString(host, catalog, user, pass) + ";Pooling=false";
 			UpgradeDB3_2005.Builds builds = new UpgradeDB3_2005.Builds(dbString, host, catalog, user, pass);
 			Assert.True(builds.RunBuilds(), string.Join("\r\n", builds.Errors.ToArray()));
+			Exec("INSERT INTO Currencies (name, lcid, is_default) VALUES ('US Dollar', 1033, 1)");
 			Exec("INSERT INTO Company_Info (company_name, loc_id, address, city, state, zip, phone) VALUES ('Prop Shop', '', '9 Hangar Way', 'Wichita', 'KS', '67209', '316-555-0100')");
 		}
 

@@ -1,6 +1,4 @@
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Records;
 
 namespace RensaTra.Admin
 {

@@ -13,20 +13,11 @@ using System.Data;
 using System.Data.SqlClient;
 
 using EBisLib;
-using EBisLib.Sprocs;
 using EBisLib.Records;
-using ObreRa.Common;
 using EBisLib.Reports;
-using EBisLib.CustomReport;
-using EBisLib.CustomReport.ValueObjects;
 
-using ActiveReports;
-using ActiveReports.Viewer;
 using ObreRa.MultiUse;
-using RensaTra.SpecialControls;
-using RensaTra.Tranx;
 using C1.Win.C1FlexGrid;
-using TaskScheduler;
 
 namespace RensaTra.Admin
 {
@@ -298,7 +289,7 @@ namespace RensaTra.Admin
 			String sWord = this.c1List1[this.c1List1.RowSel, 1].ToString();
 			if (sWord!="")
 			{
-				String sNewWord = ObreRa.MultiUse.frm_Rename.ShowRenameItem_Generic(
+				String sNewWord = RensaTra.MultiUse.frm_Rename.ShowRenameItem_Generic(
 					"Edit \"" + sWord + "\"", sWord, sWord, 0, true, "Current Word", "New Word");
 				// An empty return from the rename dialog is taken as a cancel, so nothing is
 				// changed.

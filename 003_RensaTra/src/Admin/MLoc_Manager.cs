@@ -408,7 +408,7 @@ namespace RensaTra.Admin
 			{
 				DataTable thisTable;
 
-				thisTable = GarnoDorLib.Config.Company_MLocations.ListAllCompanies(mySettings.dbString);
+				thisTable = LanraRel.Config.Company_MLocations.ListAllCompanies(mySettings.dbString);
 				ObreRa.Controls.ComboBoxItems.FillCombo(cmbLocation, thisTable, 0);
 				// Inserted at index 0 so it sits above the listed locations; the LoadInfo_*
 				// methods turn this text into an empty loc_id.
@@ -431,17 +431,17 @@ namespace RensaTra.Admin
 				string LocCompName = "";
 
 				if (mySettings.IsProXL)
-					LocCompName = GarnoDorLib.Config.Company_MLocations.GetCompanyNameFromLocName(mySettings.dbString, strLocID);
+					LocCompName = LanraRel.Config.Company_MLocations.GetCompanyNameFromLocName(mySettings.dbString, strLocID);
 				else
-					LocCompName = GarnoDorLib.Config.CompanyInfo.GetMainCompanyName(mySettings.dbString);
+					LocCompName = LanraRel.Config.CompanyInfo.GetMainCompanyName(mySettings.dbString);
 
 				System.Collections.ArrayList AList;
 				// ListAllCompanies_ForMain returns the companies configured under a parent; both
 				// branches pass the parent company's name.
 				if (mySettings.IsProXL)
-					AList = GarnoDorLib.Config.Company_MCompanies.ListAllCompanies_ForMain(mySettings.dbString, LocCompName);
+					AList = LanraRel.Config.Company_MCompanies.ListAllCompanies_ForMain(mySettings.dbString, LocCompName);
 				else
-					AList = GarnoDorLib.Config.Company_MCompanies.ListAllCompanies_ForMain(mySettings.dbString, GarnoDorLib.Config.CompanyInfo.GetMainCompanyName(mySettings.dbString));
+					AList = LanraRel.Config.Company_MCompanies.ListAllCompanies_ForMain(mySettings.dbString, LanraRel.Config.CompanyInfo.GetMainCompanyName(mySettings.dbString));
 
 				//Remove all items from combobox.  We need to now insert the configured multiple company names
 				//so they can be used to modify the data.
@@ -1171,9 +1171,9 @@ namespace RensaTra.Admin
 
 				string myCompanyName = "";
 				if (mySettings.IsProX || mySettings.IsProXL)
-					myCompanyName = GarnoDorLib.Config.Company_MLocations.GetCompanyNameFromLocName(mySettings.dbString, cmbNewLocation.Text);
+					myCompanyName = LanraRel.Config.Company_MLocations.GetCompanyNameFromLocName(mySettings.dbString, cmbNewLocation.Text);
 				else
-					myCompanyName = GarnoDorLib.Config.CompanyInfo.GetMainCompanyName(mySettings.dbString);
+					myCompanyName = LanraRel.Config.CompanyInfo.GetMainCompanyName(mySettings.dbString);
 				
 				myCommand.Parameters.Add("@company_name", myCompanyName);
 				SQL = "UPDATE Cores SET company_name = @company_name, loc_id = @loc_id WHERE id = @id";
@@ -1212,9 +1212,9 @@ namespace RensaTra.Admin
 
 				string myCompanyName = "";
 				if (mySettings.IsProX || mySettings.IsProXL)
-					myCompanyName = GarnoDorLib.Config.Company_MLocations.GetCompanyNameFromLocName(mySettings.dbString, cmbNewLocation.Text);
+					myCompanyName = LanraRel.Config.Company_MLocations.GetCompanyNameFromLocName(mySettings.dbString, cmbNewLocation.Text);
 				else
-					myCompanyName = GarnoDorLib.Config.CompanyInfo.GetMainCompanyName(mySettings.dbString);
+					myCompanyName = LanraRel.Config.CompanyInfo.GetMainCompanyName(mySettings.dbString);
 				
 				myCommand.Parameters.Add("@company_name", myCompanyName);
 				SQL = "UPDATE OTC_Overview SET loc_id = @loc_id, company_name = @company_name WHERE id = @id";
@@ -1250,9 +1250,9 @@ namespace RensaTra.Admin
 				myCommand.Parameters.Add("@loc_id", cmbNewLocation.Text);
 				string myCompanyName = "";
 				if (mySettings.IsProX || mySettings.IsProXL)
-					myCompanyName = GarnoDorLib.Config.Company_MLocations.GetCompanyNameFromLocName(mySettings.dbString, cmbNewLocation.Text);
+					myCompanyName = LanraRel.Config.Company_MLocations.GetCompanyNameFromLocName(mySettings.dbString, cmbNewLocation.Text);
 				else
-					myCompanyName = GarnoDorLib.Config.CompanyInfo.GetMainCompanyName(mySettings.dbString);
+					myCompanyName = LanraRel.Config.CompanyInfo.GetMainCompanyName(mySettings.dbString);
 				
 				myCommand.Parameters.Add("@company_name", myCompanyName);
 				SQL = "UPDATE PO_Overview SET loc_id = @loc_id, company_name = @company_name WHERE id = @id";
@@ -1288,9 +1288,9 @@ namespace RensaTra.Admin
 				myCommand.Parameters.Add("@loc_id", cmbNewLocation.Text);
 				string myCompanyName = "";
 				if (mySettings.IsProX || mySettings.IsProXL)
-					myCompanyName = GarnoDorLib.Config.Company_MLocations.GetCompanyNameFromLocName(mySettings.dbString, cmbNewLocation.Text);
+					myCompanyName = LanraRel.Config.Company_MLocations.GetCompanyNameFromLocName(mySettings.dbString, cmbNewLocation.Text);
 				else
-					myCompanyName = GarnoDorLib.Config.CompanyInfo.GetMainCompanyName(mySettings.dbString);
+					myCompanyName = LanraRel.Config.CompanyInfo.GetMainCompanyName(mySettings.dbString);
 				
 				myCommand.Parameters.Add("@company_name", myCompanyName);
 				SQL = "UPDATE WO_Overview SET loc_id = @loc_id, company_name = @company_name WHERE id = @id";

@@ -11,8 +11,6 @@ using System.Windows.Forms;
 using EBisLib.Records;
 using System.Data.SqlClient;
 using System.Data.OleDb;
-using Dlg = CalvaTia.Components.Dialogs;
-using EBisLib.SDF;
 using C1.Win.C1FlexGrid;
 using System.Globalization;
 using RensaTra.Admin;

@@ -12,7 +12,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
 using EBisLib;
-using EBisLib.Gen;
 
 namespace RensaTra.Admin
 {

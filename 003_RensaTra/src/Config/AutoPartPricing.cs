@@ -14,9 +14,7 @@ using System.Data.SqlClient;
 using System.ComponentModel;
 
 using EBisLib;
-using EBisLib.Data;
 using EBisLib.Records;
-using EBisLib.Records.Config;
 
 namespace RensaTra.Config
 {

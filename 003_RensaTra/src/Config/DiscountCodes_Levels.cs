@@ -10,9 +10,7 @@ using System;
 using System.Drawing;
 using System.Resources;
 using System.Windows.Forms;
-using RensaTra.Tools;
 using LanraRel.Config;
-using EBisLib.Tools;
 using C1.Win.C1FlexGrid;
 
 namespace RensaTra.Config

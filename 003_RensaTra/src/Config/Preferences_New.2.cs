@@ -9,15 +9,8 @@ using System.Net.Mail;
 using C1.Win.C1SpellChecker;
 using C1.Win.C1TrueDBGrid;
 using C1.Win.C1Command;
-using EBisLib.Data;
-using EBisLib.MySettings;
-using EBisLib.MyFunctionsLib;
-using CalvaTia.TwilioStuff;
 using RendaFen;
 using CalvaTia;
-using EBisLib.FileMaker;
-using EBisLib.Lists;
-using EBisLib_CustRpt.Common;
 
 namespace RensaTra.Config
 {

@@ -13,10 +13,8 @@ using RendaFen;
 using RensaTra.MasterParts;
 using RensaTra.MasterParts.PartStore;
 using RensaTra.Reports;
-using RensaTra.Spell_Checker;
 using RensaTra.Config;
 using RensaTra.Config.Accounting;
-using RensaTra.Files;
 
 namespace RensaTra.Config
 {

@@ -18,10 +18,7 @@ using EBisLib;
 using LanraRel.Config;
 using BriroVia;
 using Atalasoft.Imaging.WinControls;
-using Janus.Windows.Schedule;
 using CalvaTia;
-using ObreRa.Grids;
-using RensaTra.Reports_SAR;
 
 namespace RensaTra.Config {
 	public class Serials : Form {

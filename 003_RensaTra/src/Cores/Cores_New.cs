@@ -18,11 +18,6 @@ using System.Diagnostics;
 namespace RensaTra.Cores
 {
 	/// <summary>
-	/// Signature used to hand the completed core record to the calling screen; this dialog does not
-	/// save the record itself.
-	/// </summary>
-	public delegate void AddCoreRecord(EBisLib.Records.Cores.CoreFullDestination c);
-	/// <summary>
 	/// Dialog whose only output is the record passed through Add_CoreRecord; cancelling or failing
 	/// a check sends nothing.
 	/// </summary>

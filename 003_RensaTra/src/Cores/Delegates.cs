@@ -1,5 +1,5 @@
 using System.Windows.Forms;
-using GarnoDorLib.Records.Cores;
+using EBisLib.Records.Cores;
 
 namespace RensaTra.Cores
 {

@@ -10,15 +10,15 @@ using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
 using C1.Win.C1FlexGrid;
-using GarnoDorLib.Records.Customers;
-using GarnoDorLib;
+using EBisLib.Records.Customers;
+using EBisLib;
 
 namespace RensaTra.Currency
 {
 	/// <summary>
 	/// Summary description for Currencies.
 	/// </summary>
-	public class Currencies : System.Windows.Forms.Form
+	public partial class Currencies : System.Windows.Forms.Form
 	{
 		private System.Windows.Forms.Label label1;
 		private C1.Win.C1FlexGrid.C1FlexGrid c1List;
@@ -54,12 +54,12 @@ namespace RensaTra.Currency
             // survives the reload; the stored default is read only while the box is empty, as on
             // first load.
             if (cmbDefault.Text == "")
-                DefaultCurrency = GarnoDorLib.Config.Currency_Default.GetDefault(mySettings.dbString);
+                DefaultCurrency = LanraRel.Config.Currency_Default.GetDefault(mySettings.dbString);
             else
                 DefaultCurrency = cmbDefault.Text;
 
 
-            System.Data.DataTable dt = GarnoDorLib.Config.Currency.ListAllCurrencies(mySettings.dbString);
+            System.Data.DataTable dt = LanraRel.Config.Currency.ListAllCurrencies(mySettings.dbString);
 
             cmbDefault.Items.Clear();
             // Fills the drop-down from column 0 of the currency table, the same names the grid
@@ -245,7 +245,7 @@ namespace RensaTra.Currency
             String[] newItem = AddCurrency.ShowScreen(mySettings);
             if (newItem[0] != "")
             {
-                GarnoDorLib.Config.Currency cs = new GarnoDorLib.Config.Currency(mySettings.dbString);
+                LanraRel.Config.Currency cs = new LanraRel.Config.Currency(mySettings.dbString);
                 cs.AddNew(newItem[0], newItem[1], newItem[2]);
                 LoadList();
             }
@@ -264,7 +264,7 @@ namespace RensaTra.Currency
                 // Column 0 holds the currency name, which Load uses to find the record to delete.
                 String Name = this.c1List.GetData(this.c1List.RowSel, 0).ToString();
 
-                GarnoDorLib.Config.Currency cs = new GarnoDorLib.Config.Currency(mySettings.dbString);
+                LanraRel.Config.Currency cs = new LanraRel.Config.Currency(mySettings.dbString);
                 cs.Load(Name);
                 cs.Delete();
                 LoadList();
@@ -279,7 +279,7 @@ namespace RensaTra.Currency
 		private void LoadList()
 		{
 			c1List.Redraw = false;
-			c1List.DataSource = GarnoDorLib.Config.Currency.ListAllCurrencies(mySettings.dbString);
+			c1List.DataSource = LanraRel.Config.Currency.ListAllCurrencies(mySettings.dbString);
 			// Column 1 is narrowed to 5 pixels, leaving the name column as the visible content.
 			c1List.Cols[0].Width = 200; ;
 			c1List.Cols[1].Width = 5; ;
@@ -293,7 +293,7 @@ namespace RensaTra.Currency
         {
             // Runs on every close; the id is looked up from the drop-down's name so both are
             // stored together.
-            GarnoDorLib.Config.Currency_Default.SetDefaults(mySettings.dbString, this.cmbDefault.Text, GarnoDorLib.Config.Currency.GetCurrencyID_FromCurrencyName(mySettings.dbString, this.cmbDefault.Text));
+            LanraRel.Config.Currency_Default.SetDefaults(mySettings.dbString, this.cmbDefault.Text, LanraRel.Config.Currency.GetCurrencyID_FromCurrencyName(mySettings.dbString, this.cmbDefault.Text));
         }
 
         private void cmdBank_Click(object sender, EventArgs e)

@@ -13,11 +13,9 @@ using System.Data;
 using System.Windows.Forms;
 
 using EBisLib;
-using EBisLib.Data;
 using EBisLib.Records;
 using EBisLib.Records.Customers;
 using EBisLib.Records.Customers.Compliance;
-using EBisLib.Records.Config;
 
 namespace RensaTra.Customers
 {

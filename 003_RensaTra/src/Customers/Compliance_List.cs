@@ -187,7 +187,7 @@ namespace RensaTra.Customers
             }
 
 
-            c1List.DataSource = Compliance.Inspection.List_AllItems(mySettings.dbString, this.nnumber, ListType);
+            c1List.DataSource = EBisLib.Records.Customers.Compliance.Inspection.List_AllItems(mySettings.dbString, this.nnumber, ListType);
             // Column 0 carries the item id; it is hidden here but read by c1List_DoubleClick.
             c1List.Cols[0].Visible = false;
             c1List.Cols[1].Caption = ListTitle;

@@ -68,7 +68,7 @@ namespace RensaTra.Customers
 			{
 				// Only the first row is used. If there is no row, Rows[0] throws, the catch
 				// swallows it, and all three current readings stay empty.
-				DataRow r = GarnoDorLib.Records.Customers.Aircraft_Maint_Helicopter.LoadRecord(
+				DataRow r = EBisLib.Records.Customers.Aircraft_Maint_Helicopter.LoadRecord(
 					dbString, nnumber, 0, this.lngUserID).Rows[0];
 				if (r != null)
 				{
@@ -362,7 +362,7 @@ namespace RensaTra.Customers
 					+ "If they are correct, please press YES to continue.", "Please Verify Values",
 					MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 				{
-					string result = GarnoDorLib.Records.Customers.Aircraft_Maint_Helicopter.UpdateTimes(this.dbString,
+					string result = EBisLib.Records.Customers.Aircraft_Maint_Helicopter.UpdateTimes(this.dbString,
 						this.lngUserID, this.nnumber, false, 0, 0, dHobbs);
 					ProcessUpdate(result);
 				}
@@ -400,7 +400,7 @@ namespace RensaTra.Customers
 						// and cycles 3 are sent as amounts to add. In any other mode the values
 						// are sent as new totals.
 						isAdd = (cmbType.Text == "Add specific amount of time");
-						string result = GarnoDorLib.Records.Customers.Aircraft_Maint_Helicopter.UpdateTimes(this.dbString,
+						string result = EBisLib.Records.Customers.Aircraft_Maint_Helicopter.UpdateTimes(this.dbString,
 							this.lngUserID, this.nnumber, isAdd, dTT, dTC, 0);
 						ProcessUpdate(result);
 					}
@@ -440,7 +440,7 @@ namespace RensaTra.Customers
 		{
 			// The work-order dialog opens only when the count of open work orders is positive. It
 			// is modal and disposed right after, so the event fires only once it closes.
-			int iNum = GarnoDorLib.Records.WO.Overview.UpdatedMaintInfo_List_OpenWOs_Num(dbString, nnumber);
+			int iNum = EBisLib.Records.WO.Overview.UpdatedMaintInfo_List_OpenWOs_Num(dbString, nnumber);
 			if (iNum <= 0) { return; }
 
 			Maintenance_UpdateWOs frmWO = new Maintenance_UpdateWOs(dbString, nnumber, lngUserID, strUserName, strLocID);

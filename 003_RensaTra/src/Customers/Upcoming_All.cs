@@ -12,11 +12,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using EBisLib;
 using BriroVia;
-using EBisLib.Methods;
 using EBisLib.Records;
 using EBisLib.Records.Customers;
-using EBisLib.ValueStructs;
-using RendaFen.Methods.Reports;
 using CalvaTia.Formatting;
 using C1.Win.C1List;
 namespace RensaTra.Customers

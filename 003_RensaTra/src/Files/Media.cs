@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.Design;
 
 using EBisLib;
-using CalvaTia.Classes;
 using CalvaTia.Records;
 
 using RensaTra.Controls;

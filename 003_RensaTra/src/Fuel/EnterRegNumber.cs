@@ -1,8 +1,6 @@
 using System;
 
 using EBisLib;
-using EBisLib.Types;
-using EBisLib.Tools;
 
 using System.Windows.Forms;
 
@@ -13,7 +11,6 @@ namespace RensaTra.Fuel
 	#region " Delegates "
 
 		public delegate void GeneralDelegate_Int(int Value);		
-		public delegate void CreateFuelInvoice(long PK_AC, long PK_Customer);
 
 	#endregion
 
@@ -34,7 +31,7 @@ namespace RensaTra.Fuel
 		#region " Constructor And Destructor "
 		//		=============================================
 
-		public EnterRegNumber(Types.Settings settings)
+		public EnterRegNumber(Settings settings)
 		{
 			mySettings = settings;
 
@@ -390,7 +387,7 @@ namespace RensaTra.Fuel
 		#region " Class Level Variables "
 		//		=============================================
 
-		private Types.Settings mySettings;
+		private Settings mySettings;
 
 		bool[] bSec;
 

@@ -1,8 +1,6 @@
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Database;
-using GarnoDorLib.Records;
-using GarnoDorLib.Records.Fuel;
+using EBisLib.Records;
+using EBisLib.Records.Fuel;
 
 namespace RensaTra.Fuel
 {
@@ -18,7 +16,7 @@ namespace RensaTra.Fuel
         Tax,
         Items
     }
-    public delegate void LoadFuelList(Invoice.ListingType t);
+    public delegate void LoadFuelList(EBisLib.Records.Fuel.Invoice.ListingType t);
     public delegate void Successful_FuelTranfer(int FromItemID, int ToItemID);
     public delegate void CreateFuelInvoice(long ID_RegNum, long ID_Customer);
     public delegate void GotoWorkOrderItem(long WO_Estimate_ID, string TechnicianName);

@@ -8,7 +8,7 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using GarnoDorLib.Records;
+using EBisLib.Records;
 
 namespace RensaTra.Fuel
 {
@@ -35,7 +35,7 @@ namespace RensaTra.Fuel
 		/// <summary>
 		/// The record every handler writes into; it is saved only when the form closes.
 		/// </summary>
-		private GarnoDorLib.Records.Fuel.Invoice.Overview myOv;
+		private EBisLib.Records.Fuel.Invoice.Overview myOv;
 		private System.Windows.Forms.TabControl tabControl1;
 		private System.Windows.Forms.TabPage tabPage1;
 		private System.Windows.Forms.TabPage tabPage2;
@@ -72,7 +72,7 @@ namespace RensaTra.Fuel
 		private bool bHasPrePaid = false;
 
 
-		public Fuel_BillInfo(Settings settings, GarnoDorLib.Records.Fuel.Invoice.Overview ov)
+		public Fuel_BillInfo(Settings settings, EBisLib.Records.Fuel.Invoice.Overview ov)
 		{
 			InitializeComponent();
 			c1Discount.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.ResetFocusChanged;
@@ -82,7 +82,7 @@ namespace RensaTra.Fuel
 			myOv = ov;
 
 			// The list must be bound before LoadInfoToScreen sets c1Terms.Text.
-			c1Terms.DataSource = GarnoDorLib.Records.VariousLists.Terms(mySettings.dbString);
+			c1Terms.DataSource = EBisLib.Records.VariousLists.Terms(mySettings.dbString);
 
 			tax1.UseStandardRateOnly();
 
@@ -92,7 +92,7 @@ namespace RensaTra.Fuel
 			// sit below it. Every enclosing container and the form then grow by 48 so nothing is
 			// clipped; for example, panel1 goes from 308 to 356 and the Close button moves down by
 			// 48.
-			if (GarnoDorLib.Records.Fuel.Invoice.Overview.Prepaid_Number(mySettings.dbString, myOv.PrimaryKey) > 0)
+			if (EBisLib.Records.Fuel.Invoice.Overview.Prepaid_Number(mySettings.dbString, myOv.PrimaryKey) > 0)
 			{
 				panelOtherDisc.Top = 156;
 				pnlWarning.Visible = true;
@@ -615,11 +615,11 @@ namespace RensaTra.Fuel
 		/// </summary>
 		private void SetFormatting() {
 			switch (myOv.Discount_Type) {
-				case GarnoDorLib.Records.Fuel.Invoice.DiscountType.Cost_Over:
+				case EBisLib.Records.Fuel.Invoice.DiscountType.Cost_Over:
 					c1Discount.FormatType = C1.Win.C1Input.FormatTypeEnum.Percent;
 					break;
-				case GarnoDorLib.Records.Fuel.Invoice.DiscountType.Cents_Off_Per_Gallon:
-				case GarnoDorLib.Records.Fuel.Invoice.DiscountType.Cents_Over_Cost_Per_Gallon:
+				case EBisLib.Records.Fuel.Invoice.DiscountType.Cents_Off_Per_Gallon:
+				case EBisLib.Records.Fuel.Invoice.DiscountType.Cents_Over_Cost_Per_Gallon:
 					c1Discount.FormatType = C1.Win.C1Input.FormatTypeEnum.Currency;
 					break;
 				default:
@@ -646,13 +646,13 @@ namespace RensaTra.Fuel
 			// These texts must match the combo items and the strings tested in FuelTypeChanged.
 			// Any other type, Percentage_Off_Retail included, shows "Off Retail".
 			switch (myOv.Discount_Type) {
-				case GarnoDorLib.Records.Fuel.Invoice.DiscountType.Cost_Over:
+				case EBisLib.Records.Fuel.Invoice.DiscountType.Cost_Over:
 					cmdFuelType.Text = "Over Cost";
 					break;
-				case GarnoDorLib.Records.Fuel.Invoice.DiscountType.Cents_Off_Per_Gallon:
+				case EBisLib.Records.Fuel.Invoice.DiscountType.Cents_Off_Per_Gallon:
 					cmdFuelType.Text = "Cents Off Per Gallon";
 					break;
-				case GarnoDorLib.Records.Fuel.Invoice.DiscountType.Cents_Over_Cost_Per_Gallon:
+				case EBisLib.Records.Fuel.Invoice.DiscountType.Cents_Over_Cost_Per_Gallon:
 					cmdFuelType.Text = "Cents Over Cost Per Gallon";
 					break;
 				default:
@@ -705,13 +705,13 @@ namespace RensaTra.Fuel
 		{
 			if (mflgLoading==false) {
 				if (cmdFuelType.Text=="Over Cost") {
-					myOv.Discount_Type = GarnoDorLib.Records.Fuel.Invoice.DiscountType.Cost_Over;
+					myOv.Discount_Type = EBisLib.Records.Fuel.Invoice.DiscountType.Cost_Over;
 				} else if (cmdFuelType.Text=="Cents Off Per Gallon") {
-					myOv.Discount_Type = GarnoDorLib.Records.Fuel.Invoice.DiscountType.Cents_Off_Per_Gallon;
+					myOv.Discount_Type = EBisLib.Records.Fuel.Invoice.DiscountType.Cents_Off_Per_Gallon;
 				} else if (cmdFuelType.Text=="Cents Over Cost Per Gallon") {
-					myOv.Discount_Type = GarnoDorLib.Records.Fuel.Invoice.DiscountType.Cents_Over_Cost_Per_Gallon;
+					myOv.Discount_Type = EBisLib.Records.Fuel.Invoice.DiscountType.Cents_Over_Cost_Per_Gallon;
 				} else {
-					myOv.Discount_Type = GarnoDorLib.Records.Fuel.Invoice.DiscountType.Percentage_Off_Retail;
+					myOv.Discount_Type = EBisLib.Records.Fuel.Invoice.DiscountType.Percentage_Off_Retail;
 				}
 				SetFormatting();
 			}

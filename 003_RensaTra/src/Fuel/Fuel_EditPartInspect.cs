@@ -13,8 +13,6 @@ using C1.Win.C1List;
 
 using EBisLib;
 using EBisLib.Records.Fuel;
-using EBisLib_CustRpt;
-using BriroVia.RecordBased;
 
 
 namespace RensaTra.Fuel

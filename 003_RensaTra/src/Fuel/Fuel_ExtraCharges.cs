@@ -10,7 +10,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using CalvaTia.Base;
 using EBisLib.Records.Fuel;
 using EBisLib.Records.Fuel.Invoice;
 using ObreRa.MultiUse;

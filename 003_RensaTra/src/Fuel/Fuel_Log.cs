@@ -27,7 +27,7 @@ namespace RensaTra.Fuel {
 		/// Required designer variable.
 		/// </summary>
 		private System.ComponentModel.Container components = null;
-		private EBisLib.Settings mySettings;
+		private Settings mySettings;
 		private System.Windows.Forms.Button cmdPrint;
 		/// <summary>
 		/// Set once in the constructor and used by both LoadList and the print path, so both always
@@ -35,7 +35,7 @@ namespace RensaTra.Fuel {
 		/// </summary>
 		private int itemID;
 
-		public Fuel_Log(EBisLib.Settings settings, int ItemID, string ItemName) {
+		public Fuel_Log(Settings settings, int ItemID, string ItemName) {
 			//
 			// Required for Windows Form Designer support
 			//

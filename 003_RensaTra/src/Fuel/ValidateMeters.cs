@@ -1,13 +1,10 @@
 using System;
 using System.Windows.Forms;
 using C1.Win.C1Input;
-using RensaTra.Invoices;
 using EBisLib;
-using EBisLib.Classes;
 using EBisLib.Records;
 using EBisLib.Records.Fuel;
 using BriroVia;
-using static BriroVia.CtrlUtil;
 
 namespace RensaTra.Fuel
 {

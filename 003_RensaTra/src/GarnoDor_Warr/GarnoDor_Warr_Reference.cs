@@ -3,7 +3,6 @@ namespace RensaTra.GarnoDor_Warr
     using System.CodeDom.Compiler;
     using System.Web.Services;
     using System.Web.Services.Protocols;
-    using System.Web.Services.Describe;
     using System.Web.Services.Configuration;
     using System.Xml.Serialization;
 

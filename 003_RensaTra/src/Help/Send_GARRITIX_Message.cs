@@ -408,8 +408,9 @@ namespace RensaTra.Help
 				{
 					// Port 587 with EnableSsl upgrades the connection through STARTTLS; the 40000
 					// ms timeout limits each Send call to 40 seconds.
-					System.Net.Mail.SmtpClient MySmtpClient = new System.Net.Mail.SmtpClient("smtp.gmail.com", 587);
-					MySmtpClient.EnableSsl = true;
+					System.Net.Mail.SmtpClient MySmtpClient = new System.Net.Mail.SmtpClient(LanraRel.Config.Options_All.VendorServer(mySettings.dbString, "vendor_smtp_server", "smtp.gmail.com"), Convert.ToInt32(LanraRel.Config.Options_All.VendorServer(mySettings.dbString, "vendor_smtp_port", "587")));
+					// A mail server set for this machine (vendor_smtp_server) is spoken to without TLS.
+					MySmtpClient.EnableSsl = LanraRel.Config.Options_All.VendorServer(mySettings.dbString, "vendor_smtp_server", "") == "";
 					MySmtpClient.Timeout = 40000;
 					MySmtpClient.DeliveryMethod = System.Net.Mail.SmtpDeliveryMethod.Network;
 					MySmtpClient.UseDefaultCredentials =  false;
@@ -541,7 +542,7 @@ namespace RensaTra.Help
 					// The JPEG is written into the program's startup folder, so that folder must
 					// be writable.
 					pic_fullpath = System.Windows.Forms.Application.StartupPath + "\\" + pic_filename;
-					image.Save(pic_fullpath,ImageType.Jpeg,null);
+					image.Save(pic_fullpath,ImageType.Jfif,null);
 					try
 					{
 						// Set before uploading so that ActualUpload's error text and the
@@ -637,17 +638,17 @@ namespace RensaTra.Help
 				// for a zero-length file the ratio becomes NaN.
 				this.pic_filesize = Convert.ToDouble(fi.Length);
 
-				ftp1.ServerAddress = "uploads.example";
-				ftp1.Port = 2700;
-				ftp1.TransferMode=ComponentSpace.Ftp.TransferMode.Passive;
-				ftp1.UserName = "YOUR_FTP_USER";
-				ftp1.Password = "YOUR_FTP_PASSWORD";
-				// Each upload opens its own passive-mode connection on port 2700.
+				ftp1.ServerAddress = LanraRel.Config.Options_All.VendorServer(mySettings.dbString, "vendor_ftp_server", "uploads.example");
+				ftp1.Port = Convert.ToInt32(LanraRel.Config.Options_All.VendorServer(mySettings.dbString, "vendor_ftp_port", "2700"));
+				ftp1.DataConnectionType=ComponentSpace.Ftp.DataConnectionType.Outbound;
+				ftp1.UserName = LanraRel.Config.Options_All.VendorServer(mySettings.dbString, "vendor_ftp_user", "YOUR_FTP_USER");
+				ftp1.Password = LanraRel.Config.Options_All.VendorServer(mySettings.dbString, "vendor_ftp_password", "YOUR_FTP_PASSWORD");
+				// Each upload opens its own passive-mode connection on the vendor's port (2700 unless vendor_ftp_port is set).
 				ftp1.Connect();	
 
 				// BeginUpload returns at once; the result arrives through UploadCompleted, which
 				// disconnects.
-				ftp1.BeginUpload(pic_fullpath,pic_filename); 
+				ftp1.BeginUpload(pic_fullpath,(LanraRel.Config.Options_All.VendorServer(mySettings.dbString, "vendor_ftp_folder", "") + "/" + pic_filename).TrimStart('/')); 
 			}
 			catch(Exception err)
 			{

@@ -1,7 +1,5 @@
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Records;
-using GarnoDorLib.Records.MasterParts.Limits;
+using EBisLib.Records;
 
 namespace RensaTra.Kits
 {

@@ -89,7 +89,7 @@ namespace RensaTra.MasterParts
 
 			// Fills the supplier list. PreviewList and cmdNew_Click use its Text as the supplier
 			// filter.
-			ObreRa.Controls.ComboBoxItems.FillCombo(this.cmbSupplier, GarnoDorLib.Records.VariousLists.ListSuppliers(mySettings.dbString), 0);
+			ObreRa.Controls.ComboBoxItems.FillCombo(this.cmbSupplier, EBisLib.Records.VariousLists.ListSuppliers(mySettings.dbString), 0);
 		}
 
 		protected override void Dispose( bool disposing )
@@ -561,7 +561,7 @@ namespace RensaTra.MasterParts
 			bool bCanDoIt = false;
 			// The per-location retail refresh runs only when this option is on for the current
 			// location.
-			if (GarnoDorLib.Config.Options.Parts_ExternalPriceUpdate_DoIndividualParts(mySettings.dbString, mySettings.glb_LocNow) == true)
+			if (LanraRel.Config.Options.Parts_ExternalPriceUpdate_DoIndividualParts(mySettings.dbString, mySettings.glb_LocNow) == true)
 			{
 				bCanDoIt = true;
 			}
@@ -569,7 +569,7 @@ namespace RensaTra.MasterParts
 			// lower any restrictions now that special people have been set.
 			if (mySettings.glb_LocType > 0)
 			{
-				if (bCanDoIt && !GarnoDorLib.Config.Users.CanAccessAllLocations(mySettings.dbString, mySettings.strUserName))
+				if (bCanDoIt && !LanraRel.Config.Users.CanAccessAllLocations(mySettings.dbString, mySettings.strUserName))
 				{
 					this.SetCursorWait(false);
 					MessageBox.Show("This process cannot be completed because the user does not have access to all company locations.");
@@ -660,7 +660,7 @@ namespace RensaTra.MasterParts
 					this.UpdateStatus("Updating Individual Part Records for: " + rTbl.Rows[j][0].ToString());
 					// This runs once per part, and the status bar shows which part is being
 					// processed.
-					GarnoDorLib.Records.MasterParts.General.SetIndivRetail_FromMainPrice(mySettings.dbString, "", rTbl.Rows[j][0].ToString());
+					EBisLib.Records.MasterParts.General.SetIndivRetail_FromMainPrice(mySettings.dbString, "", rTbl.Rows[j][0].ToString());
 				}
 				rTbl.Dispose();
 				rTbl = null;
@@ -669,7 +669,7 @@ namespace RensaTra.MasterParts
 			}
 
 			// also add this to the transaction database
-			GarnoDorLib.Security.Security_Base.LogToIntegrationTable(mySettings.dbString, "mparts", this.cmbSupplier.Text, "", "", "", "", "", (int)LogUpdateValues.IntegrationEvents.ExternalPriceUpdate, "", "", false);
+			EBisLib.Security.Security_Base.LogToIntegrationTable(mySettings.dbString, "mparts", this.cmbSupplier.Text, "", "", "", "", "", (int)LogUpdateValues.IntegrationEvents.ExternalPriceUpdate, "", "", false);
 
 			this.SetCursorWait(false);
 			MessageBox.Show(this, "The appropriate prices have been updated.");

@@ -58,7 +58,7 @@ namespace RensaTra.MasterParts
         private Settings mySettings;
 
         // Long Status form used to keep user informed during long operations
-        private LongStatus myFrmLongStatus = null;
+        private RensaTra.Reports.LongStatus myFrmLongStatus = null;
 
 		#endregion
 
@@ -521,7 +521,8 @@ namespace RensaTra.MasterParts
         {
             // A new window is created on each call, so callers hide the previous one first;
             // TopMost keeps it above the dialog while the query blocks.
-            myFrmLongStatus = new LongStatus(Title, Info, false);
+            myFrmLongStatus = new RensaTra.Reports.LongStatus();
+            myFrmLongStatus.Text = Title;
             myFrmLongStatus.TopMost = true;
             myFrmLongStatus.Show();
             myFrmLongStatus.Refresh();
@@ -585,13 +586,13 @@ namespace RensaTra.MasterParts
                 ExportData e = new ExportData();
                 // These handlers are attached only while ExportToRawData runs and are detached
                 // right after it.
-                e.Refresh_Screen += new GeneralDelegate(exp_Refresh_Screen);
-                e.SetWaitCursor += new GeneralDelegate_Boolean(exp_SetWaitCursor);
-                e.KillAnyProgressScreen += new GeneralDelegate(LongStatus_Hide);
+                e.Refresh_Screen += new ObreRa.MultiUse.GeneralDelegate(exp_Refresh_Screen);
+                e.SetWaitCursor += new ObreRa.MultiUse.GeneralDelegate_Boolean(exp_SetWaitCursor);
+                e.KillAnyProgressScreen += new ObreRa.MultiUse.GeneralDelegate(LongStatus_Hide);
                 e.ExportToRawData("Export Information", "PartHistoryExport", dt);
-                e.Refresh_Screen -= new GeneralDelegate(exp_Refresh_Screen);
-                e.SetWaitCursor -= new GeneralDelegate_Boolean(exp_SetWaitCursor);
-                e.KillAnyProgressScreen -= new GeneralDelegate(LongStatus_Hide);
+                e.Refresh_Screen -= new ObreRa.MultiUse.GeneralDelegate(exp_Refresh_Screen);
+                e.SetWaitCursor -= new ObreRa.MultiUse.GeneralDelegate_Boolean(exp_SetWaitCursor);
+                e.KillAnyProgressScreen -= new ObreRa.MultiUse.GeneralDelegate(LongStatus_Hide);
 
                 e = null;
 

@@ -1,14 +1,9 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
 using System.Data;
-using GarnoDorLib.Common;
-using GarnoDorLib.Database;
-using GarnoDorLib.Controls;
-using GarnoDorLib.Records.MasterParts.Quantities;
-using GarnoDorLib.Records;
-using GarnoDorLib.Records.MasterParts.Limits;
-using GarnoDorLib.Records.MasterParts;
-using GarnoDorLib.Records.MasterParts.PartsLists;
+using EBisLib.Records;
+using EBisLib.Records.MasterParts;
+using EBisLib.Records.MasterParts.PartsLists;
 
 namespace RensaTra.MasterParts
 {

@@ -12,7 +12,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using System.Threading;
-using RensaTra.TableAdapters;
 using ComponentSpace.Ftp;
 using RensaTra.Errors;
 using CalvaTia.Records;

@@ -15,7 +15,6 @@ using System.Windows.Forms;
 using EBisLib;
 using EBisLib.Records;
 using EBisLib.Records.MasterParts.PartsLists;
-using RensaTra.OtherSys;
 using RensaTra.Errors;
 using RensaTra.Controls;
 

@@ -14,8 +14,6 @@ using System.Threading;
 
 namespace RensaTra.MasterParts
 {
-	public delegate void DoneWithBatchUpdate();
-
 	public class PartsList_BatchUpdate : System.Windows.Forms.Form
 	{
 		private System.Windows.Forms.Label label1;

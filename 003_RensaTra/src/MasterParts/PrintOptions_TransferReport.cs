@@ -9,8 +9,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using RensaTra.Setup;
-using RensaTra.Purchasing;
 
 namespace RensaTra.MasterParts
 {

@@ -13,7 +13,6 @@ using System.Windows.Forms;
 using System.Data;
 using EBisLib;
 using EBisLib.Records;
-using BriroVia.Printing;
 using RendaFen;
 
 namespace RensaTra.MasterParts

@@ -531,7 +531,7 @@ namespace RensaTra.MasterParts
 
             // Filtering is done by the data call, which receives every filter control's value and
             // checked state.
-            dtList = GarnoDorLib.Records.MasterParts.General.ListStockAdjustmentList_v2(mySettings.dbString, mySettings.glb_LocNow, mySettings.Parts_UseIndivInspect, chkLocation.Checked, txtLoc_Start.Text, txtLoc_End.Text, chkPart.Checked, txtPart_Start.Text, txtPart_End.Text, chkSupplier.Checked, c1Cmb_Supplier.Text, c1QtyAdjustSince.Value.ToString(), chkValidQty.Checked);
+            dtList = EBisLib.Records.MasterParts.General.ListStockAdjustmentList_v2(mySettings.dbString, mySettings.glb_LocNow, mySettings.Parts_UseIndivInspect, chkLocation.Checked, txtLoc_Start.Text, txtLoc_End.Text, chkPart.Checked, txtPart_Start.Text, txtPart_End.Text, chkSupplier.Checked, c1Cmb_Supplier.Text, c1QtyAdjustSince.Value.ToString(), chkValidQty.Checked);
 
             System.Data.DataColumn[] nn = new System.Data.DataColumn[1];
             nn[0] = dtList.Columns[1];
@@ -584,7 +584,7 @@ namespace RensaTra.MasterParts
                 dtList = null;
             }
 
-            dtList = GarnoDorLib.Records.MasterParts.General.ListStockAdjustmentList(mySettings.dbString, mySettings.glb_LocNow);
+            dtList = EBisLib.Records.MasterParts.General.ListStockAdjustmentList(mySettings.dbString, mySettings.glb_LocNow);
             System.Data.DataColumn[] nn = new System.Data.DataColumn[1];
             nn[0] = dtList.Columns[1];
             dtList.PrimaryKey = nn;
@@ -702,7 +702,7 @@ namespace RensaTra.MasterParts
 
             // Suppliers are loaded before LoadList so the combo has its list before the first
             // listing.
-            dtSuppliers = GarnoDorLib.Records.VariousLists.ListSuppliers(mySettings.dbString);
+            dtSuppliers = EBisLib.Records.VariousLists.ListSuppliers(mySettings.dbString);
             c1Cmb_Supplier.DataSource = (object)dtSuppliers;
 
             LoadList();
@@ -793,7 +793,7 @@ namespace RensaTra.MasterParts
 
                     // Saves for the current location only (glb_LocNow), then patches dtList column
                     // 5 so the grid shows the new value at once.
-                    GarnoDorLib.Records.MasterParts.General_PerLocation.UpdateGeneralLocation(mySettings.dbString, mySettings.glb_LocNow, PartNumber, tmpstrDesc);
+                    EBisLib.Records.MasterParts.General_PerLocation.UpdateGeneralLocation(mySettings.dbString, mySettings.glb_LocNow, PartNumber, tmpstrDesc);
 
                     System.Data.DataRow tmpDataRow = dtList.Rows.Find(PartNumber);
                     if (tmpDataRow != null) {
@@ -822,7 +822,7 @@ namespace RensaTra.MasterParts
 
                     // Unlike the location update, this call takes no location; the new supplier is
                     // then copied into dtList column 3.
-                    GarnoDorLib.Records.MasterParts.General.UpdateSupplierIfPartExists(mySettings.dbString, PartNumber, tmpstrDesc);
+                    EBisLib.Records.MasterParts.General.UpdateSupplierIfPartExists(mySettings.dbString, PartNumber, tmpstrDesc);
 
                     System.Data.DataRow tmpDataRow = dtList.Rows.Find(PartNumber);
                     if (tmpDataRow != null) {
@@ -961,7 +961,7 @@ namespace RensaTra.MasterParts
             if (tmpdblEnterNumber_BasicNumber[0] != -1) {
                 // Convert.ToInt32 rounds the entered number to the nearest integer, sending ties
                 // to the even value.
-                System.Data.DataTable tmpdt = GarnoDorLib.Records.MasterParts.StockInfo.QtyOK_ListPartsNotOKRecently(mySettings.dbString, mySettings.glb_LocNow, (int) Convert.ToInt32(tmpdblEnterNumber_BasicNumber[1]));
+                System.Data.DataTable tmpdt = EBisLib.Records.MasterParts.StockInfo.QtyOK_ListPartsNotOKRecently(mySettings.dbString, mySettings.glb_LocNow, (int) Convert.ToInt32(tmpdblEnterNumber_BasicNumber[1]));
                 if (tmpdt.Rows.Count == 0) {
                     MessageBox.Show("There is no data to export for the range specified.");
                 } else {

@@ -942,21 +942,21 @@ namespace RensaTra.Messages
 				myReport.logoPrefs = LanraRel.Config.CompanyLogo.GetLogoInfo(mySettings.dbString, mySettings.UsingCompany_ForReports, mySettings.glb_LocNow);
 			}
 			//set the header type enum
-			if(myReport.logoPrefs.logoType == Logo_Type.logo_Left)
+			if(myReport.logoPrefs.logoType == Logo_Type.Square_Logo)
 			{
-				myReport.myType = EBisLib.Customize.Reports.PageHeaderChoice.EBis_Reports_Small;
+				myReport.myType = EBisLib.Customize.Reports.PageHeaderChoice.CommonSizeLogo;
 			}
-			else if(myReport.logoPrefs.logoType == Logo_Type.logo_Right)
+			else if(myReport.logoPrefs.logoType == Logo_Type.Long_Logo)
 			{
-				myReport.myType = EBisLib.Customize.Reports.PageHeaderChoice.EBis_Reports_Small_LogoRight;
+				myReport.myType = EBisLib.Customize.Reports.PageHeaderChoice.LargeLogo;
 			}
-			else if(myReport.logoPrefs.logoType == Logo_Type.logo_Top)
+			else if(myReport.logoPrefs.logoType == Logo_Type.Super_Long_Logo)
 			{
-				myReport.myType = EBisLib.Customize.Reports.PageHeaderChoice.EBis_Reports_TopLogo;
+				myReport.myType = EBisLib.Customize.Reports.PageHeaderChoice.HugeLogo;
 			}
 			else
 			{
-				myReport.myType = EBisLib.Customize.Reports.PageHeaderChoice.EBis_Reports;
+				myReport.myType = EBisLib.Customize.Reports.PageHeaderChoice.NoLogo;
 			}
 
 			RendaFen.Messages.PrintMessage rpt = new RendaFen.Messages.PrintMessage(myReport, dt, mySettings.UseGrayOnPrintouts);

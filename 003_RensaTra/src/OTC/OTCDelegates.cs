@@ -1,13 +1,6 @@
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Database;
-using GarnoDorLib.Controls;
-using GarnoDorLib.Records.OTC;
-using GarnoDorLib.Records.Common.Interface;
-using GarnoDorLib.Records.MasterParts.Limits;
-using GarnoDorLib.Records.Customers.Limits;
-using GarnoDorLib.Records;
-using GarnoDorLib.Records.MasterParts.PartsLists;
+using EBisLib.Records.OTC;
+using EBisLib.Records;
 
 namespace RensaTra.OTC
 {

@@ -10,8 +10,6 @@ using C1.Win.C1Input;
 
 
 using EBisLib;
-using BriroVia.LabelInfo;
-using EBisLib_CustRpt;
 
 namespace RensaTra.OTC
 {

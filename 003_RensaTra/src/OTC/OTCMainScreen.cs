@@ -6,17 +6,12 @@ using EBisLib.Records.OTC;
 using EBisLib.Records.Customers;
 using C1.Win.C1List;
 using C1.Win.C1Input;
-using RensaTra.Files;
 using C1.Win.C1Command;
-using EBisLib.Records.RepairOrders;
 using C1.Win.C1FlexGrid;
 using EBisLib.Records;
 using LanraRel.Config;
-using RensaTra.WebPartsStore;
 using RensaTra.Errors;
 using RensaTra.Controls;
-using CRTInterface;
-using EBisLib.CustomsForms.USA;
 
 namespace RensaTra.OTC
 {

@@ -10,7 +10,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using RensaTra.Settings;
 
 namespace RensaTra.OTC
 {

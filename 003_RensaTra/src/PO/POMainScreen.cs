@@ -17,7 +17,6 @@ using RensaTra;
 using RensaTra.Controls;
 using EBisLib;
 using EBisLib.Records;
-using EBisLib.Enums;
 using C1.Win.C1List;
 using System.Data;
 using System.Globalization;
@@ -126,7 +125,7 @@ namespace RensaTra.PO
 		/// reference, before closing it.
 		/// </summary>
 		private bool IsOpen_Notes = false;
-		private RensaTra.MultiUse.Notes myFrm_Notes;
+		private ObreRa.MultiUse.Notes myFrm_Notes;
 
 		/// <summary>
 		/// Key for the stored window position: the form name plus _Service or _Parts, so the two
@@ -272,7 +271,7 @@ namespace RensaTra.PO
 		private C1.Win.C1Command.C1CommandLink c1CommandLink33;
 		private C1.Win.C1Command.C1Command c1Media;
 		private C1.Win.C1Command.C1CommandLink c1CommandLink34;
-		private Files.Media myMedia;
+		private RensaTra.Files.Media myMedia;
 		private C1.Win.C1Command.C1Command c1Reminders;
 		private System.Windows.Forms.Button button_StatusNotes;
 

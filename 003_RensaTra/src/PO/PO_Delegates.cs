@@ -1,11 +1,7 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Database;
-using GarnoDorLib.Records;
-using GarnoDorLib.Records.Customers.Destinations;
-using GarnoDorLib.Records.PO;
-using GarnoDorLib.Records.MasterParts.Rotables;
+using EBisLib.Records;
+using EBisLib.Records.PO;
 
 namespace RensaTra.PO
 {

@@ -12,7 +12,6 @@ using System;
 using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
-using EBisLib.DataGrids;
 using System.Data;
 using ObreRa;
 using CalvaTia;

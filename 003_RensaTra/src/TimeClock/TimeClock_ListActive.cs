@@ -10,6 +10,7 @@ using EBisLib.Records.TimeClock;
 using CalvaTia.Records;
 using ObreRa.Controls;
 using RensaTra.Controls;
+using WindowSettings = RensaTra.Controls.WindowSettings;
 
 namespace RensaTra.TimeClock
 {

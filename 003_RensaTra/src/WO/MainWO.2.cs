@@ -70,10 +70,10 @@ namespace RensaTra.WO
             //---
             if (mySettings.UseDivisions) { info.logoPrefs = LanraRel.Config.CompanyLogo.GetLogoInfo(mySettings.dbString, mySettings.UsingCompany_ForReports, myOv.LocationID); }
             else { info.logoPrefs = LanraRel.Config.CompanyLogo.GetLogoInfo(mySettings.dbString, myOv.CompanyName, myOv.LocationID); }
-            if (info.logoPrefs.logoType == LanraRel.Config.Logo_Type.Image) { info.myType = EBisLib.Customize.Reports.PageHeaderChoice.LogoAndText; }
-            else if (info.logoPrefs.logoType == LanraRel.Config.Logo_Type.None) { info.myType = EBisLib.Customize.Reports.PageHeaderChoice.Text; }
-            else if (info.logoPrefs.logoType == LanraRel.Config.Logo_Type.Both) { info.myType = EBisLib.Customize.Reports.PageHeaderChoice.Logo; }
-            else { info.myType = EBisLib.Customize.Reports.PageHeaderChoice.Default; }
+            if (info.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo) { info.myType = EBisLib.Customize.Reports.PageHeaderChoice.HugeLogo; }
+            else if (info.logoPrefs.logoType == LanraRel.Config.Logo_Type.Long_Logo) { info.myType = EBisLib.Customize.Reports.PageHeaderChoice.LargeLogo; }
+            else if (info.logoPrefs.logoType == LanraRel.Config.Logo_Type.Square_Logo) { info.myType = EBisLib.Customize.Reports.PageHeaderChoice.CommonSizeLogo; }
+            else { info.myType = EBisLib.Customize.Reports.PageHeaderChoice.NoLogo; }
             //---
 
             SetCursorWait(true);

@@ -54,7 +54,7 @@ public class PackingSlip_OTC_SuperLongLogo : ActiveReport
 	private void PackingSlip_ReportStart(object sender, System.EventArgs eArgs)
 	{
 		myLogo = new BigLogoHeader(objInfo, this.ReportHeader, this.txtRptHead_CompName, this.txtRptHead_CompInfo, this.logo, 0);
-		myLogo.MoveInvoiceWordingAtTop += new GeneralDelegate(myLogo_MoveInvoiceWordingAtTop);
+		myLogo.MoveInvoiceWordingAtTop += new RendaFen.Logo.GeneralDelegate(myLogo_MoveInvoiceWordingAtTop);
 		
 		this.Document.Name = "EBis OTC Packing Slip";
 		Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);

@@ -219,7 +219,7 @@ namespace RendaFen.WO
 			
 			envelopeHeader = LanraRel.Config.Options.WO_Invoice_EnvelopeHeader(objInfo.ConnectionString, objInfo.LocationID);
 			myLogo = new RendaFen.Logo.BigLogoHeader(objInfo, this.ReportHeader, this.txtRptHead_CompName, this.txtRptHead_CompInfo, this.logo, 0);
-			myLogo.MoveInvoiceWordingAtTop += new GeneralDelegate(myLogo_MoveInvoiceWordingAtTop);
+			myLogo.MoveInvoiceWordingAtTop += new RendaFen.Logo.GeneralDelegate(myLogo_MoveInvoiceWordingAtTop);
 			
 			int setCurrencyTo = 0;
 			try

@@ -243,6 +243,7 @@ CREATE TABLE Users (
     initials varchar(10) NULL,
     loc_id varchar(50) NULL,
     is_disabled bit NOT NULL DEFAULT 0,
+    all_locations bit NOT NULL DEFAULT 0,
     is_inspect bit NOT NULL DEFAULT 0,
     is_inspect_limited bit NOT NULL DEFAULT 0,
     inspect_password varchar(50) NULL,
@@ -312,7 +313,9 @@ CREATE TABLE Users (
     view_sch bit NOT NULL DEFAULT 0,
     view_wo bit NOT NULL DEFAULT 0,
     woro_big_export bit NOT NULL DEFAULT 0,
-    wo_techlog_delete bit NOT NULL DEFAULT 0
+    wo_techlog_delete bit NOT NULL DEFAULT 0,
+    email varchar(100) NULL,
+    edit_sch bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Vendors (
@@ -578,13 +581,41 @@ CREATE TABLE Deposits (
 CREATE TABLE Fuel_Invent (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     qty float NOT NULL DEFAULT 0,
-    fid bigint NOT NULL DEFAULT 0
+    fid bigint NOT NULL DEFAULT 0,
+    cost float NOT NULL DEFAULT 0,
+    date_added datetime NULL,
+    added_by varchar(50) NULL
+);
+
+CREATE TABLE Fuel_Invent_Log (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid_item bigint NOT NULL DEFAULT 0,
+    fid_invent bigint NOT NULL DEFAULT 0,
+    trans_type varchar(50) NULL,
+    from_name varchar(50) NULL,
+    to_name varchar(50) NULL,
+    invoice varchar(50) NULL,
+    qty float NOT NULL DEFAULT 0,
+    cost float NOT NULL DEFAULT 0,
+    old_value float NOT NULL DEFAULT 0,
+    new_value float NOT NULL DEFAULT 0,
+    username varchar(50) NULL,
+    date_logged datetime NULL
 );
 
 CREATE TABLE Fuel_Items (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     name varchar(50) NULL,
-    loc_id varchar(50) NULL
+    loc_id varchar(50) NULL,
+    type int NOT NULL DEFAULT 0,
+    descrip varchar(255) NULL,
+    cost float NOT NULL DEFAULT 0,
+    retail float NOT NULL DEFAULT 0,
+    taxable bit NOT NULL DEFAULT 0,
+    unit varchar(20) NULL,
+    defuel_fee float NOT NULL DEFAULT 0,
+    fid_truck bigint NOT NULL DEFAULT 0,
+    fid_tank bigint NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Fuel_Meter (
@@ -600,7 +631,12 @@ CREATE TABLE Internal_Messages (
     msg_senton datetime NULL,
     msg_to varchar(50) NULL,
     msg_from varchar(50) NULL,
-    msg_subject varchar(100) NULL
+    msg_subject varchar(100) NULL,
+    msg_text text NULL,
+    msg_type int NOT NULL DEFAULT 0,
+    msg_extrainfo varchar(200) NULL,
+    link_type int NOT NULL DEFAULT 0,
+    link_id varchar(50) NULL
 );
 
 CREATE TABLE Kits_Labor_Parts (
@@ -650,7 +686,8 @@ CREATE TABLE MParts_PerLoc (
     auto_reorder bit NOT NULL DEFAULT 0,
     part_number varchar(50) NULL,
     general_location varchar(50) NULL,
-    loc_id varchar(50) NULL
+    loc_id varchar(50) NULL,
+    qty_ok_date datetime NULL
 );
 
 CREATE TABLE MParts_Serial (
@@ -750,6 +787,7 @@ CREATE TABLE Options (
     use_auto_price_parts bit NOT NULL DEFAULT 0,
     parts_no_markup bit NOT NULL DEFAULT 0,
     parts_indiv_inspect bit NOT NULL DEFAULT 0,
+    parts_extupdate_indiv bit NOT NULL DEFAULT 0,
     usegrayonprintouts bit NOT NULL DEFAULT 0,
     nocarriagereturnsonprintout bit NOT NULL DEFAULT 0,
     userichtextboxes bit NOT NULL DEFAULT 0,
@@ -847,7 +885,16 @@ CREATE TABLE Options_All (
     easa_rightcorner_version varchar(50) NULL,
     wo_inv_rename_discrep varchar(50) NULL,
     wo_inv_rename_caction varchar(50) NULL,
-    pics_location varchar(255) NULL
+    pics_location varchar(255) NULL,
+    tclock_logging bit NOT NULL DEFAULT 0,
+    vendor_site_url varchar(255) NULL,
+    vendor_ftp_server varchar(100) NULL,
+    vendor_ftp_port varchar(10) NULL,
+    vendor_ftp_user varchar(50) NULL,
+    vendor_ftp_password varchar(50) NULL,
+    vendor_ftp_folder varchar(100) NULL,
+    vendor_smtp_server varchar(100) NULL,
+    vendor_smtp_port varchar(10) NULL
 );
 
 CREATE TABLE Options_AutoPartPricing (
@@ -961,7 +1008,22 @@ CREATE TABLE TimeClock (
     logged_in datetime NULL,
     logged_out datetime NULL,
     time_hours_overtime_active bit NOT NULL DEFAULT 0,
-    tech varchar(50) NULL
+    tech varchar(50) NULL,
+    job_code varchar(50) NULL,
+    adjusted_by bigint NOT NULL DEFAULT 0
+);
+
+CREATE TABLE TimeClock_JobCodes (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    job_code varchar(50) NULL,
+    descrip varchar(100) NULL
+);
+
+CREATE TABLE GARRITIX_Messages_Read (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    user_id bigint NOT NULL DEFAULT 0,
+    msg_id int NOT NULL DEFAULT 0,
+    date_read datetime NULL
 );
 
 CREATE TABLE TimeClock_Log (
@@ -1298,7 +1360,11 @@ CREATE TABLE Tools (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     loc_id varchar(50) NULL,
     tool_name varchar(50) NULL,
-    serial varchar(50) NULL
+    serial varchar(50) NULL,
+    descrip varchar(255) NULL,
+    model varchar(50) NULL,
+    vendor varchar(50) NULL,
+    general_loc varchar(50) NULL
 );
 
 CREATE TABLE System_Reminders (
@@ -1478,6 +1544,27 @@ CREATE TABLE Company_Info (
     website varchar(100) NULL,
     rsn_number varchar(50) NULL,
     tax_id varchar(50) NULL
+);
+
+CREATE TABLE DiscountCodes_Levels (
+    id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    supplier varchar(100) NULL,
+    discount_code varchar(50) NULL,
+    discount_num float NOT NULL DEFAULT 0,
+    level1 float NOT NULL DEFAULT 0,
+    level2 float NOT NULL DEFAULT 0,
+    level3 float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Company_MCompanies (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    main_company varchar(100) NULL,
+    company_name varchar(100) NULL
+);
+
+CREATE TABLE Dictionary_Custom (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    word varchar(100) NULL
 );
 
 CREATE TABLE Company_MLocations (

@@ -1,8 +1,5 @@
 using System.Data;
-using GarnoDorLib.Records;
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Database;
 
 namespace RensaTra.Config.AC_Times_Profiles
 {

@@ -12,11 +12,11 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using System.Data;
 using C1.Win.C1Command;
-using GarnoDorLib;
-using GarnoDorLib.Records.Customers;
+using EBisLib;
+using EBisLib.Records.Customers;
 using C1.Win.C1FlexGrid;
 using C1.Win.C1FlexGrid.Util;
-using GarnoDorLib.Records;
+using EBisLib.Records;
 
 namespace RensaTra.Config.AC_Times_Profiles
 {

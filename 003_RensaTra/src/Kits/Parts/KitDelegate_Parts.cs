@@ -1,10 +1,7 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Database;
-using GarnoDorLib.Records.MasterParts.Limits;
-using GarnoDorLib.Records;
-using GarnoDorLib.Records.Kits;
+using EBisLib.Records;
+using EBisLib.Records.Kits;
 
 namespace RensaTra.Kits.Parts
 {

@@ -19,12 +19,9 @@ using C1.Win.C1FlexGrid;
 using EBisLib;
 using LanraRel.Config;
 using EBisLib.Records;
-using EBisLib.Errors;
 using EBisLib.Records.Vendors;
 using EBisLib.Records.PO;
-using EBisLib.Records.PO.Estimate;
 using EBisLib.Records.PO.Parts;
-using EBisLib.Views_and_L3Bs.PO;
 
 namespace RensaTra.MasterParts.Obbero
 {

@@ -1,7 +1,5 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Database;
 
 namespace RensaTra.Modes.AutoUpdate
 {

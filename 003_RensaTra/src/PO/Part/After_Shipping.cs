@@ -75,7 +75,7 @@ namespace RensaTra.PO.Part
         /// Raised on the service path with the added shipping amount and the row's column-3 ID,
         /// when chkUpdateShipping is checked.
         /// </summary>
-        public event RensaTra.PO.UpdateShippingForItem AddToShipping_ServiceItem;
+        public event RensaTra.PO.Part.UpdateShippingForItem AddToShipping_ServiceItem;
 
         /// <summary>
         /// PO_ID and IsService must be set here, because the Load event calls LoadList, which

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 namespace RensaTra.PO.Part
 {
-    public delegate void AddedPartToDestination();
     public delegate void RefreshPartsOnWO(long WO_Overview_ID);
     public delegate void GeneralDelegate();
 
@@ -12,19 +11,19 @@ namespace RensaTra.PO.Part
     {
         public event AddedPartToDestination Added_PartToDestination;
         public event RefreshPartsOnWO Refresh_PartsOnWO;
-        public event GarnoDorLib.Records.PO.Parts.PrintSingleLabel Print_SingleLabel;
+        public event EBisLib.Records.PO.Parts.PrintSingleLabel Print_SingleLabel;
         public event GeneralDelegate Refresh_Screen;
 
         private Settings mySettings;
-        private GarnoDorLib.Records.PO.PO_Overview myOv;
-        private GarnoDorLib.Records.PO.Parts.Parts myPart;
+        private EBisLib.Records.PO.PO_Overview myOv;
+        private EBisLib.Records.PO.Parts.Parts myPart;
         private bool bAddedDestination;
 
         private RensaTra.Currency.LastCurrencySettings myLastCurrency;
         private string strDefaultCurrency;
 
         public CheckInParts(
-            Settings settings, GarnoDorLib.Records.PO.PO_Overview ov, GarnoDorLib.Records.PO.Parts.Parts part,
+            Settings settings, EBisLib.Records.PO.PO_Overview ov, EBisLib.Records.PO.Parts.Parts part,
             RensaTra.Currency.LastCurrencySettings l, string DefaultCurrency)
         {
             mySettings = settings;
@@ -49,7 +48,7 @@ namespace RensaTra.PO.Part
 
         public void CheckIn_FullQty(CheckInScreenInfo screenInfo)
         {
-            DataTable dt = GarnoDorLib.Records.PO.Parts.Destinations.List_UnprocessedDestinationsForPart(mySettings.dbString, myPart.PrimaryKey);
+            DataTable dt = EBisLib.Records.PO.Parts.Destinations.List_UnprocessedDestinationsForPart(mySettings.dbString, myPart.PrimaryKey);
             ActualStartCheckIn(screenInfo, TypeOfCheckIn.FullShipment, dt, 0, myLastCurrency);
         }
 
@@ -64,17 +63,17 @@ namespace RensaTra.PO.Part
                 fulQty = true;
 
             bAddedDestination = false;
-            GarnoDorLib.Records.PO.Parts.Destinations myDest = new GarnoDorLib.Records.PO.Parts.Destinations(mySettings.dbString, mySettings.strUserName);
-            myDest.Added_ToDestination += new GarnoDorLib.Records.PO.Parts.AddedToDestination(AddedDestination);
-            myDest.Added_WORO += new GarnoDorLib.Records.PO.Parts.AddedWORO(myDest_Added_WORO);
-            myDest.Print_SingleLabel += new GarnoDorLib.Records.PO.Parts.PrintSingleLabel(myDest_Print_SingleLabel);
-            DataTable dtConditions = GarnoDorLib.Records.VariousLists.ListConditions(mySettings.dbString);
+            EBisLib.Records.PO.Parts.Destinations myDest = new EBisLib.Records.PO.Parts.Destinations(mySettings.dbString, mySettings.strUserName);
+            myDest.Added_ToDestination += new EBisLib.Records.PO.Parts.AddedToDestination(AddedDestination);
+            myDest.Added_WORO += new EBisLib.Records.PO.Parts.AddedWORO(myDest_Added_WORO);
+            myDest.Print_SingleLabel += new EBisLib.Records.PO.Parts.PrintSingleLabel(myDest_Print_SingleLabel);
+            DataTable dtConditions = EBisLib.Records.VariousLists.ListConditions(mySettings.dbString);
 
-            bool HasPartAccess = GarnoDorLib.Config.Users.CanUserCreateMParts(mySettings.dbString, mySettings.strUserName);
+            bool HasPartAccess = LanraRel.Config.Users.CanUserCreateMParts(mySettings.dbString, mySettings.strUserName);
             bool bAlreadyAnswered = false;
             if (!HasPartAccess)
             {
-                if (!GarnoDorLib.Records.MasterParts.General.DoesPartNumberExist(mySettings.dbString, myPart.PartNumber))
+                if (!EBisLib.Records.MasterParts.General.DoesPartNumberExist(mySettings.dbString, myPart.PartNumber))
                 {
                     for (int a = 0; (a < dtDest.Rows.Count && !bAlreadyAnswered); a++)
                     {
@@ -91,7 +90,7 @@ namespace RensaTra.PO.Part
             if (mySettings.Parts_Matrix)
             {
                 // check part retail pricing matrix
-                screenInfo.Retail = GarnoDorLib.Config.AutoPartPricing.GetAutoRetail(mySettings.dbString, myOv.LocationID, screenInfo.Cost, screenInfo.Retail);
+                screenInfo.Retail = LanraRel.Config.AutoPartPricing.GetAutoRetail(mySettings.dbString, myOv.LocationID, screenInfo.Cost, screenInfo.Retail);
             }
 
             for (int a = 0; a < dtDest.Rows.Count; a++)
@@ -107,15 +106,15 @@ namespace RensaTra.PO.Part
                 FireAddedPartToDestination();
         }
 
-        void ActualAdd(CheckInScreenInfo screenInfo, GarnoDorLib.Records.PO.Parts.Destinations myDest, long id, bool IsPartial, double QtyForPartial, DataTable dtConditions)
+        void ActualAdd(CheckInScreenInfo screenInfo, EBisLib.Records.PO.Parts.Destinations myDest, long id, bool IsPartial, double QtyForPartial, DataTable dtConditions)
         {
-            GarnoDorLib.Records.PO.GetShipInfoForPart myPartShip = new GarnoDorLib.Records.PO.GetShipInfoForPart(mySettings.dbString, myOv.LocationID, myOv.CompanyName);
+            EBisLib.Records.PO.GetShipInfoForPart myPartShip = new EBisLib.Records.PO.GetShipInfoForPart(mySettings.dbString, myOv.LocationID, myOv.CompanyName);
 
             try
             {
                 bool CanContinue = true;
-                GarnoDorLib.Records.PO.Parts.DestinationInfo myDestInfo = new GarnoDorLib.Records.PO.Parts.DestinationInfo();
-                GarnoDorLib.Records.PO.Parts.ClearDestinationInfo.Clear(ref myDestInfo);
+                EBisLib.Records.PO.Parts.DestinationInfo myDestInfo = new EBisLib.Records.PO.Parts.DestinationInfo();
+                EBisLib.Records.PO.Parts.ClearDestinationInfo.Clear(ref myDestInfo);
                 myDestInfo.CurrencyName = myOv.Currency;
                 myDestInfo.DateOrdered = myOv.Date_Ordered;
                 myDestInfo.Default_CurrencyName = strDefaultCurrency;
@@ -126,7 +125,7 @@ namespace RensaTra.PO.Part
                 switch (myDest.Destination_Type)
                 {
                     case "OTC Invoice":
-                        long idofMainOTC = GarnoDorLib.Records.OTC.OTC_Overview.GetMainID_FromOTCNumber(mySettings.dbString, myDest.Destination_Number, myOv.LocationID, myOv.CompanyName, true, false);
+                        long idofMainOTC = EBisLib.Records.OTC.OTC_Overview.GetMainID_FromOTCNumber(mySettings.dbString, myDest.Destination_Number, myOv.LocationID, myOv.CompanyName, true, false);
                         if (idofMainOTC == 0)
                         {
                             CanContinue = false;
@@ -134,7 +133,7 @@ namespace RensaTra.PO.Part
                         }
                         else
                         {
-                            long IdOfPartOnOTC = GarnoDorLib.Records.OTC.Parts.GetIDofPart(mySettings.dbString, myOv.LocationID, myOv.CompanyName, myDest.Destination_Number, myPart.PartNumber);
+                            long IdOfPartOnOTC = EBisLib.Records.OTC.Parts.GetIDofPart(mySettings.dbString, myOv.LocationID, myOv.CompanyName, myDest.Destination_Number, myPart.PartNumber);
                             if (IdOfPartOnOTC == 0)
                             {
                                 if (MessageBox.Show("This part number does not exist on OTC Invoice number '" + myDest.Destination_Number + "'.  Continue and add the part?",
@@ -143,7 +142,7 @@ namespace RensaTra.PO.Part
                             }
                             else
                             {
-                                double retailOnOTCPart = GarnoDorLib.Records.OTC.Parts.GetRetailForPart(mySettings.dbString, IdOfPartOnOTC);
+                                double retailOnOTCPart = EBisLib.Records.OTC.Parts.GetRetailForPart(mySettings.dbString, IdOfPartOnOTC);
                                 if ((retailOnOTCPart != 0) && (retailOnOTCPart != screenInfo.Retail))
                                     if (MessageBox.Show("Do you want to use the existing retail price (" + retailOnOTCPart.ToString("n") + ") that is on this OTC invoice?", "Use Existing OTC Price?",
                                         MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1) == DialogResult.Yes)
@@ -201,29 +200,29 @@ namespace RensaTra.PO.Part
                         if (myDest.Destination_Type == "Repair Order")
                             isRO = true;
 
-                        ID_WOOV = GarnoDorLib.Records.WO.Overview.GetID_FromNumber(mySettings.dbString, myDestInfo.LocationID, myDestInfo.CompanyName, myDest.Destination_Number, isRO);
+                        ID_WOOV = EBisLib.Records.WO.Overview.GetID_FromNumber(mySettings.dbString, myDestInfo.LocationID, myDestInfo.CompanyName, myDest.Destination_Number, isRO);
 
                         if (ID_WOOV != 0)
                         {
-                            ID_Estimate = GarnoDorLib.Records.WO.Estimate.GotoItem_GetEstimate_ID(mySettings.dbString, ID_WOOV, myDest.Destination_ItemNumber);
+                            ID_Estimate = EBisLib.Records.WO.Estimate.GotoItem_GetEstimate_ID(mySettings.dbString, ID_WOOV, myDest.Destination_ItemNumber);
 
                             if (ID_Estimate != 0)
                             {
-                                string sSignoff = GarnoDorLib.Records.WO.Estimate.GetMainSignoff_ByWho(mySettings.dbString, ID_Estimate);
+                                string sSignoff = EBisLib.Records.WO.Estimate.GetMainSignoff_ByWho(mySettings.dbString, ID_Estimate);
                                 if (sSignoff != "")
                                 {
-                                    if (GarnoDorLib.Config.Users.CanUserEditWhenInspected(mySettings.dbString, mySettings.strUserName, true, isRO)[0] == false)
+                                    if (LanraRel.Config.Users.CanUserEditWhenInspected(mySettings.dbString, mySettings.strUserName, true, isRO)[0] == false)
                                     {
                                         MessageBox.Show("The destination item has been inspected.  This user does not have proper edit when inspected access, therefore this part cannot be added.\r\n\r\nPlease remove the inspection information for this destination item and try again.");
                                         return;
                                     }
                                 }
 
-                                ID_QtyPartNeeded = GarnoDorLib.Records.WO.Parts.GetID_QtyNeededRecord_ForAdd(mySettings.dbString, ID_Estimate, myDestInfo.PartNumber);
+                                ID_QtyPartNeeded = EBisLib.Records.WO.Parts.GetID_QtyNeededRecord_ForAdd(mySettings.dbString, ID_Estimate, myDestInfo.PartNumber);
 
                                 if (ID_QtyPartNeeded != 0)
                                 {
-                                    double dRetailPrice = GarnoDorLib.Records.WO.Parts.GetGeneralRetailForPart(mySettings.dbString, ID_QtyPartNeeded);
+                                    double dRetailPrice = EBisLib.Records.WO.Parts.GetGeneralRetailForPart(mySettings.dbString, ID_QtyPartNeeded);
 
                                     if ((dRetailPrice != 0) && (myDestInfo.RetailPrice == 0))
                                         myDestInfo.RetailPrice = dRetailPrice;

@@ -1,10 +1,6 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Database;
-using GarnoDorLib.Records.MasterParts.Limits;
-using GarnoDorLib.Records;
-using GarnoDorLib.Records.MasterParts.Rotables;
+using EBisLib.Records;
 
 namespace RensaTra.PO.Part
 {

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using GarnoDorLib.Common;
-using GarnoDorLib.Database;
-using GarnoDorLib.Records;
+using EBisLib.Records;
 
 namespace RensaTra.PO.Service
 {

@@ -237,8 +237,13 @@ namespace RensaTra.WO.Parts
 		private void c1GotoNext_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { Navigate(3); }
 		private void c1GotoLast_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { Navigate(4); }
 
-		/// <summary>Adds a part from the master parts (or typed, for a part not in them) to the item.</summary>
 		private void c1NewPart_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
+		{
+			AddNewPart();
+		}
+
+		/// <summary>Adds a part from the master parts (or typed, for a part not in them) to the item.</summary>
+		public void AddNewPart()
 		{
 			if (lngEstID <= 0)
 				return;

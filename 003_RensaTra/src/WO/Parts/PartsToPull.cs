@@ -550,25 +550,25 @@ namespace RensaTra.WO.Parts
       myInfo.logoPrefs = LanraRel.Config.CompanyLogo.GetLogoInfo(mySettings.dbString, mySettings.UsingCompany_ForReports, mySettings.glb_LocNow);
       // Maps the configured logo type to a page header choice. Any type other than the three
       // checked here falls through to logo and text together.
-      if (myInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.logoOnLeft)
+      if (myInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo)
       {
         //Just logo
-        myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.onlyLogoInHeader;
+        myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.HugeLogo;
       }
-      else if (myInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.textOnly)
+      else if (myInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Long_Logo)
       {
         //Just company info
-        myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.companyInfoInHeader;
+        myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.LargeLogo;
       }
-      else if (myInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.logoOnly)
+      else if (myInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Square_Logo)
       {
         //Just logo centered bellow left header
-        myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.onlyLogoCenterBellowHeader;
+        myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.CommonSizeLogo;
       }
       else
       {
         //Logo and text
-        myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.textAndLogo_InHeader;
+        myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.NoLogo;
       }
 
       ///////////////////////////////////
@@ -605,25 +605,25 @@ namespace RensaTra.WO.Parts
       }
 
       myInfo.logoPrefs = LanraRel.Config.CompanyLogo.GetLogoInfo(mySettings.dbString, mySettings.UsingCompany_ForReports, mySettings.glb_LocNow);
-      if (myInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.logoOnLeft)
+      if (myInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo)
       {
         //Just logo
-        myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.onlyLogoInHeader;
+        myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.HugeLogo;
       }
-      else if (myInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.textOnly)
+      else if (myInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Long_Logo)
       {
         //Just company info
-        myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.companyInfoInHeader;
+        myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.LargeLogo;
       }
-      else if (myInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.logoOnly)
+      else if (myInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Square_Logo)
       {
         //Just logo centered bellow left header
-        myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.onlyLogoCenterBellowHeader;
+        myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.CommonSizeLogo;
       }
       else
       {
         //Logo and text
-        myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.textAndLogo_InHeader;
+        myInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.NoLogo;
       }
 
       ///////////////////////////////////

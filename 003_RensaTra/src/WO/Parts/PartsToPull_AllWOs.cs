@@ -358,21 +358,21 @@ namespace RensaTra.WO.Parts
 				repInfo.logoPrefs =LanraRel.Config.CompanyLogo.GetLogoInfo(this.mySettings.dbString,this.mySettings.UsingCompany_ForReports,this.mySettings.glb_LocNow);
 				// Maps each logo type one-to-one to a page header choice. Any other logo type
 				// falls back to Standard.
-				if(repInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.File)
+				if(repInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo)
 				{
-					repInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.File;
+					repInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.HugeLogo;
 				}
-				else if(repInfo.logoPrefs.logoType ==LanraRel.Config.Logo_Type.Custom)
+				else if(repInfo.logoPrefs.logoType ==LanraRel.Config.Logo_Type.Long_Logo)
 				{
-					repInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.Custom;
+					repInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.LargeLogo;
 				}
-				else if(repInfo.logoPrefs.logoType ==LanraRel.Config.Logo_Type.OnlyText)
+				else if(repInfo.logoPrefs.logoType ==LanraRel.Config.Logo_Type.Square_Logo)
 				{
-					repInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.OnlyText;
+					repInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.CommonSizeLogo;
 				}
 				else
 				{
-					repInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.Standard;
+					repInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.NoLogo;
 				}
 
 				// The report receives the fetched table and the gray-printing preference, and this

@@ -335,21 +335,21 @@ namespace RensaTra.WO.Reports
 			// The header style follows the logo type: no logo prints the company, a background
 			// logo drops the header, a bitmap drops the title, and any other type uses the
 			// default.
-			if (eInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.NoLogo) 
+			if (eInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo) 
 			{
-				eInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.UseCompany;
+				eInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.HugeLogo;
 			}
-			else if (eInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Background)
+			else if (eInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Long_Logo)
 			{
-				eInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.NoHeader;
+				eInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.LargeLogo;
 			}
-			else if (eInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Bitmap)
+			else if (eInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Square_Logo)
 			{
-				eInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.NoTitle;
+				eInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.CommonSizeLogo;
 			}
 			else
 			{
-				eInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.Default;
+				eInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.NoLogo;
 			}
 
 			//format the report description & column settings

@@ -523,21 +523,21 @@ namespace RensaTra.WO.Reports
 						// None, and Header gives HeaderFooter. Any other type falls back to EBIS.
 						us.logoPrefs = LanraRel.Config.CompanyLogo.GetLogoInfo(this.mySettings.dbString, this.mySettings.UsingCompany_ForReports, this.mySettings.glb_LocNow);
 
-						if (us.logoPrefs.logoType == LanraRel.Config.Logo_Type.Logo)
+						if (us.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo)
 						{
-							us.myType = EBisLib.Customize.Reports.PageHeaderChoice.Company;
+							us.myType = EBisLib.Customize.Reports.PageHeaderChoice.HugeLogo;
 						}
-						else if (us.logoPrefs.logoType == LanraRel.Config.Logo_Type.None)
+						else if (us.logoPrefs.logoType == LanraRel.Config.Logo_Type.Long_Logo)
 						{
-							us.myType = EBisLib.Customize.Reports.PageHeaderChoice.None;
+							us.myType = EBisLib.Customize.Reports.PageHeaderChoice.LargeLogo;
 						}
-						else if (us.logoPrefs.logoType == LanraRel.Config.Logo_Type.Header)
+						else if (us.logoPrefs.logoType == LanraRel.Config.Logo_Type.Square_Logo)
 						{
-							us.myType = EBisLib.Customize.Reports.PageHeaderChoice.HeaderFooter;
+							us.myType = EBisLib.Customize.Reports.PageHeaderChoice.CommonSizeLogo;
 						}
 						else
 						{
-							us.myType = EBisLib.Customize.Reports.PageHeaderChoice.EBIS;
+							us.myType = EBisLib.Customize.Reports.PageHeaderChoice.NoLogo;
 						}
 
 						us.ReportName = "On the Job Training Records for: " + c1Tech.Text;

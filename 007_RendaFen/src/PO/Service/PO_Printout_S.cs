@@ -139,7 +139,7 @@ namespace RendaFen.PO.Service
 			// Setup logo, company name and information, and invoice wording
 			myLogo = new BigLogoHeader(objInfo, ReportHeader, txtRptHead_CompName,
 				txtRptHead_CompInfo, logo , 0);
-			myLogo.MoveInvoiceWordingAtTop += new GeneralDelegate(myLogo_MoveInvoiceWordingAtTop);
+			myLogo.MoveInvoiceWordingAtTop += new RendaFen.Logo.GeneralDelegate(myLogo_MoveInvoiceWordingAtTop);
 
 			lblDraft1.Visible	= ShowApprovalDraft;
 			lblDraft2.Visible	= ShowApprovalDraft;

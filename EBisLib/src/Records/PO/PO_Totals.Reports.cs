@@ -96,6 +96,7 @@ namespace EBisLib.Records.PO
 			DataTable ov = CalvaTia.Data.AccessSP.Manual_Query_DataSet(ConnectionString,
 				"SELECT o.*, o.po as po_number, v.phone as vendor_phone, v.fax as vendor_fax, v.address as vendor_address, v.address2 as vendor_address2, " +
 				"v.city as vendor_city, v.state as vendor_state, v.zip as vendor_zip, v.translate_to FROM PO_Overview o LEFT JOIN Vendors v ON v.vendor = o.vendor WHERE o.id = @id", cmd).Tables[0];
+			ov.DataSet.Tables.Remove(ov);
 			ov.TableName = "Overview";
 			ov.Columns.Add("vendor_info", typeof(string));
 			ov.Columns.Add("ship_to_fulladdress", typeof(string));

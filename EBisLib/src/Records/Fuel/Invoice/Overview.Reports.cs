@@ -8,7 +8,12 @@ namespace EBisLib.Records.Fuel.Invoice
 	public enum DiscountType
 	{
 		FuelDiscountPercent = 0,
-		FuelDiscountPerGallon = 1
+		FuelDiscountPerGallon = 1,
+		// the names the invoice screens use (003 Fuel/)
+		Percentage_Off_Retail = FuelDiscountPercent,
+		Cents_Off_Per_Gallon = FuelDiscountPerGallon,
+		Cost_Over = 2,
+		Cents_Over_Cost_Per_Gallon = 3
 	}
 
 	/// <summary>A line services (fuel) invoice (table Fuel_Invoice, one row each; its lines in Fuel_Invoice_Items).</summary>

@@ -1,0 +1,106 @@
+/*
+ * The printouts of the main W/O screen besides those of Print_OtherReport (MainWO.2.cs): the
+ * invoice (or the estimate, for a quote) of the order for its primary customer, a log book entry
+ * of its items through the return to service dialog, and the 8130-3 (or EASA Form 1, CASA Form 1)
+ * of a repair order.
+ */
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace RensaTra.WO
+{
+	public partial class MainWO : System.Windows.Forms.Form
+	{
+		/// <summary>The report header the printouts of this order use (company, logo, location).</summary>
+		private EBisLib.Reports.EBisReportInfo OrderReportInfo()
+		{
+			EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, "");
+			info.CompanyName = mySettings.UseDivisions ? mySettings.UsingCompany_ForReports : myOv.CompanyName;
+			info.CompanyName_ForReport = info.CompanyName;
+			info.LocationID = myOv.LocationID;
+			info.MainNumber = myOv.Wording_WO_or_RO_Abbrev + ": " + myOv.WorkOrderNumber;
+			return info;
+		}
+
+		private void inv_Update_PrintingStatus(string Status)
+		{
+			status_Progress.Text = Status;
+			RefreshScreen();
+		}
+
+		/// <summary>The invoice of the order for its primary customer (the estimate while it is a quote).</summary>
+		private void PrintInvoice(bool PrintDirectly)
+		{
+			SaveInfo();
+			if (EBisLib.Records.WO.Estimate.ListItems(mySettings.dbString, myOv.PrimaryKey).Rows.Count == 0)
+			{
+				MessageBox.Show(this, "There are no items on this " + myOv.Wording_WO_or_RO + ".");
+				return;
+			}
+			SetCursorWait(true);
+			EBisLib.Records.WO.Reports.EstimateInvoice inv = new EBisLib.Records.WO.Reports.EstimateInvoice(mySettings.dbString, mySettings.strUserName, mySettings.glb_LocType);
+			inv.Update_PrintingStatus += new EBisLib.Records.WO.Reports.UpdatePrintingStatus(inv_Update_PrintingStatus);
+			inv.IsMotorCycle = mySettings.IsMotorCycle;
+			DataSet ds = inv.CalculateInvoice(myOv.PrimaryKey, myOv.PrimaryCustomer, "", EBisLib.Records.WO.Reports.InvoiceStyle.Customer,
+				false, false, true, true, false, false, false, false, false, false, myOv.Is_Quote);
+			EBisLib.Reports.EBisReportInfo info = OrderReportInfo();
+			info.ReportName = ds.Tables["Vert_Totals"].Rows[0]["report_name"].ToString();
+			RendaFen.WO.Invoice rpt = new RendaFen.WO.Invoice(info, ds, mySettings.UseGrayOnPrintouts, myOv.Default_CurrencyLCID, false, false, false, false, false, false, false);
+			SetCursorWait(false);
+			if (!PrintDirectly) { RensaTra.Reports.ShowReport.Show(rpt, this, info.ReportName); }
+			else { rpt.Run(); rpt.Document.Print(true, false); }
+		}
+
+		/// <summary>A log book entry of the items of the order, with the return to service statement picked.</summary>
+		private void PrintLogBook()
+		{
+			SaveInfo();
+			RensaTra.WO.LogBooks.ReturnToServiceInfo rts = RensaTra.WO.LogBooks.ReturnToService.ShowScreen(mySettings, myOv);
+			RefreshScreen();
+			if (!rts.Continue)
+				return;
+			SetCursorWait(true);
+			DataSet ds = EBisLib.Records.WO.Reports.LogBooks.LogBookEntry(mySettings.dbString, myOv.PrimaryKey, rts.Statement_Text, rts.UnderSignature_Text, rts.Technician, DateTime.Today.ToShortDateString());
+			if (ds.Tables["Items"].Rows.Count == 0)
+			{
+				SetCursorWait(false);
+				MessageBox.Show(this, "There are no items with a corrective action on this " + myOv.Wording_WO_or_RO + ".");
+				return;
+			}
+			EBisLib.Reports.EBisReportInfo info = OrderReportInfo();
+			info.ReportName = "Log Book Entry - " + myOv.Wording_WO_or_RO_Abbrev + ": " + myOv.WorkOrderNumber;
+			EBisLib.Records.WO.Reports.LogBookCustomMargins margins = new EBisLib.Records.WO.Reports.LogBookCustomMargins();
+			RendaFen.WO.LogBooks.FullPage rpt = new RendaFen.WO.LogBooks.FullPage(ds, info, false, false, margins, "");
+			SetCursorWait(false);
+			RensaTra.Reports.ShowReport.Show(rpt, this, info.ReportName);
+		}
+
+		/// <summary>The release form of a repair order: the 8130-3, EASA Form 1 or CASA Form 1.</summary>
+		private void Run8130(bool PrintDirectly, EBisLib.Reports.EBisReportInfo info, bool EASA, bool Form917, bool CASA, bool CustomHeadings)
+		{
+			DataTable dt = EBisLib.Records.WO.Reports.Reports.Form8130_Info(mySettings.dbString, myOv.PrimaryKey);
+			if (dt.Rows.Count == 0)
+			{
+				MessageBox.Show(this, "There is no repair order information to print.");
+				return;
+			}
+			bool isProp = dt.Rows[0]["ro_type"].ToString() == "Propeller";
+			info.ReportName = (EASA ? "EASA Form 1" : CASA ? "CASA Form 1" : "8130-3") + " - R/O: " + myOv.WorkOrderNumber;
+			DataDynamics.ActiveReports.ActiveReport rpt;
+			if (EASA) rpt = new RendaFen.WO.ROs.EASA_Form1_NL(info, dt, isProp);
+			else if (CASA) rpt = new RendaFen.WO.ROs.CASA_Form1(info, dt, isProp);
+			else rpt = new RendaFen.WO.ROs.FAA8130d3(info, dt, isProp, Form917, CustomHeadings);
+			if (!PrintDirectly) { RensaTra.Reports.ShowReport.Show(rpt, this, info.ReportName); }
+			else { rpt.Run(); rpt.Document.Print(true, false); }
+		}
+
+		/// <summary>Whether the maintenance printouts leave out the finished items (asked each time).</summary>
+		private bool MaintenanceReports_OpenOnly()
+		{
+			bool openOnly = MessageBox.Show(this, "Print only the items that are not finished?", "Maintenance Printout", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes;
+			RefreshScreen();
+			return openOnly;
+		}
+	}
+}

@@ -1,0 +1,17 @@
+using System.Data.SqlClient;
+
+namespace LanraRel.Config
+{
+	public partial class Options
+	{
+		/// <summary>Whether a supplier's batch price update also sets the individual stock rows' retail prices at the location (Options.parts_extupdate_indiv).</summary>
+		public static bool Parts_ExternalPriceUpdate_DoIndividualParts(string ConnectionString, string LocationID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			bool retval = CalvaTia.Data.AccessSP.Manual_Query_Boolean(ConnectionString, "SELECT TOP 1 parts_extupdate_indiv FROM Options WHERE loc_id = @loc_id", cmd);
+			cmd.Dispose();
+			return retval;
+		}
+	}
+}

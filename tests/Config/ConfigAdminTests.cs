@@ -1,0 +1,143 @@
+// The admin menu and configuration screens of RensaTra (003) as the main window opens them, against
+// the SQL Server stand-in and a catalog made by UpgradeDB3_2005 (the Startup tests' fixture).
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Reflection;
+using System.Windows.Forms;
+using StartupTests;
+using Xunit;
+
+namespace ConfigTests
+{
+	public class ConfigAdminTests : IClassFixture<StartupDb>
+	{
+		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+		private readonly StartupDb db;
+
+		public ConfigAdminTests(StartupDb db)
+		{
+			this.db = db;
+		}
+
+		static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, ANY).GetValue(o); }
+
+		// Runs step answering the dialogs it opens: a name prompt gets the next of answers, a pick
+		// list picks the row holding it, a message box is answered OK and its text kept.
+		static List<string> Answering(Action step, params string[] answers)
+		{
+			List<string> said = new List<string>();
+			Queue<string> next = new Queue<string>(answers);
+			Timer t = new Timer();
+			t.Interval = 50;
+			t.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+				{
+					if (!f.Visible || f.DialogResult != DialogResult.None) continue;
+					string type = f.GetType().Name;
+					if (type == "MessageBoxForm")
+					{
+						FieldInfo fi = f.GetType().GetField("msgbox_text", ANY);
+						said.Add(fi != null ? (string)fi.GetValue(f) : f.Text);
+						f.DialogResult = DialogResult.OK;
+						break;
+					}
+					if (type == "EnterName")
+					{
+						Get<TextBox>(f, "txtInfo").Text = next.Dequeue();
+						Get<Button>(f, "cmdAdd").PerformClick();
+						break;
+					}
+					if (type == "EnterName_FromC1Flex")
+					{
+						C1.Win.C1FlexGrid.C1FlexGrid list = Get<C1.Win.C1FlexGrid.C1FlexGrid>(f, "c1List");
+						list.RowSel = list.FindRow(next.Dequeue(), list.Rows.Fixed, 0, false);
+						f.GetType().GetMethod("SelectItem", ANY).Invoke(f, null);
+						break;
+					}
+				}
+			};
+			t.Start();
+			try { step(); }
+			finally { t.Stop(); t.Dispose(); }
+			return said;
+		}
+
+		RensaTra.mdiMain LogIn(string user)
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			main.mySettings = new RensaTra.Settings();
+			main.mySettings.dbString = db.dbString;
+			typeof(RensaTra.mdiMain).GetField("DisplayedAppLauncherMessage", ANY).SetValue(main, true);
+			MethodInfo logIn = typeof(RensaTra.mdiMain).GetMethod("myFrmLogin_Logging_In", ANY);
+			Answering(() => Assert.True((bool)logIn.Invoke(main, new object[] { user })));
+			Get<System.Timers.Timer>(main, "timerCheckMsgs").Stop();
+			return main;
+		}
+
+		static void Click(object form, string command)
+		{
+			form.GetType().GetMethod(command + "_Click", ANY).Invoke(form, new object[] { null, null });
+		}
+
+		[Fact]
+		public void AdminMenu_AddsALocation_ChangeLocationWorksThere_ASecondAddIsRefused()
+		{
+			RensaTra.mdiMain main = LogIn("admin");
+			main.Show();
+			Click(main, "c1ShowAdmin");
+			RensaTra.Admin.AdminMain admin = Get<RensaTra.Admin.AdminMain>(main, "myFrm_Admin");
+			Assert.Same(main, admin.MdiParent);
+			Button add = (Button)admin.Controls.Find("cmdAddLocation", true)[0];
+
+			Assert.Equal(new[] { "The location \"Hangar 2\" was added." }, Answering(add.PerformClick, "Hangar 2"));
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Company_MLocations WHERE loc_id = 'Hangar 2'"));
+			Assert.Equal(new[] { "The location \"Hangar 2\" already exists." }, Answering(add.PerformClick, "Hangar 2"));
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Company_MLocations WHERE loc_id = 'Hangar 2'"));
+
+			Answering(() => Click(main, "c1ChangeLocation"), "Hangar 2");
+			Assert.Equal("Hangar 2", main.mySettings.glb_LocNow);
+
+			admin.Close();
+			Assert.Null(Get<object>(main, "myFrm_Admin"));
+			main.Dispose();
+		}
+
+		[Fact]
+		public void DiscountLevels_ALevelAddedForASupplier_IsKeptForThatSupplierOnly()
+		{
+			RensaTra.Settings settings = new RensaTra.Settings();
+			settings.dbString = db.dbString;
+			RensaTra.Config.DiscountCodes_Levels frm = new RensaTra.Config.DiscountCodes_Levels(settings, "Acme");
+			frm.Show();
+			DataTable dt = Get<LanraRel.Config.DiscountCodes_Levels>(frm, "myLevels").dtList;
+			dt.Rows.Add(new object[] { null, "B", 0.1, 0.05, 0.075, 0.125 });
+			frm.Close();
+
+			frm = new RensaTra.Config.DiscountCodes_Levels(settings, "Acme");
+			frm.Show();
+			C1.Win.C1FlexGrid.C1FlexGrid grid = Get<C1.Win.C1FlexGrid.C1FlexGrid>(frm, "c1FlexGrid1");
+			Assert.Equal(1, grid.Rows.Count - grid.Rows.Fixed);
+			Assert.Equal("B", grid[grid.Rows.Fixed, "discount_code"].ToString());
+			Assert.Equal(0.075, Convert.ToDouble(grid[grid.Rows.Fixed, "level2"]), 6);
+			frm.Close();
+
+			Assert.Equal(0, new LanraRel.Config.DiscountCodes_Levels(db.dbString, "Other").dtList.Rows.Count);
+		}
+
+		[Fact]
+		public void Dictionary_AddedWord_IsListed_AndDeletedAgain()
+		{
+			RensaTra.Settings settings = new RensaTra.Settings();
+			settings.dbString = db.dbString;
+			RensaTra.Admin.EditDictionary frm = new RensaTra.Admin.EditDictionary(settings);
+			frm.Show();
+			Answering(Get<Button>(frm, "cmdAdd").PerformClick, "Pitot");
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Dictionary_Custom WHERE word = 'Pitot'"));
+			C1.Win.C1FlexGrid.C1FlexGrid list = Get<C1.Win.C1FlexGrid.C1FlexGrid>(frm, "c1List1");
+			Assert.Equal("Pitot", list[list.RowSel, 1].ToString());
+			frm.Dispose();
+		}
+	}
+}
