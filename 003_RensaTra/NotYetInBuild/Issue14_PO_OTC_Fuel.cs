@@ -55,12 +55,18 @@ namespace RensaTra
 		private void c1POTotals_Click(object sender, ClickEventArgs e) { }
 		private void c1LineTotals_Click(object sender, ClickEventArgs e) { }
 		private void c1ViewTruckInfo_Click(object sender, ClickEventArgs e) { }
-		private void c1FuelSumping_Click(object sender, ClickEventArgs e) { }
 		private void c1MoveFuel_Click(object sender, ClickEventArgs e) { }
 		private void c1UpdateFuelRetails_Click(object sender, ClickEventArgs e) { }
 		private void c1LineServices_Click(object sender, ClickEventArgs e) { }
 		private void c1CurrencyRates_Click(object sender, ClickEventArgs e) { }
-		private void c1DiscountCodes_Click(object sender, ClickEventArgs e) { }
 		private void c1ExtraTaxes_Click(object sender, ClickEventArgs e) { }
+	}
+}
+namespace RensaTra.Currency
+{
+	// Placeholder for the currency conversion dialog the labor kit pricing screen (issue 11) opens.
+	public partial class CurrencyChange
+	{
+		public static LastCurrencySettings ShowCurrency(string dbString, string LocationID, LastCurrencySettings l) { throw new NotSupportedException("CurrencyChange is not in the build yet"); }
 	}
 }

@@ -43,3 +43,11 @@ namespace RensaTra
 		private void c1TimeClockAdjustment_Click(object sender, ClickEventArgs e) { }
 	}
 }
+namespace RensaTra.Controls
+{
+	// Placeholders for the helpers the W/O screens (issue 11) call when a value a box writes is refused.
+	public partial class TextChange { public static void Change(string Message, TextBox Box, string OldValue) { throw new NotSupportedException("TextChange is not in the build yet"); } }
+	public partial class C1DateBoxChange { public static void Change(string Message, C1.Win.C1Input.C1DateEdit Box, string OldValue) { throw new NotSupportedException("C1DateBoxChange is not in the build yet"); } }
+	public partial class ComboBoxChange { public static void Change(string Message, Control Box, string OldValue) { throw new NotSupportedException("ComboBoxChange is not in the build yet"); } }
+	public partial class CheckBoxChange { public static void Change(string Message, CheckBox Box, bool OldValue) { throw new NotSupportedException("CheckBoxChange is not in the build yet"); } }
+}

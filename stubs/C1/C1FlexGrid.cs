@@ -106,7 +106,7 @@ namespace C1.Win.C1FlexGrid
 		public bool Visible { get { return visible; } set { visible = value; Repaint(); } }
 		public abstract int Index { get; }
 
-		public CellStyle Style { get { return style; } set { style = value; Repaint(); } }
+		public CellStyle Style { get { return style; } set { if (style == value) return; style = value; Repaint(); } }
 
 		public virtual bool Selected { get { return selected; } set { selected = value; Repaint(); } }
 

@@ -85,15 +85,14 @@ namespace ConfigTests
 		public void AdminMenu_AddsALocation_ChangeLocationWorksThere_ASecondAddIsRefused()
 		{
 			RensaTra.mdiMain main = LogIn("admin");
-			main.Show();
 			Click(main, "c1ShowAdmin");
 			RensaTra.Admin.AdminMain admin = Get<RensaTra.Admin.AdminMain>(main, "myFrm_Admin");
 			Assert.Same(main, admin.MdiParent);
-			Button add = (Button)admin.Controls.Find("cmdAddLocation", true)[0];
+			Action add = () => Click(admin, "cmdAddLocation");
 
-			Assert.Equal(new[] { "The location \"Hangar 2\" was added." }, Answering(add.PerformClick, "Hangar 2"));
+			Assert.Equal(new[] { "The location \"Hangar 2\" was added." }, Answering(add, "Hangar 2"));
 			Assert.Equal(1, db.Count("SELECT count(*) FROM Company_MLocations WHERE loc_id = 'Hangar 2'"));
-			Assert.Equal(new[] { "The location \"Hangar 2\" already exists." }, Answering(add.PerformClick, "Hangar 2"));
+			Assert.Equal(new[] { "The location \"Hangar 2\" already exists." }, Answering(add, "Hangar 2"));
 			Assert.Equal(1, db.Count("SELECT count(*) FROM Company_MLocations WHERE loc_id = 'Hangar 2'"));
 
 			Answering(() => Click(main, "c1ChangeLocation"), "Hangar 2");
@@ -133,7 +132,7 @@ namespace ConfigTests
 			settings.dbString = db.dbString;
 			RensaTra.Admin.EditDictionary frm = new RensaTra.Admin.EditDictionary(settings);
 			frm.Show();
-			Answering(Get<Button>(frm, "cmdAdd").PerformClick, "Pitot");
+			Answering(() => Click(frm, "cmdAdd"), "Pitot");
 			Assert.Equal(1, db.Count("SELECT count(*) FROM Dictionary_Custom WHERE word = 'Pitot'"));
 			C1.Win.C1FlexGrid.C1FlexGrid list = Get<C1.Win.C1FlexGrid.C1FlexGrid>(frm, "c1List1");
 			Assert.Equal("Pitot", list[list.RowSel, 1].ToString());

@@ -31,6 +31,9 @@ namespace MasterPartsTests
 			main.mySettings.dbString = db.dbString;
 			main.mySettings.strUserName = "admin";
 			main.mySettings.glb_LocNow = "L1";
+			// shown without its start (database choice, splash, login): the user is in already
+			main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "mdiMain_Load");
+			main.Show();
 			typeof(RensaTra.mdiMain).GetMethod(command, ANY).Invoke(main, new object[] { null, null });
 			return Get<Form>(main, field);
 		}

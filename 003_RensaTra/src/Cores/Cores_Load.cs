@@ -165,20 +165,20 @@ namespace RensaTra.Cores {
             try {
                 // Assignments run in order. If a query throws, the pickers after it get no data
                 // source and a single error message is shown.
-                c1cmb_Customer.DataSource = Cores.ListCustomers_ThatHaveCore(this.mySettings.dbString, this.mySettings.glb_LocNow, this.mySettings.glb_ViewAll);
-                c1cmb_Vendor.DataSource = Cores.ListVendors_ThatHaveCore(this.mySettings.dbString, this.mySettings.glb_LocNow, this.mySettings.glb_ViewAll);
+                c1cmb_Customer.DataSource = EBisLib.Records.Cores.Cores.ListCustomers_ThatHaveCore(this.mySettings.dbString, this.mySettings.glb_LocNow, this.mySettings.glb_ViewAll);
+                c1cmb_Vendor.DataSource = EBisLib.Records.Cores.Cores.ListVendors_ThatHaveCore(this.mySettings.dbString, this.mySettings.glb_LocNow, this.mySettings.glb_ViewAll);
 
                 // With view-all set, OTC invoices are read with the connection string alone;
                 // otherwise they are narrowed to the current location and company. The other
                 // queries take the flag as an argument instead.
                 if (mySettings.glb_ViewAll == true) {
-                    c1cmb_OTC.DataSource = Cores.ListCores_OTCInvoices(this.mySettings.dbString);
+                    c1cmb_OTC.DataSource = EBisLib.Records.Cores.Cores.ListCores_OTCInvoices(this.mySettings.dbString);
                 } else {
-                    c1cmb_OTC.DataSource = Cores.ListCores_OTCInvoices(mySettings.dbString, mySettings.glb_LocNow, mySettings.UsingCompany);
+                    c1cmb_OTC.DataSource = EBisLib.Records.Cores.Cores.ListCores_OTCInvoices(mySettings.dbString, mySettings.glb_LocNow, mySettings.UsingCompany);
                 }
 
-                c1cmb_WO.DataSource = Cores.ListWorkOrders_ThatHaveCore(this.mySettings.dbString, this.mySettings.glb_LocNow, this.mySettings.glb_ViewAll);
-                c1cmb_RO.DataSource = Cores.ListRepairOrders_ThatHaveCore(this.mySettings.dbString, this.mySettings.glb_LocNow, this.mySettings.glb_ViewAll);
+                c1cmb_WO.DataSource = EBisLib.Records.Cores.Cores.ListWorkOrders_ThatHaveCore(this.mySettings.dbString, this.mySettings.glb_LocNow, this.mySettings.glb_ViewAll);
+                c1cmb_RO.DataSource = EBisLib.Records.Cores.Cores.ListRepairOrders_ThatHaveCore(this.mySettings.dbString, this.mySettings.glb_LocNow, this.mySettings.glb_ViewAll);
             } catch (Exception err) {
                 ShowErrorMessage.ShowProperMessage(err.Message, "Error In Loading Cores Lists", err.StackTrace);
             }

@@ -759,7 +759,7 @@ namespace RensaTra.Fuel
             // Requires edit rights even though the panel is already limited by them.
             if(myTax.Security_CanEdit)
             {
-                string strNewName = frm_Rename.ShowRenameItem_Generic("Rename Tax", myTax.Name, "", QuickNoteType.th_Invoice, true, "Tax Name - Old", "Tax Name - New");
+                string strNewName = RensaTra.MultiUse.frm_Rename.ShowRenameItem_Generic("Rename Tax", myTax.Name, "", 0, true, "Tax Name - Old", "Tax Name - New");
                 // An empty result is treated as a cancelled rename.
                 if(strNewName != "")
                 {

@@ -138,6 +138,7 @@ namespace RensaTra.WO
 			g.AllowEditing = false;
 			g.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
 			g.ExtendLastCol = true;
+			g.Cols.Fixed = 0;
 			((System.ComponentModel.ISupportInitialize)(g)).EndInit();
 			return g;
 		}

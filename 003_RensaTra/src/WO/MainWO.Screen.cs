@@ -139,6 +139,12 @@ namespace RensaTra.WO
 
 		public long WO_Overview_ID { get { return myOv.PrimaryKey; } }
 
+		/// <summary>Shows the parts of the item.</summary>
+		public void FocusPartsTab()
+		{
+			tabControl1.SelectedTab = tbParts;
+		}
+
 		private void LoadHeader()
 		{
 			mflgLoading = true;

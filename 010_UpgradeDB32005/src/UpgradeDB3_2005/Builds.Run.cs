@@ -84,7 +84,8 @@ namespace UpgradeDB3_2005
         #region Schema.sql
         // Each statement of Schema.sql ends with ';' at the end of a line. A CREATE TABLE runs when the catalog
         // lacks the table; for a table already there, the columns it lacks are added. An INSERT runs only
-        // right after its table was created here (the first rows of a new catalog).
+        // right after its table was created here (the first rows of a new catalog). A procedure or function
+        // that no build creates is made again each run.
         private void Build_Schema()
         {
             UpdateBuildInfo("Schema");
@@ -118,6 +119,11 @@ namespace UpgradeDB3_2005
                 else if (kind == "INSERT INTO" && created.Contains(table.ToLower()))
                 {
                     d.Manual_Query(statement);
+                }
+                else if (kind == "CREATE PROCEDURE" || kind == "CREATE FUNCTION")
+                {
+                    if (kind == "CREATE PROCEDURE") d.Create_StoredProcedure(table, statement);
+                    else d.Create_Function(table, statement);
                 }
             }
             db.Tables.Refresh();

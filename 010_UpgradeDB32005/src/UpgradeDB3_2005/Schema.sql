@@ -201,7 +201,9 @@ CREATE TABLE Aircraft (
     make varchar(50) NULL,
     model varchar(50) NULL,
     qb_class varchar(50) NULL,
-    times_profile varchar(50) NULL
+    times_profile varchar(50) NULL,
+    rate_name varchar(50) NULL,
+    contract_rates bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE WO_Overview (
@@ -226,7 +228,90 @@ CREATE TABLE WO_Overview (
     ro_ship_attn varchar(100) NULL,
     ro_ship_date datetime NULL,
     ro_ship_method varchar(50) NULL,
-    terms varchar(50) NULL
+    terms varchar(50) NULL,
+    date_modified datetime NULL,
+    quote_number varchar(50) NULL,
+    lead_tech varchar(50) NULL,
+    status_notes text NULL,
+    service_quote varchar(50) NULL,
+    acct_invoice varchar(50) NULL,
+    deposits text NULL,
+    min_hours float NOT NULL DEFAULT 0,
+    overtime float NOT NULL DEFAULT 0,
+    add_hrs_inspect float NOT NULL DEFAULT 0,
+    misc_notes text NULL,
+    misc_depart varchar(50) NULL,
+    ship_nocharge bit NOT NULL DEFAULT 0,
+    ac_times_profile varchar(50) NULL,
+    ro_ship_tracking varchar(50) NULL,
+    no_integration bit NOT NULL DEFAULT 0,
+    default_customer varchar(100) NULL,
+    ac_rate varchar(50) NULL,
+    bill_method varchar(50) NULL,
+    rate_hour float NOT NULL DEFAULT 0,
+    tech_min float NOT NULL DEFAULT 0,
+    special_rate_use bit NOT NULL DEFAULT 0,
+    special_rate float NOT NULL DEFAULT 0,
+    is_internal bit NOT NULL DEFAULT 0,
+    dis_labor_use bit NOT NULL DEFAULT 0,
+    dis_labor float NOT NULL DEFAULT 0,
+    dis_labor_flat float NOT NULL DEFAULT 0,
+    dis_parts_use bit NOT NULL DEFAULT 0,
+    dis_parts float NOT NULL DEFAULT 0,
+    dis_parts_flat float NOT NULL DEFAULT 0,
+    dis_parts_cost bit NOT NULL DEFAULT 0,
+    no_markup bit NOT NULL DEFAULT 0,
+    use_dealer bit NOT NULL DEFAULT 0,
+    epa_use bit NOT NULL DEFAULT 0,
+    epa_twin bit NOT NULL DEFAULT 0,
+    epa float NOT NULL DEFAULT 0,
+    oil_use bit NOT NULL DEFAULT 0,
+    oil_twin bit NOT NULL DEFAULT 0,
+    oil float NOT NULL DEFAULT 0,
+    fuel_use bit NOT NULL DEFAULT 0,
+    fuel_gallons float NOT NULL DEFAULT 0,
+    fuel_price float NOT NULL DEFAULT 0,
+    supplies_use bit NOT NULL DEFAULT 0,
+    supplies float NOT NULL DEFAULT 0,
+    supplies_method varchar(50) NULL,
+    supplies_pmethod varchar(50) NULL,
+    supplies_above float NOT NULL DEFAULT 0,
+    supplies_below float NOT NULL DEFAULT 0,
+    supplies_breakoff float NOT NULL DEFAULT 0,
+    taxcredit_use bit NOT NULL DEFAULT 0,
+    taxcredit float NOT NULL DEFAULT 0,
+    pilot_use bit NOT NULL DEFAULT 0,
+    pilot float NOT NULL DEFAULT 0,
+    tire_use bit NOT NULL DEFAULT 0,
+    tire_count float NOT NULL DEFAULT 0,
+    tire_each float NOT NULL DEFAULT 0,
+    misc_use bit NOT NULL DEFAULT 0,
+    misc float NOT NULL DEFAULT 0,
+    misc_descrip varchar(100) NULL,
+    taxable bit NOT NULL DEFAULT 0,
+    tax_labor bit NOT NULL DEFAULT 0,
+    tax_parts bit NOT NULL DEFAULT 0,
+    tax_labor_osr bit NOT NULL DEFAULT 0,
+    tax_parts_osr bit NOT NULL DEFAULT 0,
+    tax_shipin bit NOT NULL DEFAULT 0,
+    tax_shipout bit NOT NULL DEFAULT 0,
+    tax_shipin_osr bit NOT NULL DEFAULT 0,
+    tax_shipout_osr bit NOT NULL DEFAULT 0,
+    tax_epa bit NOT NULL DEFAULT 0,
+    tax_oil bit NOT NULL DEFAULT 0,
+    tax_fuel bit NOT NULL DEFAULT 0,
+    tax_supplies bit NOT NULL DEFAULT 0,
+    tax_pilot bit NOT NULL DEFAULT 0,
+    tax_tire bit NOT NULL DEFAULT 0,
+    tax_misc bit NOT NULL DEFAULT 0,
+    tax_cores bit NOT NULL DEFAULT 0,
+    tax_cores_credit bit NOT NULL DEFAULT 0,
+    tax_method varchar(50) NULL,
+    tax_rate float NOT NULL DEFAULT 0,
+    tax_rate_above float NOT NULL DEFAULT 0,
+    tax_rate_below float NOT NULL DEFAULT 0,
+    tax_rate_breakoff float NOT NULL DEFAULT 0,
+    warranty_date datetime NULL
 );
 
 CREATE TABLE WO_Status (
@@ -315,7 +400,12 @@ CREATE TABLE Users (
     woro_big_export bit NOT NULL DEFAULT 0,
     wo_techlog_delete bit NOT NULL DEFAULT 0,
     email varchar(100) NULL,
-    edit_sch bit NOT NULL DEFAULT 0
+    edit_sch bit NOT NULL DEFAULT 0,
+    create_cust bit NOT NULL DEFAULT 0,
+    is_tech bit NOT NULL DEFAULT 0,
+    ro_receiving bit NOT NULL DEFAULT 0,
+    data_admin bit NOT NULL DEFAULT 0,
+    cert_number varchar(50) NULL
 );
 
 CREATE TABLE Vendors (
@@ -458,7 +548,20 @@ CREATE TABLE Cores (
     descrip varchar(3999) NULL,
     core_charge float NOT NULL DEFAULT 0,
     tax float NOT NULL DEFAULT 0,
-    credited bit NOT NULL DEFAULT 0
+    credited bit NOT NULL DEFAULT 0,
+    vendor varchar(50) NULL,
+    customer_name varchar(100) NULL,
+    serial varchar(50) NULL,
+    main_number varchar(50) NULL,
+    item_num float NOT NULL DEFAULT 0,
+    otc_kit_id bigint NOT NULL DEFAULT 0,
+    date_created datetime NULL,
+    sent bit NOT NULL DEFAULT 0,
+    date_sent datetime NULL,
+    po_num varchar(50) NULL,
+    credit_date datetime NULL,
+    credit_memo varchar(50) NULL,
+    notes varchar(3999) NULL
 );
 
 CREATE TABLE Customers (
@@ -511,7 +614,8 @@ CREATE TABLE Customers (
     sales_person varchar(50) NULL,
     notify_notes_ro bit NOT NULL DEFAULT 0,
     notes text NULL,
-    translate_to varchar(50) NULL
+    translate_to varchar(50) NULL,
+    ro_rate_name varchar(50) NULL
 );
 
 CREATE TABLE Customers_OTCInfo (
@@ -677,7 +781,10 @@ CREATE TABLE MParts (
     unit_measure varchar(50) NULL,
     always_use_retail bit NOT NULL DEFAULT 0,
     online_price float NOT NULL DEFAULT 0,
-    online_price_retail float NOT NULL DEFAULT 0
+    online_price_retail float NOT NULL DEFAULT 0,
+    core_charge float NOT NULL DEFAULT 0,
+    superseded_by varchar(50) NULL,
+    alternates text NULL
 );
 
 CREATE TABLE MParts_PerLoc (
@@ -750,6 +857,14 @@ CREATE TABLE OTC_Overview (
     ship_shipto varchar(1000) NULL,
     backorder_text varchar(100) NULL,
     tax_breakdown_final text NULL
+);
+
+CREATE TABLE OTC_Parts_Kit (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    part_number varchar(50) NULL,
+    descrip varchar(3999) NULL,
+    qty float NOT NULL DEFAULT 0
 );
 
 CREATE TABLE OTC_Parts (
@@ -853,7 +968,21 @@ CREATE TABLE Options (
     otc_show_cust_discount bit NOT NULL DEFAULT 0,
     line_show_cust_discounts bit NOT NULL DEFAULT 0,
     line_show_tax_breakdown bit NOT NULL DEFAULT 0,
-    physinvent_use_genloc bit NOT NULL DEFAULT 0
+    physinvent_use_genloc bit NOT NULL DEFAULT 0,
+    use_rates_wo bit NOT NULL DEFAULT 0,
+    use_rates_ro bit NOT NULL DEFAULT 0,
+    use_custom_numbers bit NOT NULL DEFAULT 0,
+    wo_signoff_askdate bit NOT NULL DEFAULT 0,
+    wo_nofinish_noprimary bit NOT NULL DEFAULT 0,
+    wo_compliance_addnotes bit NOT NULL DEFAULT 0,
+    wo_signoff_gotonext bit NOT NULL DEFAULT 0,
+    wo_signoff_showtime bit NOT NULL DEFAULT 0,
+    lb_license_label bit NOT NULL DEFAULT 0,
+    lb_footer_main varchar(50) NULL,
+    lb_footer_other varchar(50) NULL,
+    envelope_two_windows bit NOT NULL DEFAULT 0,
+    division_separate_instructions bit NOT NULL DEFAULT 0,
+    wo_maint_rpt_askdate bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Options_All (
@@ -894,7 +1023,11 @@ CREATE TABLE Options_All (
     vendor_ftp_password varchar(50) NULL,
     vendor_ftp_folder varchar(100) NULL,
     vendor_smtp_server varchar(100) NULL,
-    vendor_smtp_port varchar(10) NULL
+    vendor_smtp_port varchar(10) NULL,
+    wo_track_discrep_changes bit NOT NULL DEFAULT 0,
+    wo_maint_rpt_rename varchar(50) NULL,
+    status_open_butlocked varchar(50) NULL,
+    signoff_lock_item varchar(50) NULL
 );
 
 CREATE TABLE Options_AutoPartPricing (
@@ -1110,7 +1243,21 @@ CREATE TABLE WO_Estimate (
     ata_code varchar(50) NULL,
     status_logbook varchar(50) NULL,
     status_logbook_use bit NOT NULL DEFAULT 0,
-    labor_kit varchar(50) NULL
+    labor_kit varchar(50) NULL,
+    est_hours float NOT NULL DEFAULT 0,
+    flat_rate float NOT NULL DEFAULT 0,
+    adjust_reason varchar(100) NULL,
+    lkit_descrip text NULL,
+    lkit_labor_price float NOT NULL DEFAULT 0,
+    lkit_labor_price_use bit NOT NULL DEFAULT 0,
+    lkit_parts_price float NOT NULL DEFAULT 0,
+    lkit_parts_price_use bit NOT NULL DEFAULT 0,
+    from_upcoming_id bigint NOT NULL DEFAULT 0,
+    from_upcoming_type int NOT NULL DEFAULT 0,
+    date_added datetime NULL,
+    added_by varchar(50) NULL,
+    is_rii bit NOT NULL DEFAULT 0,
+    tax_labor bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE WO_Item_Status (
@@ -1145,7 +1292,10 @@ CREATE TABLE WO_OutsideRepair (
     last_program varchar(50) NULL,
     date_due datetime NULL,
     added_by varchar(50) NULL,
-    added_by_date datetime NULL
+    added_by_date datetime NULL,
+    pull_given_to varchar(50) NULL,
+    pull_given_by varchar(50) NULL,
+    pull_given_date datetime NULL
 );
 
 CREATE TABLE WO_Parts (
@@ -1198,7 +1348,11 @@ CREATE TABLE WO_Parts (
     is_loaner bit NOT NULL DEFAULT 0,
     added_by varchar(50) NULL,
     inspect_warr bit NOT NULL DEFAULT 0,
-    added_by_date datetime NULL
+    added_by_date datetime NULL,
+    request_status varchar(50) NULL,
+    pull_given_to varchar(50) NULL,
+    pull_given_by varchar(50) NULL,
+    pull_given_date datetime NULL
 );
 
 CREATE TABLE WO_RO_Info (
@@ -1240,7 +1394,45 @@ CREATE TABLE WO_RO_Info (
     faa8130_qty varchar(10) NULL,
     notes text NULL,
     print_address_shipto varchar(1000) NULL,
-    print_address_todisplay varchar(50) NULL
+    print_address_todisplay varchar(50) NULL,
+    faa_auth varchar(50) NULL,
+    location varchar(50) NULL,
+    wo_po varchar(50) NULL,
+    removed_from varchar(50) NULL,
+    received_by varchar(50) NULL,
+    date_received datetime NULL,
+    date_promised datetime NULL,
+    inspected_by varchar(50) NULL,
+    tag varchar(50) NULL,
+    final_approval varchar(50) NULL,
+    final_approve_date varchar(50) NULL,
+    status_work varchar(50) NULL,
+    is_new bit NOT NULL DEFAULT 0,
+    is_overhauled bit NOT NULL DEFAULT 0,
+    warranty_date datetime NULL,
+    ac_nnumber varchar(50) NULL,
+    ac_year varchar(10) NULL,
+    ac_make varchar(50) NULL,
+    ac_model varchar(50) NULL,
+    ac_serial varchar(50) NULL,
+    comp_tsn varchar(50) NULL,
+    comp_tso varchar(50) NULL,
+    comp_tbo varchar(50) NULL,
+    comp_ndi varchar(50) NULL,
+    eng_hp varchar(50) NULL,
+    eng_tt varchar(50) NULL,
+    eng_tach varchar(50) NULL,
+    eng_tso varchar(50) NULL,
+    eng_hobbs varchar(50) NULL,
+    prop_blade_model varchar(50) NULL,
+    lb_ac_nnumber varchar(50) NULL,
+    lb_model varchar(50) NULL,
+    lb_sn varchar(50) NULL,
+    lb_ac_tsn varchar(50) NULL,
+    lb_eng_tt varchar(50) NULL,
+    lb_eng_tso varchar(50) NULL,
+    lb_eng_csn varchar(50) NULL,
+    lb_eng_cso varchar(50) NULL
 );
 
 CREATE TABLE WO_Service (
@@ -1289,7 +1481,18 @@ CREATE TABLE WO_TechLogs (
 );
 
 CREATE TABLE WO_Tools (
-    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    fid_tool bigint NOT NULL DEFAULT 0,
+    tool_name varchar(50) NULL,
+    descrip varchar(100) NULL,
+    model varchar(50) NULL,
+    serial varchar(50) NULL,
+    certification varchar(50) NULL,
+    calibration_date datetime NULL,
+    calibration_due datetime NULL,
+    label_date datetime NULL,
+    date_added datetime NULL
 );
 
 CREATE TABLE Company_Logos (
@@ -1314,7 +1517,8 @@ CREATE TABLE Fuel_Truck (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     part_number varchar(50) NULL,
     loc_id varchar(50) NULL,
-    cust_id bigint NOT NULL DEFAULT 0
+    cust_id bigint NOT NULL DEFAULT 0,
+    two_meters bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Integ_Trans (
@@ -1364,7 +1568,11 @@ CREATE TABLE Tools (
     descrip varchar(255) NULL,
     model varchar(50) NULL,
     vendor varchar(50) NULL,
-    general_loc varchar(50) NULL
+    general_loc varchar(50) NULL,
+    certification varchar(50) NULL,
+    calibration_date datetime NULL,
+    calibration_due datetime NULL,
+    label_date datetime NULL
 );
 
 CREATE TABLE System_Reminders (
@@ -1470,7 +1678,15 @@ CREATE TABLE Fuel_Invoice (
     discount_number float NOT NULL DEFAULT 0,
     parts_discount_use bit NOT NULL DEFAULT 0,
     parts_discount_isovercost bit NOT NULL DEFAULT 0,
-    parts_discount_number float NOT NULL DEFAULT 0
+    parts_discount_number float NOT NULL DEFAULT 0,
+    fuel_retail_ispretax bit NOT NULL DEFAULT 0,
+    accounting_invoice_number varchar(50) NULL,
+    tax_method varchar(50) NULL,
+    tax_fuel bit NOT NULL DEFAULT 0,
+    tax_nonsetitems bit NOT NULL DEFAULT 0,
+    tax_setitems bit NOT NULL DEFAULT 0,
+    tax_defuel bit NOT NULL DEFAULT 0,
+    tax_mparts bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Fuel_Invoice_Items (
@@ -1483,8 +1699,67 @@ CREATE TABLE Fuel_Invoice_Items (
     unit varchar(50) NULL,
     retail float NOT NULL DEFAULT 0,
     taxable bit NOT NULL DEFAULT 0,
-    dates_added varchar(255) NULL
+    dates_added varchar(255) NULL,
+    fid_item bigint NOT NULL DEFAULT 0,
+    lot varchar(50) NULL,
+    shelf_life varchar(50) NULL,
+    inspect_date varchar(50) NULL,
+    inspect_warrantyexpires varchar(50) NULL,
+    inspect_vendor varchar(50) NULL,
+    inspect_invoice varchar(50) NULL,
+    inspect_po varchar(50) NULL,
+    inspect_approved varchar(50) NULL,
+    inspect_initials varchar(50) NULL
 );
+
+CREATE TABLE Fuel_Invoice_Costs (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    fid_invent bigint NOT NULL DEFAULT 0,
+    qty float NOT NULL DEFAULT 0,
+    cost float NOT NULL DEFAULT 0,
+    date_fueled datetime NULL
+);
+
+CREATE TABLE Fuel_Invoice_Items_Taxes (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    name varchar(50) NULL,
+    rate float NOT NULL DEFAULT 0,
+    min_amount float NOT NULL DEFAULT 0,
+    max_amount float NOT NULL DEFAULT 0,
+    use_offretail bit NOT NULL DEFAULT 0,
+    pricing_type int NOT NULL DEFAULT 0,
+    when_calc int NOT NULL DEFAULT 0
+);
+
+CREATE TABLE FAA_Registry (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    nnumber varchar(50) NULL,
+    name varchar(100) NULL,
+    address varchar(100) NULL,
+    city varchar(50) NULL,
+    state varchar(50) NULL,
+    zip varchar(20) NULL,
+    make varchar(50) NULL,
+    model varchar(50) NULL,
+    year varchar(10) NULL
+);
+
+CREATE TABLE Options_Terms (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    term varchar(50) NULL
+);
+INSERT INTO Options_Terms (term) VALUES ('Net 30');
+INSERT INTO Options_Terms (term) VALUES ('COD');
+
+CREATE TABLE Options_Conditions (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    condition varchar(50) NULL
+);
+INSERT INTO Options_Conditions (condition) VALUES ('New');
+INSERT INTO Options_Conditions (condition) VALUES ('Overhauled');
+INSERT INTO Options_Conditions (condition) VALUES ('Serviceable');
 
 CREATE TABLE Report_Renames (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -1507,7 +1782,9 @@ CREATE TABLE Report_Renames (
     maint_rpt_topdate_use_bottom bit NOT NULL DEFAULT 0,
     mainttask2_acinfo varchar(255) NULL,
     mainttask2_norii bit NOT NULL DEFAULT 0,
-    mainttask2_rts_rename varchar(255) NULL
+    mainttask2_rts_rename varchar(255) NULL,
+    discrep_list_rename varchar(50) NULL,
+    discrep_list_showtech bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE AC_Times_Profiles_Items (
@@ -1704,6 +1981,121 @@ CREATE TABLE Designer_Calcs (
     rnk int NOT NULL DEFAULT 0
 );
 
+CREATE TABLE WO_ExtraTaxes (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    is_ro bit NOT NULL DEFAULT 0,
+    name varchar(50) NULL,
+    percentage float NOT NULL DEFAULT 0,
+    min_amount float NOT NULL DEFAULT 0,
+    max_amount float NOT NULL DEFAULT 0,
+    always_tax bit NOT NULL DEFAULT 0,
+    tax_labor bit NOT NULL DEFAULT 0,
+    tax_labor_osr bit NOT NULL DEFAULT 0,
+    tax_parts bit NOT NULL DEFAULT 0,
+    tax_parts_osr bit NOT NULL DEFAULT 0,
+    tax_shipout bit NOT NULL DEFAULT 0,
+    tax_shipin bit NOT NULL DEFAULT 0,
+    tax_epa bit NOT NULL DEFAULT 0,
+    tax_oil bit NOT NULL DEFAULT 0,
+    tax_pilot bit NOT NULL DEFAULT 0,
+    tax_supplies bit NOT NULL DEFAULT 0,
+    tax_misc bit NOT NULL DEFAULT 0,
+    tax_fuel bit NOT NULL DEFAULT 0,
+    tax_tire bit NOT NULL DEFAULT 0
+);
+
+CREATE TABLE WO_Files (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid int NOT NULL DEFAULT 0,
+    file_name varchar(100) NULL,
+    caption text NULL,
+    is_file bit NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Kits_Labor_Files (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid int NOT NULL DEFAULT 0,
+    file_name varchar(100) NULL,
+    caption text NULL,
+    is_file bit NOT NULL DEFAULT 0
+);
+
+CREATE TABLE WO_Warranty_ForWO (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    warranty varchar(50) NULL,
+    contact varchar(50) NULL,
+    pay_labor bit NOT NULL DEFAULT 0,
+    pay_parts bit NOT NULL DEFAULT 0,
+    pay_shipping bit NOT NULL DEFAULT 0,
+    taxable bit NOT NULL DEFAULT 0,
+    cust_pays_tax bit NOT NULL DEFAULT 0,
+    part_pricing varchar(50) NULL,
+    part_over_cost float NOT NULL DEFAULT 0,
+    use_labor_rate bit NOT NULL DEFAULT 0,
+    labor_rate float NOT NULL DEFAULT 0,
+    currency varchar(50) NULL,
+    tax_method varchar(50) NULL,
+    tax_rate float NOT NULL DEFAULT 0,
+    tax_rate_above float NOT NULL DEFAULT 0,
+    tax_rate_below float NOT NULL DEFAULT 0,
+    tax_rate_breakoff float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE WO_ChangeHistory (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    wo_id bigint NOT NULL DEFAULT 0,
+    item_id bigint NOT NULL DEFAULT 0,
+    field varchar(50) NULL,
+    old_value text NULL,
+    changed_by varchar(50) NULL,
+    date_changed datetime NULL
+);
+
+CREATE TABLE WO_AccessHistory (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid_user bigint NOT NULL DEFAULT 0,
+    wo_estimate_id bigint NOT NULL DEFAULT 0,
+    date_entered datetime NULL,
+    date_left datetime NULL
+);
+
+CREATE TABLE Options_Rates (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    loc_id varchar(50) NULL,
+    company_name varchar(100) NULL,
+    is_ro bit NOT NULL DEFAULT 0,
+    name varchar(50) NULL,
+    rate float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Options_WO_Departments (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    loc_id varchar(50) NULL,
+    name varchar(50) NULL
+);
+
+CREATE TABLE Options_Accounting_WOTypes (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    loc_id varchar(50) NULL,
+    name varchar(50) NULL
+);
+
+CREATE TABLE Options_LogBook_Statements (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    loc_id varchar(50) NULL,
+    name varchar(50) NULL,
+    statement text NULL,
+    is_default bit NOT NULL DEFAULT 0,
+    statement_type varchar(50) NULL
+);
+
+CREATE TABLE Options_RO_Types (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    name varchar(50) NULL
+);
+
 -- procedures the accounting integration (RensaTra.Integ) calls; each is one statement, created when the catalog lacks it
 CREATE PROCEDURE INTEGRATION_LOG_ADD
 @type smallint, @info varchar(256)
@@ -1747,4 +2139,4 @@ INSERT INTO Report_Renames DEFAULT VALUES;
 
 INSERT INTO Company (company_name, is_main) VALUES ('', 1);
 
-INSERT INTO Users (username, password, initials, admin_menu, ac_duplicateadsappliances, accessalllocations, admin_delete_all, colorful_ui, create_otc, create_po, create_ro, create_wo, edit_customitems, edit_actionitems, edit_aircraft, edit_currencies, edit_lkits_atas, edit_mp, edit_po, fuel_batchretailupdate, fuel_invoice_view, fuel_move, fuel_setup_view, fuel_sumping, fuel_viewtruckinfolist, import_export_wos, po_assignpartstotech, wo_preq_always_approve, wo_preq_batch_approve, wo_preq_mark_issued, wo_preq_movebackuplist, wo_preq_mark_received, default_manuf_number, rpt_twopageview, timeclock_makeadjustments, link_color_blue, use_messenger, viewactivetimeclocks, view_at, view_activetimers_full, view_prefs, view_tech, view_sma_log, view_cores, view_otj_reports, tclock_adjust, view_tools, view_cust, view_mp, view_mv, view_otc, view_po, view_ro, view_sch, view_wo, woro_big_export, wo_techlog_delete) VALUES ('admin', 'admin', 'ADM', 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+INSERT INTO Users (username, password, initials, admin_menu, ac_duplicateadsappliances, accessalllocations, admin_delete_all, colorful_ui, create_otc, create_po, create_ro, create_wo, edit_customitems, edit_actionitems, edit_aircraft, edit_currencies, edit_lkits_atas, edit_mp, edit_po, fuel_batchretailupdate, fuel_invoice_view, fuel_move, fuel_setup_view, fuel_sumping, fuel_viewtruckinfolist, import_export_wos, po_assignpartstotech, wo_preq_always_approve, wo_preq_batch_approve, wo_preq_mark_issued, wo_preq_movebackuplist, wo_preq_mark_received, default_manuf_number, rpt_twopageview, timeclock_makeadjustments, link_color_blue, use_messenger, viewactivetimeclocks, view_at, view_activetimers_full, view_prefs, view_tech, view_sma_log, view_cores, view_otj_reports, tclock_adjust, view_tools, view_cust, view_mp, view_mv, view_otc, view_po, view_ro, view_sch, view_wo, woro_big_export, wo_techlog_delete, create_cust, is_tech, data_admin) VALUES ('admin', 'admin', 'ADM', 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);

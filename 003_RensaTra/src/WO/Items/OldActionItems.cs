@@ -36,6 +36,7 @@ namespace RensaTra.WO.Items
 			this.c1List.Size = new Size(580, 300);
 			this.c1List.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.c1List.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
+			this.c1List.Cols.Fixed = 0;
 			this.cmdClose.Text = "Close";
 			this.cmdClose.Location = new Point(508, 316);
 			this.cmdClose.Size = new Size(80, 26);

@@ -37,6 +37,7 @@ namespace RensaTra.WO.Load
 			c1List.AllowEditing = false;
 			c1List.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
 			c1List.ExtendLastCol = true;
+			c1List.Cols.Fixed = 0;
 			((System.ComponentModel.ISupportInitialize)(c1List)).EndInit();
 			c1List.DoubleClick += delegate { OpenSelected(); };
 			c1List.KeyPress += delegate(object s, KeyPressEventArgs e) { if (e.KeyChar == (char)13) { e.Handled = true; OpenSelected(); } };

@@ -42,14 +42,14 @@ namespace EBisLib.Records.Fuel.Invoice
 				vert.Columns.Add(c, typeof(double));
 			if (vert.Rows.Count == 0) { return ds; }
 			DataRow v = vert.Rows[0];
-			bool taxable = Flag(v["taxable"]);
-			double rate = Num(v["tax_rate"]) / 100;
+			bool taxable = Integ_Flag(v["taxable"]);
+			double rate = Integ_Num(v["tax_rate"]) / 100;
 			double fuel = 0, fuelTax = 0, parts = 0, other = 0, otherTax = 0;
 			foreach (DataRow r in ds.Tables[0].Rows)
 			{
-				double amt = Num(r["total_retail"]);
-				double tax = taxable && Flag(r["taxable"]) ? amt * rate : 0;
-				int type = Convert.ToInt32(Num(r["type"]));
+				double amt = Integ_Num(r["total_retail"]);
+				double tax = taxable && Integ_Flag(r["taxable"]) ? amt * rate : 0;
+				int type = Convert.ToInt32(Integ_Num(r["type"]));
 				if (type == 1 || type == 20) { fuel += amt; fuelTax += tax; }
 				else if (type == 10) { parts += amt; otherTax += tax; }
 				else { other += amt; otherTax += tax; }
@@ -61,7 +61,7 @@ namespace EBisLib.Records.Fuel.Invoice
 			v["total_other"] = other;
 			v["total_tax"] = fuelTax + otherTax;
 			v["total"] = fuel + parts + other + fuelTax + otherTax;
-			v["balance_due"] = Num(v["total"]) - Num(v["prepaid_amount"]);
+			v["balance_due"] = Integ_Num(v["total"]) - Integ_Num(v["prepaid_amount"]);
 			if (fuelTax + otherTax != 0)
 			{
 				taxes.Rows.Add(new object[] { v["tax_wording"].ToString(), fuelTax + otherTax });
@@ -69,12 +69,12 @@ namespace EBisLib.Records.Fuel.Invoice
 			return ds;
 		}
 
-		private static double Num(object o)
+		private static double Integ_Num(object o)
 		{
 			return o == null || o == DBNull.Value || o.ToString() == "" ? 0 : Convert.ToDouble(o);
 		}
 
-		private static bool Flag(object o)
+		private static bool Integ_Flag(object o)
 		{
 			return o != null && o != DBNull.Value && Convert.ToBoolean(o);
 		}

@@ -82,37 +82,37 @@ namespace EBisLib.Records.WO.Reports
 			{
 				long estID = Convert.ToInt64(it["id"]);
 				bool charged = it["owner_auth"].ToString() == "Yes" && it["billing_method"].ToString() != "No Charge"
-					&& ((Warranty ?? "") != "" || !Flag(it["warranty_use"]));
+					&& ((Warranty ?? "") != "" || !Integ_Flag(it["warranty_use"]));
 				double partsAmt = 0, laborAmt = 0, osrAmt = 0, shipIn = 0, shipOut = 0;
 
 				foreach (DataRow p in parts.Select("fid = " + estID))
 				{
-					double price = Price(p);
-					AddLine(lines, it, p, primary, price, false);
-					partsAmt += Num(p["qty_used"]) * price;
-					shipIn += Num(p["ship_in"]); shipOut += Num(p["ship_out"]);
+					double price = Integ_Price(p);
+					Integ_AddLine(lines, it, p, primary, price, false);
+					partsAmt += Integ_Num(p["qty_used"]) * price;
+					shipIn += Integ_Num(p["ship_in"]); shipOut += Integ_Num(p["ship_out"]);
 				}
 				foreach (DataRow k in kits.Select("fid = " + estID))
 				{
 					// a kit is priced as a whole when its price is set, else as the sum of its parts
-					double price = Price(k);
-					if (!Flag(k["kit_ov_price_use"]))
+					double price = Integ_Price(k);
+					if (!Integ_Flag(k["kit_ov_price_use"]))
 					{
 						price = 0;
 						foreach (DataRow kp in kitParts.Select("kit_part_ov_id = " + Convert.ToInt64(k["id"])))
-							price += Num(kp["qty_used"]) * Price(kp);
-						price = Num(k["qty_used"]) == 0 ? 0 : price / Num(k["qty_used"]);
+							price += Integ_Num(kp["qty_used"]) * Integ_Price(kp);
+						price = Integ_Num(k["qty_used"]) == 0 ? 0 : price / Integ_Num(k["qty_used"]);
 					}
-					AddLine(lines, it, k, primary, price, true);
-					partsAmt += Num(k["qty_used"]) * price;
-					shipIn += Num(k["ship_in"]); shipOut += Num(k["ship_out"]);
+					Integ_AddLine(lines, it, k, primary, price, true);
+					partsAmt += Integ_Num(k["qty_used"]) * price;
+					shipIn += Integ_Num(k["ship_in"]); shipOut += Integ_Num(k["ship_out"]);
 				}
 				foreach (DataRow l in labor.Select("wo_estimate_id = " + estID))
-					laborAmt += (Num(l["time_hours"]) + Num(l["time_hours_override"])) * Num(l["rate"]);
+					laborAmt += (Integ_Num(l["time_hours"]) + Integ_Num(l["time_hours_override"])) * Integ_Num(l["rate"]);
 				foreach (DataRow o in osrs.Select("wo_estimate_id = " + estID))
 				{
-					osrAmt += Num(o["labor_charge"]) + Num(o["parts_charge"]);
-					shipIn += Num(o["ship_in"]); shipOut += Num(o["ship_out"]);
+					osrAmt += Integ_Num(o["labor_charge"]) + Integ_Num(o["parts_charge"]);
+					shipIn += Integ_Num(o["ship_in"]); shipOut += Integ_Num(o["ship_out"]);
 				}
 				if (!charged)
 				{
@@ -138,8 +138,8 @@ namespace EBisLib.Records.WO.Reports
 			tot.Rows.Add(new object[] { WO_ID,
 				ov.Rows.Count > 0 ? ov.Rows[0]["work_order"].ToString() : "", isWarranty ? Warranty : BillTo,
 				ov.Rows.Count > 0 ? ov.Rows[0]["loc_id"].ToString() : "", ov.Rows.Count > 0 ? ov.Rows[0]["company_name"].ToString() : "", Style.ToString(),
-				ov.Rows.Count > 0 && Flag(ov.Rows[0]["is_ro"]), isWarranty, !isWarranty && BillTo == primary,
-				Sum(horiz, "parts"), Sum(horiz, "labor"), Sum(horiz, "osr"), Sum(horiz, "shipping_in") + Sum(horiz, "shipping_out"), Sum(horiz, "item_subtotal") });
+				ov.Rows.Count > 0 && Integ_Flag(ov.Rows[0]["is_ro"]), isWarranty, !isWarranty && BillTo == primary,
+				Integ_Sum(horiz, "parts"), Integ_Sum(horiz, "labor"), Integ_Sum(horiz, "osr"), Integ_Sum(horiz, "shipping_in") + Integ_Sum(horiz, "shipping_out"), Integ_Sum(horiz, "item_subtotal") });
 
 			if (AlsoBreakDownByDepartment)
 			{
@@ -152,21 +152,21 @@ namespace EBisLib.Records.WO.Reports
 					string d = it["depart"].ToString();
 					DataRow[] found = dep.Select("depart = '" + d.Replace("'", "''") + "'");
 					DataRow r = found.Length > 0 ? found[0] : dep.Rows.Add(new object[] { d, 0, 0, 0, 0, 0 });
-					r["parts"] = Num(r["parts"]) + Num(it["parts"]);
-					r["labor"] = Num(r["labor"]) + Num(it["labor"]);
-					r["osr"] = Num(r["osr"]) + Num(it["osr"]);
-					r["shipping"] = Num(r["shipping"]) + Num(it["shipping_in"]) + Num(it["shipping_out"]);
-					r["total"] = Num(r["total"]) + Num(it["item_subtotal"]);
+					r["parts"] = Integ_Num(r["parts"]) + Integ_Num(it["parts"]);
+					r["labor"] = Integ_Num(r["labor"]) + Integ_Num(it["labor"]);
+					r["osr"] = Integ_Num(r["osr"]) + Integ_Num(it["osr"]);
+					r["shipping"] = Integ_Num(r["shipping"]) + Integ_Num(it["shipping_in"]) + Integ_Num(it["shipping_out"]);
+					r["total"] = Integ_Num(r["total"]) + Integ_Num(it["item_subtotal"]);
 				}
 			}
 			return ds;
 		}
 
-		private static void AddLine(DataTable lines, DataRow item, DataRow p, string primary, double price, bool isKit)
+		private static void Integ_AddLine(DataTable lines, DataRow item, DataRow p, string primary, double price, bool isKit)
 		{
 			DataRow r = lines.NewRow();
 			r["wo_estimate_id"] = Convert.ToInt64(item["id"]);
-			r["item_num"] = Convert.ToInt64(Num(item["item_num"]));
+			r["item_num"] = Convert.ToInt64(Integ_Num(item["item_num"]));
 			r["part_number"] = p["part_number"].ToString();
 			r["descrip"] = p["descrip"].ToString();
 			r["unit_measure"] = p.Table.Columns.Contains("unit_measure") ? p["unit_measure"].ToString() : "";
@@ -174,35 +174,35 @@ namespace EBisLib.Records.WO.Reports
 			r["condition"] = p["condition"].ToString();
 			r["owner_auth"] = item["owner_auth"].ToString();
 			r["primary_customer"] = primary;
-			r["qty"] = Num(p["qty_used"]);
+			r["qty"] = Integ_Num(p["qty_used"]);
 			r["price_each"] = price;
-			r["extended"] = Num(p["qty_used"]) * price;
-			r["cost"] = Num(p["cost"]);
+			r["extended"] = Integ_Num(p["qty_used"]) * price;
+			r["cost"] = Integ_Num(p["cost"]);
 			r["part_is_kit"] = isKit;
-			r["taxable"] = Flag(p["taxable"]);
+			r["taxable"] = Integ_Flag(p["taxable"]);
 			lines.Rows.Add(r);
 		}
 
 		/// <summary>The part's retail price, less its discount (a percent) when one is set.</summary>
-		private static double Price(DataRow p)
+		private static double Integ_Price(DataRow p)
 		{
-			double price = Num(p["retail_price"]);
-			return Flag(p["discount_use"]) ? price * (1 - Num(p["discount"]) / 100) : price;
+			double price = Integ_Num(p["retail_price"]);
+			return Integ_Flag(p["discount_use"]) ? price * (1 - Integ_Num(p["discount"]) / 100) : price;
 		}
 
-		private static double Sum(DataTable t, string Column)
+		private static double Integ_Sum(DataTable t, string Column)
 		{
 			double s = 0;
-			foreach (DataRow r in t.Rows) s += Num(r[Column]);
+			foreach (DataRow r in t.Rows) s += Integ_Num(r[Column]);
 			return s;
 		}
 
-		private static double Num(object o)
+		private static double Integ_Num(object o)
 		{
 			return o == null || o == DBNull.Value || o.ToString() == "" ? 0 : Convert.ToDouble(o);
 		}
 
-		private static bool Flag(object o)
+		private static bool Integ_Flag(object o)
 		{
 			return o != null && o != DBNull.Value && Convert.ToBoolean(o);
 		}

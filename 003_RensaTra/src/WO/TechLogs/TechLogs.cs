@@ -1,0 +1,45 @@
+/*
+ * The technicians' logs (WO_TechLogs): who logged in and out of which order item and for how long,
+ * for one technician or all, between two dates. A row opens its order at the item.
+ */
+using System;
+using System.Windows.Forms;
+
+namespace RensaTra.WO.TechLogs
+{
+	public partial class TechLogs : RensaTra.WO.Load.ListScreen
+	{
+		public event RensaTra.WO.ActiveTimers.GotoWorkOrderItem Goto_WorkOrderItem;
+
+		private ComboBox cmbTech;
+		private DateTimePicker dtFrom;
+		private DateTimePicker dtTo;
+
+		public TechLogs(Settings settings) : base(settings, "Technician Logs")
+		{
+			AddLabel("Technician", 8);
+			cmbTech = (ComboBox)AddFilter(new ComboBox(), 76, 140);
+			cmbTech.Items.Add("");
+			foreach (System.Data.DataRow r in LanraRel.Config.Users.ListAllUsers_DataTable(mySettings.dbString, "", true).Rows)
+				cmbTech.Items.Add(r[0].ToString());
+			AddLabel("From", 226);
+			dtFrom = (DateTimePicker)AddFilter(new DateTimePicker(), 262, 110);
+			dtFrom.Format = DateTimePickerFormat.Short;
+			dtFrom.Value = DateTime.Today.AddDays(-7);
+			AddLabel("To", 380);
+			dtTo = (DateTimePicker)AddFilter(new DateTimePicker(), 404, 110);
+			dtTo.Format = DateTimePickerFormat.Short;
+			AddButton("List", 524, 80, delegate { LoadList(); });
+		}
+
+		public override void LoadList()
+		{
+			ShowTable(EBisLib.Records.WO.Lists.ListTechLogs(mySettings.dbString, cmbTech.Text, dtFrom.Value, dtTo.Value));
+		}
+
+		protected override void OpenRow(long WO_Estimate_ID)
+		{
+			if (Goto_WorkOrderItem != null) Goto_WorkOrderItem(WO_Estimate_ID, c1List[c1List.Row, 1].ToString());
+		}
+	}
+}

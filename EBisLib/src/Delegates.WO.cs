@@ -1,0 +1,4 @@
+namespace EBisLib
+{
+	public delegate void GeneralDelegate();
+}

@@ -1,0 +1,155 @@
+/*
+ * One line of a fuel invoice (Fuel_Invoice_Items): the item it sells (fid_item), its inspection data
+ * when it is a part, and the fuel it took from stock (Fuel_Invoice_Costs: lot, qty, cost, date).
+ */
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using CalvaTia.Data;
+
+namespace EBisLib.Records.Fuel.Invoice
+{
+	public partial class Item : EBisGeneral_Record
+	{
+		public Item(string ConnectionString, string UserName) : base(ConnectionString, UserName)
+		{
+			rec_Table = "Fuel_Invoice_Items";
+		}
+
+		public void Load(long ID)
+		{
+			LoadByID("Fuel_Invoice_Items", ID);
+		}
+
+		public string ItemName { get { return String_Read("name"); } set { String_Write("name", value); } }
+		public int ID_Item { get { return (int)Long_Read("fid_item"); } set { Long_Write("fid_item", value); } }
+		public string Lot { get { return String_Read("lot"); } set { String_Write("lot", value); } }
+		public string Shelf_Life { get { return String_Read("shelf_life"); } set { String_Write("shelf_life", value); } }
+		public string Inspect_Date { get { return String_Read("inspect_date"); } set { String_Write("inspect_date", value); } }
+		public string Inspect_WarrantyExpires { get { return String_Read("inspect_warrantyexpires"); } set { String_Write("inspect_warrantyexpires", value); } }
+		public string Inspect_Vendor { get { return String_Read("inspect_vendor"); } set { String_Write("inspect_vendor", value); } }
+		public string Inspect_Invoice { get { return String_Read("inspect_invoice"); } set { String_Write("inspect_invoice", value); } }
+		public string Inspect_PO { get { return String_Read("inspect_po"); } set { String_Write("inspect_po", value); } }
+		public string Inspect_Approved { get { return String_Read("inspect_approved"); } set { String_Write("inspect_approved", value); } }
+		public string Inspect_Initials { get { return String_Read("inspect_initials"); } set { String_Write("inspect_initials", value); } }
+
+		/// <summary>The user may edit line services invoices and the line's invoice is still open.</summary>
+		public bool Security_CanEdit
+		{
+			get
+			{
+				SqlCommand cmd = new SqlCommand();
+				cmd.Parameters.AddWithValue("@user", strUserName);
+				cmd.Parameters.AddWithValue("@fid", Long_Read("fid"));
+				return AccessSP.Manual_Query_Int(Get_ConnectionString, "SELECT count(*) FROM Users u, Fuel_Invoice f WHERE u.username = @user AND u.fuel_invoice_view = 1 "
+					+ "AND f.id = @fid AND f.date_processed IS NULL", cmd) > 0;
+			}
+		}
+
+		/// <summary>The fuel a line took from stock: id, date_fueled, qty, cost.</summary>
+		public static DataTable List_CostsForFuelItem(string dbString, int InvoiceItemID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@fid", InvoiceItemID);
+			return AccessSP.Manual_Query_DataSet(dbString, "SELECT id, date_fueled, qty, cost FROM Fuel_Invoice_Costs WHERE fid = @fid ORDER BY id", cmd).Tables[0];
+		}
+
+		/// <summary>
+		/// Puts Qty of the item on the invoice (on line ExistingLineID when it is not 0, else a new line at the
+		/// item's retail), takes it from the item's oldest lots, and keeps the end meter readings. Fails when
+		/// the item is unknown or its stock is short.
+		/// </summary>
+		public static AddItem_Result Add_FuelItem(string dbString, string LocationID, long InvoiceID, string ItemName, double Qty, long UserID,
+			double BeginMeter1, double BeginMeter2, double EndMeter1, double EndMeter2, bool IsDefuel, string Descrip, long ExistingLineID)
+		{
+			AddItem_Result res = new AddItem_Result();
+			try
+			{
+				SqlCommand cmd = new SqlCommand();
+				cmd.Parameters.AddWithValue("@name", ItemName ?? "");
+				cmd.Parameters.AddWithValue("@loc", LocationID ?? "");
+				DataTable it = AccessSP.Manual_Query_DataSet(dbString, "SELECT TOP 1 id, type, descrip, retail, taxable, unit FROM Fuel_Items WHERE name = @name AND loc_id = @loc", cmd).Tables[0];
+				if (it.Rows.Count == 0)
+				{
+					res.Message = "The item \"" + ItemName + "\" was not found.";
+					return res;
+				}
+				DataRow item = it.Rows[0];
+				int itemID = Convert.ToInt32(item["id"]);
+				double inStock = Fuel_Inventory.GetQtyAndAverageCost(dbString, itemID)[0];
+				if (Qty <= 0 || Qty > inStock)
+				{
+					res.Message = "Only " + inStock.ToString("n") + " of \"" + ItemName + "\" in stock; " + Qty.ToString("n") + " cannot be added.";
+					return res;
+				}
+
+				long lineID = ExistingLineID;
+				if (lineID > 0)
+				{
+					cmd = new SqlCommand();
+					cmd.Parameters.AddWithValue("@id", lineID);
+					cmd.Parameters.AddWithValue("@qty", Qty);
+					AccessSP.Manual_Query(dbString, "UPDATE Fuel_Invoice_Items SET qty = qty + @qty WHERE id = @id", cmd);
+				}
+				else
+				{
+					cmd = new SqlCommand();
+					cmd.Parameters.AddWithValue("@fid", InvoiceID);
+					cmd.Parameters.AddWithValue("@fid_item", itemID);
+					cmd.Parameters.AddWithValue("@name", ItemName);
+					cmd.Parameters.AddWithValue("@descrip", Descrip != "" ? Descrip : item["descrip"].ToString());
+					cmd.Parameters.AddWithValue("@type", IsDefuel ? 20 : Convert.ToInt32(item["type"]));
+					cmd.Parameters.AddWithValue("@qty", Qty);
+					cmd.Parameters.AddWithValue("@unit", item["unit"].ToString());
+					cmd.Parameters.AddWithValue("@retail", Convert.ToDouble(item["retail"]));
+					cmd.Parameters.AddWithValue("@taxable", Convert.ToBoolean(item["taxable"]));
+					lineID = AccessSP.Manual_Query_Int64(dbString, "INSERT INTO Fuel_Invoice_Items (fid, fid_item, name, descrip, type, qty, unit, retail, taxable) "
+						+ "VALUES (@fid, @fid_item, @name, @descrip, @type, @qty, @unit, @retail, @taxable); SELECT SCOPE_IDENTITY()", cmd);
+				}
+
+				// oldest lots first
+				cmd = new SqlCommand();
+				cmd.Parameters.AddWithValue("@fid", itemID);
+				DataTable lots = AccessSP.Manual_Query_DataSet(dbString, "SELECT id, qty, cost FROM Fuel_Invent WHERE fid = @fid AND qty > 0 ORDER BY date_added, id", cmd).Tables[0];
+				string invoice = InvoiceID.ToString();
+				string user = Fuel_Inventory.UserName(dbString, UserID);
+				double left = Qty;
+				foreach (DataRow lot in lots.Rows)
+				{
+					if (left <= 0)
+						break;
+					double take = Math.Min(left, Convert.ToDouble(lot["qty"]));
+					left -= take;
+					cmd = new SqlCommand();
+					cmd.Parameters.AddWithValue("@id", lot["id"]);
+					cmd.Parameters.AddWithValue("@qty", take);
+					AccessSP.Manual_Query(dbString, "UPDATE Fuel_Invent SET qty = qty - @qty WHERE id = @id", cmd);
+					cmd = new SqlCommand();
+					cmd.Parameters.AddWithValue("@fid", lineID);
+					cmd.Parameters.AddWithValue("@lot", lot["id"]);
+					cmd.Parameters.AddWithValue("@qty", take);
+					cmd.Parameters.AddWithValue("@cost", lot["cost"]);
+					cmd.Parameters.AddWithValue("@date", DateTime.Now);
+					AccessSP.Manual_Query(dbString, "INSERT INTO Fuel_Invoice_Costs (fid, fid_invent, qty, cost, date_fueled) VALUES (@fid, @lot, @qty, @cost, @date)", cmd);
+					Fuel_Inventory.Log(dbString, itemID, Convert.ToInt64(lot["id"]), "Invoice", "", "", invoice, -take, Convert.ToDouble(lot["cost"]), 0, 0, user);
+				}
+
+				if (EndMeter1 != 0 || EndMeter2 != 0)
+				{
+					cmd = new SqlCommand();
+					cmd.Parameters.AddWithValue("@fid", itemID);
+					cmd.Parameters.AddWithValue("@m1", EndMeter1);
+					cmd.Parameters.AddWithValue("@m2", EndMeter2);
+					AccessSP.Manual_Query(dbString, "INSERT INTO Fuel_Meter (fid, meter1_end, meter2_end) VALUES (@fid, @m1, @m2)", cmd);
+				}
+				res.ItemID = lineID;
+				res.Message = "Success";
+			}
+			catch (Exception ex)
+			{
+				res.Message = ex.Message;
+			}
+			return res;
+		}
+	}
+}

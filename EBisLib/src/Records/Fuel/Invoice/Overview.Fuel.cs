@@ -1,0 +1,107 @@
+/*
+ * The fuel invoice's billing settings (discounts, taxes, accounting number), its save, what the user
+ * may do with it, and the look-up of a registration number when an invoice is started.
+ */
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using CalvaTia.Data;
+
+namespace EBisLib.Records.Fuel.Invoice
+{
+	/// <summary>Which fuel invoices a list shows.</summary>
+	public enum ListingType { Open, Processed, All }
+
+	/// <summary>What a registration number leads to: its open invoice, its aircraft and owner(s), or an FAA registry entry.</summary>
+	public partial class RegNumberInfo
+	{
+		public int ID_Invoice;
+		public long ID_RegNum;
+		public long ID_Cust;
+		public int Num_Custs_AC;
+		/// <summary>The aircraft's owners: id, name.</summary>
+		public DataTable dtCustList = new DataTable();
+		public long FAA_ID;
+		public string FAA_Name = "";
+	}
+
+	public partial class Overview
+	{
+		public bool Fuel_Retail_IsPreTax { get { return Bool_Read("fuel_retail_ispretax"); } set { Bool_Write("fuel_retail_ispretax", value); } }
+		public string Accounting_Invoice_Number { get { return String_Read("accounting_invoice_number"); } set { String_Write("accounting_invoice_number", value); } }
+		public bool Taxable { get { return Bool_Read("taxable"); } set { Bool_Write("taxable", value); } }
+		public double Tax_Rate { get { return Double_Read("tax_rate"); } set { Double_Write("tax_rate", value); } }
+		public string Tax_Method { get { return String_Read("tax_method"); } set { String_Write("tax_method", value); } }
+		public bool Tax_Fuel { get { return Bool_Read("tax_fuel"); } set { Bool_Write("tax_fuel", value); } }
+		public bool Tax_NonSetItems { get { return Bool_Read("tax_nonsetitems"); } set { Bool_Write("tax_nonsetitems", value); } }
+		public bool Tax_SetItems { get { return Bool_Read("tax_setitems"); } set { Bool_Write("tax_setitems", value); } }
+		public bool Tax_Defuel { get { return Bool_Read("tax_defuel"); } set { Bool_Write("tax_defuel", value); } }
+		public bool Tax_MParts { get { return Bool_Read("tax_mparts"); } set { Bool_Write("tax_mparts", value); } }
+
+		/// <summary>True while the invoice has not been processed.</summary>
+		public bool IsInvoiceOpen { get { return DateCompleted == "" && String_Read("status") != "Processed"; } }
+
+		/// <summary>The user may edit line services invoices (Users.fuel_invoice_view).</summary>
+		public bool Security_CanEdit { get { return UserRight("fuel_invoice_view"); } }
+		public bool Security_EditBillingInfo { get { return UserRight("fuel_invoice_view"); } }
+		/// <summary>The begin meter readings are taken from the last end readings and not typed (no user may change them).</summary>
+		public bool Security_Invoice_NoStartMeter { get { return !UserRight("fuel_move"); } }
+
+		private bool UserRight(string Column)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@user", strUserName);
+			return AccessSP.Manual_Query_Int(Get_ConnectionString, "SELECT count(*) FROM Users WHERE username = @user AND " + Column + " = 1", cmd) > 0;
+		}
+
+		public void Save()
+		{
+			SaveInfo();
+		}
+
+		/// <summary>How many prepayments (deposits) are kept for the invoice.</summary>
+		public static int Prepaid_Number(string dbString, long InvoiceID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@id", InvoiceID);
+			return AccessSP.Manual_Query_Int(dbString, "SELECT count(*) FROM Fuel_Invoice WHERE id = @id AND prepaid_amount <> 0", cmd);
+		}
+
+		/// <summary>The open invoice, aircraft and owners of a registration number, or its FAA registry entry.</summary>
+		public static RegNumberInfo Get_RegNumberInfo(string dbString, string RegNumber)
+		{
+			RegNumberInfo inf = new RegNumberInfo();
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@n", RegNumber ?? "");
+			inf.ID_Invoice = AccessSP.Manual_Query_Int(dbString, "SELECT isnull(MAX(id),0) FROM Fuel_Invoice WHERE nnumber = @n AND date_processed IS NULL AND isnull(status,'') <> 'Processed'", cmd);
+			cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@n", RegNumber ?? "");
+			inf.ID_RegNum = AccessSP.Manual_Query_Int64(dbString, "SELECT isnull(MAX(id),0) FROM Aircraft WHERE nnumber = @n", cmd);
+			cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@n", RegNumber ?? "");
+			inf.dtCustList = AccessSP.Manual_Query_DataSet(dbString, "SELECT c.id, c.name FROM AC_Owner o, Customers c WHERE o.nnumber = @n AND c.id = o.fid ORDER BY c.name", cmd).Tables[0];
+			inf.Num_Custs_AC = inf.dtCustList.Rows.Count;
+			if (inf.Num_Custs_AC == 1)
+				inf.ID_Cust = Convert.ToInt64(inf.dtCustList.Rows[0]["id"]);
+			if (inf.ID_RegNum == 0)
+			{
+				cmd = new SqlCommand();
+				cmd.Parameters.AddWithValue("@n", RegNumber ?? "");
+				DataTable faa = AccessSP.Manual_Query_DataSet(dbString, "SELECT TOP 1 id, isnull(name,'') as name FROM FAA_Registry WHERE nnumber = @n", cmd).Tables[0];
+				if (faa.Rows.Count > 0)
+				{
+					inf.FAA_ID = Convert.ToInt64(faa.Rows[0]["id"]);
+					inf.FAA_Name = faa.Rows[0]["name"].ToString();
+				}
+			}
+			return inf;
+		}
+	}
+
+	/// <summary>The outcome of adding fuel to an invoice: "Success" or why it failed, and the line it went to.</summary>
+	public partial class AddItem_Result
+	{
+		public string Message = "";
+		public long ItemID;
+	}
+}

@@ -1,0 +1,252 @@
+/*
+ * One item (line) of a work or repair order (WO_Estimate, fid = the WO_Overview id): its number,
+ * discrepancy and corrective action, status, owner authorization, billing and the labor kit it came
+ * from, with the item lists and item-wide updates the screens use.
+ */
+using System;
+using System.Data;
+using System.Data.SqlClient;
+
+namespace EBisLib.Records.WO
+{
+	public partial class Estimate : EBisGeneral_Record
+	{
+		/// <summary>An item finished loading.</summary>
+		public event GeneralDelegate Loaded_ItemNumber;
+		public event UpdatedRecord Updated_Record;
+
+		private bool forceDirty;
+
+		public Estimate(string ConnectionString, string UserName) : base(ConnectionString, UserName)
+		{
+			rec_Table = "WO_Estimate";
+		}
+
+		public void Load(long ID)
+		{
+			LoadByID("WO_Estimate", ID);
+			forceDirty = false;
+			if (Loaded_ItemNumber != null) Loaded_ItemNumber();
+		}
+
+		/// <summary>Adds the next item to the order (open, owner authorization "Open") and loads it.</summary>
+		public void AddNewItem(long WO_ID)
+		{
+			string db = Get_ConnectionString;
+			int next = (int)WOData.Long(db, "SELECT isnull(max(item_num),0) + 1 FROM WO_Estimate WHERE fid = @fid", "@fid", WO_ID);
+			DataTable ov = WOData.Table(db, "SELECT primary_customer, bill_method FROM WO_Overview WHERE id = @id", "@id", WO_ID);
+			string billTo = ov.Rows.Count > 0 ? ov.Rows[0][0].ToString() : "";
+			string depart = WOData.Str(db, "SELECT TOP 1 default_department_woro FROM Options_All");
+			long id = WOData.Insert(db,
+				"INSERT INTO WO_Estimate (fid, item_num, bill_to, item_status, owner_auth, billing_method, depart, date_added, added_by) VALUES (@fid, @num, @bill_to, 'Open', 'Open', 'Hourly', @depart, getdate(), @user)",
+				"@fid", WO_ID, "@num", next, "@bill_to", billTo, "@depart", depart, "@user", strUserName);
+			Load(id);
+		}
+
+		public new void SaveInfo()
+		{
+			if (dt.Rows.Count == 0 || (!forceDirty && dt.Rows[0].RowState == DataRowState.Unchanged))
+				return;
+			if (dt.Rows[0].RowState == DataRowState.Unchanged)
+				dt.Rows[0].SetModified();
+			else if (dt.Rows[0].HasVersion(DataRowVersion.Original))
+			{
+				foreach (string f in new string[] { "discrep", "caction" })
+					if (dt.Rows[0][f, DataRowVersion.Original].ToString() != dt.Rows[0][f].ToString())
+						Overview.KeepChange(Get_ConnectionString, WO_ID, PrimaryKey, f, dt.Rows[0][f, DataRowVersion.Original].ToString(), strUserName);
+			}
+			base.SaveInfo();
+			forceDirty = false;
+			if (Updated_Record != null) Updated_Record(PrimaryKey);
+		}
+
+		/// <summary>Removes the item with its labor, parts, outside repairs, tools and sign-offs.</summary>
+		public void Delete()
+		{
+			Delete(Get_ConnectionString, PrimaryKey);
+			dt.Rows.Clear();
+			Loaded_ID = 0;
+		}
+
+		public static void Delete(string dbString, long WO_Estimate_ID)
+		{
+			WOData.Exec(dbString,
+				"DELETE FROM WO_Service WHERE fid = @id; DELETE FROM WO_Parts WHERE fid = @id; DELETE FROM WO_OutsideRepair WHERE fid = @id; " +
+				"DELETE FROM WO_Tools WHERE fid = @id; DELETE FROM WO_Signoffs_ForWO WHERE fid = @id; DELETE FROM WO_Estimate WHERE id = @id", "@id", WO_Estimate_ID);
+		}
+
+		public bool IsDirty
+		{
+			get { return forceDirty || (dt.Rows.Count > 0 && dt.Rows[0].RowState == DataRowState.Modified); }
+			set { forceDirty = value; }
+		}
+
+		#region Fields
+		public long WO_ID { get { return Long_Read("fid"); } }
+		public int ItemNumber { get { return Int_Read("item_num"); } set { Int_Write("item_num", value); } }
+		public string Discrepancy { get { return String_Read("discrep"); } set { String_Write("discrep", value); } }
+		public string CorrectiveAction { get { return String_Read("caction"); } set { String_Write("caction", value); } }
+		public string Item_Status { get { return String_Read("item_status"); } set { String_Write("item_status", value, 50); } }
+		public string OwnerAuthorization { get { return String_Read("owner_auth"); } set { String_Write("owner_auth", value, 50); } }
+		public string BillTo { get { return String_Read("bill_to"); } set { String_Write("bill_to", value, 50); } }
+		/// <summary>Hourly, Flat Rate or No Charge.</summary>
+		public string Billing_Method { get { return String_Read("billing_method"); } set { String_Write("billing_method", value, 50); } }
+		public double Est_Hours { get { return Double_Read("est_hours"); } set { Double_Write("est_hours", value); } }
+		public double Flat_Rate { get { return Double_Read("flat_rate"); } set { Double_Write("flat_rate", value); } }
+		public string Department { get { return String_Read("depart"); } set { String_Write("depart", value, 50); } }
+		public string ATA_Code { get { return String_Read("ata_code"); } set { String_Write("ata_code", value, 50); } }
+		public string Grouping { get { return String_Read("grouping"); } set { String_Write("grouping", value, 50); } }
+		public string Item_Notes { get { return String_Read("item_notes"); } set { String_Write("item_notes", value); } }
+		public bool Warranty_Use { get { return Bool_Read("warranty_use"); } set { Bool_Write("warranty_use", value); } }
+		public string Warranty { get { return String_Read("warranty"); } set { String_Write("warranty", value, 50); } }
+		public double Adjustment_Hours { get { return Double_Read("adjust_hrs"); } set { Double_Write("adjust_hrs", value); } }
+		public string Adjustment_Reason { get { return String_Read("adjust_reason"); } set { String_Write("adjust_reason", value, 100); } }
+		public string Labor_Kit { get { return String_Read("labor_kit"); } set { String_Write("labor_kit", value, 50); } }
+		public string LaborKit_Description { get { return String_Read("lkit_descrip"); } set { String_Write("lkit_descrip", value); } }
+		public double LaborKit_LaborPrice { get { return Double_Read("lkit_labor_price"); } set { Double_Write("lkit_labor_price", value); } }
+		public bool LaborKit_LaborPrice_Use { get { return Bool_Read("lkit_labor_price_use"); } set { Bool_Write("lkit_labor_price_use", value); } }
+		public double LaborKit_PartsPrice { get { return Double_Read("lkit_parts_price"); } set { Double_Write("lkit_parts_price", value); } }
+		public bool LaborKit_PartsPrice_Use { get { return Bool_Read("lkit_parts_price_use"); } set { Bool_Write("lkit_parts_price_use", value); } }
+		public long From_Upcoming_ID { get { return Long_Read("from_upcoming_id"); } set { Long_Write("from_upcoming_id", value); } }
+		public int From_Upcoming_Type { get { return Int_Read("from_upcoming_type"); } set { Int_Write("from_upcoming_type", value); } }
+		#endregion
+
+		#region Upcoming maintenance
+		private static readonly string[] UpcomingTypes = { "", "Compliance: Inspection", "Compliance: Airframe", "Compliance: Engine" };
+
+		/// <summary>The number stored for an upcoming maintenance type (0 for a type not known).</summary>
+		public int Get_TypeForUpcomingType(string Type)
+		{
+			return Math.Max(0, Array.IndexOf(UpcomingTypes, Type));
+		}
+
+		/// <summary>
+		/// The maintenance coming due on the aircraft that the order has no item for yet: id, type_id, is_selected
+		/// ("0"), reg_number, type, info, due_date, duein_tt, duein_cycles, duein_landings, notes.
+		/// </summary>
+		public static DataTable UpcomingItems_GetList(string dbString, long WO_ID, string RegNumber)
+		{
+			string notAdded = " AND NOT EXISTS (SELECT id FROM WO_Estimate WHERE fid = @wo AND from_upcoming_type = {0} AND from_upcoming_id = c.id)";
+			DataTable t = WOData.Table(dbString,
+				"SELECT c.id, 1 as type_id, '0' as is_selected, a.nnumber as reg_number, 'Compliance: Inspection' as type, c.name as info, c.due_next_date as due_date, " +
+				"c.due_next_hrs as duein_tt, 0.0 as duein_cycles, 0.0 as duein_landings, '' as notes FROM Compliance_Insp c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 1) +
+				" UNION ALL SELECT c.id, 2, '0', a.nnumber, 'Compliance: Airframe', c.name, NULL, c.due_next_hrs, 0.0, 0.0, '' FROM Compliance_Airframe c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 2) +
+				" UNION ALL SELECT c.id, 3, '0', a.nnumber, 'Compliance: Engine', c.name, NULL, c.due_next_hrs, c.due_next_cycles, 0.0, '' FROM Compliance_Engine c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 3),
+				"@n", RegNumber ?? "", "@wo", WO_ID);
+			return t;
+		}
+		#endregion
+
+		#region Lists and item-wide updates
+		/// <summary>The items of the order: id, item_num, discrep, owner_auth.</summary>
+		public static DataTable ListAllItems_ForMarkItems(string dbString, long WO_ID)
+		{
+			return WOData.Table(dbString, "SELECT id, item_num, discrep, owner_auth FROM WO_Estimate WHERE fid = @fid ORDER BY item_num", "@fid", WO_ID);
+		}
+
+		/// <summary>The items of the order as the order screen lists them.</summary>
+		public static DataTable ListItems(string dbString, long WO_ID)
+		{
+			return WOData.Table(dbString,
+				"SELECT id, item_num, discrep, caction, item_status, owner_auth, billing_method FROM WO_Estimate WHERE fid = @fid ORDER BY item_num", "@fid", WO_ID);
+		}
+
+		/// <summary>The order (its WO_Overview id) of an item.</summary>
+		public static long GetOverviewID(string dbString, long WO_Estimate_ID)
+		{
+			return WOData.Long(dbString, "SELECT fid FROM WO_Estimate WHERE id = @id", "@id", WO_Estimate_ID);
+		}
+
+		public static int GetItemNumber(string dbString, long WO_Estimate_ID)
+		{
+			return (int)WOData.Long(dbString, "SELECT item_num FROM WO_Estimate WHERE id = @id", "@id", WO_Estimate_ID);
+		}
+
+		/// <summary>The id of item number ItemNumber of the order; 0 when it has none.</summary>
+		public static long GetEstimateID(string dbString, long WO_ID, int ItemNumber)
+		{
+			return WOData.Long(dbString, "SELECT TOP 1 id FROM WO_Estimate WHERE fid = @fid AND item_num = @n", "@fid", WO_ID, "@n", ItemNumber);
+		}
+
+		/// <summary>The groupings the order's items are in (column 0, grouping).</summary>
+		public static DataTable ListGroupingForWO(string dbString, long WO_ID)
+		{
+			return WOData.Table(dbString, "SELECT DISTINCT grouping FROM WO_Estimate WHERE fid = @fid AND isnull(grouping,'') <> '' ORDER BY grouping", "@fid", WO_ID);
+		}
+
+		/// <summary>The item statuses the shop added (column 0, status).</summary>
+		public static DataTable ListCustomItemStatus(string dbString)
+		{
+			return WOData.Table(dbString, "SELECT status FROM WO_Item_Status ORDER BY id");
+		}
+
+		public static void ResetAllItems_ToDepartment(string dbString, long WO_ID, string Department)
+		{
+			WOData.Exec(dbString, "UPDATE WO_Estimate SET depart = @depart WHERE fid = @fid", "@depart", Department, "@fid", WO_ID);
+		}
+
+		/// <summary>
+		/// Changes every item of the order at once: "ShopLaborTaxable", "ShopPartsTaxable", "OSRLaborTaxable" and
+		/// "OSRPartsTaxable" mark that charge taxable; "BillTo" bills every item to the order's default customer
+		/// (the primary customer when none is set).
+		/// </summary>
+		public static void UpdateAllItems(string dbString, long WO_ID, string What)
+		{
+			string q = "";
+			switch (What)
+			{
+				case "ShopLaborTaxable": q = "UPDATE WO_Estimate SET tax_labor = 1 WHERE fid = @fid"; break;
+				case "ShopPartsTaxable": q = "UPDATE WO_Parts SET taxable = 1 WHERE fid IN (SELECT id FROM WO_Estimate WHERE fid = @fid)"; break;
+				case "OSRLaborTaxable": q = "UPDATE WO_OutsideRepair SET tax_labor = 1 WHERE fid IN (SELECT id FROM WO_Estimate WHERE fid = @fid)"; break;
+				case "OSRPartsTaxable": q = "UPDATE WO_OutsideRepair SET tax_parts = 1 WHERE fid IN (SELECT id FROM WO_Estimate WHERE fid = @fid)"; break;
+				case "BillTo": q = "UPDATE WO_Estimate SET bill_to = (SELECT CASE WHEN isnull(default_customer,'') = '' THEN primary_customer ELSE default_customer END FROM WO_Overview WHERE id = @fid) WHERE fid = @fid"; break;
+			}
+			if (q != "")
+				WOData.Exec(dbString, q, "@fid", WO_ID);
+		}
+
+		public static void UpdateItemNumberStatusNum(string dbString, long WO_Estimate_ID, string ItemStatus)
+		{
+			WOData.Exec(dbString, "UPDATE WO_Estimate SET item_status = @s WHERE id = @id", "@s", ItemStatus, "@id", WO_Estimate_ID);
+		}
+
+		/// <summary>The item may no longer change: its order is closed or the locking sign-off is given.</summary>
+		public static bool ShouldItemBeLocked(string dbString, long WO_Estimate_ID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@wo_estimate_id", WO_Estimate_ID);
+			return CalvaTia.Data.AccessSP.Boolean_SP(dbString, "WO_Estimate_ShouldItemBeLocked", cmd);
+		}
+
+		/// <summary>Whether any item of the order needs a required inspection (RII).</summary>
+		public static bool AreAnyRII_Items(string dbString, long WO_ID)
+		{
+			return WOData.Exists(dbString, "SELECT id FROM WO_Estimate WHERE fid = @fid AND is_rii = 1", "@fid", WO_ID);
+		}
+
+		/// <summary>Notes that the user left the item (WO_AccessHistory keeps who had which item open and until when).</summary>
+		public static void AccessHistory_LeaveItem(string dbString, long UserID, long WO_Estimate_ID)
+		{
+			WOData.Exec(dbString, "UPDATE WO_AccessHistory SET date_left = getdate() WHERE fid_user = @u AND wo_estimate_id = @e AND date_left IS NULL",
+				"@u", UserID, "@e", WO_Estimate_ID);
+		}
+
+		/// <summary>The other users who have the item open now, comma separated ("" when none).</summary>
+		public static string AccessHistory_OtherUsers(string dbString, long UserID, long WO_Estimate_ID)
+		{
+			DataTable t = WOData.Table(dbString, "SELECT DISTINCT u.username FROM WO_AccessHistory h JOIN Users u ON u.id = h.fid_user WHERE h.wo_estimate_id = @e AND h.fid_user <> @u AND h.date_left IS NULL",
+				"@e", WO_Estimate_ID, "@u", UserID);
+			string s = "";
+			foreach (DataRow r in t.Rows)
+				s += (s == "" ? "" : ", ") + r[0].ToString();
+			return s;
+		}
+
+		public static void AccessHistory_EnterItem(string dbString, long UserID, long WO_Estimate_ID)
+		{
+			WOData.Exec(dbString, "INSERT INTO WO_AccessHistory (fid_user, wo_estimate_id, date_entered) VALUES (@u, @e, getdate())",
+				"@u", UserID, "@e", WO_Estimate_ID);
+		}
+		#endregion
+	}
+}

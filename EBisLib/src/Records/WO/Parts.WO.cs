@@ -1,0 +1,229 @@
+/*
+ * One part on a work order item (WO_Parts, fid = the item's WO_Estimate id): the part from the
+ * master parts with its quantities needed and used, its pricing, serial numbers and receiving
+ * inspection, and the stock it was taken from.
+ */
+using System;
+using System.Data;
+
+namespace EBisLib.Records.WO
+{
+	public partial class Parts : EBisGeneral_Record
+	{
+		public new event LoadedRecord Loaded_Record;
+		public event UpdatedRecord Updated_Record;
+		public event InsertedRecord Inserted_Record;
+		public event DeletedRecord Deleted_Record;
+
+		public Parts(string ConnectionString, string UserName) : base(ConnectionString, UserName)
+		{
+			rec_Table = "WO_Parts";
+		}
+
+		public void Load(long ID)
+		{
+			LoadByID("WO_Parts", ID);
+			if (Loaded_Record != null) Loaded_Record();
+		}
+
+		/// <summary>
+		/// Adds the part to the item with its master parts description, cost and retail (a part not in the master
+		/// parts keeps what was typed), taxable as the order's parts are, and loads it. Returns the new id.
+		/// </summary>
+		public long AddNew(long WO_Estimate_ID, string PartNumber, string Description, double QtyNeeded)
+		{
+			string db = Get_ConnectionString;
+			DataTable mp = WOData.Table(db, "SELECT TOP 1 descrip, general_cost, general_retail FROM MParts WHERE part_number = @pn", "@pn", PartNumber);
+			string descrip = mp.Rows.Count > 0 && mp.Rows[0]["descrip"].ToString() != "" ? mp.Rows[0]["descrip"].ToString() : (Description ?? "");
+			double cost = mp.Rows.Count > 0 ? Convert.ToDouble(mp.Rows[0]["general_cost"]) : 0;
+			double retail = mp.Rows.Count > 0 ? Convert.ToDouble(mp.Rows[0]["general_retail"]) : 0;
+			bool taxable = WOData.Long(db, "SELECT count(*) FROM WO_Overview o JOIN WO_Estimate e ON e.fid = o.id WHERE e.id = @e AND o.tax_parts = 1", "@e", WO_Estimate_ID) > 0;
+			long id = WOData.Insert(db,
+				"INSERT INTO WO_Parts (fid, part_number, descrip, qty_needed, qty_used, cost, retail_price, retail_price_afterdiscount, original_cost, original_retail, taxable, request_status, added_by, added_by_date, last_modified, last_user) " +
+				"VALUES (@fid, @pn, @descrip, @qty, 0, @cost, @retail, @retail, @cost, @retail, @tax, 'Requested', @user, getdate(), getdate(), @user)",
+				"@fid", WO_Estimate_ID, "@pn", PartNumber, "@descrip", descrip, "@qty", QtyNeeded, "@cost", cost, "@retail", retail, "@tax", taxable, "@user", strUserName);
+			Load(id);
+			if (Inserted_Record != null) Inserted_Record(id);
+			return id;
+		}
+
+		public new void SaveInfo()
+		{
+			if (dt.Rows.Count == 0 || dt.Rows[0].RowState != DataRowState.Modified)
+				return;
+			dt.Rows[0]["retail_price_afterdiscount"] = RetailPrice_AfterDiscount;
+			dt.Rows[0]["last_modified"] = DateTime.Now;
+			dt.Rows[0]["last_user"] = strUserName;
+			base.SaveInfo();
+			if (Updated_Record != null) Updated_Record(PrimaryKey);
+		}
+
+		public void Delete()
+		{
+			long id = PrimaryKey;
+			Actual_Delete();
+			if (Deleted_Record != null) Deleted_Record(id);
+		}
+
+		#region Stock
+		/// <summary>The quantity of the part in stock at the location.</summary>
+		public static double QtyInStock(string dbString, string LocationID, string PartNumber)
+		{
+			return WOData.Dbl(dbString, "SELECT isnull(sum(qty),0) FROM MParts_Stock WHERE part_number = @pn AND loc_id = @loc", "@pn", PartNumber, "@loc", LocationID);
+		}
+
+		/// <summary>
+		/// Takes Qty of the part out of the location's stock (oldest stock rows first) and adds it to the quantity used;
+		/// returns false, taking nothing, when the stock holds less.
+		/// </summary>
+		public bool DeductFromStock(string LocationID, double Qty)
+		{
+			string db = Get_ConnectionString;
+			if (Qty <= 0 || QtyInStock(db, LocationID, PartNumber) < Qty)
+				return false;
+			double left = Qty;
+			DataTable rows = WOData.Table(db, "SELECT id, qty FROM MParts_Stock WHERE part_number = @pn AND loc_id = @loc AND qty > 0 ORDER BY id", "@pn", PartNumber, "@loc", LocationID);
+			foreach (DataRow r in rows.Rows)
+			{
+				double take = Math.Min(left, Convert.ToDouble(r["qty"]));
+				WOData.Exec(db, "UPDATE MParts_Stock SET qty = qty - @take WHERE id = @id", "@take", take, "@id", Convert.ToInt64(r["id"]));
+				left -= take;
+				if (left <= 0) break;
+			}
+			QtyUsed = QtyUsed + Qty;
+			dt.Rows[0]["from_stock"] = true;
+			SaveInfo();
+			return true;
+		}
+		#endregion
+
+		#region Pulling
+		/// <summary>The part was pulled from its purchase order and given to GivenTo: the pull is cleared and who got it kept.</summary>
+		public static void PullInfo_Clear_PO(string dbString, long WO_Parts_ID, string UserName, string GivenTo)
+		{
+			WOData.Exec(dbString, "UPDATE WO_Parts SET pull_po_qty = 0, pull_po_number = '', pull_given_to = @to, pull_given_by = @by, pull_given_date = getdate() WHERE id = @id",
+				"@to", GivenTo, "@by", UserName, "@id", WO_Parts_ID);
+		}
+
+		/// <summary>The part was pulled from stock and given to GivenTo: the pull is cleared and who got it kept.</summary>
+		public static void PullInfo_Clear_Stock(string dbString, long WO_Parts_ID, string UserName, string GivenTo)
+		{
+			WOData.Exec(dbString, "UPDATE WO_Parts SET pull_stock_qty = 0, pull_stock_number = '', pull_given_to = @to, pull_given_by = @by, pull_given_date = getdate() WHERE id = @id",
+				"@to", GivenTo, "@by", UserName, "@id", WO_Parts_ID);
+		}
+
+		/// <summary>
+		/// What waits to be pulled for the open orders of the location, in the screen's column order: id, work_order,
+		/// info, item_num, discrep, part_number, descrip, pull_type ("Stock", "P/O Part" or "OSR"), pull_from, qty,
+		/// serial, lot, and the tick (selected).
+		/// </summary>
+		public static DataTable List_PartsToPull_AllWOs(string dbString, string LocationID)
+		{
+			string open = "FROM WO_Parts p JOIN WO_Estimate e ON e.id = p.fid JOIN WO_Overview o ON o.id = e.fid WHERE o.loc_id = @loc AND isnull(o.status_type,'Open') = 'Open' ";
+			return WOData.Table(dbString,
+				"SELECT p.id, o.work_order, isnull(o.nnumber,'') as info, e.item_num, e.discrep, p.part_number, p.descrip, 'Stock' as pull_type, p.part_location as pull_from, p.pull_stock_qty as qty, p.new_sn as serial, p.inspect_lot as lot, CAST(0 AS bit) as selected " +
+				open + "AND p.pull_stock_qty > 0 " +
+				"UNION ALL SELECT p.id, o.work_order, isnull(o.nnumber,''), e.item_num, e.discrep, p.part_number, p.descrip, 'P/O Part', p.pull_po_number, p.pull_po_qty, p.new_sn, p.inspect_lot, CAST(0 AS bit) " +
+				open + "AND p.pull_po_qty > 0 ORDER BY 2, 4", "@loc", LocationID);
+		}
+		#endregion
+
+		#region Lists
+		/// <summary>The ids of the item's parts in the order they were added.</summary>
+		public static DataTable ListIDsForItem(string dbString, long WO_Estimate_ID)
+		{
+			return WOData.Table(dbString, "SELECT id FROM WO_Parts WHERE fid = @fid ORDER BY id", "@fid", WO_Estimate_ID);
+		}
+
+		/// <summary>The parts of every item of the order as the order screen lists them.</summary>
+		public static DataTable ListForWO(string dbString, long WO_ID)
+		{
+			return WOData.Table(dbString,
+				"SELECT p.id, e.item_num, p.part_number, p.descrip, p.qty_needed, p.qty_used, p.retail_price_afterdiscount as price_each, p.request_status " +
+				"FROM WO_Parts p JOIN WO_Estimate e ON e.id = p.fid WHERE e.fid = @wo ORDER BY e.item_num, p.id", "@wo", WO_ID);
+		}
+
+		/// <summary>The master parts (part_number, descrip) a part is picked from.</summary>
+		public static DataTable ListMasterParts(string dbString)
+		{
+			return WOData.Table(dbString, "SELECT part_number, descrip FROM MParts ORDER BY part_number");
+		}
+
+		/// <summary>
+		/// What the master parts hold of the part (no row when it is not in them): manuf_number, general_retail,
+		/// core_charge, superseded_by, alternates, and general_location at the location.
+		/// </summary>
+		public static DataTable MasterPartInfo(string dbString, string LocationID, string PartNumber)
+		{
+			return WOData.Table(dbString,
+				"SELECT TOP 1 m.manuf_number, m.general_retail, m.core_charge, m.superseded_by, m.alternates, " +
+				"isnull((SELECT TOP 1 general_location FROM MParts_PerLoc WHERE part_number = m.part_number AND loc_id = @loc),'') as general_location " +
+				"FROM MParts m WHERE m.part_number = @pn", "@pn", PartNumber, "@loc", LocationID);
+		}
+
+		public static void UpdateMasterPartDescription(string dbString, string PartNumber, string Description)
+		{
+			WOData.Exec(dbString, "UPDATE MParts SET descrip = @d WHERE part_number = @pn", "@d", Description, "@pn", PartNumber);
+		}
+
+		/// <summary>The open purchase orders of the part at the location: po, vendor, qty, date.</summary>
+		public static DataTable ListOpenPOsForPart(string dbString, string LocationID, string PartNumber)
+		{
+			return WOData.Table(dbString,
+				"SELECT o.po, o.vendor, p.qty, o.date_log FROM PO_Parts p JOIN PO_Overview o ON o.id = p.fid WHERE p.part_number = @pn AND o.loc_id = @loc AND isnull(o.status,'') <> 'Closed' ORDER BY o.id",
+				"@pn", PartNumber, "@loc", LocationID);
+		}
+		#endregion
+
+		#region Fields
+		public long WO_Estimate_ID { get { return Long_Read("fid"); } set { Long_Write("fid", value); } }
+		public string PartNumber { get { return String_Read("part_number"); } set { String_Write("part_number", value, 50); } }
+		public string Description { get { return String_Read("descrip"); } set { String_Write("descrip", value, 3999); } }
+		public double QtyNeeded { get { return Double_Read("qty_needed"); } set { Double_Write("qty_needed", value); } }
+		public double QtyUsed { get { return Double_Read("qty_used"); } set { Double_Write("qty_used", value); } }
+		public double Cost { get { return Double_Read("cost"); } set { Double_Write("cost", value); } }
+		public double RetailPrice { get { return Double_Read("retail_price"); } set { Double_Write("retail_price", value); } }
+		public bool Discount_Use { get { return Bool_Read("discount_use"); } set { Bool_Write("discount_use", value); } }
+		/// <summary>The discount in percent of the retail price.</summary>
+		public double Discount { get { return Double_Read("discount"); } set { Double_Write("discount", value); } }
+		public double RetailPrice_AfterDiscount { get { return Discount_Use ? Math.Round(RetailPrice * (1 - Discount / 100.0), 2) : RetailPrice; } }
+		/// <summary>The price of what is used (or needed, while nothing is used yet).</summary>
+		public double TotalRetail { get { return RetailPrice_AfterDiscount * (QtyUsed != 0 ? QtyUsed : QtyNeeded); } }
+		public bool Taxable { get { return Bool_Read("taxable"); } set { Bool_Write("taxable", value); } }
+		public double ShipIn { get { return Double_Read("ship_in"); } set { Double_Write("ship_in", value); } }
+		public double ShipOut { get { return Double_Read("ship_out"); } set { Double_Write("ship_out", value); } }
+		public string Condition { get { return String_Read("condition"); } set { String_Write("condition", value, 50); } }
+		public string SerialNumber_New { get { return String_Read("new_sn"); } set { String_Write("new_sn", value, 50); } }
+		public string SerialNumber_Old { get { return String_Read("old_sn"); } set { String_Write("old_sn", value, 50); } }
+		public string Date_Needed { get { return Date_Read("date_needed"); } set { Date_Write("date_needed", value); } }
+		public bool IsLoaner { get { return Bool_Read("is_loaner"); } set { Bool_Write("is_loaner", value); } }
+		/// <summary>Requested, Ordered, Received or Issued.</summary>
+		public string RequestStatus { get { return String_Read("request_status"); } set { String_Write("request_status", value, 50); } }
+		public bool Kit_UseKitPrice { get { return Bool_Read("kit_ov_price_use"); } set { Bool_Write("kit_ov_price_use", value); } }
+		public bool IsKit { get { return Bool_Read("kit_ov_is"); } }
+		public string Part_Location { get { return String_Read("part_location"); } set { String_Write("part_location", value, 50); } }
+		public string Added_By { get { return String_Read("added_by"); } }
+		public string Added_Date { get { return Date_Read("added_by_date"); } }
+		public bool Warranty_Rejected { get { return Bool_Read("warr_rejected"); } }
+		public string Warranty_Notes { get { return String_Read("warr_notes"); } set { String_Write("warr_notes", value); } }
+		public string Pull_Info
+		{
+			get
+			{
+				string s = "";
+				if (Double_Read("pull_stock_qty") > 0) s = "Pull " + Double_Read("pull_stock_qty") + " from stock " + String_Read("pull_stock_number");
+				if (Double_Read("pull_po_qty") > 0) s = CalvaTia.Formatting.Formatting.AddToLine(s, "Pull " + Double_Read("pull_po_qty") + " from P/O " + String_Read("pull_po_number"), "; ");
+				return s;
+			}
+		}
+		public string Inspect_Date { get { return Date_Read("inspect_date"); } set { Date_Write("inspect_date", value); } }
+		public string Inspect_Vendor { get { return String_Read("inspect_vendor"); } set { String_Write("inspect_vendor", value, 50); } }
+		public string Inspect_Invoice { get { return String_Read("inspect_invoice"); } set { String_Write("inspect_invoice", value, 50); } }
+		public string Inspect_PO { get { return String_Read("inspect_po"); } set { String_Write("inspect_po", value, 50); } }
+		public string Inspect_Lot { get { return String_Read("inspect_lot"); } set { String_Write("inspect_lot", value, 50); } }
+		public string Inspect_ShelfLife { get { return String_Read("inspect_shelf_life"); } set { String_Write("inspect_shelf_life", value, 50); } }
+		public string Inspect_Initials { get { return String_Read("inspect_initials"); } set { String_Write("inspect_initials", value, 50); } }
+		public bool Inspect_Approved { get { return Bool_Read("inspect_approved"); } set { Bool_Write("inspect_approved", value); } }
+		#endregion
+	}
+}

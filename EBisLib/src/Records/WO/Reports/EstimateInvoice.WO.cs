@@ -1,0 +1,224 @@
+/*
+ * The invoice and estimate of a work or repair order as the printed invoice (RendaFen.WO.Invoice)
+ * reads them: CalculateInvoice's amounts (EstimateInvoice.Integ.cs) with, for printing, a line for
+ * every item (its part lines, or one line when it has none) and the order's totals: the charges of
+ * the options screen (pilot services, tire disposal, EPA, oil analysis, shop supplies, fuel, misc.),
+ * the tax at the order's rate on what it taxes, the deposit and the balance.
+ */
+using System;
+using System.Data;
+
+namespace EBisLib.Records.WO.Reports
+{
+	/// <summary>What the invoice being worked out is at (for a status bar).</summary>
+	public delegate void UpdatePrintingStatus(string Status);
+
+	public partial class EstimateInvoice
+	{
+		public event UpdatePrintingStatus Update_PrintingStatus;
+		/// <summary>The amounts are for the accounting export (no draft wording).</summary>
+		public bool IsForAccounting = false;
+		public bool IsMotorCycle = false;
+		public bool IsExport = false;
+		/// <summary>The items print in item number order whatever their grouping.</summary>
+		public bool ForceItemSort = false;
+		/// <summary>A kit prints as its own line, never folded into its parts.</summary>
+		public bool NEVER_GROUP_KITS = false;
+
+		private void Status(string s)
+		{
+			if (Update_PrintingStatus != null) Update_PrintingStatus(s);
+		}
+
+		/// <summary>
+		/// The invoice of the order for BillTo (or the warranty vendor Warranty), ready for the invoice printout; with
+		/// AddItemLines every item has a line even without parts.
+		/// </summary>
+		public DataSet CalculateInvoice(long WO_ID, string BillTo, string Warranty, InvoiceStyle Style, bool OrderByStatus, bool NoGrouping, bool ShowAllItems,
+			bool AddItemLines, bool IsProgressive, bool HideParts, bool HideMoney, bool HideTimes, bool ShowAsDraft, bool NoPrintingStatus, bool IsEstimate)
+		{
+			if (!NoPrintingStatus) Status("Calculating the invoice...");
+			DataSet ds = CalculateInvoice(WO_ID, BillTo, Warranty, Style, OrderByStatus, NoGrouping, ShowAllItems);
+			CompleteForPrinting(ds, WO_ID, IsEstimate, AddItemLines);
+			if (!NoPrintingStatus) Status("");
+			return ds;
+		}
+
+		/// <summary>The estimate of the order: every item of it, for its primary customer.</summary>
+		public DataSet CalculateEstimate(long WO_ID, bool OrderByStatus, InvoiceStyle Style, bool NoGrouping, bool AddItemLines, bool HideMoney)
+		{
+			string primary = WOData.Str(inv_dbString, "SELECT primary_customer FROM WO_Overview WHERE id = @id", "@id", WO_ID);
+			return CalculateInvoice(WO_ID, primary, "", Style, OrderByStatus, NoGrouping, true, AddItemLines, false, false, HideMoney, false, false, false, true);
+		}
+
+		private static double N(object o)
+		{
+			return o == null || o == DBNull.Value || o.ToString() == "" ? 0 : Convert.ToDouble(o);
+		}
+
+		private static bool B(object o)
+		{
+			return o != null && o != DBNull.Value && Convert.ToBoolean(o);
+		}
+
+		private static void AddColumns(DataTable t, Type type, params string[] names)
+		{
+			foreach (string n in names)
+				if (!t.Columns.Contains(n)) t.Columns.Add(n, type);
+		}
+
+		private void CompleteForPrinting(DataSet ds, long WO_ID, bool IsEstimate, bool AddItemLines)
+		{
+			string db = inv_dbString;
+			DataTable lines = ds.Tables["Horiz_IndivItems"], items = ds.Tables["Horiz_Items"], tot = ds.Tables["Vert_Totals"];
+			DataTable ov = WOData.Table(db, "SELECT * FROM WO_Overview WHERE id = @id", "@id", WO_ID);
+			DataRow o = ov.Rows.Count > 0 ? ov.Rows[0] : ov.NewRow();
+
+			// item lines
+			AddColumns(lines, typeof(string), "item_header", "discrep", "caction", "hours_display", "part_description", "part_unit_measure", "part_serial_number");
+			AddColumns(lines, typeof(double), "labor_total", "labor_justshop", "part_qty", "part_price_unit", "part_price_subtotal");
+			AddColumns(lines, typeof(bool), "is_simple_laborkit");
+			AddColumns(items, typeof(string), "grouping_name");
+			AddColumns(items, typeof(double), "grouping_labor", "grouping_parts", "grouping_shipping", "grouping_total", "grouping_num_items");
+			AddColumns(items, typeof(bool), "grouping_showtotals");
+			DataTable printed = lines.Clone();
+			DataView byItem = new DataView(items, "", "item_num", DataViewRowState.CurrentRows);
+			foreach (DataRowView iv in byItem)
+			{
+				DataRow it = iv.Row;
+				long estID = Convert.ToInt64(it["wo_estimate_id"]);
+				DataTable svc = WOData.Table(db, "SELECT isnull(sum(time_hours + time_hours_override),0) FROM WO_Service WHERE fid = @id", "@id", estID);
+				double hours = N(svc.Rows[0][0]);
+				it["grouping_showtotals"] = false;
+				it["grouping_labor"] = 0; it["grouping_parts"] = 0; it["grouping_shipping"] = 0; it["grouping_total"] = 0; it["grouping_num_items"] = 0;
+				DataRow[] partLines = lines.Select("wo_estimate_id = " + estID);
+				DataRow[] src = partLines.Length > 0 ? partLines : (AddItemLines ? new DataRow[] { null } : new DataRow[0]);
+				foreach (DataRow p in src)
+				{
+					DataRow r = printed.NewRow();
+					if (p != null) r.ItemArray = p.ItemArray;
+					r["wo_estimate_id"] = estID;
+					r["item_num"] = it["item_num"];
+					r["owner_auth"] = it["owner_auth"].ToString();
+					r["item_header"] = "Item #" + it["item_num"];
+					r["discrep"] = it["discrep"].ToString();
+					r["caction"] = it["caction"].ToString();
+					r["hours_display"] = hours.ToString("0.00") + " hrs";
+					r["labor_total"] = N(it["labor"]);
+					r["labor_justshop"] = N(it["labor"]);
+					r["is_simple_laborkit"] = false;
+					if (p == null)
+					{
+						r["part_number"] = "";
+						r["part_is_kit"] = false;
+					}
+					else
+					{
+						r["part_description"] = p["descrip"].ToString();
+						r["part_unit_measure"] = p["unit_measure"].ToString();
+						r["part_serial_number"] = p["new_sn"].ToString();
+						r["part_qty"] = N(p["qty"]);
+						r["part_price_unit"] = N(p["price_each"]);
+						r["part_price_subtotal"] = N(p["extended"]);
+					}
+					printed.Rows.Add(r);
+				}
+			}
+			if (AddItemLines || !ForceItemSort)
+			{
+				lines.Rows.Clear();
+				foreach (DataRow r in printed.Rows) lines.ImportRow(r);
+			}
+
+			// totals
+			AddColumns(tot, typeof(string), "translate_to", "currency_override", "report_name", "number", "number_wording", "number_wording_abbrev", "tax_wording", "discount_text",
+				"tax_id", "disclaimer", "customer_name", "address_info", "date_to_show", "info_box_text", "tax_default_currency", "envelope_address", "envelope_topright", "date");
+			AddColumns(tot, typeof(double), "pilot", "tire", "epa", "oil_analysis", "supplies", "fuel", "misc", "add_charges_total", "amount_due_before_deposit", "amount_due_after_deposit",
+				"deposit", "ship_total", "tax", "labor", "parts", "labor_justshop", "labor_justosr");
+			AddColumns(tot, typeof(int), "currency_lcid", "tax_default_currency_lcid");
+			AddColumns(tot, typeof(bool), "hide_add_charges", "show_total_at_top");
+			if (tot.Rows.Count == 0)
+				return;
+			DataRow t = tot.Rows[0];
+			bool isRO = B(o["is_ro"]), isWarr = B(t["is_warranty"]), primary = B(t["is_primary_billto"]);
+			double labor = 0, parts = 0, osr = 0, ship = 0;
+			foreach (DataRow it in items.Rows)
+			{
+				labor += N(it["labor"]); parts += N(it["parts"]); osr += N(it["osr"]);
+				ship += N(it["shipping_in"]) + N(it["shipping_out"]);
+			}
+			bool charges = primary && !isWarr;
+			double pilot = charges && B(o["pilot_use"]) ? N(o["pilot"]) : 0;
+			double tire = charges && B(o["tire_use"]) ? N(o["tire_count"]) * N(o["tire_each"]) : 0;
+			double epa = charges && B(o["epa_use"]) ? N(o["epa"]) * (B(o["epa_twin"]) ? 2 : 1) : 0;
+			double oil = charges && B(o["oil_use"]) ? N(o["oil"]) * (B(o["oil_twin"]) ? 2 : 1) : 0;
+			double supplies = charges && B(o["supplies_use"]) ? N(o["supplies"]) : 0;
+			double fuel = charges && B(o["fuel_use"]) ? N(o["fuel_gallons"]) * N(o["fuel_price"]) : 0;
+			double misc = charges && B(o["misc_use"]) ? N(o["misc"]) : 0;
+			double add = pilot + tire + epa + oil + supplies + fuel + misc;
+			double taxable = 0;
+			if (B(o["taxable"]))
+			{
+				if (B(o["tax_labor"])) taxable += labor;
+				if (B(o["tax_parts"])) taxable += parts;
+				if (B(o["tax_labor_osr"]) || B(o["tax_parts_osr"])) taxable += osr;
+				if (B(o["tax_shipin"]) || B(o["tax_shipout"])) taxable += ship;
+				if (B(o["tax_pilot"])) taxable += pilot;
+				if (B(o["tax_tire"])) taxable += tire;
+				if (B(o["tax_epa"])) taxable += epa;
+				if (B(o["tax_oil"])) taxable += oil;
+				if (B(o["tax_supplies"])) taxable += supplies;
+				if (B(o["tax_fuel"])) taxable += fuel;
+				if (B(o["tax_misc"])) taxable += misc;
+			}
+			double tax = Math.Round(taxable * N(o["tax_rate"]) / 100.0, 2);
+			double deposit = charges ? WOData.Dbl(db, "SELECT isnull(sum(amount),0) FROM Deposits WHERE fid = @id AND type IN (1, 3)", "@id", WO_ID) : 0;
+			double due = labor + parts + osr + ship + add + tax;
+
+			string billTo = t["bill_to"].ToString();
+			DataTable cust = WOData.Table(db, "SELECT TOP 1 name, address, address2, city, state, zip, country FROM Customers WHERE name = @n", "@n", billTo);
+			string address = "";
+			if (cust.Rows.Count > 0)
+			{
+				DataRow c = cust.Rows[0];
+				address = CalvaTia.Formatting.Formatting.AddLineToString(c["address"].ToString(), c["address2"].ToString());
+				address = CalvaTia.Formatting.Formatting.AddLineToString(address, (c["city"] + ", " + c["state"] + " " + c["zip"]).Trim(' ', ','));
+			}
+			string abbrev = (isRO ? "R/O" : "W/O");
+			t["translate_to"] = "";
+			t["currency_override"] = o.Table.Columns.Contains("currency_override") ? o["currency_override"].ToString() : "";
+			int lcid = (int)WOData.Long(db, "SELECT TOP 1 defaultlcid FROM Options WHERE loc_id = @loc", "@loc", t["loc_id"].ToString());
+			t["currency_lcid"] = lcid == 0 ? 1033 : lcid;
+			t["tax_default_currency_lcid"] = t["currency_lcid"];
+			t["tax_default_currency"] = "";
+			t["number"] = t["work_order"].ToString();
+			t["number_wording"] = IsEstimate ? (isRO ? "REPAIR ORDER ESTIMATE" : "WORK ORDER ESTIMATE") : (isRO ? "REPAIR ORDER" : "WORK ORDER");
+			t["number_wording_abbrev"] = abbrev;
+			t["report_name"] = (IsEstimate ? "Estimate" : "Invoice") + " for " + abbrev + ": " + t["work_order"];
+			t["customer_name"] = billTo;
+			t["address_info"] = address;
+			t["envelope_address"] = CalvaTia.Formatting.Formatting.AddLineToString(billTo, address);
+			t["envelope_topright"] = "";
+			t["date"] = DateTime.Today.ToShortDateString();
+			t["date_to_show"] = o["date_complete"] == DBNull.Value ? DateTime.Today.ToShortDateString() : Convert.ToDateTime(o["date_complete"]).ToShortDateString();
+			t["info_box_text"] = isRO ? "" : (o["nnumber"].ToString() == "" ? "" : "Reg. No.: " + o["nnumber"]);
+			t["tax_wording"] = "Tax";
+			t["discount_text"] = "";
+			t["tax_id"] = "";
+			t["disclaimer"] = LanraRel.Config.RO_Disclaimers.GetActualStatement(db, t["loc_id"].ToString(), o.Table.Columns.Contains("invoice_disclaimer") ? o["invoice_disclaimer"].ToString() : "");
+			t["hide_add_charges"] = !charges;
+			t["show_total_at_top"] = false;
+			t["pilot"] = pilot; t["tire"] = tire; t["epa"] = epa; t["oil_analysis"] = oil; t["supplies"] = supplies; t["fuel"] = fuel; t["misc"] = misc;
+			t["add_charges_total"] = add;
+			t["labor"] = labor + osr;
+			t["labor_justshop"] = labor;
+			t["labor_justosr"] = osr;
+			t["parts"] = parts;
+			t["ship_total"] = ship;
+			t["tax"] = tax;
+			t["deposit"] = deposit;
+			t["amount_due_before_deposit"] = due;
+			t["amount_due_after_deposit"] = due - deposit;
+		}
+	}
+}
