@@ -1,6 +1,7 @@
 /*
  * NOT PROJECT CODE: placeholders so that the main window (mdiMain) compiles and starts while
- * 003's MasterParts/, Kits/, Cores/, Tools/ and PartsStore/ folder is not in the build (issue 13). Each class here stands only for the type that
+ * these classes of 003's MasterParts/ and Kits/ folders are not in the build (issue 13; Cores, Tools, Vendors and
+ * Export Labor Kits are in, see mdiMain.MasterParts.cs). Each class here stands only for the type that
  * mdiMain names, with the members mdiMain calls; its constructor refuses. Each Click handler here
  * is a menu command of that issue, left empty until its screen is in the build.
  * When the folder comes into RensaTra.csproj: delete each placeholder that the real class
@@ -31,12 +32,6 @@ namespace RensaTra.MasterParts.PartStore.Direct
 {
 	public partial class GetPartPricing : Form { public GetPartPricing() { throw new NotSupportedException("GetPartPricing is not in the build yet"); } }
 }
-namespace RensaTra.Cores
-{
-	public partial class Cores_Load : Form { public Cores_Load() { throw new NotSupportedException("Cores_Load is not in the build yet"); } }
-	public partial class Cores_Main : Form { public Cores_Main() { throw new NotSupportedException("Cores_Main is not in the build yet"); } }
-	public partial class Cores_List : Form { public Cores_List() { throw new NotSupportedException("Cores_List is not in the build yet"); } }
-}
 namespace RensaTra.Kits.Parts
 {
 	public partial class EditKit : Form { public EditKit() { throw new NotSupportedException("EditKit is not in the build yet"); } }
@@ -54,7 +49,6 @@ namespace RensaTra
 		private void RunNotifications() { }
 		private void c1MasterParts_Click(object sender, ClickEventArgs e) { }
 		private void c1RequestForStock_Click(object sender, ClickEventArgs e) { }
-		private void c1Cores_Click(object sender, ClickEventArgs e) { }
 		private void c1FindOnline_Click(object sender, ClickEventArgs e) { }
 		private void c1PreOrders_Click(object sender, ClickEventArgs e) { }
 		private void c1LaborKits_Click(object sender, ClickEventArgs e) { }

@@ -33,12 +33,7 @@ namespace RensaTra.Admin
 }
 namespace RensaTra.Fuel
 {
-	public partial class Fuel_Items : Form { public Fuel_Items() { throw new NotSupportedException("Fuel_Items is not in the build yet"); } }
-	public partial class Fuel_Open : Form { public Fuel_Open() { throw new NotSupportedException("Fuel_Open is not in the build yet"); } }
 	public partial class Fuel_List : Form { public Fuel_List() { throw new NotSupportedException("Fuel_List is not in the build yet"); } }
-	public partial class Fuel_Main : Form { public Fuel_Main() { throw new NotSupportedException("Fuel_Main is not in the build yet"); } }
-	public partial class TruckQtys : Form { public TruckQtys() { throw new NotSupportedException("TruckQtys is not in the build yet"); } }
-	public partial class Totals : Form { public Totals() { throw new NotSupportedException("Totals is not in the build yet"); } }
 }
 namespace RensaTra
 {
@@ -48,25 +43,11 @@ namespace RensaTra
 		private void c1Create_ServicePO_Click(object sender, ClickEventArgs e) { }
 		private void c1NewOTCInvoice_Click(object sender, ClickEventArgs e) { }
 		private void c1NewOTCQuote_Click(object sender, ClickEventArgs e) { }
-		private void c1LineServicesInvoice_Click(object sender, ClickEventArgs e) { }
 		private void c1PurchaseOrders_Click(object sender, ClickEventArgs e) { }
 		private void c1OTC_Click(object sender, ClickEventArgs e) { }
 		private void c1OTCTotals_Click(object sender, ClickEventArgs e) { }
 		private void c1POTotals_Click(object sender, ClickEventArgs e) { }
-		private void c1LineTotals_Click(object sender, ClickEventArgs e) { }
-		private void c1ViewTruckInfo_Click(object sender, ClickEventArgs e) { }
-		private void c1MoveFuel_Click(object sender, ClickEventArgs e) { }
 		private void c1UpdateFuelRetails_Click(object sender, ClickEventArgs e) { }
-		private void c1LineServices_Click(object sender, ClickEventArgs e) { }
-		private void c1CurrencyRates_Click(object sender, ClickEventArgs e) { }
 		private void c1ExtraTaxes_Click(object sender, ClickEventArgs e) { }
-	}
-}
-namespace RensaTra.Currency
-{
-	// Placeholder for the currency conversion dialog the labor kit pricing screen (issue 11) opens.
-	public partial class CurrencyChange
-	{
-		public static LastCurrencySettings ShowCurrency(string dbString, string LocationID, LastCurrencySettings l) { throw new NotSupportedException("CurrencyChange is not in the build yet"); }
 	}
 }

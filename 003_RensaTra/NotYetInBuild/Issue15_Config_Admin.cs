@@ -19,10 +19,6 @@ namespace RensaTra.Admin
 {
 	public partial class OTC_Totals : Form { public OTC_Totals() { throw new NotSupportedException("OTC_Totals is not in the build yet"); } }
 	public partial class PO_Totals : Form { public PO_Totals() { throw new NotSupportedException("PO_Totals is not in the build yet"); } }
-	public partial class WO_TechLogs_Delete : Form
-	{
-		public WO_TechLogs_Delete(Settings settings) { throw new NotSupportedException("WO_TechLogs_Delete is not in the build yet"); }
-	}
 	public partial class WO_Totals : Form { public WO_Totals() { throw new NotSupportedException("WO_Totals is not in the build yet"); } }
 }
 namespace RensaTra.Accounting

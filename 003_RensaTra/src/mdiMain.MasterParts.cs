@@ -80,5 +80,124 @@ namespace RensaTra
 			}
 		}
 		#endregion
+		#region Cores
+		//-----------------------------------
+		// Go to > Cores: the cores menu; it asks for a new core (the new-core dialog, then the core) or a list of cores.
+		private void c1Cores_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
+		{
+			if (myFrmR_CoresLoad == null)
+			{
+				myFrmR_CoresLoad = new RensaTra.Cores.Cores_Load(mySettings, myDCG_Parts);
+				myFrmR_CoresLoad.Closed += new EventHandler(myFrmR_CoresLoad_Closed);
+				myFrmR_CoresLoad.Create_NewCore += new RensaTra.Cores.CreateNewCore(Cores_CreateNew);
+				myFrmR_CoresLoad.List_Cores += new RensaTra.Cores.ListCores(Cores_List);
+				myFrmR_CoresLoad.List_Cores_Number += new RensaTra.Cores.ListCores_Number(Cores_ListNumber);
+				myFrmR_CoresLoad.MdiParent = this;
+			}
+			myFrmR_CoresLoad.Show();
+			myFrmR_CoresLoad.Select();
+			myFrmR_CoresLoad.Focus();
+		}
+
+		private void myFrmR_CoresLoad_Closed(object sender, EventArgs e)
+		{
+			if (myFrmR_CoresLoad != null)
+			{
+				myFrmR_CoresLoad.Closed -= new EventHandler(myFrmR_CoresLoad_Closed);
+				myFrmR_CoresLoad.Create_NewCore -= new RensaTra.Cores.CreateNewCore(Cores_CreateNew);
+				myFrmR_CoresLoad.List_Cores -= new RensaTra.Cores.ListCores(Cores_List);
+				myFrmR_CoresLoad.List_Cores_Number -= new RensaTra.Cores.ListCores_Number(Cores_ListNumber);
+				myFrmR_CoresLoad = null;
+			}
+		}
+
+		private void Cores_CreateNew()
+		{
+			RensaTra.Cores.Cores_New newCore = new RensaTra.Cores.Cores_New(mySettings, myDCG_Parts);
+			newCore.Add_CoreRecord += new RensaTra.Cores.AddCoreRecord(Cores_AddRecord);
+			newCore.ShowDialog(this);
+			newCore.Add_CoreRecord -= new RensaTra.Cores.AddCoreRecord(Cores_AddRecord);
+			newCore.Dispose();
+		}
+
+		// the new-core dialog's record: saved, then shown
+		private void Cores_AddRecord(EBisLib.Records.Cores.CoreFullDestination fullInfo)
+		{
+			Cores_Open(EBisLib.Records.Cores.Cores.AddCore(mySettings.dbString, fullInfo));
+		}
+
+		private void Cores_Open(long id)
+		{
+			if (myFrm_Cores == null)
+			{
+				myFrm_Cores = new RensaTra.Cores.Cores_Main(mySettings, id);
+				myFrm_Cores.Closed += new EventHandler(myFrm_Cores_Closed);
+				myFrm_Cores.Core_Changed += new GeneralDelegate(Cores_RefreshList);
+				myFrm_Cores.MdiParent = this;
+			}
+			else
+			{
+				myFrm_Cores.LoadCore(id);
+			}
+			myFrm_Cores.Show();
+			myFrm_Cores.Select();
+			myFrm_Cores.Focus();
+			Cores_RefreshList();
+		}
+
+		private void myFrm_Cores_Closed(object sender, EventArgs e)
+		{
+			if (myFrm_Cores != null)
+			{
+				myFrm_Cores.Closed -= new EventHandler(myFrm_Cores_Closed);
+				myFrm_Cores.Core_Changed -= new GeneralDelegate(Cores_RefreshList);
+				myFrm_Cores = null;
+			}
+		}
+
+		private void Cores_ShowList()
+		{
+			if (myFrm_CoresList == null)
+			{
+				myFrm_CoresList = new RensaTra.Cores.Cores_List(mySettings);
+				myFrm_CoresList.Closed += new EventHandler(myFrm_CoresList_Closed);
+				myFrm_CoresList.Open_Core += new RensaTra.Cores.OpenExistingCore(Cores_Open);
+				myFrm_CoresList.MdiParent = this;
+			}
+			myFrm_CoresList.Show();
+			myFrm_CoresList.Select();
+			myFrm_CoresList.Focus();
+		}
+
+		private void Cores_List(EBisLib.Records.Cores.CoreList_Type type, EBisLib.Records.Cores.CoreList_Status status, string Field1)
+		{
+			Cores_ShowList();
+			myFrm_CoresList.ListCores(type, status, Field1);
+		}
+
+		private void Cores_ListNumber(EBisLib.Records.Cores.CoreDestination dest, EBisLib.Records.Cores.CoreList_Status status, string Number)
+		{
+			Cores_ShowList();
+			myFrm_CoresList.ListCores_Number(dest, status, Number);
+		}
+
+		private void Cores_RefreshList()
+		{
+			if (myFrm_CoresList != null)
+			{
+				myFrm_CoresList.RefreshList();
+			}
+		}
+
+		private void myFrm_CoresList_Closed(object sender, EventArgs e)
+		{
+			if (myFrm_CoresList != null)
+			{
+				myFrm_CoresList.Closed -= new EventHandler(myFrm_CoresList_Closed);
+				myFrm_CoresList.Open_Core -= new RensaTra.Cores.OpenExistingCore(Cores_Open);
+				myFrm_CoresList = null;
+			}
+		}
+		#endregion
 	}
 }

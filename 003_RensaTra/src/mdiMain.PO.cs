@@ -37,14 +37,193 @@ namespace RensaTra
 		}
 		#endregion
 
+		#region Currency Rates
+		//--------------------------------------
+		private void c1CurrencyRates_Click(object sender, ClickEventArgs e)
+		{
+			RensaTra.Currency.CurrencyRates frm = new RensaTra.Currency.CurrencyRates(mySettings);
+			frm.MdiParent = this;
+			frm.Show();
+		}
+		#endregion
+
 		#region Fuel Sumping
 		//--------------------------------------
 		private void c1FuelSumping_Click(object sender, ClickEventArgs e)
 		{
 			// no field holds it: a dialog over the main window
 			RensaTra.Fuel.Fuel_Sumping frm = new RensaTra.Fuel.Fuel_Sumping(mySettings);
+			if (myFuel_Items != null)
+			{
+				frm.Refresh_ItemSetupScreen += new GeneralDelegate(myFuel_Items.RefreshList);
+			}
 			frm.ShowDialog(this);
 			frm.Dispose();
+		}
+		#endregion
+
+		#region Line Services invoice
+		//--------------------------------------
+		private void c1LineServicesInvoice_Click(object sender, ClickEventArgs e)
+		{
+			if (myFuel_Open == null)
+			{
+				myFuel_Open = new RensaTra.Fuel.Fuel_Open(mySettings);
+				myFuel_Open.Closed += new System.EventHandler(myFuel_Open_Closed);
+				myFuel_Open.Open_Invoice += new RensaTra.Fuel.GeneralDelegate_Int(OpenFuelInvoice);
+				myFuel_Open.Create_FuelInvoice += new RensaTra.Fuel.CreateFuelInvoice(CreateFuelInvoice);
+				myFuel_Open.MdiParent = this;
+			}
+			myFuel_Open.Show();
+			myFuel_Open.Select();
+			myFuel_Open.Focus();
+		}
+
+		//--------------------------------------
+		private void myFuel_Open_Closed(object sender, EventArgs e)
+		{
+			if (myFuel_Open != null)
+			{
+				myFuel_Open.Closed -= new System.EventHandler(myFuel_Open_Closed);
+				myFuel_Open.Open_Invoice -= new RensaTra.Fuel.GeneralDelegate_Int(OpenFuelInvoice);
+				myFuel_Open.Create_FuelInvoice -= new RensaTra.Fuel.CreateFuelInvoice(CreateFuelInvoice);
+				myFuel_Open = null;
+			}
+		}
+
+		//--------------------------------------
+		private void CreateFuelInvoice(long ID_RegNum, long ID_Customer)
+		{
+			long id = EBisLib.Records.Fuel.Invoice.Overview.CreateInvoice(mySettings.dbString, mySettings.glb_LocNow, mySettings.MainCompany, ID_RegNum, ID_Customer);
+			OpenFuelInvoice((int)id);
+		}
+
+		//--------------------------------------
+		private void OpenFuelInvoice(int InvoiceID)
+		{
+			if (myFuel_Main == null)
+			{
+				myFuel_Main = new RensaTra.Fuel.Fuel_Main(mySettings);
+				myFuel_Main.Closed += new System.EventHandler(myFuel_Main_Closed);
+				myFuel_Main.MdiParent = this;
+			}
+			myFuel_Main.LoadInvoice(InvoiceID);
+			myFuel_Main.Show();
+			myFuel_Main.Select();
+			myFuel_Main.Focus();
+		}
+
+		//--------------------------------------
+		private void myFuel_Main_Closed(object sender, EventArgs e)
+		{
+			if (myFuel_Main != null)
+			{
+				myFuel_Main.Closed -= new System.EventHandler(myFuel_Main_Closed);
+				myFuel_Main = null;
+			}
+		}
+		#endregion
+
+		#region View Truck Info
+		//--------------------------------------
+		private void c1ViewTruckInfo_Click(object sender, ClickEventArgs e)
+		{
+			if (myFuel_Qtys == null)
+			{
+				myFuel_Qtys = new RensaTra.Fuel.TruckQtys(mySettings);
+				myFuel_Qtys.Closed += new System.EventHandler(myFuel_Qtys_Closed);
+				myFuel_Qtys.MdiParent = this;
+			}
+			myFuel_Qtys.Show();
+			myFuel_Qtys.Select();
+			myFuel_Qtys.Focus();
+		}
+
+		//--------------------------------------
+		private void myFuel_Qtys_Closed(object sender, EventArgs e)
+		{
+			if (myFuel_Qtys != null)
+			{
+				myFuel_Qtys.Closed -= new System.EventHandler(myFuel_Qtys_Closed);
+				myFuel_Qtys = null;
+			}
+		}
+		#endregion
+
+		#region Line Service Totals
+		//--------------------------------------
+		private void c1LineTotals_Click(object sender, ClickEventArgs e)
+		{
+			if (myFuel_Totals == null)
+			{
+				myFuel_Totals = new RensaTra.Fuel.Totals(mySettings);
+				myFuel_Totals.Closed += new System.EventHandler(myFuel_Totals_Closed);
+				myFuel_Totals.MdiParent = this;
+			}
+			myFuel_Totals.Show();
+			myFuel_Totals.Select();
+			myFuel_Totals.Focus();
+		}
+
+		//--------------------------------------
+		private void myFuel_Totals_Closed(object sender, EventArgs e)
+		{
+			if (myFuel_Totals != null)
+			{
+				myFuel_Totals.Closed -= new System.EventHandler(myFuel_Totals_Closed);
+				myFuel_Totals = null;
+			}
+		}
+		#endregion
+
+		#region Move Fuel
+		//--------------------------------------
+		private void c1MoveFuel_Click(object sender, ClickEventArgs e)
+		{
+			RensaTra.Fuel.Fuel_Move frm = new RensaTra.Fuel.Fuel_Move(mySettings);
+			frm.Transferred += new RensaTra.Fuel.Successful_FuelTranfer(FuelMoved);
+			frm.ShowDialog(this);
+			frm.Transferred -= new RensaTra.Fuel.Successful_FuelTranfer(FuelMoved);
+			frm.Dispose();
+		}
+
+		//--------------------------------------
+		private void FuelMoved(int FromItemID, int ToItemID)
+		{
+			if (myFuel_Items != null)
+			{
+				myFuel_Items.RefreshList();
+			}
+			if (myFuel_Qtys != null)
+			{
+				myFuel_Qtys.RefreshList();
+			}
+		}
+		#endregion
+
+		#region Line Services Setup
+		//--------------------------------------
+		private void c1LineServices_Click(object sender, ClickEventArgs e)
+		{
+			if (myFuel_Items == null)
+			{
+				myFuel_Items = new RensaTra.Fuel.Fuel_Items(mySettings);
+				myFuel_Items.Closed += new System.EventHandler(myFuel_Items_Closed);
+				myFuel_Items.MdiParent = this;
+			}
+			myFuel_Items.Show();
+			myFuel_Items.Select();
+			myFuel_Items.Focus();
+		}
+
+		//--------------------------------------
+		private void myFuel_Items_Closed(object sender, EventArgs e)
+		{
+			if (myFuel_Items != null)
+			{
+				myFuel_Items.Closed -= new System.EventHandler(myFuel_Items_Closed);
+				myFuel_Items = null;
+			}
 		}
 		#endregion
 

@@ -285,7 +285,7 @@ namespace C1.Win.C1List
 
 		// ----- typing and the drop-down -----
 		protected virtual void OnChange(EventArgs e) { if (Change != null) Change(this, e); }
-		protected virtual void OnSelectedValueChanged() { if (SelectedValueChanged != null) SelectedValueChanged(this, EventArgs.Empty); }
+		protected virtual void OnSelectedValueChanged() { OnSelChange(); if (SelectedValueChanged != null) SelectedValueChanged(this, EventArgs.Empty); }
 
 		private void Editor_TextChanged(object sender, EventArgs e)
 		{

@@ -533,6 +533,7 @@ namespace SqlServer
                     }
                     return Flow.Next;
                 case AlterDatabaseStatement: return Flow.Next;
+                case BackupDatabaseStatement bk: BackupDatabase(bk, sc); return Flow.Next;
                 case DeclareCursorStatement dc:
                     sc.Cursors[dc.Name.Value] = new Cursor { Select = dc.CursorDefinition.Select, Scope = sc };
                     return Flow.Next;

@@ -474,10 +474,8 @@ namespace SqlServer
                     }
                 case 0x23: case 0x63: case 0x22:
                     {
-                        int ptrLen = r.U8();
-                        if (ptrLen == 0) return null;
-                        r.Bytes(ptrLen); r.Bytes(8);
-                        int len = r.I32();
+                        int len = r.I32(); // in an RPC the value has no text pointer: length (-1 = NULL), then the data
+                        if (len == -1) return null;
                         var b = r.Bytes(len);
                         if (wire == 0x22) return b;
                         return wire == 0x63 ? Encoding.Unicode.GetString(b) : Encoding.Latin1.GetString(b);

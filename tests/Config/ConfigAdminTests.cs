@@ -49,6 +49,18 @@ namespace ConfigTests
 						Get<Button>(f, "cmdAdd").PerformClick();
 						break;
 					}
+					if (type == "WO_TechLog_Delete_Dlg")
+					{
+						next.Dequeue();
+						f.GetType().GetMethod("cmdDelete_Click", ANY).Invoke(f, new object[] { null, null });
+						break;
+					}
+					if (type == "WO_Types")
+					{
+						Get<TextBox>(f, "txtShop").Text = next.Dequeue();
+						f.GetType().GetMethod("cmdClose_Click", ANY).Invoke(f, new object[] { null, null });
+						break;
+					}
 					if (type == "EnterName_FromC1Flex")
 					{
 						C1.Win.C1FlexGrid.C1FlexGrid list = Get<C1.Win.C1FlexGrid.C1FlexGrid>(f, "c1List");
@@ -137,6 +149,68 @@ namespace ConfigTests
 			C1.Win.C1FlexGrid.C1FlexGrid list = Get<C1.Win.C1FlexGrid.C1FlexGrid>(frm, "c1List1");
 			Assert.Equal("Pitot", list[list.RowSel, 1].ToString());
 			frm.Dispose();
+		}
+
+		[Fact]
+		public void DeleteTechLogs_AskedForDatesFirst_ThenTheChosenLogIsDeleted()
+		{
+			db.Exec("INSERT INTO Users (username, password, initials, is_tech) VALUES ('mech', 'm1', 'ME', 1)");
+			db.Exec("INSERT INTO WO_TechLogs (tech_name, work_order, item_num, log_in, log_out, total_hours) VALUES ('mech', '1001', 2, '2026-03-02 08:00', '2026-03-02 10:30', 2.5)");
+			db.Exec("INSERT INTO WO_TechLogs (tech_name, work_order, item_num, log_in, log_out, total_hours) VALUES ('mech', '1001', 3, '2026-04-01 08:00', '2026-04-01 09:00', 1)");
+			RensaTra.Settings settings = new RensaTra.Settings();
+			settings.dbString = db.dbString;
+			RensaTra.Admin.WO_TechLogs_Delete frm = new RensaTra.Admin.WO_TechLogs_Delete(settings);
+			frm.Show();
+			Get<C1.Win.C1List.C1Combo>(frm, "c1Tech").Text = "mech";
+			Assert.Equal(new[] { "Please enter a start date." }, Answering(() => Click(frm, "cmdLoadInfo")));
+
+			Get<C1.Win.C1Input.C1DateEdit>(frm, "c1DateFrom").Value = new DateTime(2026, 3, 1);
+			Get<C1.Win.C1Input.C1DateEdit>(frm, "c1DateTo").Value = new DateTime(2026, 3, 31);
+			Click(frm, "cmdLoadInfo");
+			C1.Win.C1FlexGrid.C1FlexGrid list = Get<C1.Win.C1FlexGrid.C1FlexGrid>(frm, "c1List");
+			Assert.Equal(2, list.Rows.Count);
+			list.RowSel = 1;
+			Answering(() => frm.GetType().GetMethod("c1List_DoubleClick", ANY).Invoke(frm, new object[] { null, null }), "delete");
+			Assert.Equal(0, db.Count("SELECT count(*) FROM WO_TechLogs WHERE item_num = 2"));
+			Assert.Equal(1, db.Count("SELECT count(*) FROM WO_TechLogs WHERE item_num = 3"));
+			Assert.Equal(1, list.Rows.Count);
+			frm.Dispose();
+		}
+
+		[Fact]
+		public void BackupDatabase_WritesTheBackupFile_AnUnknownCatalogIsReported()
+		{
+			System.Data.SqlClient.SqlConnectionStringBuilder cs = new System.Data.SqlClient.SqlConnectionStringBuilder(db.dbString);
+			string path = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "bk" + Guid.NewGuid().ToString("N") + ".bak");
+			try
+			{
+				Assert.Equal("OK", new RensaTra.Admin.BackupDatabase(cs.DataSource, cs.InitialCatalog, cs.UserID, cs.Password).CreateBackup(path));
+				Assert.True(new System.IO.FileInfo(path).Length > 0);
+				Assert.StartsWith("Error: ", new RensaTra.Admin.BackupDatabase(cs.DataSource, "NoSuchCatalog", cs.UserID, cs.Password).CreateBackup(path + "2"));
+			}
+			finally
+			{
+				System.IO.File.Delete(path);
+			}
+		}
+
+		[Fact]
+		public void AccountingWOTypes_AccountSavedForANewType_IsLoadedAgain()
+		{
+			RensaTra.Settings settings = new RensaTra.Settings();
+			settings.dbString = db.dbString;
+			settings.glb_LocNow = "Main";
+			RensaTra.Admin.AdminMain admin = new RensaTra.Admin.AdminMain(settings);
+			Answering(() => Click(admin, "cmdAcctWOTypes"), "Annual", "4010 Shop Labor");
+
+			LanraRel.Config.Accounting.WO q = new LanraRel.Config.Accounting.WO(db.dbString);
+			q.Load("Annual", "Main");
+			Assert.Equal("4010 Shop Labor", q.Labor_Shop);
+			Assert.Equal("", q.ShopParts);
+			Assert.Equal("Annual", LanraRel.Config.Accounting.WO.ListNames(db.dbString, "Main").Rows[0][0].ToString());
+			q.Load("Annual", "Other");
+			Assert.Equal("", q.Labor_Shop);
+			admin.Dispose();
 		}
 	}
 }

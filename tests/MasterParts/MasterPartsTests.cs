@@ -155,5 +155,55 @@ namespace MasterPartsTests
 			Assert.Equal("Shelf 4", dt.Rows[0][5]);
 			Assert.Equal(5.0, Convert.ToDouble(dt.Rows[0][7]));
 		}
+		// Go to > Cores: a new core from stock (the new-core dialog), listed as open, then marked sent back.
+		[Fact]
+		public void Cores_NewCoreFromStock_IsListed_ThenMarkedSent()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip) VALUES ('CORE-1', 'Starter')");
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			try
+			{
+				OpenFromMenu(main, "c1Cores_Click", "myFrmR_CoresLoad");
+				typeof(RensaTra.mdiMain).GetField("myDCG_Parts", ANY).SetValue(main, new EBisLib.Records.DCG(db.dbString, "MParts", "part_number"));
+				// the dialog as a user fills it while the cores menu's New Core waits for it
+				System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
+				t.Interval = 50;
+				t.Tick += delegate
+				{
+					foreach (Form f in Application.OpenForms)
+					{
+						if (f is RensaTra.Cores.Cores_New && f.Visible)
+						{
+							t.Stop();
+							Get<ComboBox>(f, "cmbDest").Text = "Stock";
+							Get<ComboBox>(f, "cmbPart").Text = "CORE-1";
+							Get<Control>(f, "c1cmb_vendor").Text = "Aero Supply";
+							Get<Button>(f, "cmdCreate").PerformClick();
+							break;
+						}
+					}
+				};
+				t.Start();
+				typeof(RensaTra.mdiMain).GetMethod("Cores_CreateNew", ANY).Invoke(main, null);
+				t.Dispose();
+				Assert.Equal(1, db.Count("SELECT COUNT(*) FROM Cores WHERE part_number = 'CORE-1' AND vendor = 'Aero Supply' AND descrip = 'Starter' AND type = 0 AND loc_id = 'L1' AND sent = 0"));
+				Form core = Get<Form>(main, "myFrm_Cores");
+				Assert.Equal("CORE-1", core.Controls["fld_part_number"].Text);
+
+				typeof(RensaTra.mdiMain).GetMethod("Cores_List", ANY).Invoke(main, new object[] { EBisLib.Records.Cores.CoreList_Type.Vendor, EBisLib.Records.Cores.CoreList_Status.Open, "Aero Supply" });
+				DataGridView grid = (DataGridView)Get<Form>(main, "myFrm_CoresList").Controls["grdCores"];
+				Assert.Equal(1, grid.Rows.Count);
+
+				((CheckBox)core.Controls["fld_sent"]).Checked = true;
+				Assert.Empty(ClickAnsweringOK(Button(core, "&Save")));
+				Assert.Equal(1, db.Count("SELECT COUNT(*) FROM Cores WHERE part_number = 'CORE-1' AND sent = 1 AND date_sent IS NOT NULL"));
+				Assert.Equal(0, grid.Rows.Count);
+			}
+			finally
+			{
+				Get<System.Timers.Timer>(main, "timerCheckMsgs")?.Stop();
+				main.Dispose();
+			}
+		}
 	}
 }

@@ -7,6 +7,7 @@ using Xunit;
 
 namespace POTests
 {
+	[Collection("PO")]
 	public class CurrencyTests : IClassFixture<StartupDb>
 	{
 		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;

@@ -8,6 +8,7 @@ using Xunit;
 
 namespace POTests
 {
+	[Collection("PO")]
 	public class FuelTests : IClassFixture<StartupDb>
 	{
 		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
@@ -51,16 +52,16 @@ namespace POTests
 		[Fact]
 		public void FuelSumping_FromTheMenu_TakesTheQtyFromTheLot_RefusesMoreThanInStock()
 		{
-			db.Exec("INSERT INTO Fuel_Items (name, loc_id, type, cost, retail) VALUES ('100LL', 'Main', 1, 4, 6)");
+			db.Exec("INSERT INTO Fuel_Items (name, loc_id, type, cost, retail) VALUES ('100LL', 'Ramp', 1, 4, 6)");
 			int item = db.Count("SELECT id FROM Fuel_Items WHERE name = '100LL'");
-			db.Exec("INSERT INTO Fuel_Invent (fid, qty, cost, date_added) VALUES (" + item + ", 100, 4, '2026-01-02')");
-			db.Exec("INSERT INTO Fuel_Invent (fid, qty, cost, date_added) VALUES (" + item + ", 20, 4.5, '2026-02-02')");
+			db.Exec("INSERT INTO Fuel_Invent (fid, qty, cost, date_added) VALUES (" + item + ", 100, 4, '2025-01-02')");
+			db.Exec("INSERT INTO Fuel_Invent (fid, qty, cost, date_added) VALUES (" + item + ", 20, 4.5, '2025-02-02')");
 
 			RensaTra.mdiMain main = new RensaTra.mdiMain();
 			main.mySettings = new RensaTra.Settings();
 			main.mySettings.dbString = db.dbString;
 			main.mySettings.strUserName = "admin";
-			main.mySettings.glb_LocNow = "Main";
+			main.mySettings.glb_LocNow = "Ramp";
 			MethodInfo click = typeof(RensaTra.mdiMain).GetMethod("c1FuelSumping_Click", ANY);
 			int phase = 0;
 			List<string> said = Driving(() => click.Invoke(main, new object[] { null, null }), f =>
@@ -73,19 +74,86 @@ namespace POTests
 					list[1, 4] = 5d;
 					list[2, 4] = 500d;
 					phase = 1;
-					((Button)f.GetType().GetField("button2", ANY).GetValue(f)).PerformClick();
-					f.Close();
+					// posted, so that the timer keeps answering the message boxes the command opens
+					Button process = (Button)f.GetType().GetField("button2", ANY).GetValue(f);
+					f.BeginInvoke((MethodInvoker)delegate { process.PerformClick(); f.Close(); });
 				}
 				return true;
 			});
 
 			Assert.Equal(1, phase);
-			Assert.Equal(95, db.Count("SELECT qty FROM Fuel_Invent WHERE date_added = '2026-01-02'"));
-			Assert.Equal(20, db.Count("SELECT qty FROM Fuel_Invent WHERE date_added = '2026-02-02'"));
+			Assert.Equal(95, db.Count("SELECT qty FROM Fuel_Invent WHERE date_added = '2025-01-02'"));
+			Assert.Equal(20, db.Count("SELECT qty FROM Fuel_Invent WHERE date_added = '2025-02-02'"));
 			Assert.Equal(1, db.Count("SELECT count(*) FROM Fuel_Invent_Log WHERE trans_type = 'Sumping' AND qty = -5 AND username = 'admin'"));
 			Assert.Equal(2, said.Count);
 			Assert.Contains("not processed", said[1]);
 			Assert.Contains("cannot sump 500", said[1]);
+			main.Dispose();
+		}
+
+		[Fact]
+		public void LineServicesInvoice_FromTheMenu_ForAnAircraft_TakesFuelFromStock_RefusesMoreThanInStock_KeepsTheDiscount()
+		{
+			db.Exec("INSERT INTO Fuel_Items (name, loc_id, type, cost, retail, taxable) VALUES ('JetA', 'Main', 1, 3, 5, 0)");
+			int item = db.Count("SELECT id FROM Fuel_Items WHERE name = 'JetA'");
+			db.Exec("INSERT INTO Fuel_Invent (fid, qty, cost, date_added) VALUES (" + item + ", 50, 3, '2026-01-02')");
+			db.Exec("INSERT INTO Customers (name) VALUES ('Sky Charter')");
+			int cust = db.Count("SELECT id FROM Customers WHERE name = 'Sky Charter'");
+			db.Exec("INSERT INTO Aircraft (nnumber) VALUES ('N123AB')");
+			db.Exec("INSERT INTO AC_Owner (nnumber, fid) VALUES ('N123AB', " + cust + ")");
+
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			main.mySettings = new RensaTra.Settings();
+			main.mySettings.dbString = db.dbString;
+			main.mySettings.strUserName = "admin";
+			main.mySettings.glb_LocNow = "Main";
+			typeof(RensaTra.mdiMain).GetMethod("c1LineServicesInvoice_Click", ANY).Invoke(main, new object[] { null, null });
+			Form open = (Form)typeof(RensaTra.mdiMain).GetField("myFuel_Open", ANY).GetValue(main);
+			((TextBox)open.GetType().GetField("txtRegNum", ANY).GetValue(open)).Text = "N123AB";
+			// the main window is not shown here (its start would log in), so the button's handler is called
+			MethodInfo openClick = open.GetType().GetMethod("cmdOpen_Click", ANY);
+			openClick.Invoke(open, new object[] { null, EventArgs.Empty });
+
+			RensaTra.Fuel.Fuel_Main inv = (RensaTra.Fuel.Fuel_Main)typeof(RensaTra.mdiMain).GetField("myFuel_Main", ANY).GetValue(main);
+			Assert.NotNull(inv);
+			long id = inv.LoadedID;
+			Assert.Equal(cust, db.Count("SELECT fid_customer FROM Fuel_Invoice WHERE id = " + id));
+			Assert.Equal("Success", inv.AddItem("JetA", 30));
+			Assert.Equal(20, db.Count("SELECT sum(qty) FROM Fuel_Invent WHERE fid = " + item));
+			Assert.Equal(30, db.Count("SELECT qty FROM Fuel_Invoice_Items WHERE fid = " + id + " AND name = 'JetA'"));
+			// more than in stock: refused, nothing taken
+			Assert.StartsWith("Only 20.00", inv.AddItem("JetA", 25));
+			Assert.Equal(20, db.Count("SELECT sum(qty) FROM Fuel_Invent WHERE fid = " + item));
+
+			// the discount kept as the billing screen keeps it
+			EBisLib.Records.Fuel.Invoice.Overview ov = (EBisLib.Records.Fuel.Invoice.Overview)inv.GetType().GetField("myOv", ANY).GetValue(inv);
+			ov.Discount_Use = true;
+			ov.Discount_Type = EBisLib.Records.Fuel.Invoice.DiscountType.Cents_Off_Per_Gallon;
+			ov.Discount_Number = 0.25;
+			ov.Save();
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Fuel_Invoice WHERE id = " + id + " AND discount_use = 1 AND discount_type = 1 AND discount_number = 0.25"));
+
+			// the same registration number opens the same open invoice
+			Form inv2 = null;
+			openClick.Invoke(open, new object[] { null, EventArgs.Empty });
+			inv2 = (Form)typeof(RensaTra.mdiMain).GetField("myFuel_Main", ANY).GetValue(main);
+			Assert.Equal(id, ((RensaTra.Fuel.Fuel_Main)inv2).LoadedID);
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Fuel_Invoice"));
+
+			// processed, it counts in View > Line Service Totals: 30 at 5.00 sold, 30 at 3.00 from stock
+			EBisLib.Records.Fuel.Invoice.Overview.Process(db.dbString, id);
+			typeof(RensaTra.mdiMain).GetMethod("c1LineTotals_Click", ANY).Invoke(main, new object[] { null, null });
+			RensaTra.Fuel.Totals totals = (RensaTra.Fuel.Totals)typeof(RensaTra.mdiMain).GetField("myFuel_Totals", ANY).GetValue(main);
+			totals.LoadTotals(DateTime.Today, DateTime.Today);
+			System.Data.DataTable t = (System.Data.DataTable)totals.GetType().GetField("dtTotals", ANY).GetValue(totals);
+			Assert.Single(t.Rows);
+			Assert.Equal("N123AB", t.Rows[0]["nnumber"]);
+			Assert.Equal(150d, (double)t.Rows[0]["total_fuel_pretax"], 2);
+			Assert.Equal(90d, (double)t.Rows[0]["total_fuel_cost"], 2);
+			Assert.Equal(60d, (double)t.Rows[0]["profit"], 2);
+			RendaFen.Fuel.Totals_Invoice rpt = new RendaFen.Fuel.Totals_Invoice(RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(main.mySettings, "Line Service Totals"), t, false);
+			rpt.Run();
+			Assert.NotEmpty(rpt.Document.Pages);
 			main.Dispose();
 		}
 	}

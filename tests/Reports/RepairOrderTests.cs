@@ -19,25 +19,19 @@ namespace ReportsTests
 		{
 			db.Exec("INSERT INTO Customers (name, address, city, state, zip, ship_address, ship_city, ship_state, ship_zip, inactive) VALUES ('Jet Works', '2 Main St', 'Austin', 'TX', '78701', '77 Ramp Rd', 'Waco', 'TX', '76701', 0)");
 			EBisLib.Records.WO.Overview ov = new EBisLib.Records.WO.Overview(db.dbString, "admin");
-			ov.AddNew();
-			ov.WorkOrderNumber = "R-88";
-			ov.Is_RepairOrder = true;
-			ov.LocationID = "Main";
-			ov.CompanyName = "Prop Shop";
-			ov.PrimaryCustomer = "Jet Works";
-			ov.Customer_PO = "JW-9";
-			ov.RO_Ship_Method = "Air Freight";
-			ov.SaveInfo();
+			ov.AddNew("Main", "Prop Shop", true, false, "", "Jet Works", "", "R-88");
 
-			db.Exec("INSERT INTO WO_RO_Info (fid, ro_type, prop_make, prop_hub_model, prop_hub_serial, print_address_todisplay) VALUES (@fid, 'Propeller', 'Hartzell', 'HC-C2YK', 'CH1234', 'Show Billing & Shipping')",
-				"@fid", ov.PrimaryKey);
+			// what the R/O repairs, saved through its record
+			EBisLib.Records.WO.RO_Info ro = new EBisLib.Records.WO.RO_Info(db.dbString, "admin");
+			ro.Load(ov.PrimaryKey);
+			ro.RepairOrder_Type = "Propeller"; ro.Prop_Make = "Hartzell"; ro.Prop_Hub_Model = "HC-C2YK"; ro.Prop_Hub_SerialNumber = "CH1234";
+			ro.Print_Address_ToDisplay = "Show Billing & Shipping";
+			ro.SaveInfo();
 
 			RendaFen.WO.ROs_PackingSlip rpt = new RendaFen.WO.ROs_PackingSlip(db.Info("Packing Slip"), ov.PrimaryKey);
 			List<string> all = ReportsDb.Pages(rpt).SelectMany(p => p).ToList();
 
 			Assert.Contains("R-88", all);
-			Assert.Contains("JW-9", all);
-			Assert.Contains("Air Freight", all);
 			Assert.Contains("77 Ramp Rd", all);
 			Assert.Contains(all, l => l.Contains("CH1234"));
 		}

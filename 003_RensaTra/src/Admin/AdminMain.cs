@@ -37,6 +37,7 @@ namespace RensaTra.Admin
 			AddButton("cmdMLocManager", "&Move Records Between Locations", new EventHandler(cmdMLocManager_Click));
 			AddButton("cmdAddLocation", "Add &Location...", new EventHandler(cmdAddLocation_Click));
 			AddButton("cmdDiscountLevels", "Discount Code &Levels...", new EventHandler(cmdDiscountLevels_Click));
+			AddButton("cmdAcctWOTypes", "&Accounting W/O Types...", new EventHandler(cmdAcctWOTypes_Click));
 			this.ClientSize = new Size(256, pnlButtons.Controls.Count * 31 + 16);
 
 			this.Load += new EventHandler(AdminMain_Load);
@@ -130,6 +131,17 @@ namespace RensaTra.Admin
 			if (supplier == "")
 				return;
 			ShowScreen(new RensaTra.Config.DiscountCodes_Levels(mySettings, supplier));
+		}
+
+		private void cmdAcctWOTypes_Click(object sender, EventArgs e)
+		{
+			string name = ObreRa.MultiUse.EnterName.ShowScreen("Accounting W/O Types", "W/O Type").Trim();
+			if (name == "")
+				return;
+			RensaTra.Config.Accounting.WO_Types frm = new RensaTra.Config.Accounting.WO_Types(mySettings, false);
+			frm.LoadInfo(name, mySettings.glb_LocNow);
+			frm.ShowDialog(this);
+			frm.Dispose();
 		}
 	}
 }

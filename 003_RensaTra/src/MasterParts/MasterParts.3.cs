@@ -456,9 +456,9 @@ namespace RensaTra.MasterParts
 
                     // // load actual prices and money
                     c1GeneralCost.Culture = myCulture.LCID;
-                    c1GeneralCost.Value = RensaTra.Controls.Cultural.FixDecimals(myGeneral.GeneralCost, decSep);
+                    c1GeneralCost.Value = CalvaTia.Formatting.Formatting.FixDecimals(myGeneral.GeneralCost, decSep);
                     c1ListPrice.Culture = myCulture.LCID;
-                    c1ListPrice.Value = RensaTra.Controls.Cultural.FixDecimals(myGeneral.ListPrice, decSep);
+                    c1ListPrice.Value = CalvaTia.Formatting.Formatting.FixDecimals(myGeneral.ListPrice, decSep);
                     chkAlwaysRetail.Checked = myGeneral.Always_Use_Retail;
                     chkNoPartOnline.Checked = myGeneral.DoNotPutOnline;
                     chkLineService.Checked = myGeneral.Sell_OnLineServiceInvoices;
@@ -467,20 +467,20 @@ namespace RensaTra.MasterParts
 
                     chkOnlineAlwaysUse.Checked = myGeneral.Online_AlwaysUseSetPrices;
                     c1ManualRetail.Culture = myCulture.LCID;
-                    c1ManualRetail.Value = RensaTra.Controls.Cultural.FixDecimals(myGeneral.ManualRetail, decSep);
+                    c1ManualRetail.Value = CalvaTia.Formatting.Formatting.FixDecimals(myGeneral.ManualRetail, decSep);
                     c1AutoPrice.Culture = myCulture.LCID;
                     c1OnlinePrice.Culture = myCulture.LCID;
-                    c1OnlinePrice.Value = RensaTra.Controls.Cultural.FixDecimals(myGeneral.OnlinePrice, decSep);
+                    c1OnlinePrice.Value = CalvaTia.Formatting.Formatting.FixDecimals(myGeneral.OnlinePrice, decSep);
                     c1OnlinePrice_Retail.Culture = myCulture.LCID;
-                    c1OnlinePrice_Retail.Value = RensaTra.Controls.Cultural.FixDecimals(myGeneral.OnlinePrice_Retail, decSep);
+                    c1OnlinePrice_Retail.Value = CalvaTia.Formatting.Formatting.FixDecimals(myGeneral.OnlinePrice_Retail, decSep);
                     c1DealerPercent.Value = myGeneral.DealerPercent;
                     LoadAutomaticPriceMatrix();
                     c1DealerPrice.Culture = myCulture.LCID;
-                    c1DealerPrice.Value = RensaTra.Controls.Cultural.FixDecimals(myGeneral.DealerPrice, decSep);
+                    c1DealerPrice.Value = CalvaTia.Formatting.Formatting.FixDecimals(myGeneral.DealerPrice, decSep);
                     c1CoreCharge.Culture = myCulture.LCID;
-                    c1CoreCharge.Value = RensaTra.Controls.Cultural.FixDecimals(myGeneral.Core_Charge, decSep);
+                    c1CoreCharge.Value = CalvaTia.Formatting.Formatting.FixDecimals(myGeneral.Core_Charge, decSep);
                     c1HazardousFee.Culture = myCulture.LCID;
-                    c1HazardousFee.Value = RensaTra.Controls.Cultural.FixDecimals(myGeneral.HazardousPart_Fee, decSep);
+                    c1HazardousFee.Value = CalvaTia.Formatting.Formatting.FixDecimals(myGeneral.HazardousPart_Fee, decSep);
                     UpdatePricingCalculations();
                     txtCurrency.Text = myGeneral.ListPrice_Currency;
                     c1Cmb_UnitMeasure.Text = myGeneral.UnitOfMeasure;
@@ -693,7 +693,7 @@ namespace RensaTra.MasterParts
         private void UpdatePricingCalculations()
         {
             c1Markup.Value = myGeneral.Markup.ToString();
-            c1DealerPrice.Value = RensaTra.Controls.Cultural.FixDecimals(myGeneral.DealerPrice, decSep);
+            c1DealerPrice.Value = CalvaTia.Formatting.Formatting.FixDecimals(myGeneral.DealerPrice, decSep);
         }
 
         private void UpdateDealerPricingType()

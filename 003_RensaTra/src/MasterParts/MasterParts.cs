@@ -242,11 +242,11 @@ namespace RensaTra.MasterParts {
             // Photos and files share the same mapped drive, the "MP" key, the MParts_Pics table
             // and its columns. They differ only in the file-type filter.
             this.MAPPED_DRIVE = LanraRel.Config.Options_All.Get_PicsLocation(mySettings.dbString);
-            this.myPix = new EBisLib.Records.Files.BaseRecord_Files(mySettings.dbString, MAPPED_DRIVE, "MP",
-                EBisLib.Records.Files.Enum_Files_Types.PICTURE, "MParts_Pics", "caption", "fid", "filename", "not_pic");
+            this.myPix = new CalvaTia.Records.BaseRecord_Files(mySettings.dbString, MAPPED_DRIVE, "MP",
+                CalvaTia.Records.Enum_Files_Types.Pictures, "MParts_Pics", "caption", "fid", "filename", "not_pic");
 
-            this.myFiles = new EBisLib.Records.Files.BaseRecord_Files(mySettings.dbString, MAPPED_DRIVE, "MP",
-                EBisLib.Records.Files.Enum_Files_Types.FILES_OF_ANY_TYPE, "MParts_Pics", "caption", "fid", "filename", "not_pic");
+            this.myFiles = new CalvaTia.Records.BaseRecord_Files(mySettings.dbString, MAPPED_DRIVE, "MP",
+                CalvaTia.Records.Enum_Files_Types.All, "MParts_Pics", "caption", "fid", "filename", "not_pic");
 
             // Runs after myPix and myFiles exist and sets whether the add-photo and add-file
             // commands are enabled.

@@ -40,6 +40,7 @@ namespace BriroVia.WO
 
 		public Inspection()
 		{
+			Size = new Size(568, 218);
 			grid = new DataGridView();
 			grid.Location = new Point(0, 0);
 			grid.Size = new Size(400, 210);
@@ -86,7 +87,6 @@ namespace BriroVia.WO
 			cmdRemove.Click += new EventHandler(cmdRemove_Click);
 
 			Controls.AddRange(new Control[] { grid, lblTech, cmbTech, lblDate, dtDate, cmdSignoff, cmdRemove });
-			Size = new Size(568, 218);
 		}
 
 		private static DataGridViewTextBoxColumn Col(string Field, string Caption, int Width)

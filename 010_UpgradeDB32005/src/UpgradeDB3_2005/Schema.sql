@@ -405,7 +405,15 @@ CREATE TABLE Users (
     is_tech bit NOT NULL DEFAULT 0,
     ro_receiving bit NOT NULL DEFAULT 0,
     data_admin bit NOT NULL DEFAULT 0,
-    cert_number varchar(50) NULL
+    cert_number varchar(50) NULL,
+    mp_batchpriceupdate bit NOT NULL DEFAULT 0,
+    mp_vendorprice_add bit NOT NULL DEFAULT 0,
+    mp_vendorprice_delete bit NOT NULL DEFAULT 0,
+    mp_snapshot_view bit NOT NULL DEFAULT 0,
+    mp_snapshot_create bit NOT NULL DEFAULT 0,
+    mp_export_history bit NOT NULL DEFAULT 0,
+    acc_MP_photos bit NOT NULL DEFAULT 0,
+    acc_MP_files bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Vendors (
@@ -450,7 +458,12 @@ CREATE TABLE Aircraft_Maint (
     trb_eng2_tc float NOT NULL DEFAULT 0,
     trb_eng3_tc float NOT NULL DEFAULT 0,
     ac_tach float NOT NULL DEFAULT 0,
-    wo_id bigint NOT NULL DEFAULT 0
+    wo_id bigint NOT NULL DEFAULT 0,
+    eng_tt_l float NOT NULL DEFAULT 0,
+    eng_tt_r float NOT NULL DEFAULT 0,
+    trb_eng1_tt float NOT NULL DEFAULT 0,
+    trb_eng2_tt float NOT NULL DEFAULT 0,
+    trb_eng3_tt float NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Company (
@@ -784,7 +797,31 @@ CREATE TABLE MParts (
     online_price_retail float NOT NULL DEFAULT 0,
     core_charge float NOT NULL DEFAULT 0,
     superseded_by varchar(50) NULL,
-    alternates text NULL
+    alternates text NULL,
+    part_type varchar(50) NULL,
+    discount_code varchar(50) NULL,
+    model_no varchar(50) NULL,
+    family varchar(50) NULL,
+    line_code varchar(50) NULL,
+    weight float NOT NULL DEFAULT 0,
+    weight_unit varchar(50) NULL,
+    qty_per_label float NOT NULL DEFAULT 0,
+    list_price float NOT NULL DEFAULT 0,
+    list_currency varchar(50) NULL,
+    list_currency_code int NOT NULL DEFAULT 0,
+    dealer_percent float NOT NULL DEFAULT 0,
+    hazardous_use bit NOT NULL DEFAULT 0,
+    hazardous_fee float NOT NULL DEFAULT 0,
+    hazardous_notes varchar(3999) NULL,
+    no_online bit NOT NULL DEFAULT 0,
+    sell_lineservice bit NOT NULL DEFAULT 0,
+    has_shelflife bit NOT NULL DEFAULT 0,
+    consumable bit NOT NULL DEFAULT 0,
+    online_always_use bit NOT NULL DEFAULT 0,
+    core_notes varchar(3999) NULL,
+    notes text NULL,
+    notes_alert varchar(3999) NULL,
+    is_serial bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE MParts_PerLoc (
@@ -794,7 +831,12 @@ CREATE TABLE MParts_PerLoc (
     part_number varchar(50) NULL,
     general_location varchar(50) NULL,
     loc_id varchar(50) NULL,
-    qty_ok_date datetime NULL
+    qty_ok_date datetime NULL,
+    min_level float NOT NULL DEFAULT 0,
+    max_level float NOT NULL DEFAULT 0,
+    min_order float NOT NULL DEFAULT 0,
+    max_order float NOT NULL DEFAULT 0,
+    core_qty float NOT NULL DEFAULT 0
 );
 
 CREATE TABLE MParts_Serial (
@@ -982,7 +1024,9 @@ CREATE TABLE Options (
     lb_footer_other varchar(50) NULL,
     envelope_two_windows bit NOT NULL DEFAULT 0,
     division_separate_instructions bit NOT NULL DEFAULT 0,
-    wo_maint_rpt_askdate bit NOT NULL DEFAULT 0
+    wo_maint_rpt_askdate bit NOT NULL DEFAULT 0,
+    parts_mpqtydelete_reason bit NOT NULL DEFAULT 0,
+    parts_dealer_overcost bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Options_All (
@@ -1027,7 +1071,8 @@ CREATE TABLE Options_All (
     wo_track_discrep_changes bit NOT NULL DEFAULT 0,
     wo_maint_rpt_rename varchar(50) NULL,
     status_open_butlocked varchar(50) NULL,
-    signoff_lock_item varchar(50) NULL
+    signoff_lock_item varchar(50) NULL,
+    mparts_list_nothread bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Options_AutoPartPricing (
@@ -1554,10 +1599,40 @@ CREATE TABLE MParts_LostSales (
     part_number varchar(50) NULL
 );
 
+CREATE TABLE MParts_Pics (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    caption varchar(255) NULL,
+    filename varchar(255) NULL,
+    not_pic bit NOT NULL DEFAULT 0
+);
+
+CREATE TABLE MParts_VendorPricing (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    part_number varchar(50) NULL,
+    vendor varchar(50) NULL,
+    price float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE MParts_PriceMatrix (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    loc_id varchar(50) NULL,
+    cost_from float NOT NULL DEFAULT 0,
+    cost_to float NOT NULL DEFAULT 0,
+    markup float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Obbero_Info (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    loc_id varchar(50) NULL,
+    company_id varchar(50) NULL
+);
+
 CREATE TABLE MParts_Usage (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     loc_id varchar(50) NULL,
-    part_number varchar(50) NULL
+    part_number varchar(50) NULL,
+    qty float NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Tools (
@@ -1784,7 +1859,8 @@ CREATE TABLE Report_Renames (
     mainttask2_norii bit NOT NULL DEFAULT 0,
     mainttask2_rts_rename varchar(255) NULL,
     discrep_list_rename varchar(50) NULL,
-    discrep_list_showtech bit NOT NULL DEFAULT 0
+    discrep_list_showtech bit NOT NULL DEFAULT 0,
+    mainttask2_rts_hide bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE AC_Times_Profiles_Items (
@@ -2079,7 +2155,35 @@ CREATE TABLE Options_WO_Departments (
 CREATE TABLE Options_Accounting_WOTypes (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     loc_id varchar(50) NULL,
-    name varchar(50) NULL
+    name varchar(50) NULL,
+    shop_parts varchar(50) NULL,
+    labor_shop varchar(50) NULL,
+    labor_outside varchar(50) NULL,
+    parts_outside varchar(50) NULL,
+    ship_in varchar(50) NULL,
+    ship_out varchar(50) NULL,
+    epa_charge varchar(50) NULL,
+    fuel varchar(50) NULL,
+    misc_charges varchar(50) NULL,
+    oil_analysis varchar(50) NULL,
+    pilot_services varchar(50) NULL,
+    shop_supplies varchar(50) NULL,
+    tire varchar(50) NULL,
+    tax_account varchar(50) NULL,
+    nontax_account varchar(50) NULL,
+    qb_parts_db varchar(50) NULL,
+    qb_parts_cr varchar(50) NULL,
+    qb_laborcost_cogs_db varchar(50) NULL,
+    qb_laborcost_cogs_cr varchar(50) NULL,
+    qb_osr_labor_cogs_db varchar(50) NULL,
+    qb_osr_labor_cogs_cr varchar(50) NULL,
+    qb_osr_parts_cogs_db varchar(50) NULL,
+    qb_osr_parts_cogs_cr varchar(50) NULL,
+    qb_warrantyiscredit_subtotal varchar(50) NULL,
+    qb_warrantyiscredit_tax varchar(50) NULL,
+    qb_use_ebis_numbers bit NOT NULL DEFAULT 0,
+    qb_department_breakdown bit NOT NULL DEFAULT 0,
+    qb_warranty_is_credit bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Options_LogBook_Statements (

@@ -50,6 +50,20 @@ namespace LanraRel.Config
 			return AccessSP.Manual_Query_DataSet(ConnectionString, "SELECT isnull(name,'') as name, lcid FROM Currencies ORDER BY name", null).Tables[0];
 		}
 
+		/// <summary>Every currency with its exchange rate: columns name and exchange_rate, by name.</summary>
+		public static DataTable ListAllRates(string ConnectionString)
+		{
+			return AccessSP.Manual_Query_DataSet(ConnectionString, "SELECT isnull(name,'') as name, exchange_rate FROM Currencies ORDER BY name", null).Tables[0];
+		}
+
+		public static void SetRate(string ConnectionString, string Name, double Rate)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@name", Name ?? "");
+			cmd.Parameters.AddWithValue("@rate", Rate);
+			AccessSP.Manual_Query(ConnectionString, "UPDATE Currencies SET exchange_rate = @rate WHERE name = @name", cmd);
+		}
+
 		/// <summary>The culture id (LCID) kept for a currency name; 0 when there is none.</summary>
 		public static int GetCurrencyID_FromCurrencyName(string ConnectionString, string Name)
 		{

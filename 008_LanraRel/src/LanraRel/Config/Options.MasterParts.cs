@@ -13,5 +13,15 @@ namespace LanraRel.Config
 			cmd.Dispose();
 			return retval;
 		}
+
+		/// <summary>Whether deleting stock quantity on the master parts screen asks for a reason (Options.parts_mpqtydelete_reason).</summary>
+		public static bool Parts_AskForReason_MPQtyDelete(string ConnectionString, string LocationID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			bool retval = CalvaTia.Data.AccessSP.Manual_Query_Boolean(ConnectionString, "SELECT TOP 1 parts_mpqtydelete_reason FROM Options WHERE loc_id = @loc_id", cmd);
+			cmd.Dispose();
+			return retval;
+		}
 	}
 }

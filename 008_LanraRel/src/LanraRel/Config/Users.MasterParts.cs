@@ -13,5 +13,23 @@ namespace LanraRel.Config
 			cmd.Dispose();
 			return retval;
 		}
+
+		/// <summary>Whether the user may run batch price updates on the master parts (Users.mp_batchpriceupdate).</summary>
+		public static bool CanMParts_BatchPriceUpdate(string ConnectionString, string UserName)
+		{
+			return CalvaTia.Records.BaseRecord.Security_Get_Info(ConnectionString, "Users", "username", UserName ?? "", new string[] { "mp_batchpriceupdate" })[0];
+		}
+
+		/// <summary>Whether the user may create purchase orders (Users.create_po).</summary>
+		public static bool CanUserCreatePO(string ConnectionString, string UserName)
+		{
+			return CalvaTia.Records.BaseRecord.Security_Get_Info(ConnectionString, "Users", "username", UserName ?? "", new string[] { "create_po" })[0];
+		}
+
+		/// <summary>Whether the user (by id) may edit the photos (index 0, column Prefix + "photos") and the files (index 1, Prefix + "files") of a screen.</summary>
+		public static bool[] Has_Photo_File_Acccess(string ConnectionString, long UserID, string Prefix)
+		{
+			return CalvaTia.Records.BaseRecord.Security_Get_Info(ConnectionString, "Users", "id", UserID.ToString(), new string[] { Prefix + "photos", Prefix + "files" });
+		}
 	}
 }

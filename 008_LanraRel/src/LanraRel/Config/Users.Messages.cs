@@ -69,7 +69,7 @@ namespace LanraRel.Config
 			cmd.Parameters.AddWithValue("@all", ViewAll);
 			cmd.Parameters.AddWithValue("@withcode", WithCodeOnly);
 			return AccessSP.Manual_Query_DataSet(ConnectionString,
-				"SELECT id, username, loc_id FROM Users WHERE is_disabled = 0 AND (@all = 1 OR loc_id = @loc_id) AND (@withcode = 0 OR isnull(timeclock_code,'') <> '') ORDER BY username", cmd).Tables[0];
+				"SELECT id, username, loc_id FROM Users WHERE is_disabled = 0 AND (@all = 1 OR isnull(loc_id,'') = @loc_id) AND (@withcode = 0 OR isnull(timeclock_code,'') <> '') ORDER BY username", cmd).Tables[0];
 		}
 	}
 }

@@ -111,3 +111,142 @@ namespace EBisLib.Records.Fuel
 		}
 	}
 }
+
+namespace EBisLib.Records.Fuel
+{
+	public partial class Items
+	{
+		/// <summary>The location's items: id, Name, Description, Unit, Cost, Retail, Taxable, Qty (in stock).</summary>
+		public static DataTable List_ForSetup(string dbString, string LocationID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc", LocationID ?? "");
+			return AccessSP.Manual_Query_DataSet(dbString, "SELECT i.id, i.name as Name, isnull(i.descrip,'') as Description, isnull(i.unit,'') as Unit, i.cost as Cost, "
+				+ "i.retail as Retail, i.taxable as Taxable, isnull((SELECT sum(v.qty) FROM Fuel_Invent v WHERE v.fid = i.id),0) as Qty "
+				+ "FROM Fuel_Items i WHERE i.loc_id = @loc ORDER BY i.name", cmd).Tables[0];
+		}
+
+		/// <summary>Adds a fuel item (type 1) of that name at the location; its id, or 0 when the name is taken there.</summary>
+		public static long AddItem(string dbString, string LocationID, string Name)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc", LocationID ?? "");
+			cmd.Parameters.AddWithValue("@name", Name ?? "");
+			if (AccessSP.Manual_Query_Int(dbString, "SELECT count(*) FROM Fuel_Items WHERE loc_id = @loc AND name = @name", cmd) > 0)
+				return 0;
+			cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc", LocationID ?? "");
+			cmd.Parameters.AddWithValue("@name", Name ?? "");
+			return AccessSP.Manual_Query_Int64(dbString, "INSERT INTO Fuel_Items (name, loc_id, type, unit) VALUES (@name, @loc, 1, 'Gallons'); SELECT SCOPE_IDENTITY()", cmd);
+		}
+
+		/// <summary>Sets one of the columns the setup screen edits (descrip, unit, cost, retail, taxable).</summary>
+		public static void UpdateField(string dbString, long ItemID, string Column, object Value)
+		{
+			if (Array.IndexOf(new string[] { "descrip", "unit", "cost", "retail", "taxable" }, Column) < 0)
+				throw new ArgumentException("Not an item column: " + Column);
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@id", ItemID);
+			cmd.Parameters.AddWithValue("@value", Value ?? DBNull.Value);
+			AccessSP.Manual_Query(dbString, "UPDATE Fuel_Items SET " + Column + " = @value WHERE id = @id", cmd);
+		}
+	}
+
+	public partial class Fuel_Inventory
+	{
+		/// <summary>Puts a new lot of Qty at Cost a gallon into the item's stock, logged as added by the user.</summary>
+		public static void AddFuel(string dbString, long ItemID, double Qty, double Cost, string UserName)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@fid", ItemID);
+			cmd.Parameters.AddWithValue("@qty", Qty);
+			cmd.Parameters.AddWithValue("@cost", Cost);
+			cmd.Parameters.AddWithValue("@date", DateTime.Now);
+			cmd.Parameters.AddWithValue("@user", UserName ?? "");
+			long id = AccessSP.Manual_Query_Int64(dbString, "INSERT INTO Fuel_Invent (fid, qty, cost, date_added, added_by) VALUES (@fid, @qty, @cost, @date, @user); SELECT SCOPE_IDENTITY()", cmd);
+			Log(dbString, ItemID, id, "Added", "", "", "", Qty, Cost, 0, Qty, UserName);
+		}
+	}
+}
+
+namespace EBisLib.Records.Fuel
+{
+	public partial class Items
+	{
+		/// <summary>The location's fuel trucks and what they hold: Truck, Item, Qty.</summary>
+		public static DataTable List_TruckQtys(string dbString, string LocationID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc", LocationID ?? "");
+			return AccessSP.Manual_Query_DataSet(dbString, "SELECT isnull(t.part_number,'') as Truck, isnull(i.name,'') as Item, "
+				+ "isnull((SELECT sum(v.qty) FROM Fuel_Invent v WHERE v.fid = i.id),0) as Qty "
+				+ "FROM Fuel_Truck t LEFT JOIN Fuel_Items i ON i.fid_truck = t.id WHERE t.loc_id = @loc ORDER BY t.part_number, i.name", cmd).Tables[0];
+		}
+	}
+}
+
+namespace EBisLib.Records.Fuel
+{
+	public partial class Fuel_Inventory
+	{
+		/// <summary>
+		/// Moves Qty from one item's oldest lots to the other item (new lots at the same cost), logged as
+		/// transfers under the user; "Success" or why not.
+		/// </summary>
+		public static string Transfer(string dbString, int FromItemID, int ToItemID, double Qty, string UserName)
+		{
+			if (FromItemID == ToItemID)
+				return "Choose two different items.";
+			double inStock = GetQtyAndAverageCost(dbString, FromItemID)[0];
+			if (Qty <= 0 || Qty > inStock)
+				return "Only " + inStock.ToString("n") + " in stock; " + Qty.ToString("n") + " cannot be moved.";
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@from", FromItemID);
+			cmd.Parameters.AddWithValue("@to", ToItemID);
+			DataTable names = AccessSP.Manual_Query_DataSet(dbString, "SELECT (SELECT name FROM Fuel_Items WHERE id = @from) as f, (SELECT name FROM Fuel_Items WHERE id = @to) as t", cmd).Tables[0];
+			string fromName = names.Rows[0]["f"].ToString(), toName = names.Rows[0]["t"].ToString();
+			cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@fid", FromItemID);
+			DataTable lots = AccessSP.Manual_Query_DataSet(dbString, "SELECT id, qty, cost FROM Fuel_Invent WHERE fid = @fid AND qty > 0 ORDER BY date_added, id", cmd).Tables[0];
+			double left = Qty;
+			foreach (DataRow lot in lots.Rows)
+			{
+				if (left <= 0)
+					break;
+				double take = Math.Min(left, Convert.ToDouble(lot["qty"]));
+				double cost = Convert.ToDouble(lot["cost"]);
+				left -= take;
+				cmd = new SqlCommand();
+				cmd.Parameters.AddWithValue("@id", lot["id"]);
+				cmd.Parameters.AddWithValue("@qty", take);
+				AccessSP.Manual_Query(dbString, "UPDATE Fuel_Invent SET qty = qty - @qty WHERE id = @id", cmd);
+				cmd = new SqlCommand();
+				cmd.Parameters.AddWithValue("@fid", ToItemID);
+				cmd.Parameters.AddWithValue("@qty", take);
+				cmd.Parameters.AddWithValue("@cost", cost);
+				cmd.Parameters.AddWithValue("@date", DateTime.Now);
+				cmd.Parameters.AddWithValue("@user", UserName ?? "");
+				long newLot = AccessSP.Manual_Query_Int64(dbString, "INSERT INTO Fuel_Invent (fid, qty, cost, date_added, added_by) VALUES (@fid, @qty, @cost, @date, @user); SELECT SCOPE_IDENTITY()", cmd);
+				Log(dbString, FromItemID, Convert.ToInt64(lot["id"]), "Transfer", fromName, toName, "", -take, cost, 0, 0, UserName);
+				Log(dbString, ToItemID, newLot, "Transfer", fromName, toName, "", take, cost, 0, 0, UserName);
+			}
+			return "Success";
+		}
+	}
+}
+
+namespace EBisLib.Records.Fuel
+{
+	public partial class Meters
+	{
+		/// <summary>Keeps the end readings of the item's meters (the next begin readings).</summary>
+		public static void Save(string dbString, int ItemID, double EndMeter1, double EndMeter2)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@fid", ItemID);
+			cmd.Parameters.AddWithValue("@m1", EndMeter1);
+			cmd.Parameters.AddWithValue("@m2", EndMeter2);
+			AccessSP.Manual_Query(dbString, "INSERT INTO Fuel_Meter (fid, meter1_end, meter2_end) VALUES (@fid, @m1, @m2)", cmd);
+		}
+	}
+}

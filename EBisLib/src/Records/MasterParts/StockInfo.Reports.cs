@@ -13,6 +13,7 @@ namespace EBisLib.Records.MasterParts
 		{
 			StockQuantity q = new StockQuantity();
 			q.Qty_Stock = TotalValueOfPart(ConnectionString, PartNumber, LocationID, IsIndividualInspection)[0];
+			q.Qty_Owners = GetOwnersQty(ConnectionString, PartNumber, LocationID);
 			return q;
 		}
 	}

@@ -59,6 +59,66 @@ namespace EBisLib.Records.Fuel.Invoice
 			SaveInfo();
 		}
 
+		/// <summary>Starts an open invoice at the location for the aircraft (its registration number) and customer; its id.</summary>
+		public static long CreateInvoice(string dbString, string LocationID, string CompanyName, long ID_RegNum, long ID_Customer)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc", LocationID ?? "");
+			cmd.Parameters.AddWithValue("@company", CompanyName ?? "");
+			cmd.Parameters.AddWithValue("@ac", ID_RegNum);
+			cmd.Parameters.AddWithValue("@cust", ID_Customer);
+			cmd.Parameters.AddWithValue("@date", DateTime.Now);
+			return AccessSP.Manual_Query_Int64(dbString, "INSERT INTO Fuel_Invoice (num, fid_customer, loc_id, company_name, status, date_created, nnumber) "
+				+ "SELECT isnull((SELECT MAX(num) FROM Fuel_Invoice),0) + 1, @cust, @loc, @company, 'Open', @date, isnull((SELECT nnumber FROM Aircraft WHERE id = @ac),''); SELECT SCOPE_IDENTITY()", cmd);
+		}
+
+		/// <summary>The invoice's number (Fuel_Invoice.num).</summary>
+		public int Number { get { return (int)Long_Read("num"); } }
+
+		/// <summary>Closes the invoice: processed today.</summary>
+		public static void Process(string dbString, long InvoiceID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@id", InvoiceID);
+			cmd.Parameters.AddWithValue("@date", DateTime.Now);
+			AccessSP.Manual_Query(dbString, "UPDATE Fuel_Invoice SET status = 'Processed', date_processed = @date WHERE id = @id", cmd);
+		}
+
+		/// <summary>
+		/// The location's invoices processed between the dates (inclusive), one row each with the columns of the
+		/// totals report: invoice_num, nnumber, date_open, date_completed, accounting_invoice, total_fuel_pretax,
+		/// total_fuel_taxes, total_fuel_cost (what its fuel cost from stock), total_parts, total_parts_cost,
+		/// total_other, total_other_cost, profit and average_markup (profit over cost).
+		/// </summary>
+		public static DataTable List_Totals(string dbString, string LocationID, DateTime StartDate, DateTime EndDate)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc", LocationID ?? "");
+			cmd.Parameters.AddWithValue("@start", StartDate.Date);
+			cmd.Parameters.AddWithValue("@end", EndDate.Date.AddDays(1));
+			DataTable inv = AccessSP.Manual_Query_DataSet(dbString, "SELECT id, num, isnull(nnumber,'') as nnumber, date_created, date_processed, isnull(accounting_invoice_number,'') as accounting_invoice, "
+				+ "isnull((SELECT sum(c.qty * c.cost) FROM Fuel_Invoice_Costs c, Fuel_Invoice_Items i WHERE c.fid = i.id AND i.fid = f.id),0) as fuel_cost "
+				+ "FROM Fuel_Invoice f WHERE loc_id = @loc AND date_processed >= @start AND date_processed < @end ORDER BY num", cmd).Tables[0];
+			DataTable t = new DataTable("Totals");
+			t.Columns.Add("invoice_num", typeof(string));
+			t.Columns.Add("nnumber", typeof(string));
+			t.Columns.Add("date_open", typeof(DateTime));
+			t.Columns.Add("date_completed", typeof(DateTime));
+			t.Columns.Add("accounting_invoice", typeof(string));
+			foreach (string c in new string[] { "total_fuel_pretax", "total_fuel_taxes", "total_fuel_cost", "total_parts", "total_parts_cost", "total_other", "total_other_cost", "profit", "average_markup" })
+				t.Columns.Add(c, typeof(double));
+			foreach (DataRow r in inv.Rows)
+			{
+				DataRow v = GetInvoice(dbString, Convert.ToInt32(r["id"])).Tables["Vert_Info"].Rows[0];
+				double fuel = Convert.ToDouble(v["total_fuel_pretax"]), parts = Convert.ToDouble(v["total_parts"]), other = Convert.ToDouble(v["total_other"]);
+				double cost = Convert.ToDouble(r["fuel_cost"]);
+				double profit = fuel + parts + other - cost;
+				t.Rows.Add(r["num"].ToString(), r["nnumber"], r["date_created"], r["date_processed"], r["accounting_invoice"],
+					fuel, Convert.ToDouble(v["total_fuel_taxes"]), cost, parts, 0d, other, 0d, profit, cost == 0 ? 0 : profit / cost);
+			}
+			return t;
+		}
+
 		/// <summary>How many prepayments (deposits) are kept for the invoice.</summary>
 		public static int Prepaid_Number(string dbString, long InvoiceID)
 		{

@@ -1,0 +1,151 @@
+using System;
+using System.Data.SqlClient;
+using CalvaTia.Data;
+
+namespace EBisLib.Records.MasterParts
+{
+	/// <summary>Sales lost because a part was not in stock (table MParts_LostSales, one row a lost sale).</summary>
+	public partial class LostSales
+	{
+		public static int GetLostSalesCount(string dbString, string LocationID, string PartNumber)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			int retval = Convert.ToInt32(AccessSP.Manual_Query_DataSet(dbString, "SELECT COUNT(*) FROM MParts_LostSales WHERE loc_id = @loc_id AND part_number = @part_number", cmd).Tables[0].Rows[0][0]);
+			cmd.Dispose();
+			return retval;
+		}
+	}
+
+	/// <summary>How many of a part were used (table MParts_Usage, one row a use with its qty).</summary>
+	public partial class Usage
+	{
+		public static double GetUsage(string dbString, string PartNumber, string LocationID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			object o = AccessSP.Manual_Query_DataSet(dbString, "SELECT isnull(SUM(qty),0) FROM MParts_Usage WHERE loc_id = @loc_id AND part_number = @part_number", cmd).Tables[0].Rows[0][0];
+			cmd.Dispose();
+			return o == DBNull.Value ? 0 : Convert.ToDouble(o);
+		}
+
+		/// <summary>The uses of a part at a location (MParts_Usage), newest first.</summary>
+		public static System.Data.DataTable ListUsage(string dbString, string PartNumber, string LocationID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			System.Data.DataTable t = AccessSP.Manual_Query_DataSet(dbString, "SELECT * FROM MParts_Usage WHERE loc_id = @loc_id AND part_number = @part_number ORDER BY id DESC", cmd).Tables[0];
+			cmd.Dispose();
+			return t;
+		}
+	}
+
+	public partial class StockQuantity
+	{
+		/// <summary>Stock of the part that customers own (stock rows with a customer).</summary>
+		public double Qty_Owners;
+	}
+
+	public partial class StockInfo
+	{
+		/// <summary>Adds stock of a part to the location: a new stock row of the shop (no customer) with its qty and cost.</summary>
+		public static void AddStock_NonSN(string dbString, string LocationID, string PartNumber, double Qty, double Cost)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			cmd.Parameters.AddWithValue("@qty", Qty);
+			cmd.Parameters.AddWithValue("@cost", Cost);
+			AccessSP.Manual_Query(dbString, "INSERT INTO MParts_Stock (part_number, loc_id, qty, cost, inspect_date) VALUES (@part_number, @loc_id, @qty, @cost, getdate())", cmd);
+			cmd.Dispose();
+		}
+
+		/// <summary>Marks the part's quantity at the location as counted and right today (MParts_PerLoc.qty_ok_date).</summary>
+		public static void MarkQtyOK(string dbString, string LocationID, string PartNumber)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			if (Convert.ToInt32(AccessSP.Manual_Query_DataSet(dbString, "SELECT COUNT(*) FROM MParts_PerLoc WHERE part_number = @part_number AND loc_id = @loc_id", cmd).Tables[0].Rows[0][0]) == 0)
+				AccessSP.Manual_Query(dbString, "INSERT INTO MParts_PerLoc (part_number, loc_id, qty_ok_date) VALUES (@part_number, @loc_id, getdate())", cmd);
+			else
+				AccessSP.Manual_Query(dbString, "UPDATE MParts_PerLoc SET qty_ok_date = getdate() WHERE part_number = @part_number AND loc_id = @loc_id", cmd);
+			cmd.Dispose();
+		}
+
+		/// <summary>The shop's stock of a part over every location.</summary>
+		public static double GetFullStockInfo_AllLocationsQty(string dbString, string PartNumber)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			object o = AccessSP.Manual_Query_DataSet(dbString, "SELECT isnull(SUM(qty),0) FROM MParts_Stock WHERE part_number = @part_number AND isnull(cust_id,'') = ''", cmd).Tables[0].Rows[0][0];
+			cmd.Dispose();
+			return o == DBNull.Value ? 0 : Convert.ToDouble(o);
+		}
+
+		/// <summary>The part's stock rows at the location with their inspection (received, vendor, P/O, lot, condition, qty).</summary>
+		public static System.Data.DataTable ListStockRows(string dbString, string PartNumber, string LocationID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			System.Data.DataTable t = AccessSP.Manual_Query_DataSet(dbString, "SELECT id, inspect_date, inspect_vendor, inspect_po, lot, condition, qty, cost FROM MParts_Stock WHERE loc_id = @loc_id AND part_number = @part_number ORDER BY id", cmd).Tables[0];
+			cmd.Dispose();
+			return t;
+		}
+
+		/// <summary>Customer-owned stock of a part at a location.</summary>
+		public static double GetOwnersQty(string dbString, string PartNumber, string LocationID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			object o = AccessSP.Manual_Query_DataSet(dbString, "SELECT isnull(SUM(qty),0) FROM MParts_Stock WHERE loc_id = @loc_id AND part_number = @part_number AND isnull(cust_id,'') <> ''", cmd).Tables[0].Rows[0][0];
+			cmd.Dispose();
+			return o == DBNull.Value ? 0 : Convert.ToDouble(o);
+		}
+
+		/// <summary>The stock of the part's alternates (MParts.alternates, part numbers split by commas or lines) at the location: id, part number, description, qty.</summary>
+		public static System.Data.DataTable GetStockAdjustList_ForAlternates(string dbString, string PartNumber, string LocationID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			System.Data.DataTable alt = AccessSP.Manual_Query_DataSet(dbString, "SELECT alternates FROM MParts WHERE part_number = @part_number", cmd).Tables[0];
+			cmd.Dispose();
+			System.Data.DataTable t = new System.Data.DataTable();
+			t.Columns.Add("id", typeof(long));
+			t.Columns.Add("Part Number", typeof(string));
+			t.Columns.Add("Description", typeof(string));
+			t.Columns.Add("Qty", typeof(double));
+			if (alt.Rows.Count == 0 || alt.Rows[0][0] == DBNull.Value) return t;
+			foreach (string one in alt.Rows[0][0].ToString().Split(new char[] { ',', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries))
+			{
+				cmd = new SqlCommand();
+				cmd.Parameters.AddWithValue("@part_number", one.Trim());
+				cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+				System.Data.DataTable m = AccessSP.Manual_Query_DataSet(dbString, "SELECT m.id, m.part_number, m.descrip, "
+					+ "isnull((SELECT SUM(s.qty) FROM MParts_Stock s WHERE s.part_number = m.part_number AND s.loc_id = @loc_id AND isnull(s.cust_id,'') = ''),0) "
+					+ "FROM MParts m WHERE m.part_number = @part_number", cmd).Tables[0];
+				cmd.Dispose();
+				if (m.Rows.Count > 0) t.Rows.Add(m.Rows[0].ItemArray);
+			}
+			return t;
+		}
+	}
+
+	/// <summary>Prices vendors quote for a part (table MParts_VendorPricing).</summary>
+	public partial class VendorPricing
+	{
+		public static int NumberOfRecords(string dbString, string PartNumber)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			int retval = Convert.ToInt32(AccessSP.Manual_Query_DataSet(dbString, "SELECT COUNT(*) FROM MParts_VendorPricing WHERE part_number = @part_number", cmd).Tables[0].Rows[0][0]);
+			cmd.Dispose();
+			return retval;
+		}
+	}
+}
