@@ -1,7 +1,8 @@
 /*
  * NOT PROJECT CODE: placeholders so that the main window (mdiMain) compiles and starts while
- * these classes of 003's MasterParts/ and Kits/ folders are not in the build (issue 13; Cores, Tools, Vendors and
- * Export Labor Kits are in, see mdiMain.MasterParts.cs). Each class here stands only for the type that
+ * these classes of 003's MasterParts/ and Kits/ folders are not in the build (issue 13; the Master Parts screen, Cores,
+ * Tools, Vendors and Export Labor Kits are in, see mdiMain.MasterParts.cs; PartsList stands here for the master parts
+ * screen's list, which it only reads). Each class here stands only for the type that
  * mdiMain names, with the members mdiMain calls; its constructor refuses. Each Click handler here
  * is a menu command of that issue, left empty until its screen is in the build.
  * When the folder comes into RensaTra.csproj: delete each placeholder that the real class
@@ -14,11 +15,10 @@ using C1.Win.C1Command;
 
 namespace RensaTra.MasterParts
 {
-	public partial class MasterParts : Form
+	public partial class PartsList : Form
 	{
-		public MasterParts() { throw new NotSupportedException("MasterParts is not in the build yet"); }
-		public bool QtyOK_IsAdjustmentScreenOpen() { return false; }
-		public string OnPartNumber = "";
+		public PartsList() { throw new NotSupportedException("PartsList is not in the build yet"); }
+		public Button cmdFind = new Button();
 	}
 	public partial class LabelDesigner : Form { public LabelDesigner() { throw new NotSupportedException("LabelDesigner is not in the build yet"); } }
 }
@@ -47,7 +47,6 @@ namespace RensaTra
 	{
 		/// <summary>Every RUN_NOTIFICATIONS seconds (on the message check's thread): the notifications users chose (expiring parts and tools, parts below minimum, vendor approvals).</summary>
 		private void RunNotifications() { }
-		private void c1MasterParts_Click(object sender, ClickEventArgs e) { }
 		private void c1RequestForStock_Click(object sender, ClickEventArgs e) { }
 		private void c1FindOnline_Click(object sender, ClickEventArgs e) { }
 		private void c1PreOrders_Click(object sender, ClickEventArgs e) { }

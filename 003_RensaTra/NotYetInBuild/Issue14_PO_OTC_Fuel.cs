@@ -27,10 +27,6 @@ namespace RensaTra.PO
 	public partial class POMainScreen : Form { public POMainScreen() { throw new NotSupportedException("POMainScreen is not in the build yet"); } }
 	public partial class POList : Form { public POList() { throw new NotSupportedException("POList is not in the build yet"); } }
 }
-namespace RensaTra.Admin
-{
-	public partial class OTC_Trends : Form { public OTC_Trends() { throw new NotSupportedException("OTC_Trends is not in the build yet"); } }
-}
 namespace RensaTra.Fuel
 {
 	public partial class Fuel_List : Form { public Fuel_List() { throw new NotSupportedException("Fuel_List is not in the build yet"); } }
@@ -47,7 +43,6 @@ namespace RensaTra
 		private void c1OTC_Click(object sender, ClickEventArgs e) { }
 		private void c1OTCTotals_Click(object sender, ClickEventArgs e) { }
 		private void c1POTotals_Click(object sender, ClickEventArgs e) { }
-		private void c1UpdateFuelRetails_Click(object sender, ClickEventArgs e) { }
 		private void c1ExtraTaxes_Click(object sender, ClickEventArgs e) { }
 	}
 }

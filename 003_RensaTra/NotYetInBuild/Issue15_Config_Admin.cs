@@ -11,10 +11,6 @@ using System;
 using System.Windows.Forms;
 using C1.Win.C1Command;
 
-namespace RensaTra.Config
-{
-	public partial class Preferences_New : Form { public Preferences_New() { throw new NotSupportedException("Preferences_New is not in the build yet"); } }
-}
 namespace RensaTra.Admin
 {
 	public partial class OTC_Totals : Form { public OTC_Totals() { throw new NotSupportedException("OTC_Totals is not in the build yet"); } }
@@ -29,7 +25,6 @@ namespace RensaTra
 {
 	public partial class mdiMain
 	{
-		private void c1Prefs_Click(object sender, ClickEventArgs e) { }
 		private void c1Background_Click(object sender, ClickEventArgs e) { }
 		private void c1CountyDB_Click(object sender, ClickEventArgs e) { }
 		private void c1OnlineOptions_Click(object sender, ClickEventArgs e) { }

@@ -1,6 +1,6 @@
 /*
- * The main window's commands of the configuration and admin screens: the admin menu (one
- * instance, built on first use), the change of location and of the company name in use, and the
+ * The main window's commands of the configuration and admin screens: the admin menu and the
+ * preferences (one instance each, built on first use), the change of location and of the company name in use, and the
  * two session switches of the File menu (currency conversion, manufacturer part numbers).
  */
 using System;
@@ -104,6 +104,30 @@ namespace RensaTra
 			string comp = ObreRa.MultiUse.EnterName_FromC1Flex.ShowScreen(Title, "Now using: " + Current,
 				dt, true, 0, new ArrayList(new object[] { 100 }));
 			return comp ?? "";
+		}
+		#endregion
+
+		#region Preferences
+		private void c1Prefs_Click(object sender, ClickEventArgs e)
+		{
+			if (myFrm_PrefsNew == null)
+			{
+				myFrm_PrefsNew = new RensaTra.Config.Preferences_New(this);
+				myFrm_PrefsNew.Closed += new EventHandler(myFrm_PrefsNew_Closed);
+				myFrm_PrefsNew.MdiParent = this;
+			}
+			myFrm_PrefsNew.Show();
+			myFrm_PrefsNew.Select();
+			myFrm_PrefsNew.Focus();
+		}
+
+		private void myFrm_PrefsNew_Closed(object sender, EventArgs e)
+		{
+			if (myFrm_PrefsNew != null)
+			{
+				myFrm_PrefsNew.Closed -= new EventHandler(myFrm_PrefsNew_Closed);
+				myFrm_PrefsNew = null;
+			}
 		}
 		#endregion
 

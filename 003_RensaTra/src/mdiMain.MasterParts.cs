@@ -10,6 +10,29 @@ namespace RensaTra
 	{
 		private RensaTra.Kits.Labor.Export myFrm_ExportLKits;
 
+		#region Master Parts
+		private void c1MasterParts_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
+		{
+			if (myFrm_MParts == null)
+			{
+				myFrm_MParts = new RensaTra.MasterParts.MasterParts(mySettings, myDCG_Parts);
+				myFrm_MParts.Closed += new EventHandler(myFrm_MParts_Closed);
+				myFrm_MParts.MdiParent = this;
+			}
+			myFrm_MParts.Show();
+			myFrm_MParts.Select();
+			myFrm_MParts.Focus();
+		}
+
+		private void myFrm_MParts_Closed(object sender, EventArgs e)
+		{
+			if (myFrm_MParts != null)
+			{
+				myFrm_MParts.Closed -= new EventHandler(myFrm_MParts_Closed);
+				myFrm_MParts = null;
+			}
+		}
+		#endregion
 		#region Export Labor Kits
 		private void c1ExportLKit_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
 		{

@@ -176,6 +176,24 @@ namespace RensaTra
 		}
 		#endregion
 
+		#region Update Fuel Retails
+		//--------------------------------------
+		private void c1UpdateFuelRetails_Click(object sender, ClickEventArgs e)
+		{
+			// one change a gallon for every fuel item of the location
+			double[] reply = ObreRa.MultiUse.EnterName.ShowScreen_Number("Update Fuel Retails", "Change each fuel retail by (per gallon)", "0", true, "&Update", false);
+			if (reply[0] != -1 && reply[1] != 0)
+			{
+				int n = EBisLib.Records.Fuel.Items.UpdateFuelRetails(mySettings.dbString, mySettings.glb_LocNow, reply[1]);
+				MessageBox.Show(this, n.ToString() + " fuel retail(s) updated.", "Update Fuel Retails");
+				if (myFuel_Items != null)
+				{
+					myFuel_Items.RefreshList();
+				}
+			}
+		}
+		#endregion
+
 		#region Move Fuel
 		//--------------------------------------
 		private void c1MoveFuel_Click(object sender, ClickEventArgs e)

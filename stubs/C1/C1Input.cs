@@ -114,6 +114,7 @@ namespace C1.Win.C1Input
 			if (v == null || v is DBNull) return "";
 			IFormattable f = v as IFormattable;
 			string fmt = FormatString;
+			if (fmt == "R" && v is decimal) fmt = "G"; // decimals have no round-trip format
 			if (f != null && fmt != null) return f.ToString(fmt, FormatCulture);
 			return Convert.ToString(v, FormatCulture);
 		}

@@ -206,9 +206,21 @@ namespace C1.Win.C1TrueDBGrid
 			{
 				C1DisplayColumn d = splits.split.displayColumns[c];
 				if (!d.Visible || (GroupColumn != null && GroupColumn.index == c)) continue;
-				yield return new KeyValuePair<int, Rectangle>(c, new Rectangle(x, y, d.Width, RowHeight));
-				x += d.Width;
+				int w = d.Width;
+				if (ExtendRightColumn && c == LastVisibleColumn()) w = Math.Max(w, ClientSize.Width - (vScroll.Visible ? vScroll.Width : 0) - x);
+				yield return new KeyValuePair<int, Rectangle>(c, new Rectangle(x, y, w, RowHeight));
+				x += w;
 			}
+		}
+
+		/// <summary>The last visible column takes the width left over.</summary>
+		public bool ExtendRightColumn { get; set; }
+
+		private int LastVisibleColumn()
+		{
+			for (int c = columns.Count - 1; c >= 0; c--)
+				if (splits.split.displayColumns[c].Visible && !(GroupColumn != null && GroupColumn.index == c)) return c;
+			return -1;
 		}
 
 		private static bool IsBool(DataRowView drv, int c) { return drv.DataView.Table.Columns[c].DataType == typeof(bool); }

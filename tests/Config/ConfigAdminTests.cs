@@ -212,5 +212,42 @@ namespace ConfigTests
 			Assert.Equal("", q.Labor_Shop);
 			admin.Dispose();
 		}
+
+		[Fact]
+		public void Preferences_UserAndWOOptionsChanged_AreKeptAtTheNextLogin_ACoreRightOTCEditNeedsIsKept()
+		{
+			RensaTra.mdiMain main = LogIn("admin");
+			bool colorful = main.mySettings.ColorfulUI;
+			Click(main, "c1Prefs");
+			RensaTra.Config.Preferences_New prefs = Get<RensaTra.Config.Preferences_New>(main, "myFrm_PrefsNew");
+			Assert.Same(main, prefs.MdiParent);
+			Get<ListBox>(prefs, "list_Users").SelectedItem = "admin";
+			Get<DataTable>(prefs, "dtUserOptions").Select("field_name = 'colorful_ui'")[0]["val"] = !colorful;
+			DataTable access = Get<DataTable>(prefs, "dtUserAccess");
+			access.Select("field_name = 'edit_otc'")[0]["val"] = true;
+			access.Select("field_name = 'create_cores'")[0]["val"] = true;
+			Assert.Equal(new[] { "This is required by OTC edit access.  Remove OTC edit access first." },
+				Answering(() => access.Select("field_name = 'create_cores'")[0]["val"] = false));
+			DataTable wo = Get<DataTable>(prefs, "dtWOOptions");
+			wo.Select("field_name = 'wo_item_auth_yes'")[0]["val"] = true;
+			wo.Select("field_name = 'log_wo_txt_chg'")[0]["val"] = true;
+			prefs.Close();
+			Assert.Null(Get<object>(main, "myFrm_PrefsNew"));
+			main.Dispose();
+
+			main = LogIn("admin");
+			Assert.Equal(!colorful, main.mySettings.ColorfulUI);
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Users WHERE username = 'admin' AND create_cores = 1 AND edit_otc = 1"));
+			Click(main, "c1Prefs");
+			prefs = Get<RensaTra.Config.Preferences_New>(main, "myFrm_PrefsNew");
+			wo = Get<DataTable>(prefs, "dtWOOptions");
+			Assert.True((bool)wo.Select("field_name = 'wo_item_auth_yes'")[0]["val"]);
+			Assert.True((bool)wo.Select("field_name = 'log_wo_txt_chg'")[0]["val"]);
+			wo.Select("field_name = 'wo_item_auth_yes'")[0]["val"] = false;
+			prefs.Close();
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Options WHERE wo_item_auth_yes = 0"));
+			Assert.Equal(0, db.Count("SELECT count(*) FROM Options WHERE wo_item_auth_yes = 1"));
+			main.Dispose();
+		}
 	}
 }

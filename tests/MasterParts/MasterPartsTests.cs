@@ -12,7 +12,7 @@ using Xunit;
 
 namespace MasterPartsTests
 {
-	public class MasterPartsTests : IClassFixture<StartupDb>
+	public partial class MasterPartsTests : IClassFixture<StartupDb>
 	{
 		private readonly StartupDb db;
 
@@ -168,24 +168,28 @@ namespace MasterPartsTests
 				// the dialog as a user fills it while the cores menu's New Core waits for it
 				System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
 				t.Interval = 50;
+				bool filled = false;
 				t.Tick += delegate
 				{
 					foreach (Form f in Application.OpenForms)
 					{
-						if (f is RensaTra.Cores.Cores_New && f.Visible)
+						// the part check's question, where it asks, is answered Yes
+						if (f.GetType().Name == "MessageBoxForm" && f.Visible) { f.DialogResult = DialogResult.Yes; break; }
+						if (f is RensaTra.Cores.Cores_New && f.Visible && !filled)
 						{
-							t.Stop();
+							filled = true;
 							Get<ComboBox>(f, "cmbDest").Text = "Stock";
 							Get<ComboBox>(f, "cmbPart").Text = "CORE-1";
 							Get<Control>(f, "c1cmb_vendor").Text = "Aero Supply";
-							Get<Button>(f, "cmdCreate").PerformClick();
+							Button create = Get<Button>(f, "cmdCreate");
+							f.BeginInvoke(new MethodInvoker(create.PerformClick));
 							break;
 						}
 					}
 				};
 				t.Start();
 				typeof(RensaTra.mdiMain).GetMethod("Cores_CreateNew", ANY).Invoke(main, null);
-				t.Dispose();
+				t.Stop(); t.Dispose();
 				Assert.Equal(1, db.Count("SELECT COUNT(*) FROM Cores WHERE part_number = 'CORE-1' AND vendor = 'Aero Supply' AND descrip = 'Starter' AND type = 0 AND loc_id = 'L1' AND sent = 0"));
 				Form core = Get<Form>(main, "myFrm_Cores");
 				Assert.Equal("CORE-1", core.Controls["fld_part_number"].Text);

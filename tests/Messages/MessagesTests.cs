@@ -44,6 +44,17 @@ namespace MessagesTests
 
 		static object Call(object o, string method) { return o.GetType().GetMethod(method, ANY).Invoke(o, null); }
 
+		// Runs f on a thread of its own, as the main window runs its web requests (Mono's waits on
+		// them block on the test thread's Windows Forms synchronization context).
+		static T OffThread<T>(Func<T> f)
+		{
+			T result = default(T);
+			Thread t = new Thread(() => result = f());
+			t.Start();
+			t.Join();
+			return result;
+		}
+
 		[Fact]
 		public void Message_SentToAnotherUser_IsListedUnreadForThem_AndReadWhenTheyOpenIt()
 		{
@@ -175,11 +186,14 @@ namespace MessagesTests
 			Assert.Contains("Subject: Engine log question", mail.ToString());
 			Assert.Contains("See the uploaded engine log.", body);
 			Assert.Contains("/_" + Path.GetFileName(file), body);
-			using (WebClient w = new WebClient())
+			Assert.Equal("engine log data", OffThread(() =>
 			{
-				w.Credentials = new NetworkCredential(Environment.GetEnvironmentVariable("FTP_TEST_USER"), Environment.GetEnvironmentVariable("FTP_TEST_PASSWORD"));
-				Assert.Equal("engine log data", w.DownloadString("ftp://" + host + ":" + port + "/" + dir + "/_" + Path.GetFileName(file)));
-			}
+				using (WebClient w = new WebClient())
+				{
+					w.Credentials = new NetworkCredential(Environment.GetEnvironmentVariable("FTP_TEST_USER"), Environment.GetEnvironmentVariable("FTP_TEST_PASSWORD"));
+					return w.DownloadString("ftp://" + host + ":" + port + "/" + dir + "/_" + Path.GetFileName(file));
+				}
+			}));
 		}
 
 		// A mail server for one message: answers each command and keeps what the client sends.
@@ -211,22 +225,27 @@ namespace MessagesTests
 			Thread answer = new Thread(() =>
 			{
 				using (TcpClient c = site.AcceptTcpClient())
-				using (StreamReader r = new StreamReader(c.GetStream(), Encoding.ASCII))
-				using (StreamWriter w = new StreamWriter(c.GetStream(), Encoding.ASCII))
 				{
+					StreamReader r = new StreamReader(c.GetStream(), Encoding.ASCII);
 					while (!string.IsNullOrEmpty(r.ReadLine())) { }
-					w.Write("HTTP/1.0 200 OK\r\nContent-Type: text/plain\r\n\r\nversion=3.2.8\nbuild=3700\nrelease_date=1/15/2018\ndownload=http://127.0.0.1/EBis_3.2.8.exe\n");
+					byte[] body = Encoding.ASCII.GetBytes("version=3.2.8\nbuild=3700\nrelease_date=1/15/2018\ndownload=http://127.0.0.1/EBis_3.2.8.exe\n");
+					byte[] head = Encoding.ASCII.GetBytes("HTTP/1.1 200 OK\r\nContent-Type: text/plain\r\nContent-Length: " + body.Length + "\r\nConnection: close\r\n\r\n");
+					c.GetStream().Write(head, 0, head.Length);
+					c.GetStream().Write(body, 0, body.Length);
+					c.Client.Shutdown(SocketShutdown.Send);
+					r.ReadToEnd();
 				}
 			});
 			answer.Start();
-			RensaTra.CheckForUpgrade.UpgradeInfo u = RensaTra.CheckForUpgrade.CheckUpgrade.GetUpgradeInfo("http://127.0.0.1:" + port + "/upgrade/latest.txt", 3693);
+			string url = "http://127.0.0.1:" + port + "/upgrade/latest.txt";
+			RensaTra.CheckForUpgrade.UpgradeInfo u = OffThread(() => RensaTra.CheckForUpgrade.CheckUpgrade.GetUpgradeInfo(url, 3693));
 			answer.Join(10000);
 			site.Stop();
 			Assert.True(u.IsUpgradeAvailable);
 			Assert.Equal("3.2.8", u.VersionNumber);
 			Assert.Equal("http://127.0.0.1/EBis_3.2.8.exe", u.DownloadPath);
 
-			u = RensaTra.CheckForUpgrade.CheckUpgrade.GetUpgradeInfo("http://127.0.0.1:" + port + "/upgrade/latest.txt", 3693);
+			u = OffThread(() => RensaTra.CheckForUpgrade.CheckUpgrade.GetUpgradeInfo(url, 3693));
 			Assert.True(u.WasError);
 			Assert.False(u.IsUpgradeAvailable);
 		}

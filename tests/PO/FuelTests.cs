@@ -49,6 +49,8 @@ namespace POTests
 			return texts;
 		}
 
+		static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, ANY).GetValue(o); }
+
 		[Fact]
 		public void FuelSumping_FromTheMenu_TakesTheQtyFromTheLot_RefusesMoreThanInStock()
 		{
@@ -125,13 +127,22 @@ namespace POTests
 			Assert.StartsWith("Only 20.00", inv.AddItem("JetA", 25));
 			Assert.Equal(20, db.Count("SELECT sum(qty) FROM Fuel_Invent WHERE fid = " + item));
 
-			// the discount kept as the billing screen keeps it
-			EBisLib.Records.Fuel.Invoice.Overview ov = (EBisLib.Records.Fuel.Invoice.Overview)inv.GetType().GetField("myOv", ANY).GetValue(inv);
-			ov.Discount_Use = true;
-			ov.Discount_Type = EBisLib.Records.Fuel.Invoice.DiscountType.Cents_Off_Per_Gallon;
-			ov.Discount_Number = 0.25;
-			ov.Save();
+			// a discount of 25 cents a gallon, given on the invoice's billing screen
+			Driving(() => inv.GetType().GetMethod("cmdBillInfo_Click", ANY).Invoke(inv, new object[] { null, EventArgs.Empty }), f =>
+			{
+				if (f.GetType().Name != "Fuel_BillInfo") return false;
+				Field<CheckBox>(f, "chkUseDiscount").Checked = true;
+				Field<Control>(f, "cmdFuelType").Text = "Cents Off Per Gallon";
+				Field<C1.Win.C1Input.C1NumericEdit>(f, "c1Discount").Value = 0.25;
+				f.BeginInvoke((MethodInvoker)delegate { f.Close(); });
+				return true;
+			});
 			Assert.Equal(1, db.Count("SELECT count(*) FROM Fuel_Invoice WHERE id = " + id + " AND discount_use = 1 AND discount_type = 1 AND discount_number = 0.25"));
+			// the printed invoice (what Preview shows)
+			RendaFen.Fuel.Invoice_Fuel printout = new RendaFen.Fuel.Invoice_Fuel(RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(main.mySettings, "Line Services Invoice"),
+				(int)id, false, main.mySettings.DefaultLCID, "1", false);
+			printout.Run();
+			Assert.NotEmpty(printout.Document.Pages);
 
 			// the same registration number opens the same open invoice
 			Form inv2 = null;

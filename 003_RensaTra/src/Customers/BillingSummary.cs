@@ -577,7 +577,7 @@ namespace RensaTra.Customers
 
 			// The dates go in as the controls' Value.ToString() text, and the export flag is
 			// passed through so the query can shape the table for export.
-			DataTable dt = Reports.BillingSummary(mySettings.dbString, c1Customer.Text, chkWO.Checked,
+			DataTable dt = EBisLib.Records.Customers.Reports.Reports.BillingSummary(mySettings.dbString, c1Customer.Text, chkWO.Checked,
 				chkRO.Checked, chkOTC.Checked, c1From.Value.ToString(), c1To.Value.ToString(), 
 				chkShowParts.Checked, chkExport.Checked);
 			// An empty result only shows a message, so no event is raised and no file is written.

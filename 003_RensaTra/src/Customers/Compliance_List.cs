@@ -159,7 +159,7 @@ namespace RensaTra.Customers
             // list at its top.
             if ((c1List.Rows.Count > 1) && (loadedType == LoadListType))
             {
-                lastItem.Save(c1List, 0, ListVarType.ListRowIndex);
+                lastItem.Save(c1List, 0, ListVarType.Long);
                 RestorePosition = true;
             }
 

@@ -271,6 +271,7 @@ namespace RensaTra.Customers
 			if (has)
 			{
 				c1FlexAC_WO.DataSource = EBisLib.Records.WO.Overview.ListWOs_ForAircraftHistory(mySettings.dbString, RegNumber);
+				c1FlexAC_WO.Cols[0].Visible = false;
 				c1FlexAC_Sched.DataSource = EBisLib.Records.Scheduler.Scheduler.ListEvents_ForAircraft(mySettings.dbString, RegNumber);
 				lblQuickMaintInfo.Text = EBisLib.Records.Customers.Aircraft_Maintenance.QuickInfo(mySettings.dbString, RegNumber);
 				CheckIfHasMedia_Aircraft();

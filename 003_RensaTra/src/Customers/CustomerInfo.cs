@@ -174,7 +174,7 @@ namespace RensaTra.Customers
 		
 		private void DCG_RecordDoesntExistAnymore()
 		{
-			string LocID = myCustRec_Coll.PKeyValue;
+			string LocID = myCustRec_Coll.FieldValue;
 			AfterDelete_UpdateList (LocID);
 			
 			myCustRec_Coll.DeleteCurrentRecord();

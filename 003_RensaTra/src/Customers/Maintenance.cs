@@ -34,6 +34,8 @@ namespace RensaTra.Customers
 		private C1.Win.C1FlexGrid.C1FlexGrid c1Appliances;
 		private Button cmdUpdateTimes;
 		private Button cmdCopyTo;
+		private Button cmdAddRow;
+		private Button cmdRemoveRow;
 		private Button cmdClose;
 
 		/// <summary>Raised after the aircraft's times were updated from this screen.</summary>
@@ -76,6 +78,8 @@ namespace RensaTra.Customers
 			this.c1Appliances = new C1.Win.C1FlexGrid.C1FlexGrid();
 			this.cmdUpdateTimes = new Button();
 			this.cmdCopyTo = new Button();
+			this.cmdAddRow = new Button();
+			this.cmdRemoveRow = new Button();
 			this.cmdClose = new Button();
 
 			this.tabControl1.Location = new System.Drawing.Point(8, 8);
@@ -112,6 +116,19 @@ namespace RensaTra.Customers
 			this.cmdCopyTo.Size = new System.Drawing.Size(120, 24);
 			this.cmdCopyTo.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 			this.cmdCopyTo.Click += new EventHandler(this.cmdCopyTo_Click);
+			this.cmdAddRow.Text = "&Add";
+			this.cmdAddRow.Location = new System.Drawing.Point(254, 476);
+			this.cmdAddRow.Size = new System.Drawing.Size(70, 24);
+			this.cmdAddRow.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+			this.cmdAddRow.Click += new EventHandler(this.cmdAddRow_Click);
+			this.cmdRemoveRow.Text = "&Remove";
+			this.cmdRemoveRow.Location = new System.Drawing.Point(330, 476);
+			this.cmdRemoveRow.Size = new System.Drawing.Size(70, 24);
+			this.cmdRemoveRow.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+			this.cmdRemoveRow.Click += new EventHandler(this.cmdRemoveRow_Click);
+			this.tabControl1.SelectedIndexChanged += delegate { cmdAddRow.Visible = cmdRemoveRow.Visible = tabControl1.SelectedTab != tbOverview; };
+			this.cmdAddRow.Visible = false;
+			this.cmdRemoveRow.Visible = false;
 			this.cmdClose.Text = "Close";
 			this.cmdClose.Location = new System.Drawing.Point(608, 476);
 			this.cmdClose.Size = new System.Drawing.Size(80, 24);
@@ -122,6 +139,8 @@ namespace RensaTra.Customers
 			this.Controls.Add(this.tabControl1);
 			this.Controls.Add(this.cmdUpdateTimes);
 			this.Controls.Add(this.cmdCopyTo);
+			this.Controls.Add(this.cmdAddRow);
+			this.Controls.Add(this.cmdRemoveRow);
 			this.Controls.Add(this.cmdClose);
 			this.Name = "Maintenance";
 			this.Text = "Maintenance";
@@ -234,6 +253,28 @@ namespace RensaTra.Customers
 			Maintenance_ADApp_CopyTo f = new Maintenance_ADApp_CopyTo(mySettings, strRegNumber, bIsHeli);
 			f.ShowDialog(this);
 			f.Dispose();
+		}
+
+		/// <summary>Adds an A/D (or appliance, on that tab) for the aircraft, to fill in on its row.</summary>
+		private void cmdAddRow_Click(object sender, EventArgs e)
+		{
+			C1.Win.C1FlexGrid.C1FlexGrid grid = tabControl1.SelectedTab == tbADs ? c1ADs : c1Appliances;
+			DataTable t = (DataTable)grid.DataSource;
+			if (t == null)
+				return;
+			t.Rows.Add(t.NewRow());
+			grid.Row = grid.Rows.Count - 1;
+			grid.Col = grid.Cols[tabControl1.SelectedTab == tbADs ? "ad_num" : "name"].Index;
+			grid.Focus();
+		}
+
+		private void cmdRemoveRow_Click(object sender, EventArgs e)
+		{
+			C1.Win.C1FlexGrid.C1FlexGrid grid = tabControl1.SelectedTab == tbADs ? c1ADs : c1Appliances;
+			if (grid.Row < grid.Rows.Fixed || grid.DataSource == null)
+				return;
+			if (MessageBox.Show(this, "Remove the selected item?", "Remove?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+				((DataRowView)grid.Rows[grid.Row].DataSource).Row.Delete();
 		}
 
 		private void cmdClose_Click(object sender, EventArgs e)

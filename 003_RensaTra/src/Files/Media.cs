@@ -127,11 +127,11 @@ namespace RensaTra.Files
             MAPPED_DRIVE = LanraRel.Config.Options_All.Get_PicsLocation(mySettings.dbString);
 
             myPix = new EBisLib.Records.Files.BaseRecord_Files(
-                mySettings.dbString, MAPPED_DRIVE, dirIdent, EBisLib.Records.Files.Enum_Files_Types.Picture,
+                mySettings.dbString, MAPPED_DRIVE, dirIdent, CalvaTia.Records.Enum_Files_Types.Pictures,
                 TableName, "caption", "fid", "filename", "not_pic");
             
             myFiles = new EBisLib.Records.Files.BaseRecord_Files(
-                mySettings.dbString, MAPPED_DRIVE, dirIdent, EBisLib.Records.Files.Enum_Files_Types.File,
+                mySettings.dbString, MAPPED_DRIVE, dirIdent, CalvaTia.Records.Enum_Files_Types.Files,
                 TableName, "caption", "fid", "filename", "not_pic");
 
             // With an empty access key both kinds are editable; otherwise element 0 of the result

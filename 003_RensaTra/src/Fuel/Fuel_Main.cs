@@ -93,8 +93,8 @@ namespace RensaTra.Fuel
 		{
 			DataSet ds = EBisLib.Records.Fuel.Invoice.Overview.GetInvoice(mySettings.dbString, (int)myOv.PrimaryKey);
 			DataRow v = ds.Tables["Vert_Info"].Rows[0];
-			this.Text = "Line Services Invoice " + myOv.Number;
-			lblHeader.Text = "Invoice " + myOv.Number + "   " + v["name"] + "   Aircraft " + myOv.RegistrationNumber
+			this.Text = "Line Services Invoice " + myOv.InvoiceNumber;
+			lblHeader.Text = "Invoice " + myOv.InvoiceNumber + "   " + v["name"] + "   Aircraft " + myOv.RegistrationNumber
 				+ (myOv.IsInvoiceOpen ? "" : "   (Processed " + myOv.DateCompleted + ")");
 			DataTable lines = new DataTable();
 			lines.Columns.Add("id", typeof(long));
@@ -166,8 +166,8 @@ namespace RensaTra.Fuel
 		{
 			EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, "Line Services Invoice");
 			RendaFen.Fuel.Invoice_Fuel rpt = new RendaFen.Fuel.Invoice_Fuel(info, (int)myOv.PrimaryKey, mySettings.UseGrayOnPrintouts, mySettings.DefaultLCID,
-				myOv.Number.ToString(), mySettings.Use4DecimalsForFuel);
-			RensaTra.Reports.ShowReport.Show(rpt, this, "Line Services Invoice " + myOv.Number);
+				myOv.InvoiceNumber, mySettings.Use4DecimalsForFuel);
+			RensaTra.Reports.ShowReport.Show(rpt, this, "Line Services Invoice " + myOv.InvoiceNumber);
 		}
 
 		private void cmdProcess_Click(object sender, System.EventArgs e)

@@ -101,7 +101,6 @@ namespace RensaTra.WO
 			cmdPreview.Click += delegate { if (cmbReports.Text != "") { SaveInfo(); Print_OtherReport(false, cmbReports.Text); } };
 
 			txtDiscrep.TextChanged += delegate { SetItem(delegate { myEst.Discrepancy = txtDiscrep.Text; }); };
-			txtDiscrep.Leave += delegate { DataTable t = c1Items.DataSource as DataTable; if (t != null && myEst.DidFindRecord) foreach (DataRow r in t.Select("id = " + myEst.PrimaryKey)) r["discrep"] = txtDiscrep.Text; };
 			txtCAction.TextChanged += delegate { SetItem(delegate { myEst.CorrectiveAction = txtCAction.Text; }); };
 			cmbItemStatus.SelectedIndexChanged += delegate { SetItem(delegate { myEst.Item_Status = cmbItemStatus.Text; }); };
 			cmbOwnerAuth.SelectedIndexChanged += delegate { SetItem(delegate { myEst.OwnerAuthorization = cmbOwnerAuth.Text; }); };
@@ -276,6 +275,15 @@ namespace RensaTra.WO
 			try
 			{
 				Write();
+				// the item list shows the discrepancy, status and authorization as they are typed
+				DataTable t = c1Items.DataSource as DataTable;
+				if (t != null)
+					foreach (DataRow r in t.Select("id = " + myEst.PrimaryKey))
+					{
+						r["discrep"] = myEst.Discrepancy;
+						r["item_status"] = myEst.Item_Status;
+						r["owner_auth"] = myEst.OwnerAuthorization;
+					}
 			}
 			catch (Exception ex)
 			{

@@ -203,7 +203,29 @@ CREATE TABLE Aircraft (
     qb_class varchar(50) NULL,
     times_profile varchar(50) NULL,
     rate_name varchar(50) NULL,
-    contract_rates bit NOT NULL DEFAULT 0
+    contract_rates bit NOT NULL DEFAULT 0,
+    location varchar(50) NULL,
+    fuel_code varchar(50) NULL,
+    is_fleet bit NOT NULL DEFAULT 0,
+    l_dis float NOT NULL DEFAULT 0,
+    l_dis_use bit NOT NULL DEFAULT 0,
+    p_dis float NOT NULL DEFAULT 0,
+    p_dis_use bit NOT NULL DEFAULT 0,
+    p_dis_cost bit NOT NULL DEFAULT 0,
+    notax_parts bit NOT NULL DEFAULT 0,
+    notax_labor bit NOT NULL DEFAULT 0,
+    hide_upcoming bit NOT NULL DEFAULT 0,
+    parts_program varchar(50) NULL,
+    lkit_class varchar(50) NULL,
+    use_spec_rate bit NOT NULL DEFAULT 0,
+    spec_rate float NOT NULL DEFAULT 0,
+    fuel_discount float NOT NULL DEFAULT 0,
+    fuel_discount_type int NOT NULL DEFAULT 0,
+    fuel_discount_use bit NOT NULL DEFAULT 0,
+    fuel_grouping varchar(50) NULL,
+    fuel_prepaid_grouping varchar(50) NULL,
+    fuel_notes text NULL,
+    fuel_terms varchar(50) NULL
 );
 
 CREATE TABLE WO_Overview (
@@ -413,7 +435,59 @@ CREATE TABLE Users (
     mp_snapshot_create bit NOT NULL DEFAULT 0,
     mp_export_history bit NOT NULL DEFAULT 0,
     acc_MP_photos bit NOT NULL DEFAULT 0,
-    acc_MP_files bit NOT NULL DEFAULT 0
+    acc_MP_files bit NOT NULL DEFAULT 0,
+    pwd_unlock bit NOT NULL DEFAULT 0,
+    is_tech_allloc bit NOT NULL DEFAULT 0,
+    limit_caction_use bit NOT NULL DEFAULT 0,
+    chg_tech_info bit NOT NULL DEFAULT 0,
+    time_over bit NOT NULL DEFAULT 0,
+    tech_noaddnametoservice bit NOT NULL DEFAULT 0,
+    is_training bit NOT NULL DEFAULT 0,
+    wo_login_yes_only bit NOT NULL DEFAULT 0,
+    inspect_rii bit NOT NULL DEFAULT 0,
+    limit_wo_signoffs bit NOT NULL DEFAULT 0,
+    chk_msgs_when_login_timer bit NOT NULL DEFAULT 0,
+    notify_mp_expiring bit NOT NULL DEFAULT 0,
+    notify_mp_expired bit NOT NULL DEFAULT 0,
+    notify_mp_minlevels bit NOT NULL DEFAULT 0,
+    notify_tools_expired bit NOT NULL DEFAULT 0,
+    notify_tools_expiring bit NOT NULL DEFAULT 0,
+    notify_vendor_approval bit NOT NULL DEFAULT 0,
+    noprnt_lb_ifnotcompleted bit NOT NULL DEFAULT 0,
+    wo_no_view_timereport_cost bit NOT NULL DEFAULT 0,
+    wo_hideallrates_rpts bit NOT NULL DEFAULT 0,
+    view_totals_otc bit NOT NULL DEFAULT 0,
+    view_totals_po bit NOT NULL DEFAULT 0,
+    view_totals_wo bit NOT NULL DEFAULT 0,
+    log_stock_chgs bit NOT NULL DEFAULT 0,
+    wo_parts_default_qtyused_0 bit NOT NULL DEFAULT 0,
+    inspect_p bit NOT NULL DEFAULT 0,
+    always_inspect_p bit NOT NULL DEFAULT 0,
+    receive_cores bit NOT NULL DEFAULT 0,
+    otc_edit_acct_invoice_num bit NOT NULL DEFAULT 0,
+    woro_edit_acct_invoice_num bit NOT NULL DEFAULT 0,
+    mparts_batch_price_update bit NOT NULL DEFAULT 0,
+    woro_chg_nnum_or_cust bit NOT NULL DEFAULT 0,
+    wo_pic_access bit NOT NULL DEFAULT 0,
+    wo_allowpartsdeduction_onadd bit NOT NULL DEFAULT 0,
+    otc_allowpartsdeduction_onadd bit NOT NULL DEFAULT 0,
+    otc_edit_deduct bit NOT NULL DEFAULT 0,
+    override_billinginfoedit_quotes bit NOT NULL DEFAULT 0,
+    compliance_overrides bit NOT NULL DEFAULT 0,
+    ro_canreceive bit NOT NULL DEFAULT 0,
+    disable_ask_clipboard_export bit NOT NULL DEFAULT 0,
+    use_gray_printouts bit NOT NULL DEFAULT 0,
+    check_upgrades bit NOT NULL DEFAULT 0,
+    upgrade_only_notify bit NOT NULL DEFAULT 0,
+    create_cores bit NOT NULL DEFAULT 0,
+    edit_cores bit NOT NULL DEFAULT 0,
+    delete_cores bit NOT NULL DEFAULT 0,
+    edit_otc bit NOT NULL DEFAULT 0,
+    delete_otc bit NOT NULL DEFAULT 0,
+    acc_AC_photos bit NOT NULL DEFAULT 1,
+    acc_AC_files bit NOT NULL DEFAULT 1,
+    acc_Cust_photos bit NOT NULL DEFAULT 1,
+    acc_Cust_files bit NOT NULL DEFAULT 1
 );
 
 CREATE TABLE Vendors (
@@ -438,7 +512,8 @@ CREATE TABLE Vendors (
 CREATE TABLE AC_Owner (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     nnumber varchar(50) NULL,
-    fid bigint NOT NULL DEFAULT 0
+    fid bigint NOT NULL DEFAULT 0,
+    is_owner bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Aircraft_Maint (
@@ -463,7 +538,21 @@ CREATE TABLE Aircraft_Maint (
     eng_tt_r float NOT NULL DEFAULT 0,
     trb_eng1_tt float NOT NULL DEFAULT 0,
     trb_eng2_tt float NOT NULL DEFAULT 0,
-    trb_eng3_tt float NOT NULL DEFAULT 0
+    trb_eng3_tt float NOT NULL DEFAULT 0,
+    next_annual datetime NULL,
+    next_elt datetime NULL,
+    next_corrosion datetime NULL,
+    next_o2 datetime NULL,
+    next_far411 datetime NULL,
+    next_far413 datetime NULL,
+    warranty_date datetime NULL,
+    ac_battery datetime NULL,
+    last_oil_date datetime NULL,
+    reg_expires datetime NULL,
+    last_oil_time varchar(50) NULL,
+    airswitch float NOT NULL DEFAULT 0,
+    tach_is_flight_time bit NOT NULL DEFAULT 0,
+    use_engine bit NOT NULL DEFAULT 1
 );
 
 CREATE TABLE Company (
@@ -502,7 +591,10 @@ CREATE TABLE Compliance_Airframe (
     part_number varchar(50) NULL,
     serial varchar(50) NULL,
     disable_time_limit bit NOT NULL DEFAULT 0,
-    date_installed datetime NULL
+    date_installed datetime NULL,
+    notes text NULL,
+    inactive bit NOT NULL DEFAULT 0,
+    ac_tach_at_install float NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Compliance_Engine (
@@ -526,7 +618,10 @@ CREATE TABLE Compliance_Engine (
     serial varchar(50) NULL,
     disable_time_limit bit NOT NULL DEFAULT 0,
     date_installed datetime NULL,
-    ac_tt_at_install float NOT NULL DEFAULT 0
+    ac_tt_at_install float NOT NULL DEFAULT 0,
+    notes text NULL,
+    inactive bit NOT NULL DEFAULT 0,
+    ac_tach_at_install float NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Compliance_Insp (
@@ -538,7 +633,11 @@ CREATE TABLE Compliance_Insp (
     due_ntrvl_months float NOT NULL DEFAULT 0,
     name varchar(50) NULL,
     ata_code varchar(50) NULL,
-    due_next_acttcalc_willbe float NOT NULL DEFAULT 0
+    due_next_acttcalc_willbe float NOT NULL DEFAULT 0,
+    type int NOT NULL DEFAULT 0,
+    notes text NULL,
+    inactive bit NOT NULL DEFAULT 0,
+    allow_negatives bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Compliance_Insp_History (
@@ -616,19 +715,25 @@ CREATE TABLE Customers (
     ro_dis_labor_use bit NOT NULL DEFAULT 0,
     ro_dis_parts float NOT NULL DEFAULT 0,
     ro_dis_parts_use bit NOT NULL DEFAULT 0,
-    ro_dis_parts_cost float NOT NULL DEFAULT 0,
+    ro_dis_parts_cost bit NOT NULL DEFAULT 0,
     approval_username varchar(50) NULL,
     approval_password varchar(50) NULL,
     last_modified datetime NULL,
     last_user varchar(50) NULL,
     last_program varchar(50) NULL,
-    tax_id bigint NOT NULL DEFAULT 0,
+    tax_id varchar(50) NULL,
     notify_notes bit NOT NULL DEFAULT 0,
     sales_person varchar(50) NULL,
     notify_notes_ro bit NOT NULL DEFAULT 0,
     notes text NULL,
     translate_to varchar(50) NULL,
-    ro_rate_name varchar(50) NULL
+    ro_rate_name varchar(50) NULL,
+    no_shop_supplies bit NOT NULL DEFAULT 0,
+    account_number varchar(50) NULL,
+    always_owner_auth bit NOT NULL DEFAULT 0,
+    county_always bit NOT NULL DEFAULT 0,
+    tax_exempt_expires datetime NULL,
+    ro_notes text NULL
 );
 
 CREATE TABLE Customers_OTCInfo (
@@ -638,7 +743,26 @@ CREATE TABLE Customers_OTCInfo (
     account varchar(50) NULL,
     cc_type varchar(50) NULL,
     cc_name varchar(50) NULL,
-    cc_expire varchar(50) NULL
+    cc_expire varchar(50) NULL,
+    username varchar(50) NULL,
+    password varchar(50) NULL,
+    resale varchar(50) NULL,
+    cc_num varchar(50) NULL,
+    cc_cvc varchar(10) NULL,
+    cust_class varchar(50) NULL,
+    terms varchar(50) NULL,
+    def_shipmethod varchar(50) NULL,
+    def_payment varchar(50) NULL,
+    def_shipto varchar(50) NULL,
+    is_disabled bit NOT NULL DEFAULT 0,
+    parts_dis bit NOT NULL DEFAULT 0,
+    parts_percent float NOT NULL DEFAULT 0,
+    parts_dis_overcost bit NOT NULL DEFAULT 0,
+    use_levels bit NOT NULL DEFAULT 0,
+    price_level varchar(50) NULL,
+    use_max_amount bit NOT NULL DEFAULT 0,
+    max_amount float NOT NULL DEFAULT 0,
+    notify_notes bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Customers_Totals_OTC (
@@ -674,7 +798,17 @@ CREATE TABLE Customers_Totals_OTC (
 
 CREATE TABLE Customers_Totals_WORO (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    customer_name varchar(50) NULL
+    customer_name varchar(50) NULL,
+    wo_id bigint NOT NULL DEFAULT 0,
+    date_processed datetime NULL,
+    total_labor float NOT NULL DEFAULT 0,
+    total_parts float NOT NULL DEFAULT 0,
+    total_shipping float NOT NULL DEFAULT 0,
+    total_addcharges float NOT NULL DEFAULT 0,
+    total_tax float NOT NULL DEFAULT 0,
+    total_deposit float NOT NULL DEFAULT 0,
+    total_amount float NOT NULL DEFAULT 0,
+    total_hours float NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Deposits (
@@ -1026,7 +1160,127 @@ CREATE TABLE Options (
     division_separate_instructions bit NOT NULL DEFAULT 0,
     wo_maint_rpt_askdate bit NOT NULL DEFAULT 0,
     parts_mpqtydelete_reason bit NOT NULL DEFAULT 0,
-    parts_dealer_overcost bit NOT NULL DEFAULT 0
+    parts_dealer_overcost bit NOT NULL DEFAULT 0,
+    wo_maint_uptimes_checknowos bit NOT NULL DEFAULT 0,
+    continue_towo_markasopen bit NOT NULL DEFAULT 0,
+    wo_allowotjsignoff_withlimitedinspectors bit NOT NULL DEFAULT 0,
+    allowsignoff_noca bit NOT NULL DEFAULT 0,
+    wo_detailed_overrides bit NOT NULL DEFAULT 0,
+    wo_detailed_overrides_only bit NOT NULL DEFAULT 0,
+    wo_alwaysminhrs_items bit NOT NULL DEFAULT 0,
+    wo_everyitem_atacode bit NOT NULL DEFAULT 0,
+    wo_askcreateby_shop bit NOT NULL DEFAULT 0,
+    wo_auto_ot_isbywo bit NOT NULL DEFAULT 0,
+    wo_addnotes_compliance bit NOT NULL DEFAULT 0,
+    wo_custreview_hide_wolabor bit NOT NULL DEFAULT 0,
+    wo_delete_parts_must_go_stock bit NOT NULL DEFAULT 0,
+    wo_askreason_deletepart bit NOT NULL DEFAULT 0,
+    wo_nomissingpartsns_b4_finalinsp bit NOT NULL DEFAULT 0,
+    nofinish_outstandparts bit NOT NULL DEFAULT 0,
+    wo_noauthyes_billasnocharge bit NOT NULL DEFAULT 0,
+    wo_no_dbl_delitem_confirm bit NOT NULL DEFAULT 0,
+    woro_nostatuschange_amongopen bit NOT NULL DEFAULT 0,
+    dontask_tachtimes_wo bit NOT NULL DEFAULT 0,
+    woro_noeditstatus_whencontinued bit NOT NULL DEFAULT 0,
+    wo_totals_noship_inprofit bit NOT NULL DEFAULT 0,
+    dontshow_tachtimes_wo_lb bit NOT NULL DEFAULT 0,
+    wo_limit_hrs_to_estimate bit NOT NULL DEFAULT 0,
+    wo_maint_updatetimes_checknowos bit NOT NULL DEFAULT 0,
+    woro_warranty_nochgauthtoyes bit NOT NULL DEFAULT 0,
+    wo_item_auth_yes bit NOT NULL DEFAULT 0,
+    qtyused_instock_woro bit NOT NULL DEFAULT 0,
+    wo_require_ata_code bit NOT NULL DEFAULT 0,
+    woro_list_f_air bit NOT NULL DEFAULT 0,
+    woro_signoffs_enter_date bit NOT NULL DEFAULT 0,
+    no_wo_complete_open_signoffs bit NOT NULL DEFAULT 0,
+    wo_nofinished_wout_primary bit NOT NULL DEFAULT 0,
+    wo_signoff_goto_next_final bit NOT NULL DEFAULT 0,
+    rii_same_as_final bit NOT NULL DEFAULT 0,
+    rii_cannot_work_on_item bit NOT NULL DEFAULT 0,
+    wo_signoffscreen_showtime bit NOT NULL DEFAULT 0,
+    wo_userodisclaimers bit NOT NULL DEFAULT 0,
+    use_tech_codes bit NOT NULL DEFAULT 0,
+    wo_departments_userates bit NOT NULL DEFAULT 0,
+    wo_verify_ownerauth_no bit NOT NULL DEFAULT 0,
+    check_for_part_onitem bit NOT NULL DEFAULT 0,
+    wo_warnclose_exceedhrs bit NOT NULL DEFAULT 0,
+    wo_est_donottotalwarr bit NOT NULL DEFAULT 0,
+    wo_show_caction_est bit NOT NULL DEFAULT 0,
+    wo_check_blank_caction bit NOT NULL DEFAULT 0,
+    wo_inv_validate_rototalsasosr bit NOT NULL DEFAULT 0,
+    check_multi_prices bit NOT NULL DEFAULT 0,
+    wo_check_nopriceparts bit NOT NULL DEFAULT 0,
+    wo_check_needvsused bit NOT NULL DEFAULT 0,
+    wo_inv_askifhideovertime bit NOT NULL DEFAULT 0,
+    wo_noask_progressive bit NOT NULL DEFAULT 0,
+    no_advanced_taxchecking_wo bit NOT NULL DEFAULT 0,
+    wo_validate_ignore_warr bit NOT NULL DEFAULT 0,
+    woro_inv_askifdraft bit NOT NULL DEFAULT 0,
+    woro_inv_ifdraft_itemstatus bit NOT NULL DEFAULT 0,
+    wo_inv_miscchrgnotes_extraspaces bit NOT NULL DEFAULT 0,
+    wo_inv_show_total_top bit NOT NULL DEFAULT 0,
+    wo_inv_advancedsort bit NOT NULL DEFAULT 0,
+    wo_combine_lkits bit NOT NULL DEFAULT 0,
+    wo_expand_pkits bit NOT NULL DEFAULT 0,
+    wo_showparts_on_comblkits bit NOT NULL DEFAULT 0,
+    wo_inv_hideot_flatrate bit NOT NULL DEFAULT 0,
+    wo_inv_billesthrs_ifmore bit NOT NULL DEFAULT 0,
+    wo_inv_shopsupplies_nowarr bit NOT NULL DEFAULT 0,
+    wo_inv_no_osr_inv bit NOT NULL DEFAULT 0,
+    woro_inv_hideosr_authno bit NOT NULL DEFAULT 0,
+    hide_osr_vendor_estinv bit NOT NULL DEFAULT 0,
+    wo_inv_mult_cust_showid bit NOT NULL DEFAULT 0,
+    wo_otj_not_billable bit NOT NULL DEFAULT 0,
+    wo_inv_show_ata_code bit NOT NULL DEFAULT 0,
+    wo_inv_show_ata_code_warronly bit NOT NULL DEFAULT 0,
+    wo_show_cust_discounts bit NOT NULL DEFAULT 0,
+    woro_show_otcresalenumber bit NOT NULL DEFAULT 0,
+    wos_inv_show_date_completed bit NOT NULL DEFAULT 0,
+    wos_inv_show_date_created bit NOT NULL DEFAULT 0,
+    wo_invoice_departbrkdwn bit NOT NULL DEFAULT 0,
+    wo_show_est_oninvoice bit NOT NULL DEFAULT 0,
+    wo_show_hours_flat bit NOT NULL DEFAULT 0,
+    wo_show_invoice_onwarranty bit NOT NULL DEFAULT 0,
+    wo_show_pos_for_parts bit NOT NULL DEFAULT 0,
+    wo_inv_parts_showship bit NOT NULL DEFAULT 0,
+    wo_inv_esthrs_flat bit NOT NULL DEFAULT 0,
+    wo_estinv_breakout_osr bit NOT NULL DEFAULT 0,
+    wo_inv_showosr_pn_serial bit NOT NULL DEFAULT 0,
+    wo_inv_osr_show_shipping bit NOT NULL DEFAULT 0,
+    wo_custinv_showosrdescrip bit NOT NULL DEFAULT 0,
+    wo_inv_showretail_if_discounted bit NOT NULL DEFAULT 0,
+    wo_invoice_showspecialrate bit NOT NULL DEFAULT 0,
+    wo_inv_showstattechrep bit NOT NULL DEFAULT 0,
+    wo_show_techs_justnames bit NOT NULL DEFAULT 0,
+    wo_show_techs bit NOT NULL DEFAULT 0,
+    wo_invoice_show_hours bit NOT NULL DEFAULT 0,
+    wo_inv_total_osr_amount bit NOT NULL DEFAULT 0,
+    wo_invoice_sumosr_byitemvendor bit NOT NULL DEFAULT 0,
+    wo_inv_use_lb_date bit NOT NULL DEFAULT 0,
+    hide_listofitemstaxed bit NOT NULL DEFAULT 0,
+    wo_show_taxed_parts bit NOT NULL DEFAULT 0,
+    wo_show_tax_breakdown_final bit NOT NULL DEFAULT 0,
+    wo_show_tax_breakdown bit NOT NULL DEFAULT 0,
+    no_rsn_8130s bit NOT NULL DEFAULT 0,
+    wo_maint_rpt_ask_date bit NOT NULL DEFAULT 0,
+    wo_maint_rpt_showinitials bit NOT NULL DEFAULT 0,
+    wo_pullticket_show_warr_date bit NOT NULL DEFAULT 0,
+    wo_partsrpt_alts bit NOT NULL DEFAULT 0,
+    tech_logs_default_today bit NOT NULL DEFAULT 0,
+    wo_lb_asktimes_always bit NOT NULL DEFAULT 0,
+    logbook_notach_jet bit NOT NULL DEFAULT 0,
+    lbook_showtsmoh_if0 bit NOT NULL DEFAULT 0,
+    lbook_showtspoh_if0 bit NOT NULL DEFAULT 0,
+    use_statement bit NOT NULL DEFAULT 0,
+    fullpage_nospacing bit NOT NULL DEFAULT 0,
+    lbook_ia_is_license bit NOT NULL DEFAULT 0,
+    lbook_show_discrep_also bit NOT NULL DEFAULT 0,
+    show_item_number bit NOT NULL DEFAULT 0,
+    lbhelper_only_caction bit NOT NULL DEFAULT 0,
+    wo_lb_show_techs_above_disclaimer bit NOT NULL DEFAULT 0,
+    use_ap_ia bit NOT NULL DEFAULT 0,
+    pick_lb_items bit NOT NULL DEFAULT 0,
+    wo_noinsert_lkitname bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Options_All (
@@ -1072,7 +1326,12 @@ CREATE TABLE Options_All (
     wo_maint_rpt_rename varchar(50) NULL,
     status_open_butlocked varchar(50) NULL,
     signoff_lock_item varchar(50) NULL,
-    mparts_list_nothread bit NOT NULL DEFAULT 0
+    mparts_list_nothread bit NOT NULL DEFAULT 0,
+    wo_inv_defaultcurrencyfortax bit NOT NULL DEFAULT 0,
+    logbook_fullpage_hdralways bit NOT NULL DEFAULT 0,
+    wo_signoffs_doall bit NOT NULL DEFAULT 0,
+    signoffs_priority_removeonly bit NOT NULL DEFAULT 0,
+    log_wo_txt_chg bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Options_AutoPartPricing (
@@ -1177,7 +1436,16 @@ CREATE TABLE PO_Service (
 
 CREATE TABLE Scheduler (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    name varchar(50) NULL
+    name varchar(50) NULL,
+    loc_id varchar(50) NULL,
+    event_type varchar(50) NULL,
+    start_date datetime NULL,
+    end_date datetime NULL,
+    is_all_day bit NOT NULL DEFAULT 0,
+    nnumber varchar(50) NULL,
+    employee varchar(50) NULL,
+    service varchar(255) NULL,
+    notes text NULL
 );
 
 CREATE TABLE TimeClock (
@@ -1689,7 +1957,33 @@ CREATE TABLE Users_Windows (
     timeclock_list_l int NOT NULL DEFAULT 0,
     timeclock_list_t int NOT NULL DEFAULT 0,
     timeclock_reports_l int NOT NULL DEFAULT 0,
-    timeclock_reports_t int NOT NULL DEFAULT 0
+    timeclock_reports_t int NOT NULL DEFAULT 0,
+    cust_l int NOT NULL DEFAULT 0,
+    cust_t int NOT NULL DEFAULT 0,
+    cust_fuel_disc_l int NOT NULL DEFAULT 0,
+    cust_fuel_disc_t int NOT NULL DEFAULT 0,
+    cust_billsum_l int NOT NULL DEFAULT 0,
+    cust_billsum_t int NOT NULL DEFAULT 0,
+    comp_list_l int NOT NULL DEFAULT 0,
+    comp_list_t int NOT NULL DEFAULT 0,
+    compliance_l int NOT NULL DEFAULT 0,
+    compliance_t int NOT NULL DEFAULT 0,
+    ac_media_l int NOT NULL DEFAULT 0,
+    ac_media_t int NOT NULL DEFAULT 0,
+    cust_media_l int NOT NULL DEFAULT 0,
+    cust_media_t int NOT NULL DEFAULT 0,
+    ac_files_l int NOT NULL DEFAULT 0,
+    ac_files_t int NOT NULL DEFAULT 0,
+    cust_files_l int NOT NULL DEFAULT 0,
+    cust_files_t int NOT NULL DEFAULT 0,
+    ac_pic_l int NOT NULL DEFAULT 0,
+    ac_pic_t int NOT NULL DEFAULT 0,
+    ac_pic_w int NOT NULL DEFAULT 0,
+    ac_pic_h int NOT NULL DEFAULT 0,
+    cust_pic_l int NOT NULL DEFAULT 0,
+    cust_pic_t int NOT NULL DEFAULT 0,
+    cust_pic_w int NOT NULL DEFAULT 0,
+    cust_pic_h int NOT NULL DEFAULT 0
 );
 
 CREATE TABLE ActionItems (
@@ -2028,7 +2322,9 @@ CREATE TABLE Designer_Overview (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     report_name varchar(100) NULL,
     sql_select text NULL,
-    page_header int NOT NULL DEFAULT 0
+    page_header int NOT NULL DEFAULT 0,
+    source varchar(50) NULL,
+    filters text NULL
 );
 
 CREATE TABLE Designer_Fields (
@@ -2235,6 +2531,88 @@ CREATE PROCEDURE Options_MPartsPhysInvent_UseGenLoc
 @loc_id varchar(50)
 AS
 SELECT TOP 1 physinvent_use_genloc FROM Options WHERE loc_id = @loc_id;
+
+-- the customer screens (003 Customers, Files, Scheduler): extra ship-to addresses, contract rates, pre-paid fuel, attached files
+CREATE TABLE Customers_ExtraShip (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    ship_info varchar(1000) NULL
+);
+
+CREATE TABLE Aircraft_Contracts (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    department varchar(50) NULL,
+    rate float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Fuel_Prepaid (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    qty float NOT NULL DEFAULT 0,
+    qty_used float NOT NULL DEFAULT 0,
+    rate float NOT NULL DEFAULT 0,
+    date_paid datetime NULL,
+    username varchar(50) NULL
+);
+
+CREATE TABLE Fuel_Prepaid_Log (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    date_logged datetime NULL,
+    qty float NOT NULL DEFAULT 0,
+    invoice_num varchar(50) NULL
+);
+
+CREATE TABLE AC_Pics (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NULL,
+    filename varchar(100) NULL,
+    caption varchar(255) NULL,
+    not_pic bit NULL
+);
+
+CREATE TABLE Cust_Pics (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NULL,
+    filename varchar(100) NULL,
+    caption varchar(255) NULL,
+    not_pic bit NULL
+);
+
+-- procedures of the W/O screen's printouts: the work (or repair) request form (the order and its customer, the aircraft's
+-- due dates or the unit repaired, the helicopter counters, the items) and the maintenance printout by task (items by group)
+CREATE PROCEDURE WO_REPORTS_WORKREQUEST
+@wo_id bigint
+AS
+IF EXISTS (SELECT id FROM WO_Overview WHERE id = @wo_id AND is_ro = 1)
+BEGIN
+SELECT o.is_quote, o.work_order, '' AS repairrequest_name, isnull(r.acc_partnumber,'') AS part_number, isnull(r.acc_serial,'') AS serial, isnull(r.acc_model,'') AS model,
+isnull(r.comp_tsn,'') AS tsn, isnull(r.comp_tso,'') AS tso, isnull(r.comp_tbo,'') AS tbo, isnull(r.comp_ndi,'') AS ndi, 'TSN:' AS tsn_label, 'TSO:' AS tso_label, 'TBO:' AS tbo_label, 'NDI:' AS ndi_label,
+o.primary_customer, isnull(c.name2,'') AS name2, isnull(c.address,'') AS address, isnull(c.address2,'') AS address2, isnull(c.city,'') AS city, isnull(c.state,'') AS state, isnull(c.zip,'') AS zip, isnull(c.country,'') AS country, isnull(c.use_country,0) AS use_country,
+isnull(c.email,'') AS email, isnull(c.phn_cell,'') AS phn_cell, isnull(c.phn_work,'') AS phn_work, '' AS repairrequest_statement, '' AS repairrequest_statement_header
+FROM WO_Overview o LEFT JOIN WO_RO_Info r ON r.fid = o.id LEFT JOIN Customers c ON c.name = o.primary_customer WHERE o.id = @wo_id
+SELECT item_num, discrep FROM WO_Estimate WHERE fid = @wo_id ORDER BY item_num
+END
+ELSE
+BEGIN
+SELECT o.is_quote, o.work_order, isnull(o.nnumber,'') AS nnumber, isnull(a.serial,'') AS serial, ltrim(isnull(a.year,'') + ' ' + isnull(a.make,'') + ' ' + isnull(a.model,'')) AS acinfo,
+'' AS workrequest_name, CAST(0 AS bit) AS hide_annual, CONVERT(varchar(10), m.next_annual, 101) AS next_annual, CONVERT(varchar(10), m.next_elt, 101) AS next_elt,
+CONVERT(varchar(10), m.next_corrosion, 101) AS next_corr, CONVERT(varchar(10), m.next_o2, 101) AS next_o2, CONVERT(varchar(10), m.next_far411, 101) AS next_f411,
+CONVERT(varchar(10), m.next_far413, 101) AS next_f413, CONVERT(varchar(10), m.reg_expires, 101) AS reg_expires,
+o.primary_customer, isnull(c.name2,'') AS name2, isnull(c.address,'') AS address, isnull(c.address2,'') AS address2, isnull(c.city,'') AS city, isnull(c.state,'') AS state, isnull(c.zip,'') AS zip, isnull(c.country,'') AS country, isnull(c.use_country,0) AS use_country,
+isnull(c.email,'') AS email, isnull(c.phn_cell,'') AS phn_cell, isnull(c.phn_work,'') AS phn_work, '' AS workrequest_statement, '' AS workrequest_statement_header
+FROM WO_Overview o LEFT JOIN Aircraft a ON a.nnumber = o.nnumber LEFT JOIN Customers c ON c.name = o.primary_customer LEFT JOIN Aircraft_Maint m ON m.wo_id = o.id AND m.is_wo = 1 WHERE o.id = @wo_id
+SELECT * FROM Aircraft_Maint_Helicopter WHERE wo_id = @wo_id
+SELECT item_num, discrep FROM WO_Estimate WHERE fid = @wo_id ORDER BY item_num
+END;
+
+CREATE PROCEDURE WO_REPORTS_MAINTPRINTOUT_TASK
+@wo_id bigint
+AS
+SELECT o.work_order, isnull(o.nnumber,'') AS nnumber, isnull(a.serial,'') AS serial, ltrim(isnull(a.year,'') + ' ' + isnull(a.make,'') + ' ' + isnull(a.model,'')) AS acinfo,
+ltrim(isnull(a.year,'') + ' ' + isnull(a.make,'') + ' ' + isnull(a.model,'')) AS ac_info, isnull(e.[grouping],'') AS group_name, e.item_num, e.discrep, e.caction
+FROM WO_Estimate e JOIN WO_Overview o ON o.id = e.fid LEFT JOIN Aircraft a ON a.nnumber = o.nnumber WHERE e.fid = @wo_id ORDER BY isnull(e.[grouping],''), e.item_num;
 
 -- first rows of a new catalog: the settings row shared by all locations, and a first user who can log in
 INSERT INTO Options_All DEFAULT VALUES;

@@ -64,7 +64,7 @@ namespace RensaTra.Customize.Reports
 		/// Source of field labels and field types; only the first constructor sets it, so in
 		/// special mode it stays null and every use is guarded by IsSpecialFilter being false.
 		/// </summary>
-		private EBisLib_RptDes.Customize.Reports.Designer_Individual myInd;
+		private EBisLib.Customize.Reports.Designer_Individual myInd;
 		private EBisLib.Customize.Reports.Designer_Filter myFilter;
 		/// <summary>
 		/// Written by the HasInfo_* methods only when they return true, and read by AddFilter
@@ -86,7 +86,7 @@ namespace RensaTra.Customize.Reports
 
 		private System.ComponentModel.Container components = null;
 
-		public ReportDesigner_AddFilter(string ConnectionString, EBisLib_RptDes.Customize.Reports.Designer_Individual indObj, EBisLib.Customize.Reports.Designer_Filter filter)
+		public ReportDesigner_AddFilter(string ConnectionString, EBisLib.Customize.Reports.Designer_Individual indObj, EBisLib.Customize.Reports.Designer_Filter filter)
 		{
 			InitializeComponent();
 
@@ -1192,7 +1192,7 @@ namespace RensaTra.Customize.Reports
 					}
 					else//we got at least cond 1
 					{
-						if(EBisLib.IsValueDate.IsValDate(c1Date_Cond1.Value.ToString())==true)
+						if(CalvaTia.Text.TextFuncs.IsDate(c1Date_Cond1.Value.ToString())==true)
 						{
 							strOperator=this.cmbDate_Cond.Text;
 							strCond1=c1Date_Cond1.Value.ToString();
@@ -1235,7 +1235,7 @@ namespace RensaTra.Customize.Reports
 					}
 					else
 					{
-						if(EBisLib.IsValueNumeric.IsValNumeric(c1DateNum.Value.ToString())==true)
+						if(CalvaTia.Text.TextFuncs.IsNumeric(c1DateNum.Value.ToString())==true)
 						{
 							strOperator=this.cmbDate_Cond.Text;
 							strCond1=c1DateNum.Value.ToString();
@@ -1260,7 +1260,7 @@ namespace RensaTra.Customize.Reports
 						// Both dates must be valid and start must not be after end; equal dates
 						// pass, since Compare returns 0. A parse failure returns false instead of
 						// throwing.
-						if(EBisLib.IsValueDate.IsValDate(c1Date_Cond1.Value.ToString())==true && EBisLib.IsValueDate.IsValDate(c1Date_Cond2.Value.ToString())==true)
+						if(CalvaTia.Text.TextFuncs.IsDate(c1Date_Cond1.Value.ToString())==true && CalvaTia.Text.TextFuncs.IsDate(c1Date_Cond2.Value.ToString())==true)
 						{
 							try
 							{

@@ -1,4 +1,6 @@
 using System.Data;
+using System.Data.SqlClient;
+using CalvaTia.Data;
 
 namespace LanraRel.Config
 {
@@ -9,5 +11,97 @@ namespace LanraRel.Config
 		{
 			return U_List(ConnectionString, "SELECT username FROM Users WHERE " + (IncludeDisabled ? "" : "is_disabled = 0 AND ") + "is_tech = 1 AND (@loc_id = '' OR loc_id = @loc_id OR " + (ViewAll ? "1 = 1" : "1 = 0") + ") ORDER BY username", LocationID);
 		}
+
+		/// <summary>The user's name as loaded.</summary>
+		public string Username
+		{
+			get { return U_String("username"); }
+		}
+
+		/// <summary>Set by the preferences screen when it changes a column of the loaded row; SaveInfo clears it.</summary>
+		public bool IsDirty = false;
+
+		/// <summary>The loaded record itself (one row), whose columns the preferences screen edits.</summary>
+		public DataTable GetActualDataTable()
+		{
+			return u_Table;
+		}
+
+		/// <summary>Writes every column of the loaded record back to its row of Users.</summary>
+		public void SaveInfo()
+		{
+			if (!DidLoadRecord) return;
+			SqlCommand cmd = new SqlCommand();
+			System.Text.StringBuilder set = new System.Text.StringBuilder();
+			int i = 0;
+			foreach (DataColumn c in u_Table.Columns)
+			{
+				if (c.ColumnName == "id") continue;
+				if (set.Length > 0) set.Append(", ");
+				set.Append("[" + c.ColumnName + "] = @p" + i);
+				cmd.Parameters.AddWithValue("@p" + i, u_Table.Rows[0][c]);
+				i++;
+			}
+			cmd.Parameters.AddWithValue("@id", PrimaryKey);
+			AccessSP.Manual_Query(u_dbString, "UPDATE Users SET " + set + " WHERE id = @id", cmd);
+			IsDirty = false;
+		}
+
+		#region Rights the preferences screen lists
+		public bool Edit_otc { get { return U_Bool("edit_otc"); } }
+		public bool Delete_otc { get { return U_Bool("delete_otc"); } }
+		public bool Create_Cores { get { return U_Bool("create_cores"); } set { U_SetBool("create_cores", value); } }
+		public bool Edit_Cores { get { return U_Bool("edit_cores"); } set { U_SetBool("edit_cores", value); } }
+		public bool Delete_Cores { get { return U_Bool("delete_cores"); } set { U_SetBool("delete_cores", value); } }
+		public bool Admin_UnlockUsers { get { return U_Bool("pwd_unlock"); } }
+		public bool Is_Technician { get { return U_Bool("is_tech"); } }
+		public bool Is_Technician_AllLocations { get { return U_Bool("is_tech_allloc"); } }
+		public bool Limited_CorrectiveAction_Access { get { return U_Bool("limit_caction_use"); } }
+		public bool ChangeOtherTechInfo { get { return U_Bool("chg_tech_info"); } }
+		public bool TimeOverrides { get { return U_Bool("time_over"); } }
+		public bool Technician_NoAddNameToService { get { return U_Bool("tech_noaddnametoservice"); } }
+		public bool Is_Training { get { return U_Bool("is_training"); } }
+		public bool WORO_OnlyLogInToAuthorizedItems { get { return U_Bool("wo_login_yes_only"); } }
+		public bool Inspector_Technician { get { return U_Bool("is_inspect"); } }
+		public bool Inspector_RII { get { return U_Bool("inspect_rii"); } }
+		public bool Inspector_LimitSignoffs { get { return U_Bool("limit_wo_signoffs"); } }
+		public bool CheckMessages_WhenLogIntoTimer { get { return U_Bool("chk_msgs_when_login_timer"); } }
+		public bool Parts_ReceiveAllPartsRequests { get { return U_Bool("receive_parts_request_msgs"); } }
+		public bool Parts_ReceiveObberoAutoOrderMsgs { get { return U_Bool("obbero_autoorder_msg"); } }
+		public bool Notify_MP_ExpiringParts { get { return U_Bool("notify_mp_expiring"); } }
+		public bool Notify_MP_ExpiredParts { get { return U_Bool("notify_mp_expired"); } }
+		public bool Notify_MP_MinLevels { get { return U_Bool("notify_mp_minlevels"); } }
+		public bool Notify_Tools_Expired { get { return U_Bool("notify_tools_expired"); } }
+		public bool Notify_Tools_Expiring { get { return U_Bool("notify_tools_expiring"); } }
+		public bool Notify_Vendor_ApprovalExpiring { get { return U_Bool("notify_vendor_approval"); } }
+		public bool WO_DoNotPrintLogBooksIfWONotCompleted { get { return U_Bool("noprnt_lb_ifnotcompleted"); } }
+		public bool WO_DoNotView_TimeReportCost { get { return U_Bool("wo_no_view_timereport_cost"); } }
+		public bool MParts_ExportFullHistory { get { return U_Bool("mp_export_history"); } }
+		public bool WO_HideEstimatedHours { get { return U_Bool("wo_hideallrates_rpts"); } }
+		public bool View_TotalReports_OTC { get { return U_Bool("view_totals_otc"); } }
+		public bool View_TotalReports_PO { get { return U_Bool("view_totals_po"); } }
+		public bool View_TotalReports_WORO { get { return U_Bool("view_totals_wo"); } }
+		public bool LogStockChanges_ByDefault { get { return U_Bool("log_stock_chgs"); } }
+		public bool WORO_Parts_DefaultToQtyUsedZero { get { return U_Bool("wo_parts_default_qtyused_0"); } }
+		public bool InspectParts { get { return U_Bool("inspect_p"); } }
+		public bool AlwaysInspectParts { get { return U_Bool("always_inspect_p"); } }
+		public bool ReceiveCores { get { return U_Bool("receive_cores"); } }
+		public bool OTC_Edit_AccountingInvoiceNumber { get { return U_Bool("otc_edit_acct_invoice_num"); } }
+		public bool WORO_Edit_AccountingInvoiceNumber { get { return U_Bool("woro_edit_acct_invoice_num"); } }
+		public bool MParts_Batch_Price_Update { get { return U_Bool("mparts_batch_price_update"); } }
+		public bool WORO_ChangeRegNum_or_Customer { get { return U_Bool("woro_chg_nnum_or_cust"); } }
+		public bool WORO_HasPictureAccess { get { return U_Bool("wo_pic_access"); } }
+		public bool WO_AllowDeductParts_WhenAdd { get { return U_Bool("wo_allowpartsdeduction_onadd"); } }
+		public bool OTC_AllowDeductParts_WhenAdd { get { return U_Bool("otc_allowpartsdeduction_onadd"); } }
+		public bool OTC_AllowDeductParts_WhenEdit { get { return U_Bool("otc_edit_deduct"); } }
+		public bool WORO_Item_AllowBillingInfoEdit_OnQuotes { get { return U_Bool("override_billinginfoedit_quotes"); } }
+		public bool AC_Compliance_OverrideDates { get { return U_Bool("compliance_overrides"); } }
+		public bool RO_CanReceive { get { return U_Bool("ro_canreceive"); } }
+		public bool CustomerReviewMode_Default { get { return U_Bool("default_customer_review_mode"); } }
+		public bool DisableClipboardOnUserExport { get { return U_Bool("disable_ask_clipboard_export"); } }
+		public bool Use_Gray_Printouts { get { return U_Bool("use_gray_printouts"); } }
+		public bool CheckForAutoUpgrades { get { return U_Bool("check_upgrades"); } }
+		public bool Upgrade_OnlyNotifyNewVersionAvailable { get { return U_Bool("upgrade_only_notify"); } }
+		#endregion
 	}
 }

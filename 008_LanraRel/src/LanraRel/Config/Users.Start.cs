@@ -114,7 +114,7 @@ namespace LanraRel.Config
 		public bool Edit_Aircraft { get { return U_Bool("edit_aircraft"); } }
 		public bool Edit_Currencies { get { return U_Bool("edit_currencies"); } }
 		public bool Edit_LaborKits_ATACodes { get { return U_Bool("edit_lkits_atas"); } }
-		public bool Edit_mp { get { return U_Bool("edit_mp"); } }
+		public bool Edit_mp { get { return U_Bool("edit_mp"); } set { U_SetBool("edit_mp", value); } }
 		public bool Edit_po { get { return U_Bool("edit_po"); } }
 		public bool Fuel_BatchRetailUpdate { get { return U_Bool("fuel_batchretailupdate"); } }
 		public bool Fuel_Invoice_View { get { return U_Bool("fuel_invoice_view"); } }

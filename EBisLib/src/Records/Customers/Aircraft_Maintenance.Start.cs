@@ -5,7 +5,7 @@ using CalvaTia.Data;
 
 namespace EBisLib.Records.Customers
 {
-	/// <summary>An aircraft's maintenance record (its row of table Aircraft), loaded by registration number.</summary>
+	/// <summary>An aircraft's maintenance record (its current row of table Aircraft_Maint), loaded by registration number.</summary>
 	public partial class Aircraft_Maintenance
 	{
 		private string am_dbString;
@@ -20,9 +20,10 @@ namespace EBisLib.Records.Customers
 
 		public void Load(string RegNumber)
 		{
+			am_Reg = RegNumber ?? "";
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@nnumber", RegNumber ?? "");
-			DataTable t = AccessSP.Manual_Query_DataSet(am_dbString, "SELECT TOP 1 * FROM Aircraft WHERE nnumber = @nnumber", cmd).Tables[0];
+			DataTable t = AccessSP.Manual_Query_DataSet(am_dbString, "SELECT TOP 1 * FROM Aircraft_Maint WHERE nnumber = @nnumber AND is_wo = 0", cmd).Tables[0];
 			am_Row = t.Rows.Count > 0 ? t.Rows[0] : null;
 		}
 

@@ -250,3 +250,22 @@ namespace EBisLib.Records.Fuel
 		}
 	}
 }
+
+namespace EBisLib.Records.Fuel
+{
+	public partial class Items
+	{
+		/// <summary>Changes the retail of every fuel item (type 1) at the location by Amount a gallon; how many items changed.</summary>
+		public static int UpdateFuelRetails(string dbString, string LocationID, double Amount)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc", LocationID ?? "");
+			int n = AccessSP.Manual_Query_Int(dbString, "SELECT count(*) FROM Fuel_Items WHERE loc_id = @loc AND type = 1", cmd);
+			cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc", LocationID ?? "");
+			cmd.Parameters.AddWithValue("@amount", Amount);
+			AccessSP.Manual_Query(dbString, "UPDATE Fuel_Items SET retail = retail + @amount WHERE loc_id = @loc AND type = 1", cmd);
+			return n;
+		}
+	}
+}

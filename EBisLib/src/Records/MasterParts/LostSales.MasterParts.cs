@@ -51,7 +51,7 @@ namespace EBisLib.Records.MasterParts
 
 	public partial class StockInfo
 	{
-		/// <summary>Adds stock of a part to the location: a new stock row of the shop (no customer) with its qty and cost.</summary>
+		/// <summary>Adds stock of a part to the location: a new stock row of the shop (customer 'Stock') with its qty and cost.</summary>
 		public static void AddStock_NonSN(string dbString, string LocationID, string PartNumber, double Qty, double Cost)
 		{
 			SqlCommand cmd = new SqlCommand();
@@ -59,7 +59,7 @@ namespace EBisLib.Records.MasterParts
 			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
 			cmd.Parameters.AddWithValue("@qty", Qty);
 			cmd.Parameters.AddWithValue("@cost", Cost);
-			AccessSP.Manual_Query(dbString, "INSERT INTO MParts_Stock (part_number, loc_id, qty, cost, inspect_date) VALUES (@part_number, @loc_id, @qty, @cost, getdate())", cmd);
+			AccessSP.Manual_Query(dbString, "INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty, cost, inspect_date) VALUES (@part_number, @loc_id, 'Stock', @qty, @cost, getdate())", cmd);
 			cmd.Dispose();
 		}
 
@@ -81,7 +81,7 @@ namespace EBisLib.Records.MasterParts
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
-			object o = AccessSP.Manual_Query_DataSet(dbString, "SELECT isnull(SUM(qty),0) FROM MParts_Stock WHERE part_number = @part_number AND isnull(cust_id,'') = ''", cmd).Tables[0].Rows[0][0];
+			object o = AccessSP.Manual_Query_DataSet(dbString, "SELECT isnull(SUM(qty),0) FROM MParts_Stock WHERE part_number = @part_number AND cust_id = 'Stock'", cmd).Tables[0].Rows[0][0];
 			cmd.Dispose();
 			return o == DBNull.Value ? 0 : Convert.ToDouble(o);
 		}
@@ -97,13 +97,13 @@ namespace EBisLib.Records.MasterParts
 			return t;
 		}
 
-		/// <summary>Customer-owned stock of a part at a location.</summary>
+		/// <summary>Customer-owned stock of a part at a location (stock rows of a customer other than 'Stock').</summary>
 		public static double GetOwnersQty(string dbString, string PartNumber, string LocationID)
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
 			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
-			object o = AccessSP.Manual_Query_DataSet(dbString, "SELECT isnull(SUM(qty),0) FROM MParts_Stock WHERE loc_id = @loc_id AND part_number = @part_number AND isnull(cust_id,'') <> ''", cmd).Tables[0].Rows[0][0];
+			object o = AccessSP.Manual_Query_DataSet(dbString, "SELECT isnull(SUM(qty),0) FROM MParts_Stock WHERE loc_id = @loc_id AND part_number = @part_number AND isnull(cust_id,'') NOT IN ('', 'Stock')", cmd).Tables[0].Rows[0][0];
 			cmd.Dispose();
 			return o == DBNull.Value ? 0 : Convert.ToDouble(o);
 		}
@@ -127,7 +127,7 @@ namespace EBisLib.Records.MasterParts
 				cmd.Parameters.AddWithValue("@part_number", one.Trim());
 				cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
 				System.Data.DataTable m = AccessSP.Manual_Query_DataSet(dbString, "SELECT m.id, m.part_number, m.descrip, "
-					+ "isnull((SELECT SUM(s.qty) FROM MParts_Stock s WHERE s.part_number = m.part_number AND s.loc_id = @loc_id AND isnull(s.cust_id,'') = ''),0) "
+					+ "isnull((SELECT SUM(s.qty) FROM MParts_Stock s WHERE s.part_number = m.part_number AND s.loc_id = @loc_id AND s.cust_id = 'Stock'),0) "
 					+ "FROM MParts m WHERE m.part_number = @part_number", cmd).Tables[0];
 				cmd.Dispose();
 				if (m.Rows.Count > 0) t.Rows.Add(m.Rows[0].ItemArray);

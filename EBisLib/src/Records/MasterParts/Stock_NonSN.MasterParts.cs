@@ -1,5 +1,5 @@
 /*
- * The shop's stock row of a non-serialized part at a location (table MParts_Stock, no customer) when
+ * The shop's stock row of a non-serialized part at a location (table MParts_Stock, customer 'Stock') when
  * parts are not inspected one by one: the screen's inspection fields edit it.
  */
 using System;
@@ -23,7 +23,7 @@ namespace EBisLib.Records.MasterParts
 			System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand();
 			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
 			cmd.Parameters.AddWithValue("@loc_id", strLocationID);
-			Actual_LoadInfo(false, "SELECT TOP 1 * FROM MParts_Stock WHERE part_number = @part_number AND loc_id = @loc_id AND isnull(cust_id,'') = '' ORDER BY id", cmd, true);
+			Actual_LoadInfo(false, "SELECT TOP 1 * FROM MParts_Stock WHERE part_number = @part_number AND loc_id = @loc_id AND cust_id = 'Stock' ORDER BY id", cmd, true);
 		}
 
 		public new void SaveInfo()

@@ -72,9 +72,6 @@ namespace EBisLib.Records.Fuel.Invoice
 				+ "SELECT isnull((SELECT MAX(num) FROM Fuel_Invoice),0) + 1, @cust, @loc, @company, 'Open', @date, isnull((SELECT nnumber FROM Aircraft WHERE id = @ac),''); SELECT SCOPE_IDENTITY()", cmd);
 		}
 
-		/// <summary>The invoice's number (Fuel_Invoice.num).</summary>
-		public int Number { get { return (int)Long_Read("num"); } }
-
 		/// <summary>Closes the invoice: processed today.</summary>
 		public static void Process(string dbString, long InvoiceID)
 		{

@@ -29,7 +29,7 @@ namespace EBisLib.Records.Fuel.Invoice
 			LoadByID("Fuel_Invoice", ID);
 		}
 
-		public string InvoiceNumber { get { return String_Read("invoice_number"); } set { String_Write("invoice_number", value); } }
+		public string InvoiceNumber { get { return String_Read("num"); } set { String_Write("num", value); } }
 		public string LocationID { get { return String_Read("loc_id"); } set { String_Write("loc_id", value); } }
 		public string CompanyName { get { return String_Read("company_name"); } set { String_Write("company_name", value); } }
 		public string RegistrationNumber { get { return String_Read("nnumber"); } set { String_Write("nnumber", value); } }

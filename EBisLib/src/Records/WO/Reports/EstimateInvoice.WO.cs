@@ -132,7 +132,8 @@ namespace EBisLib.Records.WO.Reports
 
 			// totals
 			AddColumns(tot, typeof(string), "translate_to", "currency_override", "report_name", "number", "number_wording", "number_wording_abbrev", "tax_wording", "discount_text",
-				"tax_id", "disclaimer", "customer_name", "address_info", "date_to_show", "info_box_text", "tax_default_currency", "envelope_address", "envelope_topright", "date");
+				"tax_id", "disclaimer", "customer_name", "address_info", "date_to_show", "info_box_text", "tax_default_currency", "envelope_address", "envelope_topright", "date",
+				"reg_number", "ac_serial");
 			AddColumns(tot, typeof(double), "pilot", "tire", "epa", "oil_analysis", "supplies", "fuel", "misc", "add_charges_total", "amount_due_before_deposit", "amount_due_after_deposit",
 				"deposit", "ship_total", "tax", "labor", "parts", "labor_justshop", "labor_justosr");
 			AddColumns(tot, typeof(int), "currency_lcid", "tax_default_currency_lcid");
@@ -202,6 +203,8 @@ namespace EBisLib.Records.WO.Reports
 			t["date"] = DateTime.Today.ToShortDateString();
 			t["date_to_show"] = o["date_complete"] == DBNull.Value ? DateTime.Today.ToShortDateString() : Convert.ToDateTime(o["date_complete"]).ToShortDateString();
 			t["info_box_text"] = isRO ? "" : (o["nnumber"].ToString() == "" ? "" : "Reg. No.: " + o["nnumber"]);
+			t["reg_number"] = o["nnumber"].ToString();
+			t["ac_serial"] = WOData.Str(db, "SELECT TOP 1 serial FROM Aircraft WHERE nnumber = @n", "@n", o["nnumber"].ToString());
 			t["tax_wording"] = "Tax";
 			t["discount_text"] = "";
 			t["tax_id"] = "";
