@@ -86,9 +86,7 @@ NUGET=${NUGET_PACKAGES:-$HOME/.nuget/packages}
 XUNIT=$NUGET/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
 XVFB=()
 [ -z "${DISPLAY:-}" ] && XVFB=(xvfb-run -a)
-# In the runner's own domain (-appdomains denied), so that the results are written before Mono
-# waits on threads the screens under test leave running; a run that then does not end is stopped.
-MONO_IOMAP=all timeout -k 10 1500 "${XVFB[@]}" mono "$XUNIT" "$ROOT/tests/bin/Debug/Tests.dll" -noshadow -parallel none -appdomains denied -xml "$RUN/results.xml"
+MONO_IOMAP=all "${XVFB[@]}" mono "$XUNIT" "$ROOT/tests/bin/Debug/Tests.dll" -noshadow -parallel none -xml "$RUN/results.xml"
 
 if [ ! -s "$RUN/results.xml" ]; then
     echo "no test results" >&2
