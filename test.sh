@@ -82,11 +82,25 @@ export FTP_TEST_HOST=127.0.0.1 FTP_TEST_PORT=$FTP_PORT FTP_TEST_USER=anonymous F
 #   export SQL_TEST_CONNECTION="Data Source=127.0.0.1,$SQL_PORT;User ID=sa;Password=ebis")
 
 # ---- run the tests -------------------------------------------------------------------------
+# The runner is copied beside Tests.dll and runs the tests in its own domain (-appdomains denied),
+# with Tests.dll's binding redirects as its config, so that the program folder the code reads its
+# files from is tests/bin/Debug. Screens under test may leave threads and forms behind; once the
+# results are written the run is stopped, and a run that hangs is stopped after TEST_TIMEOUT s.
 NUGET=${NUGET_PACKAGES:-$HOME/.nuget/packages}
-XUNIT=$NUGET/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe
+BIN=$ROOT/tests/bin/Debug
+cp "$NUGET"/xunit.runner.console/2.9.3/tools/net48/{xunit.console.exe,xunit.runner.utility.net452.dll,xunit.runner.reporters.net452.dll} "$BIN/"
+cp "$BIN/Tests.dll.config" "$BIN/xunit.console.exe.config"
 XVFB=()
 [ -z "${DISPLAY:-}" ] && XVFB=(xvfb-run -a)
-MONO_IOMAP=all "${XVFB[@]}" mono "$XUNIT" "$ROOT/tests/bin/Debug/Tests.dll" -noshadow -parallel none -xml "$RUN/results.xml"
+MONO_IOMAP=all setsid "${XVFB[@]}" mono "$BIN/xunit.console.exe" "$BIN/Tests.dll" -noshadow -parallel none -appdomains denied -verbose -xml "$RUN/results.xml" &
+RUNNER=$!
+LIMIT=$(( SECONDS + ${TEST_TIMEOUT:-2400} )); DONE=0
+while kill -0 "$RUNNER" 2>/dev/null && [ "$SECONDS" -lt "$LIMIT" ]; do
+    if [ -s "$RUN/results.xml" ]; then DONE=$((DONE + 1)); [ "$DONE" -gt 10 ] && break; fi
+    sleep 1
+done
+kill -- -"$RUNNER" 2>/dev/null; sleep 1; kill -9 -- -"$RUNNER" 2>/dev/null
+[ -s "$RUN/results.xml" ] || echo "the test run did not end within ${TEST_TIMEOUT:-2400} s" >&2
 
 if [ ! -s "$RUN/results.xml" ]; then
     echo "no test results" >&2

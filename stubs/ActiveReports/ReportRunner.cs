@@ -339,10 +339,10 @@ namespace DataDynamics.ActiveReports
 				case SummaryFunc.Count:
 				case SummaryFunc.DCount: return a.Count;
 				case SummaryFunc.Avg:
-				case SummaryFunc.DAvg: return a.Count == 0 ? 0m : a.Sum / a.Count;
+				case SummaryFunc.DAvg: return a.Count == 0 ? 0d : (double)(a.Sum / a.Count);
 				case SummaryFunc.Min: return a.Min;
 				case SummaryFunc.Max: return a.Max;
-				default: return a.Sum;
+				default: return (double)a.Sum; // the reports cast sums and averages to double
 			}
 		}
 

@@ -36,28 +36,28 @@ namespace CustomersTests
 		{
 			List<string> said = new List<string>();
 			Queue<string> next = new Queue<string>(answers);
+			bool posted = false;
 			Timer t = new Timer();
 			t.Interval = 50;
 			t.Tick += delegate
 			{
-				foreach (Form f in Application.OpenForms)
+				// the dialog opened last is the one waiting for an answer
+				Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible && o.DialogResult == DialogResult.None
+					&& (o.GetType().Name == "MessageBoxForm" || o.GetType().Name == "frm_AddItem" || o.GetType().Name == "EnterName"));
+				if (f == null) return;
+				if (f.GetType().Name == "MessageBoxForm")
 				{
-					if (!f.Visible || f.DialogResult != DialogResult.None) continue;
-					string type = f.GetType().Name;
-					if (type == "MessageBoxForm")
-					{
-						FieldInfo fi = f.GetType().GetField("msgbox_text", ANY);
-						said.Add(fi != null ? (string)fi.GetValue(f) : f.Text);
-						f.DialogResult = DialogResult.OK;
-						break;
-					}
-					if (type == "frm_AddItem" || type == "EnterName")
-					{
-						string a = next.Dequeue();
-						Get<TextBox>(f, type == "frm_AddItem" ? "txtNew" : "txtInfo").Text = a ?? "";
-						Click(f, a == null ? "cmdCancel" : "cmdAdd");
-						break;
-					}
+					FieldInfo fi = f.GetType().GetField("msgbox_text", ANY);
+					said.Add(fi != null ? (string)fi.GetValue(f) : f.Text);
+					f.DialogResult = DialogResult.OK;
+				}
+				else if (!posted)
+				{
+					// clicked after this tick: a message box the click opens needs the timer again
+					string a = next.Dequeue();
+					Get<TextBox>(f, f.GetType().Name == "EnterName" ? "txtInfo" : "txtNew").Text = a ?? "";
+					posted = true;
+					f.BeginInvoke((MethodInvoker)delegate { posted = false; Click(f, a == null ? "cmdCancel" : "cmdAdd"); });
 				}
 			};
 			t.Start();

@@ -44,14 +44,15 @@ namespace MessagesTests
 
 		static object Call(object o, string method) { return o.GetType().GetMethod(method, ANY).Invoke(o, null); }
 
-		// Runs f on a thread of its own, as the main window runs its web requests (Mono's waits on
-		// them block on the test thread's Windows Forms synchronization context).
+		// Runs f on a thread of its own while this thread keeps handling its window messages, as the
+		// main window runs its web requests (Mono completes them through the Windows Forms
+		// synchronization context of the thread that started them).
 		static T OffThread<T>(Func<T> f)
 		{
 			T result = default(T);
 			Thread t = new Thread(() => result = f());
 			t.Start();
-			t.Join();
+			while (t.IsAlive) { Application.DoEvents(); Thread.Sleep(20); }
 			return result;
 		}
 

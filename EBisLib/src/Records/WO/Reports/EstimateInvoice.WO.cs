@@ -75,8 +75,12 @@ namespace EBisLib.Records.WO.Reports
 			DataRow o = ov.Rows.Count > 0 ? ov.Rows[0] : ov.NewRow();
 
 			// item lines
-			AddColumns(lines, typeof(string), "item_header", "discrep", "caction", "hours_display", "part_description", "part_unit_measure", "part_serial_number");
-			AddColumns(lines, typeof(double), "labor_total", "labor_justshop", "part_qty", "part_price_unit", "part_price_subtotal");
+			AddColumns(lines, typeof(string), "item_header", "discrep", "caction", "hours_display", "part_description", "part_unit_measure", "part_serial_number", "currency_name");
+			AddColumns(lines, typeof(double), "labor_total", "labor_justshop", "part_qty", "part_price_unit", "part_price_subtotal", "part_cost", "part_profit_margin", "part_shipping_total");
+			AddColumns(lines, typeof(int), "auto_number");
+			string currency = WOData.Str(db, "SELECT TOP 1 name FROM Currencies WHERE is_default = 1");
+			int lineNumber = 0;
+			double partsCost = 0;
 			AddColumns(lines, typeof(bool), "is_simple_laborkit");
 			AddColumns(items, typeof(string), "grouping_name");
 			AddColumns(items, typeof(double), "grouping_labor", "grouping_parts", "grouping_shipping", "grouping_total", "grouping_num_items");
@@ -107,6 +111,8 @@ namespace EBisLib.Records.WO.Reports
 					r["labor_total"] = N(it["labor"]);
 					r["labor_justshop"] = N(it["labor"]);
 					r["is_simple_laborkit"] = false;
+					r["currency_name"] = currency;
+					r["auto_number"] = ++lineNumber;
 					if (p == null)
 					{
 						r["part_number"] = "";
@@ -120,6 +126,11 @@ namespace EBisLib.Records.WO.Reports
 						r["part_qty"] = N(p["qty"]);
 						r["part_price_unit"] = N(p["price_each"]);
 						r["part_price_subtotal"] = N(p["extended"]);
+						r["part_cost"] = N(p["cost"]);
+						r["part_profit_margin"] = N(p["price_each"]) == 0 || N(p["cost"]) == 0 ? 0 : 1 - N(p["cost"]) / N(p["price_each"]);
+						r["part_shipping_total"] = WOData.Dbl(db, "SELECT isnull(sum(ship_in + ship_out),0) FROM WO_Parts WHERE fid = @fid AND part_number = @pn",
+							"@fid", estID, "@pn", p["part_number"].ToString());
+						partsCost += N(p["qty"]) * N(p["cost"]);
 					}
 					printed.Rows.Add(r);
 				}
@@ -136,7 +147,8 @@ namespace EBisLib.Records.WO.Reports
 				"reg_number", "ac_serial");
 			AddColumns(tot, typeof(double), "pilot", "tire", "epa", "oil_analysis", "supplies", "fuel", "misc", "add_charges_total", "amount_due_before_deposit", "amount_due_after_deposit",
 				"deposit", "ship_total", "tax", "labor", "parts", "labor_justshop", "labor_justosr");
-			AddColumns(tot, typeof(int), "currency_lcid", "tax_default_currency_lcid");
+			AddColumns(tot, typeof(int), "currency_lcid", "tax_default_currency_lcid", "number_currencies");
+			AddColumns(tot, typeof(double), "parts_justshop", "parts_justshop_cost");
 			AddColumns(tot, typeof(bool), "hide_add_charges", "show_total_at_top");
 			if (tot.Rows.Count == 0)
 				return;
@@ -217,6 +229,9 @@ namespace EBisLib.Records.WO.Reports
 			t["labor_justshop"] = labor;
 			t["labor_justosr"] = osr;
 			t["parts"] = parts;
+			t["parts_justshop"] = parts;
+			t["parts_justshop_cost"] = partsCost;
+			t["number_currencies"] = 1;
 			t["ship_total"] = ship;
 			t["tax"] = tax;
 			t["deposit"] = deposit;

@@ -52,7 +52,7 @@ namespace EBisLib.Records.WO.Reports
 		/// </summary>
 		public static DataTable OnTheJobTraining(string dbString, string Technician, bool UseRange, string DateFrom, string DateTo)
 		{
-			DateTime from = DateTime.MinValue, to = DateTime.MaxValue;
+			DateTime from = new DateTime(1753, 1, 1), to = new DateTime(9999, 12, 31);
 			if (UseRange)
 			{
 				from = Convert.ToDateTime(DateFrom).Date;
@@ -344,7 +344,7 @@ namespace EBisLib.Records.WO.Reports
 		/// <summary>The technicians' logs of the order by day (between the dates when UseRange): log_date, tech, item_num, total_hours.</summary>
 		public static DataTable TimeReport_ByDayForTechnician(string dbString, long WO_ID, bool UseRange, string DateFrom, string DateTo)
 		{
-			DateTime from = UseRange ? Convert.ToDateTime(DateFrom).Date : DateTime.MinValue, to = UseRange ? Convert.ToDateTime(DateTo).Date.AddDays(1) : DateTime.MaxValue;
+			DateTime from = UseRange ? Convert.ToDateTime(DateFrom).Date : new DateTime(1753, 1, 1), to = UseRange ? Convert.ToDateTime(DateTo).Date.AddDays(1) : new DateTime(9999, 12, 31);
 			return WOData.Table(dbString,
 				"SELECT l.log_in as log_date, l.tech_name as tech, l.item_num, l.total_hours FROM WO_TechLogs l WHERE l.wo_overview_id = @wo AND l.log_in >= @from AND l.log_in < @to ORDER BY l.log_in, l.tech_name",
 				"@wo", WO_ID, "@from", from, "@to", to);
