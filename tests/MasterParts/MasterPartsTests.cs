@@ -175,7 +175,8 @@ namespace MasterPartsTests
 					{
 						// the part check's question, where it asks, is answered Yes
 						if (f.GetType().Name == "MessageBoxForm" && f.Visible) { f.DialogResult = DialogResult.Yes; break; }
-						if (f is RensaTra.Cores.Cores_New && f.Visible && !filled)
+						// filled once its lists are loaded (closing it earlier stops the loader with an error message)
+						if (f is RensaTra.Cores.Cores_New && f.Visible && !filled && !Get<System.Threading.Thread>(f, "thrLists").IsAlive)
 						{
 							filled = true;
 							Get<ComboBox>(f, "cmbDest").Text = "Stock";

@@ -132,10 +132,10 @@ namespace UpgradeDBTests
                 frm.txtServer.Text = srv.Server;
                 frm.txtUsername.Text = srv.User;
                 frm.txtPassword.Text = srv.Password + "-wrong";
-                // closes the message box that tells of the refused login
+                // closes the message box that tells of the refused login (the newest form open)
                 System.Windows.Forms.Timer t = new System.Windows.Forms.Timer();
                 t.Interval = 200;
-                t.Tick += delegate { foreach (Form f in Application.OpenForms) if (f != frm) { f.Close(); break; } };
+                t.Tick += delegate { Form last = null; foreach (Form f in Application.OpenForms) if (f != frm) last = f; if (last != null) last.Close(); };
                 t.Start();
                 bool ok = frm.TryConnect();
                 t.Stop();
