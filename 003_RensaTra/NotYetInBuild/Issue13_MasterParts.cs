@@ -32,15 +32,6 @@ namespace RensaTra.MasterParts.PartStore.Direct
 {
 	public partial class GetPartPricing : Form { public GetPartPricing() { throw new NotSupportedException("GetPartPricing is not in the build yet"); } }
 }
-namespace RensaTra.Kits.Parts
-{
-	public partial class EditKit : Form { public EditKit() { throw new NotSupportedException("EditKit is not in the build yet"); } }
-	public partial class PartAnalyzer : Form { public PartAnalyzer() { throw new NotSupportedException("PartAnalyzer is not in the build yet"); } }
-}
-namespace RensaTra.Kits.Labor
-{
-	public partial class EditKit : Form { public EditKit() { throw new NotSupportedException("EditKit is not in the build yet"); } }
-}
 namespace RensaTra
 {
 	public partial class mdiMain
@@ -50,10 +41,7 @@ namespace RensaTra
 		private void c1RequestForStock_Click(object sender, ClickEventArgs e) { }
 		private void c1FindOnline_Click(object sender, ClickEventArgs e) { }
 		private void c1PreOrders_Click(object sender, ClickEventArgs e) { }
-		private void c1LaborKits_Click(object sender, ClickEventArgs e) { }
-		private void c1PartsKits_Click(object sender, ClickEventArgs e) { }
 		private void c1LabelDesigner_Click(object sender, ClickEventArgs e) { }
-		private void c1AutoPartPricing_Click(object sender, ClickEventArgs e) { }
 		private void c1OutsidePart_Click(object sender, ClickEventArgs e) { }
 		private void c1Warranty_Click(object sender, ClickEventArgs e) { }
 		private void c1OrderParts_Click(object sender, ClickEventArgs e) { }

@@ -1,7 +1,9 @@
 /*
  * The CAMP command of the Debug menu: asks the CAMP service (avtrak.CampLink, its address and login
  * from the location's options) for the fleet, lets the user pick an aircraft, lists its work
- * packages' tasks and its due list in WO.AvConnect.WO_Import and imports the ticked tasks.
+ * packages' tasks and its due list in WO.AvConnect.WO_Import and imports the ticked tasks: into the
+ * ATA codes where the location's options say so, and into a new work order for the aircraft (made as
+ * Create > Work Order makes it, the aircraft given), one item a task, which then opens.
  */
 using System;
 using System.Data;
@@ -42,6 +44,7 @@ namespace RensaTra
 				if (frm.Continue)
 				{
 					camp.ImportATACodes(frm.dtInfo);
+					ImportIntoNewWorkOrder(camp, chosen.REG, frm.dtInfo);
 				}
 				frm.Dispose();
 			}
@@ -50,6 +53,26 @@ namespace RensaTra
 				Cursor = Cursors.Default;
 				MessageBox.Show(ex.Message, "CAMP", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
+		}
+
+		private void ImportIntoNewWorkOrder(RensaTra.avtrak.CampLink camp, string RegNumber, DataTable Items)
+		{
+			if (Items.Select("Import = true").Length == 0)
+				return;
+			string customer = "", regNumber = RegNumber, rate = "", number = "";
+			if (!WO.Creating.CreatingWORO.CreateWorkOrder(mySettings, this, false, ref customer, ref regNumber, ref rate, ref number, false, ""))
+				return;
+			EBisLib.Records.WO.Overview ov = new EBisLib.Records.WO.Overview(mySettings.dbString, mySettings.strUserName);
+			long id = ov.AddNew(mySettings.glb_LocNow, mySettings.UsingCompany, false, false, regNumber, customer, rate, number);
+			if (rate != "")
+			{
+				ov.Rate_Hour = LanraRel.Config.Rates.GetRate(mySettings.dbString, mySettings.glb_LocNow, mySettings.UsingCompany, false, rate);
+				ov.SaveInfo();
+			}
+			ov.DisposeEverything();
+			camp.AddItems(id, mySettings.strUserName, Items);
+			RefreshLoadWOROIfOpen();
+			GotoWorkOrder(id, 0);
 		}
 	}
 }

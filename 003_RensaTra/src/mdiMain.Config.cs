@@ -152,5 +152,43 @@ namespace RensaTra
 			// CheckAutoToggle flips the check; CheckedChanged keeps the setting.
 		}
 		#endregion
+
+		#region Automatic part pricing, accounting integration log, on the job training reports
+		private void c1AutoPartPricing_Click(object sender, ClickEventArgs e)
+		{
+			RensaTra.Config.AutoPartPricing frm = new RensaTra.Config.AutoPartPricing(mySettings, false);
+			frm.ShowDialog(this);
+			frm.Dispose();
+		}
+
+		private void c1AccountingLog_Click(object sender, ClickEventArgs e)
+		{
+			if (mySMALog == null)
+			{
+				mySMALog = new RensaTra.Accounting.SBA_Log(mySettings);
+				mySMALog.Closed += new EventHandler(mySMALog_Closed);
+				mySMALog.MdiParent = this;
+			}
+			mySMALog.Show();
+			mySMALog.Select();
+			mySMALog.Focus();
+		}
+
+		private void mySMALog_Closed(object sender, EventArgs e)
+		{
+			if (mySMALog != null)
+			{
+				mySMALog.Closed -= new EventHandler(mySMALog_Closed);
+				mySMALog = null;
+			}
+		}
+
+		private void c1OTJReports_Click(object sender, ClickEventArgs e)
+		{
+			RensaTra.WO.Reports.OnTheJobReport frm = new RensaTra.WO.Reports.OnTheJobReport(mySettings);
+			frm.ShowDialog(this);
+			frm.Dispose();
+		}
+		#endregion
 	}
 }

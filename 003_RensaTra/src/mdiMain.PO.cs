@@ -245,6 +245,160 @@ namespace RensaTra
 		}
 		#endregion
 
+		#region Purchase orders
+		//--------------------------------------
+		private void c1Create_PartsPO_Click(object sender, ClickEventArgs e)
+		{
+			CreatePO(false);
+		}
+
+		//--------------------------------------
+		private void c1Create_ServicePO_Click(object sender, ClickEventArgs e)
+		{
+			CreatePO(true);
+		}
+
+		//--------------------------------------
+		/// <summary>A new P/O for the vendor the user picks, opened on its screen.</summary>
+		private void CreatePO(bool IsService)
+		{
+			string vendor = RensaTra.MultiUse.SelectVendor.ShowScreen(mySettings, true);
+			if (vendor == "")
+			{
+				return;
+			}
+			long id = EBisLib.Records.PO.PO_Overview.CreateNew(mySettings.dbString, mySettings.strUserName, mySettings.glb_LocNow, mySettings.MainCompany, vendor, IsService, "");
+			OpenPO(id, IsService);
+		}
+
+		//--------------------------------------
+		/// <summary>Go to P/O: the purchase orders' start screen.</summary>
+		private void c1PurchaseOrders_Click(object sender, ClickEventArgs e)
+		{
+			if (myFrm_POLoad == null)
+			{
+				myFrm_POLoad = new RensaTra.PO.POLoad(mySettings);
+				myFrm_POLoad.Closed += new System.EventHandler(myFrm_POLoad_Closed);
+				myFrm_POLoad.Load_PurchaseOrderNumber += new RensaTra.PO.LoadPurchaseOrderNumber(OpenPO);
+				myFrm_POLoad.Load_CreatePOScreen += new RensaTra.PO.LoadCreatePOScreen(CreatePO);
+				myFrm_POLoad.Load_List += new RensaTra.PO.LoadList(ShowPOList);
+				myFrm_POLoad.MdiParent = this;
+			}
+			myFrm_POLoad.Show();
+			myFrm_POLoad.Select();
+			myFrm_POLoad.Focus();
+		}
+
+		//--------------------------------------
+		private void myFrm_POLoad_Closed(object sender, EventArgs e)
+		{
+			if (myFrm_POLoad != null)
+			{
+				myFrm_POLoad.Closed -= new System.EventHandler(myFrm_POLoad_Closed);
+				myFrm_POLoad.Load_PurchaseOrderNumber -= new RensaTra.PO.LoadPurchaseOrderNumber(OpenPO);
+				myFrm_POLoad.Load_CreatePOScreen -= new RensaTra.PO.LoadCreatePOScreen(CreatePO);
+				myFrm_POLoad.Load_List -= new RensaTra.PO.LoadList(ShowPOList);
+				myFrm_POLoad = null;
+			}
+		}
+
+		//--------------------------------------
+		/// <summary>The list of P/Os of a kind (the vendor, part or tracking number typed on the start screen for those).</summary>
+		private void ShowPOList(RensaTra.PO.POListingTypes listType)
+		{
+			if (myFrm_POList == null)
+			{
+				myFrm_POList = new RensaTra.PO.POList(mySettings);
+				myFrm_POList.Closed += new System.EventHandler(myFrm_POList_Closed);
+				myFrm_POList.Load_PurchaseOrderNumber += new RensaTra.PO.LoadPurchaseOrderNumber(OpenPO);
+				myFrm_POList.MdiParent = this;
+			}
+			myFrm_POList.LoadList(listType, myFrm_POLoad != null ? myFrm_POLoad.FilterText : "");
+			myFrm_POList.Show();
+			myFrm_POList.Select();
+			myFrm_POList.Focus();
+		}
+
+		//--------------------------------------
+		private void myFrm_POList_Closed(object sender, EventArgs e)
+		{
+			if (myFrm_POList != null)
+			{
+				myFrm_POList.Closed -= new System.EventHandler(myFrm_POList_Closed);
+				myFrm_POList.Load_PurchaseOrderNumber -= new RensaTra.PO.LoadPurchaseOrderNumber(OpenPO);
+				myFrm_POList = null;
+			}
+		}
+
+		//--------------------------------------
+		/// <summary>Opens P/O ID on the screen of its kind.</summary>
+		private void OpenPO(long ID)
+		{
+			EBisLib.Records.PO.PO_Overview ov = new EBisLib.Records.PO.PO_Overview(mySettings.dbString, mySettings.strUserName);
+			ov.Load(ID);
+			OpenPO(ID, ov.IsService);
+		}
+
+		//--------------------------------------
+		/// <summary>Shows P/O ID on the parts or the service P/O screen (one of each, built on first use).</summary>
+		public void OpenPO(long ID, bool IsService)
+		{
+			RensaTra.PO.POMainScreen frm = IsService ? myFrm_PO_Serv : myFrm_PO_Parts;
+			if (frm == null)
+			{
+				frm = new RensaTra.PO.POMainScreen(mySettings, myDCG_Parts, IsService);
+				frm.Closed += new System.EventHandler(myFrm_PO_Closed);
+				frm.Load_Vendor += new RensaTra.PO.LoadVendor(PO_LoadVendor);
+				frm.Changed_Status += new RensaTra.PO.ChangedStatus(PO_ChangedStatus);
+				frm.MdiParent = this;
+				if (IsService)
+				{
+					myFrm_PO_Serv = frm;
+				}
+				else
+				{
+					myFrm_PO_Parts = frm;
+				}
+			}
+			frm.LoadPO(ID);
+			frm.Show();
+			frm.Select();
+			frm.Focus();
+		}
+
+		//--------------------------------------
+		private void PO_LoadVendor(string VendorName)
+		{
+			c1Vendors_Click(null, null);
+		}
+
+		//--------------------------------------
+		private void PO_ChangedStatus(bool IsServicePO, string OldStatus, string NewStatus)
+		{
+			if (myFrm_POList != null)
+			{
+				myFrm_POList.RefreshList();
+			}
+		}
+
+		//--------------------------------------
+		private void myFrm_PO_Closed(object sender, EventArgs e)
+		{
+			RensaTra.PO.POMainScreen frm = (RensaTra.PO.POMainScreen)sender;
+			frm.Closed -= new System.EventHandler(myFrm_PO_Closed);
+			frm.Load_Vendor -= new RensaTra.PO.LoadVendor(PO_LoadVendor);
+			frm.Changed_Status -= new RensaTra.PO.ChangedStatus(PO_ChangedStatus);
+			if (frm == myFrm_PO_Parts)
+			{
+				myFrm_PO_Parts = null;
+			}
+			if (frm == myFrm_PO_Serv)
+			{
+				myFrm_PO_Serv = null;
+			}
+		}
+		#endregion
+
 		#region Discount Codes
 		//--------------------------------------
 		private void c1DiscountCodes_Click(object sender, ClickEventArgs e)

@@ -1,6 +1,6 @@
 /*
  * The administration menu (Admin > Show Admin Menu): one button for each admin screen. Screens
- * open inside the main window (the MdiParent of this form); the backup asks for a file and runs
+ * open inside the main window (the MdiParent of this form), moving a W/O item among them; the backup asks for a file and runs
  * at once. The window's place is kept per user under "AdminMain" (WindowSettings).
  */
 using System;
@@ -38,6 +38,7 @@ namespace RensaTra.Admin
 			AddButton("cmdAddLocation", "Add &Location...", new EventHandler(cmdAddLocation_Click));
 			AddButton("cmdDiscountLevels", "Discount Code &Levels...", new EventHandler(cmdDiscountLevels_Click));
 			AddButton("cmdAcctWOTypes", "&Accounting W/O Types...", new EventHandler(cmdAcctWOTypes_Click));
+			AddButton("cmdMoveWOItem", "Move &W/O Item...", new EventHandler(cmdMoveWOItem_Click));
 			this.ClientSize = new Size(256, pnlButtons.Controls.Count * 31 + 16);
 
 			this.Load += new EventHandler(AdminMain_Load);
@@ -131,6 +132,11 @@ namespace RensaTra.Admin
 			if (supplier == "")
 				return;
 			ShowScreen(new RensaTra.Config.DiscountCodes_Levels(mySettings, supplier));
+		}
+
+		private void cmdMoveWOItem_Click(object sender, EventArgs e)
+		{
+			ShowScreen(new WO_MoveItem(mySettings));
 		}
 
 		private void cmdAcctWOTypes_Click(object sender, EventArgs e)

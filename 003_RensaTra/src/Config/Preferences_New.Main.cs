@@ -52,11 +52,12 @@ namespace RensaTra.Config
 			myOptions.GetActualDataTable();
 			myOptions_All = new Options_All(mySettings.dbString);
 			myOptions_All.LoadInfo();
-			myLogBook = new LogBook(mySettings.dbString, mySettings.glb_LocNow);
+			myLogBook = new LogBook(myOptions);
 			myLogBook.LoadInfo();
 			mflgLoading = true;
 			LoadWOOptions_01();
 			mflgLoading = false;
+			LoadOtherTabs();
 		}
 
 		private void InitializeComponent()
@@ -100,10 +101,6 @@ namespace RensaTra.Config
 			DataTable dt = new DataTable();
 			dt.Columns.Add("row", typeof(System.Int32));
 			return dt;
-		}
-
-		private void c1UserOptions_DoubleClick(object sender, System.EventArgs e)
-		{
 		}
 
 		#region USERS

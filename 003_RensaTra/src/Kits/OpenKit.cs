@@ -432,17 +432,17 @@ namespace RensaTra.Kits
             rptInfo.ReportName = "List of Labor Kits";
             rptInfo.logoPrefs = LanraRel.Config.CompanyLogo.GetLogoInfo(mySettings.dbString, mySettings.UsingCompany_ForReports, mySettings.glb_LocNow);
 
-            if (rptInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.logoFrame)
+            if (rptInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Square_Logo)
             {
-                rptInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.headerWithFrame;
+                rptInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.CommonSizeLogo;
             }
-            else if (rptInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.logoText)
+            else if (rptInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Long_Logo)
             {
-                rptInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.headerWithoutFrame;
+                rptInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.LargeLogo;
             }
             else
             {
-                rptInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.headerNetwork;
+                rptInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.NoLogo;
             }
 
 
@@ -470,21 +470,21 @@ namespace RensaTra.Kits
             rptInfo.ReportName = "List of Parts Kits";
             rptInfo.logoPrefs = LanraRel.Config.CompanyLogo.GetLogoInfo(mySettings.dbString, mySettings.UsingCompany_ForReports, mySettings.glb_LocNow);
 
-            if (rptInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.logoFrame)
+            if (rptInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Square_Logo)
             {
-                rptInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.headerWithFrame;
+                rptInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.CommonSizeLogo;
             }
-            else if (rptInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.logoText)
+            else if (rptInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Long_Logo)
             {
-                rptInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.headerWithoutFrame;
+                rptInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.LargeLogo;
             }
-            else if (rptInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.logoTrust)
+            else if (rptInfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo)
             {
-                rptInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.headerForTrust;
+                rptInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.HugeLogo;
             }
             else
             {
-                rptInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.headerNetwork;
+                rptInfo.myType = EBisLib.Customize.Reports.PageHeaderChoice.NoLogo;
             }
 
 

@@ -550,7 +550,6 @@ namespace RensaTra.MasterParts
 		private void c1ListInspect_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("The inspection list"); }
 		private void Preview_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("The part's printout"); }
 		private void c1Print_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("The part's printout"); }
-		private void c1AllPartsNeeded_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("All parts needed for W/Os and R/Os"); }
 		private void c1Rotables_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Rotables"); }
 		private void c1RequestedStock_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Requested stock"); }
 		private void c1Supplier_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("The supplier's parts list"); }

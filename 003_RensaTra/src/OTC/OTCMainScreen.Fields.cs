@@ -127,8 +127,5 @@ namespace RensaTra.OTC
 		private System.Windows.Forms.Label lblRestock;
 		private System.Windows.Forms.GroupBox groupBox2;
 		private System.Windows.Forms.Label lblBackOrder;
-		private System.Drawing.Size AutoScaleBaseSize;
-		private System.Drawing.Size ClientSize;
-		private System.Drawing.Font Font;
 	}
 }

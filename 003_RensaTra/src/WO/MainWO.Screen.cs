@@ -459,9 +459,12 @@ namespace RensaTra.WO
 			try
 			{
 				myOv.Status = cmbStatus.Text;
-				if (myOv.IsStatusCompleted() && myOv.Date_Completed == "")
+				bool completedNow = myOv.IsStatusCompleted() && myOv.Date_Completed == "";
+				if (completedNow)
 					myOv.Date_Completed = DateTime.Now.ToShortDateString();
 				myOv.SaveInfo();
+				if (completedNow)
+					SubmitToCamp();
 				LoadHeader();
 				LoadItemToScreen();
 			}

@@ -4,8 +4,9 @@
  * camp_url_ac serves the aircraft calls (fleet, due list), camp_url_wo the work order calls (work
  * packages, maintenance events); camp_import_ata adds each imported task to the ATA codes, limited to
  * the aircraft when camp_import_ata_limitnnum is set. A work package's tasks are listed in the rows
- * WO.AvConnect.WO_Import shows, and the rows put on a work order go back, once it is done, as
- * maintenance events.
+ * WO.AvConnect.WO_Import shows; the ticked ones become the items of a new work order (their task code
+ * as the item's ATA code), and the items of a completed work order whose ATA code is one of the
+ * aircraft's tasks go back as maintenance events.
  */
 using System;
 using System.Data;
@@ -21,6 +22,8 @@ namespace RensaTra.avtrak
 		private CorridorServicePort svcWO;
 		public bool Import_ATA = false;
 		public bool Import_ATA_LimitNNum = false;
+		/// <summary>The location has the work order calls' address (camp_url_wo) set.</summary>
+		public bool IsSetUp = false;
 
 		public CampLink(string dbString, string LocID)
 		{
@@ -41,6 +44,7 @@ namespace RensaTra.avtrak
 			}
 			svcAC = Service(urlAC, user, pass);
 			svcWO = Service(urlWO, user, pass);
+			IsSetUp = urlWO != "";
 		}
 
 		private static CorridorServicePort Service(string Url, string User, string Password)
@@ -158,6 +162,54 @@ namespace RensaTra.avtrak
 				cmd.Parameters.AddWithValue("@est_hours", r["EstHours"] == DBNull.Value ? 0d : Convert.ToDouble(r["EstHours"]));
 				AccessSP.NonQuery(dbString, "WO_ATACode_ImportFromCamp", cmd);
 			}
+		}
+
+		/// <summary>
+		/// Puts each task ticked for import on work order WO_ID as an item of its own: the task's
+		/// description as the discrepancy, its code as the ATA code, its estimated hours.
+		/// </summary>
+		public void AddItems(long WO_ID, string UserName, DataTable Items)
+		{
+			foreach (DataRow r in Items.Rows)
+			{
+				if (!(r["Import"] is bool) || !(bool)r["Import"]) continue;
+				EBisLib.Records.WO.Estimate est = new EBisLib.Records.WO.Estimate(dbString, UserName);
+				est.AddNewItem(WO_ID);
+				est.Discrepancy = r["Discrepancy"].ToString();
+				est.ATA_Code = r["AvConnectCharID"].ToString();
+				est.Est_Hours = r["EstHours"] == DBNull.Value ? 0d : Convert.ToDouble(r["EstHours"]);
+				est.SaveInfo();
+				est.DisposeEverything();
+			}
+		}
+
+		/// <summary>
+		/// Reports the items of completed work order WO_ID (number WONumber, aircraft RegNumber) whose
+		/// ATA code is one of the aircraft's tasks, rejected and continued ones left out, as done on
+		/// DateDone with the hours of labor on each; nothing where CAMP does not track the aircraft.
+		/// </summary>
+		public ScheduledMaintenance[] SubmitWorkOrder(long WO_ID, string RegNumber, string WONumber, DateTime DateDone)
+		{
+			AirframeInformationSegmentType ac = Array.Find(Fleet(), a => a.REG == RegNumber);
+			if (ac == null) return new ScheduledMaintenance[0];
+			DataTable items = ImportItems(ac);
+			foreach (DataRow r in items.Rows) r["Import"] = false;
+			foreach (DataRow i in EBisLib.Records.WO.Estimate.ListItems(dbString, WO_ID).Rows)
+			{
+				if (i["item_status"].ToString() == "Rejected" || i["item_status"].ToString() == "Continued") continue;
+				EBisLib.Records.WO.Estimate est = new EBisLib.Records.WO.Estimate(dbString, "");
+				est.Load(Convert.ToInt64(i["id"]));
+				DataRow[] task = items.Select("AvConnectCharID = '" + est.ATA_Code.Replace("'", "''") + "' AND Import = false");
+				est.DisposeEverything();
+				if (task.Length == 0) continue;
+				decimal hours = 0m;
+				foreach (DataRow s in EBisLib.Records.WO.Service.ListForItem(dbString, Convert.ToInt64(i["id"])).Rows)
+					hours += Convert.ToDecimal(s["time_hours"]);
+				task[0]["Import"] = true;
+				task[0]["ActualHrs"] = hours;
+			}
+			if (items.Select("Import = true").Length == 0) return new ScheduledMaintenance[0];
+			return SubmitCompleted(ac, WONumber, DateDone, items);
 		}
 
 		/// <summary>

@@ -333,7 +333,9 @@ CREATE TABLE WO_Overview (
     tax_rate_above float NOT NULL DEFAULT 0,
     tax_rate_below float NOT NULL DEFAULT 0,
     tax_rate_breakoff float NOT NULL DEFAULT 0,
-    warranty_date datetime NULL
+    warranty_date datetime NULL,
+    totals_exported datetime NULL,
+    totals_exported_warr datetime NULL
 );
 
 CREATE TABLE WO_Status (
@@ -487,7 +489,21 @@ CREATE TABLE Users (
     acc_AC_photos bit NOT NULL DEFAULT 1,
     acc_AC_files bit NOT NULL DEFAULT 1,
     acc_Cust_photos bit NOT NULL DEFAULT 1,
-    acc_Cust_files bit NOT NULL DEFAULT 1
+    acc_Cust_files bit NOT NULL DEFAULT 1,
+    timeclock_start24 varchar(10) NULL,
+    name_first varchar(50) NULL,
+    name_last varchar(50) NULL,
+    wo_login_notintclock bit NOT NULL DEFAULT 0,
+    is_general_login bit NOT NULL DEFAULT 0,
+    wo_category_override varchar(50) NULL,
+    ro_category_override varchar(50) NULL,
+    wo_department_override varchar(50) NULL,
+    ro_department_override varchar(50) NULL,
+    license_expires varchar(30) NULL,
+    license2_expires varchar(30) NULL,
+    license2_name varchar(50) NULL,
+    scheduler_groups varchar(255) NULL,
+    employee_id varchar(50) NULL
 );
 
 CREATE TABLE Vendors (
@@ -575,7 +591,11 @@ CREATE TABLE Company (
     extra_companies int NOT NULL DEFAULT 0,
     mloc_companies int NOT NULL DEFAULT 0,
     support_end varchar(20) NULL,
-    support_notes varchar(1000) NULL
+    support_notes varchar(1000) NULL,
+    city varchar(50) NULL,
+    phone_otc varchar(50) NULL,
+    fax_otc varchar(50) NULL,
+    airport_id varchar(50) NULL
 );
 
 CREATE TABLE Compliance_Airframe (
@@ -1032,7 +1052,54 @@ CREATE TABLE OTC_Overview (
     ship_billto varchar(1000) NULL,
     ship_shipto varchar(1000) NULL,
     backorder_text varchar(100) NULL,
-    tax_breakdown_final text NULL
+    tax_breakdown_final text NULL,
+    quote_num varchar(50) NULL,
+    restock_fee float NOT NULL DEFAULT 0,
+    ship_in_cost float NOT NULL DEFAULT 0,
+    ship_out_cost float NOT NULL DEFAULT 0,
+    ship_to varchar(50) NULL,
+    ship_other varchar(1000) NULL,
+    export_license bit NOT NULL DEFAULT 0,
+    partsstore_order_id bigint NOT NULL DEFAULT 0,
+    partsstore_sent_ship bit NOT NULL DEFAULT 0
+);
+
+CREATE TABLE OTC_UsageTax (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    otc_id bigint NOT NULL DEFAULT 0,
+    aog bit NOT NULL DEFAULT 0,
+    drop_ship bit NOT NULL DEFAULT 0,
+    hazardous bit NOT NULL DEFAULT 0,
+    misc_charges bit NOT NULL DEFAULT 0,
+    parts bit NOT NULL DEFAULT 0,
+    shipping_in bit NOT NULL DEFAULT 0,
+    shipping_out bit NOT NULL DEFAULT 0,
+    max_amount float NOT NULL DEFAULT 0,
+    min_amount float NOT NULL DEFAULT 0,
+    tax_percentage float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE OTC_Pics (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NULL,
+    filename varchar(100) NULL,
+    caption varchar(255) NULL,
+    not_pic bit NULL
+);
+
+CREATE TABLE Options_OTC_UsageTax (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    loc_id varchar(50) NULL,
+    aog bit NOT NULL DEFAULT 0,
+    drop_ship bit NOT NULL DEFAULT 0,
+    hazardous bit NOT NULL DEFAULT 0,
+    misc_charges bit NOT NULL DEFAULT 0,
+    parts bit NOT NULL DEFAULT 0,
+    shipping_in bit NOT NULL DEFAULT 0,
+    shipping_out bit NOT NULL DEFAULT 0,
+    max_amount float NOT NULL DEFAULT 0,
+    min_amount float NOT NULL DEFAULT 0,
+    tax_percentage float NOT NULL DEFAULT 0
 );
 
 CREATE TABLE OTC_Parts_Kit (
@@ -1065,7 +1132,8 @@ CREATE TABLE OTC_Parts (
     is_pk_pn_with_subkit varchar(10) NULL,
     show_net bit NOT NULL DEFAULT 0,
     serial varchar(50) NULL,
-    condition varchar(50) NULL
+    condition varchar(50) NULL,
+    taxable bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Options (
@@ -1141,6 +1209,9 @@ CREATE TABLE Options (
     otc_show_taxed_parts bit NOT NULL DEFAULT 0,
     otc_show_tax_breakdown bit NOT NULL DEFAULT 0,
     otc_show_tax_breakdown_final bit NOT NULL DEFAULT 0,
+    otc_quote_sortbydatecreate bit NOT NULL DEFAULT 0,
+    otc_invoice_sortbydatecreate bit NOT NULL DEFAULT 0,
+    otc_askfordatecompleted bit NOT NULL DEFAULT 0,
     otc_show_cust_discount bit NOT NULL DEFAULT 0,
     line_show_cust_discounts bit NOT NULL DEFAULT 0,
     line_show_tax_breakdown bit NOT NULL DEFAULT 0,
@@ -1280,10 +1351,32 @@ CREATE TABLE Options (
     wo_lb_show_techs_above_disclaimer bit NOT NULL DEFAULT 0,
     use_ap_ia bit NOT NULL DEFAULT 0,
     pick_lb_items bit NOT NULL DEFAULT 0,
-    wo_noinsert_lkitname bit NOT NULL DEFAULT 0
+    wo_noinsert_lkitname bit NOT NULL DEFAULT 0,
+    accounting_usingsba bit NOT NULL DEFAULT 0,
+    accounting_sba_accountsset bit NOT NULL DEFAULT 0,
+    accounting_password varchar(50) NULL,
+    ro_default_type varchar(50) NULL,
+    mparts_default_parttype varchar(50) NULL,
+    mparts_default_condition varchar(50) NULL,
+    otc_askbeforequote varchar(255) NULL,
+    otc_askbeforeinvoice varchar(255) NULL,
+    otc_restock_percent float NOT NULL DEFAULT 0,
+    woro_converted_status varchar(50) NULL,
+    custom_prefix varchar(10) NULL,
+    custom_min_digits int NOT NULL DEFAULT 0,
+    tax_otc_parts bit NOT NULL DEFAULT 0,
+    tax_rate_fuel float NOT NULL DEFAULT 0,
+    tax_fuel_defuel bit NOT NULL DEFAULT 0,
+    camp_username varchar(50) NULL,
+    camp_password varchar(50) NULL,
+    camp_url_ac varchar(255) NULL,
+    camp_url_wo varchar(255) NULL,
+    camp_import_ata bit NOT NULL DEFAULT 0,
+    camp_import_ata_limitnnum bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Options_All (
+    po_receive_warranty_blank bit NOT NULL DEFAULT 0,
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     def_status varchar(50) NULL,
     default_department_woro varchar(50) NULL,
@@ -1331,7 +1424,14 @@ CREATE TABLE Options_All (
     logbook_fullpage_hdralways bit NOT NULL DEFAULT 0,
     wo_signoffs_doall bit NOT NULL DEFAULT 0,
     signoffs_priority_removeonly bit NOT NULL DEFAULT 0,
-    log_wo_txt_chg bit NOT NULL DEFAULT 0
+    log_wo_txt_chg bit NOT NULL DEFAULT 0,
+    log_integration bit NOT NULL DEFAULT 0,
+    wo_onlyopen_newitems varchar(255) NULL,
+    thousand_separator varchar(5) NULL,
+    proxy_server varchar(100) NULL,
+    cores_daysahead int NOT NULL DEFAULT 0,
+    backup_warning_days int NOT NULL DEFAULT 0,
+    avconnect_url varchar(255) NULL
 );
 
 CREATE TABLE Options_AutoPartPricing (
@@ -1343,7 +1443,8 @@ CREATE TABLE Options_AutoPartPricing (
 CREATE TABLE Options_PO_Departments (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     department_name varchar(50) NULL,
-    loc_id varchar(50) NULL
+    loc_id varchar(50) NULL,
+    prefix varchar(10) NULL
 );
 
 CREATE TABLE Options_Shipping (
@@ -1381,7 +1482,48 @@ CREATE TABLE PO_Overview (
     shipping float NOT NULL DEFAULT 0,
     tax float NOT NULL DEFAULT 0,
     date_completed datetime NULL,
-    currency_name varchar(50) NULL
+    currency_name varchar(50) NULL,
+    tracking_number varchar(50) NULL,
+    rma_number varchar(50) NULL,
+    approval_date datetime NULL,
+    use_vendor_ship_to bit NOT NULL DEFAULT 0,
+    partsstore_order_id bigint NOT NULL DEFAULT 0,
+    partsstore_is_mfg bit NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PO_Reminders (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    user_id int NOT NULL DEFAULT 0,
+    remind1 varchar(100) NULL,
+    remind1_at datetime NULL,
+    remind1_to varchar(50) NULL,
+    remind2 varchar(100) NULL,
+    remind2_at datetime NULL,
+    remind2_to varchar(50) NULL,
+    remind3 varchar(100) NULL,
+    remind3_at datetime NULL,
+    remind3_to varchar(50) NULL,
+    remind4 varchar(100) NULL,
+    remind4_at datetime NULL,
+    remind4_to varchar(50) NULL,
+    remind5 varchar(100) NULL,
+    remind5_at datetime NULL,
+    remind5_to varchar(50) NULL
+);
+
+CREATE TABLE PO_Parts_ShipInfo (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    part_number varchar(50) NULL,
+    invoice varchar(50) NULL,
+    lot varchar(50) NULL,
+    condition varchar(50) NULL,
+    serial varchar(50) NULL,
+    shelf_life varchar(50) NULL,
+    price_each float NOT NULL DEFAULT 0,
+    qty float NOT NULL DEFAULT 0,
+    qty_processed float NOT NULL DEFAULT 0
 );
 
 CREATE TABLE PO_Parts (
@@ -1875,6 +2017,14 @@ CREATE TABLE MParts_Pics (
     not_pic bit NOT NULL DEFAULT 0
 );
 
+CREATE TABLE Users_Pics (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    caption varchar(255) NULL,
+    filename varchar(255) NULL,
+    not_pic bit NOT NULL DEFAULT 0
+);
+
 CREATE TABLE MParts_VendorPricing (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     part_number varchar(50) NULL,
@@ -1887,7 +2037,8 @@ CREATE TABLE MParts_PriceMatrix (
     loc_id varchar(50) NULL,
     cost_from float NOT NULL DEFAULT 0,
     cost_to float NOT NULL DEFAULT 0,
-    markup float NOT NULL DEFAULT 0
+    markup float NOT NULL DEFAULT 0,
+    is_online bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Obbero_Info (
@@ -2241,7 +2392,8 @@ CREATE TABLE Instructions (
     ro_ps_conformity_text text NULL,
     ro_ps_delivery_header varchar(100) NULL,
     ro_ps_delivery_text text NULL,
-    ro_statement text NULL
+    ro_statement text NULL,
+    wo_warranty text NULL
 );
 
 CREATE TABLE RO_Disclaimers (
@@ -2613,6 +2765,13 @@ AS
 SELECT o.work_order, isnull(o.nnumber,'') AS nnumber, isnull(a.serial,'') AS serial, ltrim(isnull(a.year,'') + ' ' + isnull(a.make,'') + ' ' + isnull(a.model,'')) AS acinfo,
 ltrim(isnull(a.year,'') + ' ' + isnull(a.make,'') + ' ' + isnull(a.model,'')) AS ac_info, isnull(e.[grouping],'') AS group_name, e.item_num, e.discrep, e.caction
 FROM WO_Estimate e JOIN WO_Overview o ON o.id = e.fid LEFT JOIN Aircraft a ON a.nnumber = o.nnumber WHERE e.fid = @wo_id ORDER BY isnull(e.[grouping],''), e.item_num;
+
+-- moves item @id (with its parts, labor and repairs, which hang on it, and its technicians' logs) to order @fid as item @item_num (Admin > Move W/O Item)
+CREATE PROCEDURE WO_MoveSingleItem
+@user_id bigint, @fid bigint, @id bigint, @item_num int
+AS
+UPDATE WO_Estimate SET fid = @fid, item_num = @item_num WHERE id = @id
+UPDATE WO_TechLogs SET wo_overview_id = @fid, item_num = @item_num, work_order = (SELECT work_order FROM WO_Overview WHERE id = @fid) WHERE wo_estimate_id = @id;
 
 -- first rows of a new catalog: the settings row shared by all locations, and a first user who can log in
 INSERT INTO Options_All DEFAULT VALUES;

@@ -50,11 +50,11 @@ namespace LanraRel.Config
 
 		public string WorkOrder_PartsEstimate { get { return Text("wo_parts_estimate"); } }
 		public string WorkOrder_PartsInvoice { get { return Text("wo_parts_invoice"); } }
-		public string LineService_Invoice { get { return Text("line_invoice"); } }
-		public string PurchaseOrder_Parts { get { return Text("po_parts"); } }
-		public string PurchaseOrder_Service { get { return Text("po_service"); } }
-		public string PurchaseOrder_RequestPricing { get { return Text("po_request_pricing"); } }
-		public string PurchaseOrder_RequestPricing_Bold { get { return Text("po_request_pricing_bold"); } }
+		public string LineService_Invoice { get { return Text("line_invoice"); } set { Set("line_invoice", value); } }
+		public string PurchaseOrder_Parts { get { return Text("po_parts"); } set { Set("po_parts", value); } }
+		public string PurchaseOrder_Service { get { return Text("po_service"); } set { Set("po_service", value); } }
+		public string PurchaseOrder_RequestPricing { get { return Text("po_request_pricing"); } set { Set("po_request_pricing", value); } }
+		public string PurchaseOrder_RequestPricing_Bold { get { return Text("po_request_pricing_bold"); } set { Set("po_request_pricing_bold", value); } }
 		public string OTC_Quote { get { return Text("otc_quote"); } }
 		public string OTC_Invoice { get { return Text("otc_invoice"); } }
 		public string OTC_Return { get { return Text("otc_return"); } }

@@ -14,6 +14,12 @@ namespace LanraRel.Config
 			cfg_Options = new Options(ConnectionString, LocationID);
 		}
 
+		/// <summary>On the location's options Options (the preferences' own, saved with them).</summary>
+		public LogBook(Options Options)
+		{
+			cfg_Options = Options;
+		}
+
 		public void LoadInfo()
 		{
 			cfg_Options.LoadInfo();
@@ -31,5 +37,17 @@ namespace LanraRel.Config
 		public bool LogBookHelper_UseOnlyCorrectiveAction { get { return Cfg_Flag("lbhelper_only_caction"); } }
 		public bool Use_AP_or_IA_OnLabels { get { return Cfg_Flag("use_ap_ia"); } }
 		#endregion
-	}
+	
+		#region Label footers (columns of the location's Options row)
+		private void Cfg_Set(string Column, object Value)
+		{
+			cfg_Options.GetActualDataTable().Rows[0][Column] = Value;
+			cfg_Options.IsDirty = true;
+		}
+
+		public string LogBook_Footer_Default_Company1 { get { return cfg_Options.GetActualDataTable().Rows[0]["lb_footer_main"].ToString(); } set { Cfg_Set("lb_footer_main", value); } }
+		public string LogBook_Footer_Default_Company2 { get { return cfg_Options.GetActualDataTable().Rows[0]["lb_footer_other"].ToString(); } set { Cfg_Set("lb_footer_other", value); } }
+
+		#endregion
+}
 }

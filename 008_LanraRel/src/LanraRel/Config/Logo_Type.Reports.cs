@@ -7,7 +7,11 @@ namespace LanraRel.Config
 		Square_Logo = 1,
 		Long_Logo = 2,
 		/// <summary>A logo across the page; the company name and address go below it.</summary>
-		Super_Long_Logo = 3
+		Super_Long_Logo = 3,
+		/// <summary>The logo file kept on the network (shared by the companies).</summary>
+		Company_Network = 4,
+		/// <summary>The logo with the company's tax ID.</summary>
+		TaxID_Logo = 5
 	}
 
 	/// <summary>Where the logo picture sits inside its frame.</summary>

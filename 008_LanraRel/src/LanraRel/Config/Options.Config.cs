@@ -243,4 +243,33 @@ namespace LanraRel.Config
 			Row.Table.AcceptChanges();
 		}
 	}
+
+	public partial class Options
+	{
+		#region The location's fields of the preferences' other tabs
+		private string Cfg_Str(string Column)
+		{
+			DataRow r = GetActualDataTable().Rows[0];
+			return r.Table.Columns.Contains(Column) ? r[Column].ToString() : "";
+		}
+
+		private void Cfg_Set(string Column, object Value)
+		{
+			GetActualDataTable().Rows[0][Column] = Value;
+			IsDirty = true;
+		}
+
+		public bool Accounting_UsingSBA { get { return Cfg_Flag("accounting_usingsba"); } set { Cfg_Set("accounting_usingsba", value); } }
+		public bool Accounting_SBA_AccountsAreSet { get { return Cfg_Flag("accounting_sba_accountsset"); } set { Cfg_Set("accounting_sba_accountsset", value); } }
+		public string Accounting_PasswordToComplete { get { return Cfg_Str("accounting_password"); } set { Cfg_Set("accounting_password", value); } }
+		public string RO_DefaultType { get { return Cfg_Str("ro_default_type"); } set { Cfg_Set("ro_default_type", value); } }
+		public string MParts_DefaultPartType { get { return Cfg_Str("mparts_default_parttype"); } set { Cfg_Set("mparts_default_parttype", value); } }
+		public string MParts_DefaultCondition { get { return Cfg_Str("mparts_default_condition"); } set { Cfg_Set("mparts_default_condition", value); } }
+		public string OTC_AskBeforeQuote { get { return Cfg_Str("otc_askbeforequote"); } set { Cfg_Set("otc_askbeforequote", value); } }
+		public string OTC_AskBeforeInvoice { get { return Cfg_Str("otc_askbeforeinvoice"); } set { Cfg_Set("otc_askbeforeinvoice", value); } }
+		public double OTC_RestockPercent { get { string s = Cfg_Str("otc_restock_percent"); return s == "" ? 0 : Convert.ToDouble(s); } set { Cfg_Set("otc_restock_percent", value); } }
+		public string WORO_ConvertedQuote_Status { get { return Cfg_Str("woro_converted_status"); } set { Cfg_Set("woro_converted_status", value); } }
+		public string Rename_Tax { get { return Cfg_Str("rename_tax"); } set { Cfg_Set("rename_tax", value); } }
+		#endregion
+	}
 }

@@ -1,6 +1,7 @@
 /*
  * The options of every location (table Options_All, one row) as the preferences screen edits them.
  */
+using System;
 using System.Data;
 using CalvaTia.Data;
 
@@ -55,5 +56,37 @@ namespace LanraRel.Config
 		public bool WO_Signoffs_Priority_RemoveOnly { get { return Cfg_Flag("signoffs_priority_removeonly"); } }
 		public bool WO_TrackDiscrepCactionChanges { get { return Cfg_Flag("log_wo_txt_chg"); } }
 		#endregion
-	}
+	
+		#region The fields of every location on the preferences' other tabs
+		private string Cfg_Str(string Column)
+		{
+			return cfg_Row.Table.Columns.Contains(Column) ? cfg_Row[Column].ToString() : "";
+		}
+
+		private int Cfg_Int(string Column)
+		{
+			string s = Cfg_Str(Column);
+			return s == "" ? 0 : Convert.ToInt32(s);
+		}
+
+		private void Cfg_Set(string Column, object Value)
+		{
+			cfg_Row[Column] = Value;
+			IsDirty = true;
+		}
+
+		/// <summary>The accounting integration log is kept (accounting setup is open).</summary>
+		public bool LogIntegration { get { return Cfg_Flag("log_integration"); } set { Cfg_Set("log_integration", value); } }
+		public string WO_OpenButLocked_Status { get { return Cfg_Str("status_open_butlocked"); } set { Cfg_Set("status_open_butlocked", value); } }
+		public string WO_OnlyTrueOpenStatusForNewItems { get { return Cfg_Str("wo_onlyopen_newitems"); } set { Cfg_Set("wo_onlyopen_newitems", value); } }
+		public string ThousandSeparator { get { return Cfg_Str("thousand_separator"); } set { Cfg_Set("thousand_separator", value); } }
+		public string TaxID_Disclaimer { get { return Cfg_Str("taxid_disclaimer"); } set { Cfg_Set("taxid_disclaimer", value); } }
+		public string ProxyServer { get { return Cfg_Str("proxy_server"); } set { Cfg_Set("proxy_server", value); } }
+		public string EPACharge_Rename { get { return Cfg_Str("epa_charge_rename"); } set { Cfg_Set("epa_charge_rename", value); } }
+		public int Printer_ErrorHandlingMode { get { return Cfg_Int("printer_errorhandle_mode"); } set { Cfg_Set("printer_errorhandle_mode", value); } }
+		public int Cores_DaysAheadDue { get { return Cfg_Int("cores_daysahead"); } set { Cfg_Set("cores_daysahead", value); } }
+		public int Backup_Warning_Days { get { return Cfg_Int("backup_warning_days"); } set { Cfg_Set("backup_warning_days", value); } }
+		public string AvConnect_URL { get { return Cfg_Str("avconnect_url"); } set { Cfg_Set("avconnect_url", value); } }
+		#endregion
+}
 }

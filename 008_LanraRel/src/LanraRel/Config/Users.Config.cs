@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Data.SqlClient;
 using CalvaTia.Data;
@@ -103,5 +104,102 @@ namespace LanraRel.Config
 		public bool CheckForAutoUpgrades { get { return U_Bool("check_upgrades"); } }
 		public bool Upgrade_OnlyNotifyNewVersionAvailable { get { return U_Bool("upgrade_only_notify"); } }
 		#endregion
-	}
+	
+		#region The user's fields of the preferences' other tabs
+		private void U_Set(string Column, object Value)
+		{
+			if (!DidLoadRecord || !u_Table.Columns.Contains(Column)) return;
+			u_Table.Rows[0][Column] = Value;
+			IsDirty = true;
+		}
+
+		private int U_Int(string Column)
+		{
+			string s = U_String(Column);
+			return s == "" ? 0 : Convert.ToInt32(s);
+		}
+
+		public string TimeClock_Code { get { return U_String("timeclock_code"); } set { U_Set("timeclock_code", value); } }
+		public int TimeClock_HourOffset { get { return U_Int("timeclock_offset"); } set { U_Set("timeclock_offset", value); } }
+		public string TimeClock_StartOf24HourPeriod { get { return U_String("timeclock_start24"); } set { U_Set("timeclock_start24", value); } }
+		public string Name_First { get { return U_String("name_first"); } set { U_Set("name_first", value); } }
+		public string Name_Last { get { return U_String("name_last"); } set { U_Set("name_last", value); } }
+		public bool WO_AllowLogin_WhenNotInTimeClock { get { return U_Bool("wo_login_notintclock"); } set { U_Set("wo_login_notintclock", value); } }
+		public bool Is_General_Login { get { return U_Bool("is_general_login"); } set { U_Set("is_general_login", value); } }
+		public string WOCategory_Override { get { return U_String("wo_category_override"); } set { U_Set("wo_category_override", value); } }
+		public string ROCategory_Override { get { return U_String("ro_category_override"); } set { U_Set("ro_category_override", value); } }
+		public string WODepartment_Override { get { return U_String("wo_department_override"); } set { U_Set("wo_department_override", value); } }
+		public string RODepartment_Override { get { return U_String("ro_department_override"); } set { U_Set("ro_department_override", value); } }
+		public string Technician_LicenseExpires { get { return U_String("license_expires"); } set { U_Set("license_expires", value); } }
+		public string Technician_LicenseExpires2 { get { return U_String("license2_expires"); } set { U_Set("license2_expires", value); } }
+		public string Technician_License2_Name { get { return U_String("license2_name"); } set { U_Set("license2_name", value); } }
+		public string SchedulerGroups { get { return U_String("scheduler_groups"); } set { U_Set("scheduler_groups", value); } }
+		public string EmployeeID { get { return U_String("employee_id"); } set { U_Set("employee_id", value); } }
+
+		/// <summary>
+		/// Whether time clock code Code is free for user UserID: one row, IsUnique, and list_users (the other users who have it).
+		/// </summary>
+		public static DataTable IsTimeClockCodeUnique(string ConnectionString, string Code, long UserID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@code", Code ?? "");
+			cmd.Parameters.AddWithValue("@id", UserID);
+			DataTable users = AccessSP.Manual_Query_DataSet(ConnectionString, "SELECT username FROM Users WHERE timeclock_code = @code AND id <> @id ORDER BY username", cmd).Tables[0];
+			DataTable t = new DataTable();
+			t.Columns.Add("IsUnique", typeof(bool));
+			t.Columns.Add("list_users", typeof(string));
+			string list = "";
+			foreach (DataRow r in users.Rows) list += (list == "" ? "" : "\r\n") + r[0];
+			t.Rows.Add(new object[] { users.Rows.Count == 0, list });
+			return t;
+		}
+
+		/// <summary>Adds user NewUserName with every setting (password, options and rights) of ExistingUserName.</summary>
+		public static void Duplicate_UserProfile(string ConnectionString, string ExistingUserName, string NewUserName)
+		{
+			DataTable cols = AccessSP.Manual_Query_DataSet(ConnectionString, "SELECT TOP 0 * FROM Users", null).Tables[0];
+			System.Text.StringBuilder names = new System.Text.StringBuilder();
+			foreach (DataColumn c in cols.Columns)
+				if (c.ColumnName != "id" && c.ColumnName != "username")
+					names.Append(", [" + c.ColumnName + "]");
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@old", ExistingUserName ?? "");
+			cmd.Parameters.AddWithValue("@new", NewUserName ?? "");
+			AccessSP.Manual_Query(ConnectionString, "INSERT INTO Users (username" + names + ") SELECT @new" + names + " FROM Users WHERE username = @old", cmd);
+		}
+		#endregion
+
+		#region Limited sign-offs
+		/// <summary>The users whose sign-offs are limited (column 0, username), by name.</summary>
+		public static DataTable List_LimitedInspectors(string ConnectionString)
+		{
+			return AccessSP.Manual_Query_DataSet(ConnectionString, "SELECT username FROM Users WHERE limit_wo_signoffs = 1 ORDER BY username", null).Tables[0];
+		}
+
+		/// <summary>Every sign-off type (id, name) and whether user UserName may make it (allowed).</summary>
+		public static DataTable List_Signoffs_ForUser(string ConnectionString, string UserName)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@username", UserName ?? "");
+			return AccessSP.Manual_Query_DataSet(ConnectionString, "SELECT s.id, s.name, CAST(CASE WHEN EXISTS (SELECT 1 FROM Users_Signoffs us, Users u WHERE us.fid_inspect = s.id " +
+				"AND us.fid_user = u.id AND u.username = @username) THEN 1 ELSE 0 END AS bit) as allowed FROM Options_Signoffs s ORDER BY s.rnk, s.name", cmd).Tables[0];
+		}
+
+		/// <summary>Lets user UserName make sign-off SignoffID (Allowed) or not.</summary>
+		public static void Set_Signoff_ForUser(string ConnectionString, string UserName, long SignoffID, bool Allowed)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@username", UserName ?? "");
+			cmd.Parameters.AddWithValue("@fid_inspect", SignoffID);
+			AccessSP.Manual_Query(ConnectionString, "DELETE FROM Users_Signoffs WHERE fid_inspect = @fid_inspect AND fid_user IN (SELECT id FROM Users WHERE username = @username)", cmd);
+			if (Allowed)
+			{
+				cmd = new SqlCommand();
+				cmd.Parameters.AddWithValue("@username", UserName ?? "");
+				cmd.Parameters.AddWithValue("@fid_inspect", SignoffID);
+				AccessSP.Manual_Query(ConnectionString, "INSERT INTO Users_Signoffs (fid_user, fid_inspect) SELECT id, @fid_inspect FROM Users WHERE username = @username", cmd);
+			}
+		}
+		#endregion
+}
 }

@@ -24,5 +24,20 @@ namespace LanraRel.Config
 			b[4] = b[5] = System.Convert.ToBoolean(r["edit_aircraft"]);
 			return b;
 		}
+			/// <summary>Whether the user may create master parts (edit_mp).</summary>
+		public static bool CanUserCreateMParts(string dbString, string UserName)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@user", UserName ?? "");
+			return AccessSP.Manual_Query_Boolean(dbString, "SELECT edit_mp FROM Users WHERE username = @user", cmd);
+		}
+
+		/// <summary>[0]: whether the user may change the parts of an inspected work (or repair) order item.</summary>
+		public static bool[] CanUserEditWhenInspected(string dbString, string UserName, bool ForParts, bool IsRepairOrder)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@user", UserName ?? "");
+			return new bool[] { AccessSP.Manual_Query_Boolean(dbString, "SELECT " + (IsRepairOrder ? "ro_parts_edit" : "wo_parts_edit") + " FROM Users WHERE username = @user", cmd) };
+		}
 	}
 }

@@ -131,11 +131,11 @@ namespace LanraRel.Config
 		public bool PartsRequest_Received { get { return U_Bool("wo_preq_mark_received"); } }
 		public bool Parts_DefaultToManufacturerNumber { get { return U_Bool("default_manuf_number"); } }
 		public bool Rpt_TwoPageView { get { return U_Bool("rpt_twopageview"); } }
-		public bool TimeClock_MakeAdjustments { get { return U_Bool("timeclock_makeadjustments"); } }
+		public bool TimeClock_MakeAdjustments { get { return U_Bool("timeclock_makeadjustments"); } set { U_SetBool("timeclock_makeadjustments", value); IsDirty = true; } }
 		public bool Update_AircraftTimes_Only { get { return U_Bool("ac_times_only"); } }
 		public bool UseBlueLinks { get { return U_Bool("link_color_blue"); } }
 		public bool Use_Messenger { get { return U_Bool("use_messenger"); } }
-		public bool ViewActiveTimeClocks { get { return U_Bool("viewactivetimeclocks"); } }
+		public bool ViewActiveTimeClocks { get { return U_Bool("viewactivetimeclocks"); } set { U_SetBool("viewactivetimeclocks", value); IsDirty = true; } }
 		public bool ViewActiveTimers { get { return U_Bool("view_at"); } }
 		public bool ViewActiveTimers_FullScreen { get { return U_Bool("view_activetimers_full"); } }
 		public bool ViewPreferences { get { return U_Bool("view_prefs"); } }

@@ -8,6 +8,11 @@ namespace EBisLib.Customize.Reports
 		NoLogo,
 		CommonSizeLogo,
 		LargeLogo,
-		HugeLogo
+		HugeLogo,
+		// the headers of the listing printouts (logo left; no logo, tax ID logo or network logo with the company's info)
+		LogoLeft,
+		LogoLeft_DCI,
+		NoLogo_DCI,
+		TaxID_Logo_DCI
 	}
 }

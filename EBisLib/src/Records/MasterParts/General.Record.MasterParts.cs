@@ -166,7 +166,7 @@ namespace EBisLib.Records.MasterParts
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
 			cmd.Parameters.AddWithValue("@cost", GeneralCost);
-			DataTable t = AccessSP.Manual_Query_DataSet(Get_ConnectionString, "SELECT TOP 1 markup FROM MParts_PriceMatrix WHERE loc_id = @loc_id AND cost_from <= @cost AND cost_to >= @cost ORDER BY cost_from", cmd).Tables[0];
+			DataTable t = AccessSP.Manual_Query_DataSet(Get_ConnectionString, "SELECT TOP 1 markup FROM MParts_PriceMatrix WHERE loc_id = @loc_id AND is_online = 0 AND cost_from <= @cost AND cost_to >= @cost ORDER BY cost_from", cmd).Tables[0];
 			cmd.Dispose();
 			if (t.Rows.Count == 0) return ManualRetail;
 			return Math.Round(GeneralCost * (1 + Convert.ToDouble(t.Rows[0][0]) / 100), 2);

@@ -1,0 +1,228 @@
+/*
+ * What the counter sales screen reads and writes on an OTC invoice or quote: its status, shipping,
+ * quote number and restocking fee, making new ones, turning a quote into an invoice, and the totals
+ * that processing stores in Customers_Totals_OTC.
+ */
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using CalvaTia.Data;
+
+namespace EBisLib.Records.OTC
+{
+	public partial class OTC_Overview
+	{
+		public string DateCreated { get { return Date_Read("date_created"); } set { Date_Write("date_created", value); } }
+		public string Status { get { return String_Read("status"); } set { String_Write("status", value); } }
+		/// <summary>The number of the quote the invoice was made from.</summary>
+		public string QuoteNumber { get { return String_Read("quote_num"); } set { String_Write("quote_num", value); } }
+		public double RestockingFee { get { return Double_Read("restock_fee"); } set { Double_Write("restock_fee", value); } }
+		public double ShipIn_Cost { get { return Double_Read("ship_in_cost"); } set { Double_Write("ship_in_cost", value); } }
+		public double ShipOut_Cost { get { return Double_Read("ship_out_cost"); } set { Double_Write("ship_out_cost", value); } }
+		public string ShipTo { get { return String_Read("ship_to"); } set { String_Write("ship_to", value); } }
+		public string Ship_OtherAddress { get { return String_Read("ship_other"); } set { String_Write("ship_other", value); } }
+		public bool ExportLicenseRequired { get { return Bool_Read("export_license"); } set { Bool_Write("export_license", value); } }
+		/// <summary>The online parts store order the invoice was made for (0 for none).</summary>
+		public long PartsStore_Order_For_ID { get { return Long_Read("partsstore_order_id"); } }
+		public bool PartsStore_HasSentShipmentNotification { get { return Bool_Read("partsstore_sent_ship"); } set { Bool_Write("partsstore_sent_ship", value); } }
+
+		public string CustomerName_Get
+		{
+			get { return EBisLib.Records.Customers.Customer.GetCustomerName_FromOTCId(Get_ConnectionString, CustomerID); }
+		}
+
+		/// <summary>The customer asks to be told of its notes, and has some.</summary>
+		public bool CanAskIfViewCustomerNotes
+		{
+			get
+			{
+				SqlCommand cmd = new SqlCommand();
+				cmd.Parameters.AddWithValue("@cust_id", Long_Read("cust_id"));
+				return AccessSP.Manual_Query_Int(Get_ConnectionString, "SELECT count(*) FROM Customers c, Customers_OTCInfo i WHERE i.fid = c.id AND i.cust_id = @cust_id "
+					+ "AND (c.notify_notes = 1 OR i.notify_notes = 1) AND isnull(CAST(c.notes AS varchar(4000)),'') <> ''", cmd) > 0;
+			}
+		}
+
+		/// <summary>The numbers of the customer's other invoices waiting for parts ("" when there are none).</summary>
+		public string IsThereAnExistingBackOrder()
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@cust_id", Long_Read("cust_id"));
+			cmd.Parameters.AddWithValue("@id", PrimaryKey);
+			DataTable t = AccessSP.Manual_Query_DataSet(Get_ConnectionString, "SELECT num FROM OTC_Overview WHERE cust_id = @cust_id AND id <> @id AND is_invoice = 1 "
+				+ "AND status = 'Waiting For Parts' ORDER BY num", cmd).Tables[0];
+			string s = "";
+			foreach (DataRow r in t.Rows)
+				s += (s == "" ? "" : ", ") + r[0].ToString();
+			return s;
+		}
+
+		/// <summary>Makes a new open invoice or quote for the customer (its OTC customer id) with the location's next number; returns its id.</summary>
+		public static long CreateNew(string dbString, string UserName, string LocationID, string CompanyName, string CustomerID, bool IsInvoice)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			cmd.Parameters.AddWithValue("@is_invoice", IsInvoice);
+			int num = AccessSP.Manual_Query_Int(dbString, "SELECT isnull(MAX(num),1000) + 1 FROM OTC_Overview WHERE loc_id = @loc_id AND is_invoice = @is_invoice AND otc_return = 0", cmd);
+			OTC_Overview ov = new OTC_Overview(dbString, UserName);
+			ov.AddNew();
+			ov.FillNewRowDefaults();
+			ov.OTCNumber = num.ToString();
+			ov.LocationID = LocationID;
+			ov.CompanyName = CompanyName;
+			ov.CustomerID = CustomerID;
+			ov.IsInvoice = IsInvoice;
+			ov.Status = "Open";
+			ov.SoldBy = UserName;
+			ov.DateCreated = DateTime.Now.ToString();
+			ov.SaveInfo();
+			if (IsInvoice)
+				OTC_UsageTax.CreateForInvoice(dbString, ov.PrimaryKey, LocationID);
+			return ov.PrimaryKey;
+		}
+
+		/// <summary>Makes an invoice of this quote: its customer, shipping, terms and lines; returns the new invoice's id.</summary>
+		public long ConvertToInvoice()
+		{
+			SaveInfo();
+			long id = CreateNew(Get_ConnectionString, strUserName, LocationID, CompanyName, CustomerID, true);
+			OTC_Overview inv = new OTC_Overview(Get_ConnectionString, strUserName);
+			inv.LoadFromID(id);
+			inv.QuoteNumber = OTCNumber;
+			inv.BuyerContact = BuyerContact;
+			inv.PONumber = PONumber;
+			inv.ShipMethod = ShipMethod;
+			inv.ShipTo = ShipTo;
+			inv.Ship_OtherAddress = Ship_OtherAddress;
+			inv.ShipIn_Cost = ShipIn_Cost;
+			inv.ShipOut_Cost = ShipOut_Cost;
+			inv.Terms = Terms;
+			inv.Notes = Notes;
+			inv.SaveInfo();
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@from", PrimaryKey);
+			cmd.Parameters.AddWithValue("@to", id);
+			AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO OTC_Parts (fid, part_number, descrip, qty_need, qty_ship, cost_ea, your_price, general_retail, unit_measure, kit_is, kit_part_is, taxable) "
+				+ "SELECT @to, part_number, descrip, qty_need, qty_need, cost_ea, your_price, general_retail, unit_measure, kit_is, kit_part_is, taxable FROM OTC_Parts WHERE fid = @from ORDER BY id", cmd);
+			return id;
+		}
+
+		/// <summary>
+		/// The invoices or quotes of the location and company for a list screen: id, num, name (the customer),
+		/// date_created, status, total_amount (stored when processed). Status "" lists every status, "Unpaid"
+		/// the processed invoices with a balance left; CustomerID "" lists every customer; Newest the last 100.
+		/// </summary>
+		public static DataTable ListForScreen(string dbString, string LocationID, string CompanyName, bool IsInvoice, string Status, string CustomerID, bool Newest)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			cmd.Parameters.AddWithValue("@company_name", CompanyName ?? "");
+			cmd.Parameters.AddWithValue("@is_invoice", IsInvoice);
+			cmd.Parameters.AddWithValue("@status", Status ?? "");
+			cmd.Parameters.AddWithValue("@cust_id", CustomerID ?? "");
+			string where = "o.loc_id = @loc_id AND isnull(o.company_name,'') = @company_name AND o.is_invoice = @is_invoice";
+			if (Status == "Unpaid")
+				where += " AND o.status = 'Processed' AND isnull(t.total_balance,0) > 0";
+			else if (!string.IsNullOrEmpty(Status))
+				where += " AND o.status = @status";
+			if (!string.IsNullOrEmpty(CustomerID))
+				where += " AND CAST(o.cust_id AS varchar(20)) = @cust_id";
+			return AccessSP.Manual_Query_DataSet(dbString, "SELECT " + (Newest ? "TOP 100 " : "") + "o.id, o.num, "
+				+ "isnull((SELECT TOP 1 c.name FROM Customers c, Customers_OTCInfo i WHERE i.fid = c.id AND i.cust_id = o.cust_id),'') as name, "
+				+ "o.date_created, isnull(o.status,'') as status, isnull(t.total_amount,0) as total_amount "
+				+ "FROM OTC_Overview o LEFT JOIN Customers_Totals_OTC t ON t.otc_id = o.id WHERE " + where + " ORDER BY o.num DESC", cmd).Tables[0];
+		}
+
+		/// <summary>Removes this invoice's entries (type 5, counter sales; info = its number) from the accounting integration log.</summary>
+		public void ClearIntegrationLog()
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@info", OTCNumber ?? "");
+			AccessSP.Manual_Query(Get_ConnectionString, "DELETE FROM Integration_Log WHERE type = 5 AND info = @info", cmd);
+		}
+
+		/// <summary>Makes a return of this invoice: a new open return invoice for the customer carrying the invoice's lines with nothing shipped yet; returns its id.</summary>
+		public long CreateReturn()
+		{
+			SaveInfo();
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			int num = AccessSP.Manual_Query_Int(Get_ConnectionString, "SELECT isnull(MAX(num),1000) + 1 FROM OTC_Overview WHERE loc_id = @loc_id AND is_invoice = 1 AND otc_return = 1", cmd);
+			OTC_Overview r = new OTC_Overview(Get_ConnectionString, strUserName);
+			r.AddNew();
+			r.FillNewRowDefaults();
+			r.OTCNumber = num.ToString();
+			r.LocationID = LocationID;
+			r.CompanyName = CompanyName;
+			r.CustomerID = CustomerID;
+			r.IsInvoice = true;
+			r.IsReturn = true;
+			r.Status = "Open";
+			r.SoldBy = strUserName;
+			r.QuoteNumber = OTCNumber;
+			r.DateCreated = DateTime.Now.ToString();
+			r.SaveInfo();
+			OTC_UsageTax.CreateForInvoice(Get_ConnectionString, r.PrimaryKey, LocationID);
+			cmd.Parameters.AddWithValue("@from", PrimaryKey);
+			cmd.Parameters.AddWithValue("@to", r.PrimaryKey);
+			AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO OTC_Parts (fid, part_number, descrip, qty_need, qty_ship, cost_ea, your_price, general_retail, unit_measure, taxable) "
+				+ "SELECT @to, part_number, descrip, qty_ship, 0, cost_ea, -your_price, general_retail, unit_measure, taxable FROM OTC_Parts WHERE fid = @from AND kit_part_is = 0 ORDER BY id", cmd);
+			return r.PrimaryKey;
+		}
+
+		/// <summary>
+		/// Works out the invoice's totals and stores them in Customers_Totals_OTC: the parts (qty shipped times
+		/// price), the shipping in and out, the usage tax (its rate over the taxable parts and the shipping it
+		/// names, kept between its minimum and maximum), the deposits and the balance left.
+		/// </summary>
+		public void SaveTotals()
+		{
+			string db = Get_ConnectionString;
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@id", PrimaryKey);
+			double parts = AccessSP.Manual_Query_Double(db, "SELECT isnull(sum(qty_ship * your_price),0) FROM OTC_Parts WHERE fid = @id AND kit_part_is = 0", cmd);
+			double taxable = AccessSP.Manual_Query_Double(db, "SELECT isnull(sum(qty_ship * your_price),0) FROM OTC_Parts WHERE fid = @id AND kit_part_is = 0 AND taxable = 1", cmd);
+			double cost = AccessSP.Manual_Query_Double(db, "SELECT isnull(sum(qty_ship * cost_ea),0) FROM OTC_Parts WHERE fid = @id AND kit_part_is = 0", cmd);
+			OTC_UsageTax ut = new OTC_UsageTax(db);
+			ut.Load(PrimaryKey);
+			double tax = 0;
+			if (ut.DidFindRecord)
+			{
+				double b = (ut.Parts ? taxable : 0) + (ut.Shipping_In ? ShipIn_Cost : 0) + (ut.Shipping_Out ? ShipOut_Cost : 0);
+				tax = Math.Round(b * ut.Tax_Percentage, 2);
+				if (b > 0 && tax < ut.Min_Amount)
+					tax = ut.Min_Amount;
+				if (ut.Max_Amount > 0 && tax > ut.Max_Amount)
+					tax = ut.Max_Amount;
+			}
+			ut.DisposeEverything();
+			double shipping = ShipIn_Cost + ShipOut_Cost;
+			double amount = parts + shipping + tax + RestockingFee;
+			double deposit = EBisLib.Records.Deposits.Deposits.GetTotalAmount(db, EBisLib.Records.Deposits.Deposit_Section.Counter_Sale, PrimaryKey);
+
+			cmd.Parameters.AddWithValue("@cust_id", Long_Read("cust_id"));
+			cmd.Parameters.AddWithValue("@num", Long_Read("num"));
+			cmd.Parameters.AddWithValue("@name", CustomerName_Get);
+			cmd.Parameters.AddWithValue("@date_processed", DateProcessed == "" ? (object)DBNull.Value : Convert.ToDateTime(DateProcessed));
+			cmd.Parameters.AddWithValue("@total_cost", cost);
+			cmd.Parameters.AddWithValue("@total_parts", parts);
+			cmd.Parameters.AddWithValue("@total_parts_taxable", taxable);
+			cmd.Parameters.AddWithValue("@total_profit", parts - cost);
+			cmd.Parameters.AddWithValue("@total_markup", parts == 0 ? 0 : 1 - cost / parts);
+			cmd.Parameters.AddWithValue("@total_shipin", ShipIn_Cost);
+			cmd.Parameters.AddWithValue("@total_shipout", ShipOut_Cost);
+			cmd.Parameters.AddWithValue("@total_shipping", shipping);
+			cmd.Parameters.AddWithValue("@total_tax", tax);
+			cmd.Parameters.AddWithValue("@total_amount", amount);
+			cmd.Parameters.AddWithValue("@total_deposit", deposit);
+			cmd.Parameters.AddWithValue("@total_balance", amount - deposit);
+			cmd.Parameters.AddWithValue("@restock_fee", RestockingFee);
+			cmd.Parameters.AddWithValue("@usage_tax", tax);
+			AccessSP.Manual_Query(db, "DELETE FROM Customers_Totals_OTC WHERE otc_id = @id", cmd);
+			AccessSP.Manual_Query(db, "INSERT INTO Customers_Totals_OTC (otc_id, cust_id, num, name, date_processed, total_cost, total_parts, total_parts_taxable, total_profit, total_markup, "
+				+ "total_shipin, total_shipout, total_shipping, total_tax, total_amount, total_deposit, total_balance, restock_fee, usage_tax) VALUES (@id, @cust_id, @num, @name, @date_processed, "
+				+ "@total_cost, @total_parts, @total_parts_taxable, @total_profit, @total_markup, @total_shipin, @total_shipout, @total_shipping, @total_tax, @total_amount, @total_deposit, "
+				+ "@total_balance, @restock_fee, @usage_tax)", cmd);
+		}
+	}
+}

@@ -1,0 +1,134 @@
+// The preferences' other tabs (Preferences_New.3) of RensaTra (003) as the main window opens them, against the
+// SQL Server stand-in and a catalog made by UpgradeDB3_2005 (the Startup tests' fixture).
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using StartupTests;
+using Xunit;
+
+namespace ConfigTests
+{
+	public class PreferencesTabsTests : IClassFixture<StartupDb>
+	{
+		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+		private readonly StartupDb db;
+
+		public PreferencesTabsTests(StartupDb db)
+		{
+			this.db = db;
+		}
+
+		static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, ANY).GetValue(o); }
+
+		// Runs step answering the dialogs it opens: a message box is answered OK and its text kept, a
+		// name prompt or pick list gets the next of answers.
+		static List<string> Answering(Action step, params string[] answers)
+		{
+			List<string> said = new List<string>();
+			Queue<string> next = new Queue<string>(answers);
+			Timer t = new Timer();
+			t.Interval = 50;
+			t.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+				{
+					if (!f.Visible || f.DialogResult != DialogResult.None) continue;
+					string type = f.GetType().Name;
+					if (type == "MessageBoxForm")
+					{
+						FieldInfo fi = f.GetType().GetField("msgbox_text", ANY);
+						said.Add(fi != null ? (string)fi.GetValue(f) : f.Text);
+						f.DialogResult = DialogResult.OK;
+						break;
+					}
+					if (type == "EnterName")
+					{
+						Get<TextBox>(f, "txtInfo").Text = next.Dequeue();
+						f.GetType().GetMethod("cmdAdd_Click", ANY).Invoke(f, new object[] { null, null });
+						break;
+					}
+					if (type == "EnterName_FromDropDown")
+					{
+						Get<C1.Win.C1List.C1Combo>(f, "c1Combo").Text = next.Dequeue();
+						f.GetType().GetMethod("cmdOK_Click", ANY).Invoke(f, new object[] { null, null });
+						break;
+					}
+				}
+			};
+			t.Start();
+			try { step(); }
+			finally { t.Stop(); t.Dispose(); }
+			return said;
+		}
+
+		RensaTra.mdiMain LogIn(string user)
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			main.mySettings = new RensaTra.Settings();
+			main.mySettings.dbString = db.dbString;
+			typeof(RensaTra.mdiMain).GetField("DisplayedAppLauncherMessage", ANY).SetValue(main, true);
+			MethodInfo logIn = typeof(RensaTra.mdiMain).GetMethod("myFrmLogin_Logging_In", ANY);
+			Answering(() => Assert.True((bool)logIn.Invoke(main, new object[] { user })));
+			Get<System.Timers.Timer>(main, "timerCheckMsgs").Stop();
+			return main;
+		}
+
+		static RensaTra.Config.Preferences_New OpenPrefs(RensaTra.mdiMain main)
+		{
+			main.GetType().GetMethod("c1Prefs_Click", ANY).Invoke(main, new object[] { null, null });
+			RensaTra.Config.Preferences_New prefs = Get<RensaTra.Config.Preferences_New>(main, "myFrm_PrefsNew");
+			Assert.Same(main, prefs.MdiParent);
+			return prefs;
+		}
+
+		[Fact]
+		public void OtherTabs_ChangedOptionsAndUserDetails_AreKeptAtTheNextLogin_ABadPrefixIsRefused()
+		{
+			RensaTra.mdiMain main = LogIn("admin");
+			RensaTra.Config.Preferences_New prefs = OpenPrefs(main);
+			Get<ListBox>(prefs, "list_Users").SelectedItem = "admin";
+			Get<TextBox>(prefs, "txtUser_First").Text = "Ada";
+			Get<TextBox>(prefs, "txtRenameTax").Text = "VAT";
+			Get<TextBox>(prefs, "txtProxy").Text = "proxy.local:3128";
+			Get<TextBox>(prefs, "txtInstruct_POP").Text = "Ship with the 8130.";
+			TextBox prefix = Get<TextBox>(prefs, "txtPrefix");
+			prefix.Text = "WO";
+			Assert.Equal(new[] { "The prefix may only hold up to 10 letters and digits." }, Answering(() => prefix.Text = "W/O"));
+			Assert.Equal("WO", prefix.Text);
+			prefs.Close();
+			Assert.Null(Get<object>(main, "myFrm_PrefsNew"));
+			main.Dispose();
+
+			main = LogIn("admin");
+			prefs = OpenPrefs(main);
+			Get<ListBox>(prefs, "list_Users").SelectedItem = "admin";
+			Assert.Equal("Ada", Get<TextBox>(prefs, "txtUser_First").Text);
+			Assert.Equal("VAT", Get<TextBox>(prefs, "txtRenameTax").Text);
+			Assert.Equal("proxy.local:3128", Get<TextBox>(prefs, "txtProxy").Text);
+			Assert.Equal("Ship with the 8130.", Get<TextBox>(prefs, "txtInstruct_POP").Text);
+			Assert.Equal("WO", Get<TextBox>(prefs, "txtPrefix").Text);
+			prefs.Close();
+			main.Dispose();
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Options WHERE rename_tax = 'VAT' AND custom_prefix = 'WO'"));
+		}
+
+		[Fact]
+		public void AddUser_CopiesAnExistingUsersRights_AndTheNewUserLogsIn_AnExistingNameIsRefused()
+		{
+			RensaTra.mdiMain main = LogIn("admin");
+			RensaTra.Config.Preferences_New prefs = OpenPrefs(main);
+			Action add = () => prefs.GetType().GetMethod("cmdDuplicateUser_Click", ANY).Invoke(prefs, new object[] { null, null });
+			Assert.Equal(new[] { "Please enter a username that does not exist in the database." }, Answering(add, "admin", "admin"));
+			Assert.Empty(Answering(add, "admin", "inspector2"));
+			Assert.Equal("inspector2", Get<ListBox>(prefs, "list_Users").SelectedItem);
+			prefs.Close();
+			main.Dispose();
+
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Users WHERE username = 'inspector2' AND admin_menu = 1 AND create_wo = 1"));
+			main = LogIn("inspector2");
+			Assert.Equal("inspector2", main.mySettings.strUserName);
+			main.Dispose();
+		}
+	}
+}

@@ -1,0 +1,122 @@
+// View > Work Order & Repair Order Totals of RensaTra (003) as the main window opens it, against the SQL
+// Server stand-in and a catalog made by UpgradeDB3_2005 (the Startup tests' fixture).
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
+using StartupTests;
+using Xunit;
+
+namespace ConfigTests
+{
+	public class TotalsTests : IClassFixture<StartupDb>
+	{
+		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+		private readonly StartupDb db;
+
+		public TotalsTests(StartupDb db)
+		{
+			this.db = db;
+		}
+
+		static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, ANY).GetValue(o); }
+
+		static void Click(object form, string command)
+		{
+			form.GetType().GetMethod(command + "_Click", ANY).Invoke(form, new object[] { null, null });
+		}
+
+		// Runs step answering each message box it opens with OK; returns their texts.
+		static List<string> Answering(Action step)
+		{
+			List<string> said = new List<string>();
+			Timer t = new Timer();
+			t.Interval = 50;
+			t.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+					if (f.Visible && f.DialogResult == DialogResult.None && f.GetType().Name == "MessageBoxForm")
+					{
+						FieldInfo fi = f.GetType().GetField("msgbox_text", ANY);
+						said.Add(fi != null ? (string)fi.GetValue(f) : f.Text);
+						f.DialogResult = DialogResult.OK;
+						break;
+					}
+			};
+			t.Start();
+			try { step(); }
+			finally { t.Stop(); t.Dispose(); }
+			return said;
+		}
+
+		// The text on the pages of a report document (the strings of its PDF export).
+		static string PageText(DataDynamics.ActiveReports.Document.Document doc)
+		{
+			MemoryStream ms = new MemoryStream();
+			new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(doc, ms);
+			StringBuilder b = new StringBuilder();
+			foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(Encoding.GetEncoding("iso-8859-1").GetString(ms.ToArray()), @"\(((?:\\.|[^\\)])*)\) Tj"))
+				b.AppendLine(System.Text.RegularExpressions.Regex.Replace(m.Groups[1].Value, @"\\(.)", "$1"));
+			return b.ToString();
+		}
+
+		static RensaTra.Reports.Preview OpenPreview()
+		{
+			foreach (Form f in Application.OpenForms)
+				if (f is RensaTra.Reports.Preview) return (RensaTra.Reports.Preview)f;
+			return null;
+		}
+
+		RensaTra.mdiMain LogIn(string user)
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			main.mySettings = new RensaTra.Settings();
+			main.mySettings.dbString = db.dbString;
+			typeof(RensaTra.mdiMain).GetField("DisplayedAppLauncherMessage", ANY).SetValue(main, true);
+			MethodInfo logIn = typeof(RensaTra.mdiMain).GetMethod("myFrmLogin_Logging_In", ANY);
+			Answering(() => Assert.True((bool)logIn.Invoke(main, new object[] { user })));
+			Get<System.Timers.Timer>(main, "timerCheckMsgs").Stop();
+			return main;
+		}
+
+		[Fact]
+		public void WOTotals_CompletedOrderIsPreviewedWithItsTotals_ARangeEndingBeforeItStartsIsRefused()
+		{
+			RensaTra.mdiMain main = LogIn("admin");
+			string loc = main.mySettings.glb_LocNow, comp = main.mySettings.UsingCompany;
+			db.Exec("INSERT INTO WO_Overview (work_order, primary_customer, status, loc_id, company_name, is_ro, date_complete) VALUES ('T-500', 'Blue Sky Air', 'Completed', '" + loc + "', '" + comp + "', 0, getdate())");
+			db.Exec("INSERT INTO WO_Overview (work_order, primary_customer, status, loc_id, company_name, is_ro) VALUES ('T-501', 'Open Air', 'Open', '" + loc + "', '" + comp + "', 0)");
+			int wo = db.Count("SELECT id FROM WO_Overview WHERE work_order = 'T-500'");
+			db.Exec("INSERT INTO WO_Estimate (fid, item_num, bill_to, owner_auth, billing_method, depart, warranty_use, warranty) VALUES (" + wo + ", 1, 'Blue Sky Air', 'Yes', 'Hourly', 'Shop', 0, '')");
+			int item = db.Count("SELECT id FROM WO_Estimate WHERE fid = " + wo);
+			db.Exec("INSERT INTO WO_Service (fid, tech, rate, time_hours) VALUES (" + item + ", 'admin', 90, 2)");
+			db.Exec("INSERT INTO WO_TechLogs (tech_name, work_order, wo_overview_id, total_hours) VALUES ('admin', 'T-500', " + wo + ", 2.25)");
+
+			Click(main, "c1WOROTotals");
+			RensaTra.Admin.WO_Totals totals = Get<RensaTra.Admin.WO_Totals>(main, "myWO_Totals");
+			Assert.Same(main, totals.MdiParent);
+
+			Get<RadioButton>(totals, "optRange").Checked = true;
+			Get<DateTimePicker>(totals, "dtTo").Value = DateTime.Today.AddDays(-1);
+			Assert.Equal(new[] { "Please enter a 'To' date that is greater than the 'From' date." }, Answering(() => Click(totals, "cmdPreview")));
+			Assert.Null(OpenPreview());
+
+			Get<RadioButton>(totals, "optAllDates").Checked = true;
+			Click(totals, "cmdPreview");
+			RensaTra.Reports.Preview preview = OpenPreview();
+			string text = PageText(preview.arViewer.Document);
+			preview.Close();
+			Assert.Contains("T-500", text);
+			Assert.Contains("Blue Sky Air", text);
+			Assert.Contains("180.00", text);
+			Assert.Contains("2.25", text);
+			Assert.DoesNotContain("T-501", text);
+
+			totals.Close();
+			Assert.Null(Get<object>(main, "myWO_Totals"));
+			main.Dispose();
+		}
+	}
+}

@@ -1,0 +1,164 @@
+// Purchase orders (003 PO/) from the main window's commands, against a catalog made by 010: a parts P/O
+// received in two shipments into stock, a service P/O, the printout.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using StartupTests;
+using Xunit;
+
+namespace POTests
+{
+	[Collection("PO")]
+	public class PurchaseOrderTests : IClassFixture<StartupDb>
+	{
+		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+		private readonly StartupDb db;
+
+		public PurchaseOrderTests(StartupDb db)
+		{
+			this.db = db;
+		}
+
+		static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, ANY).GetValue(o); }
+		static void Click(object o, string handler) { o.GetType().GetMethod(handler + "_Click", ANY).Invoke(o, new object[] { null, null }); }
+
+		// Runs step while a timer answers the dialogs it opens, the last opened first: a prompt (EnterName)
+		// gets the next answer, the vendor pick list the vendor, the partial shipment screen is worked by
+		// ship; message boxes get the next yes/no answer (or OK) and are kept.
+		static List<string> Driving(Action step, Queue<string> answers, Queue<DialogResult> boxes, Func<Form, bool> ship)
+		{
+			List<string> said = new List<string>();
+			HashSet<Form> busy = new HashSet<Form>();
+			Timer t = new Timer();
+			t.Interval = 50;
+			t.Tick += delegate
+			{
+				Form f = null;
+				foreach (Form o in Application.OpenForms)
+					if (o.Visible && o.Modal && o.DialogResult == DialogResult.None && !busy.Contains(o)) f = o;
+				if (f == null) return;
+				string name = f.GetType().Name;
+				if (name == "MessageBoxForm")
+				{
+					FieldInfo fi = f.GetType().GetField("msgbox_text", ANY);
+					said.Add(fi != null ? (string)fi.GetValue(f) : f.Text);
+					f.DialogResult = boxes != null && boxes.Count > 0 ? boxes.Dequeue() : DialogResult.OK;
+				}
+				else if (name == "EnterName" || name == "SelectVendor")
+				{
+					busy.Add(f);
+					Field<Control>(f, name == "EnterName" ? "txtInfo" : "c1Vendor").Text = answers.Dequeue();
+					f.BeginInvoke((MethodInvoker)delegate { Click(f, name == "EnterName" ? "cmdAdd" : "cmdContinue"); busy.Remove(f); });
+				}
+				else if (name == "PartialShipment" && ship != null)
+				{
+					busy.Add(f);
+					f.BeginInvoke((MethodInvoker)delegate { if (ship(f)) f.Close(); busy.Remove(f); });
+				}
+			};
+			t.Start();
+			try { step(); }
+			finally { t.Stop(); t.Dispose(); }
+			return said;
+		}
+
+		// On the partial shipment screen: picks the first destination waiting and receives Qty into it.
+		static Func<Form, bool> Receive(double Qty)
+		{
+			return f =>
+			{
+				C1.Win.C1FlexGrid.C1FlexGrid list = Field<C1.Win.C1FlexGrid.C1FlexGrid>(f, "c1List");
+				list.Row = 1; list.RowSel = 1;
+				f.GetType().GetMethod("LoadItem", ANY).Invoke(f, null);
+				Field<C1.Win.C1Input.C1NumericEdit>(f, "c1QtyToAssign").Value = Qty;
+				f.GetType().GetMethod("cmdProcess_Click", ANY).Invoke(f, new object[] { null, EventArgs.Empty });
+				return !f.IsDisposed;
+			};
+		}
+
+		RensaTra.mdiMain Main()
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			main.mySettings = new RensaTra.Settings();
+			main.mySettings.dbString = db.dbString;
+			main.mySettings.strUserName = "admin";
+			main.mySettings.glb_LocNow = "Main";
+			return main;
+		}
+
+		RensaTra.PO.POMainScreen NewPO(RensaTra.mdiMain main, string Vendor, bool Service)
+		{
+			db.Exec("INSERT INTO Vendors (vendor) VALUES ('" + Vendor + "')");
+			Driving(() => Click(main, Service ? "c1Create_ServicePO" : "c1Create_PartsPO"), new Queue<string>(new[] { Vendor }), null, null);
+			return Field<RensaTra.PO.POMainScreen>(main, Service ? "myFrm_PO_Serv" : "myFrm_PO_Parts");
+		}
+
+		void SelectLine(RensaTra.PO.POMainScreen po, int Row)
+		{
+			C1.Win.C1FlexGrid.C1FlexGrid list = Field<C1.Win.C1FlexGrid.C1FlexGrid>(po, "c1List");
+			list.Row = Row;
+		}
+
+		[Fact]
+		public void PartsPO_TwoMasterParts_ReceivedInTwoShipments_StockRises_OverReceivingRefused()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost) VALUES ('AN3-5A', 'Bolt', 0.5), ('MS28775-224', 'O-ring', 1.25)");
+			db.Exec("INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty) VALUES ('AN3-5A', 'Main', 'Stock', 10)");
+			RensaTra.mdiMain main = Main();
+			RensaTra.PO.POMainScreen po = NewPO(main, "Aero Supply", false);
+			Assert.NotNull(po);
+			long id = po.LoadedPOID;
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "AN3-5A", "20", "0.5" }), null, null);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "MS28775-224", "4", "1.25" }), null, null);
+			Assert.Equal(2, db.Count("SELECT count(*) FROM PO_Parts WHERE fid = " + id));
+			Assert.Equal(15, Convert.ToDouble(Field<C1.Win.C1Input.C1NumericEdit>(po, "c1PartsSubtotal").Value));
+
+			// first shipment: 12 bolts; then 9 more refused (only 8 are still due), then the 8
+			SelectLine(po, 1);
+			Driving(() => Click(po, "c1CheckIn"), null, null, Receive(12));
+			Assert.Equal(22, db.Count("SELECT sum(qty) FROM MParts_Stock WHERE part_number = 'AN3-5A' AND loc_id = 'Main' AND cust_id = 'Stock'"));
+			SelectLine(po, 1);
+			List<string> said = Driving(() => Click(po, "c1CheckIn"), null, new Queue<DialogResult>(new[] { DialogResult.No }), Receive(9));
+			Assert.Contains(said, s => s.Contains("greater than the amount ordered"));
+			Assert.Equal(22, db.Count("SELECT sum(qty) FROM MParts_Stock WHERE part_number = 'AN3-5A' AND loc_id = 'Main'"));
+
+			// second shipment: the other 8 bolts and the O-rings
+			SelectLine(po, 1);
+			Driving(() => Click(po, "c1CheckIn"), null, null, Receive(8));
+			SelectLine(po, 2);
+			Driving(() => Click(po, "c1CheckIn"), null, null, Receive(4));
+			Assert.Equal(30, db.Count("SELECT sum(qty) FROM MParts_Stock WHERE part_number = 'AN3-5A' AND loc_id = 'Main'"));
+			Assert.Equal(4, db.Count("SELECT sum(qty) FROM MParts_Stock WHERE part_number = 'MS28775-224' AND loc_id = 'Main'"));
+			Assert.Equal(1, db.Count("SELECT count(*) FROM PO_Overview WHERE id = " + id + " AND status = 'Completed' AND vendor = 'Aero Supply'"));
+			po.Close();
+			main.Dispose();
+		}
+
+		[Fact]
+		public void ServicePO_ItemCheckedIn_CompletesTheOrder_PrintoutHoldsIt()
+		{
+			RensaTra.mdiMain main = Main();
+			RensaTra.PO.POMainScreen po = NewPO(main, "Prop Shop", true);
+			long id = po.LoadedPOID;
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "HC-C2YK", "Overhaul propeller", "1800", "250" }), null, null);
+			Assert.Equal(2050, Convert.ToDouble(Field<C1.Win.C1Input.C1NumericEdit>(po, "c1PartsSubtotal").Value));
+
+			// the printout in the preview
+			Click(po, "c1Preview");
+			RensaTra.Reports.Preview preview = null;
+			foreach (Form f in Application.OpenForms)
+				if (f is RensaTra.Reports.Preview) preview = (RensaTra.Reports.Preview)f;
+			Assert.NotNull(preview);
+			Assert.True(preview.arViewer.Document.Pages.Count > 0);
+			preview.Close();
+			preview.Dispose();
+
+			SelectLine(po, 1);
+			Click(po, "c1CheckIn");
+			Assert.Equal(1, db.Count("SELECT count(*) FROM PO_Overview WHERE id = " + id + " AND status = 'Completed' AND is_service = 1"));
+			po.Close();
+			main.Dispose();
+		}
+	}
+}
