@@ -19,8 +19,6 @@ namespace RensaTra
 {
 	public partial class mdiMain
 	{
-		private void c1OTCTotals_Click(object sender, ClickEventArgs e) { }
-		private void c1POTotals_Click(object sender, ClickEventArgs e) { }
 		private void c1ExtraTaxes_Click(object sender, ClickEventArgs e) { }
 	}
 }

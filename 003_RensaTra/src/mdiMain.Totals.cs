@@ -35,6 +35,16 @@ namespace RensaTra
 			}
 		}
 
+		private void c1OTCTotals_Click(object sender, ClickEventArgs e)
+		{
+			ShowOTCTotals();
+		}
+
+		private void c1POTotals_Click(object sender, ClickEventArgs e)
+		{
+			ShowPOTotals();
+		}
+
 		private void ShowOTCTotals()
 		{
 			if (myFrm_OTCTotals == null)
