@@ -103,6 +103,7 @@ namespace AvtrakTests
 
 		public void Dispose()
 		{
+			StartupTests.OpenForms.CloseAll();
 			foreach (Process p in new Process[] { camp, sql })
 			{
 				try { p.Kill(); p.WaitForExit(5000); } catch (Exception) { }

@@ -96,6 +96,7 @@ namespace BriroViaTests
 
 		public void Dispose()
 		{
+			StartupTests.OpenForms.CloseAll();
 			if (server != null) { try { server.Kill(); server.WaitForExit(5000); } catch (Exception) { } }
 			if (dataDir != null) { try { Directory.Delete(dataDir, true); } catch (Exception) { } }
 		}

@@ -108,6 +108,7 @@ namespace IntegTests
 
 		public void Dispose()
 		{
+			StartupTests.OpenForms.CloseAll();
 			if (server != null) { try { server.Kill(); } catch (Exception) { } }
 			if (dataDir != null) { try { Directory.Delete(dataDir, true); } catch (Exception) { } }
 		}

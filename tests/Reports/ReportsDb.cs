@@ -119,6 +119,7 @@ namespace ReportsTests
 
 		public void Dispose()
 		{
+			StartupTests.OpenForms.CloseAll();
 			if (server != null) { try { server.Kill(); server.WaitForExit(5000); } catch (Exception) { } }
 			if (dataDir != null) { try { Directory.Delete(dataDir, true); } catch (Exception) { } }
 		}

@@ -91,8 +91,31 @@ namespace StartupTests
 
 		public void Dispose()
 		{
+			OpenForms.CloseAll();
 			if (process != null && !process.HasExited) process.Kill();
 			if (data != null) try { Directory.Delete(data, true); } catch (IOException) { }
+		}
+	}
+
+	// What a test class leaves open (screens, their timers) must not run on into the next class once
+	// its server is gone: each fixture disposes every open form, its timers stopped first.
+	public static class OpenForms
+	{
+		public static void CloseAll()
+		{
+			List<Form> open = new List<Form>();
+			foreach (Form f in Application.OpenForms) open.Add(f);
+			foreach (Form f in open)
+			{
+				for (Type t = f.GetType(); t != typeof(Form); t = t.BaseType)
+					foreach (FieldInfo fi in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+					{
+						object timer = fi.GetValue(f);
+						if (timer is System.Windows.Forms.Timer) ((System.Windows.Forms.Timer)timer).Stop();
+						else if (timer is System.Timers.Timer) ((System.Timers.Timer)timer).Stop();
+					}
+				try { f.Dispose(); } catch (Exception) { }
+			}
 		}
 	}
 

@@ -69,6 +69,7 @@ namespace UpgradeDBTests
 
         public void Dispose()
         {
+            StartupTests.OpenForms.CloseAll();
             if (process == null) return;
             try { process.Kill(); process.WaitForExit(5000); } catch (Exception) { }
             try { Directory.Delete(dataDir, true); } catch (Exception) { }
