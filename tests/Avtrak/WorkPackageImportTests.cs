@@ -49,6 +49,7 @@ namespace AvtrakTests
 		static void Close(RensaTra.mdiMain main)
 		{
 			((System.Timers.Timer)typeof(RensaTra.mdiMain).GetField("timerCheckMsgs", ANY).GetValue(main))?.Stop();
+			StartupTests.OpenForms.CloseAll();
 			main.Dispose();
 		}
 

@@ -105,6 +105,7 @@ namespace StartupTests
 		{
 			List<Form> open = new List<Form>();
 			foreach (Form f in Application.OpenForms) open.Add(f);
+			foreach (Form f in open.ToArray()) foreach (Form child in f.MdiChildren) if (!open.Contains(child)) open.Insert(0, child);
 			foreach (Form f in open)
 			{
 				for (Type t = f.GetType(); t != typeof(Form); t = t.BaseType)
