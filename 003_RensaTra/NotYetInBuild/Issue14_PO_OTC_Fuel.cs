@@ -11,10 +11,6 @@ using System;
 using System.Windows.Forms;
 using C1.Win.C1Command;
 
-namespace RensaTra.Fuel
-{
-	public partial class Fuel_List : Form { public Fuel_List() { throw new NotSupportedException("Fuel_List is not in the build yet"); } }
-}
 namespace RensaTra
 {
 	public partial class mdiMain

@@ -72,6 +72,7 @@ namespace RensaTra
 				myFuel_Open.Closed += new System.EventHandler(myFuel_Open_Closed);
 				myFuel_Open.Open_Invoice += new RensaTra.Fuel.GeneralDelegate_Int(OpenFuelInvoice);
 				myFuel_Open.Create_FuelInvoice += new RensaTra.Fuel.CreateFuelInvoice(CreateFuelInvoice);
+				myFuel_Open.Load_FuelList += new RensaTra.Fuel.LoadFuelList(ShowFuelList);
 				myFuel_Open.MdiParent = this;
 			}
 			myFuel_Open.Show();
@@ -87,6 +88,7 @@ namespace RensaTra
 				myFuel_Open.Closed -= new System.EventHandler(myFuel_Open_Closed);
 				myFuel_Open.Open_Invoice -= new RensaTra.Fuel.GeneralDelegate_Int(OpenFuelInvoice);
 				myFuel_Open.Create_FuelInvoice -= new RensaTra.Fuel.CreateFuelInvoice(CreateFuelInvoice);
+				myFuel_Open.Load_FuelList -= new RensaTra.Fuel.LoadFuelList(ShowFuelList);
 				myFuel_Open = null;
 			}
 		}

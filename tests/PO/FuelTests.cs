@@ -167,5 +167,34 @@ namespace POTests
 			Assert.NotEmpty(rpt.Document.Pages);
 			main.Dispose();
 		}
+
+		[Fact]
+		public void LineServicesList_FromTheMenu_ListsTheProcessedInvoices_OpensTheOnePicked()
+		{
+			db.Exec("INSERT INTO Fuel_Invoice (num, loc_id, status, date_created, nnumber) VALUES (71, 'Apron', 'Open', '2026-03-01', 'N71')");
+			db.Exec("INSERT INTO Fuel_Invoice (num, loc_id, status, date_created, date_processed, nnumber) VALUES (72, 'Apron', 'Processed', '2026-03-01', '2026-03-02', 'N72')");
+			int done = db.Count("SELECT id FROM Fuel_Invoice WHERE num = 72");
+
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			main.mySettings = new RensaTra.Settings();
+			main.mySettings.dbString = db.dbString;
+			main.mySettings.strUserName = "admin";
+			main.mySettings.glb_LocNow = "Apron";
+			typeof(RensaTra.mdiMain).GetMethod("c1LineServicesInvoice_Click", ANY).Invoke(main, new object[] { null, null });
+			Form open = (Form)typeof(RensaTra.mdiMain).GetField("myFuel_Open", ANY).GetValue(main);
+			Field<ComboBox>(open, "cmbList").SelectedItem = EBisLib.Records.Fuel.Invoice.ListingType.Processed;
+			open.GetType().GetMethod("cmdList_Click", ANY).Invoke(open, new object[] { null, EventArgs.Empty });
+
+			Form list = (Form)typeof(RensaTra.mdiMain).GetField("myFuel_List", ANY).GetValue(main);
+			C1.Win.C1FlexGrid.C1FlexGrid grid = Field<C1.Win.C1FlexGrid.C1FlexGrid>(list, "c1List");
+			Assert.Equal(2, grid.Rows.Count);
+			Assert.Equal("N72", grid[1, "nnumber"]);
+			grid.Row = 1;
+			list.GetType().GetMethod("c1List_KeyPress", ANY).Invoke(list, new object[] { null, new KeyPressEventArgs('\r') });
+			RensaTra.Fuel.Fuel_Main inv = (RensaTra.Fuel.Fuel_Main)typeof(RensaTra.mdiMain).GetField("myFuel_Main", ANY).GetValue(main);
+			Assert.Equal(done, inv.LoadedID);
+			main.Dispose();
+			db.Exec("DELETE FROM Fuel_Invoice WHERE loc_id = 'Apron'");
+		}
 	}
 }

@@ -1,7 +1,7 @@
 /*
  * Line Services: the registration number of the aircraft being served. EnterRegNumber finds its open
  * invoice, or its owner (asking, adding a customer or taking it from the FAA registry) for a new one,
- * and the main window opens the invoice screen.
+ * and the main window opens the invoice screen. List shows the invoices of the kind chosen (Fuel_List).
  */
 using System;
 using System.Windows.Forms;
@@ -13,11 +13,14 @@ namespace RensaTra.Fuel
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.TextBox txtRegNum;
 		private System.Windows.Forms.Button cmdOpen;
+		private System.Windows.Forms.ComboBox cmbList;
+		private System.Windows.Forms.Button cmdList;
 		private Settings mySettings;
 		private EnterRegNumber myEnter;
 
 		public event GeneralDelegate_Int Open_Invoice;
 		public event CreateFuelInvoice Create_FuelInvoice;
+		public event LoadFuelList Load_FuelList;
 
 		public Fuel_Open(Settings settings)
 		{
@@ -34,6 +37,8 @@ namespace RensaTra.Fuel
 			this.label1 = new System.Windows.Forms.Label();
 			this.txtRegNum = new System.Windows.Forms.TextBox();
 			this.cmdOpen = new System.Windows.Forms.Button();
+			this.cmbList = new System.Windows.Forms.ComboBox();
+			this.cmdList = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			this.label1.Location = new System.Drawing.Point(8, 12);
 			this.label1.Size = new System.Drawing.Size(90, 20);
@@ -47,11 +52,25 @@ namespace RensaTra.Fuel
 			this.cmdOpen.Size = new System.Drawing.Size(68, 24);
 			this.cmdOpen.Text = "&Open";
 			this.cmdOpen.Click += new System.EventHandler(this.cmdOpen_Click);
+			this.cmbList.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+			this.cmbList.Items.AddRange(new object[] { EBisLib.Records.Fuel.Invoice.ListingType.Open, EBisLib.Records.Fuel.Invoice.ListingType.Processed, EBisLib.Records.Fuel.Invoice.ListingType.All });
+			this.cmbList.SelectedIndex = 0;
+			this.cmbList.Location = new System.Drawing.Point(100, 40);
+			this.cmbList.Name = "cmbList";
+			this.cmbList.Size = new System.Drawing.Size(120, 21);
+			this.cmdList.FlatStyle = System.Windows.Forms.FlatStyle.System;
+			this.cmdList.Location = new System.Drawing.Point(228, 38);
+			this.cmdList.Name = "cmdList";
+			this.cmdList.Size = new System.Drawing.Size(68, 24);
+			this.cmdList.Text = "&List";
+			this.cmdList.Click += new System.EventHandler(this.cmdList_Click);
 			this.AcceptButton = this.cmdOpen;
-			this.ClientSize = new System.Drawing.Size(304, 38);
+			this.ClientSize = new System.Drawing.Size(304, 70);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.txtRegNum);
 			this.Controls.Add(this.cmdOpen);
+			this.Controls.Add(this.cmbList);
+			this.Controls.Add(this.cmdList);
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedSingle;
 			this.MaximizeBox = false;
 			this.Name = "Fuel_Open";
@@ -65,6 +84,12 @@ namespace RensaTra.Fuel
 			{
 				myEnter.UserEnteredRegNumber(txtRegNum.Text.Trim());
 			}
+		}
+
+		private void cmdList_Click(object sender, System.EventArgs e)
+		{
+			if (Load_FuelList != null)
+				Load_FuelList((EBisLib.Records.Fuel.Invoice.ListingType)cmbList.SelectedItem);
 		}
 
 		private void myEnter_Open_Invoice(int Value)
