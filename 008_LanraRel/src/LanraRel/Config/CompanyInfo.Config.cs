@@ -26,30 +26,13 @@ namespace LanraRel.Config
 		}
 
 		/// <summary>
-		/// Stores the serial numbers of the main company given as text, one "field=value" line each (field: a serial
-		/// column of Company, e.g. serial, serial_otc, or licensed); the licence check reads them as it always does.
+		/// Would store the serial numbers that the maker issues as text. No file says how that text is
+		/// made or checked, so no text is taken: the stored serials, and the licence check that reads
+		/// them, stay as they are.
 		/// </summary>
 		public static void UpdateSerialInformation(string ConnectionString, string SerialText)
 		{
-			DataTable cols = AccessSP.Manual_Query_DataSet(ConnectionString, "SELECT TOP 0 * FROM Company", null).Tables[0];
-			SqlCommand cmd = new SqlCommand();
-			System.Text.StringBuilder set = new System.Text.StringBuilder();
-			foreach (string line in SerialText.Replace("\r", "").Split('\n'))
-			{
-				if (line.Trim() == "") continue;
-				int eq = line.IndexOf('=');
-				string field = eq < 0 ? "" : line.Substring(0, eq).Trim().ToLower();
-				if (field == "" || !(field.StartsWith("serial") || field == "licensed" || field == "line_services") || !cols.Columns.Contains(field))
-					throw new ApplicationException("The line \"" + line.Trim() + "\" is not serial information.");
-				if (set.Length > 0) set.Append(", ");
-				set.Append("[" + field + "] = @p" + cmd.Parameters.Count);
-				object val = line.Substring(eq + 1).Trim();
-				if (cols.Columns[field].DataType != typeof(string)) val = Convert.ChangeType(val, cols.Columns[field].DataType);
-				cmd.Parameters.AddWithValue("@p" + cmd.Parameters.Count, val);
-			}
-			if (set.Length == 0)
-				throw new ApplicationException("No serial information was found.");
-			AccessSP.Manual_Query(ConnectionString, "UPDATE Company SET " + set + " WHERE is_main = 1", cmd);
+			throw new ApplicationException("The serial information could not be validated.");
 		}
 	}
 
