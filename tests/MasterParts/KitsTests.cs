@@ -109,6 +109,56 @@ namespace MasterPartsTests
 			}
 		}
 
+		// Labor kit screen, Outside Repair and Limit To: the item gets two outside repairs (previous shows the first again,
+		// a part number over 50 characters is refused and put back) and is limited to a make and a class the aircraft
+		// hold; a limit removed is gone.
+		[Fact]
+		public void LaborKit_OutsideRepairsAndLimits_AreKeptForTheItem()
+		{
+			db.Exec("INSERT INTO Aircraft (nnumber, make, model, lkit_class) VALUES ('N172LK', 'Cessna', '172', 'Piston')");
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			try
+			{
+				Form lkit = null;
+				AnswerDialogs(() => lkit = OpenFromMenu(main, "c1LaborKits_Click", "myLKitEdit"), Press("cmdCreate"), EnterName("LK-Prop"));
+				Get<TextBox>(lkit, "txtDiscrep").Text = "Prop overhaul";
+				string shownAfterPrevious = null, partNumberAfterTooLong = null;
+				List<string> said = AnswerDialogs(() => Get<Button>(lkit, "cmdOSR").PerformClick(), f =>
+				{
+					Menu(f, "c1New_Click");
+					Get<C1.Win.C1List.C1Combo>(f, "c1Vendor").Text = "Prop Shop";
+					Get<TextBox>(f, "txtPartNumber").Text = "HC-C2YK";
+					Get<C1NumericEdit>(f, "c1Num_LaborCharge").Value = 500.0;
+					Get<CheckBox>(f, "chkTaxLabor").Checked = true;
+					Get<C1NumericEdit>(f, "c1ShipOut").Value = 25.0;
+					Menu(f, "c1New_Click");
+					Get<C1.Win.C1List.C1Combo>(f, "c1Vendor").Text = "Governor Co";
+					Menu(f, "c1MovePrevious_Click");
+					shownAfterPrevious = Get<TextBox>(f, "txtPartNumber").Text;
+					Get<TextBox>(f, "txtPartNumber").Text = new string('X', 51);
+					partNumberAfterTooLong = Get<TextBox>(f, "txtPartNumber").Text;
+				}, OK, OK);
+				Assert.Equal("HC-C2YK", shownAfterPrevious);
+				Assert.Equal("HC-C2YK", partNumberAfterTooLong);
+				Assert.Equal(new[] { "The field 'part_number' cannot be longer than 50 characters." }, said);
+				Assert.Equal(1, db.Count("SELECT COUNT(*) FROM Kits_Labor_OSR o JOIN Kits_Labor k ON k.id = o.fid WHERE k.kit_name = 'LK-Prop' AND k.discrep LIKE 'Prop overhaul' " +
+					"AND o.vendor = 'Prop Shop' AND o.part_number = 'HC-C2YK' AND o.labor_charge = 500 AND o.tax_labor = 1 AND o.ship_out = 25"));
+				Assert.Equal(1, db.Count("SELECT COUNT(*) FROM Kits_Labor_OSR o JOIN Kits_Labor k ON k.id = o.fid WHERE k.kit_name = 'LK-Prop' AND o.vendor = 'Governor Co'"));
+
+				Action<Form> pick(string value) { return f => { Get<C1.Win.C1List.C1Combo>(f, "c1Combo").Text = value; Get<Button>(f, "cmdOK").PerformClick(); }; }
+				AnswerDialogs(() => Get<Button>(lkit, "cmdLimitTo").PerformClick(), Press("cmdMakeAdd"), pick("Cessna"), Press("button2"), pick("Piston"),
+					Press("cmdModelAdd"), pick("172"), Press("cmdModelRemove"), f => f.DialogResult = DialogResult.Yes, OK);
+				lkit.Close();
+				Assert.Equal(1, db.Count("SELECT COUNT(*) FROM Kits_Labor_Limit l JOIN Kits_Labor k ON k.id = l.fid WHERE k.kit_name = 'LK-Prop' AND l.limit_type = 0 AND l.limit_value = 'Cessna'"));
+				Assert.Equal(1, db.Count("SELECT COUNT(*) FROM Kits_Labor_Limit l JOIN Kits_Labor k ON k.id = l.fid WHERE k.kit_name = 'LK-Prop' AND l.limit_type = 2 AND l.limit_value = 'Piston'"));
+				Assert.Equal(2, db.Count("SELECT COUNT(*) FROM Kits_Labor_Limit l JOIN Kits_Labor k ON k.id = l.fid WHERE k.kit_name = 'LK-Prop'"));
+			}
+			finally
+			{
+				main.Dispose();
+			}
+		}
+
 		// Master Parts > All Parts Needed - W/O, R/O: the parts still needed on authorized items of the location's
 		// orders (not quotes, not parts already used, not other locations) with the stock there, shown as a report.
 		[Fact]

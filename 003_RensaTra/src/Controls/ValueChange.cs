@@ -27,6 +27,16 @@ namespace RensaTra.Controls
 		}
 	}
 
+	public partial class C1NumBoxChange
+	{
+		public static void Change(string Message, C1.Win.C1Input.C1NumericEdit Box, string OldValue)
+		{
+			double d;
+			Box.Value = double.TryParse(OldValue, out d) ? (object)d : DBNull.Value;
+			MessageBox.Show(Message);
+		}
+	}
+
 	public partial class ComboBoxChange
 	{
 		public static void Change(string Message, Control Box, string OldValue)

@@ -2430,7 +2430,22 @@ CREATE TABLE Kits_Labor_OSR (
     fid bigint NOT NULL DEFAULT 0,
     vendor varchar(50) NULL,
     part_number varchar(50) NULL,
-    descrip varchar(3999) NULL
+    descrip varchar(3999) NULL,
+    labor_charge float NOT NULL DEFAULT 0,
+    labor_cost float NOT NULL DEFAULT 0,
+    parts_charge float NOT NULL DEFAULT 0,
+    parts_cost float NOT NULL DEFAULT 0,
+    tax_labor bit NOT NULL DEFAULT 0,
+    tax_parts bit NOT NULL DEFAULT 0,
+    ship_in float NOT NULL DEFAULT 0,
+    ship_out float NOT NULL DEFAULT 0
+);
+
+CREATE TABLE Kits_Labor_Limit (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NOT NULL DEFAULT 0,
+    limit_type int NOT NULL DEFAULT 0,
+    limit_value varchar(50) NULL
 );
 
 CREATE TABLE Kits_Labor_Tools (

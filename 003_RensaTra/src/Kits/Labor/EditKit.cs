@@ -3,7 +3,8 @@
  * with each item's parts. The chosen item's text is written when another item is chosen, a new one added or the
  * window closed; parts are written as they are added. Check Stock lists the kit's parts that the stock at this
  * location cannot cover. Deleting the kit, or asking for another, is handed to the owner, which shows the open
- * screen.
+ * screen. Outside Repair and Limit To open the shown item's outside repairs (OSR) and the makes, models and classes
+ * it is limited to (LimitTo), see EditKit.OSR.cs.
  */
 using System;
 using System.Data;
@@ -37,6 +38,8 @@ namespace RensaTra.Kits.Labor
 		private System.Windows.Forms.Button cmdOpenAnother;
 		private System.Windows.Forms.Button cmdDelete;
 		private System.Windows.Forms.Button cmdClose;
+		private System.Windows.Forms.Button cmdOSR;
+		private System.Windows.Forms.Button cmdLimitTo;
 
 		private RensaTra.Settings mySettings;
 		private LaborKits myKit;
@@ -273,6 +276,8 @@ namespace RensaTra.Kits.Labor
 			this.cmdOpenAnother = new System.Windows.Forms.Button();
 			this.cmdDelete = new System.Windows.Forms.Button();
 			this.cmdClose = new System.Windows.Forms.Button();
+			this.cmdOSR = new System.Windows.Forms.Button();
+			this.cmdLimitTo = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			// 
 			// label1
@@ -307,6 +312,20 @@ namespace RensaTra.Kits.Labor
 			this.cmdDeleteItem.Size = new System.Drawing.Size(90, 23);
 			this.cmdDeleteItem.Text = "Delete Item";
 			this.cmdDeleteItem.Click += new System.EventHandler(this.cmdDeleteItem_Click);
+			// 
+			// cmdOSR
+			// 
+			this.cmdOSR.Location = new System.Drawing.Point(576, 92);
+			this.cmdOSR.Size = new System.Drawing.Size(90, 23);
+			this.cmdOSR.Text = "Outside Repair";
+			this.cmdOSR.Click += new System.EventHandler(this.cmdOSR_Click);
+			// 
+			// cmdLimitTo
+			// 
+			this.cmdLimitTo.Location = new System.Drawing.Point(576, 120);
+			this.cmdLimitTo.Size = new System.Drawing.Size(90, 23);
+			this.cmdLimitTo.Text = "Limit To";
+			this.cmdLimitTo.Click += new System.EventHandler(this.cmdLimitTo_Click);
 			// 
 			// label2
 			// 
@@ -413,7 +432,7 @@ namespace RensaTra.Kits.Labor
 			this.Controls.AddRange(new System.Windows.Forms.Control[] {
 				this.label1, this.txtCategory, this.c1Items, this.cmdNewItem, this.cmdDeleteItem, this.label2, this.txtDiscrep,
 				this.label3, this.txtCAction, this.c1Parts, this.label4, this.txtPartNumber, this.label5, this.c1Qty,
-				this.cmdAddPart, this.cmdRemovePart, this.cmdCheckStock, this.cmdOpenAnother, this.cmdDelete, this.cmdClose});
+				this.cmdAddPart, this.cmdRemovePart, this.cmdCheckStock, this.cmdOpenAnother, this.cmdDelete, this.cmdClose, this.cmdOSR, this.cmdLimitTo});
 			this.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
 			this.Name = "EditKit";

@@ -72,10 +72,10 @@ namespace EBisLib.Records.Kits
 				"@discrep", Discrepancy ?? "", "@caction", CorrectiveAction ?? "", "@id", ItemID, "@kit_name", KitName);
 		}
 
-		/// <summary>Removes an item with its parts, outside repairs and tools.</summary>
+		/// <summary>Removes an item with its parts, outside repairs, tools and limits.</summary>
 		public void DeleteItem(long ItemID)
 		{
-			Query(dbString, "DELETE FROM Kits_Labor_Parts WHERE fid = @id; DELETE FROM Kits_Labor_OSR WHERE fid = @id; DELETE FROM Kits_Labor_Tools WHERE fid = @id; " +
+			Query(dbString, "DELETE FROM Kits_Labor_Parts WHERE fid = @id; DELETE FROM Kits_Labor_OSR WHERE fid = @id; DELETE FROM Kits_Labor_Tools WHERE fid = @id; DELETE FROM Kits_Labor_Limit WHERE fid = @id; " +
 				"DELETE FROM Kits_Labor WHERE id = @id AND kit_name = @kit_name; SELECT 1", "@id", ItemID, "@kit_name", KitName);
 		}
 
