@@ -25,8 +25,7 @@ namespace RensaTra.MasterParts
 namespace RensaTra.MasterParts.PartStore
 {
 	public partial class GetPartPricing : Form { public GetPartPricing() { throw new NotSupportedException("GetPartPricing is not in the build yet"); } }
-	public partial class ListPreOrders : Form { public ListPreOrders() { throw new NotSupportedException("ListPreOrders is not in the build yet"); } }
-	public partial class SpecificPreOrder : Form { public SpecificPreOrder() { throw new NotSupportedException("SpecificPreOrder is not in the build yet"); } }
+	public partial class SpecificPreOrder : Form { public SpecificPreOrder(RensaTra.Settings settings, long PreOrderID) { throw new NotSupportedException("SpecificPreOrder is not in the build yet"); } }
 }
 namespace RensaTra.MasterParts.PartStore.Direct
 {
@@ -40,7 +39,6 @@ namespace RensaTra
 		private void RunNotifications() { }
 		private void c1RequestForStock_Click(object sender, ClickEventArgs e) { }
 		private void c1FindOnline_Click(object sender, ClickEventArgs e) { }
-		private void c1PreOrders_Click(object sender, ClickEventArgs e) { }
 		private void c1LabelDesigner_Click(object sender, ClickEventArgs e) { }
 		private void c1OutsidePart_Click(object sender, ClickEventArgs e) { }
 		private void c1Warranty_Click(object sender, ClickEventArgs e) { }

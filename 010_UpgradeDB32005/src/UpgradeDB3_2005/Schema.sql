@@ -2441,6 +2441,15 @@ CREATE TABLE Kits_Labor_OSR (
     ship_out float NOT NULL DEFAULT 0
 );
 
+CREATE TABLE PartStore_PreOrders (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    loc_id varchar(50) NULL,
+    company_name varchar(100) NULL,
+    cust_company varchar(100) NULL,
+    cust_phone varchar(50) NULL,
+    date_created datetime NULL
+);
+
 CREATE TABLE Kits_Labor_Limit (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     fid bigint NOT NULL DEFAULT 0,

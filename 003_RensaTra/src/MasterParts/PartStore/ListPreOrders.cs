@@ -173,7 +173,7 @@ namespace RensaTra.MasterParts.PartStore
             // Before reloading, this remembers the column 0 value of the selected row, then
             // reselects the row with that value afterwards, so a refresh keeps the user's place.
             ObreRa.Controls.GetSetLastLoadedItem myGS = new ObreRa.Controls.GetSetLastLoadedItem();
-            myGS.Save(c1List, 0, ObreRa.Controls.ListVarType.ctLong);
+            myGS.Save(c1List, 0, ObreRa.Controls.ListVarType.Long);
             LoadList();
             myGS.Load(c1List, 0);
             myGS = null;
