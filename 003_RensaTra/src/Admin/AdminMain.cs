@@ -39,6 +39,8 @@ namespace RensaTra.Admin
 			AddButton("cmdDiscountLevels", "Discount Code &Levels...", new EventHandler(cmdDiscountLevels_Click));
 			AddButton("cmdAcctWOTypes", "&Accounting W/O Types...", new EventHandler(cmdAcctWOTypes_Click));
 			AddButton("cmdMoveWOItem", "Move &W/O Item...", new EventHandler(cmdMoveWOItem_Click));
+			AddButton("cmdACTimesProfiles", "A/C &Time Profiles...", new EventHandler(cmdACTimesProfiles_Click));
+			AddButton("cmdTranslations", "&Translations...", new EventHandler(cmdTranslations_Click));
 			this.ClientSize = new Size(256, pnlButtons.Controls.Count * 31 + 16);
 
 			this.Load += new EventHandler(AdminMain_Load);

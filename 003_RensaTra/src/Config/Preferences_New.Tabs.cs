@@ -444,6 +444,7 @@ namespace RensaTra.Config
 			this.cmdUser_Media.Click += new EventHandler(this.cmdUser_Media_Click);
 			this.txtSchedGroups.TextChanged += new EventHandler(this.txtSchedGroups_TextChanged);
 			this.cmdUpdateSerial.Click += new EventHandler(this.cmdUpdateSerial_Click);
+			this.cmd_QBMore.Click += new EventHandler(this.cmd_QBMore_Click);
 			this.txtCompAirport.TextChanged += new EventHandler(this.txtCompAirport_TextChanged);
 			this.txtPhone_OTC.TextChanged += new EventHandler(this.txtPhone_OTC_TextChanged);
 			this.txtFax_OTC.TextChanged += new EventHandler(this.txtFax_OTC_TextChanged);

@@ -724,7 +724,7 @@ namespace RensaTra.Config
 				c1List.Redraw = false;
 				//save last position
 				if (_loadedID > 0) 
-					myLast.Save(c1List, 0, ObreRa.Controls.ListVarType.lstLong);
+					myLast.Save(c1List, 0, ObreRa.Controls.ListVarType.Long);
 				c1List.DataSource = ds.Tables[1];
 				FormatItemsForLanguage();
 				c1List.Redraw = true;
@@ -1009,7 +1009,7 @@ namespace RensaTra.Config
 		private void NavigateUpOrDownItem(bool MoveNext)
 		{
 			//save last position
-			myLast.Save(c1List, 0, ObreRa.Controls.ListVarType.lstLong);
+			myLast.Save(c1List, 0, ObreRa.Controls.ListVarType.Long);
 			//save item
 			AddItem(false);
 			//seek next/prev row

@@ -2308,6 +2308,23 @@ CREATE TABLE Report_Renames (
     mainttask2_rts_hide bit NOT NULL DEFAULT 0
 );
 
+CREATE TABLE AC_Times_Profiles (
+    id int IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    profile_name varchar(50) NULL,
+    show_blanks bit NOT NULL DEFAULT 0,
+    show_zeros bit NOT NULL DEFAULT 0,
+    is_heli bit NOT NULL DEFAULT 0
+);
+
+-- administrative actions logged (QB_SetCompletedItems): who, when, what (Item_Delete_Type) and details
+CREATE TABLE Item_Delete_Log (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    username varchar(50) NULL,
+    item_type int NOT NULL DEFAULT 0,
+    details varchar(1000) NULL,
+    date_logged datetime NULL
+);
+
 CREATE TABLE AC_Times_Profiles_Items (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     profile varchar(50) NULL,
@@ -2393,7 +2410,11 @@ CREATE TABLE Instructions (
     ro_ps_delivery_header varchar(100) NULL,
     ro_ps_delivery_text text NULL,
     ro_statement text NULL,
-    wo_warranty text NULL
+    wo_warranty text NULL,
+    ro_quote text NULL,
+    wo_estimate text NULL,
+    wo_quote_estimate text NULL,
+    wo_invoice text NULL
 );
 
 CREATE TABLE RO_Disclaimers (
@@ -2414,7 +2435,8 @@ CREATE TABLE Translations (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     language varchar(50) NULL,
     orig_val varchar(255) NULL,
-    new_val varchar(255) NULL
+    new_val varchar(255) NULL,
+    in_text bit NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Kits_Labor (
