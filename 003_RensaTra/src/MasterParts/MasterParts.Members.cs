@@ -326,9 +326,9 @@ namespace RensaTra.MasterParts
 		private Form myListFrm_Inspect;
 		private StockAdjustment myFrm_StockAdjust;
 		private Form myFrm_StockAdjust_Alts;
-		private Form myFrm_ListSerials;
+		private ListSerials myFrm_ListSerials;
 		private Form myFrm_ViewOwners;
-		private Form myFrm_FullStkInfo;
+		private FullStockInfo myFrm_FullStkInfo;
 		private Form myFrm_CompPartsList;
 		private Form myFrm_Family;
 		private Form myFrm_ListRotables;
@@ -423,6 +423,65 @@ namespace RensaTra.MasterParts
 				inspectionInfo1.ShelfLife = myStkNonIndiv.ShelfLife;
 				c1Cmb_Condition.Text = myStkNonIndiv.Condition;
 			}
+			if (myFrm_ListSerials != null) myFrm_ListSerials.LoadPart(myGeneral.PartNumber);
+			if (myFrm_FullStkInfo != null) myFrm_FullStkInfo.LoadPart(myGeneral.PartNumber);
+		}
+
+		// the serials window of the part shown (serialized parts)
+		private void ShowSerials()
+		{
+			if (myFrm_ListSerials == null)
+			{
+				myFrm_ListSerials = new ListSerials(mySettings, myGeneral.PartNumber);
+				myFrm_ListSerials.Added_SerialNumber += new AddedSerialNumber(LoadStockInfo);
+				myFrm_ListSerials.Updated_SerialInfo += new UpdatedSerialInfo(LoadStockInfo);
+				myFrm_ListSerials.Closed += new EventHandler(myFrm_ListSerials_Closed);
+				myFrm_ListSerials.MdiParent = this.MdiParent;
+			}
+			else myFrm_ListSerials.LoadPart(myGeneral.PartNumber);
+			myFrm_ListSerials.Show();
+			myFrm_ListSerials.Select();
+		}
+
+		private void myFrm_ListSerials_Closed(object sender, EventArgs e)
+		{
+			myFrm_ListSerials.Added_SerialNumber -= new AddedSerialNumber(LoadStockInfo);
+			myFrm_ListSerials.Updated_SerialInfo -= new UpdatedSerialInfo(LoadStockInfo);
+			myFrm_ListSerials.Closed -= new EventHandler(myFrm_ListSerials_Closed);
+			myFrm_ListSerials = null;
+		}
+
+		// the stock rows of the part shown at every location
+		private void ShowFullStockInfo()
+		{
+			if (myFrm_FullStkInfo == null)
+			{
+				myFrm_FullStkInfo = new FullStockInfo(mySettings, myGeneral.PartNumber);
+				myFrm_FullStkInfo.Closed += new EventHandler(myFrm_FullStkInfo_Closed);
+				myFrm_FullStkInfo.MdiParent = this.MdiParent;
+			}
+			else myFrm_FullStkInfo.LoadPart(myGeneral.PartNumber);
+			myFrm_FullStkInfo.Show();
+			myFrm_FullStkInfo.Select();
+		}
+
+		private void myFrm_FullStkInfo_Closed(object sender, EventArgs e)
+		{
+			myFrm_FullStkInfo.Closed -= new EventHandler(myFrm_FullStkInfo_Closed);
+			myFrm_FullStkInfo = null;
+		}
+
+		// the parts labels (Avery 5160) of the part shown: one a serialized piece or stock row at the location
+		private DataDynamics.ActiveReports.ActiveReport MakeLabels()
+		{
+			SaveInfo();
+			System.Data.DataTable dt = EBisLib.Records.MasterParts.Stock_SN.ListLabels_Part(mySettings.dbString, myGeneral.PartNumber, mySettings.glb_LocNow);
+			if (dt.Rows.Count == 0)
+			{
+				MessageBox.Show(this, "There is no stock of this part to print labels for.", "Parts Labels");
+				return null;
+			}
+			return new RendaFen.MasterParts.Labels_5160(dt, cmbPartClass.Text == "Serialized" ? RendaFen.MasterParts.SecondBarcodeIs.SerialNumber : RendaFen.MasterParts.SecondBarcodeIs.PurchaseOrder, false, myGeneral.HasShelfLife);
 		}
 
 		private void DateReceivedChanged(string val) { if (!mflgLoading) myStkNonIndiv.DateReceived = val; }
@@ -548,8 +607,20 @@ namespace RensaTra.MasterParts
 
 		private void c1List_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("The parts list"); }
 		private void c1ListInspect_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("The inspection list"); }
-		private void Preview_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("The part's printout"); }
-		private void c1Print_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("The part's printout"); }
+		private void Preview_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
+		{
+			if (myGeneral.PartNumber == "") return;
+			DataDynamics.ActiveReports.ActiveReport rpt = MakeLabels();
+			if (rpt != null) RensaTra.Reports.ShowReport.Show(rpt, this, "Parts Labels " + myGeneral.PartNumber);
+		}
+		private void c1Print_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
+		{
+			if (myGeneral.PartNumber == "") return;
+			DataDynamics.ActiveReports.ActiveReport rpt = MakeLabels();
+			if (rpt == null) return;
+			rpt.Run();
+			rpt.Document.Print(true, false);
+		}
 		private void c1Rotables_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Rotables"); }
 		private void c1RequestedStock_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Requested stock"); }
 		private void c1Supplier_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("The supplier's parts list"); }
@@ -559,7 +630,12 @@ namespace RensaTra.MasterParts
 		private void cmdPricingInfo_Click(object sender, System.EventArgs e) { NotInBuildYet("Vendor prices"); }
 		private void cmdListFamily_Click(object sender, System.EventArgs e) { NotInBuildYet("The family list"); }
 		private void cmdOtherInfo_Click(object sender, System.EventArgs e) { NotInBuildYet("Outside part info"); }
-		private void cmdViewStock_Click(object sender, System.EventArgs e) { NotInBuildYet("The stock list"); }
+		private void cmdViewStock_Click(object sender, System.EventArgs e)
+		{
+			if (myGeneral.PartNumber == "") return;
+			SaveInfo();
+			if (cmbPartClass.Text == "Serialized") ShowSerials(); else ShowFullStockInfo();
+		}
 		private void cmdViewPartsList_Click(object sender, System.EventArgs e) { NotInBuildYet("The supplier's parts list"); }
 		private void lblLostSale_Click(object sender, System.EventArgs e) { NotInBuildYet("The lost sales list"); }
 		private void lblUsage1_Click(object sender, System.EventArgs e) { tabControl1.SelectedTab = tbInUse; }
@@ -577,6 +653,7 @@ namespace RensaTra.MasterParts
 		{
 			if (myGeneral.PartNumber == "") return;
 			SaveInfo();
+			if (cmbPartClass.Text == "Serialized") { ShowSerials(); myFrm_ListSerials.AddSerial(); return; }
 			string qty = StockAdjustment_AddStk.ShowScreen(myGeneral.PartNumber, "0");
 			double dQty;
 			if (qty == "" || !double.TryParse(qty, out dQty) || dQty == 0) return;
