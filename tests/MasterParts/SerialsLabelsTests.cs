@@ -79,5 +79,43 @@ namespace MasterPartsTests
 				main.Dispose();
 			}
 		}
+
+		// Go to > Tools: Print Labels of the tool shown (Current Tool Item) previews its label: name, description,
+		// serial number, kept at.
+		[Fact]
+		public void Tools_PrintLabels_PreviewsTheLabelOfTheToolShown()
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			try
+			{
+				Form f = OpenFromMenu(main, "c1Tools_Click", "myFrm_Tools");
+				Type(f, "tool_name", "Crimper");
+				Type(f, "serial", "CR-3");
+				Type(f, "descrip", "Ferrule crimp tool");
+				Type(f, "general_loc", "Cabinet 2");
+				Assert.Empty(ClickAnsweringOK(Button(f, "&Save")));
+
+				string text = null, caption = null;
+				RunAnswering(() => Button(f, "Print &Labels").PerformClick(), dlg =>
+				{
+					Assert.Equal("Current Tool Item", Get<ComboBox>(dlg, "cmbOption").Text);
+					Get<Button>(dlg, "cmdContinue").PerformClick();
+					foreach (Form p in Application.OpenForms)
+						if (p is RensaTra.Reports.Preview) { caption = p.Text; text = PreviewText((RensaTra.Reports.Preview)p); p.Close(); break; }
+					Get<Button>(dlg, "cmdCancel").PerformClick();
+					return true;
+				});
+				Assert.Equal("Tool Labels", caption);
+				Assert.Contains("Crimper", text);
+				Assert.Contains("Ferrule crimp tool", text);
+				Assert.Contains("S/N: CR-3", text);
+				Assert.Contains("Cabinet 2", text);
+			}
+			finally
+			{
+				Get<System.Timers.Timer>(main, "timerCheckMsgs")?.Stop();
+				main.Dispose();
+			}
+		}
 	}
 }

@@ -2,7 +2,7 @@
  * Tools: the shop's tools of the current location (table Tools) listed by name and serial number on the left,
  * the chosen tool's fields on the right. New clears the fields for a new tool; Save adds or updates it,
  * refusing an empty name or a tool of the same name and serial number already there; Delete removes it after
- * asking. The window's place is kept per user (WindowSettings).
+ * asking; Print Labels opens the tool labels (Tools_Labels). The window's place is kept per user (WindowSettings).
  */
 using System;
 using System.Data;
@@ -23,7 +23,7 @@ namespace RensaTra.Tools
 		private DataRow myTool;
 		private ListBox lstTools;
 		private TextBox[] txtFields;
-		private Button cmdNew, cmdSave, cmdDelete, cmdClose;
+		private Button cmdNew, cmdSave, cmdDelete, cmdClose, cmdLabels;
 
 		public Tools_Main(Settings settings)
 		{
@@ -60,8 +60,9 @@ namespace RensaTra.Tools
 			this.cmdSave = MakeButton("&Save", 1, new EventHandler(this.cmdSave_Click));
 			this.cmdDelete = MakeButton("&Delete", 2, new EventHandler(this.cmdDelete_Click));
 			this.cmdClose = MakeButton("&Close", 3, new EventHandler(this.cmdClose_Click));
+			this.cmdLabels = MakeButton("Print &Labels", 4, new EventHandler(this.cmdLabels_Click));
 
-			this.ClientSize = new Size(575, 410 + 36);
+			this.ClientSize = new Size(663, 410 + 36);
 			this.Name = "Tools_Main";
 			this.Text = "Tools";
 			this.Load += new EventHandler(this.Tools_Main_Load);
@@ -171,6 +172,16 @@ namespace RensaTra.Tools
 				RecordRow.Delete(mySettings.dbString, "Tools", id);
 				LoadList(0);
 			}
+		}
+
+		// the labels of the tool shown or of other tools (Tools_Labels)
+		private void cmdLabels_Click(object sender, EventArgs e)
+		{
+			EBisLib.Records.Tools.Tool tool = new EBisLib.Records.Tools.Tool();
+			tool.PrimaryKey = Convert.ToInt64(myTool["id"]);
+			Tools_Labels frm = new Tools_Labels(mySettings, tool, false);
+			frm.ShowDialog(this);
+			frm.Dispose();
 		}
 
 		private void cmdClose_Click(object sender, EventArgs e)

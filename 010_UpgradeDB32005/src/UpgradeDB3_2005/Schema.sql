@@ -1393,6 +1393,7 @@ CREATE TABLE Options_All (
     lb_fullpage_alwaysheader bit NOT NULL DEFAULT 0,
     wo_maint_rpt_custom bit NOT NULL DEFAULT 0,
     printer_errorhandle_mode int NOT NULL DEFAULT 0,
+    po_label_printer varchar(255) NULL,
     billsum_name varchar(100) NULL,
     billsum_daterange bit NOT NULL DEFAULT 0,
     billsum_disclaimer text NULL,
