@@ -81,6 +81,7 @@ namespace RensaTra
 				myTimerSplash.Stop();
 			}
 			RemoveUserFromCount();
+			StopListening();
 			bLoggedIn = false;
 		}
 		#endregion
@@ -277,6 +278,7 @@ namespace RensaTra
 				}
 
 				LoadOptionSettings();
+				StartListening();
 
 				if (!AddUserToCount(UserName))
 				{
@@ -380,13 +382,13 @@ namespace RensaTra
 
 			if (USE_NEW_USERCOUNT)
 			{
-				UserCountInfo uci = UserInfo.AddToUserCount_New(mySettings.dbString, UserName, 0);
+				UserCountInfo uci = UserInfo.AddToUserCount_New(mySettings.dbString, UserName, listenPort);
 				usercountID = uci.ID;
 				bSetUserID = (uci.ID != 0);
 			}
 			else
 			{
-				UserInfo.AddToUserCount(mySettings.dbString, UserName, 0);
+				UserInfo.AddToUserCount(mySettings.dbString, UserName, listenPort);
 				usercountID = UserInfo.GetUserCountID(mySettings.dbString, UserName);
 				bSetUserID = (usercountID != 0);
 			}
@@ -707,7 +709,7 @@ namespace RensaTra
 				else
 				{
 					numberofUserVerifyFails++;
-					UserCountInfo again = UserInfo.AddToUserCount_New(mySettings.dbString, mySettings.strUserName, 0);
+					UserCountInfo again = UserInfo.AddToUserCount_New(mySettings.dbString, mySettings.strUserName, listenPort);
 					if (again.ID != 0)
 					{
 						usercountID = again.ID;

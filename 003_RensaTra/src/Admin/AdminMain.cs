@@ -41,6 +41,7 @@ namespace RensaTra.Admin
 			AddButton("cmdMoveWOItem", "Move &W/O Item...", new EventHandler(cmdMoveWOItem_Click));
 			AddButton("cmdACTimesProfiles", "A/C &Time Profiles...", new EventHandler(cmdACTimesProfiles_Click));
 			AddButton("cmdTranslations", "&Translations...", new EventHandler(cmdTranslations_Click));
+			AddButton("cmdRemoteAdmin", "&Remote Administrator", new EventHandler(cmdRemoteAdmin_Click));
 			this.ClientSize = new Size(256, pnlButtons.Controls.Count * 31 + 16);
 
 			this.Load += new EventHandler(AdminMain_Load);
@@ -139,6 +140,11 @@ namespace RensaTra.Admin
 		private void cmdMoveWOItem_Click(object sender, EventArgs e)
 		{
 			ShowScreen(new WO_MoveItem(mySettings));
+		}
+
+		private void cmdRemoteAdmin_Click(object sender, EventArgs e)
+		{
+			ShowScreen(new RemoteAdmin(mySettings));
 		}
 
 		private void cmdAcctWOTypes_Click(object sender, EventArgs e)

@@ -66,6 +66,7 @@ namespace CalvaTia.Com
 			{
 				thr1 = new Thread (new ThreadStart(ActualStart));
 				thr1.Name="Listening";
+				thr1.IsBackground = true;
 				isStarted = true;
 				thr1.Start();
 			}

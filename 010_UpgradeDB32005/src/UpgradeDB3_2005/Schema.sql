@@ -1641,6 +1641,13 @@ CREATE TABLE Users_IPs_Computers (
     date_log datetime NULL
 );
 
+-- the ports the running programs listen on for messages (RensaTra's PortInfo): each program takes one and gives it back when it closes
+CREATE TABLE Users_Ports (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    port int NOT NULL DEFAULT 0,
+    date_log datetime NULL
+);
+
 CREATE TABLE Users_Signoffs (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     fid_user bigint NOT NULL DEFAULT 0,
@@ -2819,6 +2826,32 @@ CREATE PROCEDURE WO_MoveSingleItem
 AS
 UPDATE WO_Estimate SET fid = @fid, item_num = @item_num WHERE id = @id
 UPDATE WO_TechLogs SET wo_overview_id = @fid, item_num = @item_num, work_order = (SELECT work_order FROM WO_Overview WHERE id = @fid) WHERE wo_estimate_id = @id;
+
+-- the listening ports (RensaTra's PortInfo): the lowest port from 13000 that no program holds, taken for the caller; one given back; all given back
+CREATE PROCEDURE Users_Ports_GetAvailable
+@port int OUTPUT
+AS
+SET @port = 13000
+WHILE EXISTS (SELECT id FROM Users_Ports WHERE port = @port)
+BEGIN
+SET @port = @port + 1
+END
+INSERT INTO Users_Ports (port, date_log) VALUES (@port, GETDATE());
+
+CREATE PROCEDURE Users_Ports_Remove
+@port int
+AS
+DELETE FROM Users_Ports WHERE port = @port;
+
+CREATE PROCEDURE Users_Ports_RemoveAll
+AS
+DELETE FROM Users_Ports;
+
+-- a session's user count record leaves when the session ends (RensaTra's UserInfo.RemoveFromUserCount)
+CREATE PROCEDURE Users_IPs_Delete_New
+@id bigint
+AS
+DELETE FROM Users_IPs WHERE id = @id;
 
 -- first rows of a new catalog: the settings row shared by all locations, and a first user who can log in
 INSERT INTO Options_All DEFAULT VALUES;
