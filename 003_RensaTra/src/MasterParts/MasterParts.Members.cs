@@ -641,7 +641,19 @@ namespace RensaTra.MasterParts
 		private void lblUsage1_Click(object sender, System.EventArgs e) { tabControl1.SelectedTab = tbInUse; }
 		private void lblUsage2_Click(object sender, System.EventArgs e) { tabControl1.SelectedTab = tbInUse; }
 		private void lblQtyHistory_Click(object sender, System.EventArgs e) { tabControl1.SelectedTab = tbHistory; }
-		private void lblObberoQty_Click(object sender, System.EventArgs e) { NotInBuildYet("Obbero stock"); }
+		private void lblObberoQty_Click(object sender, System.EventArgs e)
+		{
+			if (myGeneral.PartNumber == "") return;
+			System.Data.DataTable dt;
+			try { dt = EBisLib.Records.MasterParts.ObberoStock.GetStock(mySettings.dbString, mySettings.glb_LocNow, myGeneral.PartNumber); }
+			catch (Exception ex) { MessageBox.Show(this, ex.Message, "Obbero Stock Information"); return; }
+			Obbero.StockInfo frm = new Obbero.StockInfo(mySettings, myGeneral.PartNumber, txtDescription.Text, dt);
+			frm.ShowDialog(this);
+			bool view = frm.bViewObberoPO;
+			long id = frm.viewObberoPOID;
+			frm.Dispose();
+			if (view) GotoPartsPO(id);
+		}
 		private void cmdShowAllLocations_Click(object sender, System.EventArgs e) { RefreshStockInfo_AllLocations(); }
 		private void c1UpdateIndivPricing_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
 		{

@@ -1372,7 +1372,8 @@ CREATE TABLE Options (
     camp_url_ac varchar(255) NULL,
     camp_url_wo varchar(255) NULL,
     camp_import_ata bit NOT NULL DEFAULT 0,
-    camp_import_ata_limitnnum bit NOT NULL DEFAULT 0
+    camp_import_ata_limitnnum bit NOT NULL DEFAULT 0,
+    obbero_url varchar(255) NULL
 );
 
 CREATE TABLE Options_All (
