@@ -1,8 +1,7 @@
 /*
  * NOT PROJECT CODE: placeholders so that the main window (mdiMain) compiles and starts while
  * these classes of 003's MasterParts/ and Kits/ folders are not in the build (issue 13; the Master Parts screen, Cores,
- * Tools, Vendors and Export Labor Kits are in, see mdiMain.MasterParts.cs; PartsList stands here for the master parts
- * screen's list, which it only reads). Each class here stands only for the type that
+ * Tools, Vendors, Export Labor Kits and the supplier's PartsList are in, see mdiMain.MasterParts.cs). Each class here stands only for the type that
  * mdiMain names, with the members mdiMain calls; its constructor refuses. Each Click handler here
  * is a menu command of that issue, left empty until its screen is in the build.
  * When the folder comes into RensaTra.csproj: delete each placeholder that the real class
@@ -15,11 +14,6 @@ using C1.Win.C1Command;
 
 namespace RensaTra.MasterParts
 {
-	public partial class PartsList : Form
-	{
-		public PartsList() { throw new NotSupportedException("PartsList is not in the build yet"); }
-		public Button cmdFind = new Button();
-	}
 	public partial class LabelDesigner : Form { public LabelDesigner() { throw new NotSupportedException("LabelDesigner is not in the build yet"); } }
 }
 namespace RensaTra.MasterParts.PartStore

@@ -322,14 +322,14 @@ namespace RensaTra.MasterParts
 		public event LoadPartNumber Added_StockQuantity;
 
 		// screens this one opens; those of folders not yet in the build stay unset
-		private RensaTra.MasterParts.PartsList myListFrm;
+		private RensaTra.MultiUse.List2 myListFrm;
 		private Form myListFrm_Inspect;
 		private StockAdjustment myFrm_StockAdjust;
 		private Form myFrm_StockAdjust_Alts;
 		private ListSerials myFrm_ListSerials;
 		private Form myFrm_ViewOwners;
 		private FullStockInfo myFrm_FullStkInfo;
-		private Form myFrm_CompPartsList;
+		private PartsList myFrm_CompPartsList;
 		private Form myFrm_Family;
 		private Form myFrm_ListRotables;
 		private Form myFrm_MainRotables;
@@ -408,7 +408,7 @@ namespace RensaTra.MasterParts
 		private void RefreshItemsOnList(bool All) { }
 		private void RefreshInspectionList() { }
 		private void LoadVendorPricingIfOpen() { }
-		private void Start_LoadExternalInfo() { }
+		private void Start_LoadExternalInfo() { if (myFrm_CompPartsList != null) myFrm_CompPartsList.LoadInfo(myGeneral.PartNumber, myGeneral.Supplier); }
 
 		private void RefreshOwnersOrSerials()
 		{
@@ -469,6 +469,77 @@ namespace RensaTra.MasterParts
 		{
 			myFrm_FullStkInfo.Closed -= new EventHandler(myFrm_FullStkInfo_Closed);
 			myFrm_FullStkInfo = null;
+		}
+
+		// the supplier's parts list, loaded with the part shown and its supplier
+		private void ShowPartsList()
+		{
+			SaveInfo();
+			if (myFrm_CompPartsList == null)
+			{
+				myFrm_CompPartsList = new PartsList(mySettings, myGeneral.DealerPriceIsOverCost, LanraRel.Config.Options.Parts_DoNotUseMarkup(mySettings.dbString, mySettings.glb_LocNow));
+				myFrm_CompPartsList.Add_PartRecord_Supplier += new AddPartRecordFromSupplierList(PartsList_AddPart);
+				myFrm_CompPartsList.Update_PartRecord_Supplier += new UpdatePartRecordFromSupplierList(PartsList_UpdatePart);
+				myFrm_CompPartsList.Before_BatchUpdate += new BeforeBatchUpdate(SaveInfo);
+				myFrm_CompPartsList.Done_WithBatchUpdate += new DoneWithBatchUpdate(PartsList_DoneWithBatchUpdate);
+				myFrm_CompPartsList.Closed += new EventHandler(myFrm_CompPartsList_Closed);
+				myFrm_CompPartsList.MdiParent = this.MdiParent;
+			}
+			myFrm_CompPartsList.Show();
+			myFrm_CompPartsList.LoadInfo(myGeneral.PartNumber, myGeneral.Supplier);
+			myFrm_CompPartsList.Select();
+		}
+
+		// a part of the supplier's list added as a new master part (a part number already there is updated)
+		private void PartsList_AddPart(EBisLib.Records.MasterParts.PartsLists.PartListInfo e)
+		{
+			if ((e.PartNumber ?? "") == "") return;
+			if (EBisLib.Records.MasterParts.General.DoesPartNumberExist(mySettings.dbString, e.PartNumber)) { PartsList_UpdatePart(e); return; }
+			if (!myGeneral.CanCreate) { ShowErrorMessage.ShowProperMessage("sec102", "2606", ""); return; }
+			SaveInfo();
+			AllowAdd(e.PartNumber);
+			myGeneral.Notes = e.Notes;
+			PartsList_CopyToPart(e);
+		}
+
+		// the master part of that number updated from the supplier's list
+		private void PartsList_UpdatePart(EBisLib.Records.MasterParts.PartsLists.PartListInfo e)
+		{
+			if ((e.PartNumber ?? "") == "") return;
+			if (!myGeneral.CanEdit) { ShowErrorMessage.ShowProperMessage("sec102", "2608", ""); return; }
+			ManuallyGotoPart(e.PartNumber);
+			PartsList_CopyToPart(e);
+		}
+
+		private void PartsList_CopyToPart(EBisLib.Records.MasterParts.PartsLists.PartListInfo e)
+		{
+			myGeneral.Description = e.Description;
+			myGeneral.UnitOfMeasure = e.UnitMeasure;
+			myGeneral.DiscountCode = e.DiscountCode;
+			myGeneral.SuperSeded = e.Superseded;
+			myGeneral.GeneralCost = e.Cost;
+			myGeneral.ListPrice = e.ListPrice;
+			myGeneral.ManualRetail = e.Retail;
+			if ((e.Supplier ?? "") != "") myGeneral.Supplier = e.Supplier;
+			myGeneral.SaveInfo();
+			LoadInfo(true);
+			myFrm_CompPartsList.JustAddedIndividualPart(e.PartNumber);
+		}
+
+		private void PartsList_DoneWithBatchUpdate()
+		{
+			myGeneral.Load(myGeneral.PartNumber);
+			LoadInfo(true);
+		}
+
+		private void myFrm_CompPartsList_Closed(object sender, EventArgs e)
+		{
+			myFrm_CompPartsList.Add_PartRecord_Supplier -= new AddPartRecordFromSupplierList(PartsList_AddPart);
+			myFrm_CompPartsList.Update_PartRecord_Supplier -= new UpdatePartRecordFromSupplierList(PartsList_UpdatePart);
+			myFrm_CompPartsList.Before_BatchUpdate -= new BeforeBatchUpdate(SaveInfo);
+			myFrm_CompPartsList.Done_WithBatchUpdate -= new DoneWithBatchUpdate(PartsList_DoneWithBatchUpdate);
+			myFrm_CompPartsList.Closed -= new EventHandler(myFrm_CompPartsList_Closed);
+			myFrm_CompPartsList = null;
 		}
 
 		// the parts labels (Avery 5160) of the part shown: one a serialized piece or stock row at the location
@@ -623,7 +694,7 @@ namespace RensaTra.MasterParts
 		}
 		private void c1Rotables_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Rotables"); }
 		private void c1RequestedStock_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Requested stock"); }
-		private void c1Supplier_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("The supplier's parts list"); }
+		private void c1Supplier_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { ShowPartsList(); }
 		private void c1UpdatePricesObbero_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Obbero price updates"); }
 		private void c1AddPhoto_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Adding photos"); }
 		private void c1AddFile_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Adding files"); }
@@ -636,7 +707,7 @@ namespace RensaTra.MasterParts
 			SaveInfo();
 			if (cmbPartClass.Text == "Serialized") ShowSerials(); else ShowFullStockInfo();
 		}
-		private void cmdViewPartsList_Click(object sender, System.EventArgs e) { NotInBuildYet("The supplier's parts list"); }
+		private void cmdViewPartsList_Click(object sender, System.EventArgs e) { ShowPartsList(); }
 		private void lblLostSale_Click(object sender, System.EventArgs e) { NotInBuildYet("The lost sales list"); }
 		private void lblUsage1_Click(object sender, System.EventArgs e) { tabControl1.SelectedTab = tbInUse; }
 		private void lblUsage2_Click(object sender, System.EventArgs e) { tabControl1.SelectedTab = tbInUse; }

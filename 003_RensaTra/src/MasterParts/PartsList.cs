@@ -135,7 +135,7 @@ namespace RensaTra.MasterParts
             mySupp.Done_WithSearch += new EBisLib.Records.MasterParts.PartsLists.DoneWithSearch(PartsList_DoneSearching);
 
             // This handler writes to the status bar directly, without Invoke.
-            mySupp.ReadingInFile += new GeneralDelegate(mySupp_ReadingInFile);
+            mySupp.ReadingInFile += new EBisLib.GeneralDelegate(mySupp_ReadingInFile);
 		}
 
 		/// <summary>

@@ -14,6 +14,8 @@ namespace EBisLib.Records.MasterParts.PartsLists
 		public string Superseded;
 		public string OldItemCode;
 		public string ReplaceByItemCode;
+		/// <summary>The supplier whose list gave the part.</summary>
+		public string Supplier;
 		public double Cost;
 		public double ListPrice;
 		public double Retail;
