@@ -4,7 +4,8 @@
  * (one row a supplier that has a list, supplier_id = Vendors.id of the main catalog) and PartsLists (the
  * supplier's parts: cost "price", list price "list", dealer_percent, descriptions and notes), read through
  * its procedures DoesSupplierExist and PartsLists_Get. The retail of a listed part is the dealer price of
- * PricingCalcs (the dealer percent over cost or off the list price, as the location prices parts).
+ * PricingCalcs (the dealer percent, a fraction: 0.2 = 20%, over cost or off the list price, as the location
+ * prices parts).
  * Outcomes the screens tell apart are ApplicationExceptions: db400 the supplier is no vendor, db501 the
  * supplier has no list, db502 the part is not on it. Nothing here fills the lists (no file says what a
  * supplier's parts file holds), so ReadingInFile is never raised.
