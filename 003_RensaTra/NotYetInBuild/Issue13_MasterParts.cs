@@ -25,7 +25,6 @@ namespace RensaTra.MasterParts
 namespace RensaTra.MasterParts.PartStore
 {
 	public partial class GetPartPricing : Form { public GetPartPricing() { throw new NotSupportedException("GetPartPricing is not in the build yet"); } }
-	public partial class SpecificPreOrder : Form { public SpecificPreOrder(RensaTra.Settings settings, long PreOrderID) { throw new NotSupportedException("SpecificPreOrder is not in the build yet"); } }
 }
 namespace RensaTra.MasterParts.PartStore.Direct
 {
