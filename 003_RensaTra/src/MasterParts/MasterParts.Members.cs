@@ -629,7 +629,12 @@ namespace RensaTra.MasterParts
 		private void c1AddFile_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Adding files"); }
 		private void cmdPricingInfo_Click(object sender, System.EventArgs e) { NotInBuildYet("Vendor prices"); }
 		private void cmdListFamily_Click(object sender, System.EventArgs e) { NotInBuildYet("The family list"); }
-		private void cmdOtherInfo_Click(object sender, System.EventArgs e) { NotInBuildYet("Outside part info"); }
+		private void cmdOtherInfo_Click(object sender, System.EventArgs e)
+		{
+			RensaTra.MasterParts.OutsidePartInfo.RetrieveInfo frm = new RensaTra.MasterParts.OutsidePartInfo.RetrieveInfo(mySettings, myGeneral.PartNumber);
+			frm.ShowDialog(this);
+			frm.Dispose();
+		}
 		private void cmdViewStock_Click(object sender, System.EventArgs e)
 		{
 			if (myGeneral.PartNumber == "") return;

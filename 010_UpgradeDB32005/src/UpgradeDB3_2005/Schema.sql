@@ -2048,6 +2048,14 @@ CREATE TABLE Obbero_Info (
     company_id varchar(50) NULL
 );
 
+-- the outside stock services a location asks, in turn, which other companies have a part in stock (003 MasterParts/OutsidePartInfo)
+CREATE TABLE MParts_OutsideSources (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    loc_id varchar(50) NULL,
+    name varchar(100) NULL,
+    url varchar(255) NULL
+);
+
 CREATE TABLE MParts_Usage (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     loc_id varchar(50) NULL,
