@@ -35,13 +35,18 @@ namespace RensaTra
 			}
 			try
 			{
+				// a port that another program on this computer holds stays handed out until a free one is
+				// found (else the next one handed out would be that port again), then it is given back
+				System.Collections.Generic.List<int> taken = new System.Collections.Generic.List<int>();
 				int port = PortInfo.GetAvailablePort(mySettings.dbString);
-				for (int i = 0; i < LISTEN_PORT_TRIES && port > 0 && new CalvaTia.Com.IsConnectionValid().IsValid("127.0.0.1", port); i++)
+				while (port > 0 && new CalvaTia.Com.IsConnectionValid().IsValid("127.0.0.1", port))
 				{
-					// another program on this computer holds it: the next, then this one is given back
-					int taken = port;
-					port = PortInfo.GetAvailablePort(mySettings.dbString);
-					PortInfo.RemovePort(mySettings.dbString, taken);
+					taken.Add(port);
+					port = taken.Count < LISTEN_PORT_TRIES ? PortInfo.GetAvailablePort(mySettings.dbString) : 0;
+				}
+				foreach (int p in taken)
+				{
+					PortInfo.RemovePort(mySettings.dbString, p);
 				}
 				if (port <= 0)
 				{

@@ -98,6 +98,9 @@ namespace MasterPartsTests
 			}
 			finally
 			{
+				// a lookup the screen started last (after Add, Update or the batch update) ends first: closing aborts
+				// it, and a lookup aborted inside its query is reported as an error dialog of its own thread
+				WaitForLookup(pl);
 				pl.Close();
 				main.Dispose();
 			}
@@ -158,6 +161,9 @@ namespace MasterPartsTests
 			}
 			finally
 			{
+				// a lookup the screen started last (after Add, Update or the batch update) ends first: closing aborts
+				// it, and a lookup aborted inside its query is reported as an error dialog of its own thread
+				WaitForLookup(pl);
 				pl.Close();
 				main.Dispose();
 			}
