@@ -176,6 +176,7 @@ namespace RensaTra.Fuel
 				MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 			{
 				EBisLib.Records.Fuel.Invoice.Overview.Process(mySettings.dbString, myOv.PrimaryKey);
+				EBisLib.Security.Security_Base.LogToIntegrationTable(mySettings.dbString, "fuel", myOv.PrimaryKey.ToString(), myOv.InvoiceNumber, "", "", "", "", 1, myOv.LocationID, myOv.CompanyName, false);
 				LoadInvoice(myOv.PrimaryKey);
 			}
 		}

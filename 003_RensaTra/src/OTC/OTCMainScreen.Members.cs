@@ -222,7 +222,10 @@ namespace RensaTra.OTC
 			myOv.Status = cmbStatus.Text;
 			this.SaveInfo();
 			if (myOv.IsInvoice)
+			{
 				myOv.SaveTotals();
+				EBisLib.Security.Security_Base.LogToIntegrationTable(mySettings.dbString, "otc_overview", myOv.PrimaryKey.ToString(), myOv.Status, myOv.OTCNumber, "", "", "", 3, myOv.LocationID, myOv.CompanyName, false);
+			}
 			this.SetAccessBasedonStatus();
 			if (Updated_OTCStatus != null)
 				Updated_OTCStatus(myOv.Status);

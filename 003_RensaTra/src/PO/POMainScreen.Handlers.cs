@@ -205,6 +205,7 @@ namespace RensaTra.PO
 			{
 				string old = myOv.Status;
 				EBisLib.Records.PO.PO_Overview.SetStatus(mySettings.dbString, loadedPOID, "Completed");
+				EBisLib.Security.Security_Base.LogToIntegrationTable(mySettings.dbString, "po_overview", loadedPOID.ToString(), "Completed", bIsService ? "service" : "parts", myOv.PurchaseOrderNumber, "", "", 3, myOv.LocationID, myOv.CompanyName, false);
 				if (Changed_Status != null) Changed_Status(bIsService, old, "Completed");
 				LoadPO(loadedPOID);
 			}
@@ -339,6 +340,7 @@ namespace RensaTra.PO
 			string old = myOv.Status;
 			SetDirty(true);
 			SaveInfo();
+			if (old != cmbStatus.Text) EBisLib.Security.Security_Base.LogToIntegrationTable(mySettings.dbString, "po_overview", loadedPOID.ToString(), cmbStatus.Text, bIsService ? "service" : "parts", myOv.PurchaseOrderNumber, "", "", 3, myOv.LocationID, myOv.CompanyName, false);
 			if (Changed_Status != null && old != cmbStatus.Text) Changed_Status(bIsService, old, cmbStatus.Text);
 		}
 

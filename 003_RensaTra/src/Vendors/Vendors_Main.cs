@@ -149,11 +149,14 @@ namespace RensaTra.Vendors
 				return false;
 			}
 			txtFields[0].Text = name;
+			string before = myVendor["vendor"].ToString();
 			for (int i = 0; i < txtFields.Length; i++)
 			{
 				myVendor[fields[i, 0]] = txtFields[i].Text;
 			}
+			bool added = Convert.ToInt64(myVendor["id"]) == 0;
 			long id = RecordRow.Save(mySettings.dbString, myVendor);
+			EBisLib.Security.Security_Base.LogToIntegrationTable(mySettings.dbString, "vendors", id.ToString(), before, name, "", "", "", added ? 1 : 3, "", "", false);
 			LoadList(id);
 			return true;
 		}
@@ -169,6 +172,7 @@ namespace RensaTra.Vendors
 			if (id != 0 && MessageBox.Show(this, "Delete the vendor " + myVendor["vendor"] + "?", "Delete Vendor", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 			{
 				RecordRow.Delete(mySettings.dbString, "Vendors", id);
+				EBisLib.Security.Security_Base.LogToIntegrationTable(mySettings.dbString, "vendors", id.ToString(), myVendor["vendor"].ToString(), "", "", "", "", 2, "", "", false);
 				LoadList(0);
 			}
 		}

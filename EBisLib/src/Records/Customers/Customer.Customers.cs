@@ -60,6 +60,8 @@ namespace EBisLib.Records.Customers
 		{
 			if (!IsDirty)
 				return;
+			bool added = dt.Rows[0].RowState == DataRowState.Added;
+			string before = added ? "" : dt.Rows[0]["name", DataRowVersion.Original].ToString();
 			if (dt.Rows[0].RowState != DataRowState.Deleted)
 			{
 				if (Name.Trim() == "")
@@ -69,6 +71,7 @@ namespace EBisLib.Records.Customers
 				dt.Rows[0]["last_user"] = strUserName;
 			}
 			base.SaveInfo();
+			EBisLib.Security.Security_Base.LogToIntegrationTable(Get_ConnectionString, "customers", PrimaryKey.ToString(), before, Name, "", "", "", added ? 1 : 3, "", "", false);
 		}
 
 		/// <summary>Moves from the customer named CurrentName (in name order); stays on it when there is none that way.</summary>
@@ -95,6 +98,7 @@ namespace EBisLib.Records.Customers
 		public void Delete()
 		{
 			long id = PrimaryKey;
+			EBisLib.Security.Security_Base.LogToIntegrationTable(Get_ConnectionString, "customers", id.ToString(), Name, "", "", "", "", 2, "", "", false);
 			Actual_Delete();
 			WOData.Exec(Get_ConnectionString, "DELETE FROM AC_Owner WHERE fid = @id", "@id", id);
 			WOData.Exec(Get_ConnectionString, "DELETE FROM Customers_OTCInfo WHERE fid = @id", "@id", id);

@@ -42,8 +42,10 @@ namespace EBisLib.Records.Customers
 		{
 			if (!IsDirty)
 				return;
+			bool added = dt.Rows[0].RowState == DataRowState.Added;
 			FillNewRowDefaults();
 			base.SaveInfo();
+			EBisLib.Security.Security_Base.LogToIntegrationTable(Get_ConnectionString, "customers_otcinfo", OTC_ID.ToString(), "", "", "", "", "", added ? 1 : 3, "", "", false);
 		}
 
 		public long OTC_ID { get { return Long_Read("cust_id"); } }

@@ -51,6 +51,7 @@ namespace EBisLib.Records.MasterParts
 			AddNew();
 			dt.Rows[0]["part_number"] = PartNumber;
 			base.SaveInfo();
+			EBisLib.Security.Security_Base.LogToIntegrationTable(Get_ConnectionString, "mparts", PrimaryKey.ToString(), PartNumber, PartNumber, "", "", "", 1, strLocationID, "", false);
 			Load(PartNumber);
 			if (Inserted_Record != null) Inserted_Record(PartNumber);
 		}
@@ -58,7 +59,9 @@ namespace EBisLib.Records.MasterParts
 		public new void SaveInfo()
 		{
 			if (!bDirty || bLocked || dt.Rows.Count == 0) return;
+			string before = dt.Rows[0]["part_number", DataRowVersion.Original].ToString();
 			base.SaveInfo();
+			EBisLib.Security.Security_Base.LogToIntegrationTable(Get_ConnectionString, "mparts", PrimaryKey.ToString(), before, PartNumber, "", "", "", 3, strLocationID, "", false);
 			SetDirty(false);
 			if (Updated_Record != null) Updated_Record(PartNumber);
 		}
@@ -66,6 +69,7 @@ namespace EBisLib.Records.MasterParts
 		public void Delete()
 		{
 			string pn = PartNumber;
+			EBisLib.Security.Security_Base.LogToIntegrationTable(Get_ConnectionString, "mparts", PrimaryKey.ToString(), pn, "", "", "", "", 2, strLocationID, "", false);
 			Actual_Delete();
 			if (Deleted_Record != null) Deleted_Record(pn);
 		}

@@ -61,6 +61,7 @@ namespace EBisLib.Records.MasterParts
 			cmd.Parameters.AddWithValue("@cost", Cost);
 			AccessSP.Manual_Query(dbString, "INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty, cost, inspect_date) VALUES (@part_number, @loc_id, 'Stock', @qty, @cost, getdate())", cmd);
 			cmd.Dispose();
+			EBisLib.Security.Security_Base.LogToIntegrationTable(dbString, "mparts_stock", "", PartNumber, Qty.ToString(), Cost.ToString(), "", "", 1, LocationID, "", false);
 		}
 
 		/// <summary>Marks the part's quantity at the location as counted and right today (MParts_PerLoc.qty_ok_date).</summary>

@@ -46,6 +46,7 @@ namespace EBisLib.Records.MasterParts
 			AccessSP.Manual_Query(ConnectionString, "INSERT INTO MParts_Serial (part_number, loc_id, cust_id, serial, cost, condition, price) " +
 				"VALUES (@pn, @loc, 'Stock', @sn, @cost, @condition, @price)", cmd);
 			cmd.Dispose();
+			EBisLib.Security.Security_Base.LogToIntegrationTable(ConnectionString, "mparts_serial", SerialNumber, PartNumber, Cost.ToString(), "", "", "", 1, LocationID, "", false);
 		}
 
 		/// <summary>Removes a serialized piece.</summary>
@@ -53,6 +54,8 @@ namespace EBisLib.Records.MasterParts
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@id", ID);
+			foreach (DataRow r in AccessSP.Manual_Query_DataSet(ConnectionString, "SELECT serial, part_number, cost, loc_id FROM MParts_Serial WHERE id = @id", cmd).Tables[0].Rows)
+				EBisLib.Security.Security_Base.LogToIntegrationTable(ConnectionString, "mparts_serial", r["serial"].ToString(), r["part_number"].ToString(), r["cost"].ToString(), "", "", "", 2, r["loc_id"].ToString(), "", false);
 			AccessSP.Manual_Query(ConnectionString, "DELETE FROM MParts_Serial WHERE id = @id", cmd);
 			cmd.Dispose();
 		}

@@ -133,12 +133,12 @@ namespace EBisLib.Records.OTC
 				+ "FROM OTC_Overview o LEFT JOIN Customers_Totals_OTC t ON t.otc_id = o.id WHERE " + where + " ORDER BY o.num DESC", cmd).Tables[0];
 		}
 
-		/// <summary>Removes this invoice's entries (type 5, counter sales; info = its number) from the accounting integration log.</summary>
+		/// <summary>Removes this invoice's accounting export records not yet sent (Integ_Trans type otc_overview, field1 its id, as 004 reads them).</summary>
 		public void ClearIntegrationLog()
 		{
 			SqlCommand cmd = new SqlCommand();
-			cmd.Parameters.AddWithValue("@info", OTCNumber ?? "");
-			AccessSP.Manual_Query(Get_ConnectionString, "DELETE FROM Integration_Log WHERE type = 5 AND info = @info", cmd);
+			cmd.Parameters.AddWithValue("@id", PrimaryKey.ToString());
+			AccessSP.Manual_Query(Get_ConnectionString, "DELETE FROM Integ_Trans WHERE processed = 0 AND type = 'otc_overview' AND field1 = @id", cmd);
 		}
 
 		/// <summary>Makes a return of this invoice: a new open return invoice for the customer carrying the invoice's lines with nothing shipped yet; returns its id.</summary>

@@ -72,6 +72,7 @@ namespace EBisLib.Records.WO
 
 		private void Save_Changed()
 		{
+			bool statusChanged = dt.Rows[0]["status_type", DataRowVersion.Original].ToString() != Status_Type;
 			if (dt.Rows[0].RowState == DataRowState.Unchanged)
 				dt.Rows[0].SetModified();
 			else if (dt.Rows[0].HasVersion(DataRowVersion.Original) && dt.Rows[0]["status_notes", DataRowVersion.Original].ToString() != StatusNotes)
@@ -79,6 +80,8 @@ namespace EBisLib.Records.WO
 			dt.Rows[0]["date_modified"] = DateTime.Now;
 			base.SaveInfo();
 			forceDirty = false;
+			if (statusChanged && !No_Integration)
+				EBisLib.Security.Security_Base.LogToIntegrationTable(Get_ConnectionString, "wo_overview", PrimaryKey.ToString(), Status_Type, WorkOrderNumber, "", "", "", 3, LocationID, CompanyName, false);
 		}
 
 		/// <summary>Overwrites the order with what is held here, whatever another user saved.</summary>
@@ -225,10 +228,10 @@ namespace EBisLib.Records.WO
 			return o == null ? "" : Convert.ToDateTime(o).ToShortDateString();
 		}
 
-		/// <summary>Removes the order's accounting export records not yet sent, so the export takes it again.</summary>
+		/// <summary>Removes the order's accounting export records not yet sent (type wo_overview, field1 its id, as 004 reads them).</summary>
 		public static void ClearIntegration(string dbString, long WO_ID)
 		{
-			WOData.Exec(dbString, "DELETE FROM Integ_Trans WHERE processed = 0 AND field1 = (SELECT work_order FROM WO_Overview WHERE id = @id) AND loc_id = (SELECT loc_id FROM WO_Overview WHERE id = @id)", "@id", WO_ID);
+			WOData.Exec(dbString, "DELETE FROM Integ_Trans WHERE processed = 0 AND type = 'wo_overview' AND field1 = @id", "@id", WO_ID.ToString());
 		}
 
 		/// <summary>Turns a quote into an order: it gets a new order number and leaves the quotes.</summary>

@@ -87,6 +87,7 @@ namespace EBisLib.Records.WO
 			{
 				double take = Math.Min(left, Convert.ToDouble(r["qty"]));
 				WOData.Exec(db, "UPDATE MParts_Stock SET qty = qty - @take WHERE id = @id", "@take", take, "@id", Convert.ToInt64(r["id"]));
+				EBisLib.Security.Security_Base.LogToIntegrationTable(db, "mparts_stock", r["id"].ToString(), PartNumber, r["qty"].ToString(), (Convert.ToDouble(r["qty"]) - take).ToString(), "0", "0", 3, LocationID, "", false);
 				left -= take;
 				if (left <= 0) break;
 			}

@@ -121,6 +121,7 @@ namespace EBisLib.Records.PO.Parts
 				else
 					AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty, cost, retail, condition, inspect_date, inspect_vendor, inspect_po, location, shelf_life, lot) " +
 						"VALUES (@part_number, @loc_id, @cust_id, @qty, @cost, @retail, @condition, getdate(), @vendor, @po, @location, @shelf_life, @lot)", cmd);
+				EBisLib.Security.Security_Base.LogToIntegrationTable(Get_ConnectionString, info.IsSerialized ? "mparts_serial" : "mparts_stock", info.IsSerialized ? info.SerialNumber : stockID.ToString(), info.PartNumber, Qty.ToString(), (info.Cost + info.Shipping_Ea).ToString(), "", "", 1, info.LocationID, info.CompanyName, false);
 			}
 			else if (type == "Work Order" || type == "Repair Order")
 			{
