@@ -50,12 +50,29 @@ namespace EBisLib.Records.Deposits
 			LoadByID("Deposits", ID);
 		}
 
+		/// <summary>Adds or updates the deposit and logs it for the accounting integration.</summary>
+		public new void SaveInfo()
+		{
+			bool added = dt.Rows.Count > 0 && dt.Rows[0].RowState == DataRowState.Added;
+			base.SaveInfo();
+			LogToIntegration(added ? 1 : 3);
+		}
+
 		/// <summary>Deletes the loaded deposit and raises DidDelete_Record.</summary>
 		public void Delete()
 		{
 			long id = Loaded_ID;
+			LogToIntegration(2);
 			Actual_Delete();
 			if (DidDelete_Record != null) DidDelete_Record(true, id);
+		}
+
+		/// <summary>Integ_Trans as 004 reads deposits: field1 its id, field2 its section, field3 its record, field4 the amount, field5 who paid; the record's location and company.</summary>
+		private void LogToIntegration(int WhatEvent)
+		{
+			DataTable t = WO.WOData.Table(Get_ConnectionString, "SELECT loc_id, company_name FROM " + (depSection == Deposit_Section.Counter_Sale ? "OTC_Overview" : "WO_Overview") + " WHERE id = @fid", "@fid", Long_Read("fid"));
+			EBisLib.Security.Security_Base.LogToIntegrationTable(Get_ConnectionString, "deposits", PrimaryKey.ToString(), ((int)depSection).ToString(), Long_Read("fid").ToString(), Amount.ToString(), WhoPaidIt,
+				"", WhatEvent, t.Rows.Count == 0 ? "" : t.Rows[0]["loc_id"].ToString(), t.Rows.Count == 0 ? "" : t.Rows[0]["company_name"].ToString(), false);
 		}
 
 		public double Amount { get { return Double_Read("amount"); } set { Double_Write("amount", value); } }
