@@ -308,7 +308,7 @@ namespace RensaTra.WO
 
 		private void cmdClearIntegration_Click(object sender, System.EventArgs e)
 		{
-			if (MessageBox.Show(this, "Clear the accounting integration records of this " + myOv.Wording_WO_or_RO + ", so that it is sent again?", "Clear Integration Log?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
+			if (MessageBox.Show(this, "Clear the accounting integration records of this " + myOv.Wording_WO_or_RO + " not yet sent, so that it is not sent?", "Clear Integration Log?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 				EBisLib.Records.WO.Overview.ClearIntegration(mySettings.dbString, myOv.PrimaryKey);
 		}
 
