@@ -304,8 +304,8 @@ namespace C1.Win.C1Command
 			if (host != null) host.LinksChanged();
 		}
 
-		/// <summary>Strip items for the links, in their sort order, with a separator before each delimiter.</summary>
-		internal List<ToolStripItem> CreateItems(bool inToolBar)
+		/// <summary>The links in their sort order.</summary>
+		internal List<C1CommandLink> Sorted()
 		{
 			List<C1CommandLink> sorted = new List<C1CommandLink>();
 			foreach (C1CommandLink l in List) sorted.Add(l);
@@ -314,8 +314,14 @@ namespace C1.Win.C1Command
 				int c = a.SortOrder.CompareTo(b.SortOrder);
 				return c != 0 ? c : List.IndexOf(a).CompareTo(List.IndexOf(b));
 			});
+			return sorted;
+		}
+
+		/// <summary>Strip items for the links, in their sort order, with a separator before each delimiter.</summary>
+		internal List<ToolStripItem> CreateItems(bool inToolBar)
+		{
 			List<ToolStripItem> items = new List<ToolStripItem>();
-			foreach (C1CommandLink l in sorted)
+			foreach (C1CommandLink l in Sorted())
 			{
 				if (l.Command == null) continue;
 				if (l.Delimiter && items.Count > 0) items.Add(new ToolStripSeparator());
@@ -387,12 +393,15 @@ namespace C1.Win.C1Command
 
 		protected abstract bool InToolBar { get; }
 
+		/// <summary>The strip items the bar shows.</summary>
+		internal virtual List<ToolStripItem> CreateItems() { return links.CreateItems(InToolBar); }
+
 		public void LinksChanged()
 		{
 			if (initializing) return;
 			foreach (ToolStripItem old in new ArrayList(strip.Items)) old.Dispose();
 			strip.Items.Clear();
-			foreach (ToolStripItem item in links.CreateItems(InToolBar))
+			foreach (ToolStripItem item in CreateItems())
 			{
 				C1CommandLink link = item.Tag as C1CommandLink;
 				if (InToolBar && link != null && link.ButtonLook == ButtonLookFlags.Default && ButtonLook != ButtonLookFlags.Default)
@@ -409,10 +418,104 @@ namespace C1.Win.C1Command
 		public void EndInit() { initializing = false; LinksChanged(); }
 	}
 
+	/// <summary>
+	/// A form's main menu. On an MDI child it is not shown: while the child is active its links merge into
+	/// the MDI parent's main menu by their MergeType and MergeOrder, as a form's MainMenu merges (a link of the
+	/// same MergeOrder is replaced by the child's, or, both MergeItems, shows the child's command with the
+	/// links of both drop-downs).
+	/// </summary>
 	public partial class C1MainMenu : C1LinkBar
 	{
+		private Form mdiParent;
+		private C1MainMenu merged;
+
 		public C1MainMenu() : base(new MenuStrip()) { Dock = DockStyle.Top; Height = 24; }
 		protected override bool InToolBar { get { return false; } }
+
+		protected override void OnParentChanged(EventArgs e)
+		{
+			base.OnParentChanged(e);
+			if (mdiParent != null) mdiParent.MdiChildActivate -= MdiChildActivated;
+			mdiParent = Parent as Form;
+			if (mdiParent != null) mdiParent.MdiChildActivate += MdiChildActivated;
+		}
+
+		private void MdiChildActivated(object sender, EventArgs e)
+		{
+			Form child = mdiParent.ActiveMdiChild;
+			C1MainMenu menu = null;
+			if (child != null && !child.IsDisposed && !child.Disposing)
+				foreach (Control c in child.Controls) if (c is C1MainMenu) menu = (C1MainMenu)c;
+			if (menu == merged) return;
+			if (merged != null) merged.Disposed -= MergedDisposed;
+			merged = menu;
+			if (merged != null) { merged.Visible = false; merged.Disposed += MergedDisposed; }
+			LinksChanged();
+		}
+
+		private void MergedDisposed(object sender, EventArgs e) { merged = null; LinksChanged(); }
+
+		internal override List<ToolStripItem> CreateItems()
+		{
+			if (merged == null) return base.CreateItems();
+			return Build(Merge(CommandLinks.Sorted(), merged.CommandLinks.Sorted()));
+		}
+
+		/// <summary>A link of the merged menu; Sub holds the merged links of its drop-down when both menus have it.</summary>
+		private class MergedLink
+		{
+			public C1CommandLink Link;
+			public List<MergedLink> Sub;
+			public MergedLink(C1CommandLink link, List<MergedLink> sub) { Link = link; Sub = sub; }
+		}
+
+		private static List<MergedLink> Merge(List<C1CommandLink> target, List<C1CommandLink> source)
+		{
+			List<MergedLink> result = new List<MergedLink>();
+			foreach (C1CommandLink l in target) if (l.Command != null) result.Add(new MergedLink(l, null));
+			foreach (C1CommandLink l in source)
+			{
+				if (l.Command == null || l.MergeType == MenuMerge.Remove) continue;
+				int j = 0;
+				if (l.MergeType == MenuMerge.Add)
+				{
+					while (j < result.Count && result[j].Link.MergeOrder <= l.MergeOrder) j++;
+					result.Insert(j, new MergedLink(l, null));
+					continue;
+				}
+				while (j < result.Count && result[j].Link.MergeOrder < l.MergeOrder) j++;
+				for (; ; j++)
+				{
+					if (j >= result.Count || result[j].Link.MergeOrder != l.MergeOrder) { result.Insert(j, new MergedLink(l, null)); break; }
+					C1CommandLink t = result[j].Link;
+					if (t.MergeType == MenuMerge.Add) continue;
+					C1CommandMenu tm = t.Command as C1CommandMenu, sm = l.Command as C1CommandMenu;
+					bool both = t.MergeType == MenuMerge.MergeItems && l.MergeType == MenuMerge.MergeItems && tm != null && sm != null;
+					result[j] = new MergedLink(l, both ? Merge(tm.CommandLinks.Sorted(), sm.CommandLinks.Sorted()) : null);
+					break;
+				}
+			}
+			return result;
+		}
+
+		private static List<ToolStripItem> Build(List<MergedLink> links)
+		{
+			List<ToolStripItem> items = new List<ToolStripItem>();
+			foreach (MergedLink m in links)
+			{
+				if (m.Link.Delimiter && items.Count > 0) items.Add(new ToolStripSeparator());
+				ToolStripItem item = m.Link.Command.CreateItem(m.Link, false);
+				ToolStripDropDownItem dd = item as ToolStripDropDownItem;
+				if (m.Sub != null && dd != null)
+				{
+					foreach (ToolStripItem old in new ArrayList(dd.DropDownItems)) old.Dispose();
+					dd.DropDownItems.Clear();
+					dd.DropDownItems.AddRange(Build(m.Sub).ToArray());
+				}
+				items.Add(item);
+			}
+			return items;
+		}
 	}
 
 	public partial class ToolBarBorder

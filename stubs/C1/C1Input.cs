@@ -220,6 +220,8 @@ namespace C1.Win.C1Input
 	{
 		private readonly DateEditCalendar calendar = new DateEditCalendar();
 		private readonly Button dropButton;
+		private MonthCalendar cal;
+		private ToolStripDropDown drop;
 
 		public C1DateEdit()
 		{
@@ -259,19 +261,28 @@ namespace C1.Win.C1Input
 		private void ShowCalendar()
 		{
 			if (ReadOnly || !Enabled) return;
-			MonthCalendar cal = new MonthCalendar();
-			cal.MaxSelectionCount = 1;
-			if (!ValueIsDbNull) cal.SetDate((DateTime)Value);
-			ToolStripDropDown drop = new ToolStripDropDown();
-			drop.Items.Add(new ToolStripControlHost(cal));
-			cal.DateSelected += delegate (object s, DateRangeEventArgs e)
+			if (drop == null)
 			{
-				DateTime old = ValueIsDbNull ? DateTime.Today : (DateTime)Value;
-				SetValue(e.Start.Date + old.TimeOfDay, true);
-				drop.Close();
-			};
-			drop.Closed += delegate { drop.Dispose(); };
+				// made once and kept with the box (disposed with it), as the real control keeps its calendar
+				cal = new MonthCalendar();
+				cal.MaxSelectionCount = 1;
+				drop = new ToolStripDropDown();
+				drop.Items.Add(new ToolStripControlHost(cal));
+				cal.DateSelected += delegate (object s, DateRangeEventArgs e)
+				{
+					DateTime old = ValueIsDbNull ? DateTime.Today : (DateTime)Value;
+					SetValue(e.Start.Date + old.TimeOfDay, true);
+					drop.Close();
+				};
+			}
+			if (!ValueIsDbNull) cal.SetDate((DateTime)Value);
 			drop.Show(this, new Point(0, Height));
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && drop != null) { drop.Dispose(); drop = null; }
+			base.Dispose(disposing);
 		}
 
 		protected override void OnKeyDown(KeyEventArgs e)

@@ -195,8 +195,8 @@ namespace C1.Win.C1List
 						splits[0].displayColumns.Add(d);
 					}
 				}
-				selectedIndex = -1;
-				SetEditorText("");
+				// a text set before the list is bound stays, and picks its row when the list has it
+				selectedIndex = FindString(editor.Text);
 			}
 		}
 

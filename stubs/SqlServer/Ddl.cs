@@ -65,6 +65,8 @@ namespace SqlServer
                         if (TableColumns(schema, table) == null) throw new SqlError(1088, 16, "Cannot find the object \"" + table + "\" because it does not exist or you do not have permissions.");
                         string cols = string.Join(", ", ci.Columns.Select(c => Tx.Q(c.Column.MultiPartIdentifier.Identifiers.Last().Value) + (c.SortOrder == SortOrder.Descending ? " DESC" : "")));
                         string iname = IndexName(table, ci.Name.Value);
+                        if (Convert.ToInt64(Scalar("SELECT count(*) FROM " + Tx.Q(schema) + ".sqlite_master WHERE type = 'index' AND name = $n", new Dictionary<string, object> { ["$n"] = iname })) != 0)
+                            throw new SqlError(1913, 16, "The operation failed because an index or statistics with name '" + ci.Name.Value + "' already exists on table 'dbo." + table + "'.");
                         Exec("CREATE " + (ci.Unique ? "UNIQUE " : "") + "INDEX " + Tx.Q(schema) + "." + Tx.Q(iname) + " ON " + Tx.Q(table) + " (" + cols + ")");
                         SchemaChanged();
                         return true;

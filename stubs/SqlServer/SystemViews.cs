@@ -143,10 +143,11 @@ namespace SqlServer
                         Cols = n == "syscomments" ? C("id int", "text nvarchar(4000)") : C("object_id int", "definition nvarchar(max)")
                     };
                 case "backupset":
-                    // no backups are ever taken here (BACKUP is not supported), so msdb's history is empty
+                    // msdb's history of the backups BACKUP DATABASE took (Backup.Config.cs)
+                    Session.OpenBackupHistory().Dispose();
                     return new SysView
                     {
-                        Sql = "SELECT NULL AS backup_set_id, NULL AS database_name, NULL AS backup_start_date, NULL AS backup_finish_date, NULL AS type, NULL AS backup_size WHERE 0",
+                        Sql = "SELECT backup_set_id, database_name, backup_start_date, backup_finish_date, type, backup_size FROM " + S + ".\"__backupset\"",
                         Cols = C("backup_set_id int", "database_name nvarchar(128)", "backup_start_date datetime", "backup_finish_date datetime", "type char(1)", "backup_size numeric(20,0)")
                     };
                 case "schemas" when sc == "sys":

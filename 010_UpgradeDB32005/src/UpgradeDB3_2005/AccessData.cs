@@ -9,7 +9,7 @@ using Microsoft.SqlServer.Management.Smo;
 namespace UpgradeDB3_2005
 {
     // Database work of the builds: connection strings, queries, and the creation of databases, tables, fields,
-    // defaults, procedures, functions and triggers, each one skipped or replaced when it is already there.
+    // defaults, indexes, procedures, functions and triggers, each one skipped or replaced when it is already there.
     // A statement that fails is kept in Errors and the upgrade goes on.
     public class AccessData
     {
@@ -73,7 +73,10 @@ namespace UpgradeDB3_2005
             }
             catch (Exception ex)
             {
-                LogError(Query, ex);
+                // an index or statistics already there (SQL Server's error 1913, e.g. in the EBis_Parts catalog
+                // that every catalog shares) is skipped, as a table or field already there is
+                if (!(ex is SqlException && ((SqlException)ex).Number == 1913))
+                    LogError(Query, ex);
                 return false;
             }
         }

@@ -97,6 +97,7 @@ namespace UpgradeDB3_2005
             }
             Cursor = Cursors.Default;
             btnClose.Enabled = true;
+            if (ok) ShowBuildInfo(VersionInfo.GetVersion + " (" + VersionInfo.ReleaseDate + ")");
 
             try
             {

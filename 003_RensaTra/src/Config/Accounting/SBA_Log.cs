@@ -35,8 +35,8 @@ namespace RensaTra.Accounting
 			cmdClose.SetBounds(492, 360, 80, 24);
 			cmdClose.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			cmdClose.Click += new EventHandler(cmdClose_Click);
-			this.Controls.AddRange(new Control[] { grdLog, cmdRefresh, cmdClose });
 			this.ClientSize = new Size(584, 396);
+			this.Controls.AddRange(new Control[] { grdLog, cmdRefresh, cmdClose });
 			this.Font = new Font("Tahoma", 8.25F);
 			this.Name = "SBA_Log";
 			this.Text = "Accounting Integration Log";
