@@ -30,6 +30,8 @@ namespace RensaTra.Customers
 		/// <summary>Per tab: the controls that only show a value (a column of the loaded item).</summary>
 		private Dictionary<Control, string>[] showMap = new Dictionary<Control, string>[3];
 		private Compliance_List myList;
+		/// <summary>The Engine box's text for each stored linked_engine (0 left, 1-3 the turbine engines, 4 right).</summary>
+		private static readonly string[] ENGINES = { "L", "1", "2", "3", "R" };
 
 		/// <summary>Asks the maintenance screen (if open) to store its edits before compliance is worked out.</summary>
 		public event GeneralDelegate Update_Maintenance_IfOpen;
@@ -81,6 +83,14 @@ namespace RensaTra.Customers
 			strRegNumber = RegNumber;
 			lngACID = ACID;
 			this.Text = "Compliance Items: " + RegNumber;
+			EBisLib.Records.Customers.MaintenanceType eng = EBisLib.Records.Customers.Aircraft.TypeOfEngine_Enum(mySettings.dbString, RegNumber);
+			cmbE_Engine.Items.Clear();
+			if (eng == EBisLib.Records.Customers.MaintenanceType.Twin_Maintenance)
+				cmbE_Engine.Items.AddRange(new object[] { "L", "R" });
+			else if (eng == EBisLib.Records.Customers.MaintenanceType.Single_Maintenance)
+				cmbE_Engine.Items.AddRange(new object[] { "L" });
+			else
+				cmbE_Engine.Items.AddRange(new object[] { "1", "2", "3" });
 			for (int t = 0; t < 3; t++)
 				ShowItem(t, Inspection.FindID(mySettings.dbString, t, ACID, 0, 1, ""));
 			FillGoto();
@@ -118,9 +128,11 @@ namespace RensaTra.Customers
 			mflgLoading = false;
 		}
 
-		private static void SetControl(Control c, object v)
+		private void SetControl(Control c, object v)
 		{
-			if (c is ComboBox)
+			if (c == cmbE_Engine)
+				c.Text = v == DBNull.Value ? "" : ENGINES[Math.Max(0, Math.Min(4, Convert.ToInt32(v)))];
+			else if (c is ComboBox)
 				c.Text = v == DBNull.Value ? "" : ((ComboBox)c).Items.Count > 0 && !(v is string) ? Inspection.TYPES[Math.Max(0, Math.Min(2, Convert.ToInt32(v)))] : v.ToString();
 			else if (c is CheckBox)
 				((CheckBox)c).Checked = v != DBNull.Value && Convert.ToBoolean(v);
@@ -149,7 +161,7 @@ namespace RensaTra.Customers
 				if (c is CheckBox)
 					v = ((CheckBox)c).Checked;
 				else if (c is ComboBox)
-					v = Math.Max(0, ((ComboBox)c).Items.IndexOf(c.Text));
+					v = Math.Max(0, c == cmbE_Engine ? Array.IndexOf(ENGINES, c.Text) : ((ComboBox)c).Items.IndexOf(c.Text));
 				else if (c is C1.Win.C1Input.C1DateEdit)
 					v = ((C1.Win.C1Input.C1DateEdit)c).ValueIsDbNull ? DBNull.Value : (object)Convert.ToDateTime(((C1.Win.C1Input.C1DateEdit)c).Value);
 				else if (c is C1.Win.C1Input.C1NumericEdit)

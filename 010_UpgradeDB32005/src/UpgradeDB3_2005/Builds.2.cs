@@ -359,6 +359,34 @@ namespace UpgradeDB3_2005
 			s += "END";
 			d.Create_Function("FN_COMP_ENG_GETCYCTIME",s);
 
+			// Compliance_Engine_GetEngTime (linked_engine: 0 left, 4 right, 1-3 turbine engines)
+			s = "CREATE FUNCTION FN_COMP_ENG_GETENGTIME" + CR + 
+				"-- Gets the appropriate engine time" + CR +
+				"(@AircraftID bigint, @engine_num int)" + CR +
+				"RETURNS float" + CR +
+				WITH_ENCRYPTION + CR +
+				"BEGIN" + CR +
+				"DECLARE @n varchar(50)," + CR +
+				"   @r float;" + CR +
+				"SELECT @n = nnumber FROM Aircraft WHERE id = @AircraftID;" + CR +
+				CR +
+				"IF @engine_num = 0" + CR +
+				"   SELECT TOP 1 @r = eng_tt_l FROM Aircraft_Maint WHERE nnumber = @n AND is_wo = 0;" + CR +
+				"ELSE IF @engine_num = 4" + CR +
+				"   SELECT TOP 1 @r = eng_tt_r FROM Aircraft_Maint WHERE nnumber = @n AND is_wo = 0;" + CR +
+				"ELSE IF @engine_num = 1" + CR +
+				"   SELECT TOP 1 @r = trb_eng1_tt FROM Aircraft_Maint WHERE nnumber = @n AND is_wo = 0;" + CR +
+				"ELSE IF @engine_num = 2" + CR +
+				"   SELECT TOP 1 @r = trb_eng2_tt FROM Aircraft_Maint WHERE nnumber = @n AND is_wo = 0;" + CR +
+				"ELSE IF @engine_num = 3" + CR +
+				"   SELECT TOP 1 @r = trb_eng3_tt FROM Aircraft_Maint WHERE nnumber = @n AND is_wo = 0;" + CR +
+				"ELSE" + CR +
+				"   SELECT @r = '0';" + CR +
+				CR +
+				"RETURN isnull(@r,0);" + CR;
+			s += "END";
+			d.Create_Function("FN_COMP_ENG_GETENGTIME",s);
+
 			// Compliance_Insp_Update (v331x)
 			s = "CREATE TRIGGER tr_Compliance_Insp_Update ON Compliance_Insp" + CR +
 				CR +

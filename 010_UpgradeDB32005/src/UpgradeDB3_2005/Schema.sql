@@ -614,7 +614,8 @@ CREATE TABLE Compliance_Airframe (
     date_installed datetime NULL,
     notes text NULL,
     inactive bit NOT NULL DEFAULT 0,
-    ac_tach_at_install float NOT NULL DEFAULT 0
+    ac_tach_at_install float NOT NULL DEFAULT 0,
+    due_next_acttcalc_willbe float NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Compliance_Engine (
