@@ -134,7 +134,7 @@ namespace EBisLib.Records.Customers.Compliance
 			}
 			else if (Type == 2)
 			{
-				r["time_on_part"] = D(r, "time_at_install") + cur[0] - D(r, "ac_tt_at_install");
+				r["time_on_part"] = D(r, "time_at_install") + Convert.ToDouble(WOData.Scalar(dbString, "SELECT dbo.FN_COMP_ENG_GETENGTIME(@f, @e)", "@f", r["f_id"], "@e", r["linked_engine"])) - D(r, "eng_tt_at_install");
 				r["cycles_on_part"] = D(r, "cycles_at_install") + cur[4] - D(r, "eng_cycles_at_install");
 			}
 			return r;
@@ -171,16 +171,9 @@ namespace EBisLib.Records.Customers.Compliance
 				WOData.Exec(dbString, "UPDATE Compliance_Airframe SET due_next_hrs = @h, due_next_cycles = @c, due_next_lndgscycles_willbe = @cw WHERE id = @id",
 					"@h", left, "@c", cycLeft, "@cw", B(r, "cycles_use") ? cur[3] + cycLeft : 0, "@id", r["id"]);
 			}
-			foreach (DataRow r in WOData.Table(dbString, "SELECT * FROM Compliance_Engine WHERE f_id = @f", "@f", acid).Rows)
-			{
-				double onPart = D(r, "time_at_install") + cur[0] - D(r, "ac_tt_at_install");
-				double left = B(r, "disable_time_limit") ? 0 : D(r, "time_limit") - onPart;
-				double engTT = D(r, "eng_tt_at_install") + cur[0] - D(r, "ac_tt_at_install");
-				double cycOnPart = D(r, "cycles_at_install") + cur[4] - D(r, "eng_cycles_at_install");
-				double cycLeft = D(r, "time_limit_cycles") > 0 ? D(r, "time_limit_cycles") - cycOnPart : 0;
-				WOData.Exec(dbString, "UPDATE Compliance_Engine SET due_next_hrs = @h, due_next_engtt_willbe = @w, due_next_cycles = @c, due_next_engcycles_willbe = @cw WHERE id = @id",
-					"@h", left, "@w", engTT + left, "@c", cycLeft, "@cw", cur[4] + cycLeft, "@id", r["id"]);
-			}
+			// an engine part counts the time of the engine it is on (linked_engine), as the catalog's procedure works it out
+			foreach (DataRow r in WOData.Table(dbString, "SELECT id, linked_engine FROM Compliance_Engine WHERE f_id = @f", "@f", acid).Rows)
+				WOData.Exec(dbString, "exec Compliance_Engine_Recalculate @id, @engine_num", "@id", r["id"], "@engine_num", r["linked_engine"]);
 		}
 
 		#region sign-offs
@@ -225,18 +218,18 @@ namespace EBisLib.Records.Customers.Compliance
 			foreach (string c in new string[] { "nnumber", "ac_tt", "ac_tachorhobbs", "ac_tach_corr", "airframe_lndgs" })
 				h.Columns.Add(c, c == "nnumber" ? typeof(string) : typeof(double));
 			h.Rows.Add(new object[] { RegNumber, cur[0], cur[1], cur[2], cur[3] });
-			DataTable items = WOData.Table(dbString, "SELECT c.id, c.name, c.ata_code, c.type, c.due_ntrvl_hrs, c.due_ntrvl_months, c.due_ntrvl_cycles, c.due_next_hrs, c.due_next_date, " +
-				"c.due_next_acttcalc_willbe, c.due_next_cycles, c.due_next_cycles_willbe, c.inactive, " +
+			DataTable items = WOData.Table(dbString, "SELECT c.id, c.name, c.ata_code, CASE c.type WHEN 0 THEN 'SL' WHEN 1 THEN 'OH' ELSE 'OC' END as type, c.due_ntrvl_hrs, c.due_ntrvl_months, c.due_ntrvl_cycles, c.due_next_hrs, c.due_next_date, " +
+				"c.due_next_acttcalc_willbe, c.due_next_cycles, c.due_next_cycles_willbe, c.inactive, c.notes, c.due_ntrvl_cycles_use, c.allow_negatives, " +
 				"(SELECT TOP 1 compl_hours FROM Compliance_Insp_History WHERE f_id = c.id ORDER BY compl_date DESC, id DESC) as compl_hours, " +
 				"(SELECT TOP 1 compl_date FROM Compliance_Insp_History WHERE f_id = c.id ORDER BY compl_date DESC, id DESC) as compl_date " +
-				"FROM Compliance_Insp c, Aircraft a WHERE a.id = c.f_id AND a.nnumber = @n ORDER BY c.type, c.name", "@n", RegNumber ?? "");
+				"FROM Compliance_Insp c, Aircraft a WHERE a.id = c.f_id AND a.nnumber = @n ORDER BY c.due_ntrvl_cycles_use, c.name", "@n", RegNumber ?? "");
 			items.Columns.Add("sort_type", typeof(string));
 			items.Columns.Add("has_neg_tachs", typeof(string));
 			foreach (DataRow r in items.Rows)
 			{
-				int ty = r["type"] == DBNull.Value ? 0 : Convert.ToInt32(r["type"]);
-				r["sort_type"] = TYPES[Math.Max(0, Math.Min(2, ty))];
-				r["has_neg_tachs"] = D(r, "due_next_hrs") < 0 ? "*" : "";
+				// the report's groups: "1" the items counted in hours and months, "2" those counted in cycles
+				r["sort_type"] = B(r, "due_ntrvl_cycles_use") ? "2" : "1";
+				r["has_neg_tachs"] = B(r, "allow_negatives").ToString();
 			}
 			items.TableName = "items";
 			ds.Tables.Add(items);
