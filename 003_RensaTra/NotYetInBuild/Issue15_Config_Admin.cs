@@ -16,7 +16,6 @@ namespace RensaTra
 	public partial class mdiMain
 	{
 		private void c1Background_Click(object sender, ClickEventArgs e) { }
-		private void c1CountyDB_Click(object sender, ClickEventArgs e) { }
 		private void c1OnlineOptions_Click(object sender, ClickEventArgs e) { }
 		private void c1TimeClockAdjustment_Click(object sender, ClickEventArgs e) { }
 	}

@@ -76,6 +76,7 @@ namespace RensaTra.Customers
 				c1OTC_ShipMethod.DataSource = EBisLib.Records.VariousLists.ShippingMethods(mySettings.dbString);
 				c1OTC_CCardType.DataSource = EBisLib.Records.VariousLists.CreditCards(mySettings.dbString);
 				c1CurrencyOverride.DataSource = LanraRel.Config.Currency.ListAllCurrencies(mySettings.dbString);
+				c1CustCounty.DataSource = EBisLib.Records.Counties.List(mySettings.dbString);
 				FillGotoList();
 			}
 			catch (Exception er)

@@ -697,6 +697,12 @@ CREATE TABLE Cores (
     notes varchar(3999) NULL
 );
 
+CREATE TABLE Counties (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    county varchar(50) NULL,
+    tax_rate float NOT NULL DEFAULT 0
+);
+
 CREATE TABLE Customers (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     name varchar(50) NULL,

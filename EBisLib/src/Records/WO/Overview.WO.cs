@@ -28,7 +28,7 @@ namespace EBisLib.Records.WO
 
 		/// <summary>
 		/// Adds a new order (number from LanraRel's numbering unless CustomNumber is given) with the location's
-		/// default status, and loads it. Returns the new id.
+		/// default status (and the county's tax rate when the customer always uses it), and loads it. Returns the new id.
 		/// </summary>
 		public long AddNew(string LocationID, string CompanyName, bool IsRepairOrder, bool IsQuote, string RegNumber, string PrimaryCustomer, string RateName, string CustomNumber)
 		{
@@ -48,6 +48,8 @@ namespace EBisLib.Records.WO
 				"@loc_id", LocationID, "@company", CompanyName, "@cust", PrimaryCustomer ?? "", "@rate", RateName ?? "");
 			if (IsRepairOrder)
 				WOData.Exec(db, "INSERT INTO WO_RO_Info (fid, ro_type) VALUES (@fid, '')", "@fid", id);
+			WOData.Exec(db, "UPDATE WO_Overview SET tax_rate = c.tax_rate FROM Counties c, Customers u WHERE WO_Overview.id = @id AND u.name = @cust AND u.county_always = 1 AND c.county = u.county",
+				"@id", id, "@cust", PrimaryCustomer ?? "");
 			LoadOrder(id);
 			return id;
 		}

@@ -1,0 +1,183 @@
+/*
+ * One list screen for the small shop-wide lists that View > Options opens (TypetoLoad): the county
+ * database (Counties: each county with its tax rate, a fraction as the tax boxes keep it) and the
+ * warranty companies (WO_Warranty, which the W/O warranty billing reads). Add asks for the name, the
+ * other columns are edited on the grid, Rename (counties) renames a county with frm_Rename and moves
+ * its customers with it, Remove deletes the chosen row. Changes are stored on Save and on closing.
+ * The other types of TypetoLoad name no table of their own, so the screen does not load them.
+ */
+using System;
+using System.Data;
+using System.Windows.Forms;
+
+namespace RensaTra.MultiUse
+{
+	public class List_MultiUse : System.Windows.Forms.Form
+	{
+		private Settings mySettings;
+		private TypetoLoad myType;
+		private CalvaTia.Records.BaseRecord_List myList;
+
+		private C1.Win.C1FlexGrid.C1FlexGrid c1List;
+		private Button cmdAdd;
+		private Button cmdRename;
+		private Button cmdRemove;
+		private Button cmdSave;
+		private Button cmdClose;
+
+		/// <summary>Raised after the warranty companies were stored.</summary>
+		public event MadeWarrantyChanges Made_WarrantyChanges;
+
+		public List_MultiUse(Settings settings, TypetoLoad Type)
+		{
+			mySettings = settings;
+			myType = Type;
+			InitializeComponent();
+			this.Text = Type == TypetoLoad.Counties ? "County Database" : "Warranty Database";
+			cmdRename.Visible = Type == TypetoLoad.Counties;
+			LoadList();
+		}
+
+		private void InitializeComponent()
+		{
+			this.c1List = new C1.Win.C1FlexGrid.C1FlexGrid();
+			this.cmdAdd = new Button();
+			this.cmdRename = new Button();
+			this.cmdRemove = new Button();
+			this.cmdSave = new Button();
+			this.cmdClose = new Button();
+
+			this.c1List.Location = new System.Drawing.Point(8, 8);
+			this.c1List.Size = new System.Drawing.Size(560, 300);
+			this.c1List.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
+			this.c1List.Name = "c1List";
+			this.cmdAdd.Text = "&Add";
+			this.cmdAdd.Location = new System.Drawing.Point(8, 316);
+			this.cmdAdd.Size = new System.Drawing.Size(80, 24);
+			this.cmdAdd.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+			this.cmdAdd.Click += new EventHandler(this.cmdAdd_Click);
+			this.cmdRename.Text = "Re&name";
+			this.cmdRename.Location = new System.Drawing.Point(96, 316);
+			this.cmdRename.Size = new System.Drawing.Size(80, 24);
+			this.cmdRename.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+			this.cmdRename.Click += new EventHandler(this.cmdRename_Click);
+			this.cmdRemove.Text = "&Remove";
+			this.cmdRemove.Location = new System.Drawing.Point(184, 316);
+			this.cmdRemove.Size = new System.Drawing.Size(80, 24);
+			this.cmdRemove.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+			this.cmdRemove.Click += new EventHandler(this.cmdRemove_Click);
+			this.cmdSave.Text = "&Save";
+			this.cmdSave.Location = new System.Drawing.Point(400, 316);
+			this.cmdSave.Size = new System.Drawing.Size(80, 24);
+			this.cmdSave.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+			this.cmdSave.Click += new EventHandler(this.cmdSave_Click);
+			this.cmdClose.Text = "Close";
+			this.cmdClose.Location = new System.Drawing.Point(488, 316);
+			this.cmdClose.Size = new System.Drawing.Size(80, 24);
+			this.cmdClose.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
+			this.cmdClose.Click += new EventHandler(this.cmdClose_Click);
+
+			this.ClientSize = new System.Drawing.Size(576, 348);
+			this.Controls.Add(this.c1List);
+			this.Controls.Add(this.cmdAdd);
+			this.Controls.Add(this.cmdRename);
+			this.Controls.Add(this.cmdRemove);
+			this.Controls.Add(this.cmdSave);
+			this.Controls.Add(this.cmdClose);
+			this.Name = "List_MultiUse";
+			this.Closing += new System.ComponentModel.CancelEventHandler(this.List_MultiUse_Closing);
+		}
+
+		private string NameColumn { get { return myType == TypetoLoad.Counties ? "county" : "name"; } }
+
+		private void LoadList()
+		{
+			myList = new CalvaTia.Records.BaseRecord_List(mySettings.dbString);
+			myList.Setup_SetQueryInfo(myType == TypetoLoad.Counties ? "SELECT id, county, tax_rate FROM Counties ORDER BY county"
+				: "SELECT * FROM WO_Warranty ORDER BY name", false, new System.Data.SqlClient.SqlCommand());
+			myList.Load();
+			c1List.DataSource = myList.dtList;
+			c1List.Cols["id"].Visible = false;
+			// the name is given on Add and changed by Rename only
+			c1List.Cols[NameColumn].AllowEditing = false;
+		}
+
+		public void SaveInfo()
+		{
+			try
+			{
+				myList.Save();
+				if (myType == TypetoLoad.Warranty && Made_WarrantyChanges != null)
+					Made_WarrantyChanges();
+			}
+			catch (Exception er)
+			{
+				RensaTra.Errors.ShowErrorMessage.ShowProperMessage(er.Message, "1,500", er.StackTrace);
+			}
+		}
+
+		private void cmdAdd_Click(object sender, EventArgs e)
+		{
+			string name = ObreRa.MultiUse.EnterName.ShowScreen(this.Text, myType == TypetoLoad.Counties ? "County" : "Warranty Company");
+			if (name == "")
+				return;
+			name = name.Trim();
+			if (name == "")
+			{
+				MessageBox.Show(this, "Please enter a name.");
+				return;
+			}
+			foreach (DataRow r in myList.dtList.Rows)
+			{
+				if (r.RowState != DataRowState.Deleted && r[NameColumn].ToString() == name)
+				{
+					MessageBox.Show(this, name + " is already on the list.");
+					return;
+				}
+			}
+			DataRow row = myList.dtList.NewRow();
+			row[NameColumn] = name;
+			myList.dtList.Rows.Add(row);
+			SaveInfo();
+			LoadList();
+		}
+
+		private void cmdRename_Click(object sender, EventArgs e)
+		{
+			if (c1List.Row < c1List.Rows.Fixed)
+				return;
+			SaveInfo();
+			string old = c1List[c1List.Row, "county"].ToString();
+			string name = frm_Rename.ShowRenameItem(mySettings.dbString, EBisLib.Records.EBis_Sections.Counties, true, old, old, 0, true);
+			if (name == "" || name == old)
+				return;
+			EBisLib.Records.Counties.Rename(mySettings.dbString, old, name);
+			LoadList();
+		}
+
+		private void cmdRemove_Click(object sender, EventArgs e)
+		{
+			if (c1List.Row < c1List.Rows.Fixed)
+				return;
+			if (MessageBox.Show(this, "Remove the selected item?", "Remove?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+				return;
+			((DataRowView)c1List.Rows[c1List.Row].DataSource).Row.Delete();
+			SaveInfo();
+		}
+
+		private void cmdSave_Click(object sender, EventArgs e)
+		{
+			SaveInfo();
+		}
+
+		private void cmdClose_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+
+		private void List_MultiUse_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+		{
+			SaveInfo();
+		}
+	}
+}

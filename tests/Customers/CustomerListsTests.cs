@@ -1,0 +1,122 @@
+// The county and warranty lists of View > Options (003 MultiUse/List_MultiUse) as the main window opens
+// them, the customer's county with its tax rate on a new work order, and the customer's online approval,
+// against a catalog made by UpgradeDB3_2005.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using StartupTests;
+using Xunit;
+
+namespace CustomersTests
+{
+	public class CustomerListsTests : IClassFixture<StartupDb>
+	{
+		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+		private readonly StartupDb db;
+		public CustomerListsTests(StartupDb db) { this.db = db; }
+
+		static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, ANY).GetValue(o); }
+		static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, ANY).Invoke(o, args); }
+		static void Click(object form, string command) { Call(form, command + "_Click", null, null); }
+
+		// Runs step answering the dialogs it opens: a name prompt, the add or the rename dialog gets the next answer, a
+		// message box is answered (Yes/OK) and its text kept.
+		static List<string> Answering(Action step, params string[] answers)
+		{
+			List<string> said = new List<string>();
+			Queue<string> next = new Queue<string>(answers);
+			bool posted = false;
+			Timer t = new Timer();
+			t.Interval = 50;
+			t.Tick += delegate
+			{
+				Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible && o.DialogResult == DialogResult.None
+					&& (o.GetType().Name == "MessageBoxForm" || o.GetType().Name == "frm_Rename" || o.GetType().Name == "frm_AddItem" || o.GetType().Name == "EnterName"));
+				if (f == null) return;
+				if (f.GetType().Name == "MessageBoxForm")
+				{
+					FieldInfo fi = f.GetType().GetField("msgbox_text", ANY);
+					said.Add(fi != null ? (string)fi.GetValue(f) : f.Text);
+					f.DialogResult = DialogResult.Yes;
+				}
+				else if (!posted)
+				{
+					string a = next.Dequeue();
+					bool rename = f.GetType().Name == "frm_Rename";
+					Get<TextBox>(f, f.GetType().Name == "EnterName" ? "txtInfo" : "txtNew").Text = a;
+					posted = true;
+					f.BeginInvoke((MethodInvoker)delegate { posted = false; Click(f, rename ? "cmdRename" : "cmdAdd"); });
+				}
+			};
+			t.Start();
+			try { step(); }
+			finally { t.Stop(); t.Dispose(); }
+			return said;
+		}
+
+		RensaTra.mdiMain LogIn()
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			main.mySettings = new RensaTra.Settings();
+			main.mySettings.dbString = db.dbString;
+			typeof(RensaTra.mdiMain).GetField("DisplayedAppLauncherMessage", ANY).SetValue(main, true);
+			MethodInfo logIn = typeof(RensaTra.mdiMain).GetMethod("myFrmLogin_Logging_In", ANY);
+			Answering(() => Assert.True((bool)logIn.Invoke(main, new object[] { "admin" })));
+			Get<System.Timers.Timer>(main, "timerCheckMsgs").Stop();
+			return main;
+		}
+
+		[Fact]
+		public void Counties_AddedWithTaxRates_RenamedWithTheirCustomers_RateOnANewWorkOrder()
+		{
+			RensaTra.mdiMain main = LogIn();
+			Click(main, "c1CountyDB");
+			RensaTra.MultiUse.List_MultiUse l = Get<RensaTra.MultiUse.List_MultiUse>(main, "myFrm_Counties");
+			Assert.Equal(new[] { "Please enter a name." }, Answering(() => Click(l, "cmdAdd"), "   "));
+			Answering(() => Click(l, "cmdAdd"), "Sedgwick");
+			Answering(() => Click(l, "cmdAdd"), "Butler");
+			DataTable t = (DataTable)Get<C1.Win.C1FlexGrid.C1FlexGrid>(l, "c1List").DataSource;
+			t.Select("county = 'Sedgwick'")[0]["tax_rate"] = 0.075;
+			t.Select("county = 'Butler'")[0]["tax_rate"] = 0.065;
+			Click(l, "cmdSave");
+
+			db.Exec("INSERT INTO Customers (name, county, county_always) VALUES ('County Air', 'Sedgwick', 1)");
+			C1.Win.C1FlexGrid.C1FlexGrid g = Get<C1.Win.C1FlexGrid.C1FlexGrid>(l, "c1List");
+			g.Row = g.FindRow("Sedgwick", g.Rows.Fixed, g.Cols["county"].Index, false);
+			Answering(() => Click(l, "cmdRename"), "Sedgwick Co");
+			l.Close();
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Customers WHERE name = 'County Air' AND county = 'Sedgwick Co'"));
+
+			EBisLib.Records.WO.Overview o = new EBisLib.Records.WO.Overview(db.dbString, "admin");
+			long wo = o.AddNew("", "", false, false, "", "County Air", "", "25001");
+			Assert.Equal(75, db.Count("SELECT tax_rate * 1000 FROM WO_Overview WHERE id = " + wo));
+		}
+
+		[Fact]
+		public void Warranty_CompanyAdded()
+		{
+			RensaTra.mdiMain main = LogIn();
+			Click(main, "c1Warranty");
+			RensaTra.MultiUse.List_MultiUse l = Get<RensaTra.MultiUse.List_MultiUse>(main, "myFrm_Warranty");
+			Answering(() => Click(l, "cmdAdd"), "Prop Works");
+			DataTable t = (DataTable)Get<C1.Win.C1FlexGrid.C1FlexGrid>(l, "c1List").DataSource;
+			t.Rows[0]["contact"] = "Ann";
+			l.Close();
+			Assert.Equal(1, db.Count("SELECT count(*) FROM WO_Warranty WHERE name = 'Prop Works' AND contact = 'Ann'"));
+		}
+
+		[Fact]
+		public void OnlineApproval_StoresUserNameAndPassword()
+		{
+			RensaTra.mdiMain main = LogIn();
+			Click(main, "c1Customers");
+			RensaTra.Customers.CustomerInfo ci = Get<RensaTra.Customers.CustomerInfo>(main, "myFrm_CustInfo");
+			Answering(() => Click(ci, "c1New"), "Approval Air");
+			Answering(() => Click(ci, "c1OnlineApproval"), "webuser", "s3cret");
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Customers WHERE name = 'Approval Air' AND approval_username = 'webuser' AND approval_password = 's3cret'"));
+		}
+	}
+}
