@@ -17,8 +17,9 @@ namespace EBisLib.Records.Customers
 		/// <summary>The registration number last loaded (also when it has no maintenance record yet).</summary>
 		private string am_Reg = "";
 		private Dictionary<string, object> am_Changes = new Dictionary<string, object>();
-		private static readonly string[] DateColumns = { "next_annual", "next_elt", "next_corrosion", "next_o2", "next_far411", "next_far413", "warranty_date", "ac_battery", "last_oil_date", "reg_expires" };
-		private static readonly string[] NumberColumns = { "ac_tt", "ac_tach", "ac_hobbs", "ac_tach_corr", "airframe_lndgs", "airswitch", "trb_eng1_tc" };
+		private static readonly string[] DateColumns = { "next_annual", "next_elt", "next_corrosion", "next_o2", "next_far411", "next_far413", "warranty_date", "ac_battery", "last_oil_date", "reg_expires", "eng_oh_l", "eng_oh_r", "prop_oh_l", "prop_oh_r" };
+		private static readonly string[] NumberColumns = { "ac_tt", "ac_tach", "ac_hobbs", "ac_tach_corr", "airframe_lndgs", "airswitch", "trb_eng1_tc", "trb_eng2_tc", "trb_eng3_tc",
+			"eng_tt_l", "eng_tt_r", "trb_eng1_tt", "trb_eng2_tt", "trb_eng3_tt" };
 
 		public string RegistrationNumber { get { return am_Row != null ? am_Row["nnumber"].ToString() : am_Reg; } }
 		public string ConnString { get { return am_dbString; } }
