@@ -45,6 +45,7 @@ namespace CustomersTests
 				Get<C1.Win.C1Input.C1NumericEdit>(c, "c1A_Limit").Value = 500.0;
 				Get<C1.Win.C1Input.C1NumericEdit>(c, "c1A_ACTTAtInstall").Value = 900.0;
 				Call(c, "cmdA_Update_Click", null, null);
+				Assert.Equal("1400.0", Get<TextBox>(c, "txtA_DueNextACTT").Text);
 
 				tabs.SelectedIndex = 2;
 				Call(c, "c1New_Click", null, null);
@@ -56,6 +57,7 @@ namespace CustomersTests
 				Get<C1.Win.C1Input.C1NumericEdit>(c, "c1E_EngineTT").Value = 300.0;
 				Call(c, "cmdE_Update_Click", null, null);
 				Assert.Equal("R", engine.Text);
+				Assert.Equal("400.0", Get<TextBox>(c, "txtE_CurrentTT").Text);
 			}
 			finally { c.Dispose(); }
 

@@ -51,7 +51,8 @@ namespace RensaTra.Customers
 				c1A_CycLimit, "time_limit_cycles", c1A_CycAtInstall, "cycles_at_install", c1A_LndgsAtInstall, "lndgs_cycles_at_install", chkA_UseDateDue, "due_next_date_use",
 				c1A_DateDue, "due_next_date", txtA_Notes, "notes", chkAirframe_Inactive, "inactive");
 			showMap[1] = Map(txtA_TotalTT, "cur_tt", txtA_TimeOnPart, "time_on_part", c1A_DueHrs, "due_next_hrs", txtA_CurrentLndgs, "cur_lndgs", txtA_CyclesOnPart, "cycles_on_part",
-				txtA_DueNextLndgs, "due_next_lndgscycles_willbe", c1A_DueCycles, "due_next_cycles", txtA_TachAtInstall, "ac_tach_at_install", txtA_TachCorrection, "cur_tach_corr");
+				txtA_DueNextLndgs, "due_next_lndgscycles_willbe", c1A_DueCycles, "due_next_cycles", txtA_TachAtInstall, "ac_tach_at_install", txtA_TachCorrection, "cur_tach_corr",
+				txtA_DueNextACTT, "due_next_acttcalc_willbe");
 			editMap[2] = Map(txtE_Name, "name", txtE_PartNumber, "part_number", txtE_Serial, "serial", txtE_ATA, "ata_code", cmbE_Type, "type", cmbE_Engine, "linked_engine",
 				c1E_DateInstalled, "date_installed", c1E_AtInstall, "time_at_install", c1E_ACTT, "ac_tt_at_install", c1E_EngineTT, "eng_tt_at_install", c1E_Cycles, "cycles_at_install",
 				c1E_CycAtInstall, "eng_cycles_at_install", c1E_Limit, "time_limit", c1E_CycleLimit, "time_limit_cycles", chkE_Disable, "disable_time_limit",

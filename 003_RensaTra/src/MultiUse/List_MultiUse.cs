@@ -100,6 +100,12 @@ namespace RensaTra.MultiUse
 			c1List.Cols["id"].Visible = false;
 			// the name is given on Add and changed by Rename only
 			c1List.Cols[NameColumn].AllowEditing = false;
+			if (myType == TypetoLoad.Counties)
+			{
+				c1List.Cols["county"].Caption = "County";
+				c1List.Cols["tax_rate"].Caption = "Tax Rate (0.075 = 7.5%)";
+				c1List.Cols["tax_rate"].Width = 150;
+			}
 		}
 
 		public void SaveInfo()

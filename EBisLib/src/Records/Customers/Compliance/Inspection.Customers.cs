@@ -114,8 +114,8 @@ namespace EBisLib.Records.Customers.Compliance
 
 		/// <summary>
 		/// The item with what the screen shows beside its fields: the aircraft's current readings (cur_tt,
-		/// cur_tach, cur_tach_corr, cur_lndgs, cur_cycles) and the time and cycles on a part (time_on_part,
-		/// cycles_on_part).
+		/// cur_tach, cur_tach_corr, cur_lndgs, cur_cycles; cur_tt of an engine part is its engine's time) and the
+		/// time and cycles on a part (time_on_part, cycles_on_part).
 		/// </summary>
 		public static DataRow LoadRecord(string dbString, int Type, long ID)
 		{
@@ -134,7 +134,9 @@ namespace EBisLib.Records.Customers.Compliance
 			}
 			else if (Type == 2)
 			{
-				r["time_on_part"] = D(r, "time_at_install") + Convert.ToDouble(WOData.Scalar(dbString, "SELECT dbo.FN_COMP_ENG_GETENGTIME(@f, @e)", "@f", r["f_id"], "@e", r["linked_engine"])) - D(r, "eng_tt_at_install");
+				// an engine part shows the time of the engine it is on
+				r["cur_tt"] = Convert.ToDouble(WOData.Scalar(dbString, "SELECT dbo.FN_COMP_ENG_GETENGTIME(@f, @e)", "@f", r["f_id"], "@e", r["linked_engine"]));
+				r["time_on_part"] = D(r, "time_at_install") + D(r, "cur_tt") - D(r, "eng_tt_at_install");
 				r["cycles_on_part"] = D(r, "cycles_at_install") + cur[4] - D(r, "eng_cycles_at_install");
 			}
 			return r;
