@@ -22,6 +22,7 @@ namespace RensaTra
 				myFrm_Counties.MdiParent = this;
 			}
 			myFrm_Counties.Show();
+			myFrm_Counties.Select();
 			myFrm_Counties.Focus();
 		}
 
@@ -34,6 +35,7 @@ namespace RensaTra
 				myFrm_Warranty.MdiParent = this;
 			}
 			myFrm_Warranty.Show();
+			myFrm_Warranty.Select();
 			myFrm_Warranty.Focus();
 		}
 	}
