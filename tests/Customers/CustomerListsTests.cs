@@ -1,6 +1,6 @@
 // The county and warranty lists of View > Options (003 MultiUse/List_MultiUse) as the main window opens
-// them, the customer's county with its tax rate on a new work order, and the customer's online approval,
-// against a catalog made by UpgradeDB3_2005.
+// them, the customer's county with its tax rate on a new work order, an aircraft's contract rates and the
+// customer's online approval, against a catalog made by UpgradeDB3_2005.
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -106,6 +106,18 @@ namespace CustomersTests
 			t.Rows[0]["contact"] = "Ann";
 			l.Close();
 			Assert.Equal(1, db.Count("SELECT count(*) FROM WO_Warranty WHERE name = 'Prop Works' AND contact = 'Ann'"));
+		}
+
+		[Fact]
+		public void ContractRates_OfferOnlyTheDepartmentsNotYetRated()
+		{
+			db.Exec("INSERT INTO Options_PO_Departments (department_name, loc_id) VALUES ('Avionics', 'L25')");
+			db.Exec("INSERT INTO Options_PO_Departments (department_name, loc_id) VALUES ('Engines', 'L25')");
+			db.Exec("INSERT INTO Aircraft (nnumber) VALUES ('N25CR')");
+			long ac = db.Count("SELECT id FROM Aircraft WHERE nnumber = 'N25CR'");
+			EBisLib.Records.Customers.Aircraft_Contracts.AddNew(db.dbString, ac, "Avionics", 95);
+			DataTable offered = EBisLib.Records.Customers.Aircraft_Contracts.ListDepartments_NotAddedToAC(db.dbString, ac, "L25");
+			Assert.Equal(new object[] { "Engines" }, offered.Rows.Cast<DataRow>().Select(r => r[0]).ToArray());
 		}
 
 		[Fact]

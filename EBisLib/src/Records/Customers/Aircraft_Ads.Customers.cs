@@ -49,7 +49,7 @@ namespace EBisLib.Records.Customers
 		/// <summary>The departments of the location the aircraft has no rate for yet.</summary>
 		public static DataTable ListDepartments_NotAddedToAC(string dbString, long AircraftID, string LocationID)
 		{
-			return WOData.Table(dbString, "SELECT name FROM Options_PO_Departments WHERE loc_id = @loc AND name NOT IN (SELECT department FROM Aircraft_Contracts WHERE fid = @fid) ORDER BY name",
+			return WOData.Table(dbString, "SELECT department_name FROM Options_PO_Departments WHERE loc_id = @loc AND department_name NOT IN (SELECT department FROM Aircraft_Contracts WHERE fid = @fid) ORDER BY department_name",
 				"@loc", LocationID ?? "", "@fid", AircraftID);
 		}
 
