@@ -568,7 +568,66 @@ CREATE TABLE Aircraft_Maint (
     last_oil_time varchar(50) NULL,
     airswitch float NOT NULL DEFAULT 0,
     tach_is_flight_time bit NOT NULL DEFAULT 0,
-    use_engine bit NOT NULL DEFAULT 1
+    use_engine bit NOT NULL DEFAULT 1,
+    eng_tsmoh_l varchar(20) NULL,
+    eng_tsmoh_r varchar(20) NULL,
+    eng_oh_l datetime NULL,
+    eng_oh_r datetime NULL,
+    eng_tbo varchar(20) NULL,
+    eng_vac_l varchar(20) NULL,
+    eng_vac_r varchar(20) NULL,
+    eng_tsn_l varchar(20) NULL,
+    eng_tsn_r varchar(20) NULL,
+    eng_man varchar(50) NULL,
+    trb_eng1_model varchar(50) NULL,
+    trb_eng1_serial varchar(50) NULL,
+    trb_eng1_vac varchar(20) NULL,
+    trb_eng1_use bit NOT NULL DEFAULT 0,
+    trb_eng1_tso varchar(20) NULL,
+    trb_eng1_tcso varchar(20) NULL,
+    trb_eng1_hsi varchar(20) NULL,
+    trb_eng2_model varchar(50) NULL,
+    trb_eng2_serial varchar(50) NULL,
+    trb_eng2_vac varchar(20) NULL,
+    trb_eng2_use bit NOT NULL DEFAULT 0,
+    trb_eng2_tso varchar(20) NULL,
+    trb_eng2_tcso varchar(20) NULL,
+    trb_eng2_hsi varchar(20) NULL,
+    trb_eng3_model varchar(50) NULL,
+    trb_eng3_serial varchar(50) NULL,
+    trb_eng3_vac varchar(20) NULL,
+    trb_eng3_use bit NOT NULL DEFAULT 0,
+    trb_eng3_tso varchar(20) NULL,
+    trb_eng3_tcso varchar(20) NULL,
+    trb_eng3_hsi varchar(20) NULL,
+    prop_tspoh_l varchar(20) NULL,
+    prop_tspoh_r varchar(20) NULL,
+    prop_oh_l datetime NULL,
+    prop_oh_r datetime NULL,
+    prop_serial_l varchar(50) NULL,
+    prop_serial_r varchar(50) NULL,
+    prop_tt_l varchar(20) NULL,
+    prop_tt_r varchar(20) NULL,
+    prop_model_l varchar(50) NULL,
+    prop_model_r varchar(50) NULL,
+    prop_tbo varchar(20) NULL,
+    prop_lastbal_l varchar(20) NULL,
+    prop_lastbal_r varchar(20) NULL,
+    prop_tsn_l varchar(20) NULL,
+    prop_tsn_r varchar(20) NULL,
+    prop_man varchar(50) NULL,
+    apu_make varchar(50) NULL,
+    apu_model varchar(50) NULL,
+    apu_serial varchar(50) NULL,
+    apu_tso varchar(20) NULL,
+    apu_tc varchar(20) NULL,
+    apu_tcso varchar(20) NULL,
+    apu_tsn varchar(20) NULL,
+    gross_weight varchar(50) NULL,
+    airframe_tt varchar(20) NULL,
+    ac_50hr varchar(20) NULL,
+    ac_100hr varchar(20) NULL,
+    ac_heaterhobbs varchar(20) NULL
 );
 
 CREATE TABLE Company (
@@ -614,7 +673,8 @@ CREATE TABLE Compliance_Airframe (
     date_installed datetime NULL,
     notes text NULL,
     inactive bit NOT NULL DEFAULT 0,
-    ac_tach_at_install float NOT NULL DEFAULT 0
+    ac_tach_at_install float NOT NULL DEFAULT 0,
+    due_next_acttcalc_willbe float NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Compliance_Engine (
@@ -694,6 +754,12 @@ CREATE TABLE Cores (
     credit_date datetime NULL,
     credit_memo varchar(50) NULL,
     notes varchar(3999) NULL
+);
+
+CREATE TABLE Counties (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    county varchar(50) NULL,
+    tax_rate float NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Customers (
