@@ -106,6 +106,8 @@ namespace CustomersTests
 			t.Rows[0]["contact"] = "Ann";
 			l.Close();
 			Assert.Equal(1, db.Count("SELECT count(*) FROM WO_Warranty WHERE name = 'Prop Works' AND contact = 'Ann'"));
+			// the accounting integration reads the company's add and its edit
+			Assert.Equal(2, db.Count("SELECT count(*) FROM Integ_Trans WHERE type = 'wo_warranty' AND processed = 0 AND field1 = (SELECT CAST(id AS varchar(20)) FROM WO_Warranty WHERE name = 'Prop Works') AND what_event IN (1, 3)"));
 		}
 
 		[Fact]

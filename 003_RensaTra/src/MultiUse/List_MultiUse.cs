@@ -112,7 +112,21 @@ namespace RensaTra.MultiUse
 		{
 			try
 			{
+				// the accounting integration (004 Warranty_Get) reads each warranty company added, changed or removed: field1 its id, field2/field3 the name before and after
+				System.Collections.Generic.List<object[]> changes = new System.Collections.Generic.List<object[]>();
+				if (myType == TypetoLoad.Warranty)
+					foreach (DataRow r in myList.dtList.Rows)
+						if (r.RowState == DataRowState.Deleted) changes.Add(new object[] { r["id", DataRowVersion.Original], r["name", DataRowVersion.Original], "", 2 });
+						else if (r.RowState == DataRowState.Modified) changes.Add(new object[] { r["id"], r["name", DataRowVersion.Original], r["name"], 3 });
+						else if (r.RowState == DataRowState.Added) changes.Add(new object[] { null, r["name"], r["name"], 1 });
 				myList.Save();
+				foreach (object[] c in changes)
+				{
+					System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand();
+					cmd.Parameters.AddWithValue("@name", c[1]);
+					object id = c[0] ?? CalvaTia.Data.AccessSP.Manual_Query_DataSet(mySettings.dbString, "SELECT MAX(id) FROM WO_Warranty WHERE name = @name", cmd).Tables[0].Rows[0][0];
+					EBisLib.Security.Security_Base.LogToIntegrationTable(mySettings.dbString, "wo_warranty", id.ToString(), c[1].ToString(), c[2].ToString(), "", "", "", (int)c[3], mySettings.glb_LocNow, mySettings.UsingCompany, false);
+				}
 				if (myType == TypetoLoad.Warranty && Made_WarrantyChanges != null)
 					Made_WarrantyChanges();
 			}
