@@ -378,7 +378,7 @@ namespace RensaTra.Customers
 			if (!AlreadyLoaded)
 				myOTC.Load(myCustRec.PrimaryKey);
 			bool has = myOTC.DidFindRecord;
-			panelOTC.Enabled = has;
+			foreach (Control c in panelOTC.Controls) c.Enabled = has || c == lblCreateOTC;
 			lblCreateOTC.Visible = !has;
 			cmdNewOTCInvoice.Enabled = has;
 			c1OTCParts.Enabled = has;

@@ -1,0 +1,170 @@
+// Counter sales from the program's screens, against a catalog made by 010: a new customer's OTC account made on
+// the customer screen; an invoice of two taxable parts taxed at the location's rate, processed out of stock and
+// its packing slip previewed; its return numbered apart and put back in stock; a quote with no totals previewed.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using StartupTests;
+using Xunit;
+
+namespace OTCTests
+{
+	public class CounterSalesJobsTests : IClassFixture<StartupDb>
+	{
+		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+		private readonly StartupDb db;
+
+		public CounterSalesJobsTests(StartupDb db)
+		{
+			this.db = db;
+		}
+
+		static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, ANY).GetValue(o); }
+		static void Call(object o, string method, params object[] args) { o.GetType().GetMethod(method, ANY).Invoke(o, args); }
+		static void Click(object o, string command) { Call(o, command + "_Click", null, null); }
+
+		// Runs step while a timer answers its dialogs: the customer list, part number and quantity get the next
+		// answer in turn; message boxes are answered Yes and their text kept.
+		static List<string> Answering(Action step, params string[] answers)
+		{
+			List<string> said = new List<string>();
+			Queue<string> next = new Queue<string>(answers);
+			HashSet<Form> done = new HashSet<Form>();
+			Timer t = new Timer();
+			t.Interval = 50;
+			t.Tick += delegate
+			{
+				Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible && !done.Contains(o));
+				if (f == null) return;
+				string kind = f.GetType().Name;
+				if (kind == "MessageBoxForm")
+				{
+					if (f.DialogResult != DialogResult.None) return;
+					FieldInfo fi = f.GetType().GetField("msgbox_text", ANY);
+					said.Add(fi != null ? (string)fi.GetValue(f) : f.Text);
+					f.DialogResult = DialogResult.Yes;
+					return;
+				}
+				string box = kind == "EnterName_FromDropDown" ? "c1Combo" : kind == "SelectPartNumber" ? "cmbGotoPart" : kind == "EnterName" ? "txtInfo" : null;
+				if (box == null) return;
+				done.Add(f);
+				((Control)f.GetType().GetField(box, ANY).GetValue(f)).Text = next.Dequeue();
+				string ok = kind == "EnterName_FromDropDown" ? "cmdOK" : kind == "SelectPartNumber" ? "cmdContinue" : "cmdAdd";
+				f.BeginInvoke((MethodInvoker)delegate { Click(f, ok); });
+			};
+			t.Start();
+			try { step(); }
+			finally { t.Stop(); t.Dispose(); }
+			return said;
+		}
+
+		RensaTra.mdiMain Main(string Location)
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			main.mySettings = new RensaTra.Settings();
+			main.mySettings.dbString = db.dbString;
+			main.mySettings.strUserName = "admin";
+			main.mySettings.glb_LocNow = Location;
+			main.mySettings.MainCompany = "Prop Shop";
+			return main;
+		}
+
+		static List<string> PreviewText()
+		{
+			Form preview = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "Preview");
+			object viewer = preview.GetType().GetField("arViewer", ANY).GetValue(preview);
+			DataDynamics.ActiveReports.Document.Document doc = (DataDynamics.ActiveReports.Document.Document)viewer.GetType().GetProperty("Document").GetValue(viewer, null);
+			MemoryStream ms = new MemoryStream();
+			new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(doc, ms);
+			preview.Close();
+			string pdf = Encoding.GetEncoding("iso-8859-1").GetString(ms.ToArray());
+			return Regex.Matches(pdf, @"\(((?:\\.|[^\\)])*)\) Tj").Cast<Match>().Select(m => Regex.Replace(m.Groups[1].Value, @"\\(.)", "$1")).ToList();
+		}
+
+		[Fact]
+		public void NewCustomer_GetsItsOTCAccount_OnTheCustomerScreen()
+		{
+			db.Exec("INSERT INTO Customers (name, city, inactive) VALUES ('Prairie Wings', 'Salina', 0)");
+			RensaTra.mdiMain main = Main("Counter");
+			RensaTra.Customers.CustomerInfo ci = new RensaTra.Customers.CustomerInfo(main.mySettings);
+			ci.GotoCustomer("Prairie Wings");
+			Label create = Field<Label>(ci, "lblCreateOTC");
+			Assert.True(create.Enabled);
+			Assert.False(Field<Button>(ci, "cmdNewOTCInvoice").Enabled);
+
+			Click(ci, "lblCreateOTC");
+
+			Assert.Equal(1, db.Count("SELECT COUNT(*) FROM Customers_OTCInfo i, Customers c WHERE c.id = i.fid AND c.name = 'Prairie Wings' AND i.cust_id > 0"));
+			Assert.True(Field<Button>(ci, "cmdNewOTCInvoice").Enabled);
+			Assert.NotEqual("", Field<TextBox>(ci, "txtOTCCust_id").Text);
+			ci.Dispose();
+			main.Dispose();
+		}
+
+		[Fact]
+		public void Invoice_OfTwoTaxableParts_IsTaxed_TakenFromStock_PackingSlipPrinted_ReturnNumberedApart()
+		{
+			db.Exec("INSERT INTO Customers (name, city, inactive, taxable) VALUES ('Flint Hills Air', 'Emporia', 0, 1)");
+			int cust = db.Count("SELECT id FROM Customers WHERE name = 'Flint Hills Air'");
+			db.Exec("INSERT INTO Customers_OTCInfo (fid, cust_id) VALUES (" + cust + ", 8101)");
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES ('MS20995C32', 'Safety wire', 10, 40)");
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES ('AN960-10L', 'Washer', 1, 2)");
+			db.Exec("INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty) VALUES ('MS20995C32', 'Emporia', 'Stock', 5)");
+			db.Exec("INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty) VALUES ('AN960-10L', 'Emporia', 'Stock', 100)");
+			db.Exec("INSERT INTO Options_OTC_UsageTax (loc_id, parts, tax_percentage) VALUES ('Emporia', 0, 0.075)");
+			RensaTra.mdiMain main = Main("Emporia");
+			Answering(() => Click(main, "c1NewOTCInvoice"), "Flint Hills Air");
+			RensaTra.OTC.OTCMainScreen inv = Field<RensaTra.OTC.OTCMainScreen>(main, "frmOTC_Invoice");
+			Answering(() => Click(inv, "c1New"), "MS20995C32", "2");
+			Answering(() => Click(inv, "c1New"), "AN960-10L", "10");
+			long id = inv.LoadedID;
+			new RensaTra.OTC.UsageTax(main.mySettings, RensaTra.OTC.UsageTax_Type.Invoice, id, false).Dispose();
+
+			Field<ComboBox>(inv, "cmbStatus").SelectedItem = "Processed";
+
+			Assert.Equal(1, db.Count("SELECT COUNT(*) FROM Customers_Totals_OTC WHERE otc_id = " + id + " AND total_parts = 100 AND ROUND(total_tax,2) = 7.5 AND ROUND(total_amount,2) = 107.5"));
+			Assert.Equal(3, db.Count("SELECT qty FROM MParts_Stock WHERE part_number = 'MS20995C32'"));
+			Assert.Equal(90, db.Count("SELECT qty FROM MParts_Stock WHERE part_number = 'AN960-10L'"));
+			Call(inv, "PrintOut", true, true);
+			List<string> text = PreviewText();
+			Assert.Contains("PACKING SLIP", text);
+			Assert.Contains("MS20995C32", text);
+
+			Answering(() => Click(inv, "c1Returns"));
+			long ret = db.Count("SELECT id FROM OTC_Overview WHERE otc_return = 1 AND loc_id = 'Emporia'");
+			Assert.Equal(1002, db.Count("SELECT num FROM OTC_Overview WHERE id = " + ret));
+			db.Exec("UPDATE OTC_Parts SET qty_ship = qty_need WHERE fid = " + ret + " AND part_number = 'MS20995C32'");
+			RensaTra.OTC.OTCMainScreen back = Field<RensaTra.OTC.OTCMainScreen>(main, "frmOTC_Invoice");
+			back.LoadInvoice(ret);
+			Field<ComboBox>(back, "cmbStatus").SelectedItem = "Processed";
+			Assert.Equal(5, db.Count("SELECT qty FROM MParts_Stock WHERE part_number = 'MS20995C32'"));
+			Assert.Equal(90, db.Count("SELECT qty FROM MParts_Stock WHERE part_number = 'AN960-10L'"));
+			back.Close();
+			main.Dispose();
+		}
+
+		[Fact]
+		public void Quote_WithNoTotals_Previews()
+		{
+			db.Exec("INSERT INTO Customers (name, city, inactive) VALUES ('Cottonwood Aero', 'Hays', 0)");
+			int cust = db.Count("SELECT id FROM Customers WHERE name = 'Cottonwood Aero'");
+			db.Exec("INSERT INTO Customers_OTCInfo (fid, cust_id) VALUES (" + cust + ", 8102)");
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES ('CH48108-1', 'Oil filter', 9, 15)");
+			RensaTra.mdiMain main = Main("Hays");
+			Answering(() => Click(main, "c1NewOTCQuote"), "Cottonwood Aero");
+			RensaTra.OTC.OTCMainScreen quote = Field<RensaTra.OTC.OTCMainScreen>(main, "frmOTC_Quote");
+			Answering(() => Click(quote, "c1New"), "CH48108-1", "3");
+
+			Click(quote, "c1Preview");
+
+			Assert.Contains("CH48108-1", PreviewText());
+			quote.Close();
+			main.Dispose();
+		}
+	}
+}
