@@ -120,7 +120,7 @@ namespace OTCTests
 				+ "AND ROUND(total_amount,2) = 30.24 AND total_deposit = 10 AND ROUND(total_balance,2) = 20.24"));
 			Assert.False(Field<C1.Win.C1Command.C1Command>(inv, "c1New").Enabled);
 
-			Click(inv, "c1Preview");
+			Call(inv, "PrintOut", true, false);
 			Form preview = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "Preview");
 			List<string> text = PreviewText(preview);
 			preview.Close();

@@ -198,7 +198,7 @@ namespace RensaTra.OTC
 
 		/// <summary>
 		/// Writes the status chosen. Processing an invoice dates it (asking for the date when the location
-		/// says so) and stores its totals; the screen then locks.
+		/// says so), stores its totals and moves its parts out of stock (a return's back in); the screen then locks.
 		/// </summary>
 		private void StatusChanged()
 		{
@@ -223,6 +223,8 @@ namespace RensaTra.OTC
 			this.SaveInfo();
 			if (myOv.IsInvoice)
 				myOv.SaveTotals();
+			if (myOv.IsInvoice && myOv.Status == "Processed")
+				myOv.MoveStock();
 			this.SetAccessBasedonStatus();
 			if (Updated_OTCStatus != null)
 				Updated_OTCStatus(myOv.Status);
@@ -547,30 +549,66 @@ namespace RensaTra.OTC
 			return LanraRel.Config.Currency_Default.GetDefault_LCID(mySettings.dbString);
 		}
 
-		/// <summary>The invoice (its totals stored first) or the quote as 007 prints it.</summary>
-		private DataDynamics.ActiveReports.ActiveReport MakeReport()
+		/// <summary>
+		/// The invoice (its totals stored first), its packing slip or the quote as 007 prints it, in the layout for
+		/// a super long logo when the company's logo is one.
+		/// </summary>
+		private DataDynamics.ActiveReports.ActiveReport MakeReport(bool PackingSlip)
 		{
 			this.SaveInfo();
 			if (myOv.IsInvoice)
 			{
 				myOv.SaveTotals();
-				EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, "OTC Invoice");
+				EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, PackingSlip ? "OTC Packing Slip" : "OTC Invoice");
+				bool superLong = info.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo;
+				if (PackingSlip && superLong)
+					return new RendaFen.OTC.PackingSlip_OTC_SuperLongLogo(info, myOv.PrimaryKey, mySettings.UseGrayOnPrintouts, mySettings.Parts_OTCPO_UseLineNumbers);
+				if (PackingSlip)
+					return new RendaFen.OTC.PackingSlip_OTC(info, myOv.PrimaryKey, mySettings.UseGrayOnPrintouts, mySettings.Parts_OTCPO_UseLineNumbers);
+				if (superLong)
+					return new RendaFen.OTC.Invoice_OTC_SuperLongLogo(info, myOv.PrimaryKey, !mySettings.OTC_ShowLinkedPO, false, mySettings.UseGrayOnPrintouts, CurrencyLCID(), mySettings.Parts_OTCPO_UseLineNumbers);
 				return new RendaFen.OTC.Invoice_OTC(info, myOv.PrimaryKey, !mySettings.OTC_ShowLinkedPO, false, mySettings.UseGrayOnPrintouts, CurrencyLCID(), mySettings.Parts_OTCPO_UseLineNumbers);
 			}
 			EBisLib.Reports.EBisReportInfo qinfo = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, "OTC Quote");
+			if (qinfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo)
+				return new RendaFen.OTC.Quote_OTC_SuperLongLogo(qinfo, myOv.PrimaryKey, mySettings.UseGrayOnPrintouts, false, false, mySettings.Parts_UseIndivInspect, CurrencyLCID(), mySettings.Parts_OTCPO_UseLineNumbers, false);
 			return new RendaFen.OTC.Quote_OTC(qinfo, myOv.PrimaryKey, mySettings.UseGrayOnPrintouts, false, false, mySettings.Parts_UseIndivInspect, CurrencyLCID(), mySettings.Parts_OTCPO_UseLineNumbers, false);
+		}
+
+		/// <summary>Previews or prints the quote; of an invoice, the invoice or its packing slip as the user picks.</summary>
+		private void ChooseReport(bool Preview)
+		{
+			if (!myOv.IsInvoice)
+			{
+				PrintOut(Preview, false);
+				return;
+			}
+			ContextMenu m = new ContextMenu();
+			m.MenuItems.Add("Invoice", delegate { PrintOut(Preview, false); });
+			m.MenuItems.Add("Packing Slip", delegate { PrintOut(Preview, true); });
+			m.Show(this, this.PointToClient(Cursor.Position));
+		}
+
+		private void PrintOut(bool Preview, bool PackingSlip)
+		{
+			DataDynamics.ActiveReports.ActiveReport rpt = MakeReport(PackingSlip);
+			if (Preview)
+			{
+				RensaTra.Reports.ShowReport.Show(rpt, this, PackingSlip ? "Packing Slip for " + this.Text : this.Text);
+				return;
+			}
+			rpt.Run();
+			rpt.Document.Print(true, false);
 		}
 
 		private void c1Preview_Click(object sender, ClickEventArgs e)
 		{
-			RensaTra.Reports.ShowReport.Show(MakeReport(), this, this.Text);
+			ChooseReport(true);
 		}
 
 		private void c1Print_Click(object sender, ClickEventArgs e)
 		{
-			DataDynamics.ActiveReports.ActiveReport rpt = MakeReport();
-			rpt.Run();
-			rpt.Document.Print(true, false);
+			ChooseReport(false);
 		}
 		#endregion
 

@@ -63,7 +63,7 @@ namespace EBisLib.Records.OTC
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
 			cmd.Parameters.AddWithValue("@is_invoice", IsInvoice);
-			int num = AccessSP.Manual_Query_Int(dbString, "SELECT isnull(MAX(num),1000) + 1 FROM OTC_Overview WHERE loc_id = @loc_id AND is_invoice = @is_invoice AND otc_return = 0", cmd);
+			int num = AccessSP.Manual_Query_Int(dbString, "SELECT isnull(MAX(num),1000) + 1 FROM OTC_Overview WHERE loc_id = @loc_id AND is_invoice = @is_invoice", cmd);
 			OTC_Overview ov = new OTC_Overview(dbString, UserName);
 			ov.AddNew();
 			ov.FillNewRowDefaults();
@@ -147,7 +147,7 @@ namespace EBisLib.Records.OTC
 			SaveInfo();
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
-			int num = AccessSP.Manual_Query_Int(Get_ConnectionString, "SELECT isnull(MAX(num),1000) + 1 FROM OTC_Overview WHERE loc_id = @loc_id AND is_invoice = 1 AND otc_return = 1", cmd);
+			int num = AccessSP.Manual_Query_Int(Get_ConnectionString, "SELECT isnull(MAX(num),1000) + 1 FROM OTC_Overview WHERE loc_id = @loc_id AND is_invoice = 1", cmd);
 			OTC_Overview r = new OTC_Overview(Get_ConnectionString, strUserName);
 			r.AddNew();
 			r.FillNewRowDefaults();
@@ -171,9 +171,49 @@ namespace EBisLib.Records.OTC
 		}
 
 		/// <summary>
+		/// Moves the quantity shipped of each line (a kit's own line aside) at processing: an invoice takes it out of
+		/// the location's stock, oldest stock rows first, the rest of a short stock from its last row; a return puts it
+		/// back into the last row, or a new one.
+		/// </summary>
+		public void MoveStock()
+		{
+			string db = Get_ConnectionString;
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@id", PrimaryKey);
+			DataTable lines = AccessSP.Manual_Query_DataSet(db, "SELECT part_number, qty_ship, cost_ea FROM OTC_Parts WHERE fid = @id AND kit_is = 0 AND qty_ship > 0 ORDER BY id", cmd).Tables[0];
+			foreach (DataRow l in lines.Rows)
+			{
+				double left = Convert.ToDouble(l["qty_ship"]);
+				SqlCommand c = new SqlCommand();
+				c.Parameters.AddWithValue("@pn", l["part_number"].ToString());
+				c.Parameters.AddWithValue("@loc", LocationID ?? "");
+				c.Parameters.AddWithValue("@cost", Convert.ToDouble(l["cost_ea"]));
+				DataTable rows = AccessSP.Manual_Query_DataSet(db, "SELECT id, qty FROM MParts_Stock WHERE part_number = @pn AND loc_id = @loc ORDER BY id", c).Tables[0];
+				c.Parameters.AddWithValue("@qty", IsReturn ? left : 0);
+				c.Parameters.AddWithValue("@sid", rows.Rows.Count == 0 ? 0 : Convert.ToInt64(rows.Rows[rows.Rows.Count - 1]["id"]));
+				if (IsReturn)
+				{
+					AccessSP.Manual_Query(db, rows.Rows.Count == 0 ? "INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty, cost, inspect_date) VALUES (@pn, @loc, 'Stock', @qty, @cost, getdate())"
+						: "UPDATE MParts_Stock SET qty = qty + @qty WHERE id = @sid", c);
+					continue;
+				}
+				for (int i = 0; i < rows.Rows.Count && left > 0; i++)
+				{
+					double take = i == rows.Rows.Count - 1 ? left : Math.Min(left, Math.Max(0, Convert.ToDouble(rows.Rows[i]["qty"])));
+					if (take <= 0) continue;
+					c.Parameters["@qty"].Value = -take;
+					c.Parameters["@sid"].Value = Convert.ToInt64(rows.Rows[i]["id"]);
+					AccessSP.Manual_Query(db, "UPDATE MParts_Stock SET qty = qty + @qty WHERE id = @sid", c);
+					left -= take;
+				}
+			}
+		}
+
+		/// <summary>
 		/// Works out the invoice's totals and stores them in Customers_Totals_OTC: the parts (qty shipped times
 		/// price), the shipping in and out, the usage tax (its rate over the taxable parts and the shipping it
-		/// names, kept between its minimum and maximum), the deposits and the balance left.
+		/// names, kept between its minimum and maximum; the taxable lines are taxed at its rate even when it does
+		/// not tax every part), the deposits and the balance left.
 		/// </summary>
 		public void SaveTotals()
 		{
@@ -188,7 +228,7 @@ namespace EBisLib.Records.OTC
 			double tax = 0;
 			if (ut.DidFindRecord)
 			{
-				double b = (ut.Parts ? taxable : 0) + (ut.Shipping_In ? ShipIn_Cost : 0) + (ut.Shipping_Out ? ShipOut_Cost : 0);
+				double b = (ut.Parts ? parts : taxable) + (ut.Shipping_In ? ShipIn_Cost : 0) + (ut.Shipping_Out ? ShipOut_Cost : 0);
 				tax = Math.Round(b * ut.Tax_Percentage, 2);
 				if (b > 0 && tax < ut.Min_Amount)
 					tax = ut.Min_Amount;
