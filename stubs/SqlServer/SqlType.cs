@@ -310,7 +310,7 @@ namespace SqlServer
             switch (t.Wire)
             {
                 case Wire.Int: case Wire.Bit: return ToLong(v, t);
-                case Wire.Float: return v is double d ? d : (double)ToDecimal(v);
+                case Wire.Float: return v is double d ? d : v is string e && e.Trim() == "" ? 0.0 : (double)ToDecimal(v); // SQL Server reads a blank text as float 0
                 case Wire.Money: case Wire.Decimal: return ToDecimal(v);
                 case Wire.DateTime: return ToDateTime(v).Value;
                 case Wire.Guid:
