@@ -490,6 +490,10 @@ CREATE TABLE Users (
     acc_AC_files bit NOT NULL DEFAULT 1,
     acc_Cust_photos bit NOT NULL DEFAULT 1,
     acc_Cust_files bit NOT NULL DEFAULT 1,
+    acc_OTC_photos bit NOT NULL DEFAULT 1,
+    acc_OTC_files bit NOT NULL DEFAULT 1,
+    acc_PO_photos bit NOT NULL DEFAULT 1,
+    acc_PO_files bit NOT NULL DEFAULT 1,
     timeclock_start24 varchar(10) NULL,
     name_first varchar(50) NULL,
     name_last varchar(50) NULL,
@@ -1491,6 +1495,14 @@ CREATE TABLE PO_Overview (
     use_vendor_ship_to bit NOT NULL DEFAULT 0,
     partsstore_order_id bigint NOT NULL DEFAULT 0,
     partsstore_is_mfg bit NOT NULL DEFAULT 0
+);
+
+CREATE TABLE PO_Pics (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid bigint NULL,
+    filename varchar(100) NULL,
+    caption varchar(255) NULL,
+    not_pic bit NULL
 );
 
 CREATE TABLE PO_Reminders (

@@ -42,6 +42,9 @@ namespace EBisLib.Records.PO
 		public string TrackingNumber { get { return String_Read("tracking_number"); } set { Str("tracking_number", value); } }
 		public string RMA { get { return String_Read("rma_number"); } set { Str("rma_number", value); } }
 		public bool UseVendorShipTo { get { return Bool_Read("use_vendor_ship_to"); } set { Bool_Write("use_vendor_ship_to", value); } }
+		/// <summary>Who approved the P/O and when (the printout shows them when the location's option says so).</summary>
+		public string Approval { get { return String_Read("approval"); } set { Str("approval", value); } }
+		public string ApprovalDate { get { return Date_Read("approval_date"); } set { Date_Write("approval_date", value); } }
 		/// <summary>The parts-store order the P/O was placed through (0: none) and whether it went to the manufacturer.</summary>
 		public long PartsStore_Order_For_ID { get { return Long_Read("partsstore_order_id"); } }
 		public bool PartsStore_IsManufacturer { get { return Bool_Read("partsstore_is_mfg"); } }
@@ -198,6 +201,14 @@ namespace EBisLib.Records.PO
 			cmd.Parameters.AddWithValue("@id", ID);
 			AccessSP.Manual_Query(dbString, "DELETE FROM PO_Parts_Dest WHERE fid IN (SELECT id FROM PO_Parts WHERE fid = @id); DELETE FROM PO_Parts WHERE fid = @id; " +
 				"DELETE FROM PO_Service WHERE fid = @id; DELETE FROM PO_Reminders WHERE fid = @id; DELETE FROM PO_Overview WHERE id = @id", cmd);
+		}
+
+		/// <summary>Deletes the P/O's accounting integration records not yet sent (type po_overview, field1 its id), so that it is sent again.</summary>
+		public static void ClearIntegration(string dbString, long PO_ID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@field1", PO_ID.ToString());
+			AccessSP.Manual_Query(dbString, "DELETE FROM Integ_Trans WHERE processed = 0 AND type = 'po_overview' AND field1 = @field1", cmd);
 		}
 	}
 }

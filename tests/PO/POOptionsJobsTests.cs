@@ -1,0 +1,132 @@
+// The P/O screen's option commands against a catalog made by 010: approval stores who and when and the
+// currency picked is kept; two pictures on the P/O's media; its unsent integration records cleared and its
+// lines exported to XML.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using StartupTests;
+using Xunit;
+
+namespace POTests
+{
+	[Collection("PO")]
+	public class POOptionsJobsTests : IClassFixture<StartupDb>
+	{
+		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+		private readonly StartupDb db;
+
+		public POOptionsJobsTests(StartupDb db)
+		{
+			this.db = db;
+		}
+
+		static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, ANY).GetValue(o); }
+		static void Click(object o, string handler) { o.GetType().GetMethod(handler + "_Click", ANY).Invoke(o, new object[] { null, null }); }
+
+		// Runs step while a timer answers its dialogs: a prompt or the vendor pick list gets the next answer,
+		// a message box Yes.
+		static void Answering(Action step, params string[] answers)
+		{
+			Queue<string> next = new Queue<string>(answers);
+			HashSet<Form> busy = new HashSet<Form>();
+			Timer t = new Timer();
+			t.Interval = 50;
+			t.Tick += delegate
+			{
+				Form f = null;
+				foreach (Form o in Application.OpenForms)
+					if (o.Visible && o.Modal && o.DialogResult == DialogResult.None && !busy.Contains(o)) f = o;
+				if (f == null) return;
+				string name = f.GetType().Name;
+				if (name == "MessageBoxForm")
+					f.DialogResult = DialogResult.Yes;
+				else if (name == "EnterName" || name == "SelectVendor")
+				{
+					busy.Add(f);
+					Field<Control>(f, name == "EnterName" ? "txtInfo" : "c1Vendor").Text = next.Dequeue();
+					f.BeginInvoke((MethodInvoker)delegate { Click(f, name == "EnterName" ? "cmdAdd" : "cmdContinue"); busy.Remove(f); });
+				}
+			};
+			t.Start();
+			try { step(); }
+			finally { t.Stop(); t.Dispose(); }
+		}
+
+		RensaTra.PO.POMainScreen NewPO(RensaTra.mdiMain main, string Vendor)
+		{
+			main.mySettings = new RensaTra.Settings();
+			main.mySettings.dbString = db.dbString;
+			main.mySettings.strUserName = "admin";
+			main.mySettings.glb_LocNow = "Main";
+			db.Exec("INSERT INTO Vendors (vendor) VALUES ('" + Vendor + "')");
+			Answering(() => Click(main, "c1Create_PartsPO"), Vendor);
+			return Field<RensaTra.PO.POMainScreen>(main, "myFrm_PO_Parts");
+		}
+
+		[Fact]
+		public void Approval_StoresWhoAndWhen_CurrencyPickedIsKept()
+		{
+			db.Exec("INSERT INTO Currencies (name, lcid, is_default) VALUES ('US Dollars', 1033, 1), ('Euro', 1031, 0)");
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			RensaTra.PO.POMainScreen po = NewPO(main, "Approval Parts Co");
+			long id = po.LoadedPOID;
+			ComboBox currency = Field<ComboBox>(po, "cmbCurrency");
+			currency.SelectedIndex = currency.FindStringExact("Euro");
+
+			Click(po, "c1Approve");
+
+			Assert.Equal(1, db.Count("SELECT count(*) FROM PO_Overview WHERE id = " + id + " AND approval = 'admin' AND approval_date IS NOT NULL AND status = 'Approved' AND currency_name = 'Euro'"));
+			po.Close();
+			main.Dispose();
+			main = new RensaTra.mdiMain();
+			main.mySettings = po.GetType().GetField("mySettings", ANY).GetValue(po) as RensaTra.Settings;
+			main.OpenPO(id, false);
+			po = Field<RensaTra.PO.POMainScreen>(main, "myFrm_PO_Parts");
+			Assert.Equal("Euro", Field<ComboBox>(po, "cmbCurrency").Text);
+			po.Close();
+			Assert.Equal(1, db.Count("SELECT count(*) FROM PO_Overview WHERE id = " + id + " AND currency_name = 'Euro'"));
+			main.Dispose();
+		}
+
+		[Fact]
+		public void Media_HoldsTwoPictures_IntegrationCleared_LinesExportedToXML()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost) VALUES ('AN4-6A', 'Bolt', 0.75)");
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			RensaTra.PO.POMainScreen po = NewPO(main, "Media Parts Co");
+			long id = po.LoadedPOID;
+			Answering(() => Click(po, "c1NewPart"), "AN4-6A", "6", "0.75");
+			string root = Path.Combine(Path.GetTempPath(), "po-files-" + Guid.NewGuid().ToString("N"));
+			db.Exec("UPDATE Options_All SET pics_location = '" + root + "'");
+			List<string> pics = new List<string>();
+			foreach (string n in new[] { "crate.png", "label.png" })
+			{
+				pics.Add(Path.Combine(Path.GetTempPath(), n));
+				new System.Drawing.Bitmap(4, 4).Save(pics[pics.Count - 1], System.Drawing.Imaging.ImageFormat.Png);
+			}
+
+			Click(po, "c1Media");
+			RensaTra.Files.Media media = Field<RensaTra.Files.Media>(po, "myMedia");
+			new RensaTra.Files.Files_Add(db.dbString, root, "EBisFiles", "PO", true, false, "PO_Pics", "caption", "fid", "filename", "not_pic").AddFiles(id, pics.ToArray());
+			media.LoadLists(id);
+			Assert.Equal(3, Field<C1.Win.C1FlexGrid.C1FlexGrid>(media, "c1List_Photos").Rows.Count);
+			media.Close();
+
+			db.Exec("INSERT INTO Integ_Trans (processed, type, field1, field2) VALUES (0, 'po_overview', '" + id + "', 'Completed'), (1, 'po_overview', '" + id + "', 'Completed'), (0, 'po_overview', '999999', 'Completed')");
+			Answering(() => Click(po, "c1ClearIntegration"));
+			Assert.Equal(0, db.Count("SELECT count(*) FROM Integ_Trans WHERE processed = 0 AND field1 = '" + id + "'"));
+			Assert.Equal(2, db.Count("SELECT count(*) FROM Integ_Trans WHERE type = 'po_overview'"));
+
+			string xml = Path.Combine(root, "po.xml");
+			po.GetType().GetMethod("ExportXML", ANY).Invoke(po, new object[] { xml });
+			System.Data.DataSet back = new System.Data.DataSet();
+			back.ReadXml(xml);
+			Assert.Equal("AN4-6A", back.Tables["PO_Parts"].Rows[0]["part_number"].ToString());
+			po.Close();
+			main.Dispose();
+			Directory.Delete(root, true);
+		}
+	}
+}
