@@ -1,7 +1,7 @@
 /*
  * Line Services Setup: the location's line-service items with their cost, retail and stock. Adds an
- * item, puts a new lot of fuel into stock, and opens an item's stock details (Fuel_Details) and
- * transaction log (Fuel_Log). Description, unit, cost, retail and taxable are edited in the grid and
+ * item, puts a new lot of fuel into stock, opens an item's stock details (Fuel_Details) and
+ * transaction log (Fuel_Log), adds a fuel truck and puts an item on a truck (TruckQtys lists them). Description, unit, cost, retail and taxable are edited in the grid and
  * saved as each cell is left.
  */
 using System;
@@ -17,6 +17,8 @@ namespace RensaTra.Fuel
 		private System.Windows.Forms.Button cmdAddFuel;
 		private System.Windows.Forms.Button cmdDetails;
 		private System.Windows.Forms.Button cmdLog;
+		private System.Windows.Forms.Button cmdAddTruck;
+		private System.Windows.Forms.Button cmdOnTruck;
 		private System.Windows.Forms.Button cmdClose;
 		private Settings mySettings;
 		private bool mflgLoading = false;
@@ -34,6 +36,8 @@ namespace RensaTra.Fuel
 			this.cmdAddFuel = new System.Windows.Forms.Button();
 			this.cmdDetails = new System.Windows.Forms.Button();
 			this.cmdLog = new System.Windows.Forms.Button();
+			this.cmdAddTruck = new System.Windows.Forms.Button();
+			this.cmdOnTruck = new System.Windows.Forms.Button();
 			this.cmdClose = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			this.c1List.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
@@ -45,8 +49,10 @@ namespace RensaTra.Fuel
 			SetButton(this.cmdAddFuel, "cmdAddFuel", "Add &Fuel", 100, new EventHandler(this.cmdAddFuel_Click));
 			SetButton(this.cmdDetails, "cmdDetails", "&Details", 192, new EventHandler(this.cmdDetails_Click));
 			SetButton(this.cmdLog, "cmdLog", "&Log", 284, new EventHandler(this.cmdLog_Click));
-			SetButton(this.cmdClose, "cmdClose", "&Close", 500, new EventHandler(this.cmdClose_Click));
-			this.ClientSize = new System.Drawing.Size(592, 350);
+			SetButton(this.cmdAddTruck, "cmdAddTruck", "Add &Truck", 376, new EventHandler(this.cmdAddTruck_Click));
+			SetButton(this.cmdOnTruck, "cmdOnTruck", "&On Truck", 468, new EventHandler(this.cmdOnTruck_Click));
+			SetButton(this.cmdClose, "cmdClose", "&Close", 592, new EventHandler(this.cmdClose_Click));
+			this.ClientSize = new System.Drawing.Size(684, 350);
 			this.Controls.Add(this.c1List);
 			this.Name = "Fuel_Items";
 			this.Text = "Line Services Setup";
@@ -77,9 +83,9 @@ namespace RensaTra.Fuel
 			mflgLoading = true;
 			c1List.Redraw = false;
 			c1List.DataSource = EBisLib.Records.Fuel.Items.List_ForSetup(mySettings.dbString, mySettings.glb_LocNow);
-			// column 0 is the item id; the name and the stock are not edited here
-			c1List.Cols[0].Visible = false;
-			c1List.Cols[1].AllowEditing = false;
+			// column 1 is the item id (0 is the grid's fixed column); the name and the stock are not edited here
+			c1List.Cols[1].Visible = false;
+			c1List.Cols[2].AllowEditing = false;
 			c1List.Cols[8].AllowEditing = false;
 			c1List.Cols[5].Format = "c";
 			c1List.Cols[6].Format = "c";
@@ -92,16 +98,16 @@ namespace RensaTra.Fuel
 		{
 			if (c1List.RowSel < 1)
 				return 0;
-			return Convert.ToInt64(c1List[c1List.RowSel, 0]);
+			return Convert.ToInt64(c1List[c1List.RowSel, "id"]);
 		}
 
 		private void c1List_AfterEdit(object sender, C1.Win.C1FlexGrid.RowColEventArgs e)
 		{
 			if (mflgLoading || e.Row < 1)
 				return;
-			string[] columns = { "", "", "descrip", "unit", "cost", "retail", "taxable" };
+			string[] columns = { "", "", "", "descrip", "unit", "cost", "retail", "taxable" };
 			if (e.Col < columns.Length && columns[e.Col] != "")
-				EBisLib.Records.Fuel.Items.UpdateField(mySettings.dbString, Convert.ToInt64(c1List[e.Row, 0]), columns[e.Col], c1List[e.Row, e.Col]);
+				EBisLib.Records.Fuel.Items.UpdateField(mySettings.dbString, Convert.ToInt64(c1List[e.Row, "id"]), columns[e.Col], c1List[e.Row, e.Col]);
 		}
 
 		private void cmdAdd_Click(object sender, System.EventArgs e)
@@ -135,7 +141,7 @@ namespace RensaTra.Fuel
 			if (id == 0)
 				return;
 			bool allowEdit = LanraRel.Config.Users.Has_DataAdminAccess(mySettings.dbString, mySettings.strUserName);
-			Fuel_Details frm = new Fuel_Details(mySettings, (int)id, c1List[c1List.RowSel, 1].ToString(), allowEdit,
+			Fuel_Details frm = new Fuel_Details(mySettings, (int)id, c1List[c1List.RowSel, "Name"].ToString(), allowEdit,
 				LanraRel.Config.Users.GetID(mySettings.dbString, mySettings.strUserName));
 			frm.Refresh_QtyInfo += new GeneralDelegate(RefreshList);
 			frm.ShowDialog(this);
@@ -148,9 +154,32 @@ namespace RensaTra.Fuel
 			long id = SelectedID();
 			if (id == 0)
 				return;
-			Fuel_Log frm = new Fuel_Log(mySettings, (int)id, c1List[c1List.RowSel, 1].ToString());
+			Fuel_Log frm = new Fuel_Log(mySettings, (int)id, c1List[c1List.RowSel, "Name"].ToString());
 			frm.ShowDialog(this);
 			frm.Dispose();
+		}
+
+		private void cmdAddTruck_Click(object sender, System.EventArgs e)
+		{
+			string name = ObreRa.MultiUse.EnterName.ShowScreen("Add Fuel Truck", "Truck Name").Trim();
+			if (name == "")
+				return;
+			bool two = MessageBox.Show(this, "Does the truck " + name + " have two meters?", "Add Fuel Truck", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
+			if (EBisLib.Records.Fuel.Items.AddTruck(mySettings.dbString, mySettings.glb_LocNow, name, two) == 0)
+				MessageBox.Show(this, "The truck \"" + name + "\" already exists.", "Add Fuel Truck", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		}
+
+		/// <summary>Puts the selected item on a truck of the location.</summary>
+		private void cmdOnTruck_Click(object sender, System.EventArgs e)
+		{
+			long id = SelectedID();
+			if (id == 0)
+				return;
+			string truck = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen("On Truck", "Truck carrying " + c1List[c1List.RowSel, "Name"].ToString(), "", false,
+				EBisLib.Records.Fuel.Items.List_Trucks(mySettings.dbString, mySettings.glb_LocNow), true);
+			if (truck == "")
+				return;
+			EBisLib.Records.Fuel.Items.SetTruck(mySettings.dbString, id, mySettings.glb_LocNow, truck);
 		}
 
 		private void cmdClose_Click(object sender, System.EventArgs e)

@@ -1,8 +1,9 @@
 /*
  * A line services invoice: its customer and aircraft, its lines and totals. Adds fuel (or another
  * line-service item) from stock, edits the billing information (terms, discounts, tax) in
- * Fuel_BillInfo and a line's extra charges in Fuel_ExtraCharges, previews the printed invoice and
- * processes (closes) it.
+ * Fuel_BillInfo and a line's extra charges in Fuel_ExtraCharges, adds more fuel to a fuel line
+ * (Fuel_EditInvoice_AddMoreFuel) or edits a part line's inspection information (Fuel_EditPartInspect),
+ * previews the printed invoice and processes (closes) it.
  */
 using System;
 using System.Data;
@@ -19,6 +20,7 @@ namespace RensaTra.Fuel
 		private System.Windows.Forms.Button cmdBillInfo;
 		private System.Windows.Forms.Button cmdCharges;
 		private System.Windows.Forms.Button cmdPreview;
+		private System.Windows.Forms.Button cmdEditLine;
 		private System.Windows.Forms.Button cmdProcess;
 		private Settings mySettings;
 		private EBisLib.Records.Fuel.Invoice.Overview myOv;
@@ -38,6 +40,7 @@ namespace RensaTra.Fuel
 			this.cmdBillInfo = new System.Windows.Forms.Button();
 			this.cmdCharges = new System.Windows.Forms.Button();
 			this.cmdPreview = new System.Windows.Forms.Button();
+			this.cmdEditLine = new System.Windows.Forms.Button();
 			this.cmdProcess = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			this.lblHeader.Location = new System.Drawing.Point(8, 8);
@@ -47,6 +50,7 @@ namespace RensaTra.Fuel
 			this.c1List.Location = new System.Drawing.Point(8, 48);
 			this.c1List.Name = "c1List";
 			this.c1List.Size = new System.Drawing.Size(576, 230);
+			this.c1List.DoubleClick += new EventHandler(this.cmdEditLine_Click);
 			this.lblTotals.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.lblTotals.Location = new System.Drawing.Point(8, 284);
 			this.lblTotals.Size = new System.Drawing.Size(576, 20);
@@ -54,6 +58,7 @@ namespace RensaTra.Fuel
 			SetButton(this.cmdBillInfo, "cmdBillInfo", "&Billing Info", 100, new EventHandler(this.cmdBillInfo_Click));
 			SetButton(this.cmdCharges, "cmdCharges", "Extra &Charges", 192, new EventHandler(this.cmdCharges_Click));
 			SetButton(this.cmdPreview, "cmdPreview", "Pre&view", 284, new EventHandler(this.cmdPreview_Click));
+			SetButton(this.cmdEditLine, "cmdEditLine", "&Edit Line", 392, new EventHandler(this.cmdEditLine_Click));
 			SetButton(this.cmdProcess, "cmdProcess", "&Process", 500, new EventHandler(this.cmdProcess_Click));
 			this.ClientSize = new System.Drawing.Size(592, 342);
 			this.Controls.Add(this.lblHeader);
@@ -156,9 +161,34 @@ namespace RensaTra.Fuel
 		{
 			if (c1List.RowSel < 1)
 				return;
-			Fuel_ExtraCharges frm = new Fuel_ExtraCharges(mySettings, Convert.ToInt32(c1List[c1List.RowSel, 0]), myOv.IsInvoiceOpen);
+			Fuel_ExtraCharges frm = new Fuel_ExtraCharges(mySettings, Convert.ToInt32(c1List[c1List.RowSel, "id"]), myOv.IsInvoiceOpen);
 			frm.ShowDialog(this);
 			frm.Dispose();
+			RefreshInvoice();
+		}
+
+		/// <summary>The selected line: a fuel line gets more fuel, a master part line its inspection information.</summary>
+		private void cmdEditLine_Click(object sender, System.EventArgs e)
+		{
+			if (c1List.RowSel < 1)
+				return;
+			EBisLib.Records.Fuel.Invoice.Item itm = new EBisLib.Records.Fuel.Invoice.Item(mySettings.dbString, mySettings.strUserName);
+			itm.Load(Convert.ToInt64(c1List[c1List.RowSel, "id"]));
+			Form frm;
+			if (itm.LineType == 1 && myOv.IsInvoiceOpen)
+			{
+				Fuel_EditInvoice_AddMoreFuel more = new Fuel_EditInvoice_AddMoreFuel(mySettings, LanraRel.Config.Users.GetID(mySettings.dbString, mySettings.strUserName), myOv, itm);
+				more.AddedMoreFuel += new GeneralDelegate(RefreshInvoice);
+				frm = more;
+			}
+			else if (itm.LineType == 10)
+				frm = new Fuel_EditPartInspect(mySettings, myOv, itm);
+			else
+				return;
+			frm.ShowDialog(this);
+			frm.Dispose();
+			if (itm.LineType == 10)
+				itm.SaveInfo();
 			RefreshInvoice();
 		}
 

@@ -95,7 +95,7 @@ namespace RensaTra.Fuel
 			if (!vm.Continue)
 				return "";
 			double metered = (vm.m[1] - vm.m[0]) + (c1BeginMeter2.Visible ? vm.m[3] - vm.m[2] : 0);
-			double qty = Convert.ToDouble(c1Qty.Value);
+			double qty = c1Qty.ValueIsDbNull ? 0 : Convert.ToDouble(c1Qty.Value);
 			if (qty == 0)
 				qty = metered;
 			string res = EBisLib.Records.Fuel.Fuel_Inventory.Transfer(mySettings.dbString, from, to, qty, mySettings.strUserName);

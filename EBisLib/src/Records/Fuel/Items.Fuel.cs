@@ -182,6 +182,36 @@ namespace EBisLib.Records.Fuel
 				+ "isnull((SELECT sum(v.qty) FROM Fuel_Invent v WHERE v.fid = i.id),0) as Qty "
 				+ "FROM Fuel_Truck t LEFT JOIN Fuel_Items i ON i.fid_truck = t.id WHERE t.loc_id = @loc ORDER BY t.part_number, i.name", cmd).Tables[0];
 		}
+
+		/// <summary>The location's fuel trucks: name.</summary>
+		public static DataTable List_Trucks(string dbString, string LocationID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc", LocationID ?? "");
+			return AccessSP.Manual_Query_DataSet(dbString, "SELECT part_number as name FROM Fuel_Truck WHERE loc_id = @loc ORDER BY part_number", cmd).Tables[0];
+		}
+
+		/// <summary>Adds a fuel truck of that name at the location, with one meter or two; its id, or 0 when the name is taken there.</summary>
+		public static long AddTruck(string dbString, string LocationID, string Name, bool TwoMeters)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc", LocationID ?? "");
+			cmd.Parameters.AddWithValue("@name", Name);
+			cmd.Parameters.AddWithValue("@two", TwoMeters);
+			if (AccessSP.Manual_Query_Int(dbString, "SELECT count(*) FROM Fuel_Truck WHERE loc_id = @loc AND part_number = @name", cmd) > 0)
+				return 0;
+			return AccessSP.Manual_Query_Int64(dbString, "INSERT INTO Fuel_Truck (part_number, loc_id, two_meters) VALUES (@name, @loc, @two); SELECT SCOPE_IDENTITY()", cmd);
+		}
+
+		/// <summary>Puts the item on the location's truck of that name.</summary>
+		public static void SetTruck(string dbString, long ItemID, string LocationID, string TruckName)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@id", ItemID);
+			cmd.Parameters.AddWithValue("@loc", LocationID ?? "");
+			cmd.Parameters.AddWithValue("@name", TruckName ?? "");
+			AccessSP.Manual_Query(dbString, "UPDATE Fuel_Items SET fid_truck = isnull((SELECT TOP 1 id FROM Fuel_Truck WHERE loc_id = @loc AND part_number = @name),0) WHERE id = @id", cmd);
+		}
 	}
 }
 

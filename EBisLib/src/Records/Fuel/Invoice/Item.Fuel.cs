@@ -23,6 +23,8 @@ namespace EBisLib.Records.Fuel.Invoice
 
 		public string ItemName { get { return String_Read("name"); } set { String_Write("name", value); } }
 		public int ID_Item { get { return (int)Long_Read("fid_item"); } set { Long_Write("fid_item", value); } }
+		/// <summary>The line's type: 1 fuel, 20 defuel, 10 a master part, any other a service or charge.</summary>
+		public int LineType { get { return (int)Long_Read("type"); } }
 		public string Lot { get { return String_Read("lot"); } set { String_Write("lot", value); } }
 		public string Shelf_Life { get { return String_Read("shelf_life"); } set { String_Write("shelf_life", value); } }
 		public string Inspect_Date { get { return String_Read("inspect_date"); } set { String_Write("inspect_date", value); } }

@@ -13,7 +13,7 @@ namespace EBisLib.Records.Fuel.Invoice
 	public partial class Overview
 	{
 		/// <summary>
-		/// Tables Items (0: the lines, total_retail = qty * retail), Vert_Info (1: the invoice, the customer's
+		/// Tables Items (0: the lines, total_retail = qty * retail, total_fuel_pretax the same and total_tax_fuel its tax), Vert_Info (1: the invoice, the customer's
 		/// name and address and the totals: fuel, parts and other lines, tax at the invoice's rate on its
 		/// taxable lines when the invoice is taxable, the prepaid credit and the balance), Customer (2: the
 		/// customer's record) and Taxes (3: name and amount_total of each tax charged).
@@ -40,15 +40,19 @@ namespace EBisLib.Records.Fuel.Invoice
 			DataTable vert = ds.Tables[1];
 			foreach (string c in new string[] { "total_fuel_pretax", "total_fuel_taxes", "total_fuel", "total_parts", "total_other", "total_tax", "total", "balance_due" })
 				vert.Columns.Add(c, typeof(double));
+			ds.Tables[0].Columns.Add("total_fuel_pretax", typeof(double));
+			ds.Tables[0].Columns.Add("total_tax_fuel", typeof(double));
 			if (vert.Rows.Count == 0) { return ds; }
 			DataRow v = vert.Rows[0];
 			bool taxable = Integ_Flag(v["taxable"]);
-			double rate = Integ_Num(v["tax_rate"]) / 100;
+			double rate = Integ_Num(v["tax_rate"]);
 			double fuel = 0, fuelTax = 0, parts = 0, other = 0, otherTax = 0;
 			foreach (DataRow r in ds.Tables[0].Rows)
 			{
 				double amt = Integ_Num(r["total_retail"]);
 				double tax = taxable && Integ_Flag(r["taxable"]) ? amt * rate : 0;
+				r["total_fuel_pretax"] = amt;
+				r["total_tax_fuel"] = tax;
 				int type = Convert.ToInt32(Integ_Num(r["type"]));
 				if (type == 1 || type == 20) { fuel += amt; fuelTax += tax; }
 				else if (type == 10) { parts += amt; otherTax += tax; }
