@@ -124,6 +124,8 @@ namespace OTCTests
 			Answering(() => Click(inv, "c1New"), "AN960-10L", "10");
 			long id = inv.LoadedID;
 			new RensaTra.OTC.UsageTax(main.mySettings, RensaTra.OTC.UsageTax_Type.Invoice, id, false).Dispose();
+			Click(inv, "c1Media");
+			Field<RensaTra.Files.Media>(inv, "myMedia").Close();
 
 			Field<ComboBox>(inv, "cmbStatus").SelectedItem = "Processed";
 
