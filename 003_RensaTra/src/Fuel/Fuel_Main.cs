@@ -110,9 +110,10 @@ namespace RensaTra.Fuel
 			foreach (DataRow r in ds.Tables["Items"].Rows)
 				lines.Rows.Add(r["id"], r["name"], r["qty"], r["retail"], r["total_retail"]);
 			c1List.DataSource = lines;
-			c1List.Cols[0].Visible = false;
-			c1List.Cols[3].Format = "c";
+			// column 1 is the line's id (0 is the grid's fixed column)
+			c1List.Cols[1].Visible = false;
 			c1List.Cols[4].Format = "c";
+			c1List.Cols[5].Format = "c";
 			string discount = "";
 			if (myOv.Discount_Use && myOv.Discount_Number != 0)
 				discount = "   Fuel discount: " + myOv.Discount_Number + " (" + myOv.Discount_Type.ToString().Replace("_", " ") + ")";
