@@ -141,8 +141,15 @@ namespace OTCTests
 			long ret = db.Count("SELECT id FROM OTC_Overview WHERE otc_return = 1 AND loc_id = 'Emporia'");
 			Assert.Equal(1002, db.Count("SELECT num FROM OTC_Overview WHERE id = " + ret));
 			db.Exec("UPDATE OTC_Parts SET qty_ship = qty_need WHERE fid = " + ret + " AND part_number = 'MS20995C32'");
+			RensaTra.OTC.OTCLoad open = new RensaTra.OTC.OTCLoad(main.mySettings);
+			long opened = 0;
+			open.Load_OTCInvoice += delegate (long i) { opened = i; };
+			Field<TextBox>(open, "txtNumber").Text = "1002";
+			open.GetType().GetMethod("cmdOpen_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(open, new object[] { null, EventArgs.Empty });
+			open.Dispose();
+			Assert.Equal(ret, opened);
 			RensaTra.OTC.OTCMainScreen back = Field<RensaTra.OTC.OTCMainScreen>(main, "frmOTC_Invoice");
-			back.LoadInvoice(ret);
+			back.LoadInvoice(opened);
 			Field<ComboBox>(back, "cmbStatus").SelectedItem = "Processed";
 			Assert.Equal(5, db.Count("SELECT qty FROM MParts_Stock WHERE part_number = 'MS20995C32'"));
 			Assert.Equal(90, db.Count("SELECT qty FROM MParts_Stock WHERE part_number = 'AN960-10L'"));

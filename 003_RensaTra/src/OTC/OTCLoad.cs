@@ -82,6 +82,8 @@ namespace RensaTra.OTC
 		{
 			bool invoice = optInvoice.Checked;
 			long id = OTC_Overview.GetMainID_FromOTCNumber(mySettings.dbString, txtNumber.Text.Trim(), mySettings.glb_LocNow, mySettings.MainCompany, invoice, false);
+			if (id == 0 && invoice)
+				id = OTC_Overview.GetMainID_FromOTCNumber(mySettings.dbString, txtNumber.Text.Trim(), mySettings.glb_LocNow, mySettings.MainCompany, true, true);
 			if (id == 0)
 			{
 				MessageBox.Show(this, "There is no OTC " + (invoice ? "invoice" : "quote") + " number " + txtNumber.Text.Trim() + ".", "Not Found", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
