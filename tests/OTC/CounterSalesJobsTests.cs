@@ -132,6 +132,7 @@ namespace OTCTests
 			Assert.Equal(1, db.Count("SELECT COUNT(*) FROM Customers_Totals_OTC WHERE otc_id = " + id + " AND total_parts = 100 AND ROUND(total_tax,2) = 7.5 AND ROUND(total_amount,2) = 107.5"));
 			Assert.Equal(3, db.Count("SELECT qty FROM MParts_Stock WHERE part_number = 'MS20995C32'"));
 			Assert.Equal(90, db.Count("SELECT qty FROM MParts_Stock WHERE part_number = 'AN960-10L'"));
+			Assert.Equal(1, db.Count("SELECT COUNT(*) FROM Integ_Trans WHERE type = 'mparts_stock' AND field2 = 'AN960-10L' AND field3 = '100' AND field4 = '90'"));
 			Call(inv, "PrintOut", true, true);
 			List<string> text = PreviewText();
 			Assert.Contains("PACKING SLIP", text);

@@ -204,6 +204,7 @@ namespace EBisLib.Records.OTC
 					c.Parameters["@qty"].Value = -take;
 					c.Parameters["@sid"].Value = Convert.ToInt64(rows.Rows[i]["id"]);
 					AccessSP.Manual_Query(db, "UPDATE MParts_Stock SET qty = qty + @qty WHERE id = @sid", c);
+					EBisLib.Security.Security_Base.LogToIntegrationTable(db, "mparts_stock", rows.Rows[i]["id"].ToString(), l["part_number"].ToString(), rows.Rows[i]["qty"].ToString(), (Convert.ToDouble(rows.Rows[i]["qty"]) - take).ToString(), "0", "0", 3, LocationID, "", false);
 					left -= take;
 				}
 			}
