@@ -273,9 +273,6 @@ namespace RensaTra.MasterParts
 		private System.Windows.Forms.ToolTip toolTip1;
 		private C1.Win.C1Command.C1CommandLink c1CommandLink44;
 		private C1.Win.C1Command.C1Command c1Export;
-		private System.Drawing.Size AutoScaleBaseSize;
-		private System.Drawing.Size ClientSize;
-		private System.Drawing.Font Font;
 		#endregion Designer fields
 
 		#region State

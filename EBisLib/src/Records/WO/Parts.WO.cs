@@ -92,6 +92,8 @@ namespace EBisLib.Records.WO
 			}
 			QtyUsed = QtyUsed + Qty;
 			dt.Rows[0]["from_stock"] = true;
+			// the issued quantity waits to be pulled from stock and given to a technician (Assign Parts to Technician)
+			dt.Rows[0]["pull_stock_qty"] = Convert.ToDouble(dt.Rows[0]["pull_stock_qty"]) + Qty;
 			SaveInfo();
 			return true;
 		}

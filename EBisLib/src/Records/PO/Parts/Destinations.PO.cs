@@ -129,8 +129,8 @@ namespace EBisLib.Records.PO.Parts
 				if (estimateID == 0)
 					throw new ApplicationException("The " + type + " item '" + FullDestinationInfo + "' does not exist.");
 				cmd.Parameters.AddWithValue("@fid", estimateID);
-				AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO WO_Parts (fid, part_number, descrip, qty_used, cost, retail_price, retail_price_afterdiscount, condition, inspect_vendor, inspect_po, inspect_invoice, new_sn) " +
-					"VALUES (@fid, @part_number, @descrip, @qty, @cost, @retail, @retail, @condition, @vendor, @po, @invoice, @serial)", cmd);
+				AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO WO_Parts (fid, part_number, descrip, qty_used, cost, retail_price, retail_price_afterdiscount, condition, inspect_vendor, inspect_po, inspect_invoice, new_sn, pull_po_number, pull_po_qty) " +
+					"VALUES (@fid, @part_number, @descrip, @qty, @cost, @retail, @retail, @condition, @vendor, @po, @invoice, @serial, @po, @qty)", cmd);
 			}
 			else if (type == "OTC Invoice")
 			{

@@ -1,8 +1,9 @@
 /*
  * The invoice of a work or repair order for one bill-to customer or one warranty vendor, worked out
  * from the items that procedure WO_Invoice_SelectBasic selects for them (items, labor, outside repairs,
- * parts, kits, kit parts). Items the owner has not authorized ('Yes') or billed 'No Charge', and on a
- * customer's invoice the items a warranty vendor pays for, stay on the invoice at no charge.
+ * parts, kits, kit parts). Items billed 'No Charge', items the owner has not authorized ('Yes') except on an
+ * estimate, and on a customer's invoice the items a warranty vendor pays for, stay on the invoice at no charge.
+ * A 'Flat Rate' item bills its flat rate for labor; a labor kit's set labor or parts price replaces its labor or parts.
  * Tables: Horiz_IndivItems (the parts lines), Horiz_Items (the items with their amounts), Vert_Totals
  * (one row of totals) and, with AlsoBreakDownByDepartment, Depart_Totals (the amounts per department).
  */
@@ -18,6 +19,8 @@ namespace EBisLib.Records.WO.Reports
 		private string inv_dbString;
 		private string inv_UserName;
 		private int inv_LocType;
+		/// <summary>The invoice is worked out for an estimate, which prices every item whatever its owner authorization.</summary>
+		private bool inv_IsEstimate = false;
 
 		/// <summary>Adds a table of the amounts per department (WO_Estimate.depart).</summary>
 		public bool AlsoBreakDownByDepartment = false;
@@ -81,7 +84,7 @@ namespace EBisLib.Records.WO.Reports
 			foreach (DataRow it in horiz.Rows)
 			{
 				long estID = Convert.ToInt64(it["id"]);
-				bool charged = it["owner_auth"].ToString() == "Yes" && it["billing_method"].ToString() != "No Charge"
+				bool charged = (it["owner_auth"].ToString() == "Yes" || inv_IsEstimate) && it["billing_method"].ToString() != "No Charge"
 					&& ((Warranty ?? "") != "" || !Integ_Flag(it["warranty_use"]));
 				double partsAmt = 0, laborAmt = 0, osrAmt = 0, shipIn = 0, shipOut = 0;
 
@@ -114,6 +117,10 @@ namespace EBisLib.Records.WO.Reports
 					osrAmt += Integ_Num(o["labor_charge"]) + Integ_Num(o["parts_charge"]);
 					shipIn += Integ_Num(o["ship_in"]); shipOut += Integ_Num(o["ship_out"]);
 				}
+				// a flat rate item bills its flat rate for labor; a labor kit's set labor and parts prices stand for the whole kit
+				if (it["billing_method"].ToString() == "Flat Rate") laborAmt = Integ_Num(it["flat_rate"]);
+				if (Integ_Flag(it["lkit_labor_price_use"])) laborAmt = Integ_Num(it["lkit_labor_price"]);
+				if (Integ_Flag(it["lkit_parts_price_use"])) partsAmt = Integ_Num(it["lkit_parts_price"]);
 				if (!charged)
 				{
 					partsAmt = laborAmt = osrAmt = shipIn = shipOut = 0;

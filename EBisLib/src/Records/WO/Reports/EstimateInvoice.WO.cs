@@ -3,7 +3,7 @@
  * reads them: CalculateInvoice's amounts (EstimateInvoice.Integ.cs) with, for printing, a line for
  * every item (its part lines, or one line when it has none) and the order's totals: the charges of
  * the options screen (pilot services, tire disposal, EPA, oil analysis, shop supplies, fuel, misc.),
- * the tax at the order's rate on what it taxes, the deposit and the balance.
+ * the tax at the order's rate on what it taxes with the order's extra taxes (WO_ExtraTaxes), the deposit and the balance.
  */
 using System;
 using System.Data;
@@ -38,7 +38,9 @@ namespace EBisLib.Records.WO.Reports
 			bool AddItemLines, bool IsProgressive, bool HideParts, bool HideMoney, bool HideTimes, bool ShowAsDraft, bool NoPrintingStatus, bool IsEstimate)
 		{
 			if (!NoPrintingStatus) Status("Calculating the invoice...");
+			inv_IsEstimate = IsEstimate;
 			DataSet ds = CalculateInvoice(WO_ID, BillTo, Warranty, Style, OrderByStatus, NoGrouping, ShowAllItems);
+			inv_IsEstimate = false;
 			CompleteForPrinting(ds, WO_ID, IsEstimate, AddItemLines);
 			if (!NoPrintingStatus) Status("");
 			return ds;
@@ -59,6 +61,17 @@ namespace EBisLib.Records.WO.Reports
 		private static bool B(object o)
 		{
 			return o != null && o != DBNull.Value && Convert.ToBoolean(o);
+		}
+
+		/// <summary>What the tax flags of f (the order's or an extra tax's) tax of labor, parts, outside repairs, shipping and the charges.</summary>
+		private static double Taxable(DataRow f, double[] a)
+		{
+			string[][] flags = { new[] { "tax_labor" }, new[] { "tax_parts" }, new[] { "tax_labor_osr", "tax_parts_osr" }, new[] { "tax_shipin", "tax_shipout" },
+				new[] { "tax_pilot" }, new[] { "tax_tire" }, new[] { "tax_epa" }, new[] { "tax_oil" }, new[] { "tax_supplies" }, new[] { "tax_fuel" }, new[] { "tax_misc" } };
+			double taxable = 0;
+			for (int i = 0; i < a.Length; i++)
+				if (Array.Exists(flags[i], c => B(f[c]))) taxable += a[i];
+			return taxable;
 		}
 
 		private static void AddColumns(DataTable t, Type type, params string[] names)
@@ -169,22 +182,15 @@ namespace EBisLib.Records.WO.Reports
 			double fuel = charges && B(o["fuel_use"]) ? N(o["fuel_gallons"]) * N(o["fuel_price"]) : 0;
 			double misc = charges && B(o["misc_use"]) ? N(o["misc"]) : 0;
 			double add = pilot + tire + epa + oil + supplies + fuel + misc;
-			double taxable = 0;
-			if (B(o["taxable"]))
+			double[] amounts = { labor, parts, osr, ship, pilot, tire, epa, oil, supplies, fuel, misc };
+			// the rate is a fraction (7.5% is 0.075); each extra tax of the order adds its own rate on what it taxes, within its limits
+			double tax = B(o["taxable"]) ? Math.Round(Taxable(o, amounts) * N(o["tax_rate"]), 2) : 0;
+			foreach (DataRow x in WOData.Table(db, "SELECT * FROM WO_ExtraTaxes WHERE fid = @id", "@id", WO_ID).Rows)
 			{
-				if (B(o["tax_labor"])) taxable += labor;
-				if (B(o["tax_parts"])) taxable += parts;
-				if (B(o["tax_labor_osr"]) || B(o["tax_parts_osr"])) taxable += osr;
-				if (B(o["tax_shipin"]) || B(o["tax_shipout"])) taxable += ship;
-				if (B(o["tax_pilot"])) taxable += pilot;
-				if (B(o["tax_tire"])) taxable += tire;
-				if (B(o["tax_epa"])) taxable += epa;
-				if (B(o["tax_oil"])) taxable += oil;
-				if (B(o["tax_supplies"])) taxable += supplies;
-				if (B(o["tax_fuel"])) taxable += fuel;
-				if (B(o["tax_misc"])) taxable += misc;
+				if (!B(o["taxable"]) && !B(x["always_tax"])) continue;
+				double extra = Math.Max(Math.Round(Taxable(x, amounts) * N(x["percentage"]), 2), N(x["min_amount"]));
+				tax += N(x["max_amount"]) > 0 ? Math.Min(extra, N(x["max_amount"])) : extra;
 			}
-			double tax = Math.Round(taxable * N(o["tax_rate"]) / 100.0, 2);
 			double deposit = charges ? WOData.Dbl(db, "SELECT isnull(sum(amount),0) FROM Deposits WHERE fid = @id AND type IN (1, 3)", "@id", WO_ID) : 0;
 			double due = labor + parts + osr + ship + add + tax;
 
