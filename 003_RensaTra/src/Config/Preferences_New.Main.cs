@@ -58,6 +58,7 @@ namespace RensaTra.Config
 			LoadWOOptions_01();
 			mflgLoading = false;
 			LoadOtherTabs();
+			LoadWOLists();
 		}
 
 		private void InitializeComponent()
@@ -162,7 +163,8 @@ namespace RensaTra.Config
 		}
 
 		// The log book, W/O rates and additional charges tabs that LoadWOOptions_01 also loads are not
-		// on this plain form yet (their controls are in no file): nothing to load there.
+		// on this plain form: nothing to load there. The W/O lists (statuses, sign-offs) and the time
+		// clock job codes are on their own tabs, made with 006's controls (Preferences_New.WOLists.cs).
 		private void LoadLogBookTab() { }
 		private void LoadWORORates() { }
 		private void LoadAdditionalCharges() { }

@@ -98,13 +98,13 @@ namespace BriroVia.WO
 			return c;
 		}
 
-		/// <summary>Connects the panel to the database and fills the technicians who may sign off.</summary>
+		/// <summary>Connects the panel to the database and fills the technicians who may sign off (the inspectors of the preferences).</summary>
 		public void Initialize(string ConnectionString, long UserID, bool GotoNextAfterFinal, bool ShowTime)
 		{
 			dbString = ConnectionString;
 			if (ShowTime)
 				dtDate.CustomFormat = "g";
-			DataTable t = CalvaTia.Data.AccessSP.Manual_Query_DataSet(dbString, "SELECT username FROM Users WHERE is_disabled = 0 ORDER BY username", null).Tables[0];
+			DataTable t = CalvaTia.Data.AccessSP.Manual_Query_DataSet(dbString, "SELECT username FROM Users WHERE is_disabled = 0 AND is_inspect = 1 ORDER BY username", null).Tables[0];
 			cmbTech.Items.Clear();
 			foreach (DataRow r in t.Rows)
 				cmbTech.Items.Add(r[0].ToString());
