@@ -50,7 +50,8 @@ namespace RensaTra.avtrak
 		private static CorridorServicePort Service(string Url, string User, string Password)
 		{
 			CorridorServicePort svc = new CorridorServicePort();
-			svc.Url = Url;
+			if (Url != "")
+				svc.Url = Url; // an empty address is refused (a location without CAMP, which IsSetUp tells)
 			svc.credentialsValue = new credentials();
 			svc.credentialsValue.username = User;
 			svc.credentialsValue.password = Password;
