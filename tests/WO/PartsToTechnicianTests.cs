@@ -1,5 +1,5 @@
-// Go to > Assign Parts to Technician (003 WO/Parts/PartsToPull_AllWOs): a part issued to a W/O item from stock
-// waits there to be pulled, and is gone from the list once given to a technician.
+// Go to > Assign Parts to Technician (003 WO/Parts/PartsToPull_AllWOs): a part issued to a W/O item from stock or
+// received from a P/O into it waits there to be pulled, and is gone from the list once given to a technician.
 using System;
 using System.Reflection;
 using System.Windows.Forms;
@@ -29,6 +29,13 @@ namespace WOTests
 			Parts part = new Parts(db.dbString, "admin");
 			part.AddNew(e.PrimaryKey, "K21-PLG", "", 2);
 			Assert.True(part.DeductFromStock("K21-PULL", 2));
+			long dest = db.Exec("INSERT INTO PO_Parts_Dest (qty, dest, dest_num, dest_item) VALUES (1, 'Work Order', @num, 1)", "@num", ov.WorkOrderNumber);
+			EBisLib.Records.PO.Parts.Destinations received = new EBisLib.Records.PO.Parts.Destinations(db.dbString, "admin");
+			received.Load(dest);
+			EBisLib.Records.PO.Parts.DestinationInfo info = new EBisLib.Records.PO.Parts.DestinationInfo();
+			EBisLib.Records.PO.Parts.ClearDestinationInfo.Clear(ref info);
+			info.PartNumber = "K21-PLG"; info.LocationID = "K21-PULL"; info.CompanyName = "Prop Shop"; info.PONumber = "5001";
+			received.AddtoDestination(info, 1);
 
 			RensaTra.Settings settings = new RensaTra.Settings();
 			settings.dbString = db.dbString; settings.strUserName = "admin"; settings.glb_LocNow = "K21-PULL";
@@ -37,15 +44,17 @@ namespace WOTests
 			{
 				frm.Show();
 				C1.Win.C1FlexGrid.C1FlexGrid grid = (C1.Win.C1FlexGrid.C1FlexGrid)frm.GetType().GetField("c1Inv", ANY).GetValue(frm);
-				Assert.Equal(2, grid.Rows.Count);
-				Assert.Equal("K21-PLG", grid[1, "part_number"].ToString());
+				Assert.Equal(3, grid.Rows.Count);
+				Assert.Equal("Stock", grid[1, "pull_type"].ToString());
 				Assert.Equal(2.0, Convert.ToDouble(grid[1, "qty"]));
+				Assert.Equal("P/O Part", grid[2, "pull_type"].ToString());
+				Assert.Equal("5001", grid[2, "pull_from"].ToString());
 				frm.GetType().GetMethod("MarkAll", ANY).Invoke(frm, null);
 				frm.GetType().GetMethod("ProcessItems", ANY).Invoke(frm, new object[] { "tech1" });
 				Assert.Equal(1, grid.Rows.Count);
 			}
 			finally { frm.Close(); }
-			Assert.Equal(1, db.Exec("SELECT count(*) FROM WO_Parts WHERE id = @id AND pull_stock_qty = 0 AND pull_given_to = 'tech1'", "@id", part.PrimaryKey));
+			Assert.Equal(2, db.Exec("SELECT count(*) FROM WO_Parts WHERE part_number = 'K21-PLG' AND pull_stock_qty = 0 AND pull_po_qty = 0 AND pull_given_to = 'tech1'"));
 		}
 	}
 }
