@@ -117,7 +117,7 @@ namespace POTests
 			db.Exec("INSERT INTO Integ_Trans (processed, type, field1, field2) VALUES (0, 'po_overview', '" + id + "', 'Completed'), (1, 'po_overview', '" + id + "', 'Completed'), (0, 'po_overview', '999999', 'Completed')");
 			Answering(() => Click(po, "c1ClearIntegration"));
 			Assert.Equal(0, db.Count("SELECT count(*) FROM Integ_Trans WHERE processed = 0 AND field1 = '" + id + "'"));
-			Assert.Equal(2, db.Count("SELECT count(*) FROM Integ_Trans WHERE type = 'po_overview'"));
+			Assert.Equal(2, db.Count("SELECT count(*) FROM Integ_Trans WHERE type = 'po_overview' AND (processed = 1 AND field1 = '" + id + "' OR field1 = '999999')"));
 
 			string xml = Path.Combine(root, "po.xml");
 			po.GetType().GetMethod("ExportXML", ANY).Invoke(po, new object[] { xml });
