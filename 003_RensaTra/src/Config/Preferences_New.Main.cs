@@ -162,11 +162,10 @@ namespace RensaTra.Config
 			}
 		}
 
-		// The log book, W/O rates and additional charges tabs that LoadWOOptions_01 also loads are not
-		// on this plain form: nothing to load there. The W/O lists (statuses, sign-offs) and the time
-		// clock job codes are on their own tabs, made with 006's controls (Preferences_New.WOLists.cs).
-		private void LoadLogBookTab() { }
-		private void LoadWORORates() { }
+		// The log book statements and the W/O and R/O rates that LoadWOOptions_01 also loads, the W/O
+		// lists (statuses, sign-offs) and the time clock job codes are on their own tabs, made with 006's
+		// controls (Preferences_New.WOLists.cs). No table holds preset additional charges (a W/O keeps
+		// its own): nothing to load there.
 		private void LoadAdditionalCharges() { }
 		#endregion
 
