@@ -1,5 +1,5 @@
-// The preferences' Rates & Log Book tab (Preferences_New.WOLists.cs: 006's Prefs_SmallList_Num for the W/O and R/O rates,
-// Prefs_SmallList2 for the log book statements) as the main window opens it: a W/O rate is offered to a W/O's options
+// The preferences' Billing Info and Log Book tabs (Preferences_New.WOLists.cs: 006's Prefs_SmallList_Num for the W/O and R/O rates,
+// Prefs_SmallList2 for the log book statements) as the main window opens them: a W/O rate is offered to a W/O's options
 // (an R/O rate is not) and sets its hourly rate; a statement is found by LogBook_Statements; against the SQL Server
 // stand-in and a catalog made by UpgradeDB3_2005.
 using System;

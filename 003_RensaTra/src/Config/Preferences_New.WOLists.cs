@@ -3,10 +3,10 @@
  * (WO/SetupStatus, WO_Status: a "Completed" type completes an order), the custom item statuses
  * (Prefs_SmallList, WO_Item_Status), the sign-offs (Prefs_Signoff_Setup, Options_Signoffs), the time
  * clock job codes (Prefs_SmallList2, TimeClock_JobCodes) with the location's job code options (Options)
- * and the time clock log of every location (Options_All.tclock_logging); on a "Rates & Log Book" tab the
- * location's log book statements (Prefs_SmallList2, Options_LogBook_Statements) and W/O and R/O rates
- * (Prefs_SmallList_Num, Options_Rates by is_ro). The lists write as they are edited; the options are
- * saved with the others when the screen closes.
+ * and the time clock log of every location (Options_All.tclock_logging); on a "Log Book" tab the location's
+ * log book statements (Prefs_SmallList2, Options_LogBook_Statements), on a "Billing Info" tab its W/O and
+ * R/O rates (Prefs_SmallList_Num, Options_Rates by is_ro). The lists write as they are edited; the
+ * options are saved with the others when the screen closes.
  */
 using System;
 using System.Data;
@@ -27,32 +27,36 @@ namespace RensaTra.Config
 		private CheckBox chkTClock_DefaultNoPrompt;
 		private TextBox txtTClock_DefaultJobCode;
 		private CheckBox chkTClock_Logging;
-		private TabPage tbRates_LogBook;
-		private FlowLayoutPanel pnlRates_LogBook;
 		private BriroVia.Preferences.Prefs_SmallList2 prefs_LBStatements;
 		private BriroVia.Preferences.Prefs_SmallList_Num prefs_WORates;
 		private BriroVia.Preferences.Prefs_SmallList_Num prefs_RORates;
 
-		/// <summary>The location's return to service statements (name and text), on the tab the rates share.</summary>
+		/// <summary>A tab of lists, after the tabs there are.</summary>
+		private FlowLayoutPanel NewListsTab(string Text)
+		{
+			TabPage tb = new TabPage(Text);
+			FlowLayoutPanel lists = new FlowLayoutPanel();
+			lists.Dock = DockStyle.Fill;
+			lists.AutoScroll = true;
+			tb.Controls.Add(lists);
+			tabControl1.TabPages.Add(tb);
+			return lists;
+		}
+
+		/// <summary>The location's return to service statements (name and text).</summary>
 		private void LoadLogBookTab()
 		{
-			tbRates_LogBook = new TabPage("Rates & Log Book");
-			pnlRates_LogBook = new FlowLayoutPanel();
-			pnlRates_LogBook.Dock = DockStyle.Fill;
-			pnlRates_LogBook.AutoScroll = true;
 			prefs_LBStatements = new BriroVia.Preferences.Prefs_SmallList2();
-			pnlRates_LogBook.Controls.Add(prefs_LBStatements);
-			tbRates_LogBook.Controls.Add(pnlRates_LogBook);
-			tabControl1.TabPages.Add(tbRates_LogBook);
+			NewListsTab("Log Book").Controls.Add(prefs_LBStatements);
 			prefs_LBStatements.Initialize(mySettings.dbString, "Options_LogBook_Statements", "name", "statement", "Name", "Statement", "Log Book Statements", mySettings.glb_LocNow);
 		}
 
-		/// <summary>The location's rates a W/O or R/O picks (for every company of the location).</summary>
+		/// <summary>The location's rates a W/O or R/O picks (for every company of the location), where creating a W/O sends the user to set them up.</summary>
 		private void LoadWORORates()
 		{
 			prefs_WORates = new BriroVia.Preferences.Prefs_SmallList_Num();
 			prefs_RORates = new BriroVia.Preferences.Prefs_SmallList_Num();
-			pnlRates_LogBook.Controls.AddRange(new Control[] { prefs_WORates, prefs_RORates });
+			NewListsTab("Billing Info").Controls.AddRange(new Control[] { prefs_WORates, prefs_RORates });
 			prefs_WORates.Set_Extra_Filter("is_ro", "0", "is_ro = 0");
 			prefs_RORates.Set_Extra_Filter("is_ro", "1", "is_ro = 1");
 			prefs_WORates.Initialize(mySettings.dbString, "Options_Rates", "name", "rate", "Rate Name", "Rate / Hr.", "W/O Rates", mySettings.glb_LocNow);
