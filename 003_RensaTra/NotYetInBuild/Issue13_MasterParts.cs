@@ -36,7 +36,6 @@ namespace RensaTra
 		private void c1OutsidePart_Click(object sender, ClickEventArgs e) { }
 		private void c1Warranty_Click(object sender, ClickEventArgs e) { }
 		private void c1OrderParts_Click(object sender, ClickEventArgs e) { }
-		private void c1AutoMatrixOnline_Click(object sender, ClickEventArgs e) { }
 		private void c1AvialTest_Click(object sender, ClickEventArgs e) { }
 	}
 }

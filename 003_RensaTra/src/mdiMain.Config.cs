@@ -161,6 +161,13 @@ namespace RensaTra
 			frm.Dispose();
 		}
 
+		private void c1AutoMatrixOnline_Click(object sender, ClickEventArgs e)
+		{
+			RensaTra.Config.AutoPartPricing frm = new RensaTra.Config.AutoPartPricing(mySettings, true);
+			frm.ShowDialog(this);
+			frm.Dispose();
+		}
+
 		private void c1AccountingLog_Click(object sender, ClickEventArgs e)
 		{
 			if (mySMALog == null)

@@ -437,7 +437,9 @@ namespace C1.Win.C1FlexGrid
 
 		// ----- settings kept for the callers -----
 		public bool AllowEditing { get; set; }
-		public bool AllowAddNew { get; set; }
+		/// <summary>A bound grid shows an empty row below its records; a value set in it adds a record to the source.</summary>
+		public bool AllowAddNew { get { return allowAddNew; } set { allowAddNew = value; if (IsBound) LoadRows(); } }
+		private bool allowAddNew;
 		public bool AllowDelete { get; set; }
 		public AllowDraggingEnum AllowDragging { get; set; }
 		public AllowResizingEnum AllowResizing { get; set; }
@@ -529,6 +531,20 @@ namespace C1.Win.C1FlexGrid
 			Row r = rows[row];
 			r.Set(col, value);
 			DataRowView drv = r.DataSource as DataRowView;
+			if (drv == null && allowAddNew && boundView != null && row >= rows.Fixed && row == rows.Count - 1)
+			{
+				// the new row: a record is added to the source, and a new empty row shown below it
+				writingToSource = true;
+				try { drv = boundView.AddNew(); }
+				finally { writingToSource = false; }
+				r.DataSource = drv;
+				foreach (Column other in cols)
+					if (other.Index >= cols.Fixed && other.Index != col && boundView.Table.Columns.Contains(other.Name)) r.Set(other.Index, drv[other.Name]);
+				Row add = new Row();
+				add.grid = this; add.owner = rows;
+				rows.List.Add(add);
+				RowsChanged();
+			}
 			if (drv != null && row >= rows.Fixed && drv.DataView.Table.Columns.Contains(c.Name))
 			{
 				writingToSource = true;
@@ -634,6 +650,12 @@ namespace C1.Win.C1FlexGrid
 				foreach (Column c in cols)
 					if (c.Index >= cols.Fixed && boundView.Table.Columns.Contains(c.Name)) r.Set(c.Index, drv[c.Name]);
 				rows.List.Add(r);
+			}
+			if (allowAddNew)
+			{
+				Row add = new Row();
+				add.grid = this; add.owner = rows;
+				rows.List.Add(add);
 			}
 			RowsChanged();
 		}

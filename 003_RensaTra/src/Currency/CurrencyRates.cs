@@ -30,17 +30,17 @@ namespace RensaTra.Currency
 		{
 			mflgLoading = true;
 			c1List.DataSource = LanraRel.Config.Currency.ListAllRates(mySettings.dbString);
-			// name, exchange_rate
-			c1List.Cols[0].AllowEditing = false;
-			c1List.Cols[0].Width = 200;
+			// column 0 is the fixed column; then name, exchange_rate
+			c1List.Cols[1].AllowEditing = false;
+			c1List.Cols[1].Width = 200;
 			mflgLoading = false;
 		}
 
 		private void c1List_AfterEdit(object sender, C1.Win.C1FlexGrid.RowColEventArgs e)
 		{
-			if (mflgLoading || e.Row < 1 || e.Col != 1)
+			if (mflgLoading || e.Row < 1 || e.Col != 2)
 				return;
-			LanraRel.Config.Currency.SetRate(mySettings.dbString, c1List[e.Row, 0].ToString(), Convert.ToDouble(c1List[e.Row, 1]));
+			LanraRel.Config.Currency.SetRate(mySettings.dbString, c1List[e.Row, 1].ToString(), Convert.ToDouble(c1List[e.Row, 2]));
 		}
 	}
 }

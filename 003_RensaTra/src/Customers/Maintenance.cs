@@ -263,7 +263,7 @@ namespace RensaTra.Customers
 			if (t == null)
 				return;
 			t.Rows.Add(t.NewRow());
-			grid.Row = grid.Rows.Count - 1;
+			grid.Row = grid.Rows.Count - 2;
 			grid.Col = grid.Cols[tabControl1.SelectedTab == tbADs ? "ad_num" : "name"].Index;
 			grid.Focus();
 		}
@@ -271,7 +271,7 @@ namespace RensaTra.Customers
 		private void cmdRemoveRow_Click(object sender, EventArgs e)
 		{
 			C1.Win.C1FlexGrid.C1FlexGrid grid = tabControl1.SelectedTab == tbADs ? c1ADs : c1Appliances;
-			if (grid.Row < grid.Rows.Fixed || grid.DataSource == null)
+			if (grid.Row < grid.Rows.Fixed || grid.Rows[grid.Row].DataSource == null)
 				return;
 			if (MessageBox.Show(this, "Remove the selected item?", "Remove?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 				((DataRowView)grid.Rows[grid.Row].DataSource).Row.Delete();

@@ -710,7 +710,7 @@ namespace RensaTra.MasterParts
 		{
 			if (myGeneral.PartNumber == "") return;
 			SaveInfo();
-			if (cmbPartClass.Text == "Serialized") ShowSerials(); else ShowFullStockInfo();
+			if (myGeneral.PartClass == "Serialized") ShowSerials(); else ShowFullStockInfo();
 		}
 		private void cmdViewPartsList_Click(object sender, System.EventArgs e) { ShowPartsList(); }
 		private void lblLostSale_Click(object sender, System.EventArgs e) { NotInBuildYet("The lost sales list"); }
@@ -741,7 +741,7 @@ namespace RensaTra.MasterParts
 		{
 			if (myGeneral.PartNumber == "") return;
 			SaveInfo();
-			if (cmbPartClass.Text == "Serialized") { ShowSerials(); myFrm_ListSerials.AddSerial(); return; }
+			if (myGeneral.PartClass == "Serialized") { ShowSerials(); myFrm_ListSerials.AddSerial(); return; }
 			string qty = StockAdjustment_AddStk.ShowScreen(myGeneral.PartNumber, "0");
 			double dQty;
 			if (qty == "" || !double.TryParse(qty, out dQty) || dQty == 0) return;

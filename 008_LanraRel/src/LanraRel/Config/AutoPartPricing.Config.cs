@@ -25,7 +25,8 @@ namespace LanraRel.Config
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@loc_id", a_LocationID);
 			cmd.Parameters.AddWithValue("@is_online", a_IsOnline);
-			dtList = AccessSP.Manual_Query_DataSet(ConnectionString, "SELECT id, loc_id, cost_from as min_amount, cost_to as max_amount, markup / 100 as percentage " +
+			// percentage is the screen's column 4 (after its fixed column), the one it scales while edited
+			dtList = AccessSP.Manual_Query_DataSet(ConnectionString, "SELECT id, cost_from as min_amount, cost_to as max_amount, markup / 100 as percentage, loc_id " +
 				"FROM MParts_PriceMatrix WHERE loc_id = @loc_id AND is_online = @is_online ORDER BY cost_from", cmd).Tables[0];
 			dtList.Columns["loc_id"].DefaultValue = a_LocationID;
 			dtList.Columns["min_amount"].DefaultValue = 0.0;
