@@ -90,5 +90,63 @@ namespace MasterPartsTests
 				main.Dispose();
 			}
 		}
+			// a new part on the master parts screen (class, cost) with its stock: a quantity, or serial numbers
+		static void NewPart(Form mp, string pn, string partClass, double cost, params string[] stock)
+		{
+			RunAnswering(() => Click(mp, "c1New_Click"), EnterPartNumber(pn));
+			Get<TextBox>(mp, "txtDescription").Text = "Part " + pn;
+			Get<ComboBox>(mp, "cmbPartClass").Text = partClass;
+			Get<C1.Win.C1Input.C1NumericEdit>(mp, "c1GeneralCost").Value = cost;
+			((RensaTra.MasterParts.MasterParts)mp).SaveInfo();
+			foreach (string one in stock)
+				RunAnswering(() => Click(mp, "c1AddStock_Click"), partClass == "Serialized" ? EnterSerial(one) : AddStock(double.Parse(one)));
+		}
+
+		// Go to > Master Parts > Stock Adjustment: the stock count shows each part's stock and class; Edit Stock Info of
+		// a standard part asks its quantity now in stock and stores the difference (Cancel changes nothing); View
+		// Details after a serialized part shows the stock rows of a part with no class.
+		[Fact]
+		public void StockAdjustment_ShowsStock_EditStockInfoSetsTheQuantity()
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			try
+			{
+				EBisLib.Records.DCG parts = new EBisLib.Records.DCG(db.dbString, "MParts", "part_number");
+				parts.Load();
+				typeof(RensaTra.mdiMain).GetField("myDCG_Parts", ANY).SetValue(main, parts);
+				Form mp = OpenFromMenu(main, "c1MasterParts_Click", "myFrm_MParts");
+				NewPart(mp, "SA-SN1", "Serialized", 40, "SA-1", "SA-2");
+				NewPart(mp, "SA-STD1", "", 2, "3", "2");
+				Click(mp, "cmdViewStock_Click");
+				Assert.NotNull(Get<Form>(mp, "myFrm_FullStkInfo"));
+
+				Click(mp, "c1StockAdjust_Click");
+				Form sa = Get<Form>(mp, "myFrm_StockAdjust");
+				C1.Win.C1FlexGrid.C1FlexGrid grid = Get<C1.Win.C1FlexGrid.C1FlexGrid>(sa, "c1FlexGrid1");
+				int sn = grid.FindRow("SA-SN1", 0, 1, false), std = grid.FindRow("SA-STD1", 0, 1, false);
+				Assert.Equal("Serialized", grid[sn, 4].ToString());
+				Assert.Equal(2.0, Convert.ToDouble(grid[sn, 6]));
+				Assert.Equal(5.0, Convert.ToDouble(grid[std, 6]));
+
+				grid.Row = grid.RowSel = std;
+				RunAnswering(() => Click(sa, "cmdEditStock_Click"), f => { Get<Button>(f, "cmdCancel").PerformClick(); return true; });
+				Assert.Equal(5, db.Count("SELECT SUM(qty) FROM MParts_Stock WHERE part_number = 'SA-STD1' AND loc_id = 'L1'"));
+				RunAnswering(() => Click(sa, "cmdEditStock_Click"), f =>
+				{
+					Assert.Equal(5.0, Convert.ToDouble(Get<C1.Win.C1Input.C1NumericEdit>(f, "c1Qty").Value));
+					Get<C1.Win.C1Input.C1NumericEdit>(f, "c1Qty").Value = 7.0;
+					Get<Button>(f, "cmdProcess").PerformClick();
+					return true;
+				});
+				Assert.Equal(7, db.Count("SELECT SUM(qty) FROM MParts_Stock WHERE part_number = 'SA-STD1' AND loc_id = 'L1'"));
+				Assert.Equal(7.0, Convert.ToDouble(grid[grid.FindRow("SA-STD1", 0, 1, false), 6]));
+				Assert.Equal("7.00", Get<TextBox>(mp, "txtStock").Text);
+				sa.Close();
+			}
+			finally
+			{
+				main.Dispose();
+			}
+		}
 	}
 }

@@ -764,9 +764,18 @@ namespace RensaTra.MasterParts
 			myFrm_StockAdjust.Select();
 		}
 
+		// Edit Stock Info of the stock adjustment screen: the part's serials window, or its quantity now in stock
+		// (the difference is added as a stock row of the shop)
 		private void StockAdjust_StockChanged(string partnumber)
 		{
-			if (partnumber == myGeneral.PartNumber) LoadStockInfo();
+			ManuallyGotoPart(partnumber);
+			if (myGeneral.PartClass == "Serialized") { ShowSerials(); return; }
+			double now = EBisLib.Records.MasterParts.StockInfo.GetStockInfo(mySettings.dbString, partnumber, mySettings.glb_LocNow, mySettings.Parts_UseIndivInspect).Qty_Stock;
+			string qty = StockAdjustment_AddStk.ShowScreen(partnumber, now.ToString());
+			double dQty;
+			if (qty == "" || !double.TryParse(qty, out dQty) || dQty == now) return;
+			EBisLib.Records.MasterParts.StockInfo.AddStock_NonSN(mySettings.dbString, mySettings.glb_LocNow, partnumber, dQty - now, myGeneral.GeneralCost);
+			LoadStockInfo();
 		}
 
 		private void myFrm_StockAdjust_Closed(object sender, EventArgs e)

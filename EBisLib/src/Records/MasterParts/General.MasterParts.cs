@@ -42,8 +42,9 @@ namespace EBisLib.Records.MasterParts
 		}
 
 		/// <summary>
-		/// The stock count list of a location: id, part number, description, supplier, quantity, general
-		/// location, the date the quantity was last marked OK and the quantity on other locations. The
+		/// The stock count list of a location: id, part number, description, supplier, class, general
+		/// location, the shop's own quantity (stock rows and serialized pieces), the quantity on other locations
+		/// and the date the quantity was last marked OK. The
 		/// filters (general location range, part number range, supplier) apply when their box is checked;
 		/// QtyOKSince (a date) keeps the parts not marked OK since then; ValidQtyOnly keeps parts with stock.
 		/// </summary>
@@ -53,10 +54,14 @@ namespace EBisLib.Records.MasterParts
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
-			string sql = "SELECT m.id, m.part_number as [Part Number], m.descrip as [Description], isnull(m.supplier,'') as [Supplier], "
-				+ "isnull((SELECT SUM(s.qty) FROM MParts_Stock s WHERE s.part_number = m.part_number AND s.loc_id = @loc_id AND (s.cust_id IS NULL OR s.cust_id = '')),0) as [Qty], "
-				+ "isnull(p.general_location,'') as [Location], p.qty_ok_date as [Qty OK], "
-				+ "isnull((SELECT SUM(s.qty) FROM MParts_Stock s WHERE s.part_number = m.part_number AND s.loc_id <> @loc_id AND (s.cust_id IS NULL OR s.cust_id = '')),0) as [Other] "
+			// the screen reads its columns by position: 1 part number, 3 supplier, 4 class, 5 general location, 6 and 7 quantities
+			string sql = "SELECT m.id, m.part_number as [Part Number], m.descrip as [Description], isnull(m.supplier,'') as [Supplier], isnull(m.class,'') as [Class], "
+				+ "isnull(p.general_location,'') as [Location], "
+				+ "isnull((SELECT SUM(s.qty) FROM MParts_Stock s WHERE s.part_number = m.part_number AND s.loc_id = @loc_id AND s.cust_id = 'Stock'),0) "
+				+ "+ (SELECT COUNT(*) FROM MParts_Serial r WHERE r.part_number = m.part_number AND r.loc_id = @loc_id AND r.cust_id = 'Stock') as [Qty], "
+				+ "isnull((SELECT SUM(s.qty) FROM MParts_Stock s WHERE s.part_number = m.part_number AND s.loc_id <> @loc_id AND s.cust_id = 'Stock'),0) "
+				+ "+ (SELECT COUNT(*) FROM MParts_Serial r WHERE r.part_number = m.part_number AND r.loc_id <> @loc_id AND r.cust_id = 'Stock') as [Other], "
+				+ "p.qty_ok_date as [Qty OK] "
 				+ "FROM MParts m LEFT JOIN MParts_PerLoc p ON p.part_number = m.part_number AND p.loc_id = @loc_id WHERE 1 = 1";
 			if (UseLocation && (LocationStart ?? "") != "")
 			{
@@ -83,7 +88,8 @@ namespace EBisLib.Records.MasterParts
 			}
 			if (ValidQtyOnly)
 			{
-				sql += " AND EXISTS (SELECT 1 FROM MParts_Stock s WHERE s.part_number = m.part_number AND s.loc_id = @loc_id AND s.qty > 0)";
+				sql += " AND (EXISTS (SELECT 1 FROM MParts_Stock s WHERE s.part_number = m.part_number AND s.loc_id = @loc_id AND s.cust_id = 'Stock' AND s.qty > 0)"
+					+ " OR EXISTS (SELECT 1 FROM MParts_Serial r WHERE r.part_number = m.part_number AND r.loc_id = @loc_id AND r.cust_id = 'Stock'))";
 			}
 			DataTable dt = AccessSP.Manual_Query_DataSet(dbString, sql + " ORDER BY m.part_number", cmd).Tables[0];
 			cmd.Dispose();
