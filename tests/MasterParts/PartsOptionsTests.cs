@@ -148,5 +148,30 @@ namespace MasterPartsTests
 				main.Dispose();
 			}
 		}
+			// The first user that 010 makes (admin) holds every right: Batch Pricing Update of the master parts screen is
+		// open to it, and greyed for a user without the preferences' "Can batch update prices in Master Parts".
+		[Fact]
+		public void BatchPriceUpdate_OpenToTheFirstUser_GreyedWithoutTheRight()
+		{
+			Assert.Equal(1, db.Count("SELECT COUNT(*) FROM Users WHERE username = 'admin' AND mparts_batch_price_update = 1 AND acc_MP_photos = 1 AND mp_vendorprice_add = 1 AND is_disabled = 0"));
+			db.Exec("IF NOT EXISTS (SELECT 1 FROM Users WHERE username = 'clerk23') INSERT INTO Users (username, password, view_mp, edit_mp) VALUES ('clerk23', 'c', 1, 1)");
+			foreach (string user in new[] { "admin", "clerk23" })
+			{
+				RensaTra.mdiMain main = new RensaTra.mdiMain();
+				try
+				{
+					EBisLib.Records.DCG parts = new EBisLib.Records.DCG(db.dbString, "MParts", "part_number");
+					parts.Load();
+					typeof(RensaTra.mdiMain).GetField("myDCG_Parts", ANY).SetValue(main, parts);
+					Form mp = OpenFromMenu(main, "c1MasterParts_Click", "myFrm_MParts");
+					if (user != "admin") { main.mySettings.strUserName = user; mp.Close(); Click(main, "c1MasterParts_Click"); mp = Get<Form>(main, "myFrm_MParts"); }
+					Assert.Equal(user == "admin", Get<C1.Win.C1Command.C1Command>(mp, "c1BatchUpdate").Enabled);
+				}
+				finally
+				{
+					main.Dispose();
+				}
+			}
+		}
 	}
 }

@@ -430,7 +430,6 @@ CREATE TABLE Users (
     ro_receiving bit NOT NULL DEFAULT 0,
     data_admin bit NOT NULL DEFAULT 0,
     cert_number varchar(50) NULL,
-    mp_batchpriceupdate bit NOT NULL DEFAULT 0,
     mp_vendorprice_add bit NOT NULL DEFAULT 0,
     mp_vendorprice_delete bit NOT NULL DEFAULT 0,
     mp_snapshot_view bit NOT NULL DEFAULT 0,
@@ -2862,11 +2861,12 @@ CREATE PROCEDURE Users_IPs_Delete_New
 AS
 DELETE FROM Users_IPs WHERE id = @id;
 
--- first rows of a new catalog: the settings row shared by all locations, and a first user who can log in
+-- first rows of a new catalog: the settings row shared by all locations, and a first user who can log in,
+-- an administrator with every right of Users (not its limits, notifications or display choices)
 INSERT INTO Options_All DEFAULT VALUES;
 
 INSERT INTO Report_Renames DEFAULT VALUES;
 
 INSERT INTO Company (company_name, is_main) VALUES ('', 1);
 
-INSERT INTO Users (username, password, initials, admin_menu, ac_duplicateadsappliances, accessalllocations, admin_delete_all, colorful_ui, create_otc, create_po, create_ro, create_wo, edit_customitems, edit_actionitems, edit_aircraft, edit_currencies, edit_lkits_atas, edit_mp, edit_po, fuel_batchretailupdate, fuel_invoice_view, fuel_move, fuel_setup_view, fuel_sumping, fuel_viewtruckinfolist, import_export_wos, po_assignpartstotech, wo_preq_always_approve, wo_preq_batch_approve, wo_preq_mark_issued, wo_preq_movebackuplist, wo_preq_mark_received, default_manuf_number, rpt_twopageview, timeclock_makeadjustments, link_color_blue, use_messenger, viewactivetimeclocks, view_at, view_activetimers_full, view_prefs, view_tech, view_sma_log, view_cores, view_otj_reports, tclock_adjust, view_tools, view_cust, view_mp, view_mv, view_otc, view_po, view_ro, view_sch, view_wo, woro_big_export, wo_techlog_delete, create_cust, is_tech, data_admin) VALUES ('admin', 'admin', 'ADM', 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);
+INSERT INTO Users (username, password, initials, admin_menu, ac_duplicateadsappliances, accessalllocations, admin_delete_all, colorful_ui, create_otc, create_po, create_ro, create_wo, edit_customitems, edit_actionitems, edit_aircraft, edit_currencies, edit_lkits_atas, edit_mp, edit_po, fuel_batchretailupdate, fuel_invoice_view, fuel_move, fuel_setup_view, fuel_sumping, fuel_viewtruckinfolist, import_export_wos, po_assignpartstotech, wo_preq_always_approve, wo_preq_batch_approve, wo_preq_mark_issued, wo_preq_movebackuplist, wo_preq_mark_received, default_manuf_number, rpt_twopageview, timeclock_makeadjustments, link_color_blue, use_messenger, viewactivetimeclocks, view_at, view_activetimers_full, view_prefs, view_tech, view_sma_log, view_cores, view_otj_reports, tclock_adjust, view_tools, view_cust, view_mp, view_mv, view_otc, view_po, view_ro, view_sch, view_wo, woro_big_export, wo_techlog_delete, create_cust, is_tech, data_admin, all_locations, is_inspect, parts_inspect, ro_parts_edit, wo_parts_edit, edit_sch, ro_receiving, mp_vendorprice_add, mp_vendorprice_delete, mp_snapshot_view, mp_snapshot_create, mp_export_history, acc_MP_photos, acc_MP_files, pwd_unlock, is_tech_allloc, chg_tech_info, time_over, inspect_rii, view_totals_otc, view_totals_po, view_totals_wo, inspect_p, receive_cores, otc_edit_acct_invoice_num, woro_edit_acct_invoice_num, mparts_batch_price_update, woro_chg_nnum_or_cust, wo_pic_access, wo_allowpartsdeduction_onadd, otc_allowpartsdeduction_onadd, otc_edit_deduct, override_billinginfoedit_quotes, compliance_overrides, ro_canreceive, create_cores, edit_cores, delete_cores, edit_otc, delete_otc) VALUES ('admin', 'admin', 'ADM', 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1);

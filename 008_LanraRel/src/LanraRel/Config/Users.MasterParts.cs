@@ -14,10 +14,10 @@ namespace LanraRel.Config
 			return retval;
 		}
 
-		/// <summary>Whether the user may run batch price updates on the master parts (Users.mp_batchpriceupdate).</summary>
+		/// <summary>Whether the user may run batch price updates on the master parts (Users.mparts_batch_price_update, the right the preferences' user list sets).</summary>
 		public static bool CanMParts_BatchPriceUpdate(string ConnectionString, string UserName)
 		{
-			return CalvaTia.Records.BaseRecord.Security_Get_Info(ConnectionString, "Users", "username", UserName ?? "", new string[] { "mp_batchpriceupdate" })[0];
+			return CalvaTia.Records.BaseRecord.Security_Get_Info(ConnectionString, "Users", "username", UserName ?? "", new string[] { "mparts_batch_price_update" })[0];
 		}
 
 		/// <summary>Whether the user may create purchase orders (Users.create_po).</summary>
