@@ -28,8 +28,6 @@ namespace RensaTra
 {
 	public partial class mdiMain
 	{
-		/// <summary>Every RUN_NOTIFICATIONS seconds (on the message check's thread): the notifications users chose (expiring parts and tools, parts below minimum, vendor approvals).</summary>
-		private void RunNotifications() { }
 		private void c1RequestForStock_Click(object sender, ClickEventArgs e) { }
 		private void c1FindOnline_Click(object sender, ClickEventArgs e) { }
 		private void c1LabelDesigner_Click(object sender, ClickEventArgs e) { }

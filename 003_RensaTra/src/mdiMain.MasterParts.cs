@@ -224,5 +224,19 @@ namespace RensaTra
 			}
 		}
 		#endregion
+	
+		#region Notifications
+		/// <summary>Every RUN_NOTIFICATIONS seconds (on the message check's thread): the notifications users chose (expired parts and tools, parts below minimum).</summary>
+		private void RunNotifications()
+		{
+			try
+			{
+				EBisLib.Records.Messages.Notifications.Run(mySettings.dbString);
+			}
+			catch (Exception)
+			{
+			}
+		}
+		#endregion
 	}
 }

@@ -1,6 +1,7 @@
 // The parts options of the main window (Options > Automatic Part Pricing Setup, its matrix for online parts,
 // Currency Rates) through their screens, against the SQL Server stand-in and a catalog made by UpgradeDB3_2005 (010).
 using System;
+using System.Data;
 using System.Reflection;
 using System.Windows.Forms;
 using StartupTests;
@@ -173,5 +174,36 @@ namespace MasterPartsTests
 				}
 			}
 		}
+			// The main window's notifications: a user who chose "Parts Below Minimum Stock Levels" gets one message from
+		// "EBis Notification" naming the part under its minimum, not the part at its minimum.
+		[Fact]
+		public void Notifications_PartBelowMinimum_MessageToTheUserWhoChoseIt()
+		{
+			db.Exec("INSERT INTO MParts_PerLoc (part_number, loc_id, min_level) VALUES ('NT-LOW', 'L1', 5)");
+			db.Exec("INSERT INTO MParts_PerLoc (part_number, loc_id, min_level) VALUES ('NT-ATMIN', 'L1', 3)");
+			EBisLib.Records.MasterParts.StockInfo.AddStock_NonSN(db.dbString, "L1", "NT-LOW", 2, 1);
+			EBisLib.Records.MasterParts.StockInfo.AddStock_NonSN(db.dbString, "L1", "NT-ATMIN", 3, 1);
+			db.Exec("UPDATE Users SET notify_mp_minlevels = 1 WHERE username = 'admin'");
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			try
+			{
+				main.mySettings = new RensaTra.Settings();
+				main.mySettings.dbString = db.dbString;
+				Click0(main, "RunNotifications");
+				DataTable t = new EBisLib.Records.Messages.Messages(db.dbString).ListMessages("admin");
+				DataRow[] from = t.Select("[From] = 'EBis Notification'");
+				Assert.Single(from);
+				string body = new EBisLib.Records.Messages.Messages(db.dbString).View_Message(Convert.ToInt64(from[0]["id"])).Body;
+				Assert.Contains("NT-LOW (L1): qty 2, minimum 5", body);
+				Assert.DoesNotContain("NT-ATMIN", body);
+			}
+			finally
+			{
+				db.Exec("UPDATE Users SET notify_mp_minlevels = 0 WHERE username = 'admin'");
+				main.Dispose();
+			}
+		}
+
+		static void Click0(object o, string method) { o.GetType().GetMethod(method, ANY).Invoke(o, null); }
 	}
 }
