@@ -205,5 +205,53 @@ namespace MasterPartsTests
 		}
 
 		static void Click0(object o, string method) { o.GetType().GetMethod(method, ANY).Invoke(o, null); }
+			// the caption and text of the report preview open now (closed after reading)
+		static string[] TakePreview()
+		{
+			foreach (Form p in Application.OpenForms)
+				if (p is RensaTra.Reports.Preview) { string[] r = { p.Text, PreviewText((RensaTra.Reports.Preview)p) }; p.Close(); return r; }
+			return null;
+		}
+
+		// Go to > Tools: a tool saved with its calibration dates keeps them and a calibration in its history, which
+		// Calib. History previews; Print Info previews the tool; a tool never calibrated has no history to print.
+		[Fact]
+		public void Tools_CalibrationDates_HistoryAndInfoPrinted()
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			try
+			{
+				Form f = OpenFromMenu(main, "c1Tools_Click", "myFrm_Tools");
+				Type(f, "tool_name", "Caliper 23");
+				Type(f, "serial", "CAL-9");
+				Assert.Empty(ClickAnsweringOK(Button(f, "&Save")));
+				Assert.Equal(new[] { "There is no calibration history for this tool." }, ClickAnsweringOK(Button(f, "Calib. &History")));
+
+				Get<ComboBox>(f, "cmbCertification").Text = "Reference Only";
+				Assert.False(Get<C1.Win.C1Input.C1DateEdit>(f, "c1Cal_date").Enabled);
+				Get<ComboBox>(f, "cmbCertification").Text = "Certified";
+				Get<C1.Win.C1Input.C1DateEdit>(f, "c1Cal_date").Value = new DateTime(2026, 3, 2);
+				Get<C1.Win.C1Input.C1DateEdit>(f, "c1Due_date").Value = new DateTime(2027, 3, 2);
+				Assert.Empty(ClickAnsweringOK(Button(f, "&Save")));
+				Assert.Empty(ClickAnsweringOK(Button(f, "&Save")));
+				Assert.Equal(1, db.Count("SELECT COUNT(*) FROM Tools WHERE tool_name = 'Caliper 23' AND certification = 'Certified' AND calibration_due = '2027-03-02'"));
+				Assert.Equal(1, db.Count("SELECT COUNT(*) FROM Tools_CalibHistory h JOIN Tools t ON t.id = h.tool_id WHERE t.tool_name = 'Caliper 23' AND h.date_calib = '2026-03-02' AND h.calib_by = 'admin'"));
+
+				Button(f, "Calib. &History").PerformClick();
+				string[] history = TakePreview();
+				Assert.Equal("Calibration History - Caliper 23", history[0]);
+				Assert.Contains("admin", history[1]);
+				Assert.Contains(new DateTime(2026, 3, 2).ToShortDateString(), history[1]);
+				Button(f, "Print &Info").PerformClick();
+				string[] info = TakePreview();
+				Assert.Contains("Caliper 23", info[1]);
+				Assert.Contains(new DateTime(2027, 3, 2).ToShortDateString(), info[1]);
+			}
+			finally
+			{
+				Get<System.Timers.Timer>(main, "timerCheckMsgs")?.Stop();
+				main.Dispose();
+			}
+		}
 	}
 }

@@ -3,6 +3,10 @@
  * the chosen tool's fields on the right. New clears the fields for a new tool; Save adds or updates it,
  * refusing an empty name or a tool of the same name and serial number already there; Delete removes it after
  * asking; Print Labels opens the tool labels (Tools_Labels). The window's place is kept per user (WindowSettings).
+ * Its calibration fields are those of the W/O tool screen (WO/Tools/EditTools.cs): certification, calibration date,
+ * due date, date labeled ("Reference Only" tools keep a label date, the others calibration dates); a calibration
+ * date saved anew goes into the tool's calibration history (Tools_CalibHistory). Print Info and Calib. History
+ * preview 007's tool info (RendaFen.Tools.IndividualTool) and calibration history (RendaFen.Tools.CalibHistory).
  */
 using System;
 using System.Data;
@@ -23,7 +27,9 @@ namespace RensaTra.Tools
 		private DataRow myTool;
 		private ListBox lstTools;
 		private TextBox[] txtFields;
-		private Button cmdNew, cmdSave, cmdDelete, cmdClose, cmdLabels;
+		private Button cmdNew, cmdSave, cmdDelete, cmdClose, cmdLabels, cmdInfo, cmdHistory;
+		private ComboBox cmbCertification;
+		private C1.Win.C1Input.C1DateEdit c1Cal_date, c1Due_date, c1Date_label;
 
 		public Tools_Main(Settings settings)
 		{
@@ -56,6 +62,24 @@ namespace RensaTra.Tools
 				txtFields[i].Size = new Size(260, 20);
 				this.Controls.Add(txtFields[i]);
 			}
+			this.cmbCertification = new ComboBox();
+			this.cmbCertification.Items.AddRange(new object[] { "Certified", "Reference Only" });
+			this.cmbCertification.Name = "cmbCertification";
+			this.cmbCertification.TextChanged += new EventHandler(this.cmbCertification_TextChanged);
+			AddField(this.cmbCertification, "Certification", 0);
+			this.c1Cal_date = new C1.Win.C1Input.C1DateEdit();
+			this.c1Cal_date.Name = "c1Cal_date";
+			AddField(this.c1Cal_date, "Calibration Date", 1);
+			this.c1Due_date = new C1.Win.C1Input.C1DateEdit();
+			this.c1Due_date.Name = "c1Due_date";
+			AddField(this.c1Due_date, "Due Date", 2);
+			this.c1Date_label = new C1.Win.C1Input.C1DateEdit();
+			this.c1Date_label.Name = "c1Date_label";
+			AddField(this.c1Date_label, "Date Labeled", 3);
+			this.cmdInfo = MakeButton("Print &Info", 0, new EventHandler(this.cmdInfo_Click));
+			this.cmdInfo.Top = 374;
+			this.cmdHistory = MakeButton("Calib. &History", 1, new EventHandler(this.cmdHistory_Click));
+			this.cmdHistory.Top = 374;
 			this.cmdNew = MakeButton("&New", 0, new EventHandler(this.cmdNew_Click));
 			this.cmdSave = MakeButton("&Save", 1, new EventHandler(this.cmdSave_Click));
 			this.cmdDelete = MakeButton("&Delete", 2, new EventHandler(this.cmdDelete_Click));
@@ -67,6 +91,19 @@ namespace RensaTra.Tools
 			this.Text = "Tools";
 			this.Load += new EventHandler(this.Tools_Main_Load);
 			this.Closed += new EventHandler(this.Tools_Main_Closed);
+		}
+
+		// a calibration field below the text fields (its row after them), with its caption
+		private void AddField(Control c, string caption, int row)
+		{
+			Label lbl = new Label();
+			lbl.Text = caption;
+			lbl.Location = new Point(220, 11 + (txtFields.Length + row) * 26);
+			lbl.Size = new Size(85, 20);
+			this.Controls.Add(lbl);
+			c.Location = new Point(305, 8 + (txtFields.Length + row) * 26);
+			c.Size = new Size(140, 20);
+			this.Controls.Add(c);
 		}
 
 		private Button MakeButton(string text, int index, EventHandler click)
@@ -115,6 +152,11 @@ namespace RensaTra.Tools
 			{
 				txtFields[i].Text = myTool[fields[i, 0]].ToString();
 			}
+			cmbCertification.Text = myTool["certification"].ToString();
+			c1Cal_date.Value = myTool["calibration_date"];
+			c1Due_date.Value = myTool["calibration_due"];
+			c1Date_label.Value = myTool["label_date"];
+			SetCertificationDateFields();
 			cmdDelete.Enabled = ID != 0;
 		}
 
@@ -153,8 +195,17 @@ namespace RensaTra.Tools
 			{
 				myTool[fields[i, 0]] = txtFields[i].Text.Trim();
 			}
+			myTool["certification"] = cmbCertification.Text.Trim();
+			bool calibrated = !c1Cal_date.ValueIsDbNull && !c1Cal_date.Value.Equals(myTool["calibration_date"]);
+			myTool["calibration_date"] = c1Cal_date.Value;
+			myTool["calibration_due"] = c1Due_date.Value;
+			myTool["label_date"] = c1Date_label.Value;
 			myTool["loc_id"] = mySettings.glb_LocNow;
 			long id = RecordRow.Save(mySettings.dbString, myTool);
+			if (calibrated)
+			{
+				EBisLib.Records.Tools.Tool.AddCalibration(mySettings.dbString, id, (DateTime)c1Cal_date.Value, c1Due_date.Value, mySettings.strUserName);
+			}
 			LoadList(id);
 			return true;
 		}
@@ -182,6 +233,49 @@ namespace RensaTra.Tools
 			Tools_Labels frm = new Tools_Labels(mySettings, tool, false);
 			frm.ShowDialog(this);
 			frm.Dispose();
+		}
+
+		/// <summary>
+		/// Only the exact text "Reference Only" enables the label date alone; any other text enables the
+		/// calibration and due dates (as on the W/O tool screen).
+		/// </summary>
+		private void SetCertificationDateFields()
+		{
+			bool reference = cmbCertification.Text == "Reference Only";
+			c1Cal_date.Enabled = !reference;
+			c1Due_date.Enabled = !reference;
+			c1Date_label.Enabled = reference;
+		}
+
+		private void cmbCertification_TextChanged(object sender, EventArgs e)
+		{
+			SetCertificationDateFields();
+		}
+
+		// the tool info report of the tool shown
+		private void cmdInfo_Click(object sender, EventArgs e)
+		{
+			long id = Convert.ToInt64(myTool["id"]);
+			if (id == 0) return;
+			EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, "Tool Info");
+			RendaFen.Tools.IndividualTool rpt = new RendaFen.Tools.IndividualTool(info, EBisLib.Records.Tools.Tool.Report_IndividualTool(mySettings.dbString, id));
+			RensaTra.Reports.ShowReport.Show(rpt, this, "Tool Info - " + myTool["tool_name"]);
+		}
+
+		// the calibration history of the tool shown
+		private void cmdHistory_Click(object sender, EventArgs e)
+		{
+			long id = Convert.ToInt64(myTool["id"]);
+			if (id == 0) return;
+			DataTable dt = EBisLib.Records.Tools.Tool.Report_CalibHistory(mySettings.dbString, id);
+			if (dt.Rows.Count == 0)
+			{
+				MessageBox.Show(this, "There is no calibration history for this tool.", "Calibration History");
+				return;
+			}
+			EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, "Calibration History - " + myTool["tool_name"]);
+			RendaFen.Tools.CalibHistory rpt = new RendaFen.Tools.CalibHistory(info, dt, mySettings.UseGrayOnPrintouts);
+			RensaTra.Reports.ShowReport.Show(rpt, this, info.ReportName);
 		}
 
 		private void cmdClose_Click(object sender, EventArgs e)

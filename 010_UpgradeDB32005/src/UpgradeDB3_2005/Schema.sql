@@ -2085,6 +2085,16 @@ CREATE TABLE Tools (
     label_date datetime NULL
 );
 
+CREATE TABLE Tools_CalibHistory (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    tool_id bigint NOT NULL DEFAULT 0,
+    date_calib datetime NULL,
+    due_date datetime NULL,
+    calib_by varchar(50) NULL,
+    in_calib varchar(50) NULL,
+    adjust_notes varchar(255) NULL
+);
+
 CREATE TABLE System_Reminders (
     reminder varchar(50) NOT NULL,
     last_shown datetime NULL
