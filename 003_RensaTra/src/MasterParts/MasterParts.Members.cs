@@ -403,9 +403,105 @@ namespace RensaTra.MasterParts
 			if (myFrm_StockAdjust != null) myFrm_StockAdjust.LoadList();
 		}
 
-		private void UpdateMasterList_Run() { }
-		private void SelectCurrentRecordOnListIfOpen() { }
-		private void RefreshItemsOnList(bool All) { }
+		// the parts list window (List View): the location's parts, those of the find when one is in force
+		private void ShowPartsListView()
+		{
+			SaveInfo();
+			if (myListFrm == null)
+			{
+				myListFrm = new RensaTra.MultiUse.List2(mySettings);
+				myListFrm.Name = "MasterParts_List";
+				myListFrm.Text = "Master Parts List";
+				myListFrm.cmdCustom2.Visible = false;
+				myListFrm.User_SelectedItemFromList += new RensaTra.MultiUse.UserSelectedItemFromList(PartsListView_Selected);
+				myListFrm.New_Item += new RensaTra.MultiUse.NewItem(AddNew);
+				myListFrm.Find_ButtonClicked += new RensaTra.MultiUse.FindButtonClicked(PartsListView_Find);
+				myListFrm.Want_ToRefreshList += new RensaTra.MultiUse.WantToRefreshList(UpdateMasterList_Run);
+				myListFrm.Return_WindowSettings += new RensaTra.MultiUse.ReturnWindowSettings(PartsListView_WindowSettings);
+				myListFrm.Closed += new EventHandler(myListFrm_Closed);
+				myListFrm.MdiParent = this.MdiParent;
+				myListFrm.SetPositionOfForm(myListFrm.Name);
+				UpdateMasterList_Run();
+			}
+			myListFrm.Show();
+			myListFrm.Select();
+			SelectCurrentRecordOnListIfOpen();
+		}
+
+		private void UpdateMasterList_Run()
+		{
+			if (myListFrm == null) return;
+			dtList = EBisLib.Records.MasterParts.General.ListMasterParts(mySettings.dbString, mySettings.glb_LocNow);
+			if (strFind != "")
+				dtList.DefaultView.RowFilter = "[Part Number] LIKE '%" + LikeText(strFind) + "%' OR [Description] LIKE '%" + LikeText(strFind) + "%'";
+			myListFrm.c1List.DataSource = dtList.DefaultView;
+			myListFrm.c1List.Cols[0].Visible = false;
+			myListFrm.status_Progress.Text = dtList.DefaultView.Count + " parts" + (strFind != "" ? " (find: " + strFind + ")" : "");
+			if (myListFrm.LastSortedColumn >= 0) myListFrm.SortAfterReload();
+			SelectCurrentRecordOnListIfOpen();
+		}
+
+		// the text with the wildcards and quotes of a DataView filter's LIKE taken as themselves
+		private static string LikeText(string text)
+		{
+			System.Text.StringBuilder b = new System.Text.StringBuilder();
+			foreach (char c in text)
+			{
+				if (c == '*' || c == '%' || c == '[' || c == ']') b.Append("[" + c + "]");
+				else if (c == '\'') b.Append("''");
+				else b.Append(c);
+			}
+			return b.ToString();
+		}
+
+		// Find asks for a part number or description (part of either); with a find in force it shows all parts again
+		private void PartsListView_Find()
+		{
+			if (myListFrm.cmdFind.Text == "&Find")
+			{
+				string find = ObreRa.MultiUse.EnterName.ShowScreen("Find Parts", "Part Number or Description").Trim();
+				if (find == "") return;
+				strFind = find;
+				myListFrm.cmdFind.Text = "&Show All";
+			}
+			else
+			{
+				strFind = "";
+				myListFrm.cmdFind.Text = "&Find";
+			}
+			UpdateMasterList_Run();
+		}
+
+		private void PartsListView_Selected(long ID)
+		{
+			System.Data.DataRow[] r = dtList.Select("id = " + ID);
+			if (r.Length > 0) ManuallyGotoPart(r[0]["Part Number"].ToString());
+		}
+
+		private void PartsListView_WindowSettings(int left, int top, int width, int height)
+		{
+			RensaTra.Controls.WindowSettings.SetWindowSettings_Lists(mySettings.dbString, mySettings.strUserName, myListFrm.Name, left, top, width, height);
+		}
+
+		private void myListFrm_Closed(object sender, EventArgs e)
+		{
+			myListFrm.User_SelectedItemFromList -= new RensaTra.MultiUse.UserSelectedItemFromList(PartsListView_Selected);
+			myListFrm.New_Item -= new RensaTra.MultiUse.NewItem(AddNew);
+			myListFrm.Find_ButtonClicked -= new RensaTra.MultiUse.FindButtonClicked(PartsListView_Find);
+			myListFrm.Want_ToRefreshList -= new RensaTra.MultiUse.WantToRefreshList(UpdateMasterList_Run);
+			myListFrm.Return_WindowSettings -= new RensaTra.MultiUse.ReturnWindowSettings(PartsListView_WindowSettings);
+			myListFrm.Closed -= new EventHandler(myListFrm_Closed);
+			myListFrm = null;
+			strFind = "";
+		}
+
+		private void SelectCurrentRecordOnListIfOpen()
+		{
+			if (myListFrm != null && myGeneral != null && myGeneral.PartNumber != "") myListFrm.GotoRecord(myGeneral.PartNumber, 1);
+		}
+
+		// the stock shown changed: the list shows it anew (a find in force stays)
+		private void RefreshItemsOnList(bool All) { UpdateMasterList_Run(); }
 		private void RefreshInspectionList() { }
 		private void LoadVendorPricingIfOpen() { }
 		private void Start_LoadExternalInfo() { if (myFrm_CompPartsList != null) myFrm_CompPartsList.LoadInfo(myGeneral.PartNumber, myGeneral.Supplier); }
@@ -676,7 +772,7 @@ namespace RensaTra.MasterParts
 			LoadInfo();
 		}
 
-		private void c1List_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("The parts list"); }
+		private void c1List_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { ShowPartsListView(); }
 		private void c1ListInspect_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("The inspection list"); }
 		private void Preview_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
 		{

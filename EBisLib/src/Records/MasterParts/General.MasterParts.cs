@@ -96,6 +96,24 @@ namespace EBisLib.Records.MasterParts
 			return dt;
 		}
 
+		/// <summary>
+		/// The master parts list of a location (its list window): id, part number, description, class, supplier,
+		/// the shop's own quantity there (stock rows and serialized pieces) and its general location; by part number.
+		/// </summary>
+		public static DataTable ListMasterParts(string dbString, string LocationID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			DataTable dt = AccessSP.Manual_Query_DataSet(dbString, "SELECT m.id, m.part_number as [Part Number], isnull(m.descrip,'') as [Description], isnull(m.class,'') as [Class], "
+				+ "isnull(m.supplier,'') as [Supplier], "
+				+ "isnull((SELECT SUM(s.qty) FROM MParts_Stock s WHERE s.part_number = m.part_number AND s.loc_id = @loc_id AND s.cust_id = 'Stock'),0) "
+				+ "+ (SELECT COUNT(*) FROM MParts_Serial r WHERE r.part_number = m.part_number AND r.loc_id = @loc_id AND r.cust_id = 'Stock') as [Qty], "
+				+ "isnull(p.general_location,'') as [Location] "
+				+ "FROM MParts m LEFT JOIN MParts_PerLoc p ON p.part_number = m.part_number AND p.loc_id = @loc_id ORDER BY m.part_number", cmd).Tables[0];
+			cmd.Dispose();
+			return dt;
+		}
+
 		/// <summary>The stock count list of a location without filters (the columns of ListStockAdjustmentList_v2).</summary>
 		public static DataTable ListStockAdjustmentList(string dbString, string LocationID)
 		{

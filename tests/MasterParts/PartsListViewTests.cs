@@ -1,0 +1,70 @@
+// Master Parts > List View (003 MasterParts, the shared list window MultiUse/List2) and the parts reports its
+// screen prints, against the SQL Server stand-in and a catalog made by UpgradeDB3_2005 (010).
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using StartupTests;
+using Xunit;
+
+namespace MasterPartsTests
+{
+	public partial class MasterPartsTests
+	{
+		static Func<Form, bool> EnterText(string text)
+		{
+			return f => { Get<TextBox>(f, "txtInfo").Text = text; Get<Button>(f, "cmdAdd").PerformClick(); return true; };
+		}
+
+		// the part numbers the list window shows
+		static List<string> ListedParts(RensaTra.MultiUse.List2 list)
+		{
+			List<string> parts = new List<string>();
+			for (int r = list.c1List.Rows.Fixed; r < list.c1List.Rows.Count; r++) parts.Add(list.c1List[r, 1].ToString());
+			return parts;
+		}
+
+		// List View lists the parts with their stock; Find keeps those whose number or description holds the text,
+		// Enter on one shows it on the screen; a find that matches nothing lists nothing, and Show All lists all again.
+		[Fact]
+		public void MasterParts_ListView_FindsParts_OpensTheOneChosen()
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			try
+			{
+				EBisLib.Records.DCG parts = new EBisLib.Records.DCG(db.dbString, "MParts", "part_number");
+				parts.Load();
+				typeof(RensaTra.mdiMain).GetField("myDCG_Parts", ANY).SetValue(main, parts);
+				Form mp = OpenFromMenu(main, "c1MasterParts_Click", "myFrm_MParts");
+				NewPart(mp, "LV-100", "", 4, "3");
+				NewPart(mp, "LV-200", "", 9, "6");
+				Get<TextBox>(mp, "txtDescription").Text = "Spark plug";
+				((RensaTra.MasterParts.MasterParts)mp).SaveInfo();
+
+				Click(mp, "c1List_Click");
+				RensaTra.MultiUse.List2 list = Get<RensaTra.MultiUse.List2>(mp, "myListFrm");
+				Assert.Contains("LV-100", ListedParts(list));
+				int row = list.c1List.FindRow("LV-100", 1, 1, false);
+				Assert.Equal(3.0, Convert.ToDouble(list.c1List[row, list.c1List.Cols["Qty"].Index]));
+
+				RunAnswering(() => list.cmdFind.PerformClick(), EnterText("SPARK"));
+				Assert.Equal(new[] { "LV-200" }, ListedParts(list));
+				Assert.Equal("&Show All", list.cmdFind.Text);
+				Click(mp, "c1MoveFirst_Click");
+				list.c1List.Row = list.c1List.RowSel = 1;
+				list.GetType().GetMethod("c1List_KeyPress", ANY).Invoke(list, new object[] { null, new KeyPressEventArgs('\r') });
+				Assert.Equal("LV-200", Get<TextBox>(mp, "txtPartNumber").Text);
+
+				list.cmdFind.PerformClick();
+				RunAnswering(() => list.cmdFind.PerformClick(), EnterText("no such part"));
+				Assert.Empty(ListedParts(list));
+				list.cmdFind.PerformClick();
+				Assert.Contains("LV-100", ListedParts(list));
+				list.Close();
+			}
+			finally
+			{
+				main.Dispose();
+			}
+		}
+	}
+}
