@@ -66,5 +66,46 @@ namespace MasterPartsTests
 				main.Dispose();
 			}
 		}
+			static Func<Form, bool> ChooseReport(string name)
+		{
+			return f => { Get<ComboBox>(f, "cmbList").Text = name; Get<Button>(f, "cmdContinue").PerformClick(); return true; };
+		}
+
+		// Transfer Inventory: stock of the part shown is sent to a second location (qty, reason) and the transfer
+		// report prints it; more than is in stock is refused.
+		[Fact]
+		public void MasterParts_TransferInventory_SendsStockToASecondLocation_PrintsIt()
+		{
+			db.Exec("IF NOT EXISTS (SELECT 1 FROM Company_MLocations WHERE loc_id = 'L2') INSERT INTO Company_MLocations (loc_id, company_name) VALUES ('L2', 'North Hangar')");
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			try
+			{
+				EBisLib.Records.DCG parts = new EBisLib.Records.DCG(db.dbString, "MParts", "part_number");
+				parts.Load();
+				typeof(RensaTra.mdiMain).GetField("myDCG_Parts", ANY).SetValue(main, parts);
+				Form mp = OpenFromMenu(main, "c1MasterParts_Click", "myFrm_MParts");
+				NewPart(mp, "TR-1", "", 7, "5");
+				Func<Form, bool> toL2 = f => { Get<C1.Win.C1List.C1Combo>(f, "c1Combo").Text = "L2"; Get<Button>(f, "cmdOK").PerformClick(); return true; };
+
+				List<string> said = RunAnswering(() => Click(mp, "c1Transfer_Click"), ChooseReport("Transfer Stock of This Part"), toL2, EnterText("9"),
+					f => { f.DialogResult = DialogResult.OK; return true; });
+				Assert.Equal(new[] { "There are only 5.00 in stock here." }, said);
+				RunAnswering(() => Click(mp, "c1Transfer_Click"), ChooseReport("Transfer Stock of This Part"), toL2, EnterText("2"), EnterText("Shelf move"));
+				Assert.Equal(3, db.Count("SELECT SUM(qty) FROM MParts_Stock WHERE part_number = 'TR-1' AND loc_id = 'L1'"));
+				Assert.Equal(2, db.Count("SELECT SUM(qty) FROM MParts_Stock WHERE part_number = 'TR-1' AND loc_id = 'L2'"));
+				Assert.Equal("3.00", Get<TextBox>(mp, "txtStock").Text);
+
+				RunAnswering(() => Click(mp, "c1Transfer_Click"), ChooseReport("Transfer Inventory Report"), f => { Get<Button>(f, "cmdContinue").PerformClick(); return true; });
+				string[] report = TakePreview();
+				Assert.Equal("Transfer Inventory Report", report[0]);
+				Assert.Contains("TR-1", report[1]);
+				Assert.Contains("Shelf move", report[1]);
+				Assert.Contains("L2", report[1]);
+			}
+			finally
+			{
+				main.Dispose();
+			}
+		}
 	}
 }

@@ -905,7 +905,56 @@ namespace RensaTra.MasterParts
 			frm.Dispose();
 		}
 
-		private void c1Transfer_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Stock transfers"); }
+		// Transfer Inventory: sends stock of the part shown to another location, or prints the transfers (PrintOptions_TransferReport, 007's Transfer)
+		private void c1Transfer_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
+		{
+			SaveInfo();
+			System.Collections.ArrayList choices = new System.Collections.ArrayList();
+			choices.Add("Transfer Stock of This Part");
+			choices.Add("Transfer Inventory Report");
+			string choice = RensaTra.MultiUse.SelectPrintout.ShowSelectPrintout(choices, "Transfer Stock of This Part");
+			if (choice == "Transfer Inventory Report") PrintTransferReport();
+			else if (choice == "Transfer Stock of This Part") TransferStock();
+		}
+
+		private void TransferStock()
+		{
+			if (myGeneral.PartNumber == "") return;
+			if (myGeneral.PartClass == "Serialized")
+			{
+				MessageBox.Show(this, "Serialized parts are moved by their serial numbers (View Details).", "Transfer Stock");
+				return;
+			}
+			System.Data.DataTable locs = LanraRel.Config.Company_MLocations.ListAllCompanies(mySettings.dbString);
+			for (int i = locs.Rows.Count - 1; i >= 0; i--) if (locs.Rows[i][0].ToString() == mySettings.glb_LocNow) locs.Rows.RemoveAt(i);
+			string to = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen("Transfer Stock of " + myGeneral.PartNumber, "Send To Location", "", false, locs, true);
+			if (to == "" || to == mySettings.glb_LocNow) return;
+			double now = EBisLib.Records.MasterParts.StockInfo.GetStockInfo(mySettings.dbString, myGeneral.PartNumber, mySettings.glb_LocNow, mySettings.Parts_UseIndivInspect).Qty_Stock;
+			double[] qty = ObreRa.MultiUse.EnterName.ShowScreen_Number("Transfer Stock of " + myGeneral.PartNumber, "Qty to Send (" + now.ToString("n") + " in stock)", "1", true);
+			if (qty[0] == -1 || qty[1] <= 0) return;
+			if (qty[1] > now)
+			{
+				MessageBox.Show(this, "There are only " + now.ToString("n") + " in stock here.", "Transfer Stock");
+				return;
+			}
+			string reason = ObreRa.MultiUse.EnterName.ShowScreen("Transfer Stock of " + myGeneral.PartNumber, "Reason");
+			EBisLib.Records.MasterParts.StockInfo.TransferStock(mySettings.dbString, myGeneral.PartNumber, mySettings.glb_LocNow, to, qty[1], myGeneral.GeneralCost, reason, mySettings.strUserName);
+			LoadStockInfo();
+		}
+
+		private void PrintTransferReport()
+		{
+			stctTransferInventoryReport st = PrintOptions_TransferReport.ShowScreen();
+			if (!st.Continue) return;
+			System.Data.DataTable dt = EBisLib.Records.MasterParts.Reports.Reports.TransferInventory(mySettings.dbString, st.UseRange, st.StartDate, st.EndDate);
+			if (dt.Rows.Count == 0)
+			{
+				MessageBox.Show(this, "There are no transfers to print.", "Transfer Inventory Report");
+				return;
+			}
+			EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, "Transfer Inventory Report" + (st.UseRange ? " (" + st.StartDate + " to " + st.EndDate + ")" : ""));
+			RensaTra.Reports.ShowReport.Show(new RendaFen.MasterParts.Transfer(info, dt, mySettings.UseGrayOnPrintouts, st.SortBy_SendTo), this, info.ReportName);
+		}
 
 		private TextBoxBase FocusedTextBox()
 		{

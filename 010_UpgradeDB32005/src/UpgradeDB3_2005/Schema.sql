@@ -1021,6 +1021,17 @@ CREATE TABLE MParts_Stock (
     department varchar(50) NULL
 );
 
+CREATE TABLE MParts_Transfer (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    part_number varchar(50) NULL,
+    from_loc varchar(50) NULL,
+    to_loc varchar(50) NULL,
+    qty float NOT NULL DEFAULT 0,
+    reason varchar(255) NULL,
+    username varchar(50) NULL,
+    date_log datetime NULL
+);
+
 CREATE TABLE OTC_Overview (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     sold_by varchar(50) NULL,

@@ -63,6 +63,25 @@ namespace EBisLib.Records.MasterParts
 			cmd.Dispose();
 		}
 
+		/// <summary>
+		/// Sends Qty of the shop's stock of a part from one location to another: a stock row of -Qty at the one, of Qty
+		/// (at the part's cost) at the other, and the transfer logged in MParts_Transfer with its reason and user.
+		/// </summary>
+		public static void TransferStock(string dbString, string PartNumber, string FromLocationID, string ToLocationID, double Qty, double Cost, string Reason, string UserName)
+		{
+			AddStock_NonSN(dbString, FromLocationID, PartNumber, -Qty, Cost);
+			AddStock_NonSN(dbString, ToLocationID, PartNumber, Qty, Cost);
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			cmd.Parameters.AddWithValue("@from_loc", FromLocationID ?? "");
+			cmd.Parameters.AddWithValue("@to_loc", ToLocationID ?? "");
+			cmd.Parameters.AddWithValue("@qty", Qty);
+			cmd.Parameters.AddWithValue("@reason", Reason ?? "");
+			cmd.Parameters.AddWithValue("@username", UserName ?? "");
+			AccessSP.Manual_Query(dbString, "INSERT INTO MParts_Transfer (part_number, from_loc, to_loc, qty, reason, username, date_log) VALUES (@part_number, @from_loc, @to_loc, @qty, @reason, @username, getdate())", cmd);
+			cmd.Dispose();
+		}
+
 		/// <summary>Marks the part's quantity at the location as counted and right today (MParts_PerLoc.qty_ok_date).</summary>
 		public static void MarkQtyOK(string dbString, string LocationID, string PartNumber)
 		{

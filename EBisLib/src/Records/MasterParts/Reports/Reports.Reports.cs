@@ -28,5 +28,22 @@ namespace EBisLib.Records.MasterParts.Reports
 				"FROM MParts_Stock s LEFT JOIN MParts m ON m.part_number = s.part_number WHERE s.loc_id = @loc_id AND s.qty <> 0" +
 				(IncludeCustomerStock ? "" : " AND s.cust_id = 'Stock'") + " ORDER BY s.part_number, s.location", cmd).Tables[0];
 		}
+	
+		/// <summary>
+		/// The stock transfers between locations (MParts_Transfer): part_number, from_loc, to_loc, qty, reason, username, date_log;
+		/// with UseRange only those of StartDate..EndDate (whole days); by date.
+		/// </summary>
+		public static DataTable TransferInventory(string ConnectionString, bool UseRange, string StartDate, string EndDate)
+		{
+			SqlCommand cmd = new SqlCommand();
+			string sql = "SELECT part_number, from_loc, to_loc, qty, isnull(reason,'') as reason, isnull(username,'') as username, date_log FROM MParts_Transfer";
+			if (UseRange)
+			{
+				cmd.Parameters.AddWithValue("@start", Convert.ToDateTime(StartDate).Date);
+				cmd.Parameters.AddWithValue("@end", Convert.ToDateTime(EndDate).Date.AddDays(1));
+				sql += " WHERE date_log >= @start AND date_log < @end";
+			}
+			return CalvaTia.Data.AccessSP.Manual_Query_DataSet(ConnectionString, sql + " ORDER BY date_log", cmd).Tables[0];
+		}
 	}
 }
