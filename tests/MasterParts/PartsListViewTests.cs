@@ -107,5 +107,51 @@ namespace MasterPartsTests
 				main.Dispose();
 			}
 		}
+			// Preview offers the parts reports: the physical inventory lists the stock rows of the location (of the parts
+		// the list's find keeps when one is in force), Cost and Retail their value; parts usage over a range with no
+		// use prints nothing and says so.
+		[Fact]
+		public void MasterParts_Preview_PhysicalInventoryAndCostAndRetail_OfTheFoundParts()
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			try
+			{
+				EBisLib.Records.DCG parts = new EBisLib.Records.DCG(db.dbString, "MParts", "part_number");
+				parts.Load();
+				typeof(RensaTra.mdiMain).GetField("myDCG_Parts", ANY).SetValue(main, parts);
+				Form mp = OpenFromMenu(main, "c1MasterParts_Click", "myFrm_MParts");
+				NewPart(mp, "PI-GASKET", "", 2.5, "4");
+				NewPart(mp, "PI-HOSE", "", 10, "3");
+
+				RunAnswering(() => Click(mp, "Preview_Click"), ChooseReport("Physical Inventory"));
+				string[] inventory = TakePreview();
+				Assert.Equal("Physical Inventory", inventory[0]);
+				Assert.Contains("PI-GASKET", inventory[1]);
+				Assert.Contains("PI-HOSE", inventory[1]);
+
+				Click(mp, "c1List_Click");
+				RensaTra.MultiUse.List2 list = Get<RensaTra.MultiUse.List2>(mp, "myListFrm");
+				RunAnswering(() => list.cmdFind.PerformClick(), EnterText("PI-HOSE"));
+				RunAnswering(() => Click(mp, "Preview_Click"), ChooseReport("Cost and Retail"));
+				string[] value = TakePreview();
+				Assert.Contains("PI-HOSE", value[1]);
+				Assert.DoesNotContain("PI-GASKET", value[1]);
+				Assert.Contains((3 * 10.0).ToString("c"), value[1]);
+
+				List<string> said = RunAnswering(() => Click(mp, "Preview_Click"), ChooseReport("Parts Usage (Summary)"), f =>
+				{
+					Get<C1.Win.C1Input.C1DateEdit>(f, "c1From").Value = new DateTime(2020, 1, 1);
+					Get<C1.Win.C1Input.C1DateEdit>(f, "c1To").Value = new DateTime(2020, 1, 31);
+					Get<Button>(f, "cmdOK").PerformClick();
+					return true;
+				}, f => { f.DialogResult = DialogResult.OK; return true; });
+				Assert.Equal(new[] { "There is nothing to print for Parts Usage (Summary)." }, said);
+				list.Close();
+			}
+			finally
+			{
+				main.Dispose();
+			}
+		}
 	}
 }

@@ -64,7 +64,7 @@ namespace MasterPartsTests
 				Assert.Equal(2, Get<C1.Win.C1FlexGrid.C1FlexGrid>(serials, "c1List").Rows.Count - 1);
 				Assert.Equal("2.00", Get<TextBox>(mp, "txtStock").Text);
 
-				Click(mp, "Preview_Click");
+				RunAnswering(() => Click(mp, "Preview_Click"), ChooseReport("Parts Labels"));
 				RensaTra.Reports.Preview preview = null;
 				foreach (Form f in Application.OpenForms) if (f is RensaTra.Reports.Preview) preview = (RensaTra.Reports.Preview)f;
 				Assert.NotNull(preview);

@@ -638,6 +638,54 @@ namespace RensaTra.MasterParts
 			myFrm_CompPartsList = null;
 		}
 
+		// The printout chosen (SelectPrintout, the last one chosen first): the labels of the part shown, or a parts report
+		// of the location (007 RendaFen.MasterParts), of the parts the list window's find keeps when one is in force.
+		private DataDynamics.ActiveReports.ActiveReport MakePrintout(out string title)
+		{
+			title = "";
+			System.Collections.ArrayList list = new System.Collections.ArrayList(new string[] { "Parts Labels", "Physical Inventory", "Physical Inventory (By Location)",
+				"Parts Usage (Detailed)", "Parts Usage (Summary)", "Cost and Retail" });
+			string choice = RensaTra.MultiUse.SelectPrintout.ShowSelectPrintout(list, strPreviousReport ?? "");
+			if (choice == "") return null;
+			strPreviousReport = choice;
+			if (choice == "Parts Labels")
+			{
+				if (myGeneral.PartNumber == "") return null;
+				title = "Parts Labels " + myGeneral.PartNumber;
+				return MakeLabels();
+			}
+			SaveInfo();
+			EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, choice);
+			title = choice;
+			EBisLib.Records.MasterParts.Reports.FilterOptions o = new EBisLib.Records.MasterParts.Reports.FilterOptions();
+			if (choice == "Physical Inventory (By Location)")
+				return new RendaFen.MasterParts.PhysicalInventory_Location(info, mySettings.UseGrayOnPrintouts, false, false);
+			string start = "", end = "";
+			System.Data.DataTable dt;
+			if (choice.StartsWith("Parts Usage"))
+			{
+				string[] range = ObreRa.MultiUse.EnterDateRange.ShowScreen();
+				start = range[0]; end = range[1];
+				if (start == "" || end == "") return null;
+				dt = choice == "Parts Usage (Detailed)" ? EBisLib.Records.MasterParts.Reports.Reports.PartsUsage(mySettings.dbString, mySettings.glb_LocNow, start, end)
+					: EBisLib.Records.MasterParts.Reports.Reports.PartsUsage_Summary(mySettings.dbString, mySettings.glb_LocNow, start, end);
+			}
+			else if (choice == "Physical Inventory") dt = EBisLib.Records.MasterParts.Reports.Reports.PhysicalInventory(mySettings.dbString, mySettings.glb_LocNow);
+			else dt = EBisLib.Records.MasterParts.Reports.Reports.CostAndRetail(mySettings.dbString, mySettings.glb_LocNow);
+			System.Data.DataView v = dt.DefaultView;
+			if (myListFrm != null && strFind != "")
+				v.RowFilter = "part_number LIKE '%" + LikeText(strFind) + "%' OR descrip LIKE '%" + LikeText(strFind) + "%'";
+			if (v.Count == 0)
+			{
+				MessageBox.Show(this, "There is nothing to print for " + choice + ".", "Master Parts");
+				return null;
+			}
+			if (choice == "Physical Inventory") return new RendaFen.MasterParts.PhysicalInventory(info, v, mySettings.UseGrayOnPrintouts, o, false, false);
+			if (choice == "Parts Usage (Detailed)") return new RendaFen.MasterParts.PartsUsage_Detailed(info, v, mySettings.UseGrayOnPrintouts, o, start, end);
+			if (choice == "Parts Usage (Summary)") return new RendaFen.MasterParts.PartsUsage_Summary(info, v, mySettings.UseGrayOnPrintouts, o, start, end);
+			return new RendaFen.MasterParts.CostAndRetail(info, v, mySettings.UseGrayOnPrintouts, o, LanraRel.Config.Options.Parts_DoNotUseMarkup(mySettings.dbString, mySettings.glb_LocNow));
+		}
+
 		// the parts labels (Avery 5160) of the part shown: one a serialized piece or stock row at the location
 		private DataDynamics.ActiveReports.ActiveReport MakeLabels()
 		{
@@ -776,14 +824,14 @@ namespace RensaTra.MasterParts
 		private void c1ListInspect_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("The inspection list"); }
 		private void Preview_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
 		{
-			if (myGeneral.PartNumber == "") return;
-			DataDynamics.ActiveReports.ActiveReport rpt = MakeLabels();
-			if (rpt != null) RensaTra.Reports.ShowReport.Show(rpt, this, "Parts Labels " + myGeneral.PartNumber);
+			string title;
+			DataDynamics.ActiveReports.ActiveReport rpt = MakePrintout(out title);
+			if (rpt != null) RensaTra.Reports.ShowReport.Show(rpt, this, title);
 		}
 		private void c1Print_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
 		{
-			if (myGeneral.PartNumber == "") return;
-			DataDynamics.ActiveReports.ActiveReport rpt = MakeLabels();
+			string title;
+			DataDynamics.ActiveReports.ActiveReport rpt = MakePrintout(out title);
 			if (rpt == null) return;
 			rpt.Run();
 			rpt.Document.Print(true, false);

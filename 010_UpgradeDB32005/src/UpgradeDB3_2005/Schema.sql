@@ -2078,7 +2078,10 @@ CREATE TABLE MParts_Usage (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     loc_id varchar(50) NULL,
     part_number varchar(50) NULL,
-    qty float NOT NULL DEFAULT 0
+    qty float NOT NULL DEFAULT 0,
+    date_log datetime NULL,
+    username varchar(50) NULL,
+    type_info varchar(50) NULL
 );
 
 CREATE TABLE Tools (
