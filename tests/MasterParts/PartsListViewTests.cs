@@ -153,5 +153,59 @@ namespace MasterPartsTests
 				main.Dispose();
 			}
 		}
+			// answers Mono's open-file dialog with the file's full path
+		static Func<Form, bool> OpenFile(string path)
+		{
+			return f =>
+			{
+				List<Control> all = new List<Control>();
+				Stack<Control> todo = new Stack<Control>();
+				todo.Push(f);
+				while (todo.Count > 0) { Control c = todo.Pop(); all.Add(c); foreach (Control k in c.Controls) todo.Push(k); }
+				foreach (Control c in all) if (c is ComboBox && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) c.Text = path;
+				foreach (Control c in all) if (c is Button && c.Text.Replace("&", "") == "Open") { ((Button)c).PerformClick(); return true; }
+				return false;
+			};
+		}
+
+		// Add File and Add Photo copy the file chosen into the part's folder of the files location and keep it with the
+		// part (MParts_Pics); without a files location set they say so and add nothing.
+		[Fact]
+		public void MasterParts_AddFileAndPhoto_KeptWithThePart()
+		{
+			string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "i23-mp-files-" + Guid.NewGuid().ToString("N"));
+			System.IO.Directory.CreateDirectory(dir);
+			string doc = System.IO.Path.Combine(dir, "cert.txt"), pic = System.IO.Path.Combine(dir, "tag.png");
+			System.IO.File.WriteAllText(doc, "8130-3");
+			new System.Drawing.Bitmap(4, 4).Save(pic, System.Drawing.Imaging.ImageFormat.Png);
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			try
+			{
+				db.Exec("UPDATE Options_All SET pics_location = ''");
+				EBisLib.Records.DCG parts = new EBisLib.Records.DCG(db.dbString, "MParts", "part_number");
+				parts.Load();
+				typeof(RensaTra.mdiMain).GetField("myDCG_Parts", ANY).SetValue(main, parts);
+				Form mp = OpenFromMenu(main, "c1MasterParts_Click", "myFrm_MParts");
+				NewPart(mp, "AF-1", "", 1);
+				Assert.Equal(new[] { "Please set the location of the files and pictures in the preferences first." },
+					RunAnswering(() => Click(mp, "c1AddFile_Click"), f => { f.DialogResult = DialogResult.OK; return true; }));
+				mp.Close();
+
+				db.Exec("UPDATE Options_All SET pics_location = '" + System.IO.Path.Combine(dir, "store") + "'");
+				Click(main, "c1MasterParts_Click");
+				mp = Get<Form>(main, "myFrm_MParts");
+				((RensaTra.MasterParts.MasterParts)mp).ManuallyGotoPart("AF-1");
+				RunAnswering(() => Click(mp, "c1AddFile_Click"), OpenFile(doc));
+				RunAnswering(() => Click(mp, "c1AddPhoto_Click"), OpenFile(pic));
+				Assert.Equal(1, db.Count("SELECT COUNT(*) FROM MParts_Pics p JOIN MParts m ON m.id = p.fid WHERE m.part_number = 'AF-1' AND p.filename = 'cert.txt' AND p.not_pic = 1"));
+				Assert.Equal(1, db.Count("SELECT COUNT(*) FROM MParts_Pics p JOIN MParts m ON m.id = p.fid WHERE m.part_number = 'AF-1' AND p.filename = 'tag.png' AND p.not_pic = 0"));
+				Assert.Equal(2, System.IO.Directory.GetFiles(System.IO.Path.Combine(dir, "store"), "*", System.IO.SearchOption.AllDirectories).Length);
+			}
+			finally
+			{
+				db.Exec("UPDATE Options_All SET pics_location = ''");
+				main.Dispose();
+			}
+		}
 	}
 }

@@ -766,6 +766,19 @@ namespace RensaTra.MasterParts
 			c1List_Files.DataSource = myFiles.List_Info((int)myGeneral.PrimaryKey);
 		}
 
+		// Add Photo / Add File: the files chosen are copied into the part's folder of the files location (key "MP")
+		// and kept in MParts_Pics, as the media screen adds them (Files_Add)
+		private void AddPartFiles(bool IsPicture)
+		{
+			if (myGeneral.PartNumber == "") return;
+			SaveInfo();
+			RensaTra.Files.Files_Add add = new RensaTra.Files.Files_Add(mySettings.dbString, MAPPED_DRIVE, "EBisFiles", "MP", IsPicture, false,
+				"MParts_Pics", "caption", "fid", "filename", "not_pic");
+			add.AddFile(myGeneral.PrimaryKey);
+			if (IsPicture) { LoadPhotosList(); tabControl1.SelectedTab = tbPhotos; }
+			else { LoadFileList(); tabControl1.SelectedTab = tbFiles; }
+		}
+
 		private void CheckIfHasMedia()
 		{
 			tbPhotos.Text = "Photos";
@@ -840,8 +853,8 @@ namespace RensaTra.MasterParts
 		private void c1RequestedStock_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Requested stock"); }
 		private void c1Supplier_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { ShowPartsList(); }
 		private void c1UpdatePricesObbero_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Obbero price updates"); }
-		private void c1AddPhoto_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Adding photos"); }
-		private void c1AddFile_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Adding files"); }
+		private void c1AddPhoto_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { AddPartFiles(true); }
+		private void c1AddFile_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { AddPartFiles(false); }
 		private void cmdPricingInfo_Click(object sender, System.EventArgs e) { NotInBuildYet("Vendor prices"); }
 		private void cmdListFamily_Click(object sender, System.EventArgs e) { NotInBuildYet("The family list"); }
 		private void cmdOtherInfo_Click(object sender, System.EventArgs e)
