@@ -207,5 +207,67 @@ namespace MasterPartsTests
 				main.Dispose();
 			}
 		}
+			// The master parts screen's other lists: the family list shows the parts of the family code, the list by
+		// inspection info the stock rows with their lot; vendor prices are added and deleted for the part shown;
+		// Do All sets every part's retail price from its cost and the markup, and No leaves them.
+		[Fact]
+		public void MasterParts_FamilyInspectionVendorPricesAndMarkupOfEveryPart()
+		{
+			if (db.Count("SELECT COUNT(*) FROM Vendors WHERE vendor = 'Sky Parts'") == 0) db.Exec("INSERT INTO Vendors (vendor) VALUES ('Sky Parts')");
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			try
+			{
+				EBisLib.Records.DCG parts = new EBisLib.Records.DCG(db.dbString, "MParts", "part_number");
+				parts.Load();
+				typeof(RensaTra.mdiMain).GetField("myDCG_Parts", ANY).SetValue(main, parts);
+				Form mp = OpenFromMenu(main, "c1MasterParts_Click", "myFrm_MParts");
+				NewPart(mp, "FM-A", "", 10, "2");
+				Get<TextBox>(mp, "txtFamilyCode").Text = "FAM23";
+				NewPart(mp, "FM-B", "", 20, "1");
+				Get<TextBox>(mp, "txtFamilyCode").Text = "FAM23";
+				((RensaTra.MasterParts.MasterParts)mp).SaveInfo();
+				db.Exec("UPDATE MParts_Stock SET lot = 'LOT-77' WHERE part_number = 'FM-B'");
+				((RensaTra.MasterParts.MasterParts)mp).ManuallyGotoPart("FM-B");
+
+				Get<Button>(mp, "cmdListFamily").PerformClick();
+				RensaTra.MultiUse.List2 family = Get<RensaTra.MultiUse.List2>(mp, "myFrm_Family");
+				Assert.Equal(new[] { "FM-A", "FM-B" }, ListedParts(family));
+				family.Close();
+				Click(mp, "c1ListInspect_Click");
+				RensaTra.MultiUse.List2 inspect = Get<RensaTra.MultiUse.List2>(mp, "myListFrm_Inspect");
+				int row = inspect.c1List.FindRow("FM-B", 1, 1, false);
+				Assert.Equal("LOT-77", inspect.c1List[row, inspect.c1List.Cols["Lot"].Index]);
+				inspect.Close();
+
+				Get<TabControl>(mp, "tabControl1").SelectedTab = Get<TabPage>(mp, "tbPricing");
+				Get<Button>(mp, "cmdPricingInfo").PerformClick();
+				Form prices = Get<Form>(mp, "myVendPricing");
+				RunAnswering(() => ((Button)prices.Controls["cmdAdd"]).PerformClick(),
+					f => { Get<C1.Win.C1List.C1Combo>(f, "c1Combo").Text = "Sky Parts"; Get<Button>(f, "cmdOK").PerformClick(); return true; }, EnterText("17.5"));
+				Assert.Equal(1, db.Count("SELECT COUNT(*) FROM MParts_VendorPricing WHERE part_number = 'FM-B' AND vendor = 'Sky Parts' AND price = 17.5"));
+				C1.Win.C1FlexGrid.C1FlexGrid grid = (C1.Win.C1FlexGrid.C1FlexGrid)prices.Controls["c1List"];
+				grid.Row = 1;
+				RunAnswering(() => ((Button)prices.Controls["cmdDelete"]).PerformClick(), f => { f.DialogResult = DialogResult.Yes; return true; });
+				Assert.Equal(0, db.Count("SELECT COUNT(*) FROM MParts_VendorPricing WHERE part_number = 'FM-B'"));
+				prices.Close();
+
+				// Do All is open where the location's options allow it (MP_DoAllPricingMarkup)
+				mp.Close();
+				main.mySettings.MP_DoAllPricingMarkup = true;
+				Click(main, "c1MasterParts_Click");
+				mp = Get<Form>(main, "myFrm_MParts");
+				Get<TabControl>(mp, "tabControl1").SelectedTab = Get<TabPage>(mp, "tbPricing");
+				Get<C1.Win.C1Input.C1NumericEdit>(mp, "c1ManualMarkup").Value = 50.0;
+				RunAnswering(() => Get<Button>(mp, "cmdManMark_DoAll").PerformClick(), f => { f.DialogResult = DialogResult.No; return true; });
+				Assert.Equal(0, db.Count("SELECT COUNT(*) FROM MParts WHERE part_number = 'FM-A' AND general_retail = 15"));
+				RunAnswering(() => Get<Button>(mp, "cmdManMark_DoAll").PerformClick(), f => { f.DialogResult = DialogResult.Yes; return true; });
+				Assert.Equal(1, db.Count("SELECT COUNT(*) FROM MParts WHERE part_number = 'FM-A' AND general_retail = 15"));
+				Assert.Equal(1, db.Count("SELECT COUNT(*) FROM MParts WHERE part_number = 'FM-B' AND general_retail = 30"));
+			}
+			finally
+			{
+				main.Dispose();
+			}
+		}
 	}
 }

@@ -323,14 +323,14 @@ namespace RensaTra.MasterParts
 
 		// screens this one opens; those of folders not yet in the build stay unset
 		private RensaTra.MultiUse.List2 myListFrm;
-		private Form myListFrm_Inspect;
+		private RensaTra.MultiUse.List2 myListFrm_Inspect;
 		private StockAdjustment myFrm_StockAdjust;
 		private Form myFrm_StockAdjust_Alts;
 		private ListSerials myFrm_ListSerials;
 		private Form myFrm_ViewOwners;
 		private FullStockInfo myFrm_FullStkInfo;
 		private PartsList myFrm_CompPartsList;
-		private Form myFrm_Family;
+		private RensaTra.MultiUse.List2 myFrm_Family;
 		private Form myFrm_ListRotables;
 		private Form myFrm_MainRotables;
 		private Form myFrm_Request;
@@ -342,11 +342,6 @@ namespace RensaTra.MasterParts
 		#endregion State
 
 		#region Methods
-		private void NotInBuildYet(string what)
-		{
-			MessageBox.Show(this, what + " is not available yet.", "Master Parts");
-		}
-
 		private static double NumberOf(C1.Win.C1Input.C1NumericEdit box)
 		{
 			double d;
@@ -410,7 +405,7 @@ namespace RensaTra.MasterParts
 			if (myListFrm == null)
 			{
 				myListFrm = new RensaTra.MultiUse.List2(mySettings);
-				myListFrm.Name = "MasterParts_List";
+				myListFrm.Name = "MParts_List";
 				myListFrm.Text = "Master Parts List";
 				myListFrm.cmdCustom2.Visible = false;
 				myListFrm.User_SelectedItemFromList += new RensaTra.MultiUse.UserSelectedItemFromList(PartsListView_Selected);
@@ -502,8 +497,156 @@ namespace RensaTra.MasterParts
 
 		// the stock shown changed: the list shows it anew (a find in force stays)
 		private void RefreshItemsOnList(bool All) { UpdateMasterList_Run(); }
-		private void RefreshInspectionList() { }
-		private void LoadVendorPricingIfOpen() { }
+
+		// the list by inspection info: the location's stock rows with their inspection; Enter or a double click shows the part
+		private void ShowInspectionList()
+		{
+			SaveInfo();
+			if (myListFrm_Inspect == null)
+			{
+				myListFrm_Inspect = new RensaTra.MultiUse.List2(mySettings);
+				myListFrm_Inspect.Name = "MParts_List_Inspect";
+				myListFrm_Inspect.Text = "Master Parts List By Inspection Info";
+				myListFrm_Inspect.HideAllButtons();
+				myListFrm_Inspect.User_SelectedItemFromList += new RensaTra.MultiUse.UserSelectedItemFromList(GotoPartByID);
+				myListFrm_Inspect.Want_ToRefreshList += new RensaTra.MultiUse.WantToRefreshList(RefreshInspectionList);
+				myListFrm_Inspect.Return_WindowSettings += new RensaTra.MultiUse.ReturnWindowSettings(InspectionList_WindowSettings);
+				myListFrm_Inspect.Closed += new EventHandler(myListFrm_Inspect_Closed);
+				myListFrm_Inspect.MdiParent = this.MdiParent;
+				myListFrm_Inspect.SetPositionOfForm(myListFrm_Inspect.Name);
+				RefreshInspectionList();
+			}
+			myListFrm_Inspect.Show();
+			myListFrm_Inspect.Select();
+		}
+
+		private void RefreshInspectionList()
+		{
+			if (myListFrm_Inspect == null) return;
+			myListFrm_Inspect.c1List.DataSource = EBisLib.Records.MasterParts.General.ListByInspectionInfo(mySettings.dbString, mySettings.glb_LocNow);
+			myListFrm_Inspect.c1List.Cols[0].Visible = false;
+			if (myListFrm_Inspect.LastSortedColumn >= 0) myListFrm_Inspect.SortAfterReload();
+		}
+
+		private void InspectionList_WindowSettings(int left, int top, int width, int height)
+		{
+			RensaTra.Controls.WindowSettings.SetWindowSettings_Lists(mySettings.dbString, mySettings.strUserName, myListFrm_Inspect.Name, left, top, width, height);
+		}
+
+		private void myListFrm_Inspect_Closed(object sender, EventArgs e)
+		{
+			myListFrm_Inspect.User_SelectedItemFromList -= new RensaTra.MultiUse.UserSelectedItemFromList(GotoPartByID);
+			myListFrm_Inspect.Want_ToRefreshList -= new RensaTra.MultiUse.WantToRefreshList(RefreshInspectionList);
+			myListFrm_Inspect.Return_WindowSettings -= new RensaTra.MultiUse.ReturnWindowSettings(InspectionList_WindowSettings);
+			myListFrm_Inspect.Closed -= new EventHandler(myListFrm_Inspect_Closed);
+			myListFrm_Inspect = null;
+		}
+
+		// the part of this id (MParts.id) shown on the screen
+		private void GotoPartByID(long ID)
+		{
+			System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand();
+			cmd.Parameters.AddWithValue("@id", ID);
+			System.Data.DataTable t = CalvaTia.Data.AccessSP.Manual_Query_DataSet(mySettings.dbString, "SELECT part_number FROM MParts WHERE id = @id", cmd).Tables[0];
+			if (t.Rows.Count > 0) ManuallyGotoPart(t.Rows[0][0].ToString());
+		}
+
+		// the family list: the parts of the family code shown; Enter or a double click shows the part
+		private void ShowFamilyList()
+		{
+			if (txtFamilyCode.Text.Trim() == "") return;
+			SaveInfo();
+			if (myFrm_Family == null)
+			{
+				myFrm_Family = new RensaTra.MultiUse.List2(mySettings);
+				myFrm_Family.Name = "FamilyList";
+				myFrm_Family.HideAllButtons();
+				myFrm_Family.User_SelectedItemFromList += new RensaTra.MultiUse.UserSelectedItemFromList(GotoPartByID);
+				myFrm_Family.Return_WindowSettings += new RensaTra.MultiUse.ReturnWindowSettings(FamilyList_WindowSettings);
+				myFrm_Family.Closed += new EventHandler(myFrm_Family_Closed);
+				myFrm_Family.MdiParent = this.MdiParent;
+				myFrm_Family.SetPositionOfForm(myFrm_Family.Name);
+			}
+			myFrm_Family.Text = "Family " + txtFamilyCode.Text.Trim();
+			myFrm_Family.c1List.DataSource = EBisLib.Records.MasterParts.General.ListMasterParts_Family(mySettings.dbString, mySettings.glb_LocNow, txtFamilyCode.Text.Trim());
+			myFrm_Family.c1List.Cols[0].Visible = false;
+			myFrm_Family.Show();
+			myFrm_Family.Select();
+			myFrm_Family.GotoRecord(myGeneral.PartNumber, 1);
+		}
+
+		private void FamilyList_WindowSettings(int left, int top, int width, int height)
+		{
+			RensaTra.Controls.WindowSettings.SetWindowSettings_Lists(mySettings.dbString, mySettings.strUserName, myFrm_Family.Name, left, top, width, height);
+		}
+
+		private void myFrm_Family_Closed(object sender, EventArgs e)
+		{
+			myFrm_Family.User_SelectedItemFromList -= new RensaTra.MultiUse.UserSelectedItemFromList(GotoPartByID);
+			myFrm_Family.Return_WindowSettings -= new RensaTra.MultiUse.ReturnWindowSettings(FamilyList_WindowSettings);
+			myFrm_Family.Closed -= new EventHandler(myFrm_Family_Closed);
+			myFrm_Family = null;
+		}
+
+		// the prices vendors quote for the part shown (MParts_VendorPricing): Add and Delete as the user's rights allow
+		private void ShowVendorPricing()
+		{
+			if (myGeneral.PartNumber == "") return;
+			SaveInfo();
+			if (myVendPricing == null)
+			{
+				myVendPricing = new Form();
+				myVendPricing.Name = "VendorPricing";
+				myVendPricing.ClientSize = new Size(360, 240);
+				C1.Win.C1FlexGrid.C1FlexGrid grid = new C1.Win.C1FlexGrid.C1FlexGrid();
+				grid.Name = "c1List";
+				grid.AllowEditing = false;
+				grid.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
+				grid.Location = new Point(8, 8);
+				grid.Size = new Size(344, 190);
+				myVendPricing.Controls.Add(grid);
+				Button add = new Button(), delete = new Button();
+				add.Text = "&Add"; add.Name = "cmdAdd"; add.Location = new Point(8, 206); add.Enabled = bVendorPricing_Add;
+				delete.Text = "&Delete"; delete.Name = "cmdDelete"; delete.Location = new Point(92, 206); delete.Enabled = bVendorPricing_Delete;
+				add.Click += delegate { VendorPricing_Add(); };
+				delete.Click += delegate { VendorPricing_Delete(grid); };
+				myVendPricing.Controls.Add(add);
+				myVendPricing.Controls.Add(delete);
+				myVendPricing.Closed += delegate { myVendPricing = null; };
+				myVendPricing.MdiParent = this.MdiParent;
+			}
+			LoadVendorPricingIfOpen();
+			myVendPricing.Show();
+			myVendPricing.Select();
+		}
+
+		private void VendorPricing_Add()
+		{
+			string vendor = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen("Vendor Price of " + myGeneral.PartNumber, "Vendor", "", false,
+				EBisLib.Records.Vendors.Vendor.ListAll_JustVendors(mySettings.dbString).Tables[0], true);
+			if (vendor == "") return;
+			double[] price = ObreRa.MultiUse.EnterName.ShowScreen_Number("Vendor Price of " + myGeneral.PartNumber, "Price", "0", true);
+			if (price[0] == -1) return;
+			EBisLib.Records.MasterParts.VendorPricing.AddPrice(mySettings.dbString, myGeneral.PartNumber, vendor, price[1]);
+			LoadVendorPricingIfOpen();
+		}
+
+		private void VendorPricing_Delete(C1.Win.C1FlexGrid.C1FlexGrid grid)
+		{
+			if (grid.Row < grid.Rows.Fixed) return;
+			if (MessageBox.Show(this, "Delete the price of " + grid[grid.Row, "Vendor"] + "?", "Vendor Prices", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) return;
+			EBisLib.Records.MasterParts.VendorPricing.DeletePrice(mySettings.dbString, Convert.ToInt64(grid[grid.Row, "id"]));
+			LoadVendorPricingIfOpen();
+		}
+		private void LoadVendorPricingIfOpen()
+		{
+			if (myVendPricing == null) return;
+			myVendPricing.Text = "Vendor Prices of " + myGeneral.PartNumber;
+			C1.Win.C1FlexGrid.C1FlexGrid grid = (C1.Win.C1FlexGrid.C1FlexGrid)myVendPricing.Controls["c1List"];
+			grid.DataSource = EBisLib.Records.MasterParts.VendorPricing.ListPrices(mySettings.dbString, myGeneral.PartNumber);
+			grid.Cols["id"].Visible = false;
+			grid.Cols["Price"].Format = "c";
+		}
 		private void Start_LoadExternalInfo() { if (myFrm_CompPartsList != null) myFrm_CompPartsList.LoadInfo(myGeneral.PartNumber, myGeneral.Supplier); }
 
 		private void RefreshOwnersOrSerials()
@@ -834,7 +977,7 @@ namespace RensaTra.MasterParts
 		}
 
 		private void c1List_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { ShowPartsListView(); }
-		private void c1ListInspect_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("The inspection list"); }
+		private void c1ListInspect_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { ShowInspectionList(); }
 		private void Preview_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
 		{
 			string title;
@@ -849,14 +992,16 @@ namespace RensaTra.MasterParts
 			rpt.Run();
 			rpt.Document.Print(true, false);
 		}
-		private void c1Rotables_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Rotables"); }
-		private void c1RequestedStock_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Requested stock"); }
+		// no file says what a rotable holds nor what the requested parts for stock are (README)
+		private void c1Rotables_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { }
+		private void c1RequestedStock_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { }
 		private void c1Supplier_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { ShowPartsList(); }
-		private void c1UpdatePricesObbero_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Obbero price updates"); }
+		// no file says which prices the Obbero service gives (README)
+		private void c1UpdatePricesObbero_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { }
 		private void c1AddPhoto_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { AddPartFiles(true); }
 		private void c1AddFile_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { AddPartFiles(false); }
-		private void cmdPricingInfo_Click(object sender, System.EventArgs e) { NotInBuildYet("Vendor prices"); }
-		private void cmdListFamily_Click(object sender, System.EventArgs e) { NotInBuildYet("The family list"); }
+		private void cmdPricingInfo_Click(object sender, System.EventArgs e) { ShowVendorPricing(); }
+		private void cmdListFamily_Click(object sender, System.EventArgs e) { ShowFamilyList(); }
 		private void cmdOtherInfo_Click(object sender, System.EventArgs e)
 		{
 			RensaTra.MasterParts.OutsidePartInfo.RetrieveInfo frm = new RensaTra.MasterParts.OutsidePartInfo.RetrieveInfo(mySettings, myGeneral.PartNumber);
@@ -870,7 +1015,8 @@ namespace RensaTra.MasterParts
 			if (myGeneral.PartClass == "Serialized") ShowSerials(); else ShowFullStockInfo();
 		}
 		private void cmdViewPartsList_Click(object sender, System.EventArgs e) { ShowPartsList(); }
-		private void lblLostSale_Click(object sender, System.EventArgs e) { NotInBuildYet("The lost sales list"); }
+		// a lost sale keeps only its part and location (MParts_LostSales), which the count beside shows (README)
+		private void lblLostSale_Click(object sender, System.EventArgs e) { }
 		private void lblUsage1_Click(object sender, System.EventArgs e) { tabControl1.SelectedTab = tbInUse; }
 		private void lblUsage2_Click(object sender, System.EventArgs e) { tabControl1.SelectedTab = tbInUse; }
 		private void lblQtyHistory_Click(object sender, System.EventArgs e) { tabControl1.SelectedTab = tbHistory; }
@@ -1069,7 +1215,17 @@ namespace RensaTra.MasterParts
 			myGeneral.ManualRetail = NumberOf(c1ManualRetail);
 			UpdatePricingCalculations();
 		}
-		private void cmdManMark_DoAll_Click(object sender, System.EventArgs e) { NotInBuildYet("Markup of every part"); }
+		// Do All: the retail price of every part from its cost and the markup entered
+		private void cmdManMark_DoAll_Click(object sender, System.EventArgs e)
+		{
+			if (!myGeneral.CanEdit) { ShowErrorMessage.ShowProperMessage("sec102", "2608", ""); return; }
+			double markup = NumberOf(c1ManualMarkup);
+			if (MessageBox.Show(this, "Set the retail price of every part to its cost plus " + markup + "%?", "Markup Margin", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) return;
+			SaveInfo();
+			EBisLib.Records.MasterParts.General.SetRetail_FromMarkup_AllParts(mySettings.dbString, markup);
+			myGeneral.Load(myGeneral.PartNumber);
+			LoadInfo(true);
+		}
 
 		private void c1ReorderVendor_Leave(object sender, System.EventArgs e) { if (!mflgLoading && myGen_PerLoc != null) myGen_PerLoc.Reorder_Vendor = c1ReorderVendor.Text; }
 		private void c1ReorderVendor_SelChange(object sender, System.ComponentModel.CancelEventArgs e) { if (!mflgLoading) myGen_PerLoc.Reorder_Vendor = c1ReorderVendor.Text; }

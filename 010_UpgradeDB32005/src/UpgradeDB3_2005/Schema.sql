@@ -2174,7 +2174,19 @@ CREATE TABLE Users_Windows (
     cust_pic_l int NOT NULL DEFAULT 0,
     cust_pic_t int NOT NULL DEFAULT 0,
     cust_pic_w int NOT NULL DEFAULT 0,
-    cust_pic_h int NOT NULL DEFAULT 0
+    cust_pic_h int NOT NULL DEFAULT 0,
+    mp_list_l int NOT NULL DEFAULT 0,
+    mp_list_t int NOT NULL DEFAULT 0,
+    mp_list_w int NOT NULL DEFAULT 0,
+    mp_list_h int NOT NULL DEFAULT 0,
+    mparts_list_inspect_l int NOT NULL DEFAULT 0,
+    mparts_list_inspect_t int NOT NULL DEFAULT 0,
+    mparts_list_inspect_w int NOT NULL DEFAULT 0,
+    mparts_list_inspect_h int NOT NULL DEFAULT 0,
+    mp_family_l int NOT NULL DEFAULT 0,
+    mp_family_t int NOT NULL DEFAULT 0,
+    mp_family_w int NOT NULL DEFAULT 0,
+    mp_family_h int NOT NULL DEFAULT 0
 );
 
 CREATE TABLE ActionItems (

@@ -102,16 +102,56 @@ namespace EBisLib.Records.MasterParts
 		/// </summary>
 		public static DataTable ListMasterParts(string dbString, string LocationID)
 		{
+			return ListMasterParts(dbString, LocationID, null);
+		}
+
+		/// <summary>The parts of a family (MParts.family) in the columns of ListMasterParts (the family list window).</summary>
+		public static DataTable ListMasterParts_Family(string dbString, string LocationID, string Family)
+		{
+			return ListMasterParts(dbString, LocationID, Family ?? "");
+		}
+
+		private static DataTable ListMasterParts(string dbString, string LocationID, string Family)
+		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			if (Family != null) cmd.Parameters.AddWithValue("@family", Family);
 			DataTable dt = AccessSP.Manual_Query_DataSet(dbString, "SELECT m.id, m.part_number as [Part Number], isnull(m.descrip,'') as [Description], isnull(m.class,'') as [Class], "
 				+ "isnull(m.supplier,'') as [Supplier], "
 				+ "isnull((SELECT SUM(s.qty) FROM MParts_Stock s WHERE s.part_number = m.part_number AND s.loc_id = @loc_id AND s.cust_id = 'Stock'),0) "
 				+ "+ (SELECT COUNT(*) FROM MParts_Serial r WHERE r.part_number = m.part_number AND r.loc_id = @loc_id AND r.cust_id = 'Stock') as [Qty], "
 				+ "isnull(p.general_location,'') as [Location] "
-				+ "FROM MParts m LEFT JOIN MParts_PerLoc p ON p.part_number = m.part_number AND p.loc_id = @loc_id ORDER BY m.part_number", cmd).Tables[0];
+				+ "FROM MParts m LEFT JOIN MParts_PerLoc p ON p.part_number = m.part_number AND p.loc_id = @loc_id"
+				+ (Family != null ? " WHERE m.family = @family" : "") + " ORDER BY m.part_number", cmd).Tables[0];
 			cmd.Dispose();
 			return dt;
+		}
+
+		/// <summary>
+		/// The shop's stock rows of a location by their inspection (the list by inspection info): the part's id, part number,
+		/// description, lot, P/O, vendor, received, shelf life, condition, qty; by part number.
+		/// </summary>
+		public static DataTable ListByInspectionInfo(string dbString, string LocationID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			DataTable dt = AccessSP.Manual_Query_DataSet(dbString, "SELECT m.id, s.part_number as [Part Number], isnull(m.descrip,'') as [Description], isnull(s.lot,'') as [Lot], "
+				+ "isnull(s.inspect_po,'') as [P/O], isnull(s.inspect_vendor,'') as [Vendor], s.inspect_date as [Received], isnull(s.shelf_life,'') as [Shelf Life], "
+				+ "isnull(s.condition,'') as [Condition], s.qty as [Qty] "
+				+ "FROM MParts_Stock s JOIN MParts m ON m.part_number = s.part_number WHERE s.loc_id = @loc_id AND s.cust_id = 'Stock' AND s.qty <> 0 ORDER BY s.part_number, s.id", cmd).Tables[0];
+			cmd.Dispose();
+			return dt;
+		}
+
+		/// <summary>Sets the retail price of every part to its cost plus Markup percent (the manual markup's Do All); returns how many parts.</summary>
+		public static int SetRetail_FromMarkup_AllParts(string dbString, double Markup)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@markup", Markup);
+			AccessSP.Manual_Query(dbString, "UPDATE MParts SET general_retail = round(general_cost * (1 + @markup / 100), 2)", cmd);
+			int n = Convert.ToInt32(AccessSP.Manual_Query_DataSet(dbString, "SELECT COUNT(*) FROM MParts", null).Tables[0].Rows[0][0]);
+			cmd.Dispose();
+			return n;
 		}
 
 		/// <summary>The stock count list of a location without filters (the columns of ListStockAdjustmentList_v2).</summary>

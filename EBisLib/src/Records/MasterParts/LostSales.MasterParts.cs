@@ -166,5 +166,33 @@ namespace EBisLib.Records.MasterParts
 			cmd.Dispose();
 			return retval;
 		}
+
+		/// <summary>The prices vendors quote for a part: id, Vendor, Price; by vendor.</summary>
+		public static System.Data.DataTable ListPrices(string dbString, string PartNumber)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			System.Data.DataTable t = AccessSP.Manual_Query_DataSet(dbString, "SELECT id, isnull(vendor,'') as [Vendor], price as [Price] FROM MParts_VendorPricing WHERE part_number = @part_number ORDER BY vendor", cmd).Tables[0];
+			cmd.Dispose();
+			return t;
+		}
+
+		public static void AddPrice(string dbString, string PartNumber, string Vendor, double Price)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			cmd.Parameters.AddWithValue("@vendor", Vendor ?? "");
+			cmd.Parameters.AddWithValue("@price", Price);
+			AccessSP.Manual_Query(dbString, "INSERT INTO MParts_VendorPricing (part_number, vendor, price) VALUES (@part_number, @vendor, @price)", cmd);
+			cmd.Dispose();
+		}
+
+		public static void DeletePrice(string dbString, long ID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@id", ID);
+			AccessSP.Manual_Query(dbString, "DELETE FROM MParts_VendorPricing WHERE id = @id", cmd);
+			cmd.Dispose();
+		}
 	}
 }
