@@ -144,14 +144,14 @@ namespace MasterPartsTests
 		public void StockCountList_FiltersBySupplier_ShowsQtyAndGeneralLocation()
 		{
 			db.Exec("INSERT INTO MParts (part_number, descrip, supplier) VALUES ('P-A', 'Filter', 'ACME'), ('P-B', 'Gasket', 'Other')");
-			db.Exec("INSERT INTO MParts_Stock (part_number, loc_id, qty) VALUES ('P-A', 'L1', 3), ('P-A', 'L2', 5), ('P-B', 'L1', 1)");
+			db.Exec("INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty) VALUES ('P-A', 'L1', 'Stock', 3), ('P-A', 'L2', 'Stock', 5), ('P-B', 'L1', 'Stock', 1)");
 			EBisLib.Records.MasterParts.General_PerLocation.UpdateGeneralLocation(db.dbString, "L1", "P-A", "Shelf 4");
 
 			DataTable dt = EBisLib.Records.MasterParts.General.ListStockAdjustmentList_v2(db.dbString, "L1", false, false, "", "", false, "", "", true, "ACME", "", false);
 
 			Assert.Single(dt.Rows);
 			Assert.Equal("P-A", dt.Rows[0][1]);
-			Assert.Equal(3.0, Convert.ToDouble(dt.Rows[0][4]));
+			Assert.Equal(3.0, Convert.ToDouble(dt.Rows[0][6]));
 			Assert.Equal("Shelf 4", dt.Rows[0][5]);
 			Assert.Equal(5.0, Convert.ToDouble(dt.Rows[0][7]));
 		}
