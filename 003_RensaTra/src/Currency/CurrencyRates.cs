@@ -32,7 +32,7 @@ namespace RensaTra.Currency
 			c1List.DataSource = LanraRel.Config.Currency.ListAllRates(mySettings.dbString);
 			// column 0 is the fixed column; then name, exchange_rate
 			c1List.Cols[1].AllowEditing = false;
-			c1List.Cols[1].Width = 200;
+			c1List.Cols[1].Width = 150;
 			mflgLoading = false;
 		}
 

@@ -80,6 +80,7 @@ namespace RensaTra.Tools
 			this.cmdInfo.Top = 374;
 			this.cmdHistory = MakeButton("Calib. &History", 1, new EventHandler(this.cmdHistory_Click));
 			this.cmdHistory.Top = 374;
+			this.cmdHistory.Width = 110;
 			this.cmdNew = MakeButton("&New", 0, new EventHandler(this.cmdNew_Click));
 			this.cmdSave = MakeButton("&Save", 1, new EventHandler(this.cmdSave_Click));
 			this.cmdDelete = MakeButton("&Delete", 2, new EventHandler(this.cmdDelete_Click));
@@ -99,9 +100,9 @@ namespace RensaTra.Tools
 			Label lbl = new Label();
 			lbl.Text = caption;
 			lbl.Location = new Point(220, 11 + (txtFields.Length + row) * 26);
-			lbl.Size = new Size(85, 20);
+			lbl.Size = new Size(100, 20);
 			this.Controls.Add(lbl);
-			c.Location = new Point(305, 8 + (txtFields.Length + row) * 26);
+			c.Location = new Point(320, 8 + (txtFields.Length + row) * 26);
 			c.Size = new Size(140, 20);
 			this.Controls.Add(c);
 		}
