@@ -320,14 +320,14 @@ namespace RensaTra.MasterParts
 
 		// screens this one opens; those of folders not yet in the build stay unset
 		private RensaTra.MultiUse.List2 myListFrm;
-		private Form myListFrm_Inspect;
+		private RensaTra.MultiUse.List2 myListFrm_Inspect;
 		private StockAdjustment myFrm_StockAdjust;
 		private Form myFrm_StockAdjust_Alts;
 		private ListSerials myFrm_ListSerials;
 		private Form myFrm_ViewOwners;
 		private FullStockInfo myFrm_FullStkInfo;
 		private PartsList myFrm_CompPartsList;
-		private Form myFrm_Family;
+		private RensaTra.MultiUse.List2 myFrm_Family;
 		private Form myFrm_ListRotables;
 		private Form myFrm_MainRotables;
 		private Form myFrm_Request;
@@ -339,11 +339,6 @@ namespace RensaTra.MasterParts
 		#endregion State
 
 		#region Methods
-		private void NotInBuildYet(string what)
-		{
-			MessageBox.Show(this, what + " is not available yet.", "Master Parts");
-		}
-
 		private static double NumberOf(C1.Win.C1Input.C1NumericEdit box)
 		{
 			double d;
@@ -400,11 +395,255 @@ namespace RensaTra.MasterParts
 			if (myFrm_StockAdjust != null) myFrm_StockAdjust.LoadList();
 		}
 
-		private void UpdateMasterList_Run() { }
-		private void SelectCurrentRecordOnListIfOpen() { }
-		private void RefreshItemsOnList(bool All) { }
-		private void RefreshInspectionList() { }
-		private void LoadVendorPricingIfOpen() { }
+		// the parts list window (List View): the location's parts, those of the find when one is in force
+		private void ShowPartsListView()
+		{
+			SaveInfo();
+			if (myListFrm == null)
+			{
+				myListFrm = new RensaTra.MultiUse.List2(mySettings);
+				myListFrm.Name = "MParts_List";
+				myListFrm.Text = "Master Parts List";
+				myListFrm.cmdCustom2.Visible = false;
+				myListFrm.User_SelectedItemFromList += new RensaTra.MultiUse.UserSelectedItemFromList(PartsListView_Selected);
+				myListFrm.New_Item += new RensaTra.MultiUse.NewItem(AddNew);
+				myListFrm.Find_ButtonClicked += new RensaTra.MultiUse.FindButtonClicked(PartsListView_Find);
+				myListFrm.Want_ToRefreshList += new RensaTra.MultiUse.WantToRefreshList(UpdateMasterList_Run);
+				myListFrm.Return_WindowSettings += new RensaTra.MultiUse.ReturnWindowSettings(PartsListView_WindowSettings);
+				myListFrm.Closed += new EventHandler(myListFrm_Closed);
+				myListFrm.MdiParent = this.MdiParent;
+				myListFrm.SetPositionOfForm(myListFrm.Name);
+				UpdateMasterList_Run();
+			}
+			myListFrm.Show();
+			myListFrm.Select();
+			SelectCurrentRecordOnListIfOpen();
+		}
+
+		private void UpdateMasterList_Run()
+		{
+			if (myListFrm == null) return;
+			dtList = EBisLib.Records.MasterParts.General.ListMasterParts(mySettings.dbString, mySettings.glb_LocNow);
+			if (strFind != "")
+				dtList.DefaultView.RowFilter = "[Part Number] LIKE '%" + LikeText(strFind) + "%' OR [Description] LIKE '%" + LikeText(strFind) + "%'";
+			myListFrm.c1List.DataSource = dtList.DefaultView;
+			myListFrm.c1List.Cols[0].Visible = false;
+			myListFrm.status_Progress.Text = dtList.DefaultView.Count + " parts" + (strFind != "" ? " (find: " + strFind + ")" : "");
+			if (myListFrm.LastSortedColumn >= 0) myListFrm.SortAfterReload();
+			SelectCurrentRecordOnListIfOpen();
+		}
+
+		// the text with the wildcards and quotes of a DataView filter's LIKE taken as themselves
+		private static string LikeText(string text)
+		{
+			System.Text.StringBuilder b = new System.Text.StringBuilder();
+			foreach (char c in text)
+			{
+				if (c == '*' || c == '%' || c == '[' || c == ']') b.Append("[" + c + "]");
+				else if (c == '\'') b.Append("''");
+				else b.Append(c);
+			}
+			return b.ToString();
+		}
+
+		// Find asks for a part number or description (part of either); with a find in force it shows all parts again
+		private void PartsListView_Find()
+		{
+			if (myListFrm.cmdFind.Text == "&Find")
+			{
+				string find = ObreRa.MultiUse.EnterName.ShowScreen("Find Parts", "Part Number or Description").Trim();
+				if (find == "") return;
+				strFind = find;
+				myListFrm.cmdFind.Text = "&Show All";
+			}
+			else
+			{
+				strFind = "";
+				myListFrm.cmdFind.Text = "&Find";
+			}
+			UpdateMasterList_Run();
+		}
+
+		private void PartsListView_Selected(long ID)
+		{
+			System.Data.DataRow[] r = dtList.Select("id = " + ID);
+			if (r.Length > 0) ManuallyGotoPart(r[0]["Part Number"].ToString());
+		}
+
+		private void PartsListView_WindowSettings(int left, int top, int width, int height)
+		{
+			RensaTra.Controls.WindowSettings.SetWindowSettings_Lists(mySettings.dbString, mySettings.strUserName, myListFrm.Name, left, top, width, height);
+		}
+
+		private void myListFrm_Closed(object sender, EventArgs e)
+		{
+			myListFrm.User_SelectedItemFromList -= new RensaTra.MultiUse.UserSelectedItemFromList(PartsListView_Selected);
+			myListFrm.New_Item -= new RensaTra.MultiUse.NewItem(AddNew);
+			myListFrm.Find_ButtonClicked -= new RensaTra.MultiUse.FindButtonClicked(PartsListView_Find);
+			myListFrm.Want_ToRefreshList -= new RensaTra.MultiUse.WantToRefreshList(UpdateMasterList_Run);
+			myListFrm.Return_WindowSettings -= new RensaTra.MultiUse.ReturnWindowSettings(PartsListView_WindowSettings);
+			myListFrm.Closed -= new EventHandler(myListFrm_Closed);
+			myListFrm = null;
+			strFind = "";
+		}
+
+		private void SelectCurrentRecordOnListIfOpen()
+		{
+			if (myListFrm != null && myGeneral != null && myGeneral.PartNumber != "") myListFrm.GotoRecord(myGeneral.PartNumber, 1);
+		}
+
+		// the stock shown changed: the list shows it anew (a find in force stays)
+		private void RefreshItemsOnList(bool All) { UpdateMasterList_Run(); }
+
+		// the list by inspection info: the location's stock rows with their inspection; Enter or a double click shows the part
+		private void ShowInspectionList()
+		{
+			SaveInfo();
+			if (myListFrm_Inspect == null)
+			{
+				myListFrm_Inspect = new RensaTra.MultiUse.List2(mySettings);
+				myListFrm_Inspect.Name = "MParts_List_Inspect";
+				myListFrm_Inspect.Text = "Master Parts List By Inspection Info";
+				myListFrm_Inspect.HideAllButtons();
+				myListFrm_Inspect.User_SelectedItemFromList += new RensaTra.MultiUse.UserSelectedItemFromList(GotoPartByID);
+				myListFrm_Inspect.Want_ToRefreshList += new RensaTra.MultiUse.WantToRefreshList(RefreshInspectionList);
+				myListFrm_Inspect.Return_WindowSettings += new RensaTra.MultiUse.ReturnWindowSettings(InspectionList_WindowSettings);
+				myListFrm_Inspect.Closed += new EventHandler(myListFrm_Inspect_Closed);
+				myListFrm_Inspect.MdiParent = this.MdiParent;
+				myListFrm_Inspect.SetPositionOfForm(myListFrm_Inspect.Name);
+				RefreshInspectionList();
+			}
+			myListFrm_Inspect.Show();
+			myListFrm_Inspect.Select();
+		}
+
+		private void RefreshInspectionList()
+		{
+			if (myListFrm_Inspect == null) return;
+			myListFrm_Inspect.c1List.DataSource = EBisLib.Records.MasterParts.General.ListByInspectionInfo(mySettings.dbString, mySettings.glb_LocNow);
+			myListFrm_Inspect.c1List.Cols[0].Visible = false;
+			if (myListFrm_Inspect.LastSortedColumn >= 0) myListFrm_Inspect.SortAfterReload();
+		}
+
+		private void InspectionList_WindowSettings(int left, int top, int width, int height)
+		{
+			RensaTra.Controls.WindowSettings.SetWindowSettings_Lists(mySettings.dbString, mySettings.strUserName, myListFrm_Inspect.Name, left, top, width, height);
+		}
+
+		private void myListFrm_Inspect_Closed(object sender, EventArgs e)
+		{
+			myListFrm_Inspect.User_SelectedItemFromList -= new RensaTra.MultiUse.UserSelectedItemFromList(GotoPartByID);
+			myListFrm_Inspect.Want_ToRefreshList -= new RensaTra.MultiUse.WantToRefreshList(RefreshInspectionList);
+			myListFrm_Inspect.Return_WindowSettings -= new RensaTra.MultiUse.ReturnWindowSettings(InspectionList_WindowSettings);
+			myListFrm_Inspect.Closed -= new EventHandler(myListFrm_Inspect_Closed);
+			myListFrm_Inspect = null;
+		}
+
+		// the part of this id (MParts.id) shown on the screen
+		private void GotoPartByID(long ID)
+		{
+			System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand();
+			cmd.Parameters.AddWithValue("@id", ID);
+			System.Data.DataTable t = CalvaTia.Data.AccessSP.Manual_Query_DataSet(mySettings.dbString, "SELECT part_number FROM MParts WHERE id = @id", cmd).Tables[0];
+			if (t.Rows.Count > 0) ManuallyGotoPart(t.Rows[0][0].ToString());
+		}
+
+		// the family list: the parts of the family code shown; Enter or a double click shows the part
+		private void ShowFamilyList()
+		{
+			if (txtFamilyCode.Text.Trim() == "") return;
+			SaveInfo();
+			if (myFrm_Family == null)
+			{
+				myFrm_Family = new RensaTra.MultiUse.List2(mySettings);
+				myFrm_Family.Name = "FamilyList";
+				myFrm_Family.HideAllButtons();
+				myFrm_Family.User_SelectedItemFromList += new RensaTra.MultiUse.UserSelectedItemFromList(GotoPartByID);
+				myFrm_Family.Return_WindowSettings += new RensaTra.MultiUse.ReturnWindowSettings(FamilyList_WindowSettings);
+				myFrm_Family.Closed += new EventHandler(myFrm_Family_Closed);
+				myFrm_Family.MdiParent = this.MdiParent;
+				myFrm_Family.SetPositionOfForm(myFrm_Family.Name);
+			}
+			myFrm_Family.Text = "Family " + txtFamilyCode.Text.Trim();
+			myFrm_Family.c1List.DataSource = EBisLib.Records.MasterParts.General.ListMasterParts_Family(mySettings.dbString, mySettings.glb_LocNow, txtFamilyCode.Text.Trim());
+			myFrm_Family.c1List.Cols[0].Visible = false;
+			myFrm_Family.Show();
+			myFrm_Family.Select();
+			myFrm_Family.GotoRecord(myGeneral.PartNumber, 1);
+		}
+
+		private void FamilyList_WindowSettings(int left, int top, int width, int height)
+		{
+			RensaTra.Controls.WindowSettings.SetWindowSettings_Lists(mySettings.dbString, mySettings.strUserName, myFrm_Family.Name, left, top, width, height);
+		}
+
+		private void myFrm_Family_Closed(object sender, EventArgs e)
+		{
+			myFrm_Family.User_SelectedItemFromList -= new RensaTra.MultiUse.UserSelectedItemFromList(GotoPartByID);
+			myFrm_Family.Return_WindowSettings -= new RensaTra.MultiUse.ReturnWindowSettings(FamilyList_WindowSettings);
+			myFrm_Family.Closed -= new EventHandler(myFrm_Family_Closed);
+			myFrm_Family = null;
+		}
+
+		// the prices vendors quote for the part shown (MParts_VendorPricing): Add and Delete as the user's rights allow
+		private void ShowVendorPricing()
+		{
+			if (myGeneral.PartNumber == "") return;
+			SaveInfo();
+			if (myVendPricing == null)
+			{
+				myVendPricing = new Form();
+				myVendPricing.Name = "VendorPricing";
+				myVendPricing.ClientSize = new Size(360, 240);
+				C1.Win.C1FlexGrid.C1FlexGrid grid = new C1.Win.C1FlexGrid.C1FlexGrid();
+				grid.Name = "c1List";
+				grid.AllowEditing = false;
+				grid.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
+				grid.Location = new Point(8, 8);
+				grid.Size = new Size(344, 190);
+				myVendPricing.Controls.Add(grid);
+				Button add = new Button(), delete = new Button();
+				add.Text = "&Add"; add.Name = "cmdAdd"; add.Location = new Point(8, 206); add.Enabled = bVendorPricing_Add;
+				delete.Text = "&Delete"; delete.Name = "cmdDelete"; delete.Location = new Point(92, 206); delete.Enabled = bVendorPricing_Delete;
+				add.Click += delegate { VendorPricing_Add(); };
+				delete.Click += delegate { VendorPricing_Delete(grid); };
+				myVendPricing.Controls.Add(add);
+				myVendPricing.Controls.Add(delete);
+				myVendPricing.Closed += delegate { myVendPricing = null; };
+				myVendPricing.MdiParent = this.MdiParent;
+			}
+			LoadVendorPricingIfOpen();
+			myVendPricing.Show();
+			myVendPricing.Select();
+		}
+
+		private void VendorPricing_Add()
+		{
+			string vendor = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen("Vendor Price of " + myGeneral.PartNumber, "Vendor", "", false,
+				EBisLib.Records.Vendors.Vendor.ListAll_JustVendors(mySettings.dbString).Tables[0], true);
+			if (vendor == "") return;
+			double[] price = ObreRa.MultiUse.EnterName.ShowScreen_Number("Vendor Price of " + myGeneral.PartNumber, "Price", "0", true);
+			if (price[0] == -1) return;
+			EBisLib.Records.MasterParts.VendorPricing.AddPrice(mySettings.dbString, myGeneral.PartNumber, vendor, price[1]);
+			LoadVendorPricingIfOpen();
+		}
+
+		private void VendorPricing_Delete(C1.Win.C1FlexGrid.C1FlexGrid grid)
+		{
+			if (grid.Row < grid.Rows.Fixed) return;
+			if (MessageBox.Show(this, "Delete the price of " + grid[grid.Row, "Vendor"] + "?", "Vendor Prices", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) return;
+			EBisLib.Records.MasterParts.VendorPricing.DeletePrice(mySettings.dbString, Convert.ToInt64(grid[grid.Row, "id"]));
+			LoadVendorPricingIfOpen();
+		}
+		private void LoadVendorPricingIfOpen()
+		{
+			if (myVendPricing == null) return;
+			myVendPricing.Text = "Vendor Prices of " + myGeneral.PartNumber;
+			C1.Win.C1FlexGrid.C1FlexGrid grid = (C1.Win.C1FlexGrid.C1FlexGrid)myVendPricing.Controls["c1List"];
+			grid.DataSource = EBisLib.Records.MasterParts.VendorPricing.ListPrices(mySettings.dbString, myGeneral.PartNumber);
+			grid.Cols["id"].Visible = false;
+			grid.Cols["Price"].Format = "c";
+		}
 		private void Start_LoadExternalInfo() { if (myFrm_CompPartsList != null) myFrm_CompPartsList.LoadInfo(myGeneral.PartNumber, myGeneral.Supplier); }
 
 		private void RefreshOwnersOrSerials()
@@ -539,6 +778,54 @@ namespace RensaTra.MasterParts
 			myFrm_CompPartsList = null;
 		}
 
+		// The printout chosen (SelectPrintout, the last one chosen first): the labels of the part shown, or a parts report
+		// of the location (007 RendaFen.MasterParts), of the parts the list window's find keeps when one is in force.
+		private DataDynamics.ActiveReports.ActiveReport MakePrintout(out string title)
+		{
+			title = "";
+			System.Collections.ArrayList list = new System.Collections.ArrayList(new string[] { "Parts Labels", "Physical Inventory", "Physical Inventory (By Location)",
+				"Parts Usage (Detailed)", "Parts Usage (Summary)", "Cost and Retail" });
+			string choice = RensaTra.MultiUse.SelectPrintout.ShowSelectPrintout(list, strPreviousReport ?? "");
+			if (choice == "") return null;
+			strPreviousReport = choice;
+			if (choice == "Parts Labels")
+			{
+				if (myGeneral.PartNumber == "") return null;
+				title = "Parts Labels " + myGeneral.PartNumber;
+				return MakeLabels();
+			}
+			SaveInfo();
+			EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, choice);
+			title = choice;
+			EBisLib.Records.MasterParts.Reports.FilterOptions o = new EBisLib.Records.MasterParts.Reports.FilterOptions();
+			if (choice == "Physical Inventory (By Location)")
+				return new RendaFen.MasterParts.PhysicalInventory_Location(info, mySettings.UseGrayOnPrintouts, false, false);
+			string start = "", end = "";
+			System.Data.DataTable dt;
+			if (choice.StartsWith("Parts Usage"))
+			{
+				string[] range = ObreRa.MultiUse.EnterDateRange.ShowScreen();
+				start = range[0]; end = range[1];
+				if (start == "" || end == "") return null;
+				dt = choice == "Parts Usage (Detailed)" ? EBisLib.Records.MasterParts.Reports.Reports.PartsUsage(mySettings.dbString, mySettings.glb_LocNow, start, end)
+					: EBisLib.Records.MasterParts.Reports.Reports.PartsUsage_Summary(mySettings.dbString, mySettings.glb_LocNow, start, end);
+			}
+			else if (choice == "Physical Inventory") dt = EBisLib.Records.MasterParts.Reports.Reports.PhysicalInventory(mySettings.dbString, mySettings.glb_LocNow);
+			else dt = EBisLib.Records.MasterParts.Reports.Reports.CostAndRetail(mySettings.dbString, mySettings.glb_LocNow);
+			System.Data.DataView v = dt.DefaultView;
+			if (myListFrm != null && strFind != "")
+				v.RowFilter = "part_number LIKE '%" + LikeText(strFind) + "%' OR descrip LIKE '%" + LikeText(strFind) + "%'";
+			if (v.Count == 0)
+			{
+				MessageBox.Show(this, "There is nothing to print for " + choice + ".", "Master Parts");
+				return null;
+			}
+			if (choice == "Physical Inventory") return new RendaFen.MasterParts.PhysicalInventory(info, v, mySettings.UseGrayOnPrintouts, o, false, false);
+			if (choice == "Parts Usage (Detailed)") return new RendaFen.MasterParts.PartsUsage_Detailed(info, v, mySettings.UseGrayOnPrintouts, o, start, end);
+			if (choice == "Parts Usage (Summary)") return new RendaFen.MasterParts.PartsUsage_Summary(info, v, mySettings.UseGrayOnPrintouts, o, start, end);
+			return new RendaFen.MasterParts.CostAndRetail(info, v, mySettings.UseGrayOnPrintouts, o, LanraRel.Config.Options.Parts_DoNotUseMarkup(mySettings.dbString, mySettings.glb_LocNow));
+		}
+
 		// the parts labels (Avery 5160) of the part shown: one a serialized piece or stock row at the location
 		private DataDynamics.ActiveReports.ActiveReport MakeLabels()
 		{
@@ -619,6 +906,19 @@ namespace RensaTra.MasterParts
 			c1List_Files.DataSource = myFiles.List_Info((int)myGeneral.PrimaryKey);
 		}
 
+		// Add Photo / Add File: the files chosen are copied into the part's folder of the files location (key "MP")
+		// and kept in MParts_Pics, as the media screen adds them (Files_Add)
+		private void AddPartFiles(bool IsPicture)
+		{
+			if (myGeneral.PartNumber == "") return;
+			SaveInfo();
+			RensaTra.Files.Files_Add add = new RensaTra.Files.Files_Add(mySettings.dbString, MAPPED_DRIVE, "EBisFiles", "MP", IsPicture, false,
+				"MParts_Pics", "caption", "fid", "filename", "not_pic");
+			add.AddFile(myGeneral.PrimaryKey);
+			if (IsPicture) { LoadPhotosList(); tabControl1.SelectedTab = tbPhotos; }
+			else { LoadFileList(); tabControl1.SelectedTab = tbFiles; }
+		}
+
 		private void CheckIfHasMedia()
 		{
 			tbPhotos.Text = "Photos";
@@ -673,30 +973,32 @@ namespace RensaTra.MasterParts
 			LoadInfo();
 		}
 
-		private void c1List_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("The parts list"); }
-		private void c1ListInspect_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("The inspection list"); }
+		private void c1List_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { ShowPartsListView(); }
+		private void c1ListInspect_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { ShowInspectionList(); }
 		private void Preview_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
 		{
-			if (myGeneral.PartNumber == "") return;
-			DataDynamics.ActiveReports.ActiveReport rpt = MakeLabels();
-			if (rpt != null) RensaTra.Reports.ShowReport.Show(rpt, this, "Parts Labels " + myGeneral.PartNumber);
+			string title;
+			DataDynamics.ActiveReports.ActiveReport rpt = MakePrintout(out title);
+			if (rpt != null) RensaTra.Reports.ShowReport.Show(rpt, this, title);
 		}
 		private void c1Print_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
 		{
-			if (myGeneral.PartNumber == "") return;
-			DataDynamics.ActiveReports.ActiveReport rpt = MakeLabels();
+			string title;
+			DataDynamics.ActiveReports.ActiveReport rpt = MakePrintout(out title);
 			if (rpt == null) return;
 			rpt.Run();
 			rpt.Document.Print(true, false);
 		}
-		private void c1Rotables_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Rotables"); }
-		private void c1RequestedStock_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Requested stock"); }
+		// no file says what a rotable holds nor what the requested parts for stock are (README)
+		private void c1Rotables_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { }
+		private void c1RequestedStock_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { }
 		private void c1Supplier_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { ShowPartsList(); }
-		private void c1UpdatePricesObbero_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Obbero price updates"); }
-		private void c1AddPhoto_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Adding photos"); }
-		private void c1AddFile_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Adding files"); }
-		private void cmdPricingInfo_Click(object sender, System.EventArgs e) { NotInBuildYet("Vendor prices"); }
-		private void cmdListFamily_Click(object sender, System.EventArgs e) { NotInBuildYet("The family list"); }
+		// no file says which prices the Obbero service gives (README)
+		private void c1UpdatePricesObbero_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { }
+		private void c1AddPhoto_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { AddPartFiles(true); }
+		private void c1AddFile_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { AddPartFiles(false); }
+		private void cmdPricingInfo_Click(object sender, System.EventArgs e) { ShowVendorPricing(); }
+		private void cmdListFamily_Click(object sender, System.EventArgs e) { ShowFamilyList(); }
 		private void cmdOtherInfo_Click(object sender, System.EventArgs e)
 		{
 			RensaTra.MasterParts.OutsidePartInfo.RetrieveInfo frm = new RensaTra.MasterParts.OutsidePartInfo.RetrieveInfo(mySettings, myGeneral.PartNumber);
@@ -707,10 +1009,11 @@ namespace RensaTra.MasterParts
 		{
 			if (myGeneral.PartNumber == "") return;
 			SaveInfo();
-			if (cmbPartClass.Text == "Serialized") ShowSerials(); else ShowFullStockInfo();
+			if (myGeneral.PartClass == "Serialized") ShowSerials(); else ShowFullStockInfo();
 		}
 		private void cmdViewPartsList_Click(object sender, System.EventArgs e) { ShowPartsList(); }
-		private void lblLostSale_Click(object sender, System.EventArgs e) { NotInBuildYet("The lost sales list"); }
+		// a lost sale keeps only its part and location (MParts_LostSales), which the count beside shows (README)
+		private void lblLostSale_Click(object sender, System.EventArgs e) { }
 		private void lblUsage1_Click(object sender, System.EventArgs e) { tabControl1.SelectedTab = tbInUse; }
 		private void lblUsage2_Click(object sender, System.EventArgs e) { tabControl1.SelectedTab = tbInUse; }
 		private void lblQtyHistory_Click(object sender, System.EventArgs e) { tabControl1.SelectedTab = tbHistory; }
@@ -738,7 +1041,7 @@ namespace RensaTra.MasterParts
 		{
 			if (myGeneral.PartNumber == "") return;
 			SaveInfo();
-			if (cmbPartClass.Text == "Serialized") { ShowSerials(); myFrm_ListSerials.AddSerial(); return; }
+			if (myGeneral.PartClass == "Serialized") { ShowSerials(); myFrm_ListSerials.AddSerial(); return; }
 			string qty = StockAdjustment_AddStk.ShowScreen(myGeneral.PartNumber, "0");
 			double dQty;
 			if (qty == "" || !double.TryParse(qty, out dQty) || dQty == 0) return;
@@ -761,9 +1064,18 @@ namespace RensaTra.MasterParts
 			myFrm_StockAdjust.Select();
 		}
 
+		// Edit Stock Info of the stock adjustment screen: the part's serials window, or its quantity now in stock
+		// (the difference is added as a stock row of the shop)
 		private void StockAdjust_StockChanged(string partnumber)
 		{
-			if (partnumber == myGeneral.PartNumber) LoadStockInfo();
+			ManuallyGotoPart(partnumber);
+			if (myGeneral.PartClass == "Serialized") { ShowSerials(); return; }
+			double now = EBisLib.Records.MasterParts.StockInfo.GetStockInfo(mySettings.dbString, partnumber, mySettings.glb_LocNow, mySettings.Parts_UseIndivInspect).Qty_Stock;
+			string qty = StockAdjustment_AddStk.ShowScreen(partnumber, now.ToString());
+			double dQty;
+			if (qty == "" || !double.TryParse(qty, out dQty) || dQty == now) return;
+			EBisLib.Records.MasterParts.StockInfo.AddStock_NonSN(mySettings.dbString, mySettings.glb_LocNow, partnumber, dQty - now, myGeneral.GeneralCost);
+			LoadStockInfo();
 		}
 
 		private void myFrm_StockAdjust_Closed(object sender, EventArgs e)
@@ -797,7 +1109,56 @@ namespace RensaTra.MasterParts
 			frm.Dispose();
 		}
 
-		private void c1Transfer_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { NotInBuildYet("Stock transfers"); }
+		// Transfer Inventory: sends stock of the part shown to another location, or prints the transfers (PrintOptions_TransferReport, 007's Transfer)
+		private void c1Transfer_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
+		{
+			SaveInfo();
+			System.Collections.ArrayList choices = new System.Collections.ArrayList();
+			choices.Add("Transfer Stock of This Part");
+			choices.Add("Transfer Inventory Report");
+			string choice = RensaTra.MultiUse.SelectPrintout.ShowSelectPrintout(choices, "Transfer Stock of This Part");
+			if (choice == "Transfer Inventory Report") PrintTransferReport();
+			else if (choice == "Transfer Stock of This Part") TransferStock();
+		}
+
+		private void TransferStock()
+		{
+			if (myGeneral.PartNumber == "") return;
+			if (myGeneral.PartClass == "Serialized")
+			{
+				MessageBox.Show(this, "Serialized parts are moved by their serial numbers (View Details).", "Transfer Stock");
+				return;
+			}
+			System.Data.DataTable locs = LanraRel.Config.Company_MLocations.ListAllCompanies(mySettings.dbString);
+			for (int i = locs.Rows.Count - 1; i >= 0; i--) if (locs.Rows[i][0].ToString() == mySettings.glb_LocNow) locs.Rows.RemoveAt(i);
+			string to = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen("Transfer Stock of " + myGeneral.PartNumber, "Send To Location", "", false, locs, true);
+			if (to == "" || to == mySettings.glb_LocNow) return;
+			double now = EBisLib.Records.MasterParts.StockInfo.GetStockInfo(mySettings.dbString, myGeneral.PartNumber, mySettings.glb_LocNow, mySettings.Parts_UseIndivInspect).Qty_Stock;
+			double[] qty = ObreRa.MultiUse.EnterName.ShowScreen_Number("Transfer Stock of " + myGeneral.PartNumber, "Qty to Send (" + now.ToString("n") + " in stock)", "1", true);
+			if (qty[0] == -1 || qty[1] <= 0) return;
+			if (qty[1] > now)
+			{
+				MessageBox.Show(this, "There are only " + now.ToString("n") + " in stock here.", "Transfer Stock");
+				return;
+			}
+			string reason = ObreRa.MultiUse.EnterName.ShowScreen("Transfer Stock of " + myGeneral.PartNumber, "Reason");
+			EBisLib.Records.MasterParts.StockInfo.TransferStock(mySettings.dbString, myGeneral.PartNumber, mySettings.glb_LocNow, to, qty[1], myGeneral.GeneralCost, reason, mySettings.strUserName);
+			LoadStockInfo();
+		}
+
+		private void PrintTransferReport()
+		{
+			stctTransferInventoryReport st = PrintOptions_TransferReport.ShowScreen();
+			if (!st.Continue) return;
+			System.Data.DataTable dt = EBisLib.Records.MasterParts.Reports.Reports.TransferInventory(mySettings.dbString, st.UseRange, st.StartDate, st.EndDate);
+			if (dt.Rows.Count == 0)
+			{
+				MessageBox.Show(this, "There are no transfers to print.", "Transfer Inventory Report");
+				return;
+			}
+			EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, "Transfer Inventory Report" + (st.UseRange ? " (" + st.StartDate + " to " + st.EndDate + ")" : ""));
+			RensaTra.Reports.ShowReport.Show(new RendaFen.MasterParts.Transfer(info, dt, mySettings.UseGrayOnPrintouts, st.SortBy_SendTo), this, info.ReportName);
+		}
 
 		private TextBoxBase FocusedTextBox()
 		{
@@ -851,7 +1212,17 @@ namespace RensaTra.MasterParts
 			myGeneral.ManualRetail = NumberOf(c1ManualRetail);
 			UpdatePricingCalculations();
 		}
-		private void cmdManMark_DoAll_Click(object sender, System.EventArgs e) { NotInBuildYet("Markup of every part"); }
+		// Do All: the retail price of every part from its cost and the markup entered
+		private void cmdManMark_DoAll_Click(object sender, System.EventArgs e)
+		{
+			if (!myGeneral.CanEdit) { ShowErrorMessage.ShowProperMessage("sec102", "2608", ""); return; }
+			double markup = NumberOf(c1ManualMarkup);
+			if (MessageBox.Show(this, "Set the retail price of every part to its cost plus " + markup + "%?", "Markup Margin", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) return;
+			SaveInfo();
+			EBisLib.Records.MasterParts.General.SetRetail_FromMarkup_AllParts(mySettings.dbString, markup);
+			myGeneral.Load(myGeneral.PartNumber);
+			LoadInfo(true);
+		}
 
 		private void c1ReorderVendor_Leave(object sender, System.EventArgs e) { if (!mflgLoading && myGen_PerLoc != null) myGen_PerLoc.Reorder_Vendor = c1ReorderVendor.Text; }
 		private void c1ReorderVendor_SelChange(object sender, System.ComponentModel.CancelEventArgs e) { if (!mflgLoading) myGen_PerLoc.Reorder_Vendor = c1ReorderVendor.Text; }

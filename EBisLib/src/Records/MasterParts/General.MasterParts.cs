@@ -42,8 +42,9 @@ namespace EBisLib.Records.MasterParts
 		}
 
 		/// <summary>
-		/// The stock count list of a location: id, part number, description, supplier, quantity, general
-		/// location, the date the quantity was last marked OK and the quantity on other locations. The
+		/// The stock count list of a location: id, part number, description, supplier, class, general
+		/// location, the shop's own quantity (stock rows and serialized pieces), the quantity on other locations
+		/// and the date the quantity was last marked OK. The
 		/// filters (general location range, part number range, supplier) apply when their box is checked;
 		/// QtyOKSince (a date) keeps the parts not marked OK since then; ValidQtyOnly keeps parts with stock.
 		/// </summary>
@@ -53,10 +54,14 @@ namespace EBisLib.Records.MasterParts
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
-			string sql = "SELECT m.id, m.part_number as [Part Number], m.descrip as [Description], isnull(m.supplier,'') as [Supplier], "
-				+ "isnull((SELECT SUM(s.qty) FROM MParts_Stock s WHERE s.part_number = m.part_number AND s.loc_id = @loc_id AND (s.cust_id IS NULL OR s.cust_id = '')),0) as [Qty], "
-				+ "isnull(p.general_location,'') as [Location], p.qty_ok_date as [Qty OK], "
-				+ "isnull((SELECT SUM(s.qty) FROM MParts_Stock s WHERE s.part_number = m.part_number AND s.loc_id <> @loc_id AND (s.cust_id IS NULL OR s.cust_id = '')),0) as [Other] "
+			// the screen reads its columns by position: 1 part number, 3 supplier, 4 class, 5 general location, 6 and 7 quantities
+			string sql = "SELECT m.id, m.part_number as [Part Number], m.descrip as [Description], isnull(m.supplier,'') as [Supplier], isnull(m.class,'') as [Class], "
+				+ "isnull(p.general_location,'') as [Location], "
+				+ "isnull((SELECT SUM(s.qty) FROM MParts_Stock s WHERE s.part_number = m.part_number AND s.loc_id = @loc_id AND s.cust_id = 'Stock'),0) "
+				+ "+ (SELECT COUNT(*) FROM MParts_Serial r WHERE r.part_number = m.part_number AND r.loc_id = @loc_id AND r.cust_id = 'Stock') as [Qty], "
+				+ "isnull((SELECT SUM(s.qty) FROM MParts_Stock s WHERE s.part_number = m.part_number AND s.loc_id <> @loc_id AND s.cust_id = 'Stock'),0) "
+				+ "+ (SELECT COUNT(*) FROM MParts_Serial r WHERE r.part_number = m.part_number AND r.loc_id <> @loc_id AND r.cust_id = 'Stock') as [Other], "
+				+ "p.qty_ok_date as [Qty OK] "
 				+ "FROM MParts m LEFT JOIN MParts_PerLoc p ON p.part_number = m.part_number AND p.loc_id = @loc_id WHERE 1 = 1";
 			if (UseLocation && (LocationStart ?? "") != "")
 			{
@@ -83,11 +88,70 @@ namespace EBisLib.Records.MasterParts
 			}
 			if (ValidQtyOnly)
 			{
-				sql += " AND EXISTS (SELECT 1 FROM MParts_Stock s WHERE s.part_number = m.part_number AND s.loc_id = @loc_id AND s.qty > 0)";
+				sql += " AND (EXISTS (SELECT 1 FROM MParts_Stock s WHERE s.part_number = m.part_number AND s.loc_id = @loc_id AND s.cust_id = 'Stock' AND s.qty > 0)"
+					+ " OR EXISTS (SELECT 1 FROM MParts_Serial r WHERE r.part_number = m.part_number AND r.loc_id = @loc_id AND r.cust_id = 'Stock'))";
 			}
 			DataTable dt = AccessSP.Manual_Query_DataSet(dbString, sql + " ORDER BY m.part_number", cmd).Tables[0];
 			cmd.Dispose();
 			return dt;
+		}
+
+		/// <summary>
+		/// The master parts list of a location (its list window): id, part number, description, class, supplier,
+		/// the shop's own quantity there (stock rows and serialized pieces) and its general location; by part number.
+		/// </summary>
+		public static DataTable ListMasterParts(string dbString, string LocationID)
+		{
+			return ListMasterParts(dbString, LocationID, null);
+		}
+
+		/// <summary>The parts of a family (MParts.family) in the columns of ListMasterParts (the family list window).</summary>
+		public static DataTable ListMasterParts_Family(string dbString, string LocationID, string Family)
+		{
+			return ListMasterParts(dbString, LocationID, Family ?? "");
+		}
+
+		private static DataTable ListMasterParts(string dbString, string LocationID, string Family)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			if (Family != null) cmd.Parameters.AddWithValue("@family", Family);
+			DataTable dt = AccessSP.Manual_Query_DataSet(dbString, "SELECT m.id, m.part_number as [Part Number], isnull(m.descrip,'') as [Description], isnull(m.class,'') as [Class], "
+				+ "isnull(m.supplier,'') as [Supplier], "
+				+ "isnull((SELECT SUM(s.qty) FROM MParts_Stock s WHERE s.part_number = m.part_number AND s.loc_id = @loc_id AND s.cust_id = 'Stock'),0) "
+				+ "+ (SELECT COUNT(*) FROM MParts_Serial r WHERE r.part_number = m.part_number AND r.loc_id = @loc_id AND r.cust_id = 'Stock') as [Qty], "
+				+ "isnull(p.general_location,'') as [Location] "
+				+ "FROM MParts m LEFT JOIN MParts_PerLoc p ON p.part_number = m.part_number AND p.loc_id = @loc_id"
+				+ (Family != null ? " WHERE m.family = @family" : "") + " ORDER BY m.part_number", cmd).Tables[0];
+			cmd.Dispose();
+			return dt;
+		}
+
+		/// <summary>
+		/// The shop's stock rows of a location by their inspection (the list by inspection info): the part's id, part number,
+		/// description, lot, P/O, vendor, received, shelf life, condition, qty; by part number.
+		/// </summary>
+		public static DataTable ListByInspectionInfo(string dbString, string LocationID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			DataTable dt = AccessSP.Manual_Query_DataSet(dbString, "SELECT m.id, s.part_number as [Part Number], isnull(m.descrip,'') as [Description], isnull(s.lot,'') as [Lot], "
+				+ "isnull(s.inspect_po,'') as [P/O], isnull(s.inspect_vendor,'') as [Vendor], s.inspect_date as [Received], isnull(s.shelf_life,'') as [Shelf Life], "
+				+ "isnull(s.condition,'') as [Condition], s.qty as [Qty] "
+				+ "FROM MParts_Stock s JOIN MParts m ON m.part_number = s.part_number WHERE s.loc_id = @loc_id AND s.cust_id = 'Stock' AND s.qty <> 0 ORDER BY s.part_number, s.id", cmd).Tables[0];
+			cmd.Dispose();
+			return dt;
+		}
+
+		/// <summary>Sets the retail price of every part to its cost plus Markup percent (the manual markup's Do All); returns how many parts.</summary>
+		public static int SetRetail_FromMarkup_AllParts(string dbString, double Markup)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@markup", Markup);
+			AccessSP.Manual_Query(dbString, "UPDATE MParts SET general_retail = round(general_cost * (1 + @markup / 100), 2)", cmd);
+			int n = Convert.ToInt32(AccessSP.Manual_Query_DataSet(dbString, "SELECT COUNT(*) FROM MParts", null).Tables[0].Rows[0][0]);
+			cmd.Dispose();
+			return n;
 		}
 
 		/// <summary>The stock count list of a location without filters (the columns of ListStockAdjustmentList_v2).</summary>

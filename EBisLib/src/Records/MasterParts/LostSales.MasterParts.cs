@@ -64,6 +64,25 @@ namespace EBisLib.Records.MasterParts
 			EBisLib.Security.Security_Base.LogToIntegrationTable(dbString, "mparts_stock", "", PartNumber, Qty.ToString(), Cost.ToString(), "", "", 1, LocationID, "", false);
 		}
 
+		/// <summary>
+		/// Sends Qty of the shop's stock of a part from one location to another: a stock row of -Qty at the one, of Qty
+		/// (at the part's cost) at the other, and the transfer logged in MParts_Transfer with its reason and user.
+		/// </summary>
+		public static void TransferStock(string dbString, string PartNumber, string FromLocationID, string ToLocationID, double Qty, double Cost, string Reason, string UserName)
+		{
+			AddStock_NonSN(dbString, FromLocationID, PartNumber, -Qty, Cost);
+			AddStock_NonSN(dbString, ToLocationID, PartNumber, Qty, Cost);
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			cmd.Parameters.AddWithValue("@from_loc", FromLocationID ?? "");
+			cmd.Parameters.AddWithValue("@to_loc", ToLocationID ?? "");
+			cmd.Parameters.AddWithValue("@qty", Qty);
+			cmd.Parameters.AddWithValue("@reason", Reason ?? "");
+			cmd.Parameters.AddWithValue("@username", UserName ?? "");
+			AccessSP.Manual_Query(dbString, "INSERT INTO MParts_Transfer (part_number, from_loc, to_loc, qty, reason, username, date_log) VALUES (@part_number, @from_loc, @to_loc, @qty, @reason, @username, getdate())", cmd);
+			cmd.Dispose();
+		}
+
 		/// <summary>Marks the part's quantity at the location as counted and right today (MParts_PerLoc.qty_ok_date).</summary>
 		public static void MarkQtyOK(string dbString, string LocationID, string PartNumber)
 		{
@@ -147,6 +166,34 @@ namespace EBisLib.Records.MasterParts
 			int retval = Convert.ToInt32(AccessSP.Manual_Query_DataSet(dbString, "SELECT COUNT(*) FROM MParts_VendorPricing WHERE part_number = @part_number", cmd).Tables[0].Rows[0][0]);
 			cmd.Dispose();
 			return retval;
+		}
+
+		/// <summary>The prices vendors quote for a part: id, Vendor, Price; by vendor.</summary>
+		public static System.Data.DataTable ListPrices(string dbString, string PartNumber)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			System.Data.DataTable t = AccessSP.Manual_Query_DataSet(dbString, "SELECT id, isnull(vendor,'') as [Vendor], price as [Price] FROM MParts_VendorPricing WHERE part_number = @part_number ORDER BY vendor", cmd).Tables[0];
+			cmd.Dispose();
+			return t;
+		}
+
+		public static void AddPrice(string dbString, string PartNumber, string Vendor, double Price)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			cmd.Parameters.AddWithValue("@vendor", Vendor ?? "");
+			cmd.Parameters.AddWithValue("@price", Price);
+			AccessSP.Manual_Query(dbString, "INSERT INTO MParts_VendorPricing (part_number, vendor, price) VALUES (@part_number, @vendor, @price)", cmd);
+			cmd.Dispose();
+		}
+
+		public static void DeletePrice(string dbString, long ID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@id", ID);
+			AccessSP.Manual_Query(dbString, "DELETE FROM MParts_VendorPricing WHERE id = @id", cmd);
+			cmd.Dispose();
 		}
 	}
 }
