@@ -51,6 +51,14 @@ namespace POTests
 					Field<Control>(f, name == "EnterName" ? "txtInfo" : "c1Vendor").Text = answers.Dequeue();
 					f.BeginInvoke((MethodInvoker)delegate { Click(f, name == "EnterName" ? "cmdAdd" : "cmdContinue"); busy.Remove(f); });
 				}
+				else if (name == "SelectPrintout")
+				{
+					// the printout named next, else Cancel (no arrived-part labels)
+					busy.Add(f);
+					bool pick = answers != null && answers.Count > 0;
+					if (pick) Field<ComboBox>(f, "cmbList").Text = answers.Dequeue();
+					f.BeginInvoke((MethodInvoker)delegate { Click(f, pick ? "cmdContinue" : "cmdCancel"); busy.Remove(f); });
+				}
 				else if (name == "PartialShipment" && ship != null)
 				{
 					busy.Add(f);
@@ -145,7 +153,7 @@ namespace POTests
 			Assert.Equal(2050, Convert.ToDouble(Field<C1.Win.C1Input.C1NumericEdit>(po, "c1PartsSubtotal").Value));
 
 			// the printout in the preview
-			Click(po, "c1Preview");
+			Driving(() => Click(po, "c1Preview"), new Queue<string>(new[] { "Purchase Order" }), null, null);
 			RensaTra.Reports.Preview preview = null;
 			foreach (Form f in Application.OpenForms)
 				if (f is RensaTra.Reports.Preview) preview = (RensaTra.Reports.Preview)f;

@@ -959,8 +959,11 @@ namespace RensaTra.Admin
 		{
 			System.Collections.ArrayList objList = new ArrayList();
 			objList = EBisLib.Customize.Reports.ListAllReports.ListReports(mySettings.dbString, EBisLib.Records.EBis_Sections.POTotals);
+			objList.InsertRange(0, new string[] { "Outstanding Parts (By Vendor)", "Outstanding Parts (By Destination)", "Outstanding Service (By Destination)", "Open Ordered P/Os" });
 			string strPrintout = RensaTra.MultiUse.SelectPrintout.ShowSelectPrintout(objList);
-			if(strPrintout != "")
+			if(objList.IndexOf(strPrintout) >= 0 && objList.IndexOf(strPrintout) < 4)
+				PrintPOList(PrintDirectly, strPrintout);
+			else if(strPrintout != "")
 			{
 				EBisLib.Reports.EBisReportInfo objInfo = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, strPrintout);
 				EBisLib.Customize.Reports.Designer_Overview objOverview = new EBisLib.Customize.Reports.Designer_Overview(mySettings.dbString);
@@ -976,6 +979,33 @@ namespace RensaTra.Admin
 				{
 					RensaTra.Reports.ShowReport.Show(report, this, strPrintout);
 				}
+			}
+		}
+
+		/// <summary>
+		/// The location's P/O lists: the parts still to arrive by vendor (the specific vendor only, when one is
+		/// entered) or by destination, the service items by destination, and the P/Os ordered.
+		/// </summary>
+		private void PrintPOList(bool PrintDirectly, string ReportName)
+		{
+			EBisLib.Reports.EBisReportInfo objInfo = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, ReportName);
+			DataDynamics.ActiveReports.ActiveReport report;
+			if(ReportName == "Outstanding Parts (By Vendor)")
+				report = new RendaFen.PO.Parts.Outstanding_ByVendor(objInfo, mySettings.UseGrayOnPrintouts, c1Vendor.Text);
+			else if(ReportName == "Outstanding Parts (By Destination)")
+				report = new RendaFen.PO.Parts.Outstanding_ByDestination(objInfo, mySettings.UseGrayOnPrintouts);
+			else if(ReportName == "Outstanding Service (By Destination)")
+				report = new RendaFen.PO.Service.Outstanding_ByDestination_S(objInfo, mySettings.UseGrayOnPrintouts);
+			else
+				report = new RendaFen.PO.List_OpenOrdered(objInfo, mySettings.glb_ViewAll, mySettings.UseGrayOnPrintouts, EBisLib.Records.PO.PO_Overview.List_OpenOrdered(mySettings.dbString, mySettings.glb_LocNow, mySettings.glb_ViewAll));
+			if(PrintDirectly == true)
+			{
+				report.Run();
+				report.Document.Print(true, false);
+			}
+			else
+			{
+				RensaTra.Reports.ShowReport.Show(report, this, ReportName);
 			}
 		}
 

@@ -195,8 +195,10 @@ namespace RensaTra.PO
 				s.Condition = "";
 				s.Cost = part.Price;
 				s.Retail = 0;
+				s.PrintLabels = AskArrivedLabelStock();
 				PartialShipment frm = new PartialShipment(mySettings, s, myOv, part, myLastCurrency, strDefaultCurrencyName);
 				frm.Added_PartToDestination += new AddedPartToDestination(PartsAddedToDestination);
+				frm.Print_SingleLabel += new EBisLib.Records.PO.Parts.PrintSingleLabel(PrintArrivedPartLabel);
 				frm.ShowDialog(this);
 				frm.Added_PartToDestination -= new AddedPartToDestination(PartsAddedToDestination);
 				frm.Dispose();
@@ -220,10 +222,23 @@ namespace RensaTra.PO
 		#endregion
 
 		#region Printing
+		/// <summary>The printouts of the P/O: the purchase order or the price request to the vendor; the last one chosen is offered first.</summary>
 		private DataDynamics.ActiveReports.ActiveReport MakePrintout()
 		{
+			System.Collections.ArrayList reports = new System.Collections.ArrayList();
+			reports.Add("Purchase Order");
+			reports.Add("Price Request");
+			string name = RensaTra.MultiUse.SelectPrintout.ShowSelectPrintout(reports, strPreviousReport);
+			if (name == "") return null;
+			strPreviousReport = name;
 			SaveInfo();
 			EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, strPreviousReport);
+			if (name == "Price Request")
+			{
+				if (bIsService)
+					return new RendaFen.PO.Service.PO_Printout_S_PriceRequest(info, loadedPOID, true, true, true, true, mySettings.UseGrayOnPrintouts, mySettings.DefaultLCID, true);
+				return new RendaFen.PO.Parts.PO_Printout_PriceRequest(info, loadedPOID, true, true, true, true, mySettings.UseGrayOnPrintouts, mySettings.DefaultLCID, true, true);
+			}
 			if (bIsService)
 				return new RendaFen.PO.Service.PO_Printout_S(info, loadedPOID, true, true, true, false, mySettings.UseGrayOnPrintouts, mySettings.DefaultLCID, false, false);
 			return new RendaFen.PO.Parts.PO_Printout(info, loadedPOID, true, true, true, false, mySettings.UseGrayOnPrintouts, mySettings.DefaultLCID, false, true, false);
@@ -232,13 +247,16 @@ namespace RensaTra.PO
 		private void c1Preview_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
 		{
 			if (loadedPOID == 0) return;
-			RensaTra.Reports.ShowReport.Show(MakePrintout(), this, "Purchase Order " + myOv.PurchaseOrderNumber);
+			DataDynamics.ActiveReports.ActiveReport rpt = MakePrintout();
+			if (rpt == null) return;
+			RensaTra.Reports.ShowReport.Show(rpt, this, strPreviousReport + " " + myOv.PurchaseOrderNumber);
 		}
 
 		private void c1Print_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
 		{
 			if (loadedPOID == 0) return;
 			DataDynamics.ActiveReports.ActiveReport rpt = MakePrintout();
+			if (rpt == null) return;
 			rpt.Run();
 			rpt.Document.Print(true, false);
 		}
