@@ -478,6 +478,15 @@ namespace RensaTra.Customers
 						rptInfo.ReportName = "Compliance Items: " + reg;
 						rpt = new RendaFen.Customers.Compliance_Inspection(rptInfo, EBisLib.Records.Customers.Compliance.Inspection.Report_Inspections(mySettings.dbString, reg), mySettings.UseGrayOnPrintouts, false, false, false);
 						break;
+					case "Aircraft Record":
+						if (!myACRec.DidFindRecord || myACRec.RegistrationNumber == "")
+						{
+							MessageBox.Show(this, "Please select an aircraft of this customer first.", "Aircraft Record");
+							break;
+						}
+						rptInfo.ReportName = "Aircraft Record: " + myACRec.RegistrationNumber;
+						rpt = CustomerRecordReport(rptInfo, myACRec.EngineType);
+						break;
 					case "Email Addresses":
 						Start_GetEmailAddresses();
 						break;
@@ -509,12 +518,26 @@ namespace RensaTra.Customers
 			reports.Add("Master List");
 			reports.Add("Upcoming Maintenance (All)");
 			reports.Add("Compliance Reports");
+			reports.Add("Aircraft Record");
 			reports.Add("Email Addresses");
 			reports.Add("Billing Summary");
 			string name = RensaTra.MultiUse.SelectPrintout.ShowSelectPrintout(reports);
 			RefreshScreen();
 			if (name != "")
 				HandlePrinting(Preview, name);
+		}
+
+		/// <summary>The record of the aircraft shown and its customer, on the form of its engine type (a twin on the single's).</summary>
+		private DataDynamics.ActiveReports.ActiveReport CustomerRecordReport(EBisLib.Reports.EBisReportInfo rptInfo, string EngineType)
+		{
+			DataSet ds = EBisLib.Records.Customers.Reports.Reports.CustomerRecord(mySettings.dbString, myCustRec.Name, myACRec.RegistrationNumber, EngineType == "Helicopter");
+			switch (EngineType)
+			{
+				case "Helicopter": return new RendaFen.Customers.CustRec_Heli(rptInfo, ds, mySettings.UseGrayOnPrintouts, myCustRec.Name, myACRec.RegistrationNumber);
+				case "Jet": return new RendaFen.Customers.CustRec_Jet(rptInfo, ds, mySettings.UseGrayOnPrintouts, myCustRec.Name, myACRec.RegistrationNumber);
+				case "Turbine": return new RendaFen.Customers.CustRec_Turbine(rptInfo, ds, mySettings.UseGrayOnPrintouts, myCustRec.Name, myACRec.RegistrationNumber);
+				default: return new RendaFen.Customers.CustRec_Single(rptInfo, ds, mySettings.UseGrayOnPrintouts, myCustRec.Name, myACRec.RegistrationNumber);
+			}
 		}
 
 		private void ShowBillingSummary()

@@ -1,0 +1,77 @@
+// The customer screen's Aircraft Record printout (issue 28): the aircraft shown, on the form of its engine type,
+// against a catalog made by 010.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using StartupTests;
+using Xunit;
+
+namespace CustomersTests
+{
+	public class AircraftRecordTests : IClassFixture<StartupDb>
+	{
+		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+		private readonly StartupDb db;
+
+		public AircraftRecordTests(StartupDb db)
+		{
+			this.db = db;
+		}
+
+		static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, ANY).GetValue(o); }
+		static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, ANY).Invoke(o, args); }
+
+		// The texts of the last preview's pages (through its PDF export), and the preview closed.
+		static List<string> TakePreview()
+		{
+			Form preview = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "Preview");
+			object viewer = preview.GetType().GetField("arViewer", ANY).GetValue(preview);
+			DataDynamics.ActiveReports.Document.Document doc = (DataDynamics.ActiveReports.Document.Document)viewer.GetType().GetProperty("Document").GetValue(viewer, null);
+			MemoryStream ms = new MemoryStream();
+			new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(doc, ms);
+			preview.Close();
+			preview.Dispose();
+			string pdf = Encoding.GetEncoding("iso-8859-1").GetString(ms.ToArray());
+			return Regex.Matches(pdf, @"\(((?:\\.|[^\\)])*)\) Tj").Cast<Match>().Select(m => Regex.Replace(m.Groups[1].Value, @"\\(.)", "$1")).ToList();
+		}
+
+		[Fact]
+		public void AircraftRecord_Twin_OnTheSinglesForm_WithCylinders_Jet_OnItsOwn()
+		{
+			db.Exec("INSERT INTO Customers (name, city, inactive, address) VALUES ('Twin Air Charter', 'Enid', 0, '9 Ramp Rd')");
+			db.Exec("INSERT INTO Aircraft (nnumber, make, model, year, serial, eng_type) VALUES ('N55TW', 'Beech', 'Baron', '1978', 'TH-901', 'Twin'), ('N77JT', 'Cessna', 'Citation', '2001', '560-77', 'Jet')");
+			db.Exec("INSERT INTO AC_Owner (fid, nnumber) SELECT id, 'N55TW' FROM Customers WHERE name = 'Twin Air Charter'");
+			db.Exec("INSERT INTO AC_Owner (fid, nnumber) SELECT id, 'N77JT' FROM Customers WHERE name = 'Twin Air Charter'");
+			db.Exec("INSERT INTO Aircraft_Maint (nnumber, is_wo, ac_tt, eng_model_l, next_annual) VALUES ('N55TW', 0, '4210.5', 'IO-520-C', '2027-03-01'), ('N77JT', 0, '1880', '', NULL)");
+			db.Exec("INSERT INTO Aircraft_Compressions (nnumber, comp_date, eng_a, a1, a2) VALUES ('N55TW', '2026-11-02', 'L', '74/80', '76/80')");
+
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			main.mySettings = new RensaTra.Settings();
+			main.mySettings.dbString = db.dbString;
+			main.mySettings.strUserName = "admin";
+			RensaTra.Customers.CustomerInfo ci = new RensaTra.Customers.CustomerInfo(main.mySettings);
+			ci.GotoRegistrationNumber("N55TW");
+			Call(ci, "HandlePrinting", true, "Aircraft Record");
+			List<string> twin = TakePreview();
+			Assert.Contains("Twin Air Charter (Reg. Number: N55TW)", twin);
+			Assert.Contains("IO-520-C", twin);
+			Assert.Contains("74/80", twin);
+			Assert.Contains("Cyl:", twin);
+
+			ci.GotoRegistrationNumber("N77JT");
+			Call(ci, "HandlePrinting", true, "Aircraft Record");
+			List<string> jet = TakePreview();
+			Assert.Contains("Twin Air Charter (Reg. Number: N77JT)", jet);
+			Assert.Contains("Eng. #1 Model No.", jet);
+			Assert.DoesNotContain("Cyl:", jet);
+			ci.Close();
+			ci.Dispose();
+			main.Dispose();
+		}
+	}
+}
