@@ -20,6 +20,7 @@ namespace RensaTra.Admin
 		private DateTimePicker dtFrom;
 		private DateTimePicker dtTo;
 		private ComboBox cmbType;
+		private ComboBox cmbPrintout;
 		private Button cmdPreview;
 		private Button cmdPrint;
 		private Button cmdExported;
@@ -38,6 +39,8 @@ namespace RensaTra.Admin
 			InitializeComponent();
 			cmbType.Items.AddRange(new object[] { "Work Orders & Repair Orders", "Work Orders", "Repair Orders" });
 			cmbType.SelectedIndex = 0;
+			cmbPrintout.Items.AddRange(new object[] { "Totals", "Technician Grouping" });
+			cmbPrintout.SelectedIndex = 0;
 			if (mySettings.IsMotorCycle)
 			{
 				cmbType.Items.Clear();
@@ -54,13 +57,14 @@ namespace RensaTra.Admin
 			this.dtFrom = new DateTimePicker();
 			this.dtTo = new DateTimePicker();
 			this.cmbType = new ComboBox();
+			this.cmbPrintout = new ComboBox();
 			this.cmdPreview = new Button();
 			this.cmdPrint = new Button();
 			this.cmdExported = new Button();
 			this.cmdOTCTotals = new Button();
 			this.cmdPOTotals = new Button();
 			this.cmdClose = new Button();
-			Label lblFrom = new Label(), lblTo = new Label(), lblType = new Label();
+			Label lblFrom = new Label(), lblTo = new Label(), lblType = new Label(), lblPrintout = new Label();
 
 			lblType.Text = "Show:";
 			lblType.SetBounds(12, 15, 60, 18);
@@ -112,9 +116,15 @@ namespace RensaTra.Admin
 			this.cmdClose.SetBounds(216, 160, 96, 24);
 			this.cmdClose.Click += new EventHandler(this.cmdClose_Click);
 
+			lblPrintout.Text = "Printout:";
+			lblPrintout.SetBounds(12, 195, 60, 18);
+			this.cmbPrintout.Name = "cmbPrintout";
+			this.cmbPrintout.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.cmbPrintout.SetBounds(76, 192, 220, 21);
+			this.Controls.AddRange(new Control[] { lblPrintout, this.cmbPrintout });
 			this.Controls.AddRange(new Control[] { lblType, this.cmbType, this.optAllDates, this.optRange, lblFrom, this.dtFrom, lblTo, this.dtTo,
 				this.cmdPreview, this.cmdPrint, this.cmdExported, this.cmdOTCTotals, this.cmdPOTotals, this.cmdClose });
-			this.ClientSize = new Size(324, 196);
+			this.ClientSize = new Size(324, 224);
 			this.Font = new Font("Tahoma", 8.25F);
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
@@ -173,8 +183,12 @@ namespace RensaTra.Admin
 			DataTable dt;
 			try
 			{
-				dt = EBisLib.Records.WO.Overview.Totals_WOROs(mySettings.dbString, mySettings.glb_LocNow, mySettings.UsingCompany, optRange.Checked,
-					dtFrom.Value, dtTo.Value, OrderType(), mySettings.glb_LocType);
+				if (cmbPrintout.Text == "Technician Grouping")
+					dt = EBisLib.Records.WO.Overview.Totals_TechGrouping(mySettings.dbString, mySettings.glb_LocNow, mySettings.UsingCompany, optRange.Checked,
+						dtFrom.Value, dtTo.Value, OrderType(), mySettings.glb_LocType);
+				else
+					dt = EBisLib.Records.WO.Overview.Totals_WOROs(mySettings.dbString, mySettings.glb_LocNow, mySettings.UsingCompany, optRange.Checked,
+						dtFrom.Value, dtTo.Value, OrderType(), mySettings.glb_LocType);
 			}
 			finally
 			{
@@ -188,7 +202,14 @@ namespace RensaTra.Admin
 			string title = cmbType.Text + " Totals" + (optRange.Checked ? ": " + dtFrom.Value.ToShortDateString() + " - " + dtTo.Value.ToShortDateString() : ": All Dates");
 			EBisLib.Reports.EBisReportInfo oReportInfo = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, "");
 			oReportInfo.ReportName = title;
-			RendaFen.WO.Totals.GeneralTotals2 rpt = new RendaFen.WO.Totals.GeneralTotals2(oReportInfo, dt, mySettings.UseGrayOnPrintouts);
+			DataDynamics.ActiveReports.ActiveReport rpt;
+			if (cmbPrintout.Text == "Technician Grouping")
+			{
+				oReportInfo.ReportName = title = cmbType.Text + " Technician Grouping" + title.Substring(title.IndexOf(':'));
+				rpt = new RendaFen.WO.Totals.TechGrouping(oReportInfo, dt, mySettings.UseGrayOnPrintouts);
+			}
+			else
+				rpt = new RendaFen.WO.Totals.GeneralTotals2(oReportInfo, dt, mySettings.UseGrayOnPrintouts);
 			if (PrintDirectly)
 			{
 				rpt.Run();
