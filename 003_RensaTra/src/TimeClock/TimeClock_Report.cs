@@ -13,6 +13,8 @@ namespace RensaTra.TimeClock
 	{
 		private const string RPT_LOG = "Time Clock Log";
 		private const string RPT_HOURS = "Hours Worked (One Employee)";
+		private const string RPT_WORK = "Time Clock vs. Work (One Employee)";
+		private const string RPT_TIME = "Time Comparison (One Employee)";
 
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.ComboBox cmbReport;
@@ -32,7 +34,7 @@ namespace RensaTra.TimeClock
 		{
 			InitializeComponent();
 			mySettings = settings;
-			cmbReport.Items.AddRange(new object[] { RPT_LOG, RPT_HOURS });
+			cmbReport.Items.AddRange(new object[] { RPT_LOG, RPT_HOURS, RPT_WORK, RPT_TIME });
 			cmbReport.SelectedIndex = 0;
 			DataTable users = LanraRel.Config.Users.List_TimeClockUsers(mySettings.dbString, mySettings.glb_LocNow, mySettings.glb_ViewAll, false);
 			DataRow all = users.NewRow();
@@ -167,6 +169,16 @@ namespace RensaTra.TimeClock
 				{
 					MessageBox.Show(this, "Please select an employee.");
 					return null;
+				}
+				if (cmbReport.Text == RPT_WORK || cmbReport.Text == RPT_TIME)
+				{
+					// the employee's time clock time beside the work logged on orders, day by day
+					EBisLib.Reports.EBisReportInfo cmpInfo = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, (cmbReport.Text == RPT_WORK ? "Time Clock vs. Work: " : "Time Comparison: ") + employee + " " + range);
+					DataSet ds = EBisLib.Records.TimeClock.TimeClock.WorkComparison(mySettings.dbString, Convert.ToInt64(cmbEmployee.SelectedValue), dtFrom.Value, dtTo.Value);
+					reportName = cmpInfo.ReportName;
+					if (cmbReport.Text == RPT_WORK)
+						return new RendaFen.TimeClock.WorkCompare(cmpInfo, ds, mySettings.UseGrayOnPrintouts, Convert.ToInt64(cmbEmployee.SelectedValue));
+					return new RendaFen.TimeClock.TimeComparison(cmpInfo, ds.Tables[0]);
 				}
 				EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, "Hours Worked: " + employee + " " + range);
 				rpt = new RendaFen.TimeClock.Individual(info, EBisLib.Records.TimeClock.TimeClock.ListIndividual(mySettings.dbString, Convert.ToInt64(cmbEmployee.SelectedValue), dtFrom.Value, dtTo.Value), mySettings.UseGrayOnPrintouts, mySettings.TimeClock_UseJobCodes);
