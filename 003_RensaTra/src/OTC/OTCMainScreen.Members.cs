@@ -555,9 +555,14 @@ namespace RensaTra.OTC
 			{
 				myOv.SaveTotals();
 				EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, "OTC Invoice");
+				// a company logo across the page (the super long logo) prints on the invoice laid out for it
+				if (info.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo)
+					return new RendaFen.OTC.Invoice_OTC_SuperLongLogo(info, myOv.PrimaryKey, !mySettings.OTC_ShowLinkedPO, false, mySettings.UseGrayOnPrintouts, CurrencyLCID(), mySettings.Parts_OTCPO_UseLineNumbers);
 				return new RendaFen.OTC.Invoice_OTC(info, myOv.PrimaryKey, !mySettings.OTC_ShowLinkedPO, false, mySettings.UseGrayOnPrintouts, CurrencyLCID(), mySettings.Parts_OTCPO_UseLineNumbers);
 			}
 			EBisLib.Reports.EBisReportInfo qinfo = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, "OTC Quote");
+			if (qinfo.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo)
+				return new RendaFen.OTC.Quote_OTC_SuperLongLogo(qinfo, myOv.PrimaryKey, mySettings.UseGrayOnPrintouts, false, false, mySettings.Parts_UseIndivInspect, CurrencyLCID(), mySettings.Parts_OTCPO_UseLineNumbers, false);
 			return new RendaFen.OTC.Quote_OTC(qinfo, myOv.PrimaryKey, mySettings.UseGrayOnPrintouts, false, false, mySettings.Parts_UseIndivInspect, CurrencyLCID(), mySettings.Parts_OTCPO_UseLineNumbers, false);
 		}
 
