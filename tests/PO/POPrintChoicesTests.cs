@@ -1,6 +1,6 @@
 // The P/O printouts a user picks (issue 28): the price request from the P/O screen's print choice, the
-// arrived-part labels on the label stock picked at receiving, and the outstanding parts and open ordered
-// P/Os from the P/O totals screen's print list; against a catalog made by 010.
+// arrived-part labels on the label stock picked at receiving, and the outstanding parts, open ordered
+// P/Os and receiving history from the P/O totals screen's print list; against a catalog made by 010.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -63,6 +63,14 @@ namespace POTests
 						f.GetType().GetMethod("cmdProcess_Click", ANY).Invoke(f, new object[] { null, EventArgs.Empty });
 						if (!f.IsDisposed) f.Close();
 					});
+					return;
+				}
+				if (name == "ReceivingHistory")
+				{
+					// the last two days, every destination
+					Field<C1.Win.C1Input.C1DateEdit>(f, "c1From").Value = DateTime.Today.AddDays(-1);
+					Field<C1.Win.C1Input.C1DateEdit>(f, "c1To").Value = DateTime.Today;
+					f.BeginInvoke((MethodInvoker)delegate { Click(f, "cmdContinue"); });
 					return;
 				}
 				string box = name == "SelectPrintout" ? "cmbList" : name == "EnterName" ? "txtInfo" : name == "SelectVendor" ? "c1Vendor" : null;
@@ -136,6 +144,17 @@ namespace POTests
 			Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f.Text.StartsWith("Arrived Part Label"));
 			Assert.Equal(5, db.Count("SELECT sum(qty) FROM MParts_Stock WHERE part_number = 'MS20995C32' AND loc_id = 'Main'"));
 			po.Close();
+
+			// both receipts in the receiving history of the P/O totals, by whom and where they went
+			RensaTra.Admin.PO_Totals totals = new RensaTra.Admin.PO_Totals(main.mySettings);
+			Driving(() => Click(totals, "c1Preview"), new Queue<string>(new[] { "Receiving History" }), 0);
+			List<string> history = TakePreview("Receiving History");
+			Assert.Equal(2, history.Count(t => t == "MS20995C32"));
+			Assert.Contains("Wire Works", history);
+			Assert.Contains("admin", history);
+			Assert.Contains("Stock", history);
+			totals.Close();
+			totals.Dispose();
 			main.Dispose();
 		}
 

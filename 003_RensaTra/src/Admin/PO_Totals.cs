@@ -959,9 +959,11 @@ namespace RensaTra.Admin
 		{
 			System.Collections.ArrayList objList = new ArrayList();
 			objList = EBisLib.Customize.Reports.ListAllReports.ListReports(mySettings.dbString, EBisLib.Records.EBis_Sections.POTotals);
-			objList.InsertRange(0, new string[] { "Outstanding Parts (By Vendor)", "Outstanding Parts (By Destination)", "Outstanding Service (By Destination)", "Open Ordered P/Os" });
+			objList.InsertRange(0, new string[] { "Outstanding Parts (By Vendor)", "Outstanding Parts (By Destination)", "Outstanding Service (By Destination)", "Open Ordered P/Os", "Receiving History" });
 			string strPrintout = RensaTra.MultiUse.SelectPrintout.ShowSelectPrintout(objList);
-			if(objList.IndexOf(strPrintout) >= 0 && objList.IndexOf(strPrintout) < 4)
+			if(strPrintout == "Receiving History")
+				PrintReceivingHistory(PrintDirectly);
+			else if(objList.IndexOf(strPrintout) >= 0 && objList.IndexOf(strPrintout) < 4)
 				PrintPOList(PrintDirectly, strPrintout);
 			else if(strPrintout != "")
 			{
@@ -1006,6 +1008,41 @@ namespace RensaTra.Admin
 			else
 			{
 				RensaTra.Reports.ShowReport.Show(report, this, ReportName);
+			}
+		}
+
+		/// <summary>
+		/// The parts received (the service items checked in, for the Service P/O type) over the dates and of the destinations
+		/// the receiving history screen asks for; exported instead when it says so.
+		/// </summary>
+		private void PrintReceivingHistory(bool PrintDirectly)
+		{
+			bool IsService = cmbType.Text == "Service";
+			RensaTra.PO.strctReceivingHistory r = RensaTra.PO.ReceivingHistory.ShowScreen(mySettings, IsService);
+			if(r.Cancel)
+				return;
+			DataTable dt = EBisLib.Records.PO.Parts.Reports.ReceivingHistory(mySettings.dbString, mySettings.glb_LocNow, mySettings.glb_ViewAll, IsService, r.StartDate, r.EndDate, r.FilterType, r.IndividualFilter, r.Vendor);
+			if(r.Export)
+			{
+				ObreRa.MultiUse.ExportData export = new ObreRa.MultiUse.ExportData();
+				export.ExportToRawData("Receiving History", "ReceivingHistory", dt);
+				return;
+			}
+			EBisLib.Reports.EBisReportInfo objInfo = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, "Receiving History");
+			bool IsProXorXL = mySettings.IsProX || mySettings.IsProXL;
+			DataDynamics.ActiveReports.ActiveReport report;
+			if(IsService)
+				report = new RendaFen.PO.Service.ReceivingHistory_S(objInfo, dt, mySettings.UseGrayOnPrintouts, r.StartDate, r.EndDate, mySettings.glb_ViewAll, IsProXorXL, r.FilterType, r.IndividualFilter, r.Vendor);
+			else
+				report = new RendaFen.PO.Parts.ReceivingHistory_POParts(objInfo, dt, mySettings.UseGrayOnPrintouts, r.StartDate, r.EndDate, mySettings.glb_ViewAll, IsProXorXL, r.FilterType, r.IndividualFilter, r.Vendor);
+			if(PrintDirectly == true)
+			{
+				report.Run();
+				report.Document.Print(true, false);
+			}
+			else
+			{
+				RensaTra.Reports.ShowReport.Show(report, this, "Receiving History");
 			}
 		}
 

@@ -181,7 +181,7 @@ namespace RensaTra.PO
 			}
 			SaveInfo();
 			if (bIsService)
-				EBisLib.Records.PO.Service.Service.CheckIn(mySettings.dbString, id);
+				EBisLib.Records.PO.Service.Service.CheckIn(mySettings.dbString, id, mySettings.strUserName);
 			else
 			{
 				EBisLib.Records.PO.Parts.Parts part = new EBisLib.Records.PO.Parts.Parts(mySettings.dbString, mySettings.strUserName);

@@ -1555,6 +1555,23 @@ CREATE TABLE PO_Parts_Dest (
     wo_estimate_id bigint NOT NULL DEFAULT 0
 );
 
+-- the P/O lines received, one row a receipt into a destination (the receiving history, PO/ReceivingHistory)
+CREATE TABLE PO_Received (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    fid_po bigint NOT NULL DEFAULT 0,
+    is_service bit NOT NULL DEFAULT 0,
+    part_number varchar(50) NULL,
+    descrip varchar(3999) NULL,
+    qty float NOT NULL DEFAULT 0,
+    cost float NOT NULL DEFAULT 0,
+    dest varchar(50) NULL,
+    dest_num varchar(50) NULL,
+    dest_item int NOT NULL DEFAULT 0,
+    new_sn varchar(50) NULL,
+    username varchar(50) NULL,
+    date_log datetime NULL
+);
+
 CREATE TABLE PO_Service (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     destination varchar(50) NULL,

@@ -148,6 +148,13 @@ namespace EBisLib.Records.PO.Parts
 			d.Parameters.AddWithValue("@id", PrimaryKey);
 			d.Parameters.AddWithValue("@qty", Qty);
 			AccessSP.Manual_Query(Get_ConnectionString, "UPDATE PO_Parts_Dest SET qty_assign = qty_assign + @qty WHERE id = @id; UPDATE PO_Parts_Dest SET processed = 1 WHERE id = @id AND qty_assign >= qty", d);
+			// the receipt, for the receiving history
+			cmd.Parameters.AddWithValue("@fid_po", info.ID_PO_Overview);
+			cmd.Parameters.AddWithValue("@dest", type ?? "");
+			cmd.Parameters.AddWithValue("@dest_item", Destination_ItemNumber);
+			cmd.Parameters.AddWithValue("@username", strUserName);
+			AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO PO_Received (fid_po, is_service, part_number, descrip, qty, cost, dest, dest_num, dest_item, new_sn, username, date_log) " +
+				"VALUES (@fid_po, 0, @part_number, @descrip, @qty, @cost, @dest, @dest_num, @dest_item, @serial, @username, getdate())", cmd);
 			Load(PrimaryKey);
 
 			if (Added_ToDestination != null) Added_ToDestination();

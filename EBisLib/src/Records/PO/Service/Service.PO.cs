@@ -47,12 +47,15 @@ namespace EBisLib.Records.PO.Service
 			return AccessSP.Manual_Query_Double(dbString, "SELECT isnull(sum(vendor_labor + vendor_parts),0) FROM PO_Service WHERE fid = @fid", cmd);
 		}
 
-		/// <summary>Marks a line's work as back from the vendor.</summary>
-		public static void CheckIn(string dbString, long ID)
+		/// <summary>Marks a line's work as back from the vendor and logs the receipt (PO_Received) for the receiving history.</summary>
+		public static void CheckIn(string dbString, long ID, string UserName)
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@id", ID);
-			AccessSP.Manual_Query(dbString, "UPDATE PO_Service SET is_proc = 1 WHERE id = @id", cmd);
+			cmd.Parameters.AddWithValue("@username", UserName ?? "");
+			AccessSP.Manual_Query(dbString, "UPDATE PO_Service SET is_proc = 1 WHERE id = @id; " +
+				"INSERT INTO PO_Received (fid_po, is_service, part_number, descrip, qty, cost, dest, dest_num, dest_item, new_sn, username, date_log) " +
+				"SELECT fid, 1, part_number, notes, 1, vendor_labor + vendor_parts, destination, work_order, item_num, old_sn, @username, getdate() FROM PO_Service WHERE id = @id", cmd);
 		}
 
 		public static void Delete(string dbString, long ID)
