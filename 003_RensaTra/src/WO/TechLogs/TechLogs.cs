@@ -1,6 +1,7 @@
 /*
  * The technicians' logs (WO_TechLogs): who logged in and out of which order item and for how long,
- * for one technician or all, between two dates. A row opens its order at the item.
+ * for one technician or all, between two dates. A row opens its order at the item; Print previews the
+ * chosen technician's logs as the technician's log printout.
  */
 using System;
 using System.Windows.Forms;
@@ -30,6 +31,22 @@ namespace RensaTra.WO.TechLogs
 			dtTo = (DateTimePicker)AddFilter(new DateTimePicker(), 404, 110);
 			dtTo.Format = DateTimePickerFormat.Short;
 			AddButton("List", 524, 80, delegate { LoadList(); });
+			AddButton("Print", 610, 80, delegate { PreviewTechnician(); });
+		}
+
+		/// <summary>The technician's logs between the dates, previewed as the technician's log printout.</summary>
+		private void PreviewTechnician()
+		{
+			if (cmbTech.Text == "")
+			{
+				MessageBox.Show(this, "Please select a technician.", "Technician Logs");
+				return;
+			}
+			EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings,
+				"Technician Log: " + cmbTech.Text + " " + dtFrom.Value.ToShortDateString() + " - " + dtTo.Value.ToShortDateString());
+			RendaFen.WO.TechLogs.Individual_Tech rpt = new RendaFen.WO.TechLogs.Individual_Tech(info,
+				EBisLib.Records.WO.Lists.TechLogs_Individual(mySettings.dbString, cmbTech.Text, dtFrom.Value, dtTo.Value), mySettings.UseGrayOnPrintouts, false, false);
+			RensaTra.Reports.ShowReport.Show(rpt, this, info.ReportName);
 		}
 
 		public override void LoadList()
