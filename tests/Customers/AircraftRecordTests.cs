@@ -1,5 +1,5 @@
-// The customer screen's Aircraft Record printout (issue 28): the aircraft shown, on the form of its engine type,
-// against a catalog made by 010.
+// The customer screen's Aircraft Record printout (issue 28): the aircraft shown, on the form of its engine type; and
+// the parts used on the customer's orders; against a catalog made by 010.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -41,7 +41,7 @@ namespace CustomersTests
 		}
 
 		[Fact]
-		public void AircraftRecord_Twin_OnTheSinglesForm_WithCylinders_Jet_OnItsOwn()
+		public void AircraftRecord_Twin_OnTheSinglesForm_WithCylinders_Jet_OnItsOwn_PartsUsedByOrder()
 		{
 			db.Exec("INSERT INTO Customers (name, city, inactive, address) VALUES ('Twin Air Charter', 'Enid', 0, '9 Ramp Rd')");
 			db.Exec("INSERT INTO Aircraft (nnumber, make, model, year, serial, eng_type) VALUES ('N55TW', 'Beech', 'Baron', '1978', 'TH-901', 'Twin'), ('N77JT', 'Cessna', 'Citation', '2001', '560-77', 'Jet')");
@@ -69,6 +69,19 @@ namespace CustomersTests
 			Assert.Contains("Twin Air Charter (Reg. Number: N77JT)", jet);
 			Assert.Contains("Eng. #1 Model No.", jet);
 			Assert.DoesNotContain("Cyl:", jet);
+
+			// the parts used on the customer's orders, by order
+			db.Exec("INSERT INTO WO_Overview (work_order, primary_customer, status, loc_id, is_quote) VALUES ('C-301', 'Twin Air Charter', 'Open', 'Main', 0)");
+			int wo = db.Count("SELECT id FROM WO_Overview WHERE work_order = 'C-301'");
+			db.Exec("INSERT INTO WO_Estimate (fid, item_num) VALUES (" + wo + ", 2)");
+			int item = db.Count("SELECT id FROM WO_Estimate WHERE fid = " + wo);
+			db.Exec("INSERT INTO WO_Parts (fid, part_number, descrip, qty_used, retail_price_afterdiscount) VALUES (" + item + ", 'CH48108', 'Oil filter', 2, 21.5)");
+			ci.HandlePrinting(true, "Parts Used (W/O & R/O)");
+			List<string> parts = TakePreview();
+			Assert.Contains("C-301", parts);
+			Assert.Contains("CH48108", parts);
+			Assert.Contains("21.5", parts);
+			Assert.Contains("43", parts);
 			ci.Close();
 			ci.Dispose();
 			main.Dispose();

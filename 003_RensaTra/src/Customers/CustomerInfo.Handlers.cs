@@ -487,6 +487,10 @@ namespace RensaTra.Customers
 						rptInfo.ReportName = "Aircraft Record: " + myACRec.RegistrationNumber;
 						rpt = CustomerRecordReport(rptInfo, myACRec.EngineType);
 						break;
+					case "Parts Used (W/O & R/O)":
+						rptInfo.ReportName = "Parts Used: " + myCustRec.Name;
+						rpt = new RendaFen.Customers.Customer_Parts(rptInfo, EBisLib.Records.Customers.Reports.Reports.CustomerParts(mySettings.dbString, myCustRec.Name), mySettings.UseGrayOnPrintouts);
+						break;
 					case "Email Addresses":
 						Start_GetEmailAddresses();
 						break;
@@ -519,6 +523,7 @@ namespace RensaTra.Customers
 			reports.Add("Upcoming Maintenance (All)");
 			reports.Add("Compliance Reports");
 			reports.Add("Aircraft Record");
+			reports.Add("Parts Used (W/O & R/O)");
 			reports.Add("Email Addresses");
 			reports.Add("Billing Summary");
 			string name = RensaTra.MultiUse.SelectPrintout.ShowSelectPrintout(reports);
