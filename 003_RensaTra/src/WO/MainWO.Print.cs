@@ -1,7 +1,7 @@
 /*
  * The printouts of the main W/O screen besides those of Print_OtherReport (MainWO.2.cs): the
  * invoice (or the estimate, for a quote) of the order for its primary customer, a log book entry
- * of its items through the return to service dialog, and the 8130-3 (or EASA Form 1, CASA Form 1)
+ * of its items through the return to service dialog (on a full page or a 6 x 4 label stock), and the 8130-3 (or EASA Form 1, CASA Form 1)
  * of a repair order.
  */
 using System;
@@ -71,9 +71,27 @@ namespace RensaTra.WO
 			EBisLib.Reports.EBisReportInfo info = OrderReportInfo();
 			info.ReportName = "Log Book Entry - " + myOv.Wording_WO_or_RO_Abbrev + ": " + myOv.WorkOrderNumber;
 			EBisLib.Records.WO.Reports.LogBookCustomMargins margins = new EBisLib.Records.WO.Reports.LogBookCustomMargins();
-			RendaFen.WO.LogBooks.FullPage rpt = new RendaFen.WO.LogBooks.FullPage(ds, info, false, false, margins, "");
 			SetCursorWait(false);
-			RensaTra.Reports.ShowReport.Show(rpt, this, info.ReportName);
+			// the page or label stock the entry prints on (LogBookPrintInfo.Label); labels go to the location's label printer
+			string label = RensaTra.MultiUse.SelectPrintout.ShowSelectPrintout(new System.Collections.ArrayList(new string[] { "Full Page", "6 x 4 Label",
+				"6 x 4 Label (UPS 2-Up Sheet)", "6 x 4 Label (Laser)", "6 x 4 Label (Zebra)", "6 x 4 Label (Zebra GK420t)" }), "Full Page");
+			RefreshScreen();
+			if (label == "")
+				return;
+			string printer = LanraRel.Config.Options.PO__DefaultLabelPrinter(mySettings.dbString, myOv.LocationID);
+			DataDynamics.ActiveReports.ActiveReport rpt;
+			switch (label)
+			{
+				case "6 x 4 Label": rpt = new RendaFen.WO.LogBooks.SixByFour(ds, info, margins, false, printer, ""); break;
+				case "6 x 4 Label (UPS 2-Up Sheet)": rpt = new RendaFen.WO.LogBooks.SixByFour(ds, info, margins, false, printer, RendaFen.WO.LogBooks.GenericLabelType.UPS_2, ""); break;
+				case "6 x 4 Label (Laser)": rpt = new RendaFen.WO.LogBooks.SixByFour_Laser(ds, info, margins, printer, ""); break;
+				case "6 x 4 Label (Zebra)": rpt = new RendaFen.WO.LogBooks.SixByFour_Zebra(ds, info, printer, ""); break;
+				case "6 x 4 Label (Zebra GK420t)": rpt = new RendaFen.WO.LogBooks.SixByFour_ZebraGK420t(ds, info, printer, ""); break;
+				default:
+					RensaTra.Reports.ShowReport.Show(new RendaFen.WO.LogBooks.FullPage(ds, info, false, false, margins, ""), this, info.ReportName);
+					return;
+			}
+			RensaTra.Reports.ShowReport.Show_ForLogBookLabels(rpt, this, info.ReportName, false, printer);
 		}
 
 		/// <summary>The release form of a repair order: the 8130-3, EASA Form 1 or CASA Form 1.</summary>

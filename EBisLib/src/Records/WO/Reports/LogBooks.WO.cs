@@ -8,7 +8,8 @@ namespace EBisLib.Records.WO.Reports
 		/// <summary>
 		/// A log book entry of the order's items that have a corrective action: table 0 (one row) the entry's header and footer —
 		/// ACInfo_Left (registration, year, make, model), ACInfo_Right (serial, total time), LogBookType, statement, ListTechnicians_Show,
-		/// ListTechnicians, Display_Date, WorkOrder_WordsAndNum, InfoUnderSignature, NoRepairStationNumber — and table Items: item_num, caction.
+		/// ListTechnicians, Display_Date, WorkOrder_WordsAndNum, InfoUnderSignature, NoRepairStationNumber, AllItems (the corrective actions, a line
+		/// each, for the 6 x 4 labels), pg_brk_after — and table Items: item_num, caction.
 		/// </summary>
 		public static DataSet LogBookEntry(string dbString, long WO_ID, string Statement, string UnderSignature, string Technician, string DateToShow)
 		{
@@ -39,6 +40,17 @@ namespace EBisLib.Records.WO.Reports
 			DataTable items = WOData.Table(dbString, "SELECT item_num, caction FROM WO_Estimate WHERE fid = @wo AND isnull(CAST(caction AS varchar(8000)),'') <> '' ORDER BY item_num", "@wo", WO_ID);
 			items.TableName = "Items";
 			ds.Tables.Add(items);
+			// the 6 x 4 labels print the corrective actions as one text (AllItems), the whole entry on one label (pg_brk_after)
+			h.Columns.Add("AllItems", typeof(string));
+			h.Columns.Add("pg_brk_after", typeof(bool));
+			foreach (DataRow r in h.Rows)
+			{
+				string all = "";
+				foreach (DataRow i in items.Rows)
+					all = CalvaTia.Formatting.Formatting.AddLineToString(all, i["caction"].ToString());
+				r["AllItems"] = all;
+				r["pg_brk_after"] = false;
+			}
 			return ds;
 		}
 	}
