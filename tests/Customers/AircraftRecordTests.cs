@@ -1,5 +1,5 @@
-// The customer screen's Aircraft Record printout (issue 28): the aircraft shown, on the form of its engine type; and
-// the parts used on the customer's orders; against a catalog made by 010.
+// The customer screen's printouts (issue 28): the Aircraft Record of the aircraft shown, on the form of its engine type;
+// the parts used on the customer's orders; the inspections of every aircraft coming due; against a catalog made by 010.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -38,6 +38,59 @@ namespace CustomersTests
 			preview.Dispose();
 			string pdf = Encoding.GetEncoding("iso-8859-1").GetString(ms.ToArray());
 			return Regex.Matches(pdf, @"\(((?:\\.|[^\\)])*)\) Tj").Cast<Match>().Select(m => Regex.Replace(m.Groups[1].Value, @"\\(.)", "$1")).ToList();
+		}
+
+		[Fact]
+		public void UpcomingInspections_ByDateWithinTheDaysAsked_ByHoursToGo()
+		{
+			db.Exec("INSERT INTO Customers (name, city, inactive) VALUES ('Due Soon Aviation', 'Ada', 0)");
+			db.Exec("INSERT INTO Aircraft (nnumber, make, model, serial, eng_type) VALUES ('N61DS', 'Piper', 'PA-28', '28-6101', 'Single')");
+			db.Exec("INSERT INTO AC_Owner (fid, nnumber) SELECT id, 'N61DS' FROM Customers WHERE name = 'Due Soon Aviation'");
+			db.Exec("INSERT INTO Aircraft_Maint (nnumber, is_wo, ac_tt) VALUES ('N61DS', 0, 1210)");
+			int ac = db.Count("SELECT id FROM Aircraft WHERE nnumber = 'N61DS'");
+			db.Exec("INSERT INTO Compliance_Insp (f_id, name, due_ntrvl_months) VALUES (" + ac + ", 'Annual inspection', 12), (" + ac + ", 'Pitot static check', 24)");
+			db.Exec("INSERT INTO Compliance_Insp (f_id, name, due_ntrvl_hrs) VALUES (" + ac + ", '100 hour inspection', 100)");
+			foreach (string[] h in new[] { new[] { "Annual inspection", "-330" }, new[] { "Pitot static check", "-30" }, new[] { "100 hour inspection", "-20" } })
+				db.Exec("INSERT INTO Compliance_Insp_History (f_id, compl_date, compl_hours) SELECT id, DATEADD(day, " + h[1] + ", GETDATE()), 1150 FROM Compliance_Insp WHERE name = '" + h[0] + "' AND f_id = " + ac);
+
+			RensaTra.Settings settings = new RensaTra.Settings();
+			settings.dbString = db.dbString;
+			settings.strUserName = "admin";
+			RensaTra.Customers.CustomerInfo ci = new RensaTra.Customers.CustomerInfo(settings);
+			ci.GotoRegistrationNumber("N61DS");
+			Answering(() => ci.HandlePrinting(true, "Upcoming Inspections (Date)"), "90");
+			List<string> byDate = TakePreview();
+			Assert.Contains("Upcoming Inspections - Next 90 Days", byDate);
+			Assert.Contains("Annual inspection", byDate);
+			Assert.DoesNotContain("Pitot static check", byDate);
+			Assert.DoesNotContain("100 hour inspection", byDate);
+
+			Answering(() => ci.HandlePrinting(true, "Upcoming Inspections (Hours)"), "50");
+			List<string> byHours = TakePreview();
+			Assert.Contains("100 hour inspection", byHours);
+			Assert.Contains((40.0).ToString("n"), byHours);
+			Assert.DoesNotContain("Annual inspection", byHours);
+			ci.Close();
+			ci.Dispose();
+		}
+
+		// Runs step while a timer answers the number prompt (EnterName) it opens.
+		static void Answering(Action step, string answer)
+		{
+			bool posted = false;
+			Timer t = new Timer();
+			t.Interval = 50;
+			t.Tick += delegate
+			{
+				Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible && o.GetType().Name == "EnterName");
+				if (f == null || posted) return;
+				posted = true;
+				Get<TextBox>(f, "txtInfo").Text = answer;
+				f.BeginInvoke((MethodInvoker)delegate { Call(f, "cmdAdd_Click", null, null); });
+			};
+			t.Start();
+			try { step(); }
+			finally { t.Stop(); t.Dispose(); }
 		}
 
 		[Fact]

@@ -491,6 +491,17 @@ namespace RensaTra.Customers
 						rptInfo.ReportName = "Parts Used: " + myCustRec.Name;
 						rpt = new RendaFen.Customers.Customer_Parts(rptInfo, EBisLib.Records.Customers.Reports.Reports.CustomerParts(mySettings.dbString, myCustRec.Name), mySettings.UseGrayOnPrintouts);
 						break;
+					case "Upcoming Inspections (Date)":
+					case "Upcoming Inspections (Hours)":
+					case "Upcoming Inspections (Cycles)":
+						bool byDate = ReportName.EndsWith("(Date)"), byCycles = ReportName.EndsWith("(Cycles)");
+						double[] ahead = ObreRa.MultiUse.EnterName.ShowScreen_Number(ReportName, byDate ? "Days Ahead" : byCycles ? "Cycles Ahead" : "Hours Ahead", byDate ? "90" : "50", true);
+						RefreshScreen();
+						if (ahead[0] == -1)
+							break;
+						rptInfo.ReportName = ReportName.Replace("(Date)", "").Replace("(Hours)", "").Replace("(Cycles)", "") + "- Next " + ahead[1].ToString() + (byDate ? " Days" : byCycles ? " Cycles" : " Hours");
+						rpt = new RendaFen.Customers.Compliance_Inspection_Up(rptInfo, EBisLib.Records.Customers.Compliance.Inspection.Report_Upcoming(mySettings.dbString, byDate, byCycles, ahead[1]), mySettings.UseGrayOnPrintouts, byDate, byCycles);
+						break;
 					case "Email Addresses":
 						Start_GetEmailAddresses();
 						break;
@@ -522,6 +533,9 @@ namespace RensaTra.Customers
 			reports.Add("Master List");
 			reports.Add("Upcoming Maintenance (All)");
 			reports.Add("Compliance Reports");
+			reports.Add("Upcoming Inspections (Date)");
+			reports.Add("Upcoming Inspections (Hours)");
+			reports.Add("Upcoming Inspections (Cycles)");
 			reports.Add("Aircraft Record");
 			reports.Add("Parts Used (W/O & R/O)");
 			reports.Add("Email Addresses");
