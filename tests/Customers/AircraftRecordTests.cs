@@ -115,6 +115,8 @@ namespace CustomersTests
 			Assert.Contains("IO-520-C", twin);
 			Assert.Contains("74/80", twin);
 			Assert.Contains("Cyl:", twin);
+			// a field no table keeps prints blank, not the form's own placeholder text
+			Assert.DoesNotContain("txtEngTSMOH", twin);
 
 			ci.GotoRegistrationNumber("N77JT");
 			Call(ci, "HandlePrinting", true, "Aircraft Record");
