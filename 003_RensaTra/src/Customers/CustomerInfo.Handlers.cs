@@ -479,6 +479,30 @@ namespace RensaTra.Customers
 						rptInfo.ReportName = "Compliance Items: " + reg;
 						rpt = new RendaFen.Customers.Compliance_Inspection(rptInfo, EBisLib.Records.Customers.Compliance.Inspection.Report_Inspections(mySettings.dbString, reg), mySettings.UseGrayOnPrintouts, false, false, false);
 						break;
+					case "Aircraft Record":
+						if (!myACRec.DidFindRecord || myACRec.RegistrationNumber == "")
+						{
+							MessageBox.Show(this, "Please select an aircraft of this customer first.", "Aircraft Record");
+							break;
+						}
+						rptInfo.ReportName = "Aircraft Record: " + myACRec.RegistrationNumber;
+						rpt = CustomerRecordReport(rptInfo, myACRec.EngineType);
+						break;
+					case "Parts Used (W/O & R/O)":
+						rptInfo.ReportName = "Parts Used: " + myCustRec.Name;
+						rpt = new RendaFen.Customers.Customer_Parts(rptInfo, EBisLib.Records.Customers.Reports.Reports.CustomerParts(mySettings.dbString, myCustRec.Name), mySettings.UseGrayOnPrintouts);
+						break;
+					case "Upcoming Inspections (Date)":
+					case "Upcoming Inspections (Hours)":
+					case "Upcoming Inspections (Cycles)":
+						bool byDate = ReportName.EndsWith("(Date)"), byCycles = ReportName.EndsWith("(Cycles)");
+						double[] ahead = ObreRa.MultiUse.EnterName.ShowScreen_Number(ReportName, byDate ? "Days Ahead" : byCycles ? "Cycles Ahead" : "Hours Ahead", byDate ? "90" : "50", true);
+						RefreshScreen();
+						if (ahead[0] == -1)
+							break;
+						rptInfo.ReportName = ReportName.Replace("(Date)", "").Replace("(Hours)", "").Replace("(Cycles)", "") + "- Next " + ahead[1].ToString() + (byDate ? " Days" : byCycles ? " Cycles" : " Hours");
+						rpt = new RendaFen.Customers.Compliance_Inspection_Up(rptInfo, EBisLib.Records.Customers.Compliance.Inspection.Report_Upcoming(mySettings.dbString, byDate, byCycles, ahead[1]), mySettings.UseGrayOnPrintouts, byDate, byCycles);
+						break;
 					case "Email Addresses":
 						Start_GetEmailAddresses();
 						break;
@@ -510,12 +534,30 @@ namespace RensaTra.Customers
 			reports.Add("Master List");
 			reports.Add("Upcoming Maintenance (All)");
 			reports.Add("Compliance Reports");
+			reports.Add("Upcoming Inspections (Date)");
+			reports.Add("Upcoming Inspections (Hours)");
+			reports.Add("Upcoming Inspections (Cycles)");
+			reports.Add("Aircraft Record");
+			reports.Add("Parts Used (W/O & R/O)");
 			reports.Add("Email Addresses");
 			reports.Add("Billing Summary");
 			string name = RensaTra.MultiUse.SelectPrintout.ShowSelectPrintout(reports);
 			RefreshScreen();
 			if (name != "")
 				HandlePrinting(Preview, name);
+		}
+
+		/// <summary>The record of the aircraft shown and its customer, on the form of its engine type (a twin on the single's).</summary>
+		private DataDynamics.ActiveReports.ActiveReport CustomerRecordReport(EBisLib.Reports.EBisReportInfo rptInfo, string EngineType)
+		{
+			DataSet ds = EBisLib.Records.Customers.Reports.Reports.CustomerRecord(mySettings.dbString, myCustRec.Name, myACRec.RegistrationNumber, EngineType == "Helicopter");
+			switch (EngineType)
+			{
+				case "Helicopter": return new RendaFen.Customers.CustRec_Heli(rptInfo, ds, mySettings.UseGrayOnPrintouts, myCustRec.Name, myACRec.RegistrationNumber);
+				case "Jet": return new RendaFen.Customers.CustRec_Jet(rptInfo, ds, mySettings.UseGrayOnPrintouts, myCustRec.Name, myACRec.RegistrationNumber);
+				case "Turbine": return new RendaFen.Customers.CustRec_Turbine(rptInfo, ds, mySettings.UseGrayOnPrintouts, myCustRec.Name, myACRec.RegistrationNumber);
+				default: return new RendaFen.Customers.CustRec_Single(rptInfo, ds, mySettings.UseGrayOnPrintouts, myCustRec.Name, myACRec.RegistrationNumber);
+			}
 		}
 
 		private void ShowBillingSummary()
