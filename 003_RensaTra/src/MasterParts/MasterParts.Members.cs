@@ -785,14 +785,15 @@ namespace RensaTra.MasterParts
 			title = "";
 			System.Collections.ArrayList list = new System.Collections.ArrayList(new string[] { "Parts Labels", "Physical Inventory", "Physical Inventory (By Location)",
 				"Parts Usage (Detailed)", "Parts Usage (Summary)", "Cost and Retail" });
+			list.AddRange(new string[] { "Parts Labels (Avery 8463)", "Parts Labels (Avery L7610)", "Parts Labels (Uline 10434)", "Cost and Retail (Break Down)", "Order for Stock" });
 			string choice = RensaTra.MultiUse.SelectPrintout.ShowSelectPrintout(list, strPreviousReport ?? "");
 			if (choice == "") return null;
 			strPreviousReport = choice;
-			if (choice == "Parts Labels")
+			if (choice.StartsWith("Parts Labels"))
 			{
 				if (myGeneral.PartNumber == "") return null;
 				title = "Parts Labels " + myGeneral.PartNumber;
-				return MakeLabels();
+				return MakeLabels(choice);
 			}
 			SaveInfo();
 			EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, choice);
@@ -811,6 +812,8 @@ namespace RensaTra.MasterParts
 					: EBisLib.Records.MasterParts.Reports.Reports.PartsUsage_Summary(mySettings.dbString, mySettings.glb_LocNow, start, end);
 			}
 			else if (choice == "Physical Inventory") dt = EBisLib.Records.MasterParts.Reports.Reports.PhysicalInventory(mySettings.dbString, mySettings.glb_LocNow);
+			else if (choice == "Cost and Retail (Break Down)") dt = EBisLib.Records.MasterParts.Reports.Reports.CostAndRetail_Break(mySettings.dbString, mySettings.glb_LocNow);
+			else if (choice == "Order for Stock") dt = EBisLib.Records.MasterParts.Reports.Reports.OrderForStock(mySettings.dbString, mySettings.glb_LocNow);
 			else dt = EBisLib.Records.MasterParts.Reports.Reports.CostAndRetail(mySettings.dbString, mySettings.glb_LocNow);
 			System.Data.DataView v = dt.DefaultView;
 			if (myListFrm != null && strFind != "")
@@ -823,11 +826,13 @@ namespace RensaTra.MasterParts
 			if (choice == "Physical Inventory") return new RendaFen.MasterParts.PhysicalInventory(info, v, mySettings.UseGrayOnPrintouts, o, false, false);
 			if (choice == "Parts Usage (Detailed)") return new RendaFen.MasterParts.PartsUsage_Detailed(info, v, mySettings.UseGrayOnPrintouts, o, start, end);
 			if (choice == "Parts Usage (Summary)") return new RendaFen.MasterParts.PartsUsage_Summary(info, v, mySettings.UseGrayOnPrintouts, o, start, end);
+			if (choice == "Cost and Retail (Break Down)") return new RendaFen.MasterParts.CostAndRetail_Break(info, v, mySettings.UseGrayOnPrintouts, o, LanraRel.Config.Options.Parts_DoNotUseMarkup(mySettings.dbString, mySettings.glb_LocNow));
+			if (choice == "Order for Stock") return new RendaFen.MasterParts.OrderForStock(info, v, mySettings.UseGrayOnPrintouts, o, LanraRel.Config.Options.Parts_DoNotUseMarkup(mySettings.dbString, mySettings.glb_LocNow));
 			return new RendaFen.MasterParts.CostAndRetail(info, v, mySettings.UseGrayOnPrintouts, o, LanraRel.Config.Options.Parts_DoNotUseMarkup(mySettings.dbString, mySettings.glb_LocNow));
 		}
 
-		// the parts labels (Avery 5160) of the part shown: one a serialized piece or stock row at the location
-		private DataDynamics.ActiveReports.ActiveReport MakeLabels()
+		// the parts labels of the part shown, on the label stock chosen (Avery 5160 unless named): one a serialized piece or stock row at the location
+		private DataDynamics.ActiveReports.ActiveReport MakeLabels(string Stock)
 		{
 			SaveInfo();
 			System.Data.DataTable dt = EBisLib.Records.MasterParts.Stock_SN.ListLabels_Part(mySettings.dbString, myGeneral.PartNumber, mySettings.glb_LocNow);
@@ -836,7 +841,11 @@ namespace RensaTra.MasterParts
 				MessageBox.Show(this, "There is no stock of this part to print labels for.", "Parts Labels");
 				return null;
 			}
-			return new RendaFen.MasterParts.Labels_5160(dt, cmbPartClass.Text == "Serialized" ? RendaFen.MasterParts.SecondBarcodeIs.SerialNumber : RendaFen.MasterParts.SecondBarcodeIs.PurchaseOrder, false, myGeneral.HasShelfLife);
+			RendaFen.MasterParts.SecondBarcodeIs second = cmbPartClass.Text == "Serialized" ? RendaFen.MasterParts.SecondBarcodeIs.SerialNumber : RendaFen.MasterParts.SecondBarcodeIs.PurchaseOrder;
+			if (Stock == "Parts Labels (Avery 8463)") return new RendaFen.MasterParts.Labels_8463(dt, false, myGeneral.HasShelfLife);
+			if (Stock == "Parts Labels (Avery L7610)") return new RendaFen.MasterParts.Labels_L7610(dt, second, false, myGeneral.HasShelfLife);
+			if (Stock == "Parts Labels (Uline 10434)") return new RendaFen.MasterParts.Labels_Uline10434_Basic(dt, myGeneral.HasShelfLife);
+			return new RendaFen.MasterParts.Labels_5160(dt, second, false, myGeneral.HasShelfLife);
 		}
 
 		private void DateReceivedChanged(string val) { if (!mflgLoading) myStkNonIndiv.DateReceived = val; }
