@@ -77,12 +77,12 @@ namespace OTCTests
 			Answering(() => Call(main, "c1NewOTCQuote_Click", null, null), "Wide Wing Aero");
 			RensaTra.OTC.OTCMainScreen quote = Field<RensaTra.OTC.OTCMainScreen>(main, "frmOTC_Quote");
 			Answering(() => Call(quote, "c1New_Click", null, null), "SL-4410", "2");
-			DataDynamics.ActiveReports.ActiveReport rpt = (DataDynamics.ActiveReports.ActiveReport)Call(quote, "MakeReport");
+			DataDynamics.ActiveReports.ActiveReport rpt = (DataDynamics.ActiveReports.ActiveReport)Call(quote, "MakeReport", false);
 			Assert.IsType<RendaFen.OTC.Quote_OTC_SuperLongLogo>(rpt);
 
 			Answering(() => Call(quote, "c1ConverttoInv_Click", null, null));
 			RensaTra.OTC.OTCMainScreen inv = Field<RensaTra.OTC.OTCMainScreen>(main, "frmOTC_Invoice");
-			rpt = (DataDynamics.ActiveReports.ActiveReport)Call(inv, "MakeReport");
+			rpt = (DataDynamics.ActiveReports.ActiveReport)Call(inv, "MakeReport", false);
 			Assert.IsType<RendaFen.OTC.Invoice_OTC_SuperLongLogo>(rpt);
 			string text = Text(rpt);
 			Assert.Contains("SL-4410", text);
@@ -90,7 +90,7 @@ namespace OTCTests
 
 			// a long (not super long) logo keeps the usual invoice
 			db.Exec("UPDATE Company_Logos SET logo_type = 2 WHERE company_name = 'Long Logo Co'");
-			Assert.IsType<RendaFen.OTC.Invoice_OTC>(Call(inv, "MakeReport"));
+			Assert.IsType<RendaFen.OTC.Invoice_OTC>(Call(inv, "MakeReport", false));
 			inv.Close();
 			quote.Close();
 			main.Dispose();
