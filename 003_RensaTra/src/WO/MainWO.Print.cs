@@ -52,7 +52,10 @@ namespace RensaTra.WO
 			else { rpt.Run(); rpt.Document.Print(true, false); }
 		}
 
-		/// <summary>A log book entry of the items of the order, with the return to service statement picked.</summary>
+		/// <summary>The margins of the last log book entry printed from this screen (the margin setup starts with them).</summary>
+		private EBisLib.Records.WO.Reports.LogBookCustomMargins logBookMargins = new EBisLib.Records.WO.Reports.LogBookCustomMargins();
+
+		/// <summary>A log book entry of the items of the order, with the return to service statement and the margins picked.</summary>
 		private void PrintLogBook()
 		{
 			SaveInfo();
@@ -70,8 +73,8 @@ namespace RensaTra.WO
 			}
 			EBisLib.Reports.EBisReportInfo info = OrderReportInfo();
 			info.ReportName = "Log Book Entry - " + myOv.Wording_WO_or_RO_Abbrev + ": " + myOv.WorkOrderNumber;
-			EBisLib.Records.WO.Reports.LogBookCustomMargins margins = new EBisLib.Records.WO.Reports.LogBookCustomMargins();
-			RendaFen.WO.LogBooks.FullPage rpt = new RendaFen.WO.LogBooks.FullPage(ds, info, false, false, margins, "");
+			logBookMargins = RensaTra.WO.LogBooks.LogBookMarginSetup.ShowScreen(logBookMargins, mySettings.IsMotorCycle);
+			RendaFen.WO.LogBooks.FullPage rpt = new RendaFen.WO.LogBooks.FullPage(ds, info, false, false, logBookMargins, "");
 			SetCursorWait(false);
 			RensaTra.Reports.ShowReport.Show(rpt, this, info.ReportName);
 		}

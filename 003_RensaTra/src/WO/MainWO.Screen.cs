@@ -71,7 +71,6 @@ namespace RensaTra.WO
 				cmbItemStatus.Items.Add(r[0].ToString());
 			cmbItemStatus.Items.AddRange(new object[] { "Finished", "Rejected", "Continued" });
 			ObreRa.Controls.ComboBoxItems.FillCombo(cmbTech, LanraRel.Config.Users.ListAllUsers_DataTable(mySettings.dbString, "", true), 0);
-			ObreRa.Controls.ComboBoxItems.FillCombo(cmbVendor, EBisLib.Records.WO.OutsideRepair.ListVendors(mySettings.dbString), 0);
 			cmbReports.Items.AddRange(new object[] { "Work Request Form", "Discrepancy List", "Discrepancy Action Report", "Service List", "Signoffs",
 				"Parts List", "All Parts Needed", "Parts Invoice", "Time Report (All)", "Tools List", "OSR Profit Report" });
 			grpItemAdjust.Enabled = mySettings.Track_Wo_ItemAdjustment_Reasons;
@@ -116,6 +115,8 @@ namespace RensaTra.WO
 			cmdEditPart.Click += delegate { OpenPartScreen(SelectedID(c1Parts), false); };
 			c1Parts.DoubleClick += delegate { OpenPartScreen(SelectedID(c1Parts), false); };
 			cmdAddOSR.Click += delegate { AddOSR(); };
+			// the vendor list is read each time the outside repair tab opens, so vendors added since the order opened are in it
+			tabControl1.SelectedIndexChanged += delegate { if (tabControl1.SelectedTab == tbOSR) ObreRa.Controls.ComboBoxItems.FillCombo(cmbVendor, EBisLib.Records.WO.OutsideRepair.ListVendors(mySettings.dbString), 0); };
 			cmdDeleteOSR.Click += delegate { DeleteSelected(c1OSR, "outside repair", delegate(long id) { EBisLib.Records.WO.OutsideRepair.Delete(mySettings.dbString, id); }); };
 		}
 

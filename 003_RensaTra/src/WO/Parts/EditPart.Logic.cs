@@ -264,7 +264,11 @@ namespace RensaTra.WO.Parts
 				Goto_MasterPart(myPart.PartNumber);
 		}
 
-		/// <summary>Takes what is still needed of the part out of the location's stock.</summary>
+		/// <summary>
+		/// Takes what is still needed of the part out of the location's stock: a serialized part one piece a serial
+		/// picked (Serials), a part with less in stock than needed as DeductOptions says (all of it, or what is in
+		/// stock with the rest left needed).
+		/// </summary>
 		private void c1DeductStock_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
 		{
 			if (!myPart.DidFindRecord)
@@ -275,9 +279,39 @@ namespace RensaTra.WO.Parts
 				MessageBox.Show(this, "The quantity needed of this part is already used.");
 				return;
 			}
-			if (!myPart.DeductFromStock(myOv.LocationID, qty))
+			if (EBisLib.Records.MasterParts.StockInfo.GetFullStockInfo(mySettings.dbString, myOv.LocationID, false, false, myPart.PartNumber, false, false, "", "").IsSerializedPart)
 			{
-				MessageBox.Show(this, "There are not enough of part " + myPart.PartNumber + " in stock (" + EBisLib.Records.WO.Parts.QtyInStock(mySettings.dbString, myOv.LocationID, myPart.PartNumber) + " on hand, " + qty + " needed).");
+				for (; qty > 0; qty--)
+				{
+					RensaTra.MultiUse.Stock.ReturnSerialInfo sn = RensaTra.MultiUse.Stock.Serials.ShowScreen(mySettings, myPart.PartNumber, myOv.LocationID, myOv.PrimaryCustomer, myOv.RegNumber);
+					if (sn.SerialNumber == "")
+						break;
+					EBisLib.Records.MasterParts.Stock_SN.DeleteSerial(mySettings.dbString, sn.id);
+					myPart.SerialNumber_New = myPart.SerialNumber_New == "" ? sn.SerialNumber : myPart.SerialNumber_New + ", " + sn.SerialNumber;
+					myPart.QtyUsed = myPart.QtyUsed + 1;
+				}
+			}
+			else
+			{
+				double inStock = EBisLib.Records.WO.Parts.QtyInStock(mySettings.dbString, myOv.LocationID, myPart.PartNumber);
+				if (inStock < qty)
+				{
+					RensaTra.MultiUse.Stock.DeductingOptions opt = RensaTra.MultiUse.Stock.DeductOptions.ShowScreen();
+					if (opt == RensaTra.MultiUse.Stock.DeductingOptions.Cancel)
+						return;
+					// the quantity not in stock is used all the same, or stays needed (back ordered)
+					if (opt == RensaTra.MultiUse.Stock.DeductingOptions.ProcessAllQty)
+						myPart.QtyUsed = myPart.QtyUsed + qty - Math.Max(inStock, 0);
+					qty = Math.Max(inStock, 0);
+				}
+				if (qty > 0)
+					myPart.DeductFromStock(myOv.LocationID, qty);
+			}
+			if (myPart.QtyUsed < myPart.QtyNeeded)
+			{
+				SavePart();
+				RefreshPart();
+				if (Refresh_PartsList != null) Refresh_PartsList();
 				return;
 			}
 			myPart.RequestStatus = "Issued";

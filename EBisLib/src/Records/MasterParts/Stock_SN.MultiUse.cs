@@ -19,7 +19,7 @@ namespace EBisLib.Records.MasterParts
 			cmd.Parameters.AddWithValue("@cust", CustomerName ?? "");
 			return AccessSP.Manual_Query_DataSet(ConnectionString,
 				"SELECT id, serial AS [Serial Number], isnull(condition,'') AS [Condition], loc_id AS [Location], cust_id, cost AS [Cost], price AS [Price] " +
-				"FROM MParts_Serial WHERE part_number = @pn AND loc_id = @loc AND (isnull(cust_id,'') = '' OR cust_id = @cust) ORDER BY serial", cmd).Tables[0];
+				"FROM MParts_Serial WHERE part_number = @pn AND loc_id = @loc AND (isnull(cust_id,'') IN ('', 'Stock') OR cust_id = @cust) ORDER BY serial", cmd).Tables[0];
 		}
 	}
 }
