@@ -36,6 +36,8 @@ namespace RensaTra.WO
 		private TabPage tbLabor;
 		private TabPage tbParts;
 		private TabPage tbOSR;
+		private TabPage tbTools;
+		private TabPage tbMedia;
 
 		// item
 		private Label label2;
@@ -88,6 +90,18 @@ namespace RensaTra.WO
 		private C1.Win.C1Input.C1NumericEdit c1OSRCost;
 		private Button cmdAddOSR;
 		private Button cmdDeleteOSR;
+
+		// tools
+		private C1.Win.C1FlexGrid.C1FlexGrid c1Tools;
+		private Button cmdOpenTools;
+
+		// pictures and files
+		private Label label19;
+		private C1.Win.C1FlexGrid.C1FlexGrid c1Pics;
+		private Button cmdAddPicture;
+		private Label label20;
+		private C1.Win.C1FlexGrid.C1FlexGrid c1FilesList;
+		private Button cmdAddFile;
 
 		private StatusBar statusBar1;
 		private StatusBarPanel status_Progress;
@@ -186,7 +200,9 @@ namespace RensaTra.WO
 			this.tbLabor = new TabPage("Labor");
 			this.tbParts = new TabPage("Parts");
 			this.tbOSR = new TabPage("Outside Repair");
-			this.tabControl1.TabPages.AddRange(new TabPage[] { tbSummary, tbLabor, tbParts, tbOSR });
+			this.tbTools = new TabPage("Tools");
+			this.tbMedia = new TabPage("Pictures & Files");
+			this.tabControl1.TabPages.AddRange(new TabPage[] { tbSummary, tbLabor, tbParts, tbOSR, tbTools, tbMedia });
 
 			// item page
 			this.label2 = NewLabel("Discrepancy", 8, 8);
@@ -261,6 +277,20 @@ namespace RensaTra.WO
 			this.cmdDeleteOSR = NewButton("Remove", 376, 324, 100);
 			this.tbOSR.Controls.AddRange(new Control[] { c1OSR, label14, cmbVendor, label15, txtOSRDescrip, label16, c1OSRLaborCharge, label17, c1OSRPartsCharge,
 				label18, c1OSRCost, cmdAddOSR, cmdDeleteOSR });
+
+			// tools page
+			this.c1Tools = NewGrid(8, 8, 510, 340);
+			this.cmdOpenTools = NewButton("Open Tools", 8, 356, 100);
+			this.tbTools.Controls.AddRange(new Control[] { c1Tools, cmdOpenTools });
+
+			// pictures and files page
+			this.label19 = NewLabel("Pictures", 8, 8);
+			this.c1Pics = NewGrid(8, 26, 510, 150);
+			this.cmdAddPicture = NewButton("Add Pictures", 8, 182, 100);
+			this.label20 = NewLabel("Files", 8, 216);
+			this.c1FilesList = NewGrid(8, 234, 510, 150);
+			this.cmdAddFile = NewButton("Add Files", 8, 390, 100);
+			this.tbMedia.Controls.AddRange(new Control[] { label19, c1Pics, cmdAddPicture, label20, c1FilesList, cmdAddFile });
 
 			// status bar
 			this.statusBar1 = new StatusBar();

@@ -53,8 +53,8 @@ namespace RensaTra.WO
 			myEst = new EBisLib.Records.WO.Estimate(mySettings.dbString, mySettings.strUserName);
 			myEst.Loaded_ItemNumber += new EBisLib.GeneralDelegate(LoadItemToScreen);
 			myService = new EBisLib.Records.WO.Service(mySettings.dbString, mySettings.strUserName);
-			myPics = new EBisLib.Records.WO.Files(mySettings.dbString, mySettings.strUserName, "C");
-			myFiles = new EBisLib.Records.WO.Files(mySettings.dbString, mySettings.strUserName, "C");
+			myPics = new EBisLib.Records.WO.Files(mySettings.dbString, mySettings.strUserName, FilesLocation);
+			myFiles = new EBisLib.Records.WO.Files(mySettings.dbString, mySettings.strUserName, FilesLocation);
 
 			int[] wnd = RensaTra.Controls.WindowSettings.GetWindowSettings(mySettings.dbString, mySettings.strUserName, this.Name);
 			if (wnd != null && (wnd[0] != 0 || wnd[1] != 0))
@@ -118,6 +118,7 @@ namespace RensaTra.WO
 			// the vendor list is read each time the outside repair tab opens, so vendors added since the order opened are in it
 			tabControl1.SelectedIndexChanged += delegate { if (tabControl1.SelectedTab == tbOSR) ObreRa.Controls.ComboBoxItems.FillCombo(cmbVendor, EBisLib.Records.WO.OutsideRepair.ListVendors(mySettings.dbString), 0); };
 			cmdDeleteOSR.Click += delegate { DeleteSelected(c1OSR, "outside repair", delegate(long id) { EBisLib.Records.WO.OutsideRepair.Delete(mySettings.dbString, id); }); };
+			WireEvents_ToolsAndFiles();
 		}
 
 		#region Loading
@@ -245,6 +246,7 @@ namespace RensaTra.WO
 			parts.DefaultView.RowFilter = "item_num = " + myEst.ItemNumber;
 			SetGrid(c1Parts, parts.DefaultView.ToTable(), new string[] { "", "Item", "Part Number", "Description", "Qty Needed", "Qty Used", "Price Each", "Status" });
 			SetGrid(c1OSR, EBisLib.Records.WO.OutsideRepair.ListForItem(mySettings.dbString, id), new string[] { "", "Vendor", "Work Requested", "Labor Charge", "Parts Charge", "Cost" });
+			LoadToolsAndFiles();
 		}
 
 		private static void SetGrid(C1.Win.C1FlexGrid.C1FlexGrid g, DataTable dt, string[] Captions)

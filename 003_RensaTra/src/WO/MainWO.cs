@@ -81,6 +81,10 @@ namespace RensaTra.WO
 			{
 				this.myOSR_Valid.Close();
 			}
+			if(this.myFrm_Tools != null)
+			{
+				this.myFrm_Tools.Close();
+			}
 
 			// Before closing, save everything that was happening
 			this.SaveInfo();

@@ -5,6 +5,7 @@
  */
 using System;
 using CalvaTia.Records;
+using BaseRecord_Files = EBisLib.Records.Files.BaseRecord_Files;
 
 namespace EBisLib.Records.WO
 {

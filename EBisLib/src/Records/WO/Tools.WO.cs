@@ -4,6 +4,7 @@
  * it is added, so the item keeps what the tool was when it was used.
  */
 using System;
+using System.Data;
 
 namespace EBisLib.Records.WO
 {
@@ -34,6 +35,12 @@ namespace EBisLib.Records.WO
 				"@fid", WO_Estimate_ID, "@tool", ToolID);
 			Load(id);
 			if (Inserted_Record != null) Inserted_Record(id);
+		}
+
+		/// <summary>The tools of the item: id, tool_name, descrip, serial, certification, calibration_date, calibration_due.</summary>
+		public static DataTable ListForItem(string dbString, long WO_Estimate_ID)
+		{
+			return WOData.Table(dbString, "SELECT id, tool_name, descrip, serial, certification, calibration_date, calibration_due FROM WO_Tools WHERE fid = @fid ORDER BY id", "@fid", WO_Estimate_ID);
 		}
 
 		public new void SaveInfo()
