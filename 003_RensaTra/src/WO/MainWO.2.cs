@@ -1275,6 +1275,34 @@ namespace RensaTra.WO
                         }
                         break;
                         
+                    case "Technician Experience":
+                        lastTechExperience = RensaTra.WO.Reports.Tech_Experience.ShowScreen(mySettings, lastTechExperience);
+                        RefreshScreen();
+                        if (!lastTechExperience.Continue) { break; }
+                        dt = EBisLib.Records.WO.Reports.Reports.Technician_Experience(mySettings.dbString, myOv.LocationID, lastTechExperience.Technician, lastTechExperience.WorkOrder,
+                            lastTechExperience.Category, lastTechExperience.ATACode, lastTechExperience.Make, lastTechExperience.Model, lastTechExperience.Date_From, lastTechExperience.Date_To, lastTechExperience.CorrectiveActions);
+                        if (dt.Rows.Count == 0) { MessageBox.Show("There were no records found for the criteria entered."); }
+                        else if (lastTechExperience.Export)
+                        {
+                            ExportData exportScreen = new ExportData();
+                            exportScreen.ExportToRawData("Export Technician Experience", "TechExperience", dt);
+                        }
+                        else
+                        {
+                            info.ReportName = "Technician Experience" + (lastTechExperience.FilterList != "" ? "\r\n" + lastTechExperience.FilterList : "");
+                            WOListing rptTE = new WOListing(info, dt, mySettings.UseGrayOnPrintouts);
+                            if (!PrintDirectly) { RensaTra.Reports.ShowReport.Show(rptTE, this, "Technician Experience"); }
+                            else { rptTE.Run(); rptTE.Document.Print(true, false); }
+                        }
+                        break;
+
+                    case "List Items in Open Orders":
+                        RensaTra.WO.Reports.ListOpenItemsOpenWOs frmOpenItems = new RensaTra.WO.Reports.ListOpenItemsOpenWOs(mySettings, myOv.Is_RepairOrder);
+                        SetCursorWait(false);
+                        frmOpenItems.ShowDialog(this);
+                        frmOpenItems.Dispose();
+                        break;
+
                     default:
                         break;
                 }

@@ -43,6 +43,8 @@ namespace RensaTra.WO
 		private RensaTra.WO.OSR.OSRRO_Validation myOSR_Valid;
 
 		private Timer tmrOtherAccess;
+		/// <summary>The filters last picked for the technician experience report, offered again.</summary>
+		private RensaTra.WO.Reports.TechnicianExperience lastTechExperience = new RensaTra.WO.Reports.TechnicianExperience();
 
 		public MainWO(Settings settings, long WO_Overview_ID, long WO_Estimate_ID)
 		{
@@ -72,7 +74,7 @@ namespace RensaTra.WO
 			cmbItemStatus.Items.AddRange(new object[] { "Finished", "Rejected", "Continued" });
 			ObreRa.Controls.ComboBoxItems.FillCombo(cmbTech, LanraRel.Config.Users.ListAllUsers_DataTable(mySettings.dbString, "", true), 0);
 			cmbReports.Items.AddRange(new object[] { "Work Request Form", "Discrepancy List", "Discrepancy Action Report", "Service List", "Signoffs",
-				"Parts List", "All Parts Needed", "Parts Invoice", "Time Report (All)", "Tools List", "OSR Profit Report" });
+				"Parts List", "All Parts Needed", "Parts Invoice", "Time Report (All)", "Tools List", "OSR Profit Report", "Technician Experience", "List Items in Open Orders" });
 			grpItemAdjust.Enabled = mySettings.Track_Wo_ItemAdjustment_Reasons;
 
 			WireEvents();

@@ -66,6 +66,37 @@ namespace EBisLib.Records.WO.Reports
 				"@tech", Technician, "@from", from, "@to", to);
 		}
 
+		/// <summary>
+		/// The technician experience report: the items of the completed orders of the location a technician logged time on,
+		/// each filter left empty taking all (the order number, category, ATA code, aircraft make and model, the completion
+		/// dates, corrective actions holding one of the texts): tech, work_order, date_complete, nnumber, aircraft_make,
+		/// aircraft_model, item_num, category, ata_code, discrep, caction, hrs_worked.
+		/// </summary>
+		public static DataTable Technician_Experience(string dbString, string LocationID, string Technician, string WorkOrder, string Category, string ATACode,
+			string Make, string Model, string DateFrom, string DateTo, System.Collections.ArrayList CorrectiveActions)
+		{
+			System.Collections.Generic.List<object> p = new System.Collections.Generic.List<object>(new object[] { "@loc", LocationID, "@tech", Technician ?? "", "@wo", WorkOrder ?? "",
+				"@cat", Category ?? "", "@ata", ATACode ?? "", "@make", Make ?? "", "@model", Model ?? "",
+				"@from", DateFrom == "" ? new DateTime(1753, 1, 1) : Convert.ToDateTime(DateFrom).Date, "@to", DateTo == "" ? new DateTime(9999, 12, 31) : Convert.ToDateTime(DateTo).Date.AddDays(1) });
+			string cactions = "";
+			for (int i = 0; CorrectiveActions != null && i < CorrectiveActions.Count; i++)
+			{
+				cactions += (i == 0 ? " AND (" : " OR ") + "e.caction LIKE @ca" + i;
+				p.Add("@ca" + i);
+				p.Add("%" + CorrectiveActions[i] + "%");
+			}
+			if (cactions != "")
+				cactions += ")";
+			return WOData.Table(dbString,
+				"SELECT s.tech, o.work_order, o.date_complete, o.nnumber, isnull(a.make,'') as aircraft_make, isnull(a.model,'') as aircraft_model, e.item_num, isnull(e.status,'') as category, " +
+				"isnull(e.ata_code,'') as ata_code, e.discrep, e.caction, s.hrs_worked " +
+				"FROM (SELECT fid, tech, sum(time_hours) as hrs_worked FROM WO_Service GROUP BY fid, tech) s JOIN WO_Estimate e ON e.id = s.fid JOIN WO_Overview o ON o.id = e.fid LEFT JOIN Aircraft a ON a.nnumber = o.nnumber " +
+				"WHERE o.loc_id = @loc AND o.is_quote = 0 AND o.status IN (SELECT status FROM WO_Status WHERE status_type = 'Completed') " +
+				"AND (@tech = '' OR s.tech = @tech) AND (@wo = '' OR o.work_order = @wo) AND (@cat = '' OR e.status = @cat) AND (@ata = '' OR e.ata_code = @ata) " +
+				"AND (@make = '' OR a.make = @make) AND (@model = '' OR a.model = @model) AND isnull(o.date_complete, @from) >= @from AND isnull(o.date_complete, @from) < @to" + cactions + " ORDER BY s.tech, o.work_order, e.item_num",
+				p.ToArray());
+		}
+
 		/// <summary>The pick lists of the technician experience report: technicians, orders, categories, ATA codes, makes, models.</summary>
 		public static DataSet Technician_Experience_SupportLists(string dbString, string LocationID)
 		{
