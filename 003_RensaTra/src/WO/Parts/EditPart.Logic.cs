@@ -320,11 +320,32 @@ namespace RensaTra.WO.Parts
 			if (Refresh_PartsList != null) Refresh_PartsList();
 		}
 
-		/// <summary>Requests the part again (a requisition for it).</summary>
+		/// <summary>
+		/// Orders what is still needed of the part from the vendor picked (SelectVendor): onto the vendor's open parts P/O
+		/// (a new one when there is none) for this order's item, where receiving it issues it to the part; the part is "Ordered".
+		/// </summary>
 		private void c1UnreqParts_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
 		{
-			SetField(delegate { myPart.RequestStatus = "Requested"; });
-			cmbRequestStatus.Text = "Requested";
+			if (!myPart.DidFindRecord)
+				return;
+			double qty = myPart.QtyNeeded - myPart.QtyUsed;
+			if (qty <= 0)
+			{
+				MessageBox.Show(this, "The quantity needed of this part is already used.");
+				return;
+			}
+			string vendor = RensaTra.MultiUse.SelectVendor.ShowScreen(mySettings, true);
+			if (vendor == "")
+				return;
+			long po = EBisLib.Records.PO.PO_Overview.GetOpenPO_ForVendor(mySettings.dbString, mySettings.strUserName, myOv.LocationID, myOv.CompanyName, vendor, false, "", false, false, true);
+			EBisLib.Records.PO.Parts.Parts.SimpleAddDestinationToPO(mySettings.dbString, mySettings.strUserName, mySettings.Parts_UseIndivInspect, myOv.LocationID, po,
+				myPart.PartNumber, myPart.Description, qty, myOv.Is_RepairOrder ? "Repair Order" : "Work Order", myOv.WorkOrderNumber,
+				EBisLib.Records.WO.Estimate.GetItemNumber(mySettings.dbString, lngEstID), false, true, myPart.Cost, "", "", "", "");
+			SetField(delegate { myPart.RequestStatus = "Ordered"; });
+			cmbRequestStatus.Text = "Ordered";
+			SavePart();
+			if (Refresh_PartsList != null) Refresh_PartsList();
+			MessageBox.Show(this, qty + " of part " + myPart.PartNumber + " is on the open P/O of " + vendor + ".");
 		}
 
 		private void c1Notes_Click(object sender, C1.Win.C1Command.ClickEventArgs e)

@@ -129,7 +129,14 @@ namespace EBisLib.Records.PO.Parts
 				if (estimateID == 0)
 					throw new ApplicationException("The " + type + " item '" + FullDestinationInfo + "' does not exist.");
 				cmd.Parameters.AddWithValue("@fid", estimateID);
-				AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO WO_Parts (fid, part_number, descrip, qty_used, cost, retail_price, retail_price_afterdiscount, condition, inspect_vendor, inspect_po, inspect_invoice, new_sn) " +
+				// the item's part ordered for it (its requisition) is issued what comes in; otherwise the part is added to the item
+				long orderedID = AccessSP.Manual_Query_Int64(Get_ConnectionString, "SELECT TOP 1 id FROM WO_Parts WHERE fid = @fid AND part_number = @part_number AND request_status = 'Ordered' AND qty_used < qty_needed ORDER BY id", cmd);
+				cmd.Parameters.AddWithValue("@id", orderedID);
+				if (orderedID != 0)
+					AccessSP.Manual_Query(Get_ConnectionString, "UPDATE WO_Parts SET qty_used = qty_used + @qty, cost = @cost, condition = @condition, inspect_vendor = @vendor, inspect_po = @po, inspect_invoice = @invoice, " +
+						"new_sn = @serial, request_status = CASE WHEN qty_used + @qty >= qty_needed THEN 'Issued' ELSE 'Ordered' END WHERE id = @id", cmd);
+				else
+					AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO WO_Parts (fid, part_number, descrip, qty_used, cost, retail_price, retail_price_afterdiscount, condition, inspect_vendor, inspect_po, inspect_invoice, new_sn) " +
 					"VALUES (@fid, @part_number, @descrip, @qty, @cost, @retail, @retail, @condition, @vendor, @po, @invoice, @serial)", cmd);
 			}
 			else if (type == "OTC Invoice")
