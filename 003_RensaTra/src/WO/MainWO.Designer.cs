@@ -30,6 +30,9 @@ namespace RensaTra.WO
 		private C1.Win.C1FlexGrid.C1FlexGrid c1Items;
 		private Button cmdAddItem;
 		private Button cmdDeleteItem;
+		private Button cmdMarkItems;
+		private Button cmdUpcoming;
+		private Button cmdAddLaborKit;
 
 		private TabControl tabControl1;
 		private TabPage tbSummary;
@@ -180,8 +183,9 @@ namespace RensaTra.WO
 			this.cmdConvertQuote = NewButton("Make Work Order", 590, 34, 120);
 			this.cmbReports = NewCombo(420, 64, 290, true);
 			this.cmdPreview = NewButton("Preview", 715, 62, 80);
+			this.cmdUpcoming = NewButton("Upcoming Maintenance", 715, 34, 165);
 			this.pnlHeader.Controls.AddRange(new Control[] { lblNumber, lblCustomer, lblAircraft, label1, cmbStatus, cmdOptions, cmdROInfo, cmdSignoffs,
-				cmdInvoice, cmdLogBook, cmdConvertQuote, cmbReports, cmdPreview });
+				cmdInvoice, cmdLogBook, cmdConvertQuote, cmbReports, cmdPreview, cmdUpcoming });
 
 			// items
 			this.c1Items = NewGrid(8, 100, 330, 470);
@@ -190,6 +194,8 @@ namespace RensaTra.WO
 			this.cmdAddItem.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 			this.cmdDeleteItem = NewButton("Delete Item", 114, 576, 100);
 			this.cmdDeleteItem.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+			this.cmdMarkItems = NewButton("Mark Items", 220, 576, 100);
+			this.cmdMarkItems.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 
 			// tabs
 			this.tabControl1 = new TabControl();
@@ -238,8 +244,9 @@ namespace RensaTra.WO
 			this.label10 = NewLabel("Reason", 180, 26);
 			this.cmbReason = NewCombo(236, 22, 260, false);
 			this.grpItemAdjust.Controls.AddRange(new Control[] { label9, c1AdjustHours, label10, cmbReason });
+			this.cmdAddLaborKit = NewButton("Add Labor Kit", 8, 400, 110);
 			this.tbSummary.Controls.AddRange(new Control[] { label2, txtDiscrep, label3, txtCAction, label4, cmbItemStatus, label5, cmbOwnerAuth,
-				label6, cmbBillingMethod, label7, c1EstHours, label8, c1FlatRate, grpItemAdjust });
+				label6, cmbBillingMethod, label7, c1EstHours, label8, c1FlatRate, grpItemAdjust, cmdAddLaborKit });
 
 			// labor page
 			this.c1Labor = NewGrid(8, 8, 510, 300);
@@ -302,7 +309,7 @@ namespace RensaTra.WO
 			this.statusBar1.ShowPanels = true;
 
 			this.ClientSize = new Size(894, 630);
-			this.Controls.AddRange(new Control[] { tabControl1, c1Items, cmdAddItem, cmdDeleteItem, pnlHeader, statusBar1 });
+			this.Controls.AddRange(new Control[] { tabControl1, c1Items, cmdAddItem, cmdDeleteItem, cmdMarkItems, pnlHeader, statusBar1 });
 			this.Font = new Font("Tahoma", 8.25F);
 			this.Name = "MainWO";
 			this.Text = "Work Order";

@@ -121,6 +121,7 @@ namespace RensaTra.WO
 			tabControl1.SelectedIndexChanged += delegate { if (tabControl1.SelectedTab == tbOSR) ObreRa.Controls.ComboBoxItems.FillCombo(cmbVendor, EBisLib.Records.WO.OutsideRepair.ListVendors(mySettings.dbString), 0); };
 			cmdDeleteOSR.Click += delegate { DeleteSelected(c1OSR, "outside repair", delegate(long id) { EBisLib.Records.WO.OutsideRepair.Delete(mySettings.dbString, id); }); };
 			WireEvents_ToolsAndFiles();
+			WireEvents_Items();
 		}
 
 		#region Loading
@@ -160,11 +161,14 @@ namespace RensaTra.WO
 			cmdROInfo.Visible = myOv.Is_RepairOrder;
 			cmdConvertQuote.Visible = myOv.Is_Quote;
 			cmdConvertQuote.Text = myOv.Is_RepairOrder ? "Make Repair Order" : "Make Work Order";
+			cmdUpcoming.Visible = !myOv.Is_RepairOrder;
 			cmdLogBook.Enabled = !myOv.Is_Quote;
 			cmbStatus.Enabled = myOv.CanChangeStatus;
 			bool locked = myOv.Get_IsWOLocked || !myOv.CanEdit;
 			cmdAddItem.Enabled = !locked;
 			cmdDeleteItem.Enabled = !locked;
+			cmdMarkItems.Enabled = !locked;
+			cmdUpcoming.Enabled = !locked;
 			status_Progress.Text = locked ? "This " + myOv.Wording_WO_or_RO + " is locked." : "";
 			mflgLoading = false;
 		}

@@ -111,6 +111,31 @@ namespace EBisLib.Records.WO
 		public int From_Upcoming_Type { get { return Int_Read("from_upcoming_type"); } set { Int_Write("from_upcoming_type", value); } }
 		#endregion
 
+		#region Labor kits
+		/// <summary>
+		/// Puts labor kit KitName on the loaded item: the kit's name, its discrepancy and corrective action where the item has
+		/// none, its parts and its outside repairs; the kit's tool names (column 0, tool_name), for the screen to pick each tool.
+		/// </summary>
+		public DataTable AddLaborKit(string KitName)
+		{
+			string db = Get_ConnectionString;
+			DataTable kit = WOData.Table(db, "SELECT TOP 1 id, discrep, caction FROM Kits_Labor WHERE kit_name = @n", "@n", KitName);
+			if (kit.Rows.Count == 0 || !DidFindRecord)
+				return new DataTable();
+			long kitID = Convert.ToInt64(kit.Rows[0]["id"]);
+			Labor_Kit = KitName;
+			if (Discrepancy == "") Discrepancy = kit.Rows[0]["discrep"].ToString();
+			if (CorrectiveAction == "") CorrectiveAction = kit.Rows[0]["caction"].ToString();
+			SaveInfo();
+			Parts part = new Parts(db, strUserName);
+			foreach (DataRow r in WOData.Table(db, "SELECT part_number, descrip, qty FROM Kits_Labor_Parts WHERE fid = @fid ORDER BY id", "@fid", kitID).Rows)
+				part.AddNew(PrimaryKey, r["part_number"].ToString(), r["descrip"].ToString(), Convert.ToDouble(r["qty"]));
+			foreach (DataRow r in WOData.Table(db, "SELECT vendor, descrip, labor_charge, parts_charge, labor_cost FROM Kits_Labor_OSR WHERE fid = @fid ORDER BY id", "@fid", kitID).Rows)
+				OutsideRepair.AddNew(db, strUserName, PrimaryKey, r["vendor"].ToString(), r["descrip"].ToString(), Convert.ToDouble(r["labor_charge"]), Convert.ToDouble(r["parts_charge"]), Convert.ToDouble(r["labor_cost"]));
+			return WOData.Table(db, "SELECT tool_name FROM Kits_Labor_Tools WHERE fid = @fid ORDER BY id", "@fid", kitID);
+		}
+		#endregion
+
 		#region Upcoming maintenance
 		private static readonly string[] UpcomingTypes = { "", "Compliance: Inspection", "Compliance: Airframe", "Compliance: Engine" };
 
