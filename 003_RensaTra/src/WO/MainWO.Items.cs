@@ -2,7 +2,8 @@
  * The item commands of the main W/O screen that open screens of their own: Mark Items (the owner
  * authorization of every item, MarkItems), Upcoming Maintenance (the aircraft's maintenance coming
  * due added as items, UpcomingMaintenance) and Add Labor Kit (a labor kit's parts, outside repairs
- * and tools put on the item, then its pricing set in LKit_Pricing).
+ * and tools put on the item, then its pricing set in LKit_Pricing); and before the invoice, the
+ * check of the outside repairs done as repair orders here (OSRRO_Validation).
  */
 using System;
 using System.Data;
@@ -66,6 +67,46 @@ namespace RensaTra.WO
 			price.Dispose();
 			RefreshItems();
 			LoadItemToScreen();
+		}
+
+		/// <summary>
+		/// With the location's option to check them, lists the order's outside repairs done as repair orders here whose R/O is
+		/// open or bills another amount (OSRRO_Validation: a row double-clicked shows its outside repair); false when the user
+		/// stops the invoice there.
+		/// </summary>
+		private bool CheckOSRRepairOrders()
+		{
+			LanraRel.Config.Options o = new LanraRel.Config.Options(mySettings.dbString, myOv.LocationID);
+			o.LoadInfo();
+			if (!o.WO_Invoice_CheckOSRROs)
+				return true;
+			DataSet ds = EBisLib.Records.WO.OutsideRepair.LinkedRepairOrders(mySettings.dbString, mySettings.strUserName, myOv.PrimaryKey);
+			if (ds.Tables[0].Rows.Count == 0 && ds.Tables[1].Rows.Count == 0)
+				return true;
+			if (myOSR_Valid == null)
+			{
+				myOSR_Valid = new RensaTra.WO.OSR.OSRRO_Validation(mySettings);
+				myOSR_Valid.GotoItemOSR += new GeneralDelegate_Long2(myOSR_Valid_GotoItemOSR);
+				myOSR_Valid.Closed += delegate { myOSR_Valid = null; };
+				myOSR_Valid.MdiParent = this.MdiParent;
+				myOSR_Valid.Show();
+			}
+			myOSR_Valid.SetList(ds);
+			myOSR_Valid.Select();
+			return MessageBox.Show(this, "Some outside repairs of this " + myOv.Wording_WO_or_RO + " were done as repair orders that are still open or bill a different amount (see the list).\r\n\r\nPrint the invoice anyway?",
+				"Outside Repairs and Repair Orders", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes;
+		}
+
+		private void myOSR_Valid_GotoItemOSR(long WO_Estimate_ID, long OSR_ID)
+		{
+			if (myEst.DidFindRecord && !ValidateItem())
+				return;
+			SaveItem();
+			LoadItemList(WO_Estimate_ID);
+			tabControl1.SelectedTab = tbOSR;
+			int row = c1OSR.FindRow(OSR_ID.ToString(), 1, 0, false, true, false);
+			if (row > 0) c1OSR.Row = row;
+			this.Select();
 		}
 	}
 }

@@ -38,6 +38,8 @@ namespace RensaTra.WO
 				MessageBox.Show(this, "There are no items on this " + myOv.Wording_WO_or_RO + ".");
 				return;
 			}
+			if (!myOv.Is_Quote && !CheckOSRRepairOrders())
+				return;
 			SetCursorWait(true);
 			EBisLib.Records.WO.Reports.EstimateInvoice inv = new EBisLib.Records.WO.Reports.EstimateInvoice(mySettings.dbString, mySettings.strUserName, mySettings.glb_LocType);
 			inv.Update_PrintingStatus += new EBisLib.Records.WO.Reports.UpdatePrintingStatus(inv_Update_PrintingStatus);
