@@ -93,6 +93,8 @@ namespace RensaTra.WO
 		private C1.Win.C1Input.C1NumericEdit c1OSRCost;
 		private Button cmdAddOSR;
 		private Button cmdDeleteOSR;
+		private Label label21;
+		private TextBox txtOSRInvoice;
 
 		// tools
 		private C1.Win.C1FlexGrid.C1FlexGrid c1Tools;
@@ -270,6 +272,10 @@ namespace RensaTra.WO
 			this.c1OSR = NewGrid(8, 8, 510, 220);
 			this.label14 = NewLabel("Vendor", 8, 240);
 			this.cmbVendor = NewCombo(110, 236, 200, false);
+			this.label21 = NewLabel("Invoice No.", 320, 240);
+			this.txtOSRInvoice = new TextBox();
+			this.txtOSRInvoice.Location = new Point(400, 236);
+			this.txtOSRInvoice.Size = new Size(110, 20);
 			this.label15 = NewLabel("Work Requested", 8, 270);
 			this.txtOSRDescrip = new TextBox();
 			this.txtOSRDescrip.Location = new Point(110, 266);
@@ -283,7 +289,7 @@ namespace RensaTra.WO
 			this.cmdAddOSR = NewButton("Add Outside Repair", 230, 324, 140);
 			this.cmdDeleteOSR = NewButton("Remove", 376, 324, 100);
 			this.tbOSR.Controls.AddRange(new Control[] { c1OSR, label14, cmbVendor, label15, txtOSRDescrip, label16, c1OSRLaborCharge, label17, c1OSRPartsCharge,
-				label18, c1OSRCost, cmdAddOSR, cmdDeleteOSR });
+				label18, c1OSRCost, cmdAddOSR, cmdDeleteOSR, label21, txtOSRInvoice });
 
 			// tools page
 			this.c1Tools = NewGrid(8, 8, 510, 340);

@@ -251,7 +251,7 @@ namespace RensaTra.WO
 			DataTable parts = EBisLib.Records.WO.Parts.ListForWO(mySettings.dbString, myOv.PrimaryKey);
 			parts.DefaultView.RowFilter = "item_num = " + myEst.ItemNumber;
 			SetGrid(c1Parts, parts.DefaultView.ToTable(), new string[] { "", "Item", "Part Number", "Description", "Qty Needed", "Qty Used", "Price Each", "Status" });
-			SetGrid(c1OSR, EBisLib.Records.WO.OutsideRepair.ListForItem(mySettings.dbString, id), new string[] { "", "Vendor", "Work Requested", "Labor Charge", "Parts Charge", "Cost" });
+			SetGrid(c1OSR, EBisLib.Records.WO.OutsideRepair.ListForItem(mySettings.dbString, id), new string[] { "", "Vendor", "Work Requested", "Labor Charge", "Parts Charge", "Cost", "Invoice No." });
 			LoadToolsAndFiles();
 		}
 
@@ -388,8 +388,9 @@ namespace RensaTra.WO
 				return;
 			}
 			EBisLib.Records.WO.OutsideRepair.AddNew(mySettings.dbString, mySettings.strUserName, myEst.PrimaryKey, cmbVendor.Text, txtOSRDescrip.Text,
-				Num(c1OSRLaborCharge), Num(c1OSRPartsCharge), Num(c1OSRCost));
+				Num(c1OSRLaborCharge), Num(c1OSRPartsCharge), Num(c1OSRCost), txtOSRInvoice.Text);
 			txtOSRDescrip.Text = "";
+			txtOSRInvoice.Text = "";
 			c1OSRLaborCharge.Value = 0;
 			c1OSRPartsCharge.Value = 0;
 			c1OSRCost.Value = 0;

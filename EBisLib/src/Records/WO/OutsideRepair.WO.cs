@@ -9,12 +9,12 @@ namespace EBisLib.Records.WO
 {
 	public partial class OutsideRepair
 	{
-		public static long AddNew(string dbString, string UserName, long WO_Estimate_ID, string Vendor, string Description, double LaborCharge, double PartsCharge, double Cost)
+		public static long AddNew(string dbString, string UserName, long WO_Estimate_ID, string Vendor, string Description, double LaborCharge, double PartsCharge, double Cost, string Invoice = "")
 		{
 			return WOData.Insert(dbString,
-				"INSERT INTO WO_OutsideRepair (fid, vendor, descrip, labor_charge, parts_charge, labor_cost, added_by, added_by_date, last_modified, last_user, last_program) " +
-				"VALUES (@fid, @vendor, @descrip, @labor, @parts, @cost, @user, getdate(), getdate(), @user, 'RensaTra')",
-				"@fid", WO_Estimate_ID, "@vendor", Vendor, "@descrip", Description, "@labor", LaborCharge, "@parts", PartsCharge, "@cost", Cost, "@user", UserName);
+				"INSERT INTO WO_OutsideRepair (fid, vendor, descrip, labor_charge, parts_charge, labor_cost, invoice, added_by, added_by_date, last_modified, last_user, last_program) " +
+				"VALUES (@fid, @vendor, @descrip, @labor, @parts, @cost, @invoice, @user, getdate(), getdate(), @user, 'RensaTra')",
+				"@fid", WO_Estimate_ID, "@vendor", Vendor, "@descrip", Description, "@labor", LaborCharge, "@parts", PartsCharge, "@cost", Cost, "@invoice", Invoice, "@user", UserName);
 		}
 
 		public static void Delete(string dbString, long ID)
@@ -22,10 +22,10 @@ namespace EBisLib.Records.WO
 			WOData.Exec(dbString, "DELETE FROM WO_OutsideRepair WHERE id = @id", "@id", ID);
 		}
 
-		/// <summary>The outside repairs of the item: id, vendor, descrip, labor_charge, parts_charge, labor_cost.</summary>
+		/// <summary>The outside repairs of the item: id, vendor, descrip, labor_charge, parts_charge, labor_cost, invoice.</summary>
 		public static DataTable ListForItem(string dbString, long WO_Estimate_ID)
 		{
-			return WOData.Table(dbString, "SELECT id, vendor, descrip, labor_charge, parts_charge, labor_cost FROM WO_OutsideRepair WHERE fid = @fid ORDER BY id", "@fid", WO_Estimate_ID);
+			return WOData.Table(dbString, "SELECT id, vendor, descrip, labor_charge, parts_charge, labor_cost, invoice FROM WO_OutsideRepair WHERE fid = @fid ORDER BY id", "@fid", WO_Estimate_ID);
 		}
 
 		/// <summary>
