@@ -30,7 +30,8 @@ namespace RensaTra.WO
 		{
 			long id = myEst.PrimaryKey;
 			SetGrid(c1Tools, EBisLib.Records.WO.Tools.ListForItem(mySettings.dbString, id), new string[] { "", "Tool", "Description", "Serial", "Certification", "Calibrated", "Calibration Due" });
-			DataTable all = myPics.List_Info(id);
+			// the files location is read each time (it may be set in the preferences while the order is open)
+			DataTable all = new EBisLib.Records.WO.Files(mySettings.dbString, mySettings.strUserName, FilesLocation).List_Info(id);
 			DataTable pics = all.Clone(), files = all.Clone();
 			foreach (DataRow r in all.Rows)
 				(EBisLib.Records.Files.BaseRecord_Files.IsPicture(r["FileName"].ToString()) ? pics : files).ImportRow(r);

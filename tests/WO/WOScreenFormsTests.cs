@@ -1,0 +1,328 @@
+// The forms the main W/O screen (003 WO/MainWO*.cs) and its part screen (WO/Parts/EditPart) open: the outside repair
+// vendors, tools with their calibration (EditTools), pictures and files (Files_Add, ViewPicture, ViewFileCaption),
+// stock deduction of serialized parts and of parts short in stock (Serials, DeductOptions), a requested part ordered on
+// a P/O and received, marking items, upcoming maintenance, labor kits with their pricing (LKit_Pricing), the log book
+// margins, the technician experience and open items reports, and the outside repairs done as repair orders
+// (OSRRO_Validation). The screen is opened for an order as the W/O list opens it; its dialogs are answered by a timer.
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using EBisLib.Records.WO;
+using ReportsTests;
+using Xunit;
+
+namespace WOTests
+{
+	[Collection("Reports")]
+	public class WOScreenFormsTests
+	{
+		private readonly ReportsDb db;
+
+		public WOScreenFormsTests(ReportsDb db) { this.db = db; }
+
+		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+		static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, ANY).GetValue(o); }
+		static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, ANY).Invoke(o, args); }
+		static void Click(object o, string handler) { Call(o, handler, null, null); }
+
+		// Runs the command while a timer answers the modal dialogs it opens, in order: each answer is given the topmost
+		// dialog, from the message loop (so a dialog the answer opens in turn is answered too); the texts of the message
+		// boxes met are returned.
+		static List<string> RunAnswering(Action command, params Func<Form, bool>[] answers)
+		{
+			List<string> texts = new List<string>();
+			int next = 0;
+			bool busy = false;
+			Timer t = new Timer();
+			t.Interval = 50;
+			t.Tick += delegate
+			{
+				if (busy || next >= answers.Length) return;
+				List<Form> open = Application.OpenForms.Cast<Form>().ToList();
+				open.Reverse();
+				foreach (Form f in open)
+				{
+					if (!f.Visible || !f.Modal || f.DialogResult != DialogResult.None) continue;
+					FieldInfo fi = f.GetType().GetField("msgbox_text", ANY);
+					if (fi != null) texts.Add((string)fi.GetValue(f));
+					Func<Form, bool> answer = answers[next++];
+					busy = true;
+					f.BeginInvoke((MethodInvoker)delegate { busy = false; answer(f); });
+					break;
+				}
+			};
+			t.Start();
+			try { command(); }
+			finally { t.Stop(); t.Dispose(); }
+			return texts;
+		}
+
+		static Func<Form, bool> Answer(DialogResult r) { return f => { f.DialogResult = r; return true; }; }
+		static Func<Form, bool> Press(string button) { return f => { Get<Button>(f, button).PerformClick(); return true; }; }
+		static Func<Form, bool> Choose(string combo, string text, string button)
+		{
+			return f => { Get<C1.Win.C1List.C1Combo>(f, combo).Text = text; Get<Button>(f, button).PerformClick(); return true; };
+		}
+		// the open-file dialog: the file typed as its name, then Open
+		static Func<Form, bool> PickFile(string FullPath)
+		{
+			return f =>
+			{
+				object dialog = f.GetType().GetField("owner", ANY).GetValue(f);
+				((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", ANY).GetValue(dialog)).Text = FullPath;
+				((Button)typeof(FileDialog).GetField("openSaveButton", ANY).GetValue(dialog)).PerformClick();
+				return true;
+			};
+		}
+		// the first row of the serial numbers' grid picked
+		static Func<Form, bool> PickFirstSerial()
+		{
+			return f => { Get<C1.Win.C1FlexGrid.C1FlexGrid>(f, "c1List").Select(1, 1); Call(f, "SelectAndClose"); return true; };
+		}
+
+		static RensaTra.Reports.Preview LastPreview()
+		{
+			RensaTra.Reports.Preview p = null;
+			foreach (Form f in Application.OpenForms) if (f is RensaTra.Reports.Preview) p = (RensaTra.Reports.Preview)f;
+			return p;
+		}
+
+		static string PreviewText(RensaTra.Reports.Preview preview)
+		{
+			MemoryStream ms = new MemoryStream();
+			new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(preview.arViewer.Document, ms);
+			System.Text.StringBuilder b = new System.Text.StringBuilder();
+			foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(System.Text.Encoding.GetEncoding("iso-8859-1").GetString(ms.ToArray()), @"\(((?:\\.|[^\\)])*)\) Tj"))
+				b.AppendLine(System.Text.RegularExpressions.Regex.Replace(m.Groups[1].Value, @"\\(.)", "$1"));
+			return b.ToString();
+		}
+
+		object Scalar(string sql, params object[] namesAndValues)
+		{
+			using (System.Data.SqlClient.SqlConnection c = new System.Data.SqlClient.SqlConnection(db.dbString))
+			{
+				c.Open();
+				System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand(sql, c);
+				for (int i = 0; i + 1 < namesAndValues.Length; i += 2) cmd.Parameters.AddWithValue((string)namesAndValues[i], namesAndValues[i + 1]);
+				return cmd.ExecuteScalar();
+			}
+		}
+
+		RensaTra.Settings Settings(string Loc)
+		{
+			RensaTra.Settings s = new RensaTra.Settings();
+			s.dbString = db.dbString;
+			s.strUserName = "admin";
+			s.glb_LocNow = Loc;
+			return s;
+		}
+
+		// A work order for the aircraft with one item, opened on the W/O screen at the location.
+		RensaTra.WO.MainWO OpenOrder(string Loc, string Reg, out Overview ov)
+		{
+			ov = new Overview(db.dbString, "admin");
+			ov.AddNew(Loc, "Prop Shop", false, false, Reg, "Blue Sky Air", "", "");
+			Estimate e = new Estimate(db.dbString, "admin");
+			e.AddNewItem(ov.PrimaryKey);
+			e.Discrepancy = "Annual inspection"; e.OwnerAuthorization = "Yes";
+			e.SaveInfo();
+			RensaTra.WO.MainWO wo = new RensaTra.WO.MainWO(Settings(Loc), ov.PrimaryKey, 0);
+			wo.Show();
+			return wo;
+		}
+
+		static long ItemID(RensaTra.WO.MainWO wo) { return Get<Estimate>(wo, "myEst").PrimaryKey; }
+
+		// Pictures & Files: with no files location set, adding is refused; then two pictures and a file are added to the
+		// item, the first picture is shown with its caption, Next shows the second, an edited caption is kept, and the
+		// file's caption is shown.
+		[Fact]
+		public void PicturesAndFiles_AddTwoPictures_ViewOneWithItsCaption_AndAFile()
+		{
+			db.Exec("UPDATE Options_All SET pics_location = ''");
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-PICS", "N22KA", out ov);
+			string src = Path.Combine(Path.GetTempPath(), "k-pics-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(src);
+			try
+			{
+				foreach (string n in new[] { "left-wing.png", "right-wing.png" })
+					using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(8, 8)) b.Save(Path.Combine(src, n), System.Drawing.Imaging.ImageFormat.Png);
+				File.WriteAllText(Path.Combine(src, "work-card.txt"), "work card");
+				Get<TabControl>(wo, "tabControl1").SelectedTab = Get<TabPage>(wo, "tbMedia");
+				Assert.Equal(new[] { "Please set the location of the files and pictures in the preferences first." },
+					RunAnswering(() => Get<Button>(wo, "cmdAddPicture").PerformClick(), Answer(DialogResult.OK)));
+
+				db.Exec("UPDATE Options_All SET pics_location = @p", "@p", Path.Combine(src, "store"));
+				RunAnswering(() => Get<Button>(wo, "cmdAddPicture").PerformClick(), PickFile(Path.Combine(src, "left-wing.png")));
+				RunAnswering(() => Get<Button>(wo, "cmdAddPicture").PerformClick(), PickFile(Path.Combine(src, "right-wing.png")));
+				RunAnswering(() => Get<Button>(wo, "cmdAddFile").PerformClick(), PickFile(Path.Combine(src, "work-card.txt")));
+				C1.Win.C1FlexGrid.C1FlexGrid pics = Get<C1.Win.C1FlexGrid.C1FlexGrid>(wo, "c1Pics");
+				Assert.Equal(3, pics.Rows.Count);
+				Assert.Equal(2, Get<C1.Win.C1FlexGrid.C1FlexGrid>(wo, "c1FilesList").Rows.Count);
+
+				Call(wo, "ViewPicture", 1);
+				Form viewer = Get<Form>(wo, "myPictViewer");
+				Assert.Equal("left-wing", Get<TextBox>(viewer, "txtCaption").Text);
+				Click(viewer, "c1GotoNext_Click");
+				Assert.Equal("right-wing.png", Get<Label>(viewer, "lblFileName").Text);
+				Get<TextBox>(viewer, "txtCaption").Text = "Right wing, corrosion at the root";
+				viewer.Close();
+				Assert.Equal("Right wing, corrosion at the root", (string)Scalar("SELECT caption FROM WO_Files WHERE fid = @id AND file_name = 'right-wing.png'", "@id", ItemID(wo)));
+
+				Call(wo, "ViewFile", 1);
+				Assert.Equal("work-card", Get<TextBox>(Get<Form>(wo, "myFileCaption"), "txtCaption").Text);
+			}
+			finally { wo.Close(); wo.Dispose(); Directory.Delete(src, true); }
+		}
+
+		// Tools: EditTools adds the location's torque wrench to the item and keeps its calibration date as edited; a tool
+		// whose calibration is past due is refused.
+		[Fact]
+		public void Tools_AddsAToolWithItsCalibration_RefusesOneDueForCalibration()
+		{
+			db.Exec("INSERT INTO Tools (loc_id, tool_name, serial, descrip, certification, calibration_date, calibration_due) VALUES ('K-TOOL', 'Torque wrench', 'TW-1', '3/8 drive', 'Certified', '2026-06-01', '2027-06-01')");
+			db.Exec("INSERT INTO Tools (loc_id, tool_name, serial, descrip, certification, calibration_date, calibration_due) VALUES ('K-TOOL', 'Old gauge', 'OG-1', 'Pressure gauge', 'Certified', '2020-01-01', '2021-01-01')");
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-TOOL", "N23KA", out ov);
+			try
+			{
+				Get<TabControl>(wo, "tabControl1").SelectedTab = Get<TabPage>(wo, "tbTools");
+				Get<Button>(wo, "cmdOpenTools").PerformClick();
+				Form tools = Get<Form>(wo, "myFrm_Tools");
+				RunAnswering(() => Click(tools, "c1AddTools_Click"), Choose("c1Combo", "Torque wrench", "cmdOK"));
+				Assert.Equal(2, Get<C1.Win.C1FlexGrid.C1FlexGrid>(wo, "c1Tools").Rows.Count);
+				Assert.Equal("TW-1", Get<TextBox>(tools, "txtSerial").Text);
+				Get<C1.Win.C1Input.C1DateEdit>(tools, "c1Cal_date").Value = new DateTime(2026, 12, 1);
+
+				List<string> said = RunAnswering(() => Click(tools, "c1AddTools_Click"), Choose("c1Combo", "Old gauge", "cmdOK"), Answer(DialogResult.OK));
+				Assert.Equal(new[] { "The tool selected needs to be calibrated." }, said);
+				tools.Close();
+				Assert.Equal(new DateTime(2026, 12, 1), Convert.ToDateTime(Scalar("SELECT calibration_date FROM WO_Tools WHERE fid = @id", "@id", ItemID(wo))));
+				Assert.Equal(1L, db.Exec("SELECT count(*) FROM WO_Tools WHERE fid = @id", "@id", ItemID(wo)));
+			}
+			finally { wo.Close(); wo.Dispose(); }
+		}
+
+		// Deduct from Stock of a serialized part needing two: a serial number is picked for each piece, both leave the
+		// stock and the part is issued with them.
+		[Fact]
+		public void DeductStock_SerializedPart_PicksASerialForEachPiece()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip, class, general_cost, general_retail) VALUES ('K-MAG-1', 'Magneto', 'Serialized', 300, 500)");
+			EBisLib.Records.MasterParts.Stock_SN.AddSerial(db.dbString, "K-SER", "K-MAG-1", "M-100", "New", 300, 500);
+			EBisLib.Records.MasterParts.Stock_SN.AddSerial(db.dbString, "K-SER", "K-MAG-1", "M-200", "New", 300, 500);
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-SER", "N24KA", out ov);
+			try
+			{
+				long partID = new Parts(db.dbString, "admin").AddNew(ItemID(wo), "K-MAG-1", "", 2);
+				Call(wo, "OpenPartScreen", partID, false);
+				Form part = Get<Form>(wo, "myFrm_EditPart");
+				RunAnswering(() => Click(part, "c1DeductStock_Click"), PickFirstSerial(), PickFirstSerial());
+
+				Parts p = new Parts(db.dbString, "admin");
+				p.Load(partID);
+				Assert.Equal("M-100, M-200", p.SerialNumber_New);
+				Assert.Equal(2, p.QtyUsed);
+				Assert.Equal("Issued", p.RequestStatus);
+				Assert.Equal(0L, db.Exec("SELECT count(*) FROM MParts_Serial WHERE part_number = 'K-MAG-1'"));
+			}
+			finally { wo.Close(); wo.Dispose(); }
+		}
+
+		// Deduct from Stock with less in stock than needed: DeductOptions' back order takes what is there and leaves the
+		// rest needed; deducting again with none left and processing all uses the rest, and the part is issued.
+		[Fact]
+		public void DeductStock_ShortStock_BackOrdersTheRest_OrProcessesAll()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip, class, general_cost, general_retail) VALUES ('K-FLT-3', 'Fuel filter', 'Standard', 8, 14)");
+			db.Exec("INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty) VALUES ('K-FLT-3', 'K-SHORT', 'Stock', 1)");
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-SHORT", "N25KA", out ov);
+			try
+			{
+				long partID = new Parts(db.dbString, "admin").AddNew(ItemID(wo), "K-FLT-3", "", 3);
+				Call(wo, "OpenPartScreen", partID, false);
+				Form part = Get<Form>(wo, "myFrm_EditPart");
+				Parts p = new Parts(db.dbString, "admin");
+
+				RunAnswering(() => Click(part, "c1DeductStock_Click"), Press("cmdBackOrder"));
+				p.Load(partID);
+				Assert.Equal(1, p.QtyUsed);
+				Assert.Equal("Requested", p.RequestStatus);
+				Assert.Equal(0, Parts.QtyInStock(db.dbString, "K-SHORT", "K-FLT-3"));
+
+				RunAnswering(() => Click(part, "c1DeductStock_Click"), Press("cmdFullQty"));
+				p.Load(partID);
+				Assert.Equal(3, p.QtyUsed);
+				Assert.Equal("Issued", p.RequestStatus);
+			}
+			finally { wo.Close(); wo.Dispose(); }
+		}
+
+		// Requisitions for Parts: a requested part is ordered on the vendor's open P/O for the order's item (a vendor not
+		// in the list is refused first); receiving the P/O line issues it to that part.
+		[Fact]
+		public void RequestedPart_OrderedOnPO_ReceivedAndIssued()
+		{
+			db.Exec("INSERT INTO Vendors (vendor) VALUES ('K Brake Supply')");
+			db.Exec("INSERT INTO MParts (part_number, descrip, class, general_cost, general_retail) VALUES ('K-BRK-1', 'Brake disc', 'Standard', 40, 65)");
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-REQ", "N26KA", out ov);
+			try
+			{
+				long partID = new Parts(db.dbString, "admin").AddNew(ItemID(wo), "K-BRK-1", "", 2);
+				Call(wo, "OpenPartScreen", partID, false);
+				Form part = Get<Form>(wo, "myFrm_EditPart");
+				List<string> said = RunAnswering(() => Click(part, "c1UnreqParts_Click"), Choose("c1Vendor", "K Nobody", "cmdContinue"), Answer(DialogResult.OK),
+					Choose("c1Vendor", "K Brake Supply", "cmdContinue"), Answer(DialogResult.OK));
+				Assert.Equal("Please select a valid vendor.", said[0]);
+
+				Parts p = new Parts(db.dbString, "admin");
+				p.Load(partID);
+				Assert.Equal("Ordered", p.RequestStatus);
+				long destID = db.Exec("SELECT d.id FROM PO_Parts_Dest d JOIN PO_Parts l ON l.id = d.fid JOIN PO_Overview o ON o.id = l.fid " +
+					"WHERE o.vendor = 'K Brake Supply' AND o.loc_id = 'K-REQ' AND l.part_number = 'K-BRK-1' AND d.qty = 2 AND d.dest = 'Work Order' AND d.dest_num = @wo AND d.dest_item = 1", "@wo", ov.WorkOrderNumber);
+				Assert.NotEqual(0L, destID);
+
+				EBisLib.Records.PO.Parts.Destinations dest = new EBisLib.Records.PO.Parts.Destinations(db.dbString, "admin");
+				dest.Load(destID);
+				EBisLib.Records.PO.Parts.DestinationInfo info = new EBisLib.Records.PO.Parts.DestinationInfo();
+				EBisLib.Records.PO.Parts.ClearDestinationInfo.Clear(ref info);
+				info.PartNumber = "K-BRK-1"; info.PartDescription = "Brake disc"; info.LocationID = "K-REQ"; info.CompanyName = "Prop Shop";
+				info.PONumber = "K-PO-1"; info.Cost = 41; info.RetailPrice = 65; info.inspectInfo.Vendor = "K Brake Supply";
+				dest.AddtoDestination(info, 2);
+
+				p.Load(partID);
+				Assert.Equal(2, p.QtyUsed);
+				Assert.Equal("Issued", p.RequestStatus);
+				Assert.Equal(1L, db.Exec("SELECT count(*) FROM WO_Parts WHERE fid = @id", "@id", ItemID(wo)));
+			}
+			finally { wo.Close(); wo.Dispose(); }
+		}
+
+		// The outside repair tab lists a vendor added after the order was opened; a repair with no vendor is refused.
+		[Fact]
+		public void OutsideRepairTab_ListsVendorsAddedSinceTheOrderOpened()
+		{
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-VEND", "N21KA", out ov);
+			try
+			{
+				db.Exec("INSERT INTO Vendors (vendor) VALUES ('K Late Avionics')");
+				Get<TabControl>(wo, "tabControl1").SelectedTab = Get<TabPage>(wo, "tbOSR");
+				ComboBox vendors = Get<ComboBox>(wo, "cmbVendor");
+				Assert.Contains("K Late Avionics", vendors.Items.Cast<object>().Select(o => o.ToString()));
+
+				List<string> said = RunAnswering(() => Get<Button>(wo, "cmdAddOSR").PerformClick(), Answer(DialogResult.OK));
+				Assert.Equal(new[] { "Please select the vendor doing the outside repair." }, said);
+			}
+			finally { wo.Close(); wo.Dispose(); }
+		}
+	}
+}
