@@ -91,6 +91,11 @@ namespace WOTests
 			return p;
 		}
 
+		static void ClosePreviews()
+		{
+			foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is RensaTra.Reports.Preview).ToList()) { f.Close(); f.Dispose(); }
+		}
+
 		static string PreviewText(RensaTra.Reports.Preview preview)
 		{
 			MemoryStream ms = new MemoryStream();
@@ -302,6 +307,169 @@ namespace WOTests
 				Assert.Equal(2, p.QtyUsed);
 				Assert.Equal("Issued", p.RequestStatus);
 				Assert.Equal(1L, db.Exec("SELECT count(*) FROM WO_Parts WHERE fid = @id", "@id", ItemID(wo)));
+			}
+			finally { wo.Close(); wo.Dispose(); }
+		}
+
+		// Log Book: after the return to service dialog, the margin setup opens; the custom margins picked are what the
+		// next log book print starts with.
+		[Fact]
+		public void LogBook_OpensTheMarginSetup_AndKeepsTheMarginsPicked()
+		{
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-LBM", "N27KA", out ov);
+			try
+			{
+				Estimate e = Get<Estimate>(wo, "myEst");
+				Get<TextBox>(wo, "txtCAction").Text = "Replaced oil filter, ops check good";
+				RunAnswering(() => Get<Button>(wo, "cmdLogBook").PerformClick(), Press("cmdContinue"),
+					f => { Get<CheckBox>(f, "chkLB_CustomMargins").Checked = true; Get<C1.Win.C1Input.C1NumericEdit>(f, "c1LB_Top").Value = 1.5; Get<Button>(f, "cmdClose").PerformClick(); return true; });
+				EBisLib.Records.WO.Reports.LogBookCustomMargins m = Get<EBisLib.Records.WO.Reports.LogBookCustomMargins>(wo, "logBookMargins");
+				Assert.True(m.CustomMargins_Use);
+				Assert.Equal(1.5f, m.CustomMargins_Top);
+				Assert.Contains("Replaced oil filter", PreviewText(LastPreview()).Replace("\n", " "));
+			}
+			finally { wo.Close(); wo.Dispose(); ClosePreviews(); }
+		}
+
+		// Mark Items: every item of the order marked "Yes" at once.
+		[Fact]
+		public void MarkItems_MarksEveryItemYes()
+		{
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-MARK", "N28KA", out ov);
+			try
+			{
+				Estimate asked = new Estimate(db.dbString, "admin");
+				asked.AddNewItem(ov.PrimaryKey);
+				asked.Discrepancy = "Paint touch-up"; asked.OwnerAuthorization = "Open";
+				asked.SaveInfo();
+				List<string> said = RunAnswering(() => Get<Button>(wo, "cmdMarkItems").PerformClick(), Press("cmdMarkAll"), Answer(DialogResult.Yes), Answer(DialogResult.OK),
+					f => { f.Close(); return true; });
+				Assert.Equal("All items were changed to have owner authorization \"Yes\".", said[1]);
+				Assert.Equal(new[] { "Yes", "Yes" }, Estimate.ListItems(db.dbString, ov.PrimaryKey).Rows.Cast<DataRow>().Select(r => r["owner_auth"].ToString()));
+			}
+			finally { wo.Close(); wo.Dispose(); }
+		}
+
+		// Upcoming Maintenance: adding with nothing picked is refused; the aircraft's inspection coming due, picked, becomes
+		// an item of the order.
+		[Fact]
+		public void UpcomingMaintenance_AddsTheInspectionDueAsAnItem()
+		{
+			long ac = db.Exec("INSERT INTO Aircraft (nnumber, make, model) VALUES ('N29KA', 'Cessna', '172S')");
+			db.Exec("INSERT INTO Compliance_Insp (f_id, name, due_next_date, due_next_hrs) VALUES (@ac, '100 Hour', '2027-01-15', 0)", "@ac", ac);
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-UPC", "N29KA", out ov);
+			try
+			{
+				List<string> said = RunAnswering(() => Get<Button>(wo, "cmdUpcoming").PerformClick(), Press("button2"), Answer(DialogResult.OK),
+					Press("cmdAddAll"), Press("button2"), Answer(DialogResult.Yes), Answer(DialogResult.OK));
+				Assert.Equal("Please select at least one item to import and try again.", said[0]);
+				DataTable items = Estimate.ListItems(db.dbString, ov.PrimaryKey);
+				Assert.Equal(2, items.Rows.Count);
+				Assert.StartsWith("Compliance Inspection: 100 Hour", items.Rows[1]["discrep"].ToString());
+				Assert.Equal(3, Get<C1.Win.C1FlexGrid.C1FlexGrid>(wo, "c1Items").Rows.Count);
+			}
+			finally { wo.Close(); wo.Dispose(); }
+		}
+
+		// Add Labor Kit: the kit's part and outside repair are put on the item, and the kit's labor price set in
+		// LKit_Pricing is kept with the item.
+		[Fact]
+		public void AddLaborKit_PutsItsPartsOnTheItem_AndOpensItsPricing()
+		{
+			long kit = db.Exec("INSERT INTO Kits_Labor (kit_name, discrep, caction, category) VALUES ('K 100 Hour', '100 hour inspection', 'Inspected per checklist', '')");
+			db.Exec("INSERT INTO Kits_Labor_Parts (fid, part_number, descrip, qty) VALUES (@k, 'K-OIL-9', 'Oil filter', 1)", "@k", kit);
+			db.Exec("INSERT INTO Kits_Labor_OSR (fid, vendor, descrip, labor_charge, parts_charge, labor_cost) VALUES (@k, 'K Prop Shop', 'Prop balance', 150, 0, 100)", "@k", kit);
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-LKIT", "N30KA", out ov);
+			try
+			{
+				RunAnswering(() => Get<Button>(wo, "cmdAddLaborKit").PerformClick(), Choose("c1List", "K 100 Hour", "cmdOpen"),
+					f => { Get<CheckBox>(f, "chkLabor").Checked = true; Get<C1.Win.C1Input.C1NumericEdit>(f, "c1Labor").Value = 450.0; Get<Button>(f, "cmdClose").PerformClick(); return true; });
+				Estimate e = new Estimate(db.dbString, "admin");
+				e.Load(ItemID(wo));
+				Assert.Equal("K 100 Hour", e.Labor_Kit);
+				Assert.True(e.LaborKit_LaborPrice_Use);
+				Assert.Equal(450, e.LaborKit_LaborPrice);
+				Assert.Equal("Inspected per checklist", e.CorrectiveAction);
+				Assert.Equal("K-OIL-9", Scalar("SELECT part_number FROM WO_Parts WHERE fid = @id", "@id", e.PrimaryKey));
+				Assert.Equal("K Prop Shop", OutsideRepair.ListForItem(db.dbString, e.PrimaryKey).Rows[0]["vendor"]);
+			}
+			finally { wo.Close(); wo.Dispose(); }
+		}
+
+		// Technician Experience: the items of completed orders a technician logged time on, with their corrective actions,
+		// filtered by the technician picked.
+		[Fact]
+		public void TechnicianExperience_ListsTheCompletedItemsOfTheTechnicianPicked()
+		{
+			db.Exec("INSERT INTO WO_Status (status, status_type, status_order) VALUES ('K Done', 'Completed', 90)");
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-EXP", "N31KA", out ov);
+			try
+			{
+				Service.AddLabor(db.dbString, "admin", ItemID(wo), "K Tech", 2.5, 90);
+				Service.AddLabor(db.dbString, "admin", ItemID(wo), "K Other", 1, 90);
+				db.Exec("UPDATE WO_Estimate SET caction = 'Replaced left magneto' WHERE id = @id", "@id", ItemID(wo));
+				db.Exec("UPDATE WO_Overview SET status = 'K Done' WHERE id = @id", "@id", ov.PrimaryKey);
+				RunAnswering(() => Call(wo, "Print_OtherReport", false, "Technician Experience"), Choose("c1Tech", "K Tech", "cmdContinue"));
+				string text = PreviewText(LastPreview()).Replace("\n", " ");
+				Assert.Contains("Replaced left magneto", text);
+				Assert.Contains("K Tech", text);
+				Assert.DoesNotContain("K Other", text);
+			}
+			finally { wo.Close(); wo.Dispose(); ClosePreviews(); }
+		}
+
+		// List Items in Open Orders: no status picked is refused; the open items of the location's open orders are printed.
+		[Fact]
+		public void ListItemsInOpenOrders_PrintsTheOpenItems()
+		{
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-OPEN", "N32KA", out ov);
+			try
+			{
+				List<string> said = RunAnswering(() => Call(wo, "Print_OtherReport", false, "List Items in Open Orders"), Press("cmdPreview"), Answer(DialogResult.OK),
+					f => { ListBox l = Get<ListBox>(f, "list_ItemStatus"); l.SelectedItem = "Open"; Get<Button>(f, "cmdPreview").PerformClick(); f.Close(); return true; });
+				Assert.Equal(new[] { "Please select at least one item status." }, said);
+				Assert.Contains("Annual inspection", PreviewText(LastPreview()).Replace("\n", " "));
+			}
+			finally { wo.Close(); wo.Dispose(); ClosePreviews(); }
+		}
+
+		// The invoice, with the location's option to check them: an outside repair done as a repair order here that is still
+		// open, and one whose completed R/O bills another amount, are listed (OSRRO_Validation) and the invoice waits.
+		[Fact]
+		public void Invoice_ListsOutsideRepairsWhoseRepairOrderIsOpenOrBillsAnotherAmount()
+		{
+			db.Exec("INSERT INTO WO_Status (status, status_type, status_order) VALUES ('K Shipped', 'Completed', 91)");
+			db.Exec("INSERT INTO Options (loc_id, wo_inv_validate_rototalsasosr) VALUES ('K-OSRRO', 1)");
+			Overview open = new Overview(db.dbString, "admin");
+			open.AddNew("K-OSRRO", "Prop Shop", true, false, "", "Prop Shop", "", "");
+			Overview done = new Overview(db.dbString, "admin");
+			done.AddNew("K-OSRRO", "Prop Shop", true, false, "", "Prop Shop", "", "");
+			Estimate roItem = new Estimate(db.dbString, "admin");
+			roItem.AddNewItem(done.PrimaryKey);
+			roItem.OwnerAuthorization = "Yes"; roItem.SaveInfo();
+			Service.AddLabor(db.dbString, "admin", roItem.PrimaryKey, "admin", 2, 100);
+			db.Exec("UPDATE WO_Overview SET status = 'K Shipped' WHERE id = @id", "@id", done.PrimaryKey);
+			ClosePreviews();
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-OSRRO", "N33KA", out ov);
+			try
+			{
+				OutsideRepair.AddNew(db.dbString, "admin", ItemID(wo), "Prop Shop", "Overhaul governor", 150, 0, 100, open.WorkOrderNumber);
+				OutsideRepair.AddNew(db.dbString, "admin", ItemID(wo), "Prop Shop", "Balance prop", 150, 0, 100, done.WorkOrderNumber);
+				List<string> said = RunAnswering(() => Get<Button>(wo, "cmdInvoice").PerformClick(), Answer(DialogResult.No));
+				Assert.StartsWith("Some outside repairs of this Work Order were done as repair orders", said[0]);
+				Form valid = Get<Form>(wo, "myOSR_Valid");
+				DataTable openList = (DataTable)Get<C1.Win.C1FlexGrid.C1FlexGrid>(valid, "c1List1").DataSource;
+				DataTable different = (DataTable)Get<C1.Win.C1FlexGrid.C1FlexGrid>(valid, "c1List2").DataSource;
+				Assert.Equal(open.WorkOrderNumber, openList.Rows.Cast<DataRow>().Single()["ro_number"]);
+				Assert.Equal(200.0, different.Rows.Cast<DataRow>().Single()["ro_total"]);
+				Assert.Null(LastPreview());
 			}
 			finally { wo.Close(); wo.Dispose(); }
 		}
