@@ -142,7 +142,7 @@ namespace WOTests
 
 		static long ItemID(RensaTra.WO.MainWO wo) { return Get<Estimate>(wo, "myEst").PrimaryKey; }
 
-		// Pictures & Files: with no files location set, adding is refused; then two pictures and a file are added to the
+		// Pictures and Files: with no files location set, adding is refused; then two pictures and a file are added to the
 		// item, the first picture is shown with its caption, Next shows the second, an edited caption is kept, and the
 		// file's caption is shown.
 		[Fact]

@@ -209,7 +209,7 @@ namespace RensaTra.WO
 			this.tbParts = new TabPage("Parts");
 			this.tbOSR = new TabPage("Outside Repair");
 			this.tbTools = new TabPage("Tools");
-			this.tbMedia = new TabPage("Pictures & Files");
+			this.tbMedia = new TabPage("Pictures and Files");
 			this.tabControl1.TabPages.AddRange(new TabPage[] { tbSummary, tbLabor, tbParts, tbOSR, tbTools, tbMedia });
 
 			// item page

@@ -2,7 +2,7 @@
  * The tools, pictures and files of the item picked on the main W/O screen. Tools (WO_Tools) are
  * listed on the Tools tab and edited, added and removed in EditTools, which steps through the
  * list with the screen. Pictures and files (WO_Files, kept in the item's folder under the files
- * location) are listed on the Pictures & Files tab, added through Files_Add and shown one at a
+ * location) are listed on the Pictures and Files tab, added through Files_Add and shown one at a
  * time in ViewPicture (a picture with its caption) or ViewFileCaption (a file's caption), which
  * ask the screen for the next or previous one.
  */

@@ -2151,7 +2151,15 @@ CREATE TABLE Users_Windows (
     cust_pic_l int NOT NULL DEFAULT 0,
     cust_pic_t int NOT NULL DEFAULT 0,
     cust_pic_w int NOT NULL DEFAULT 0,
-    cust_pic_h int NOT NULL DEFAULT 0
+    cust_pic_h int NOT NULL DEFAULT 0,
+    wo_pics_l int NOT NULL DEFAULT 0,
+    wo_pics_t int NOT NULL DEFAULT 0,
+    wo_pics_w int NOT NULL DEFAULT 0,
+    wo_pics_h int NOT NULL DEFAULT 0,
+    wo_files_l int NOT NULL DEFAULT 0,
+    wo_files_t int NOT NULL DEFAULT 0,
+    wo_inv_validateosr_l int NOT NULL DEFAULT 0,
+    wo_inv_validateosr_t int NOT NULL DEFAULT 0
 );
 
 CREATE TABLE ActionItems (
