@@ -400,12 +400,14 @@ namespace WOTests
 			finally { wo.Close(); wo.Dispose(); }
 		}
 
-		// Technician Experience: the items of completed orders a technician logged time on, with their corrective actions,
-		// filtered by the technician picked.
+		// Technician Experience: the items of completed orders a technician logged time on, with their corrective actions and
+		// aircraft (once, though the registration has two aircraft rows), filtered by the technician picked.
 		[Fact]
 		public void TechnicianExperience_ListsTheCompletedItemsOfTheTechnicianPicked()
 		{
 			db.Exec("INSERT INTO WO_Status (status, status_type, status_order) VALUES ('K Done', 'Completed', 90)");
+			db.Exec("INSERT INTO Aircraft (nnumber, make, model) VALUES ('N31KA', 'Piper', 'PA-28')");
+			db.Exec("INSERT INTO Aircraft (nnumber) VALUES ('N31KA')");
 			Overview ov;
 			RensaTra.WO.MainWO wo = OpenOrder("K-EXP", "N31KA", out ov);
 			try
@@ -416,7 +418,8 @@ namespace WOTests
 				db.Exec("UPDATE WO_Overview SET status = 'K Done' WHERE id = @id", "@id", ov.PrimaryKey);
 				RunAnswering(() => Call(wo, "Print_OtherReport", false, "Technician Experience"), Choose("c1Tech", "K Tech", "cmdContinue"));
 				string text = PreviewText(LastPreview()).Replace("\n", " ");
-				Assert.Contains("Replaced left magneto", text);
+				Assert.Single(System.Text.RegularExpressions.Regex.Matches(text, "Replaced left magneto"));
+				Assert.Contains("Piper", text);
 				Assert.Contains("K Tech", text);
 				Assert.DoesNotContain("K Other", text);
 			}

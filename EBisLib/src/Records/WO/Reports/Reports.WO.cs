@@ -88,12 +88,15 @@ namespace EBisLib.Records.WO.Reports
 			if (cactions != "")
 				cactions += ")";
 			return WOData.Table(dbString,
-				"SELECT s.tech, o.work_order, o.date_complete, o.nnumber, isnull(a.make,'') as aircraft_make, isnull(a.model,'') as aircraft_model, e.item_num, isnull(e.status,'') as category, " +
+				"SELECT x.* FROM (SELECT s.tech, o.work_order, o.date_complete, o.nnumber, " +
+				"isnull((SELECT TOP 1 a.make FROM Aircraft a WHERE a.nnumber = o.nnumber ORDER BY a.id),'') as aircraft_make, " +
+				"isnull((SELECT TOP 1 a.model FROM Aircraft a WHERE a.nnumber = o.nnumber ORDER BY a.id),'') as aircraft_model, e.item_num, isnull(e.status,'') as category, " +
 				"isnull(e.ata_code,'') as ata_code, e.discrep, e.caction, s.hrs_worked " +
-				"FROM (SELECT fid, tech, sum(time_hours) as hrs_worked FROM WO_Service GROUP BY fid, tech) s JOIN WO_Estimate e ON e.id = s.fid JOIN WO_Overview o ON o.id = e.fid LEFT JOIN Aircraft a ON a.nnumber = o.nnumber " +
+				"FROM (SELECT fid, tech, sum(time_hours) as hrs_worked FROM WO_Service GROUP BY fid, tech) s JOIN WO_Estimate e ON e.id = s.fid JOIN WO_Overview o ON o.id = e.fid " +
 				"WHERE o.loc_id = @loc AND o.is_quote = 0 AND o.status IN (SELECT status FROM WO_Status WHERE status_type = 'Completed') " +
 				"AND (@tech = '' OR s.tech = @tech) AND (@wo = '' OR o.work_order = @wo) AND (@cat = '' OR e.status = @cat) AND (@ata = '' OR e.ata_code = @ata) " +
-				"AND (@make = '' OR a.make = @make) AND (@model = '' OR a.model = @model) AND isnull(o.date_complete, @from) >= @from AND isnull(o.date_complete, @from) < @to" + cactions + " ORDER BY s.tech, o.work_order, e.item_num",
+				"AND isnull(o.date_complete, @from) >= @from AND isnull(o.date_complete, @from) < @to" + cactions + ") x " +
+				"WHERE (@make = '' OR x.aircraft_make = @make) AND (@model = '' OR x.aircraft_model = @model) ORDER BY x.tech, x.work_order, x.item_num",
 				p.ToArray());
 		}
 
