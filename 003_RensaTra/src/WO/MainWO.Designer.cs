@@ -30,12 +30,17 @@ namespace RensaTra.WO
 		private C1.Win.C1FlexGrid.C1FlexGrid c1Items;
 		private Button cmdAddItem;
 		private Button cmdDeleteItem;
+		private Button cmdMarkItems;
+		private Button cmdUpcoming;
+		private Button cmdAddLaborKit;
 
 		private TabControl tabControl1;
 		private TabPage tbSummary;
 		private TabPage tbLabor;
 		private TabPage tbParts;
 		private TabPage tbOSR;
+		private TabPage tbTools;
+		private TabPage tbMedia;
 
 		// item
 		private Label label2;
@@ -88,6 +93,20 @@ namespace RensaTra.WO
 		private C1.Win.C1Input.C1NumericEdit c1OSRCost;
 		private Button cmdAddOSR;
 		private Button cmdDeleteOSR;
+		private Label label21;
+		private TextBox txtOSRInvoice;
+
+		// tools
+		private C1.Win.C1FlexGrid.C1FlexGrid c1Tools;
+		private Button cmdOpenTools;
+
+		// pictures and files
+		private Label label19;
+		private C1.Win.C1FlexGrid.C1FlexGrid c1Pics;
+		private Button cmdAddPicture;
+		private Label label20;
+		private C1.Win.C1FlexGrid.C1FlexGrid c1FilesList;
+		private Button cmdAddFile;
 
 		private StatusBar statusBar1;
 		private StatusBarPanel status_Progress;
@@ -166,8 +185,9 @@ namespace RensaTra.WO
 			this.cmdConvertQuote = NewButton("Make Work Order", 590, 34, 120);
 			this.cmbReports = NewCombo(420, 64, 290, true);
 			this.cmdPreview = NewButton("Preview", 715, 62, 80);
+			this.cmdUpcoming = NewButton("Upcoming Maintenance", 715, 34, 165);
 			this.pnlHeader.Controls.AddRange(new Control[] { lblNumber, lblCustomer, lblAircraft, label1, cmbStatus, cmdOptions, cmdROInfo, cmdSignoffs,
-				cmdInvoice, cmdLogBook, cmdConvertQuote, cmbReports, cmdPreview });
+				cmdInvoice, cmdLogBook, cmdConvertQuote, cmbReports, cmdPreview, cmdUpcoming });
 
 			// items
 			this.c1Items = NewGrid(8, 100, 330, 470);
@@ -176,6 +196,8 @@ namespace RensaTra.WO
 			this.cmdAddItem.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 			this.cmdDeleteItem = NewButton("Delete Item", 114, 576, 100);
 			this.cmdDeleteItem.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
+			this.cmdMarkItems = NewButton("Mark Items", 220, 576, 100);
+			this.cmdMarkItems.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 
 			// tabs
 			this.tabControl1 = new TabControl();
@@ -186,7 +208,9 @@ namespace RensaTra.WO
 			this.tbLabor = new TabPage("Labor");
 			this.tbParts = new TabPage("Parts");
 			this.tbOSR = new TabPage("Outside Repair");
-			this.tabControl1.TabPages.AddRange(new TabPage[] { tbSummary, tbLabor, tbParts, tbOSR });
+			this.tbTools = new TabPage("Tools");
+			this.tbMedia = new TabPage("Pictures and Files");
+			this.tabControl1.TabPages.AddRange(new TabPage[] { tbSummary, tbLabor, tbParts, tbOSR, tbTools, tbMedia });
 
 			// item page
 			this.label2 = NewLabel("Discrepancy", 8, 8);
@@ -222,8 +246,9 @@ namespace RensaTra.WO
 			this.label10 = NewLabel("Reason", 180, 26);
 			this.cmbReason = NewCombo(236, 22, 260, false);
 			this.grpItemAdjust.Controls.AddRange(new Control[] { label9, c1AdjustHours, label10, cmbReason });
+			this.cmdAddLaborKit = NewButton("Add Labor Kit", 8, 400, 110);
 			this.tbSummary.Controls.AddRange(new Control[] { label2, txtDiscrep, label3, txtCAction, label4, cmbItemStatus, label5, cmbOwnerAuth,
-				label6, cmbBillingMethod, label7, c1EstHours, label8, c1FlatRate, grpItemAdjust });
+				label6, cmbBillingMethod, label7, c1EstHours, label8, c1FlatRate, grpItemAdjust, cmdAddLaborKit });
 
 			// labor page
 			this.c1Labor = NewGrid(8, 8, 510, 300);
@@ -247,6 +272,10 @@ namespace RensaTra.WO
 			this.c1OSR = NewGrid(8, 8, 510, 220);
 			this.label14 = NewLabel("Vendor", 8, 240);
 			this.cmbVendor = NewCombo(110, 236, 200, false);
+			this.label21 = NewLabel("Invoice No.", 320, 240);
+			this.txtOSRInvoice = new TextBox();
+			this.txtOSRInvoice.Location = new Point(400, 236);
+			this.txtOSRInvoice.Size = new Size(110, 20);
 			this.label15 = NewLabel("Work Requested", 8, 270);
 			this.txtOSRDescrip = new TextBox();
 			this.txtOSRDescrip.Location = new Point(110, 266);
@@ -260,7 +289,21 @@ namespace RensaTra.WO
 			this.cmdAddOSR = NewButton("Add Outside Repair", 230, 324, 140);
 			this.cmdDeleteOSR = NewButton("Remove", 376, 324, 100);
 			this.tbOSR.Controls.AddRange(new Control[] { c1OSR, label14, cmbVendor, label15, txtOSRDescrip, label16, c1OSRLaborCharge, label17, c1OSRPartsCharge,
-				label18, c1OSRCost, cmdAddOSR, cmdDeleteOSR });
+				label18, c1OSRCost, cmdAddOSR, cmdDeleteOSR, label21, txtOSRInvoice });
+
+			// tools page
+			this.c1Tools = NewGrid(8, 8, 510, 340);
+			this.cmdOpenTools = NewButton("Open Tools", 8, 356, 100);
+			this.tbTools.Controls.AddRange(new Control[] { c1Tools, cmdOpenTools });
+
+			// pictures and files page
+			this.label19 = NewLabel("Pictures", 8, 8);
+			this.c1Pics = NewGrid(8, 26, 510, 150);
+			this.cmdAddPicture = NewButton("Add Pictures", 8, 182, 100);
+			this.label20 = NewLabel("Files", 8, 216);
+			this.c1FilesList = NewGrid(8, 234, 510, 150);
+			this.cmdAddFile = NewButton("Add Files", 8, 390, 100);
+			this.tbMedia.Controls.AddRange(new Control[] { label19, c1Pics, cmdAddPicture, label20, c1FilesList, cmdAddFile });
 
 			// status bar
 			this.statusBar1 = new StatusBar();
@@ -272,7 +315,7 @@ namespace RensaTra.WO
 			this.statusBar1.ShowPanels = true;
 
 			this.ClientSize = new Size(894, 630);
-			this.Controls.AddRange(new Control[] { tabControl1, c1Items, cmdAddItem, cmdDeleteItem, pnlHeader, statusBar1 });
+			this.Controls.AddRange(new Control[] { tabControl1, c1Items, cmdAddItem, cmdDeleteItem, cmdMarkItems, pnlHeader, statusBar1 });
 			this.Font = new Font("Tahoma", 8.25F);
 			this.Name = "MainWO";
 			this.Text = "Work Order";

@@ -38,6 +38,8 @@ namespace RensaTra.WO
 				MessageBox.Show(this, "There are no items on this " + myOv.Wording_WO_or_RO + ".");
 				return;
 			}
+			if (!myOv.Is_Quote && !CheckOSRRepairOrders())
+				return;
 			SetCursorWait(true);
 			EBisLib.Records.WO.Reports.EstimateInvoice inv = new EBisLib.Records.WO.Reports.EstimateInvoice(mySettings.dbString, mySettings.strUserName, mySettings.glb_LocType);
 			inv.Update_PrintingStatus += new EBisLib.Records.WO.Reports.UpdatePrintingStatus(inv_Update_PrintingStatus);
@@ -52,7 +54,10 @@ namespace RensaTra.WO
 			else { rpt.Run(); rpt.Document.Print(true, false); }
 		}
 
-		/// <summary>A log book entry of the items of the order, with the return to service statement picked.</summary>
+		/// <summary>The margins of the last log book entry printed from this screen (the margin setup starts with them).</summary>
+		private EBisLib.Records.WO.Reports.LogBookCustomMargins logBookMargins = new EBisLib.Records.WO.Reports.LogBookCustomMargins();
+
+		/// <summary>A log book entry of the items of the order, with the return to service statement and the margins picked.</summary>
 		private void PrintLogBook()
 		{
 			SaveInfo();
@@ -70,7 +75,8 @@ namespace RensaTra.WO
 			}
 			EBisLib.Reports.EBisReportInfo info = OrderReportInfo();
 			info.ReportName = "Log Book Entry - " + myOv.Wording_WO_or_RO_Abbrev + ": " + myOv.WorkOrderNumber;
-			EBisLib.Records.WO.Reports.LogBookCustomMargins margins = new EBisLib.Records.WO.Reports.LogBookCustomMargins();
+			logBookMargins = RensaTra.WO.LogBooks.LogBookMarginSetup.ShowScreen(logBookMargins, mySettings.IsMotorCycle);
+			EBisLib.Records.WO.Reports.LogBookCustomMargins margins = logBookMargins;
 			SetCursorWait(false);
 			// the page or label stock the entry prints on (LogBookPrintInfo.Label); labels go to the location's label printer
 			string label = RensaTra.MultiUse.SelectPrintout.ShowSelectPrintout(new System.Collections.ArrayList(new string[] { "Full Page", "6 x 4 Label",

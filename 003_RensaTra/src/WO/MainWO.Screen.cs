@@ -43,6 +43,8 @@ namespace RensaTra.WO
 		private RensaTra.WO.OSR.OSRRO_Validation myOSR_Valid;
 
 		private Timer tmrOtherAccess;
+		/// <summary>The filters last picked for the technician experience report, offered again.</summary>
+		private RensaTra.WO.Reports.TechnicianExperience lastTechExperience = new RensaTra.WO.Reports.TechnicianExperience();
 
 		public MainWO(Settings settings, long WO_Overview_ID, long WO_Estimate_ID)
 		{
@@ -53,8 +55,8 @@ namespace RensaTra.WO
 			myEst = new EBisLib.Records.WO.Estimate(mySettings.dbString, mySettings.strUserName);
 			myEst.Loaded_ItemNumber += new EBisLib.GeneralDelegate(LoadItemToScreen);
 			myService = new EBisLib.Records.WO.Service(mySettings.dbString, mySettings.strUserName);
-			myPics = new EBisLib.Records.WO.Files(mySettings.dbString, mySettings.strUserName, "C");
-			myFiles = new EBisLib.Records.WO.Files(mySettings.dbString, mySettings.strUserName, "C");
+			myPics = new EBisLib.Records.WO.Files(mySettings.dbString, mySettings.strUserName, FilesLocation);
+			myFiles = new EBisLib.Records.WO.Files(mySettings.dbString, mySettings.strUserName, FilesLocation);
 
 			int[] wnd = RensaTra.Controls.WindowSettings.GetWindowSettings(mySettings.dbString, mySettings.strUserName, this.Name);
 			if (wnd != null && (wnd[0] != 0 || wnd[1] != 0))
@@ -71,9 +73,8 @@ namespace RensaTra.WO
 				cmbItemStatus.Items.Add(r[0].ToString());
 			cmbItemStatus.Items.AddRange(new object[] { "Finished", "Rejected", "Continued" });
 			ObreRa.Controls.ComboBoxItems.FillCombo(cmbTech, LanraRel.Config.Users.ListAllUsers_DataTable(mySettings.dbString, "", true), 0);
-			ObreRa.Controls.ComboBoxItems.FillCombo(cmbVendor, EBisLib.Records.WO.OutsideRepair.ListVendors(mySettings.dbString), 0);
 			cmbReports.Items.AddRange(new object[] { "Work Request Form", "Discrepancy List", "Discrepancy Action Report", "Service List", "Signoffs",
-				"Parts List", "All Parts Needed", "Parts Invoice", "Time Report (All)", "Tools List", "OSR Profit Report" });
+				"Parts List", "All Parts Needed", "Parts Invoice", "Time Report (All)", "Tools List", "OSR Profit Report", "Technician Experience", "List Items in Open Orders" });
 			grpItemAdjust.Enabled = mySettings.Track_Wo_ItemAdjustment_Reasons;
 
 			WireEvents();
@@ -116,7 +117,11 @@ namespace RensaTra.WO
 			cmdEditPart.Click += delegate { OpenPartScreen(SelectedID(c1Parts), false); };
 			c1Parts.DoubleClick += delegate { OpenPartScreen(SelectedID(c1Parts), false); };
 			cmdAddOSR.Click += delegate { AddOSR(); };
+			// the vendor list is read each time the outside repair tab opens, so vendors added since the order opened are in it
+			tabControl1.SelectedIndexChanged += delegate { if (tabControl1.SelectedTab == tbOSR) ObreRa.Controls.ComboBoxItems.FillCombo(cmbVendor, EBisLib.Records.WO.OutsideRepair.ListVendors(mySettings.dbString), 0); };
 			cmdDeleteOSR.Click += delegate { DeleteSelected(c1OSR, "outside repair", delegate(long id) { EBisLib.Records.WO.OutsideRepair.Delete(mySettings.dbString, id); }); };
+			WireEvents_ToolsAndFiles();
+			WireEvents_Items();
 		}
 
 		#region Loading
@@ -156,11 +161,14 @@ namespace RensaTra.WO
 			cmdROInfo.Visible = myOv.Is_RepairOrder;
 			cmdConvertQuote.Visible = myOv.Is_Quote;
 			cmdConvertQuote.Text = myOv.Is_RepairOrder ? "Make Repair Order" : "Make Work Order";
+			cmdUpcoming.Visible = !myOv.Is_RepairOrder;
 			cmdLogBook.Enabled = !myOv.Is_Quote;
 			cmbStatus.Enabled = myOv.CanChangeStatus;
 			bool locked = myOv.Get_IsWOLocked || !myOv.CanEdit;
 			cmdAddItem.Enabled = !locked;
 			cmdDeleteItem.Enabled = !locked;
+			cmdMarkItems.Enabled = !locked;
+			cmdUpcoming.Enabled = !locked;
 			status_Progress.Text = locked ? "This " + myOv.Wording_WO_or_RO + " is locked." : "";
 			mflgLoading = false;
 		}
@@ -243,7 +251,8 @@ namespace RensaTra.WO
 			DataTable parts = EBisLib.Records.WO.Parts.ListForWO(mySettings.dbString, myOv.PrimaryKey);
 			parts.DefaultView.RowFilter = "item_num = " + myEst.ItemNumber;
 			SetGrid(c1Parts, parts.DefaultView.ToTable(), new string[] { "", "Item", "Part Number", "Description", "Qty Needed", "Qty Used", "Price Each", "Status" });
-			SetGrid(c1OSR, EBisLib.Records.WO.OutsideRepair.ListForItem(mySettings.dbString, id), new string[] { "", "Vendor", "Work Requested", "Labor Charge", "Parts Charge", "Cost" });
+			SetGrid(c1OSR, EBisLib.Records.WO.OutsideRepair.ListForItem(mySettings.dbString, id), new string[] { "", "Vendor", "Work Requested", "Labor Charge", "Parts Charge", "Cost", "Invoice No." });
+			LoadToolsAndFiles();
 		}
 
 		private static void SetGrid(C1.Win.C1FlexGrid.C1FlexGrid g, DataTable dt, string[] Captions)
@@ -379,8 +388,9 @@ namespace RensaTra.WO
 				return;
 			}
 			EBisLib.Records.WO.OutsideRepair.AddNew(mySettings.dbString, mySettings.strUserName, myEst.PrimaryKey, cmbVendor.Text, txtOSRDescrip.Text,
-				Num(c1OSRLaborCharge), Num(c1OSRPartsCharge), Num(c1OSRCost));
+				Num(c1OSRLaborCharge), Num(c1OSRPartsCharge), Num(c1OSRCost), txtOSRInvoice.Text);
 			txtOSRDescrip.Text = "";
+			txtOSRInvoice.Text = "";
 			c1OSRLaborCharge.Value = 0;
 			c1OSRPartsCharge.Value = 0;
 			c1OSRCost.Value = 0;

@@ -2281,7 +2281,15 @@ CREATE TABLE Users_Windows (
     mp_family_l int NOT NULL DEFAULT 0,
     mp_family_t int NOT NULL DEFAULT 0,
     mp_family_w int NOT NULL DEFAULT 0,
-    mp_family_h int NOT NULL DEFAULT 0
+    mp_family_h int NOT NULL DEFAULT 0,
+    wo_pics_l int NOT NULL DEFAULT 0,
+    wo_pics_t int NOT NULL DEFAULT 0,
+    wo_pics_w int NOT NULL DEFAULT 0,
+    wo_pics_h int NOT NULL DEFAULT 0,
+    wo_files_l int NOT NULL DEFAULT 0,
+    wo_files_t int NOT NULL DEFAULT 0,
+    wo_inv_validateosr_l int NOT NULL DEFAULT 0,
+    wo_inv_validateosr_t int NOT NULL DEFAULT 0
 );
 
 CREATE TABLE ActionItems (
