@@ -90,6 +90,9 @@ NUGET=${NUGET_PACKAGES:-$HOME/.nuget/packages}
 BIN=$ROOT/tests/bin/Debug
 cp "$NUGET"/xunit.runner.console/2.9.3/tools/net48/{xunit.console.exe,xunit.runner.utility.net452.dll,xunit.runner.reporters.net452.dll} "$BIN/"
 cp "$BIN/Tests.dll.config" "$BIN/xunit.console.exe.config"
+# Mono's file dialog opens in the user's Desktop folder when it has no last folder that still exists, and
+# stops with an error box where there is none; the tests that pick files through it need the folder.
+mkdir -p "$HOME/Desktop"
 XVFB=()
 [ -z "${DISPLAY:-}" ] && XVFB=(xvfb-run -a)
 MONO_IOMAP=all setsid "${XVFB[@]}" mono "$BIN/xunit.console.exe" "$BIN/Tests.dll" -noshadow -parallel none -appdomains denied -verbose -xml "$RUN/results.xml" &
