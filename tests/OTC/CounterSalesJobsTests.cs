@@ -12,6 +12,8 @@ using System.Windows.Forms;
 using StartupTests;
 using Xunit;
 
+using static OTCTests.OtcTests; // the counter sales screen's helpers: Field, Call, Click, Answering
+
 namespace OTCTests
 {
 	public class CounterSalesJobsTests : IClassFixture<StartupDb>
@@ -22,45 +24,6 @@ namespace OTCTests
 		public CounterSalesJobsTests(StartupDb db)
 		{
 			this.db = db;
-		}
-
-		static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, ANY).GetValue(o); }
-		static void Call(object o, string method, params object[] args) { o.GetType().GetMethod(method, ANY).Invoke(o, args); }
-		static void Click(object o, string command) { Call(o, command + "_Click", null, null); }
-
-		// Runs step while a timer answers its dialogs: the customer list, part number and quantity get the next
-		// answer in turn; message boxes are answered Yes and their text kept.
-		static List<string> Answering(Action step, params string[] answers)
-		{
-			List<string> said = new List<string>();
-			Queue<string> next = new Queue<string>(answers);
-			HashSet<Form> done = new HashSet<Form>();
-			Timer t = new Timer();
-			t.Interval = 50;
-			t.Tick += delegate
-			{
-				Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible && !done.Contains(o));
-				if (f == null) return;
-				string kind = f.GetType().Name;
-				if (kind == "MessageBoxForm")
-				{
-					if (f.DialogResult != DialogResult.None) return;
-					FieldInfo fi = f.GetType().GetField("msgbox_text", ANY);
-					said.Add(fi != null ? (string)fi.GetValue(f) : f.Text);
-					f.DialogResult = DialogResult.Yes;
-					return;
-				}
-				string box = kind == "EnterName_FromDropDown" ? "c1Combo" : kind == "SelectPartNumber" ? "cmbGotoPart" : kind == "EnterName" ? "txtInfo" : null;
-				if (box == null) return;
-				done.Add(f);
-				((Control)f.GetType().GetField(box, ANY).GetValue(f)).Text = next.Dequeue();
-				string ok = kind == "EnterName_FromDropDown" ? "cmdOK" : kind == "SelectPartNumber" ? "cmdContinue" : "cmdAdd";
-				f.BeginInvoke((MethodInvoker)delegate { Click(f, ok); });
-			};
-			t.Start();
-			try { step(); }
-			finally { t.Stop(); t.Dispose(); }
-			return said;
 		}
 
 		RensaTra.mdiMain Main(string Location)

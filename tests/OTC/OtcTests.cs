@@ -24,13 +24,13 @@ namespace OTCTests
 			this.db = db;
 		}
 
-		static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, ANY).GetValue(o); }
-		static void Call(object o, string method, params object[] args) { o.GetType().GetMethod(method, ANY).Invoke(o, args); }
-		static void Click(object o, string command) { Call(o, command + "_Click", null, null); }
+		internal static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, ANY).GetValue(o); }
+		internal static void Call(object o, string method, params object[] args) { o.GetType().GetMethod(method, ANY).Invoke(o, args); }
+		internal static void Click(object o, string command) { Call(o, command + "_Click", null, null); }
 
 		// Runs step while a timer answers the dialogs it opens: the customer list, the part number and the
 		// quantity get the next answer in turn; message boxes are answered Yes and their text kept.
-		static List<string> Answering(Action step, params string[] answers)
+		internal static List<string> Answering(Action step, params string[] answers)
 		{
 			List<string> said = new List<string>();
 			Queue<string> next = new Queue<string>(answers);
