@@ -690,11 +690,11 @@ namespace RensaTra.MasterParts
         private void StockAdjustment_Load(object sender, System.EventArgs e)
         {
             // Element 0 gives the left position, element 1 the top and element 3 the height; the
-            // height is applied only without IsFunkyScaling.
+            // height is applied only without IsFunkyScaling, and not below the form's minimum (a new user's row holds 0).
             int[] myReturnValue = RensaTra.Controls.WindowSettings.GetWindowSettings_Lists(mySettings.dbString, mySettings.strUserName, this.Name);
             Left = myReturnValue[0];
 			Top = myReturnValue[1];
-			if (! mySettings.IsFunkyScaling)
+			if (! mySettings.IsFunkyScaling && myReturnValue[3] >= MinimumSize.Height)
 			{
 				//'VERY IMPORTANT - FOR LIST SCREENS I DO ***NOT*** WANT THE HEIGHT TO CHANGE FROM LOAD TO LOAD (BECAUSE OF THE SPECIAL WAY THAT THEY AUTOMATICALLY SCALE)
 				Height = myReturnValue[3];
