@@ -127,6 +127,7 @@ namespace RensaTra
 			{
 				myFrm_PrefsNew.Closed -= new EventHandler(myFrm_PrefsNew_Closed);
 				myFrm_PrefsNew = null;
+				LoadOptionSettings();
 			}
 		}
 		#endregion

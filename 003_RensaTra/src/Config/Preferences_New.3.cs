@@ -618,6 +618,14 @@ namespace RensaTra.Config
 			MessageBox.Show(strPartsPercentageExample);
 		}
 
+		private void chkMP_DoAllPricingMarkup_CheckedChanged(object sender, System.EventArgs e)
+		{
+			if ( mflgLoading != true )
+			{
+				myOptions.MP_DoAllPricingMarkup = chkMP_DoAllPricingMarkup.Checked;
+			}
+		}
+
 		private void tbUsers_Info_Click(object sender, System.EventArgs e)
 		{
 		

@@ -79,6 +79,7 @@ namespace RensaTra.Config
 		private C1.Win.C1Input.C1NumericEdit c1Cores_DaysAhead;
 		private Button cmdObbero;
 		private LinkLabel lblMarkupExample;
+		private CheckBox chkMP_DoAllPricingMarkup;
 		private TextBox txtRenameTax;
 		private TextBox txtEPARename;
 		private C1.Win.C1Input.C1NumericEdit c1FuelTax;
@@ -278,6 +279,10 @@ namespace RensaTra.Config
 			this.lblMarkupExample.Name = "lblMarkupExample";
 			this.lblMarkupExample.Text = "Parts percentage example";
 			AddRow(this.pnl_tbParts, null, "", this.lblMarkupExample);
+			this.chkMP_DoAllPricingMarkup = new CheckBox();
+			this.chkMP_DoAllPricingMarkup.Name = "chkMP_DoAllPricingMarkup";
+			this.chkMP_DoAllPricingMarkup.Text = "Master parts: allow \"Do All\" of the manual markup";
+			AddRow(this.pnl_tbParts, null, "", this.chkMP_DoAllPricingMarkup);
 			this.txtRenameTax = new TextBox();
 			this.txtRenameTax.Name = "txtRenameTax";
 			AddRow(this.pnl_tbParts, new Label(), "Rename Tax To", this.txtRenameTax);
@@ -466,6 +471,7 @@ namespace RensaTra.Config
 			this.c1Cores_DaysAhead.ValueChanged += new EventHandler(this.c1Cores_DaysAhead_ValueChanged);
 			this.cmdObbero.Click += new EventHandler(this.cmdObbero_Click);
 			this.lblMarkupExample.Click += new EventHandler(this.lblMarkupExample_Click);
+			this.chkMP_DoAllPricingMarkup.CheckedChanged += new EventHandler(this.chkMP_DoAllPricingMarkup_CheckedChanged);
 			this.txtRenameTax.TextChanged += new EventHandler(this.txtRenameTax_TextChanged);
 			this.txtEPARename.TextChanged += new EventHandler(this.txtEPARename_TextChanged);
 			this.c1FuelTax.ValueChanged += new EventHandler(this.c1FuelTax_ValueChanged);
@@ -539,6 +545,7 @@ namespace RensaTra.Config
 			txtOTCInvoiceWarn.Text = myOptions.OTC_AskBeforeInvoice;
 			c1OTCRestock.Value = myOptions.OTC_RestockPercent;
 			chkTax_OTCParts.Checked = myTax.OTC_Parts;
+			chkMP_DoAllPricingMarkup.Checked = myOptions.MP_DoAllPricingMarkup;
 			c1Cores_DaysAhead.Value = myOptions_All.Cores_DaysAheadDue;
 			txtRenameTax.Text = myOptions.Rename_Tax;
 			txtEPARename.Text = myOptions_All.EPACharge_Rename;

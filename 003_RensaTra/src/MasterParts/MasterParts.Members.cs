@@ -1225,6 +1225,7 @@ namespace RensaTra.MasterParts
 		private void cmdManMark_DoAll_Click(object sender, System.EventArgs e)
 		{
 			if (!myGeneral.CanEdit) { ShowErrorMessage.ShowProperMessage("sec102", "2608", ""); return; }
+			if (c1ManualMarkup.Value == null || c1ManualMarkup.Value == DBNull.Value || c1ManualMarkup.Text.Trim() == "") { MessageBox.Show(this, "Enter the markup percentage first.", "Markup Margin"); return; }
 			double markup = NumberOf(c1ManualMarkup);
 			if (MessageBox.Show(this, "Set the retail price of every part to its cost plus " + markup + "%?", "Markup Margin", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes) return;
 			SaveInfo();

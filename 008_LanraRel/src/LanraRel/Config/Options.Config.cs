@@ -270,6 +270,7 @@ namespace LanraRel.Config
 		public double OTC_RestockPercent { get { string s = Cfg_Str("otc_restock_percent"); return s == "" ? 0 : Convert.ToDouble(s); } set { Cfg_Set("otc_restock_percent", value); } }
 		public string WORO_ConvertedQuote_Status { get { return Cfg_Str("woro_converted_status"); } set { Cfg_Set("woro_converted_status", value); } }
 		public string Rename_Tax { get { return Cfg_Str("rename_tax"); } set { Cfg_Set("rename_tax", value); } }
+		public bool MP_DoAllPricingMarkup { get { return Cfg_Flag("mp_doallpricingmarkup"); } set { Cfg_Set("mp_doallpricingmarkup", value); } }
 		#endregion
 	}
 }
