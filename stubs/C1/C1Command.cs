@@ -438,6 +438,21 @@ namespace C1.Win.C1Command
 			if (mdiParent != null) mdiParent.MdiChildActivate -= MdiChildActivated;
 			mdiParent = Parent as Form;
 			if (mdiParent != null) mdiParent.MdiChildActivate += MdiChildActivated;
+			Application.Idle -= ActiveChildCheck;
+			if (mdiParent != null) Application.Idle += ActiveChildCheck;
+		}
+
+		// Mono does not raise MdiChildActivate for every change of the active child (a child closing, a click on
+		// a child already open): the active child's menus are merged whenever it has changed, checked when idle.
+		private void ActiveChildCheck(object sender, EventArgs e)
+		{
+			if (mdiParent != null && mdiParent.IsMdiContainer && !IsDisposed) MdiChildActivated(sender, e);
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing) Application.Idle -= ActiveChildCheck;
+			base.Dispose(disposing);
 		}
 
 		private void MdiChildActivated(object sender, EventArgs e)
