@@ -19,7 +19,7 @@ namespace RensaTra.Currency
 			this.c1List.Dock = DockStyle.Fill;
 			this.c1List.Name = "c1List";
 			this.c1List.AfterEdit += new C1.Win.C1FlexGrid.RowColEventHandler(this.c1List_AfterEdit);
-			this.ClientSize = new System.Drawing.Size(320, 240);
+			this.ClientSize = new System.Drawing.Size(360, 240);
 			this.Controls.Add(this.c1List);
 			this.Name = "CurrencyRates";
 			this.Text = "Currency Rates";

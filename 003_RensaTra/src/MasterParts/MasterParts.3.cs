@@ -407,6 +407,8 @@ namespace RensaTra.MasterParts
 
                     txtPartNumber.Text = myGeneral.PartNumber;
                     this.Text = "Master Parts: " + myGeneral.PartNumber;
+                    // Mono redraws an MDI child's title bar only when the window is resized or activated
+                    if (IsMdiChild && Visible && WindowState == FormWindowState.Normal) { Size size = Size; Width = size.Width + 1; Size = size; }
                     txtDescription.Text = myGeneral.Description;
                     cmbPartClass.Text = myGeneral.PartClass;
                     SetPartClassColor();
