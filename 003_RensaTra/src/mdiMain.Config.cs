@@ -198,5 +198,14 @@ namespace RensaTra
 			frm.Dispose();
 		}
 		#endregion
+
+		#region Commands whose screens no file holds (see the README)
+		// Options > Background Options: only the delegate UpdatedBackdrop is named, no screen or stored backdrop
+		private void c1Background_Click(object sender, ClickEventArgs e) { }
+		// hidden Configure Online Options: no file holds a screen or the options it would set
+		private void c1OnlineOptions_Click(object sender, ClickEventArgs e) { }
+		// hidden Debug > Debug Test: its code does not say what it does
+		private void c1DebugTest_Click(object sender, ClickEventArgs e) { }
+		#endregion
 	}
 }

@@ -238,5 +238,36 @@ namespace RensaTra
 			}
 		}
 		#endregion
+
+		#region Commands whose screens no file holds (see the README)
+		// Go to > Request Parts for Stock: no class, table or report of requests for stock is in any file
+		private void c1RequestForStock_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { }
+		// View > Parts Label Designer: only its window key and field type are named, not what a label design holds
+		private void c1LabelDesigner_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { }
+		// hidden Find Parts Online: the parts store web references hold only delegates, no calls or address
+		private void c1FindOnline_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { }
+		// hidden Order Parts: as Find Parts Online, no file says what it orders from or where
+		private void c1OrderParts_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { }
+		// hidden Options > Outside Part Info: no file holds a setup screen for the outside sources (MParts_OutsideSources)
+		private void c1OutsidePart_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { }
+		// hidden "Obbero - Test": no file says what it tests
+		private void c1AvialTest_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { }
+		#endregion
 	}
+}
+
+namespace RensaTra.MasterParts
+{
+	// the type of mdiMain's field myLabelDesign, which nothing makes: no file holds the label designer's screen
+	public partial class LabelDesigner : System.Windows.Forms.Form { }
+}
+namespace RensaTra.MasterParts.PartStore
+{
+	// the type of mdiMain's field myFrm_PartPricing, which nothing makes: no file holds the parts store's pricing screen
+	public partial class GetPartPricing : System.Windows.Forms.Form { }
+}
+namespace RensaTra.MasterParts.PartStore.Direct
+{
+	// the type of mdiMain's field myOrderParts_Ixvavan, which nothing makes: no file holds the direct ordering screen
+	public partial class GetPartPricing : System.Windows.Forms.Form { }
 }

@@ -105,6 +105,9 @@ namespace RensaTra
 			}
 		}
 
+		// hidden Time Clock Adjustment (no menu shows it): no file holds its screen
+		private void c1TimeClockAdjustment_Click(object sender, ClickEventArgs e) { }
+
 		//--------------------------------------
 		private void c1TimeClock_Click(object sender, ClickEventArgs e)
 		{
