@@ -242,10 +242,10 @@ namespace RensaTra.MasterParts {
             // Photos and files share the same mapped drive, the "MP" key, the MParts_Pics table
             // and its columns. They differ only in the file-type filter.
             this.MAPPED_DRIVE = LanraRel.Config.Options_All.Get_PicsLocation(mySettings.dbString);
-            this.myPix = new CalvaTia.Records.BaseRecord_Files(mySettings.dbString, MAPPED_DRIVE, "MP",
+            this.myPix = new EBisLib.Records.Files.BaseRecord_Files(mySettings.dbString, MAPPED_DRIVE, "MP",
                 CalvaTia.Records.Enum_Files_Types.Pictures, "MParts_Pics", "caption", "fid", "filename", "not_pic");
 
-            this.myFiles = new CalvaTia.Records.BaseRecord_Files(mySettings.dbString, MAPPED_DRIVE, "MP",
+            this.myFiles = new EBisLib.Records.Files.BaseRecord_Files(mySettings.dbString, MAPPED_DRIVE, "MP",
                 CalvaTia.Records.Enum_Files_Types.All, "MParts_Pics", "caption", "fid", "filename", "not_pic");
 
             // Runs after myPix and myFiles exist and sets whether the add-photo and add-file
