@@ -71,8 +71,8 @@ namespace MasterPartsTests
 			return f => { Get<ComboBox>(f, "cmbList").Text = name; Get<Button>(f, "cmdContinue").PerformClick(); return true; };
 		}
 
-		// Transfer Inventory: stock of the part shown is sent to a second location (qty, reason) and the transfer
-		// report prints it; more than is in stock is refused.
+		// Transfer Inventory: stock of the part shown is sent to a second location (qty, reason), taken from the stock
+		// rows with their lot and shelf life, and the transfer report prints it; more than is in stock is refused.
 		[Fact]
 		public void MasterParts_TransferInventory_SendsStockToASecondLocation_PrintsIt()
 		{
@@ -90,9 +90,11 @@ namespace MasterPartsTests
 				List<string> said = RunAnswering(() => Click(mp, "c1Transfer_Click"), ChooseReport("Transfer Stock of This Part"), toL2, EnterText("9"),
 					f => { f.DialogResult = DialogResult.OK; return true; });
 				Assert.Equal(new[] { "There are only 5.00 in stock here." }, said);
+				db.Exec("UPDATE MParts_Stock SET lot = 'LOT-5', shelf_life = '12/2027' WHERE part_number = 'TR-1'");
 				RunAnswering(() => Click(mp, "c1Transfer_Click"), ChooseReport("Transfer Stock of This Part"), toL2, EnterText("2"), EnterText("Shelf move"));
 				Assert.Equal(3, db.Count("SELECT SUM(qty) FROM MParts_Stock WHERE part_number = 'TR-1' AND loc_id = 'L1'"));
-				Assert.Equal(2, db.Count("SELECT SUM(qty) FROM MParts_Stock WHERE part_number = 'TR-1' AND loc_id = 'L2'"));
+				Assert.Equal(0, db.Count("SELECT COUNT(*) FROM MParts_Stock WHERE part_number = 'TR-1' AND qty < 0"));
+				Assert.Equal(2, db.Count("SELECT SUM(qty) FROM MParts_Stock WHERE part_number = 'TR-1' AND loc_id = 'L2' AND lot = 'LOT-5' AND shelf_life = '12/2027'"));
 				Assert.Equal("3.00", Get<TextBox>(mp, "txtStock").Text);
 
 				RunAnswering(() => Click(mp, "c1Transfer_Click"), ChooseReport("Transfer Inventory Report"), f => { Get<Button>(f, "cmdContinue").PerformClick(); return true; });
@@ -168,8 +170,15 @@ namespace MasterPartsTests
 			};
 		}
 
+		static List<string> ListedFiles(C1.Win.C1FlexGrid.C1FlexGrid grid)
+		{
+			List<string> names = new List<string>();
+			for (int r = grid.Rows.Fixed; r < grid.Rows.Count; r++) names.Add(grid[r, grid.Cols["FileName"].Index].ToString());
+			return names;
+		}
+
 		// Add File and Add Photo copy the file chosen into the part's folder of the files location and keep it with the
-		// part (MParts_Pics); without a files location set they say so and add nothing.
+		// part (MParts_Pics), and its Photos and Files tabs list them; without a files location set they say so and add nothing.
 		[Fact]
 		public void MasterParts_AddFileAndPhoto_KeptWithThePart()
 		{
@@ -200,6 +209,16 @@ namespace MasterPartsTests
 				Assert.Equal(1, db.Count("SELECT COUNT(*) FROM MParts_Pics p JOIN MParts m ON m.id = p.fid WHERE m.part_number = 'AF-1' AND p.filename = 'cert.txt' AND p.not_pic = 1"));
 				Assert.Equal(1, db.Count("SELECT COUNT(*) FROM MParts_Pics p JOIN MParts m ON m.id = p.fid WHERE m.part_number = 'AF-1' AND p.filename = 'tag.png' AND p.not_pic = 0"));
 				Assert.Equal(2, System.IO.Directory.GetFiles(System.IO.Path.Combine(dir, "store"), "*", System.IO.SearchOption.AllDirectories).Length);
+
+				// the part's tabs list what was added, shown anew
+				mp.Close();
+				Click(main, "c1MasterParts_Click");
+				mp = Get<Form>(main, "myFrm_MParts");
+				((RensaTra.MasterParts.MasterParts)mp).ManuallyGotoPart("AF-1");
+				Get<TabControl>(mp, "tabControl1").SelectedTab = Get<TabPage>(mp, "tbPhotos");
+				Assert.Equal(new[] { "tag.png" }, ListedFiles(Get<C1.Win.C1FlexGrid.C1FlexGrid>(mp, "c1List_Photos")));
+				Get<TabControl>(mp, "tabControl1").SelectedTab = Get<TabPage>(mp, "tbFiles");
+				Assert.Contains("cert.txt", ListedFiles(Get<C1.Win.C1FlexGrid.C1FlexGrid>(mp, "c1List_Files")));
 			}
 			finally
 			{

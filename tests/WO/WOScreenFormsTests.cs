@@ -240,8 +240,8 @@ namespace WOTests
 			finally { wo.Close(); wo.Dispose(); }
 		}
 
-		// Deduct from Stock with less in stock than needed: DeductOptions' back order takes what is there and leaves the
-		// rest needed; deducting again with none left and processing all uses the rest, and the part is issued.
+		// Deduct from Stock with less in stock than needed: DeductOptions' back order takes what is there (counted in the
+		// part's usage) and leaves the rest needed; deducting again with none left and processing all uses the rest, and the part is issued.
 		[Fact]
 		public void DeductStock_ShortStock_BackOrdersTheRest_OrProcessesAll()
 		{
@@ -261,6 +261,7 @@ namespace WOTests
 				Assert.Equal(1, p.QtyUsed);
 				Assert.Equal("Requested", p.RequestStatus);
 				Assert.Equal(0, Parts.QtyInStock(db.dbString, "K-SHORT", "K-FLT-3"));
+				Assert.Equal(1L, db.Exec("SELECT count(*) FROM MParts_Usage WHERE part_number = 'K-FLT-3' AND loc_id = 'K-SHORT' AND qty = 1 AND type_info LIKE 'W/O %'"));
 
 				RunAnswering(() => Click(part, "c1DeductStock_Click"), Press("cmdFullQty"));
 				p.Load(partID);

@@ -283,8 +283,8 @@ namespace RensaTra.MasterParts
 		private EBisLib.Records.MasterParts.Stock_NonSN myStkNonIndiv;
 		private RensaTra.Currency.LastCurrencySettings myLastCurrency;
 		private System.Collections.Hashtable hash_CF = new System.Collections.Hashtable();
-		private CalvaTia.Records.BaseRecord_Files myPix;
-		private CalvaTia.Records.BaseRecord_Files myFiles;
+		private EBisLib.Records.Files.BaseRecord_Files myPix;
+		private EBisLib.Records.Files.BaseRecord_Files myFiles;
 		private string MAPPED_DRIVE = "";
 		private Thread thrOtherLists;
 		private Thread thrConditions;
@@ -799,8 +799,6 @@ namespace RensaTra.MasterParts
 			EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, choice);
 			title = choice;
 			EBisLib.Records.MasterParts.Reports.FilterOptions o = new EBisLib.Records.MasterParts.Reports.FilterOptions();
-			if (choice == "Physical Inventory (By Location)")
-				return new RendaFen.MasterParts.PhysicalInventory_Location(info, mySettings.UseGrayOnPrintouts, false, false);
 			string start = "", end = "";
 			System.Data.DataTable dt;
 			if (choice.StartsWith("Parts Usage"))
@@ -811,7 +809,7 @@ namespace RensaTra.MasterParts
 				dt = choice == "Parts Usage (Detailed)" ? EBisLib.Records.MasterParts.Reports.Reports.PartsUsage(mySettings.dbString, mySettings.glb_LocNow, start, end)
 					: EBisLib.Records.MasterParts.Reports.Reports.PartsUsage_Summary(mySettings.dbString, mySettings.glb_LocNow, start, end);
 			}
-			else if (choice == "Physical Inventory") dt = EBisLib.Records.MasterParts.Reports.Reports.PhysicalInventory(mySettings.dbString, mySettings.glb_LocNow);
+			else if (choice.StartsWith("Physical Inventory")) dt = EBisLib.Records.MasterParts.Reports.Reports.PhysicalInventory(mySettings.dbString, mySettings.glb_LocNow);
 			else if (choice == "Cost and Retail (Break Down)") dt = EBisLib.Records.MasterParts.Reports.Reports.CostAndRetail_Break(mySettings.dbString, mySettings.glb_LocNow);
 			else if (choice == "Order for Stock") dt = EBisLib.Records.MasterParts.Reports.Reports.OrderForStock(mySettings.dbString, mySettings.glb_LocNow);
 			else dt = EBisLib.Records.MasterParts.Reports.Reports.CostAndRetail(mySettings.dbString, mySettings.glb_LocNow);
@@ -824,6 +822,15 @@ namespace RensaTra.MasterParts
 				return null;
 			}
 			if (choice == "Physical Inventory") return new RendaFen.MasterParts.PhysicalInventory(info, v, mySettings.UseGrayOnPrintouts, o, false, false);
+			if (choice == "Physical Inventory (By Location)")
+			{
+				// the same stock by location: a row's own location, else the part's general location
+				foreach (System.Data.DataRow r in dt.Rows) if (r["location"].ToString() == "") r["location"] = r["general_location"];
+				dt.Columns.Add("total_retail", typeof(double), "qty * retail");
+				dt.Columns.Add("total_cost", typeof(double), "qty * cost");
+				v.Sort = "location, part_number";
+				return new RendaFen.MasterParts.PhysicalInventory_Location(info, v, mySettings.UseGrayOnPrintouts, o, false, false);
+			}
 			if (choice == "Parts Usage (Detailed)") return new RendaFen.MasterParts.PartsUsage_Detailed(info, v, mySettings.UseGrayOnPrintouts, o, start, end);
 			if (choice == "Parts Usage (Summary)") return new RendaFen.MasterParts.PartsUsage_Summary(info, v, mySettings.UseGrayOnPrintouts, o, start, end);
 			if (choice == "Cost and Retail (Break Down)") return new RendaFen.MasterParts.CostAndRetail_Break(info, v, mySettings.UseGrayOnPrintouts, o, LanraRel.Config.Options.Parts_DoNotUseMarkup(mySettings.dbString, mySettings.glb_LocNow));
@@ -1021,8 +1028,13 @@ namespace RensaTra.MasterParts
 			if (myGeneral.PartClass == "Serialized") ShowSerials(); else ShowFullStockInfo();
 		}
 		private void cmdViewPartsList_Click(object sender, System.EventArgs e) { ShowPartsList(); }
-		// a lost sale keeps only its part and location (MParts_LostSales), which the count beside shows (README)
-		private void lblLostSale_Click(object sender, System.EventArgs e) { }
+		// a lost sale keeps only its part and location (MParts_LostSales), which the count beside shows
+		private void lblLostSale_Click(object sender, System.EventArgs e)
+		{
+			if (myGeneral.PartNumber == "") return;
+			EBisLib.Records.MasterParts.LostSales.AddLostSale(mySettings.dbString, mySettings.glb_LocNow, myGeneral.PartNumber);
+			txtLostSales.Text = EBisLib.Records.MasterParts.LostSales.GetLostSalesCount(mySettings.dbString, mySettings.glb_LocNow, myGeneral.PartNumber).ToString();
+		}
 		private void lblUsage1_Click(object sender, System.EventArgs e) { tabControl1.SelectedTab = tbInUse; }
 		private void lblUsage2_Click(object sender, System.EventArgs e) { tabControl1.SelectedTab = tbInUse; }
 		private void lblQtyHistory_Click(object sender, System.EventArgs e) { tabControl1.SelectedTab = tbHistory; }
@@ -1198,10 +1210,10 @@ namespace RensaTra.MasterParts
 		private void c1List_Files_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { if (e.KeyChar == (char)13) OpenFileOnGrid(c1List_Files, myFiles); }
 		private void c1List_Photos_DoubleClick(object sender, System.EventArgs e) { OpenFileOnGrid(c1List_Photos, myPix); }
 		private void c1List_Photos_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e) { if (e.KeyChar == (char)13) OpenFileOnGrid(c1List_Photos, myPix); }
-		private void OpenFileOnGrid(C1.Win.C1FlexGrid.C1FlexGrid grid, CalvaTia.Records.BaseRecord_Files files)
+		private void OpenFileOnGrid(C1.Win.C1FlexGrid.C1FlexGrid grid, EBisLib.Records.Files.BaseRecord_Files files)
 		{
 			if (grid.Row < grid.Rows.Fixed) return;
-			files.Load(Convert.ToInt32(grid[grid.Row, 0]));
+			files.Load((int)myGeneral.PrimaryKey, grid[grid.Row, 0].ToString());
 			try { Process.Start(files.FileName_FullPath); }
 			catch (Exception ex) { MessageBox.Show(ex.Message); }
 		}

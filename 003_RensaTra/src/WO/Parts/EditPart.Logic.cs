@@ -289,6 +289,7 @@ namespace RensaTra.WO.Parts
 					EBisLib.Records.MasterParts.Stock_SN.DeleteSerial(mySettings.dbString, sn.id);
 					myPart.SerialNumber_New = myPart.SerialNumber_New == "" ? sn.SerialNumber : myPart.SerialNumber_New + ", " + sn.SerialNumber;
 					myPart.QtyUsed = myPart.QtyUsed + 1;
+					EBisLib.Records.MasterParts.Usage.AddUsage(mySettings.dbString, myOv.LocationID, myPart.PartNumber, 1, mySettings.strUserName, "W/O " + myOv.WorkOrderNumber);
 				}
 			}
 			else
@@ -304,8 +305,8 @@ namespace RensaTra.WO.Parts
 						myPart.QtyUsed = myPart.QtyUsed + qty - Math.Max(inStock, 0);
 					qty = Math.Max(inStock, 0);
 				}
-				if (qty > 0)
-					myPart.DeductFromStock(myOv.LocationID, qty);
+				if (qty > 0 && myPart.DeductFromStock(myOv.LocationID, qty))
+					EBisLib.Records.MasterParts.Usage.AddUsage(mySettings.dbString, myOv.LocationID, myPart.PartNumber, qty, mySettings.strUserName, "W/O " + myOv.WorkOrderNumber);
 			}
 			if (myPart.QtyUsed < myPart.QtyNeeded)
 			{

@@ -16,6 +16,16 @@ namespace EBisLib.Records.MasterParts
 			cmd.Dispose();
 			return retval;
 		}
+
+		/// <summary>Records a sale of the part lost at the location.</summary>
+		public static void AddLostSale(string dbString, string LocationID, string PartNumber)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			AccessSP.Manual_Query(dbString, "INSERT INTO MParts_LostSales (loc_id, part_number) VALUES (@loc_id, @part_number)", cmd);
+			cmd.Dispose();
+		}
 	}
 
 	/// <summary>How many of a part were used (table MParts_Usage, one row a use with its qty).</summary>
@@ -29,6 +39,19 @@ namespace EBisLib.Records.MasterParts
 			object o = AccessSP.Manual_Query_DataSet(dbString, "SELECT isnull(SUM(qty),0) FROM MParts_Usage WHERE loc_id = @loc_id AND part_number = @part_number", cmd).Tables[0].Rows[0][0];
 			cmd.Dispose();
 			return o == DBNull.Value ? 0 : Convert.ToDouble(o);
+		}
+
+		/// <summary>Counts Qty of the part taken from the location's stock (TypeInfo says what took it).</summary>
+		public static void AddUsage(string dbString, string LocationID, string PartNumber, double Qty, string UserName, string TypeInfo)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			cmd.Parameters.AddWithValue("@qty", Qty);
+			cmd.Parameters.AddWithValue("@username", UserName ?? "");
+			cmd.Parameters.AddWithValue("@type_info", TypeInfo ?? "");
+			AccessSP.Manual_Query(dbString, "INSERT INTO MParts_Usage (loc_id, part_number, qty, date_log, username, type_info) VALUES (@loc_id, @part_number, @qty, getdate(), @username, @type_info)", cmd);
+			cmd.Dispose();
 		}
 
 		/// <summary>The uses of a part at a location (MParts_Usage), newest first.</summary>
@@ -65,13 +88,39 @@ namespace EBisLib.Records.MasterParts
 		}
 
 		/// <summary>
-		/// Sends Qty of the shop's stock of a part from one location to another: a stock row of -Qty at the one, of Qty
-		/// (at the part's cost) at the other, and the transfer logged in MParts_Transfer with its reason and user.
+		/// Sends Qty of the shop's stock of a part from one location to another: taken from the sending location's stock
+		/// rows, oldest first (the rest of a short stock from its last row), each part taken a new stock row at the other
+		/// (at the part's cost) with its lot and shelf life, and the transfer logged in MParts_Transfer with its reason and user.
 		/// </summary>
 		public static void TransferStock(string dbString, string PartNumber, string FromLocationID, string ToLocationID, double Qty, double Cost, string Reason, string UserName)
 		{
-			AddStock_NonSN(dbString, FromLocationID, PartNumber, -Qty, Cost);
-			AddStock_NonSN(dbString, ToLocationID, PartNumber, Qty, Cost);
+			SqlCommand c = new SqlCommand();
+			c.Parameters.AddWithValue("@pn", PartNumber ?? "");
+			c.Parameters.AddWithValue("@from_loc", FromLocationID ?? "");
+			c.Parameters.AddWithValue("@to_loc", ToLocationID ?? "");
+			c.Parameters.AddWithValue("@cost", Cost);
+			System.Data.DataTable rows = AccessSP.Manual_Query_DataSet(dbString, "SELECT id, qty, lot, shelf_life FROM MParts_Stock WHERE part_number = @pn AND loc_id = @from_loc AND cust_id = 'Stock' ORDER BY id", c).Tables[0];
+			c.Parameters.AddWithValue("@qty", 0);
+			c.Parameters.AddWithValue("@sid", 0);
+			c.Parameters.AddWithValue("@lot", "");
+			c.Parameters.AddWithValue("@shelf_life", "");
+			double left = Qty;
+			for (int i = 0; i < rows.Rows.Count && left > 0; i++)
+			{
+				System.Data.DataRow r = rows.Rows[i];
+				double take = i == rows.Rows.Count - 1 ? left : Math.Min(left, Math.Max(0, Convert.ToDouble(r["qty"])));
+				if (take <= 0) continue;
+				c.Parameters["@qty"].Value = take;
+				c.Parameters["@sid"].Value = Convert.ToInt64(r["id"]);
+				c.Parameters["@lot"].Value = r["lot"];
+				c.Parameters["@shelf_life"].Value = r["shelf_life"];
+				AccessSP.Manual_Query(dbString, "UPDATE MParts_Stock SET qty = qty - @qty WHERE id = @sid; "
+					+ "INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty, cost, inspect_date, lot, shelf_life) VALUES (@pn, @to_loc, 'Stock', @qty, @cost, getdate(), @lot, @shelf_life)", c);
+				EBisLib.Security.Security_Base.LogToIntegrationTable(dbString, "mparts_stock", r["id"].ToString(), PartNumber, r["qty"].ToString(), (Convert.ToDouble(r["qty"]) - take).ToString(), "0", "0", 3, FromLocationID, "", false);
+				EBisLib.Security.Security_Base.LogToIntegrationTable(dbString, "mparts_stock", "", PartNumber, take.ToString(), Cost.ToString(), "", "", 1, ToLocationID, "", false);
+				left -= take;
+			}
+			c.Dispose();
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
 			cmd.Parameters.AddWithValue("@from_loc", FromLocationID ?? "");

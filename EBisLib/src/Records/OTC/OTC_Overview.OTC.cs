@@ -172,8 +172,8 @@ namespace EBisLib.Records.OTC
 
 		/// <summary>
 		/// Moves the quantity shipped of each line (a kit's own line aside) at processing: an invoice takes it out of
-		/// the location's stock, oldest stock rows first, the rest of a short stock from its last row; a return puts it
-		/// back into the last row, or a new one.
+		/// the location's stock, oldest stock rows first, the rest of a short stock from its last row, and counts it in
+		/// the part's usage; a return puts it back into the last row, or a new one.
 		/// </summary>
 		public void MoveStock()
 		{
@@ -207,6 +207,8 @@ namespace EBisLib.Records.OTC
 					EBisLib.Security.Security_Base.LogToIntegrationTable(db, "mparts_stock", rows.Rows[i]["id"].ToString(), l["part_number"].ToString(), rows.Rows[i]["qty"].ToString(), (Convert.ToDouble(rows.Rows[i]["qty"]) - take).ToString(), "0", "0", 3, LocationID, "", false);
 					left -= take;
 				}
+				if (left < Convert.ToDouble(l["qty_ship"]))
+					EBisLib.Records.MasterParts.Usage.AddUsage(db, LocationID, l["part_number"].ToString(), Convert.ToDouble(l["qty_ship"]) - left, strUserName, "OTC " + OTCNumber);
 			}
 		}
 
