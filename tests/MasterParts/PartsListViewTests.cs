@@ -218,7 +218,7 @@ namespace MasterPartsTests
 				Get<TabControl>(mp, "tabControl1").SelectedTab = Get<TabPage>(mp, "tbPhotos");
 				Assert.Equal(new[] { "tag.png" }, ListedFiles(Get<C1.Win.C1FlexGrid.C1FlexGrid>(mp, "c1List_Photos")));
 				Get<TabControl>(mp, "tabControl1").SelectedTab = Get<TabPage>(mp, "tbFiles");
-				Assert.Contains("cert.txt", ListedFiles(Get<C1.Win.C1FlexGrid.C1FlexGrid>(mp, "c1List_Files")));
+				Assert.Equal(new[] { "cert.txt" }, ListedFiles(Get<C1.Win.C1FlexGrid.C1FlexGrid>(mp, "c1List_Files")));
 			}
 			finally
 			{

@@ -240,13 +240,14 @@ namespace RensaTra.MasterParts {
 
             #region Pictures and Files
             // Photos and files share the same mapped drive, the "MP" key, the MParts_Pics table
-            // and its columns. They differ only in the file-type filter.
+            // and its columns. They differ only in the file-type filter (the files tab lists the
+            // other files, as the media screen does).
             this.MAPPED_DRIVE = LanraRel.Config.Options_All.Get_PicsLocation(mySettings.dbString);
             this.myPix = new EBisLib.Records.Files.BaseRecord_Files(mySettings.dbString, MAPPED_DRIVE, "MP",
                 CalvaTia.Records.Enum_Files_Types.Pictures, "MParts_Pics", "caption", "fid", "filename", "not_pic");
 
             this.myFiles = new EBisLib.Records.Files.BaseRecord_Files(mySettings.dbString, MAPPED_DRIVE, "MP",
-                CalvaTia.Records.Enum_Files_Types.All, "MParts_Pics", "caption", "fid", "filename", "not_pic");
+                CalvaTia.Records.Enum_Files_Types.Files, "MParts_Pics", "caption", "fid", "filename", "not_pic");
 
             // Runs after myPix and myFiles exist and sets whether the add-photo and add-file
             // commands are enabled.
