@@ -15,6 +15,5 @@ namespace RensaTra
 {
 	public partial class mdiMain
 	{
-		private void c1ExtraTaxes_Click(object sender, ClickEventArgs e) { }
 	}
 }

@@ -33,6 +33,7 @@ namespace RensaTra
 				myFrm_CustInfo.pp += new GeneralDelegate_Long(myFrm_CustInfo_GotoOrder);
 				myFrm_CustInfo.pq += new GeneralDelegate_Long(myFrm_CustInfo_GotoOrder);
 				myFrm_CustInfo.Create_WorkOrder += new RensaTra.Customers.CreateWorkOrder(CreateWorkOrder_ForAircraft);
+				myFrm_CustInfo.Create_OTCInvoice += new GeneralDelegate_String(CreateOTCInvoice_ForCustomer);
 				myFrm_CustInfo.MdiParent = this;
 			}
 			myFrm_CustInfo.Show();
@@ -54,6 +55,7 @@ namespace RensaTra
 				myFrm_CustInfo.pp -= new GeneralDelegate_Long(myFrm_CustInfo_GotoOrder);
 				myFrm_CustInfo.pq -= new GeneralDelegate_Long(myFrm_CustInfo_GotoOrder);
 				myFrm_CustInfo.Create_WorkOrder -= new RensaTra.Customers.CreateWorkOrder(CreateWorkOrder_ForAircraft);
+				myFrm_CustInfo.Create_OTCInvoice -= new GeneralDelegate_String(CreateOTCInvoice_ForCustomer);
 				myFrm_CustInfo = null;
 			}
 		}
@@ -73,6 +75,13 @@ namespace RensaTra
 			}
 			ov.DisposeEverything();
 			GotoWorkOrder(id, 0);
+		}
+
+		/// <summary>Creates an OTC invoice for the OTC customer ID (the customer screen's Create OTC Invoice) and opens it.</summary>
+		private void CreateOTCInvoice_ForCustomer(string OTCCustomerID)
+		{
+			long id = EBisLib.Records.OTC.OTC_Overview.CreateNew(mySettings.dbString, mySettings.strUserName, mySettings.glb_LocNow, mySettings.MainCompany, OTCCustomerID, true);
+			OpenOTCInvoice(id);
 		}
 		#endregion
 

@@ -1,5 +1,5 @@
 /*
- * The main window's View > Options > County Database and Warranty Database: the one list screen of
+ * The main window's View > Options > County Database, Warranty Database and Extra Taxes: the one list screen of
  * MultiUse (List_MultiUse) for each, built on first use, shown inside the main window and forgotten
  * when it closes.
  */
@@ -12,6 +12,7 @@ namespace RensaTra
 	{
 		private List_MultiUse myFrm_Counties;
 		private List_MultiUse myFrm_Warranty;
+		private List_MultiUse myFrm_ExtraTaxes;
 
 		private void c1CountyDB_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
 		{
@@ -37,6 +38,19 @@ namespace RensaTra
 			myFrm_Warranty.Show();
 			myFrm_Warranty.Select();
 			myFrm_Warranty.Focus();
+		}
+
+		private void c1ExtraTaxes_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
+		{
+			if (myFrm_ExtraTaxes == null)
+			{
+				myFrm_ExtraTaxes = new List_MultiUse(mySettings, TypetoLoad.ExtraTaxes);
+				myFrm_ExtraTaxes.Closed += delegate { myFrm_ExtraTaxes = null; };
+				myFrm_ExtraTaxes.MdiParent = this;
+			}
+			myFrm_ExtraTaxes.Show();
+			myFrm_ExtraTaxes.Select();
+			myFrm_ExtraTaxes.Focus();
 		}
 	}
 }

@@ -114,6 +114,28 @@ namespace ConfigTests
 		}
 
 		[Fact]
+		public void InspectorCode_SetInTheUsersOptions_SignsOffAnInspection_AWrongOrTakenCodeIsRefused()
+		{
+			db.Exec("INSERT INTO Users (username, is_inspect, inspect_password) VALUES ('insp42', 1, 'Z9')");
+			RensaTra.mdiMain main = LogIn("admin");
+			RensaTra.Config.Preferences_New prefs = OpenPrefs(main);
+			Get<ListBox>(prefs, "list_Users").SelectedItem = "admin";
+			Get<System.Data.DataTable>(prefs, "dtUserOptions").Select("field_name = 'is_inspect'")[0]["val"] = true;
+			Action code = () => prefs.GetType().GetMethod("cmdUsers_InspectCode_Click", ANY).Invoke(prefs, new object[] { null, null });
+			Assert.Equal(new[] { "The Inspector Code entered is not unique.  The user with this code is:\r\n\r\ninsp42" }, Answering(code, "Z9"));
+			Assert.Equal(new[] { "The Inspector Code has been updated successfully." }, Answering(code, "Q42"));
+			prefs.Close();
+			main.Dispose();
+
+			db.Exec("INSERT INTO Aircraft (nnumber) VALUES ('N42IC')");
+			long ac = db.Count("SELECT id FROM Aircraft WHERE nnumber = 'N42IC'");
+			long insp = EBisLib.Records.Customers.Compliance.Inspection.AddNew(db.dbString, 0, ac);
+			Assert.Equal("The inspector code entered is not valid.", EBisLib.Records.Customers.Compliance.Inspection.AddSignoff(db.dbString, insp, "Q43", 0, DateTime.Today));
+			Assert.Equal("OK", EBisLib.Records.Customers.Compliance.Inspection.AddSignoff(db.dbString, insp, "Q42", 0, DateTime.Today));
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Compliance_Insp_History h, Users u WHERE h.f_UserID = u.id AND u.username = 'admin' AND h.f_id = " + insp));
+		}
+
+		[Fact]
 		public void AddUser_CopiesAnExistingUsersRights_AndTheNewUserLogsIn_AnExistingNameIsRefused()
 		{
 			RensaTra.mdiMain main = LogIn("admin");

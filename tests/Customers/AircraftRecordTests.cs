@@ -94,14 +94,14 @@ namespace CustomersTests
 		}
 
 		[Fact]
-		public void AircraftRecord_Twin_OnTheSinglesForm_WithCylinders_Jet_OnItsOwn_PartsUsedByOrder()
+		public void AircraftRecord_Twin_OnItsOwnForm_BothEnginesAndCylinders_Jet_OnItsOwn_PartsUsedByOrder()
 		{
 			db.Exec("INSERT INTO Customers (name, city, inactive, address) VALUES ('Twin Air Charter', 'Enid', 0, '9 Ramp Rd')");
 			db.Exec("INSERT INTO Aircraft (nnumber, make, model, year, serial, eng_type) VALUES ('N55TW', 'Beech', 'Baron', '1978', 'TH-901', 'Twin'), ('N77JT', 'Cessna', 'Citation', '2001', '560-77', 'Jet')");
 			db.Exec("INSERT INTO AC_Owner (fid, nnumber) SELECT id, 'N55TW' FROM Customers WHERE name = 'Twin Air Charter'");
 			db.Exec("INSERT INTO AC_Owner (fid, nnumber) SELECT id, 'N77JT' FROM Customers WHERE name = 'Twin Air Charter'");
-			db.Exec("INSERT INTO Aircraft_Maint (nnumber, is_wo, ac_tt, eng_model_l, next_annual) VALUES ('N55TW', 0, '4210.5', 'IO-520-C', '2027-03-01'), ('N77JT', 0, '1880', '', NULL)");
-			db.Exec("INSERT INTO Aircraft_Compressions (nnumber, comp_date, eng_a, a1, a2) VALUES ('N55TW', '2026-11-02', 'L', '74/80', '76/80')");
+			db.Exec("INSERT INTO Aircraft_Maint (nnumber, is_wo, ac_tt, eng_model_l, eng_model_r, prop_serial_r, next_annual) VALUES ('N55TW', 0, '4210.5', 'IO-520-C', 'IO-520-CB', 'HB-2291', '2027-03-01'), ('N77JT', 0, '1880', '', '', '', NULL)");
+			db.Exec("INSERT INTO Aircraft_Compressions (nnumber, comp_date, eng_a, a1, a2, eng_b, b1) VALUES ('N55TW', '2026-11-02', 'L', '74/80', '76/80', 'R', '72/80')");
 
 			RensaTra.mdiMain main = new RensaTra.mdiMain();
 			main.mySettings = new RensaTra.Settings();
@@ -114,6 +114,10 @@ namespace CustomersTests
 			Assert.Contains("Twin Air Charter (Reg. Number: N55TW)", twin);
 			Assert.Contains("IO-520-C", twin);
 			Assert.Contains("74/80", twin);
+			// the right engine, its prop and its compressions
+			Assert.Contains("IO-520-CB", twin);
+			Assert.Contains("HB-2291", twin);
+			Assert.Contains("72/80", twin);
 			Assert.Contains("Cyl:", twin);
 			// a field no table keeps prints blank, not the form's own placeholder text
 			Assert.DoesNotContain("txtEngTSMOH", twin);

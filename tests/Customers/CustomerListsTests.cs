@@ -1,5 +1,5 @@
-// The county and warranty lists of View > Options (003 MultiUse/List_MultiUse) as the main window opens
-// them, the customer's county with its tax rate on a new work order, an aircraft's contract rates and the
+// The county, warranty and extra tax lists of View > Options (003 MultiUse/List_MultiUse) as the main window
+// opens them, the customer's county with its tax rate on a new work order, an aircraft's contract rates and the
 // customer's online approval, against a catalog made by UpgradeDB3_2005.
 using System;
 using System.Collections.Generic;
@@ -22,8 +22,8 @@ namespace CustomersTests
 		static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, ANY).Invoke(o, args); }
 		static void Click(object form, string command) { Call(form, command + "_Click", null, null); }
 
-		// Runs step answering the dialogs it opens: a name prompt, the add or the rename dialog gets the next answer, a
-		// message box is answered (Yes/OK) and its text kept.
+		// Runs step answering the dialogs it opens: a name prompt, the add or the rename dialog gets the next answer (null
+		// cancels it), a message box is answered (Yes/OK) and its text kept.
 		static List<string> Answering(Action step, params string[] answers)
 		{
 			List<string> said = new List<string>();
@@ -46,9 +46,9 @@ namespace CustomersTests
 				{
 					string a = next.Dequeue();
 					bool rename = f.GetType().Name == "frm_Rename";
-					Get<TextBox>(f, f.GetType().Name == "EnterName" ? "txtInfo" : "txtNew").Text = a;
+					Get<TextBox>(f, f.GetType().Name == "EnterName" ? "txtInfo" : "txtNew").Text = a ?? "";
 					posted = true;
-					f.BeginInvoke((MethodInvoker)delegate { posted = false; Click(f, rename ? "cmdRename" : "cmdAdd"); });
+					f.BeginInvoke((MethodInvoker)delegate { posted = false; Click(f, a == null ? "cmdCancel" : rename ? "cmdRename" : "cmdAdd"); });
 				}
 			};
 			t.Start();
@@ -93,6 +93,81 @@ namespace CustomersTests
 			EBisLib.Records.WO.Overview o = new EBisLib.Records.WO.Overview(db.dbString, "admin");
 			long wo = o.AddNew("", "", false, false, "", "County Air", "", "25001");
 			Assert.Equal(75, db.Count("SELECT tax_rate * 1000 FROM WO_Overview WHERE id = " + wo));
+		}
+
+		[Fact]
+		public void County_RenamedToOneThatExists_IsRefusedWithItsMessage()
+		{
+			RensaTra.mdiMain main = LogIn();
+			Click(main, "c1CountyDB");
+			RensaTra.MultiUse.List_MultiUse l = Get<RensaTra.MultiUse.List_MultiUse>(main, "myFrm_Counties");
+			Answering(() => Click(l, "cmdAdd"), "Harvey");
+			Answering(() => Click(l, "cmdAdd"), "Reno");
+			C1.Win.C1FlexGrid.C1FlexGrid g = Get<C1.Win.C1FlexGrid.C1FlexGrid>(l, "c1List");
+			g.Row = g.FindRow("Reno", g.Rows.Fixed, g.Cols["county"].Index, false);
+			Assert.Equal(new[] { "This name already exists. Please enter another name." }, Answering(() => Click(l, "cmdRename"), "Harvey", null));
+			l.Close();
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Counties WHERE county = 'Reno'"));
+			Assert.Equal("db999", EBisLib.Messages.ErrorMessages.GetErrorMessage("db999"));
+		}
+
+		[Fact]
+		public void NewWorkOrder_OfATaxableCustomer_IsTaxedAtItsCountysRate()
+		{
+			db.Exec("INSERT INTO Counties (county, tax_rate) VALUES ('Cowley', 0.0725)");
+			db.Exec("INSERT INTO Customers (name, county, county_always, taxable) VALUES ('Cowley Air', 'Cowley', 1, 1), ('Exempt Air', 'Cowley', 1, 0)");
+			db.Exec("INSERT INTO Aircraft (nnumber, notax_parts) VALUES ('N27CA', 1)");
+			EBisLib.Records.WO.Overview o = new EBisLib.Records.WO.Overview(db.dbString, "admin");
+			long wo = o.AddNew("", "", false, false, "N27CA", "Cowley Air", "", "27001");
+			Assert.True(o.Taxable);
+			EBisLib.Records.WO.Estimate e = new EBisLib.Records.WO.Estimate(db.dbString, "admin");
+			e.AddNewItem(wo);
+			e.OwnerAuthorization = "Yes"; e.Billing_Method = "Hourly";
+			e.SaveInfo();
+			EBisLib.Records.WO.Service.AddLabor(db.dbString, "admin", e.PrimaryKey, "admin", 2, 100);
+			DataRow tot = new EBisLib.Records.WO.Reports.EstimateInvoice(db.dbString, "admin", 0).CalculateInvoice(wo, "Cowley Air", "", EBisLib.Records.WO.Reports.InvoiceStyle.Customer,
+				false, false, true, true, false, false, false, false, false, false, false).Tables["Vert_Totals"].Rows[0];
+			Assert.Equal(14.50, Convert.ToDouble(tot["tax"]), 2);
+			Assert.Equal(0, db.Count("SELECT tax_parts FROM WO_Overview WHERE id = " + wo));
+			new EBisLib.Records.WO.Overview(db.dbString, "admin").AddNew("", "", false, false, "", "Exempt Air", "", "27002");
+			Assert.Equal(0, db.Count("SELECT taxable FROM WO_Overview WHERE work_order = '27002'"));
+		}
+
+		[Fact]
+		public void ExtraTaxes_SetUpInTheList_ANewOneOnAWorkOrderTakesItsValues_AndIsBilled()
+		{
+			RensaTra.mdiMain main = LogIn();
+			Click(main, "c1ExtraTaxes");
+			RensaTra.MultiUse.List_MultiUse l = Get<RensaTra.MultiUse.List_MultiUse>(main, "myFrm_ExtraTaxes");
+			Answering(() => Click(l, "cmdAdd"), "City Tax");
+			Answering(() => Click(l, "cmdAdd"), "Airport Fee");
+			BriroVia.MultiUse.ExtraTaxes ed = Get<BriroVia.MultiUse.ExtraTaxes>(l, "extraTaxes1");
+			C1.Win.C1FlexGrid.C1FlexGrid g = Get<C1.Win.C1FlexGrid.C1FlexGrid>(l, "c1List");
+			g.Row = g.FindRow("City Tax", g.Rows.Fixed, g.Cols["name"].Index, false);
+			Get<C1.Win.C1Input.C1NumericEdit>(ed, "c1Num_Percent").Value = 0.02;
+			Get<CheckBox>(ed, "chkTax_Labor").Checked = true;
+			Get<CheckBox>(ed, "chkAlwaysCharge").Checked = true;
+			g.Row = g.FindRow("Airport Fee", g.Rows.Fixed, g.Cols["name"].Index, false);
+			Get<C1.Win.C1Input.C1NumericEdit>(ed, "c1Num_Min").Value = 5.0;
+			Assert.Equal(new[] { "This name already exists. Please enter another name." }, Answering(() => Click(l, "cmdRename"), "City Tax"));
+			l.Close();
+			Assert.Equal(1, db.Count("SELECT count(*) FROM ExtraTaxes WHERE name = 'City Tax' AND percentage = 0.02 AND tax_labor = 1 AND always_tax = 1 AND loc_id = '" + main.mySettings.glb_LocNow + "'"));
+			Assert.Equal(5, db.Count("SELECT min_amount FROM ExtraTaxes WHERE name = 'Airport Fee'"));
+
+			// the W/O's Options > Extra Taxes > New of the name takes its values, and the invoice bills it
+			EBisLib.Records.WO.Overview o = new EBisLib.Records.WO.Overview(db.dbString, "admin");
+			long wo = o.AddNew(main.mySettings.glb_LocNow, "", false, false, "", "Extra Tax Air", "", "28001");
+			RensaTra.WO.Options_ExtraTaxes x = new RensaTra.WO.Options_ExtraTaxes(main.mySettings, o);
+			Answering(() => Click(x, "cmdNew"), "City Tax");
+			x.Dispose();
+			EBisLib.Records.WO.Estimate e = new EBisLib.Records.WO.Estimate(db.dbString, "admin");
+			e.AddNewItem(wo);
+			e.OwnerAuthorization = "Yes"; e.Billing_Method = "Hourly";
+			e.SaveInfo();
+			EBisLib.Records.WO.Service.AddLabor(db.dbString, "admin", e.PrimaryKey, "admin", 2, 100);
+			DataRow tot = new EBisLib.Records.WO.Reports.EstimateInvoice(db.dbString, "admin", 0).CalculateInvoice(wo, "Extra Tax Air", "", EBisLib.Records.WO.Reports.InvoiceStyle.Customer,
+				false, false, true, true, false, false, false, false, false, false, false).Tables["Vert_Totals"].Rows[0];
+			Assert.Equal(4.00, Convert.ToDouble(tot["tax"]), 2);
 		}
 
 		[Fact]

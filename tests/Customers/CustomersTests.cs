@@ -155,6 +155,73 @@ namespace CustomersTests
 		}
 
 		[Fact]
+		public void AircraftTimes_OfATwin_GoToBothEngines_AnEnginePartCountsDown()
+		{
+			RensaTra.Customers.CustomerInfo ci = Customers(LogIn());
+			AddCustomer(ci, "Twin Times Air", "N700TT");
+			Get<ComboBox>(ci, "cmbAC_Engine").Text = "Twin";
+			Call(ci, "SaveInfo");
+			Aircraft_Maintenance m = new Aircraft_Maintenance(db.dbString, "admin");
+			m.Load("N700TT");
+			m.Set("ac_tt", "3000");
+			m.Set("eng_tt_l", "800");
+			m.Set("eng_tt_r", "650");
+			m.Save();
+			long acid = db.Count("SELECT id FROM Aircraft WHERE nnumber = 'N700TT'");
+			long part = Inspection.AddNew(db.dbString, 2, acid);
+			Inspection.Save(db.dbString, 2, part, new Dictionary<string, object> { { "name", "Magneto" }, { "linked_engine", 4 }, { "time_limit", 500.0 }, { "eng_tt_at_install", 600.0 } });
+			Assert.Equal(450, db.Count("SELECT due_next_hrs FROM Compliance_Engine WHERE id = " + part));
+
+			m.Load("N700TT");
+			RensaTra.Customers.Maintenance_UpdateTimes up = new RensaTra.Customers.Maintenance_UpdateTimes(db.dbString, "admin", m, "");
+			Get<CheckBox>(up, "chkSpecificAmount").Checked = true;
+			Get<C1.Win.C1Input.C1NumericEdit>(up, "c1Number").Value = 6.5;
+			Assert.Empty(Answering(() => Click(up, "cmdUpdate")));
+
+			m.Load("N700TT");
+			Assert.Equal(new[] { "3006.5", "806.5", "656.5" }, new[] { m.Get("ac_tt"), m.Get("eng_tt_l"), m.Get("eng_tt_r") });
+			Assert.Equal(4435, db.Count("SELECT due_next_hrs * 10 FROM Compliance_Engine WHERE id = " + part));
+		}
+
+		[Fact]
+		public void UndoAll_BringsBackTheCustomerAndAircraftAsLastSaved()
+		{
+			RensaTra.Customers.CustomerInfo ci = Customers(LogIn());
+			AddCustomer(ci, "Undo Air", "N710UA");
+			Get<TextBox>(ci, "txtCustCity").Text = "Salina";
+			Call(ci, "SaveInfo");
+			Get<TextBox>(ci, "txtCustCity").Text = "Topeka";
+			Get<ComboBox>(ci, "cmbAC_Engine").Text = "Jet";
+			Click(ci, "c1Undo");
+
+			Assert.Equal("Salina", Get<TextBox>(ci, "txtCustCity").Text);
+			Call(ci, "SaveInfo");
+			Assert.Equal(1, db.Count("SELECT COUNT(*) FROM Customers WHERE name = 'Undo Air' AND city = 'Salina'"));
+			Assert.Equal(0, db.Count("SELECT COUNT(*) FROM Aircraft WHERE nnumber = 'N710UA' AND eng_type = 'Jet'"));
+		}
+
+		[Fact]
+		public void CustomerScreen_TitleFollowsNext_NewWorkOrderInItsHistory_OTCInvoiceForTheCustomer()
+		{
+			RensaTra.mdiMain main = LogIn();
+			RensaTra.Customers.CustomerInfo ci = Customers(main);
+			AddCustomer(ci, "Zz Title Air A", "N720TA");
+			AddCustomer(ci, "Zz Title Air B");
+			Click(ci, "c1MovePrevious");
+			Assert.Equal("Customer Info: Zz Title Air A", ci.Text);
+
+			Assert.Empty(Answering(() => Click(ci, "cmdAC_WO")));
+			C1.Win.C1FlexGrid.C1FlexGrid history = Get<C1.Win.C1FlexGrid.C1FlexGrid>(ci, "c1FlexAC_WO");
+			Assert.Equal(1, history.Rows.Count - history.Rows.Fixed);
+
+			Click(ci, "lblCreateOTC");
+			Assert.Empty(Answering(() => Click(ci, "cmdNewOTCInvoice")));
+			RensaTra.OTC.OTCMainScreen inv = Get<RensaTra.OTC.OTCMainScreen>(main, "frmOTC_Invoice");
+			Assert.NotNull(inv);
+			Assert.Equal(1, db.Count("SELECT COUNT(*) FROM OTC_Overview o, Customers_OTCInfo i, Customers c WHERE o.cust_id = i.cust_id AND i.fid = c.id AND c.name = 'Zz Title Air A' AND o.is_invoice = 1"));
+		}
+
+		[Fact]
 		public void AD_AddedOnMaintenance_CopiedToAnotherAircraft()
 		{
 			RensaTra.mdiMain main = LogIn();

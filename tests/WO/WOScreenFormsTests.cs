@@ -142,6 +142,31 @@ namespace WOTests
 
 		static long ItemID(RensaTra.WO.MainWO wo) { return Get<Estimate>(wo, "myEst").PrimaryKey; }
 
+		// Options > Extra Taxes: the edits of the tax shown are kept when another is added and when another is chosen.
+		[Fact]
+		public void ExtraTaxes_EditsOfTheTaxShown_KeptWhenAnotherIsAddedOrChosen()
+		{
+			Overview ov = new Overview(db.dbString, "admin");
+			ov.AddNew("K32-XT", "Prop Shop", false, false, "N32XT", "Blue Sky Air", "", "");
+			RensaTra.WO.Options_ExtraTaxes x = new RensaTra.WO.Options_ExtraTaxes(Settings("K32-XT"), ov);
+			x.Show();
+			Func<string, Func<Form, bool>> named = n => f => { Get<TextBox>(f, "txtInfo").Text = n; Click(f, "cmdAdd_Click"); return true; };
+			BriroVia.MultiUse.ExtraTaxes ed = Get<BriroVia.MultiUse.ExtraTaxes>(x, "extraTaxes1");
+			Assert.Empty(RunAnswering(() => Click(x, "cmdNew_Click"), named("State Tax")));
+			Get<C1.Win.C1Input.C1NumericEdit>(ed, "c1Num_Percent").Value = 0.04;
+			Assert.Empty(RunAnswering(() => Click(x, "cmdNew_Click"), named("Fuel Tax")));
+			Get<CheckBox>(ed, "chkTax_Fuel").Checked = true;
+			C1.Win.C1FlexGrid.C1FlexGrid list = Get<C1.Win.C1FlexGrid.C1FlexGrid>(x, "c1List");
+			list.Row = list.RowSel = list.FindRow("State Tax", 0, 1, false);
+			Call(x, "c1List_Click", null, EventArgs.Empty);
+
+			Assert.Equal(0.04, Convert.ToDouble(Scalar("SELECT percentage FROM WO_ExtraTaxes WHERE fid = @id AND name = 'State Tax'", "@id", ov.PrimaryKey)), 4);
+			Assert.True(Convert.ToBoolean(Scalar("SELECT tax_fuel FROM WO_ExtraTaxes WHERE fid = @id AND name = 'Fuel Tax'", "@id", ov.PrimaryKey)));
+			Assert.Equal(0.04, Convert.ToDouble(Get<C1.Win.C1Input.C1NumericEdit>(ed, "c1Num_Percent").Value), 4);
+			x.Close();
+			x.Dispose();
+		}
+
 		// Pictures and Files: with no files location set, adding is refused; then two pictures and a file are added to the
 		// item, the first picture is shown with its caption, Next shows the second, an edited caption is kept, and the
 		// file's caption is shown.

@@ -44,6 +44,24 @@ namespace RensaTra.Config
             }
         }
 
+		/// <summary>The inspector's code, which a compliance inspection sign-off asks for; no two users share one.</summary>
+		private void cmdUsers_InspectCode_Click(object sender, System.EventArgs e)
+		{
+			string strCode = ObreRa.MultiUse.EnterName.ShowScreen("Enter Inspector Code", "Inspector Code", "", true, true, "&Save", false);
+			this.RefreshScreen();
+			if (strCode == "")
+				return;
+			string other = LanraRel.Config.Users.UserWithInspectCode(mySettings.dbString, strCode, myUsers.PrimaryKey);
+			if (other != "")
+			{
+				MessageBox.Show("The Inspector Code entered is not unique.  The user with this code is:\r\n\r\n" + other);
+				return;
+			}
+			myUsers.Inspect_Password = strCode;
+			myUsers.SaveInfo();
+			MessageBox.Show("The Inspector Code has been updated successfully.");
+		}
+
 		private void c1Users_TClockOffset_ValueChanged(object sender, System.EventArgs e)
 		{
 			if ( mflgLoading != true )

@@ -47,6 +47,7 @@ namespace RensaTra.Config
 		private C1.Win.C1Input.C1NumericEdit c1Users_TClockOffset;
 		private C1.Win.C1Input.C1TextBox c1Users_TClockStart;
 		private Button cmdUsers_AddTClockCode;
+		private Button cmdUsers_InspectCode;
 		private Button cmdLimitedSignoffs;
 		private Button cmdUser_Media;
 		private TabPage tbScheduler;
@@ -184,6 +185,10 @@ namespace RensaTra.Config
 			this.cmdUsers_AddTClockCode.Name = "cmdUsers_AddTClockCode";
 			this.cmdUsers_AddTClockCode.Text = "Time Clock Code...";
 			AddRow(this.pnl_tbUsers_More, null, "", this.cmdUsers_AddTClockCode);
+			this.cmdUsers_InspectCode = new Button();
+			this.cmdUsers_InspectCode.Name = "cmdUsers_InspectCode";
+			this.cmdUsers_InspectCode.Text = "Inspector Code...";
+			AddRow(this.pnl_tbUsers_More, null, "", this.cmdUsers_InspectCode);
 			this.cmdLimitedSignoffs = new Button();
 			this.cmdLimitedSignoffs.Name = "cmdLimitedSignoffs";
 			this.cmdLimitedSignoffs.Text = "Limited Sign-offs...";
@@ -440,6 +445,7 @@ namespace RensaTra.Config
 			this.c1Users_TClockOffset.ValueChanged += new EventHandler(this.c1Users_TClockOffset_ValueChanged);
 			this.c1Users_TClockStart.ValueChanged += new EventHandler(this.c1Users_TClockStart_ValueChanged);
 			this.cmdUsers_AddTClockCode.Click += new EventHandler(this.cmdUsers_AddTClockCode_Click);
+			this.cmdUsers_InspectCode.Click += new EventHandler(this.cmdUsers_InspectCode_Click);
 			this.cmdLimitedSignoffs.Click += new EventHandler(this.cmdLimitedSignoffs_Click);
 			this.cmdUser_Media.Click += new EventHandler(this.cmdUser_Media_Click);
 			this.txtSchedGroups.TextChanged += new EventHandler(this.txtSchedGroups_TextChanged);

@@ -51,6 +51,8 @@ namespace RensaTra.Customers
 		public event GeneralDelegate_String qa;
 		/// <summary>Asks the main window to create a work order for a registration number.</summary>
 		public event CreateWorkOrder Create_WorkOrder;
+		/// <summary>Asks the main window to create an OTC invoice for an OTC customer ID.</summary>
+		public event GeneralDelegate_String Create_OTCInvoice;
 		#endregion
 
 		public CustomerInfo(Settings settings)
@@ -547,7 +549,7 @@ namespace RensaTra.Customers
 				HandlePrinting(Preview, name);
 		}
 
-		/// <summary>The record of the aircraft shown and its customer, on the form of its engine type (a twin on the single's).</summary>
+		/// <summary>The record of the aircraft shown and its customer, on the form of its engine type.</summary>
 		private DataDynamics.ActiveReports.ActiveReport CustomerRecordReport(EBisLib.Reports.EBisReportInfo rptInfo, string EngineType)
 		{
 			DataSet ds = EBisLib.Records.Customers.Reports.Reports.CustomerRecord(mySettings.dbString, myCustRec.Name, myACRec.RegistrationNumber, EngineType == "Helicopter");
@@ -556,6 +558,7 @@ namespace RensaTra.Customers
 				case "Helicopter": return new RendaFen.Customers.CustRec_Heli(rptInfo, ds, mySettings.UseGrayOnPrintouts, myCustRec.Name, myACRec.RegistrationNumber);
 				case "Jet": return new RendaFen.Customers.CustRec_Jet(rptInfo, ds, mySettings.UseGrayOnPrintouts, myCustRec.Name, myACRec.RegistrationNumber);
 				case "Turbine": return new RendaFen.Customers.CustRec_Turbine(rptInfo, ds, mySettings.UseGrayOnPrintouts, myCustRec.Name, myACRec.RegistrationNumber);
+				case "Twin": return new RendaFen.Customers.CustRec_Twin(rptInfo, ds, mySettings.UseGrayOnPrintouts, myCustRec.Name, myACRec.RegistrationNumber);
 				default: return new RendaFen.Customers.CustRec_Single(rptInfo, ds, mySettings.UseGrayOnPrintouts, myCustRec.Name, myACRec.RegistrationNumber);
 			}
 		}
@@ -635,7 +638,16 @@ namespace RensaTra.Customers
 		private void c1MoveLast_Click(object sender, ClickEventArgs e) { GotoRecord((int)EBisLib.NavigationDirection.Last); }
 		private void c1Preview_Click(object sender, ClickEventArgs e) { AskWhichReport(true); }
 		private void c1Print_Click(object sender, ClickEventArgs e) { AskWhichReport(false); }
-		private void c1Undo_Click(object sender, ClickEventArgs e) { }
+		/// <summary>Undo All: the customer, the aircraft shown and the OTC account as last saved (the edits since are dropped).</summary>
+		private void c1Undo_Click(object sender, ClickEventArgs e)
+		{
+			if (!myCustRec.DidFindRecord)
+				return;
+			if (myACRec.DidFindRecord)
+				myACRec.Load(myACRec.RegistrationNumber);
+			myCustRec.Load(myCustRec.Name);
+			LoadInfo(true);
+		}
 		private void c1ImportExport_Click(object sender, ClickEventArgs e) { HandlePrinting(false, "Email Addresses"); }
 		private void c1OnlineApproval_Click(object sender, ClickEventArgs e)
 		{
@@ -741,7 +753,10 @@ namespace RensaTra.Customers
 		{
 			SaveInfo();
 			if (myACRec.DidFindRecord && Create_WorkOrder != null)
+			{
 				Create_WorkOrder(myACRec.RegistrationNumber);
+				LoadAircraftInfo(myACRec.RegistrationNumber, false);
+			}
 		}
 		private void cmdContractPrices_Click(object sender, EventArgs e)
 		{
@@ -753,7 +768,14 @@ namespace RensaTra.Customers
 		}
 		private void cmdNewOTCInvoice_Click(object sender, EventArgs e)
 		{
-			MessageBox.Show("Please create the invoice from Create > OTC Invoice using the OTC customer ID " + txtOTCCust_id.Text + ".");
+			SaveInfo();
+			if (myOTC.IsDisabled)
+			{
+				MessageBox.Show("This customer's OTC account is disabled.");
+				return;
+			}
+			if (myOTC.DidFindRecord && Create_OTCInvoice != null)
+				Create_OTCInvoice(myOTC.OTC_ID.ToString());
 		}
 		private void lblCreateOTC_Click(object sender, EventArgs e)
 		{

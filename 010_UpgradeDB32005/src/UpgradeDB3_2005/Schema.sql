@@ -2730,6 +2730,29 @@ CREATE TABLE WO_ExtraTaxes (
     tax_tire bit NOT NULL DEFAULT 0
 );
 
+CREATE TABLE ExtraTaxes (
+    id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    loc_id varchar(50) NULL,
+    name varchar(50) NULL,
+    percentage float NOT NULL DEFAULT 0,
+    min_amount float NOT NULL DEFAULT 0,
+    max_amount float NOT NULL DEFAULT 0,
+    always_tax bit NOT NULL DEFAULT 0,
+    tax_labor bit NOT NULL DEFAULT 0,
+    tax_labor_osr bit NOT NULL DEFAULT 0,
+    tax_parts bit NOT NULL DEFAULT 0,
+    tax_parts_osr bit NOT NULL DEFAULT 0,
+    tax_shipout bit NOT NULL DEFAULT 0,
+    tax_shipin bit NOT NULL DEFAULT 0,
+    tax_epa bit NOT NULL DEFAULT 0,
+    tax_oil bit NOT NULL DEFAULT 0,
+    tax_pilot bit NOT NULL DEFAULT 0,
+    tax_supplies bit NOT NULL DEFAULT 0,
+    tax_misc bit NOT NULL DEFAULT 0,
+    tax_fuel bit NOT NULL DEFAULT 0,
+    tax_tire bit NOT NULL DEFAULT 0
+);
+
 CREATE TABLE WO_Files (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
     fid int NOT NULL DEFAULT 0,

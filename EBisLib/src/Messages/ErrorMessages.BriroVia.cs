@@ -10,7 +10,7 @@ namespace EBisLib.Messages
 		/// </summary>
 		public static string GetErrorMessage(string ErrorNumber)
 		{
-			string s = ErrorMessages_General.GetErrorMessage(ErrorNumber);
+			string s = GetErrorMessage(ErrorNumber, true);
 			return s == "" ? ErrorNumber : s;
 		}
 	}

@@ -10,7 +10,10 @@ namespace EBisLib.Messages
 		/// </summary>
 		public static string GetErrorMessage(string ErrorNumber, bool BlankIfUnknown)
 		{
-			return BlankIfUnknown ? ErrorMessages_General.GetErrorMessage(ErrorNumber) : GetErrorMessage(ErrorNumber);
+			string s = GetDbMessage(ErrorNumber);
+			if (s == "")
+				s = ErrorMessages_General.GetErrorMessage(ErrorNumber);
+			return BlankIfUnknown || s != "" ? s : ErrorNumber;
 		}
 	}
 }

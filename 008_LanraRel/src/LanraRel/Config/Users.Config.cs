@@ -120,6 +120,8 @@ namespace LanraRel.Config
 		}
 
 		public string TimeClock_Code { get { return U_String("timeclock_code"); } set { U_Set("timeclock_code", value); } }
+		/// <summary>The code the inspector signs off compliance inspections with (Users.inspect_password).</summary>
+		public string Inspect_Password { get { return U_String("inspect_password"); } set { U_Set("inspect_password", value); } }
 		public int TimeClock_HourOffset { get { return U_Int("timeclock_offset"); } set { U_Set("timeclock_offset", value); } }
 		public string TimeClock_StartOf24HourPeriod { get { return U_String("timeclock_start24"); } set { U_Set("timeclock_start24", value); } }
 		public string Name_First { get { return U_String("name_first"); } set { U_Set("name_first", value); } }
@@ -139,6 +141,15 @@ namespace LanraRel.Config
 		/// <summary>
 		/// Whether time clock code Code is free for user UserID: one row, IsUnique, and list_users (the other users who have it).
 		/// </summary>
+		/// <summary>The user other than UserID whose inspector code is Code ("" when nobody's is).</summary>
+		public static string UserWithInspectCode(string ConnectionString, string Code, long UserID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@code", Code ?? "");
+			cmd.Parameters.AddWithValue("@id", UserID);
+			return AccessSP.Manual_Query_String(ConnectionString, "SELECT TOP 1 username FROM Users WHERE inspect_password = @code AND id <> @id", cmd);
+		}
+
 		public static DataTable IsTimeClockCodeUnique(string ConnectionString, string Code, long UserID)
 		{
 			SqlCommand cmd = new SqlCommand();

@@ -98,12 +98,23 @@ namespace EBisLib.Records.Customers
 			return Math.Round(n - o, 2);
 		}
 
-		/// <summary>Adds time to the aircraft's total time and to its tach (or hobbs, when it uses hobbs).</summary>
+		/// <summary>
+		/// Adds time to the aircraft's total time and to its tach (or hobbs, when it uses hobbs), and to each engine in use: a turbine's
+		/// engines checked "Use Engine", else the engine (both on a twin) while "Use Engine" is kept.
+		/// </summary>
 		public static void UpdateMaintenanceInfo(string dbString, string UserName, Aircraft_Maintenance Maint, double AmountToAdd)
 		{
 			long id = CurrentRowID(dbString, Maint.RegistrationNumber);
 			string meter = Maint.Aircraft_Hobbs_Use ? "ac_hobbs" : "ac_tach";
 			WOData.Exec(dbString, "UPDATE Aircraft_Maint SET ac_tt = ac_tt + @a, " + meter + " = " + meter + " + @a WHERE id = @id", "@a", AmountToAdd, "@id", id);
+			MaintenanceType type = Aircraft.TypeOfEngine_Enum(dbString, Maint.RegistrationNumber);
+			if (type == MaintenanceType.Turbine || type == MaintenanceType.Turboprop || type == MaintenanceType.Jet_Maintenance)
+				WOData.Exec(dbString, "UPDATE Aircraft_Maint SET trb_eng1_tt = trb_eng1_tt + CASE WHEN trb_eng1_use = 1 THEN @a ELSE 0 END, " +
+					"trb_eng2_tt = trb_eng2_tt + CASE WHEN trb_eng2_use = 1 THEN @a ELSE 0 END, trb_eng3_tt = trb_eng3_tt + CASE WHEN trb_eng3_use = 1 THEN @a ELSE 0 END WHERE id = @id",
+					"@a", AmountToAdd, "@id", id);
+			else
+				WOData.Exec(dbString, "UPDATE Aircraft_Maint SET eng_tt_l = eng_tt_l + @a" + (type == MaintenanceType.Twin_Maintenance ? ", eng_tt_r = eng_tt_r + @a" : "") +
+					" WHERE id = @id AND use_engine = 1", "@a", AmountToAdd, "@id", id);
 			Maint.Load(Maint.RegistrationNumber);
 			EBisLib.Records.Customers.Compliance.Inspection.Recalculate(dbString, Maint.RegistrationNumber);
 		}

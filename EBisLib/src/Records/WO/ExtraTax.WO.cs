@@ -1,6 +1,7 @@
 /*
  * The extra taxes of a work or repair order (table WO_ExtraTaxes, fid = the WO_Overview id): each has
  * a name, a rate with its limits, whether it is always charged, and which charges it applies to.
+ * A new tax named as one of the location's extra taxes (ExtraTaxes) starts with that tax's values.
  */
 using System;
 using System.Data;
@@ -13,6 +14,10 @@ namespace EBisLib.Records.WO
 		public event UpdatedRecord Updated_Record;
 		public event InsertedRecord Inserted_Record;
 		public event DeletedRecord Deleted_Record;
+
+		/// <summary>The values of a tax besides its name (the columns WO_ExtraTaxes and the location's ExtraTaxes share).</summary>
+		public static readonly string[] ValueColumns = { "percentage", "min_amount", "max_amount", "always_tax", "tax_labor", "tax_labor_osr", "tax_parts", "tax_parts_osr",
+			"tax_shipout", "tax_shipin", "tax_epa", "tax_oil", "tax_pilot", "tax_supplies", "tax_misc", "tax_fuel", "tax_tire" };
 
 		private bool isRO;
 		private long woID;
@@ -40,8 +45,10 @@ namespace EBisLib.Records.WO
 			return WOData.Exists(dbString, "SELECT id FROM WO_ExtraTaxes WHERE fid = @fid AND name = @name", "@fid", WO_ID, "@name", Name);
 		}
 
+		/// <summary>Loads the order's tax ID (the edits of the tax loaded before are stored first).</summary>
 		public void Load(long ID)
 		{
+			SaveInfo();
 			LoadByID("WO_ExtraTaxes", ID);
 			if (Loaded_Record != null) Loaded_Record();
 		}
@@ -50,6 +57,12 @@ namespace EBisLib.Records.WO
 		{
 			long id = WOData.Insert(Get_ConnectionString, "INSERT INTO WO_ExtraTaxes (fid, is_ro, name) VALUES (@fid, @is_ro, @name)",
 				"@fid", WO_ID, "@is_ro", isRO, "@name", Name);
+			// a name of the location's extra taxes (ExtraTaxes, View > Options > Extra Taxes) takes that tax's values
+			string sets = "";
+			foreach (string c in ValueColumns)
+				sets += (sets == "" ? "" : ", ") + c + " = x." + c;
+			WOData.Exec(Get_ConnectionString, "UPDATE WO_ExtraTaxes SET " + sets + " FROM ExtraTaxes x WHERE WO_ExtraTaxes.id = @id AND x.name = @name " +
+				"AND x.loc_id = (SELECT loc_id FROM WO_Overview WHERE id = @fid)", "@id", id, "@name", Name, "@fid", WO_ID);
 			Load(id);
 			if (Inserted_Record != null) Inserted_Record(id);
 		}

@@ -28,7 +28,7 @@ namespace EBisLib.Records.WO
 
 		/// <summary>
 		/// Adds a new order (number from LanraRel's numbering unless CustomNumber is given) with the location's
-		/// default status (and the county's tax rate when the customer always uses it), and loads it. Returns the new id.
+		/// default status (and the county's tax rate when the customer always uses it; taxable when the customer is), and loads it. Returns the new id.
 		/// </summary>
 		public long AddNew(string LocationID, string CompanyName, bool IsRepairOrder, bool IsQuote, string RegNumber, string PrimaryCustomer, string RateName, string CustomNumber)
 		{
@@ -50,6 +50,11 @@ namespace EBisLib.Records.WO
 				WOData.Exec(db, "INSERT INTO WO_RO_Info (fid, ro_type) VALUES (@fid, '')", "@fid", id);
 			WOData.Exec(db, "UPDATE WO_Overview SET tax_rate = c.tax_rate FROM Counties c, Customers u WHERE WO_Overview.id = @id AND u.name = @cust AND u.county_always = 1 AND c.county = u.county",
 				"@id", id, "@cust", PrimaryCustomer ?? "");
+			// a taxable customer's order is taxable, on its labor and parts unless the aircraft is marked not to tax them
+			WOData.Exec(db, "UPDATE WO_Overview SET taxable = 1, tax_labor = 1 - isnull((SELECT TOP 1 a.notax_labor FROM Aircraft a WHERE a.nnumber = @nnumber), 0), " +
+				"tax_parts = 1 - isnull((SELECT TOP 1 a.notax_parts FROM Aircraft a WHERE a.nnumber = @nnumber), 0) " +
+				"WHERE id = @id AND EXISTS (SELECT 1 FROM Customers u WHERE u.name = @cust AND u.taxable = 1)",
+				"@id", id, "@cust", PrimaryCustomer ?? "", "@nnumber", IsRepairOrder ? "" : (RegNumber ?? ""));
 			LoadOrder(id);
 			return id;
 		}

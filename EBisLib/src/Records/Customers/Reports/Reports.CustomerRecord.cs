@@ -6,9 +6,9 @@ namespace EBisLib.Records.Customers.Reports
 	public partial class Reports
 	{
 		/// <summary>
-		/// The customer's aircraft record (RendaFen.Customers.CustRec_Single, _Turbine, _Jet, _Heli): [0] the customer, [1] the aircraft,
+		/// The customer's aircraft record (RendaFen.Customers.CustRec_Single, _Twin, _Turbine, _Jet, _Heli): [0] the customer, [1] the aircraft,
 		/// [2] its maintenance record (Aircraft_Maint_Helicopter for a helicopter, else Aircraft_Maint, is_wo = 0) and [3] its last
-		/// cylinder compression check (engine A). No table keeps an aircraft's maintenance notes, so maint_notes is empty, nor the fields of NotKept, which are added empty.
+		/// cylinder compression check (engines A and B). No table keeps an aircraft's maintenance notes, so maint_notes is empty, nor the fields of NotKept, which are added empty.
 		/// </summary>
 		public static DataSet CustomerRecord(string ConnectionString, string CustomerName, string RegNumber, bool IsHelicopter)
 		{
@@ -23,7 +23,8 @@ namespace EBisLib.Records.Customers.Reports
 				"isnull(state,'') AS state, isnull(zip,'') AS zip, isnull(country,'') AS country, use_country FROM Customers WHERE name = @name; " +
 				"SELECT nnumber, isnull(serial,'') AS serial, isnull(year,'') AS yearac, isnull(make,'') AS make, isnull(model,'') AS model, isnull(eng_type,'') AS eng_type FROM Aircraft WHERE nnumber = @nnumber; " +
 				maint +
-				"SELECT TOP 1 eng_a AS eng1_cyl, a1 AS eng1_cyl_1, a2 AS eng1_cyl_2, a3 AS eng1_cyl_3, a4 AS eng1_cyl_4, a5 AS eng1_cyl_5, a6 AS eng1_cyl_6 " +
+				"SELECT TOP 1 eng_a AS eng1_cyl, a1 AS eng1_cyl_1, a2 AS eng1_cyl_2, a3 AS eng1_cyl_3, a4 AS eng1_cyl_4, a5 AS eng1_cyl_5, a6 AS eng1_cyl_6, " +
+				"eng_b AS eng2_cyl, b1 AS eng2_cyl_1, b2 AS eng2_cyl_2, b3 AS eng2_cyl_3, b4 AS eng2_cyl_4, b5 AS eng2_cyl_5, b6 AS eng2_cyl_6 " +
 				"FROM Aircraft_Compressions WHERE nnumber = @nnumber ORDER BY comp_date DESC", cmd);
 			// the forms' fields that no table of the maintenance record keeps print blank
 			if (!IsHelicopter)
