@@ -1,6 +1,7 @@
 // Counter sales from the program's screens, against a catalog made by 010: a new customer's OTC account made on
 // the customer screen; an invoice of two taxable parts taxed at the location's rate, processed out of stock and
-// its packing slip previewed; its return numbered apart and put back in stock; a quote with no totals previewed.
+// its packing slip previewed; its return numbered apart and put back in stock; a quote of two lines previewed with
+// its totals; an invoice and its full return coming to zero.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -122,21 +123,70 @@ namespace OTCTests
 		}
 
 		[Fact]
-		public void Quote_WithNoTotals_Previews()
+		public void Quote_OfTwoLines_PrintsItsOwnTotals()
 		{
 			db.Exec("INSERT INTO Customers (name, city, inactive) VALUES ('Cottonwood Aero', 'Hays', 0)");
 			int cust = db.Count("SELECT id FROM Customers WHERE name = 'Cottonwood Aero'");
 			db.Exec("INSERT INTO Customers_OTCInfo (fid, cust_id) VALUES (" + cust + ", 8102)");
 			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES ('CH48108-1', 'Oil filter', 9, 15)");
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES ('REM38E', 'Spark plug', 20, 58.75)");
+			db.Exec("INSERT INTO Options_OTC_UsageTax (loc_id, parts, tax_percentage) VALUES ('Hays', 1, 0.075)");
 			RensaTra.mdiMain main = Main("Hays");
 			Answering(() => Click(main, "c1NewOTCQuote"), "Cottonwood Aero");
 			RensaTra.OTC.OTCMainScreen quote = Field<RensaTra.OTC.OTCMainScreen>(main, "frmOTC_Quote");
 			Answering(() => Click(quote, "c1New"), "CH48108-1", "3");
+			Answering(() => Click(quote, "c1New"), "REM38E", "4");
 
 			Click(quote, "c1Preview");
 
-			Assert.Contains("CH48108-1", PreviewText());
+			List<string> text = PreviewText();
+			Assert.Contains("CH48108-1", text);
+			Assert.Contains(text, t => t.EndsWith("280.00"));
+			Assert.Contains(text, t => t.EndsWith("21.00"));
+			Assert.Contains(text, t => t.EndsWith("301.00"));
 			quote.Close();
+			main.Dispose();
+		}
+
+		[Fact]
+		public void Invoice_OfTwoParts_AndItsFullReturn_ComeToZero_ReturnTitledWithItsNumber()
+		{
+			db.Exec("INSERT INTO Customers (name, city, inactive, taxable) VALUES ('Smoky Hill Aviation', 'Abilene', 0, 1)");
+			int cust = db.Count("SELECT id FROM Customers WHERE name = 'Smoky Hill Aviation'");
+			db.Exec("INSERT INTO Customers_OTCInfo (fid, cust_id) VALUES (" + cust + ", 8103)");
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES ('FLT-220', 'Fuel filter', 30, 50)");
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES ('SPK-38E', 'Spark plug', 10, 25)");
+			db.Exec("INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty, cost) VALUES ('FLT-220', 'Abilene', 'Stock', 4, 30), ('SPK-38E', 'Abilene', 'Stock', 8, 10)");
+			db.Exec("INSERT INTO Options_OTC_UsageTax (loc_id, parts, tax_percentage) VALUES ('Abilene', 1, 0.075)");
+			RensaTra.mdiMain main = Main("Abilene");
+			Answering(() => Click(main, "c1NewOTCInvoice"), "Smoky Hill Aviation");
+			RensaTra.OTC.OTCMainScreen inv = Field<RensaTra.OTC.OTCMainScreen>(main, "frmOTC_Invoice");
+			Answering(() => Click(inv, "c1New"), "FLT-220", "1");
+			Answering(() => Click(inv, "c1New"), "SPK-38E", "2");
+			long id = inv.LoadedID;
+			Field<ComboBox>(inv, "cmbStatus").SelectedItem = "Processed";
+			// the location's rate changes before the return: the return refunds the invoice's rate
+			db.Exec("UPDATE Options_OTC_UsageTax SET tax_percentage = 0.09 WHERE loc_id = 'Abilene'");
+
+			Answering(() => Click(inv, "c1Returns"));
+
+			long ret = inv.LoadedID;
+			Assert.NotEqual(id, ret);
+			Assert.Equal("OTC Invoice No. 1002", inv.Text);
+			C1.Win.C1FlexGrid.C1FlexGrid list = Field<C1.Win.C1FlexGrid.C1FlexGrid>(inv, "c1List");
+			foreach (string[] line in new[] { new[] { "FLT-220", "1", "-50" }, new[] { "SPK-38E", "2", "-25" } })
+			{
+				list.Row = list.FindRow(line[0], 1, list.Cols["part_number"].Index, false);
+				Answering(() => Call(inv, "LoadEditFromList"), line[1], line[2]);
+			}
+			Field<ComboBox>(inv, "cmbStatus").SelectedItem = "Processed";
+
+			Assert.Equal(1, db.Count("SELECT COUNT(*) FROM Customers_Totals_OTC WHERE otc_id = " + ret + " AND total_parts = -100 AND total_cost = -50 AND ROUND(total_tax,2) = -7.5"));
+			Assert.Equal(1, db.Count("SELECT COUNT(*) FROM (SELECT ROUND(SUM(total_tax),2) t, ROUND(SUM(total_cost),2) c, ROUND(SUM(total_profit),2) p, ROUND(SUM(total_amount),2) a "
+				+ "FROM Customers_Totals_OTC WHERE otc_id IN (" + id + ", " + ret + ")) s WHERE t = 0 AND c = 0 AND p = 0 AND a = 0"));
+			Assert.Equal(4, db.Count("SELECT qty FROM MParts_Stock WHERE part_number = 'FLT-220'"));
+			Assert.Equal(8, db.Count("SELECT qty FROM MParts_Stock WHERE part_number = 'SPK-38E'"));
+			inv.Close();
 			main.Dispose();
 		}
 	}

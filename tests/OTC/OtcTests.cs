@@ -81,7 +81,7 @@ namespace OTCTests
 			db.Exec("INSERT INTO Customers_OTCInfo (fid, cust_id) VALUES (" + id + ", " + otcID + ")");
 		}
 
-		static List<string> PreviewText(Form preview)
+		internal static List<string> PreviewText(Form preview)
 		{
 			object viewer = preview.GetType().GetField("arViewer", ANY).GetValue(preview);
 			DataDynamics.ActiveReports.Document.Document doc = (DataDynamics.ActiveReports.Document.Document)viewer.GetType().GetProperty("Document").GetValue(viewer, null);

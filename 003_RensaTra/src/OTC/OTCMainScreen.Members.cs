@@ -221,9 +221,9 @@ namespace RensaTra.OTC
 			}
 			myOv.Status = cmbStatus.Text;
 			this.SaveInfo();
+			myOv.SaveTotals();
 			if (myOv.IsInvoice)
 			{
-				myOv.SaveTotals();
 				EBisLib.Security.Security_Base.LogToIntegrationTable(mySettings.dbString, "otc_overview", myOv.PrimaryKey.ToString(), myOv.Status, myOv.OTCNumber, "", "", "", 3, myOv.LocationID, myOv.CompanyName, false);
 			}
 			if (myOv.IsInvoice && myOv.Status == "Processed")
@@ -553,15 +553,15 @@ namespace RensaTra.OTC
 		}
 
 		/// <summary>
-		/// The invoice (its totals stored first), its packing slip or the quote as 007 prints it, in the layout for
+		/// The invoice or quote (its totals stored first), its packing slip or the quote as 007 prints it, in the layout for
 		/// a super long logo when the company's logo is one.
 		/// </summary>
 		private DataDynamics.ActiveReports.ActiveReport MakeReport(bool PackingSlip)
 		{
 			this.SaveInfo();
+			myOv.SaveTotals();
 			if (myOv.IsInvoice)
 			{
-				myOv.SaveTotals();
 				EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, PackingSlip ? "OTC Packing Slip" : "OTC Invoice");
 				bool superLong = info.logoPrefs.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo;
 				if (PackingSlip && superLong)

@@ -57,7 +57,7 @@ namespace EBisLib.Records.OTC
 			return s;
 		}
 
-		/// <summary>Makes a new open invoice or quote for the customer (its OTC customer id) with the location's next number; returns its id.</summary>
+		/// <summary>Makes a new open invoice or quote for the customer (its OTC customer id) with the location's next number and usage tax; returns its id.</summary>
 		public static long CreateNew(string dbString, string UserName, string LocationID, string CompanyName, string CustomerID, bool IsInvoice)
 		{
 			SqlCommand cmd = new SqlCommand();
@@ -76,8 +76,7 @@ namespace EBisLib.Records.OTC
 			ov.SoldBy = UserName;
 			ov.DateCreated = DateTime.Now.ToString();
 			ov.SaveInfo();
-			if (IsInvoice)
-				OTC_UsageTax.CreateForInvoice(dbString, ov.PrimaryKey, LocationID);
+			OTC_UsageTax.CreateForInvoice(dbString, ov.PrimaryKey, LocationID);
 			return ov.PrimaryKey;
 		}
 
@@ -141,7 +140,7 @@ namespace EBisLib.Records.OTC
 			AccessSP.Manual_Query(Get_ConnectionString, "DELETE FROM Integ_Trans WHERE processed = 0 AND type = 'otc_overview' AND field1 = @id", cmd);
 		}
 
-		/// <summary>Makes a return of this invoice: a new open return invoice for the customer carrying the invoice's lines with nothing shipped yet; returns its id.</summary>
+		/// <summary>Makes a return of this invoice: a new open return invoice for the customer carrying the invoice's lines (cost and price negative) with nothing shipped yet and the invoice's usage tax; returns its id.</summary>
 		public long CreateReturn()
 		{
 			SaveInfo();
@@ -162,11 +161,13 @@ namespace EBisLib.Records.OTC
 			r.QuoteNumber = OTCNumber;
 			r.DateCreated = DateTime.Now.ToString();
 			r.SaveInfo();
-			OTC_UsageTax.CreateForInvoice(Get_ConnectionString, r.PrimaryKey, LocationID);
 			cmd.Parameters.AddWithValue("@from", PrimaryKey);
 			cmd.Parameters.AddWithValue("@to", r.PrimaryKey);
+			AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO OTC_UsageTax (otc_id, aog, drop_ship, hazardous, misc_charges, parts, shipping_in, shipping_out, max_amount, min_amount, tax_percentage) "
+				+ "SELECT @to, aog, drop_ship, hazardous, misc_charges, parts, shipping_in, shipping_out, max_amount, min_amount, tax_percentage FROM OTC_UsageTax WHERE otc_id = @from", cmd);
+			OTC_UsageTax.CreateForInvoice(Get_ConnectionString, r.PrimaryKey, LocationID);
 			AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO OTC_Parts (fid, part_number, descrip, qty_need, qty_ship, cost_ea, your_price, general_retail, unit_measure, taxable) "
-				+ "SELECT @to, part_number, descrip, qty_ship, 0, cost_ea, -your_price, general_retail, unit_measure, taxable FROM OTC_Parts WHERE fid = @from AND kit_part_is = 0 ORDER BY id", cmd);
+				+ "SELECT @to, part_number, descrip, qty_ship, 0, -cost_ea, -your_price, general_retail, unit_measure, taxable FROM OTC_Parts WHERE fid = @from AND kit_part_is = 0 ORDER BY id", cmd);
 			return r.PrimaryKey;
 		}
 
@@ -187,7 +188,7 @@ namespace EBisLib.Records.OTC
 				SqlCommand c = new SqlCommand();
 				c.Parameters.AddWithValue("@pn", l["part_number"].ToString());
 				c.Parameters.AddWithValue("@loc", LocationID ?? "");
-				c.Parameters.AddWithValue("@cost", Convert.ToDouble(l["cost_ea"]));
+				c.Parameters.AddWithValue("@cost", Math.Abs(Convert.ToDouble(l["cost_ea"])));
 				DataTable rows = AccessSP.Manual_Query_DataSet(db, "SELECT id, qty FROM MParts_Stock WHERE part_number = @pn AND loc_id = @loc ORDER BY id", c).Tables[0];
 				c.Parameters.AddWithValue("@qty", IsReturn ? left : 0);
 				c.Parameters.AddWithValue("@sid", rows.Rows.Count == 0 ? 0 : Convert.ToInt64(rows.Rows[rows.Rows.Count - 1]["id"]));
@@ -213,7 +214,7 @@ namespace EBisLib.Records.OTC
 		/// <summary>
 		/// Works out the invoice's totals and stores them in Customers_Totals_OTC: the parts (qty shipped times
 		/// price), the shipping in and out, the usage tax (its rate over the taxable parts and the shipping it
-		/// names, kept between its minimum and maximum; the taxable lines are taxed at its rate even when it does
+		/// names, kept between its minimum and maximum (a return's below zero); the taxable lines are taxed at its rate even when it does
 		/// not tax every part), the deposits and the balance left.
 		/// </summary>
 		public void SaveTotals()
@@ -231,10 +232,10 @@ namespace EBisLib.Records.OTC
 			{
 				double b = (ut.Parts ? parts : taxable) + (ut.Shipping_In ? ShipIn_Cost : 0) + (ut.Shipping_Out ? ShipOut_Cost : 0);
 				tax = Math.Round(b * ut.Tax_Percentage, 2);
-				if (b > 0 && tax < ut.Min_Amount)
-					tax = ut.Min_Amount;
-				if (ut.Max_Amount > 0 && tax > ut.Max_Amount)
-					tax = ut.Max_Amount;
+				if (b != 0 && Math.Abs(tax) < ut.Min_Amount)
+					tax = Math.Sign(b) * ut.Min_Amount;
+				if (ut.Max_Amount > 0 && Math.Abs(tax) > ut.Max_Amount)
+					tax = Math.Sign(b) * ut.Max_Amount;
 			}
 			ut.DisposeEverything();
 			double shipping = ShipIn_Cost + ShipOut_Cost;

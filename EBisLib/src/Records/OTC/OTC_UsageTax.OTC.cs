@@ -1,5 +1,5 @@
 /*
- * The usage tax of one OTC invoice (OTC_UsageTax, one row an invoice): a copy of the location's setup
+ * The usage tax of one OTC invoice or quote (OTC_UsageTax, one row each): a copy of the location's setup
  * (LanraRel.Config.OTC_UsageTax) made with the invoice, that the invoice's totals apply.
  */
 using System;
@@ -26,7 +26,7 @@ namespace EBisLib.Records.OTC
 			SaveInfo();
 		}
 
-		/// <summary>Gives the invoice a copy of its location's setup (once).</summary>
+		/// <summary>Gives the invoice or quote a copy of its location's setup (once).</summary>
 		public static void CreateForInvoice(string dbString, long OTC_ID, string LocationID)
 		{
 			SqlCommand cmd = new SqlCommand();
