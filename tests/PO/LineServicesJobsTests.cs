@@ -1,7 +1,8 @@
 // Line services from their screens against a catalog made by 010: an item's cost and retail edited and its
 // fuel added in Line Services Setup, a truck set up and filled (View Truck Info); a fuel invoice of 120 gal
-// taxed at 7.5% with each line's pre-tax and tax, its lines opened for more fuel and a part's inspection;
-// Move Fuel with no quantity typed.
+// taxed at 7.5% with each line's pre-tax and tax, its lines opened for more fuel and a part's inspection; a fuel
+// invoice taxed through Billing Info's Tax Items; a master part on a fuel invoice, inspected and billed; Move Fuel with
+// no quantity typed.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -105,7 +106,7 @@ namespace POTests
 			db.Exec("INSERT INTO Fuel_Invent (fid, qty, cost, date_added) VALUES (" + item + ", 1000, 3, '2026-01-02')");
 			db.Exec("INSERT INTO Fuel_Items (name, loc_id, type, cost, retail, taxable) VALUES ('CH48109-1', 'Field', 10, 8, 12, 1)");
 			db.Exec("INSERT INTO Fuel_Invent (fid, qty, cost, date_added) SELECT id, 5, 8, '2026-01-02' FROM Fuel_Items WHERE name = 'CH48109-1'");
-			db.Exec("INSERT INTO Fuel_Invoice (num, loc_id, status, date_created, taxable, tax_rate, tax_wording) VALUES (501, 'Field', 'Open', GETDATE(), 1, 0.075, 'Tax')");
+			db.Exec("INSERT INTO Fuel_Invoice (num, loc_id, status, date_created, taxable, tax_rate, tax_wording, tax_fuel, tax_mparts) VALUES (501, 'Field', 'Open', GETDATE(), 1, 0.075, 'Tax', 1, 1)");
 			long id = db.Count("SELECT id FROM Fuel_Invoice WHERE num = 501");
 			RensaTra.Fuel.Fuel_Main inv = new RensaTra.Fuel.Fuel_Main(Settings("Field"));
 			inv.LoadInvoice(id);
@@ -127,6 +128,67 @@ namespace POTests
 			}
 			Assert.Contains("Fuel_EditInvoice_AddMoreFuel", opened);
 			Assert.Contains("Fuel_EditPartInspect", opened);
+			inv.Dispose();
+		}
+
+		[Fact]
+		public void FuelInvoice_TaxedThroughBillingInfosTaxItems_StoresTheTaxMethodShown()
+		{
+			db.Exec("INSERT INTO Fuel_Items (name, loc_id, type, cost, retail) VALUES ('UL94', 'North Ramp', 1, 4, 5.75)");
+			db.Exec("INSERT INTO Fuel_Invent (fid, qty, cost, date_added) SELECT id, 500, 4, '2026-01-02' FROM Fuel_Items WHERE name = 'UL94'");
+			db.Exec("INSERT INTO Fuel_Invoice (num, loc_id, status, date_created) VALUES (502, 'North Ramp', 'Open', GETDATE())");
+			long id = db.Count("SELECT id FROM Fuel_Invoice WHERE num = 502");
+			RensaTra.Fuel.Fuel_Main inv = new RensaTra.Fuel.Fuel_Main(Settings("North Ramp"));
+			inv.LoadInvoice(id);
+			Assert.Equal("Success", inv.AddItem("UL94", 168));
+
+			RensaTra.Fuel.Fuel_BillInfo bill = new RensaTra.Fuel.Fuel_BillInfo(Settings("North Ramp"), Field<EBisLib.Records.Fuel.Invoice.Overview>(inv, "myOv"));
+			bill.Show();
+			Field<CheckBox>(bill, "chkTaxable").Checked = true;
+			Field<C1.Win.C1Input.C1NumericEdit>(Field<Control>(bill, "tax1"), "c1Num1").Value = 0.075;
+			Field<CheckBox>(bill, "chkTax_Fuel").Checked = true;
+			bill.Close();
+
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Fuel_Invoice WHERE id = " + id + " AND taxable = 1 AND tax_fuel = 1 AND tax_rate = 0.075 AND tax_method = 'Standard'"));
+			System.Data.DataSet ds = EBisLib.Records.Fuel.Invoice.Overview.GetInvoice(db.dbString, (int)id);
+			Assert.Equal(72.45, (double)ds.Tables["Vert_Info"].Rows[0]["total_tax"], 2);
+			inv.Dispose();
+		}
+
+		[Fact]
+		public void FuelInvoice_MasterPartLine_TakenFromStock_Inspected_BilledAsParts()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail, unit_measure) VALUES ('FLT-220', 'Fuel filter', 30, 50, 'EA')");
+			db.Exec("INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty, cost) VALUES ('FLT-220', 'South Ramp', 'Stock', 5, 30)");
+			db.Exec("INSERT INTO Fuel_Invoice (num, loc_id, status, date_created, taxable, tax_rate, tax_mparts) VALUES (503, 'South Ramp', 'Open', GETDATE(), 1, 0.1, 1)");
+			long id = db.Count("SELECT id FROM Fuel_Invoice WHERE num = 503");
+			RensaTra.Fuel.Fuel_Main inv = new RensaTra.Fuel.Fuel_Main(Settings("South Ramp"));
+			inv.LoadInvoice(id);
+
+			Assert.Equal("Success", inv.AddItem("FLT-220", 2));
+			Assert.StartsWith("Only 3.00 of \"FLT-220\" in stock", inv.AddItem("FLT-220", 4));
+
+			Assert.Equal(3, db.Count("SELECT qty FROM MParts_Stock WHERE part_number = 'FLT-220'"));
+			C1.Win.C1FlexGrid.C1FlexGrid list = Field<C1.Win.C1FlexGrid.C1FlexGrid>(inv, "c1List");
+			list.Row = list.RowSel = 1;
+			Timer t = new Timer();
+			t.Interval = 50;
+			t.Tick += delegate
+			{
+				Form f = Application.OpenForms.Cast<Form>().LastOrDefault(o => o.Visible && o is RensaTra.Fuel.Fuel_EditPartInspect);
+				if (f == null) return;
+				t.Stop();
+				Field<TextBox>(Field<Control>(f, "inspectionInfo1"), "txtLot").Text = "L-7731";
+				f.Close();
+			};
+			t.Start();
+			Click(inv, "cmdEditLine");
+			t.Dispose();
+
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Fuel_Invoice_Items WHERE fid = " + id + " AND name = 'FLT-220' AND type = 10 AND qty = 2 AND retail = 50 AND lot = 'L-7731'"));
+			System.Data.DataRow v = EBisLib.Records.Fuel.Invoice.Overview.GetInvoice(db.dbString, (int)id).Tables["Vert_Info"].Rows[0];
+			Assert.Equal(100d, (double)v["total_parts"], 2);
+			Assert.Equal(110d, (double)v["total"], 2);
 			inv.Dispose();
 		}
 

@@ -677,6 +677,8 @@ namespace RensaTra.Fuel
 
 			tax1.LoadInfo();
 			tax1.LoadCorrectLayout();
+			// tax1 offers the standard rate only and shows any other method as Standard: the invoice keeps what it shows
+			myOv.Tax_Method = "Standard";
 
 			// Subscribed only after tax1 has been loaded, and the callbacks also check
 			// mflgLoading.

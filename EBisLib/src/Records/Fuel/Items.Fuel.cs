@@ -126,7 +126,7 @@ namespace EBisLib.Records.Fuel
 				+ "FROM Fuel_Items i WHERE i.loc_id = @loc ORDER BY i.name", cmd).Tables[0];
 		}
 
-		/// <summary>Adds a fuel item (type 1) of that name at the location; its id, or 0 when the name is taken there.</summary>
+		/// <summary>Adds a fuel item (type 1; a master part, type 10, when the name is a part number) of that name at the location; its id, or 0 when the name is taken there.</summary>
 		public static long AddItem(string dbString, string LocationID, string Name)
 		{
 			SqlCommand cmd = new SqlCommand();
@@ -137,7 +137,7 @@ namespace EBisLib.Records.Fuel
 			cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@loc", LocationID ?? "");
 			cmd.Parameters.AddWithValue("@name", Name ?? "");
-			return AccessSP.Manual_Query_Int64(dbString, "INSERT INTO Fuel_Items (name, loc_id, type, unit) VALUES (@name, @loc, 1, 'Gallons'); SELECT SCOPE_IDENTITY()", cmd);
+			return AccessSP.Manual_Query_Int64(dbString, "INSERT INTO Fuel_Items (name, loc_id, type, unit) VALUES (@name, @loc, CASE WHEN EXISTS (SELECT id FROM MParts WHERE part_number = @name) THEN 10 ELSE 1 END, 'Gallons'); SELECT SCOPE_IDENTITY()", cmd);
 		}
 
 		/// <summary>Sets one of the columns the setup screen edits (descrip, unit, cost, retail, taxable).</summary>

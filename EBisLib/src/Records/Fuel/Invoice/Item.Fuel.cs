@@ -58,8 +58,8 @@ namespace EBisLib.Records.Fuel.Invoice
 
 		/// <summary>
 		/// Puts Qty of the item on the invoice (on line ExistingLineID when it is not 0, else a new line at the
-		/// item's retail), takes it from the item's oldest lots, and keeps the end meter readings. Fails when
-		/// the item is unknown or its stock is short.
+		/// item's retail), takes it from the item's oldest lots, and keeps the end meter readings; a master part
+		/// goes on as a part line (Add_PartItem). Fails when the item is unknown or its stock is short.
 		/// </summary>
 		public static AddItem_Result Add_FuelItem(string dbString, string LocationID, long InvoiceID, string ItemName, double Qty, long UserID,
 			double BeginMeter1, double BeginMeter2, double EndMeter1, double EndMeter2, bool IsDefuel, string Descrip, long ExistingLineID)
@@ -67,6 +67,9 @@ namespace EBisLib.Records.Fuel.Invoice
 			AddItem_Result res = new AddItem_Result();
 			try
 			{
+				FuelItem_Info part = Items.Get_ItemInfo(dbString, ItemName, LocationID, false);
+				if (part.Type == 10 && part.ItemID != 0 && part.Name == ItemName && ExistingLineID == 0)
+					return Add_PartItem(dbString, LocationID, InvoiceID, part, Qty);
 				SqlCommand cmd = new SqlCommand();
 				cmd.Parameters.AddWithValue("@name", ItemName ?? "");
 				cmd.Parameters.AddWithValue("@loc", LocationID ?? "");
@@ -151,6 +154,45 @@ namespace EBisLib.Records.Fuel.Invoice
 			{
 				res.Message = ex.Message;
 			}
+			return res;
+		}
+
+		/// <summary>
+		/// Puts Qty of a master part (an item whose name is a part number, procedure Fuel_Items021) on the invoice as a
+		/// part line (type 10) at its general retail, taken from the location's stock rows, oldest first. Fails when
+		/// the stock is short.
+		/// </summary>
+		private static AddItem_Result Add_PartItem(string dbString, string LocationID, long InvoiceID, FuelItem_Info Part, double Qty)
+		{
+			AddItem_Result res = new AddItem_Result();
+			if (Qty <= 0 || Qty > Part.QtyInStock)
+			{
+				res.Message = "Only " + Part.QtyInStock.ToString("n") + " of \"" + Part.Name + "\" in stock; " + Qty.ToString("n") + " cannot be added.";
+				return res;
+			}
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@fid", InvoiceID);
+			cmd.Parameters.AddWithValue("@fid_item", Part.ItemID);
+			cmd.Parameters.AddWithValue("@pn", Part.Name);
+			cmd.Parameters.AddWithValue("@qty", Qty);
+			cmd.Parameters.AddWithValue("@retail", Part.Retail);
+			cmd.Parameters.AddWithValue("@loc", LocationID ?? "");
+			res.ItemID = AccessSP.Manual_Query_Int64(dbString, "INSERT INTO Fuel_Invoice_Items (fid, fid_item, name, descrip, type, qty, unit, retail, taxable) "
+				+ "SELECT @fid, @fid_item, @pn, descrip, 10, @qty, unit_measure, @retail, 0 FROM MParts WHERE id = @fid_item; SELECT SCOPE_IDENTITY()", cmd);
+			DataTable rows = AccessSP.Manual_Query_DataSet(dbString, "SELECT id, qty FROM MParts_Stock WHERE part_number = @pn AND loc_id = @loc AND (cust_id = 'STOCK' or cust_id = '') AND qty > 0 ORDER BY id", cmd).Tables[0];
+			double left = Qty;
+			foreach (DataRow r in rows.Rows)
+			{
+				if (left <= 0)
+					break;
+				double take = Math.Min(left, Convert.ToDouble(r["qty"]));
+				left -= take;
+				SqlCommand c = new SqlCommand();
+				c.Parameters.AddWithValue("@id", r["id"]);
+				c.Parameters.AddWithValue("@qty", take);
+				AccessSP.Manual_Query(dbString, "UPDATE MParts_Stock SET qty = qty - @qty WHERE id = @id", c);
+			}
+			res.Message = "Success";
 			return res;
 		}
 	}

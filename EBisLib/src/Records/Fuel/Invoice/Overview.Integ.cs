@@ -14,8 +14,9 @@ namespace EBisLib.Records.Fuel.Invoice
 	{
 		/// <summary>
 		/// Tables Items (0: the lines, total_retail = qty * retail, total_fuel_pretax the same and total_tax_fuel its tax), Vert_Info (1: the invoice, the customer's
-		/// name and address and the totals: fuel, parts and other lines, tax at the invoice's rate on its
-		/// taxable lines when the invoice is taxable, the prepaid credit and the balance), Customer (2: the
+		/// name and address and the totals: fuel, parts and other lines, tax at the invoice's rate on the
+		/// lines its Tax Items choose (fuel, defuel, master parts, items with or without a set price in setup)
+		/// when the invoice is taxable, the prepaid credit and the balance), Customer (2: the
 		/// customer's record) and Taxes (3: name and amount_total of each tax charged).
 		/// </summary>
 		public static DataSet GetInvoice(string dbString, int InvoiceID)
@@ -23,7 +24,7 @@ namespace EBisLib.Records.Fuel.Invoice
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@id", InvoiceID);
 			DataSet ds = AccessSP.Manual_Query_DataSet(dbString,
-				"SELECT i.*, i.qty * i.retail as total_retail FROM Fuel_Invoice_Items i WHERE i.fid = @id ORDER BY i.id;"
+				"SELECT i.*, i.qty * i.retail as total_retail, isnull((SELECT f.retail FROM Fuel_Items f WHERE f.id = i.fid_item),0) as set_retail FROM Fuel_Invoice_Items i WHERE i.fid = @id ORDER BY i.id;"
 				+ "SELECT f.*, isnull(c.name,'') as name, isnull(c.address,'') as address, isnull(c.address2,'') as address2, isnull(c.city,'') as city, "
 				+ "isnull(c.state,'') as state, isnull(c.zip,'') as zip, isnull(c.country,'') as country, isnull(c.use_country,0) as use_country, "
 				+ "isnull(f.date_processed, f.date_created) as date_display "
@@ -50,10 +51,11 @@ namespace EBisLib.Records.Fuel.Invoice
 			foreach (DataRow r in ds.Tables[0].Rows)
 			{
 				double amt = Integ_Num(r["total_retail"]);
-				double tax = taxable && Integ_Flag(r["taxable"]) ? amt * rate : 0;
+				int type = Convert.ToInt32(Integ_Num(r["type"]));
+				string item = type == 1 ? "tax_fuel" : type == 20 ? "tax_defuel" : type == 10 ? "tax_mparts" : Integ_Num(r["set_retail"]) != 0 ? "tax_setitems" : "tax_nonsetitems";
+				double tax = taxable && Integ_Flag(v[item]) ? amt * rate : 0;
 				r["total_fuel_pretax"] = amt;
 				r["total_tax_fuel"] = tax;
-				int type = Convert.ToInt32(Integ_Num(r["type"]));
 				if (type == 1 || type == 20) { fuel += amt; fuelTax += tax; }
 				else if (type == 10) { parts += amt; otherTax += tax; }
 				else { other += amt; otherTax += tax; }
