@@ -1,5 +1,6 @@
 // Purchase orders (003 PO/) from the main window's commands, against a catalog made by 010: a parts P/O
-// received in two shipments into stock, a service P/O, the printout.
+// received in two shipments into stock, a service P/O, the printout dated the order's day; Update Items of a service
+// P/O putting its W/O destination on the W/O's item and naming the W/O that is not there.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -45,11 +46,11 @@ namespace POTests
 					said.Add(fi != null ? (string)fi.GetValue(f) : f.Text);
 					f.DialogResult = boxes != null && boxes.Count > 0 ? boxes.Dequeue() : DialogResult.OK;
 				}
-				else if (name == "EnterName" || name == "SelectVendor")
+				else if (name == "EnterName" || name == "SelectVendor" || name == "EnterName_FromDropDown")
 				{
 					busy.Add(f);
-					Field<Control>(f, name == "EnterName" ? "txtInfo" : "c1Vendor").Text = answers.Dequeue();
-					f.BeginInvoke((MethodInvoker)delegate { Click(f, name == "EnterName" ? "cmdAdd" : "cmdContinue"); busy.Remove(f); });
+					Field<Control>(f, name == "EnterName" ? "txtInfo" : name == "SelectVendor" ? "c1Vendor" : "c1Combo").Text = answers.Dequeue();
+					f.BeginInvoke((MethodInvoker)delegate { Click(f, name == "EnterName" ? "cmdAdd" : name == "SelectVendor" ? "cmdContinue" : "cmdOK"); busy.Remove(f); });
 				}
 				else if (name == "SelectPrintout")
 				{
@@ -149,22 +150,47 @@ namespace POTests
 			RensaTra.mdiMain main = Main();
 			RensaTra.PO.POMainScreen po = NewPO(main, "Prop Shop", true);
 			long id = po.LoadedPOID;
-			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "HC-C2YK", "Overhaul propeller", "1800", "250" }), null, null);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "HC-C2YK", "Overhaul propeller", "1800", "250", "Stock" }), null, null);
 			Assert.Equal(2050, Convert.ToDouble(Field<C1.Win.C1Input.C1NumericEdit>(po, "c1PartsSubtotal").Value));
+			Field<C1.Win.C1Input.C1DateEdit>(po, "c1DateOrder").Value = new DateTime(2026, 3, 9);
 
-			// the printout in the preview
+			// the printout in the preview, dated the day of the order
 			Driving(() => Click(po, "c1Preview"), new Queue<string>(new[] { "Purchase Order" }), null, null);
 			RensaTra.Reports.Preview preview = null;
 			foreach (Form f in Application.OpenForms)
 				if (f is RensaTra.Reports.Preview) preview = (RensaTra.Reports.Preview)f;
 			Assert.NotNull(preview);
 			Assert.True(preview.arViewer.Document.Pages.Count > 0);
+			Assert.Contains(new DateTime(2026, 3, 9).ToShortDateString(), OTCTests.OtcTests.PreviewText(preview));
 			preview.Close();
 			preview.Dispose();
 
 			SelectLine(po, 1);
 			Click(po, "c1CheckIn");
 			Assert.Equal(1, db.Count("SELECT count(*) FROM PO_Overview WHERE id = " + id + " AND status = 'Completed' AND is_service = 1"));
+			po.Close();
+			main.Dispose();
+		}
+	
+		[Fact]
+		public void ServicePO_UpdateItems_PutsTheWODestinationOnItsItem_ShowsTheMissingWO()
+		{
+			db.Exec("INSERT INTO WO_Status (status, status_type) VALUES ('In Work', 'Open')");
+			db.Exec("INSERT INTO WO_Overview (work_order, loc_id, status, is_ro, is_quote) VALUES ('W-7001', 'Main', 'In Work', 0, 0)");
+			db.Exec("INSERT INTO WO_Estimate (fid, item_num) SELECT id, 1 FROM WO_Overview WHERE work_order = 'W-7001'");
+			RensaTra.mdiMain main = Main();
+			RensaTra.PO.POMainScreen po = NewPO(main, "Prairie Props", true);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "HC-C3YR", "Overhaul hub", "900", "120", "W-7001", "1" }), null, null);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "HC-E2YR", "Reseal", "300", "0", "W-9999", "2" }), null, null);
+			Assert.Equal(1, db.Count("SELECT count(*) FROM PO_Service WHERE fid = " + po.LoadedPOID + " AND destination = 'Work Order' AND work_order = 'W-7001' AND item_num = 1"));
+
+			List<string> said = Driving(() => Click(po, "c1UpdateItems"), null, null, null);
+
+			Assert.Single(said);
+			Assert.Contains("Invalid destination: W-9999, Item #2", said[0]);
+			Assert.DoesNotContain("W-7001", said[0]);
+			Assert.Equal(1, db.Count("SELECT count(*) FROM WO_OutsideRepair r, WO_Estimate e, WO_Overview o WHERE r.fid = e.id AND e.fid = o.id AND o.work_order = 'W-7001' "
+				+ "AND r.part_number = 'HC-C3YR' AND r.vendor = 'Prairie Props' AND r.labor_cost = 900 AND r.parts_cost = 120"));
 			po.Close();
 			main.Dispose();
 		}

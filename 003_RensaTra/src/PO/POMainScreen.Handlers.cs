@@ -53,6 +53,7 @@ namespace RensaTra.PO
 			chkUseVendorShipTo.Checked = myOv.UseVendorShipTo;
 			LoadList();
 			Start_LoadDestinations();
+			CheckIfHasMedia();
 			SetDirty(false);
 			mflgLoading = false;
 		}
@@ -132,7 +133,15 @@ namespace RensaTra.PO
 				if (labor[0] == -1) return;
 				double[] parts = ObreRa.MultiUse.EnterName.ShowScreen_Number("New Item", "Vendor parts", "0", true);
 				if (parts[0] == -1) return;
-				EBisLib.Records.PO.Service.Service.AddItem(mySettings.dbString, loadedPOID, pn, work, labor[1], parts[1], "Stock", "", 0);
+				DataTable orders = dtWO.Copy();
+				orders.Merge(dtRO);
+				string wo = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen("New Item", "Destination (Stock or a W/O, R/O)", "Stock", true, orders, false).Trim();
+				if (wo == "") return;
+				if (wo == "Stock") wo = "";
+				double[] item = wo == "" ? new double[] { 0, 0 } : ObreRa.MultiUse.EnterName.ShowScreen_Number("New Item", "Item No. on " + wo, "1", true);
+				if (item[0] == -1) return;
+				EBisLib.Records.PO.Service.Service.AddItem(mySettings.dbString, loadedPOID, pn, work, labor[1], parts[1],
+					wo == "" ? "Stock" : dtRO.Select("work_order = '" + wo.Replace("'", "''") + "'").Length > 0 ? "Repair Order" : "Work Order", wo, (int)item[1]);
 			}
 			else
 			{
@@ -223,7 +232,7 @@ namespace RensaTra.PO
 		#endregion
 
 		#region Printing
-		/// <summary>The printouts of the P/O: the purchase order or the price request to the vendor; the last one chosen is offered first.</summary>
+		/// <summary>The printouts of the P/O: the purchase order or the price request to the vendor; the last one chosen is offered first; dated the day it was ordered (today when not yet).</summary>
 		private DataDynamics.ActiveReports.ActiveReport MakePrintout()
 		{
 			System.Collections.ArrayList reports = new System.Collections.ArrayList();
@@ -234,6 +243,7 @@ namespace RensaTra.PO
 			strPreviousReport = name;
 			SaveInfo();
 			EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, strPreviousReport);
+			info.DateOverride = myOv.Date_Ordered == "" ? "" : Convert.ToDateTime(myOv.Date_Ordered).ToShortDateString();
 			if (name == "Price Request")
 			{
 				if (bIsService)

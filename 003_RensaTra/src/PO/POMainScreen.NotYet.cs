@@ -1,8 +1,8 @@
 /*
  * The P/O screen's option commands: approval (who and when), the department, the P/O's media, its
- * lines written to an XML file and clearing its accounting integration records. Update Items and the
- * online ordering commands (send order, order info and status, ship info, view ASN) are left as the
- * designer left them: no file says what they send or read.
+ * lines written to an XML file, clearing its accounting integration records and Update Items (the service
+ * lines' destinations put on their orders). The online ordering commands (send order, order info and status,
+ * ship info, view ASN) are left as the designer left them: no file says what they send or read.
  */
 using System;
 using System.Windows.Forms;
@@ -90,7 +90,18 @@ namespace RensaTra.PO
 		private void c1OrderInfo_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { }
 		private void c1SendOrder_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { }
 		private void c1ShipInfo_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { }
-		private void c1UpdateItems_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { }
+
+		/// <summary>Puts the service lines' W/O and R/O destinations on those orders' items as outside repairs and shows what could not be.</summary>
+		private void c1UpdateItems_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
+		{
+			if (loadedPOID == 0) return;
+			SaveInfo();
+			string errors = EBisLib.Records.PO.PO_Overview.Service_UpdateItems(mySettings.dbString, loadedPOID);
+			if (errors == "")
+				MessageBox.Show(this, "The items were updated.", "Update Items", MessageBoxButtons.OK, MessageBoxIcon.Information);
+			else
+				MessageBox.Show(this, "These items could not be updated:\r\n\r\n" + errors, "Update Items", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		}
 		private void c1ViewASN_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { }
 	}
 }

@@ -203,6 +203,17 @@ namespace EBisLib.Records.PO
 				"DELETE FROM PO_Service WHERE fid = @id; DELETE FROM PO_Reminders WHERE fid = @id; DELETE FROM PO_Overview WHERE id = @id", cmd);
 		}
 
+		/// <summary>
+		/// Puts each W/O or R/O destination of the service P/O's lines on that order's item as an outside repair
+		/// (procedure PO_Service_UpdateItems); the destinations it could not update, one a line ("" when none).
+		/// </summary>
+		public static string Service_UpdateItems(string dbString, long PO_ID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@po_id", PO_ID);
+			return AccessSP.String_SP(dbString, "PO_Service_UpdateItems", cmd).Trim();
+		}
+
 		/// <summary>Deletes the P/O's accounting integration records not yet sent (type po_overview, field1 its id), so that it is sent again.</summary>
 		public static void ClearIntegration(string dbString, long PO_ID)
 		{
