@@ -1,6 +1,6 @@
 // The P/O screen's option commands against a catalog made by 010: approval stores who and when and the
-// currency picked is kept; two pictures on the P/O's media; its unsent integration records cleared and its
-// lines exported to XML.
+// currency picked is kept; two pictures on the P/O's media in the folder chosen in the preferences, marked when the
+// P/O is opened again; its unsent integration records cleared and its lines exported to XML.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -99,7 +99,12 @@ namespace POTests
 			long id = po.LoadedPOID;
 			Answering(() => Click(po, "c1NewPart"), "AN4-6A", "6", "0.75");
 			string root = Path.Combine(Path.GetTempPath(), "po-files-" + Guid.NewGuid().ToString("N"));
-			db.Exec("UPDATE Options_All SET pics_location = '" + root + "'");
+			// the folder chosen in the preferences (Company tab)
+			Click(main, "c1Prefs");
+			Form prefs = Field<Form>(main, "myFrm_PrefsNew");
+			Field<TextBox>(prefs, "txtPicsLocation").Text = root;
+			prefs.Close();
+			Assert.Equal(root, LanraRel.Config.Options_All.Get_PicsLocation(db.dbString));
 			List<string> pics = new List<string>();
 			foreach (string n in new[] { "crate.png", "label.png" })
 			{
@@ -113,6 +118,8 @@ namespace POTests
 			media.LoadLists(id);
 			Assert.Equal(3, Field<C1.Win.C1FlexGrid.C1FlexGrid>(media, "c1List_Photos").Rows.Count);
 			media.Close();
+			po.LoadPO(id);
+			Assert.Equal("*Media", Field<C1.Win.C1Command.C1Command>(po, "c1Media").Text);
 
 			db.Exec("INSERT INTO Integ_Trans (processed, type, field1, field2) VALUES (0, 'po_overview', '" + id + "', 'Completed'), (1, 'po_overview', '" + id + "', 'Completed'), (0, 'po_overview', '999999', 'Completed')");
 			Answering(() => Click(po, "c1ClearIntegration"));

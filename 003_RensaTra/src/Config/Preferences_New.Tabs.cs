@@ -61,6 +61,9 @@ namespace RensaTra.Config
 		private TextBox txtPhone_OTC;
 		private TextBox txtFax_OTC;
 		private TextBox txtTaxIDDisclaimer;
+		private Panel pnlPicsLocation;
+		private TextBox txtPicsLocation;
+		private Button cmdPicsLocation;
 		private TextBox txtPrefix;
 		private C1.Win.C1Input.C1NumericEdit c1MinDigits;
 		private ComboBox cmbRO_Default;
@@ -223,6 +226,19 @@ namespace RensaTra.Config
 			this.txtTaxIDDisclaimer = new TextBox();
 			this.txtTaxIDDisclaimer.Name = "txtTaxIDDisclaimer";
 			AddRow(this.pnl_tbCompany, new Label(), "Tax ID Disclaimer", this.txtTaxIDDisclaimer);
+			this.pnlPicsLocation = new Panel();
+			this.pnlPicsLocation.Height = 24;
+			this.txtPicsLocation = new TextBox();
+			this.txtPicsLocation.Name = "txtPicsLocation";
+			this.txtPicsLocation.Width = 300;
+			this.cmdPicsLocation = new Button();
+			this.cmdPicsLocation.Name = "cmdPicsLocation";
+			this.cmdPicsLocation.Text = "Browse...";
+			this.cmdPicsLocation.Left = 304;
+			this.pnlPicsLocation.Controls.Add(this.txtPicsLocation);
+			this.pnlPicsLocation.Controls.Add(this.cmdPicsLocation);
+			AddRow(this.pnl_tbCompany, new Label(), "Files and Pictures Folder", this.pnlPicsLocation);
+			this.pnlPicsLocation.Width = 384;
 			this.txtPrefix = new TextBox();
 			this.txtPrefix.Name = "txtPrefix";
 			AddRow(this.pnl_tbCompany, new Label(), "W/O Number Prefix", this.txtPrefix);
@@ -449,6 +465,8 @@ namespace RensaTra.Config
 			this.txtPhone_OTC.TextChanged += new EventHandler(this.txtPhone_OTC_TextChanged);
 			this.txtFax_OTC.TextChanged += new EventHandler(this.txtFax_OTC_TextChanged);
 			this.txtTaxIDDisclaimer.TextChanged += new EventHandler(this.txtTaxIDDisclaimer_TextChanged);
+			this.txtPicsLocation.TextChanged += new EventHandler(this.txtPicsLocation_TextChanged);
+			this.cmdPicsLocation.Click += new EventHandler(this.cmdPicsLocation_Click);
 			this.txtPrefix.TextChanged += new EventHandler(this.txtPrefix_TextChanged);
 			this.c1MinDigits.ValueChanged += new EventHandler(this.c1MinDigits_ValueChanged);
 			this.cmbRO_Default.TextChanged += new EventHandler(this.cmbRO_Default_TextChanged);
@@ -527,6 +545,7 @@ namespace RensaTra.Config
 		private void LoadOptionTabs()
 		{
 			txtTaxIDDisclaimer.Text = myOptions_All.TaxID_Disclaimer;
+			txtPicsLocation.Text = myOptions_All.Pics_Location;
 			txtPrefix.Text = myNumbers.Prefix;
 			c1MinDigits.Value = myNumbers.Min_Digits;
 			cmbRO_Default.Text = myOptions.RO_DefaultType;
@@ -629,6 +648,23 @@ namespace RensaTra.Config
 		private void cmdDuplicateUser_Click(object sender, EventArgs e)
 		{
 			c1DuplicateExisting_Click(sender, null);
+		}
+
+		/// <summary>The folder where the files and pictures of P/Os, counter sales, master parts, customers and W/Os are kept.</summary>
+		private void txtPicsLocation_TextChanged(object sender, EventArgs e)
+		{
+			if (mflgLoading) return;
+			myOptions_All.Pics_Location = txtPicsLocation.Text.Trim();
+		}
+
+		private void cmdPicsLocation_Click(object sender, EventArgs e)
+		{
+			FolderBrowserDialog dlg = new FolderBrowserDialog();
+			dlg.Description = "Folder of the files and pictures";
+			dlg.SelectedPath = txtPicsLocation.Text;
+			if (dlg.ShowDialog(this) == DialogResult.OK)
+				txtPicsLocation.Text = dlg.SelectedPath;
+			dlg.Dispose();
 		}
 
 		private void Preferences_New_SaveOtherTabs(object sender, FormClosingEventArgs e)

@@ -81,6 +81,8 @@ namespace LanraRel.Config
 		public string WO_OnlyTrueOpenStatusForNewItems { get { return Cfg_Str("wo_onlyopen_newitems"); } set { Cfg_Set("wo_onlyopen_newitems", value); } }
 		public string ThousandSeparator { get { return Cfg_Str("thousand_separator"); } set { Cfg_Set("thousand_separator", value); } }
 		public string TaxID_Disclaimer { get { return Cfg_Str("taxid_disclaimer"); } set { Cfg_Set("taxid_disclaimer", value); } }
+		/// <summary>The folder where the files and pictures the program attaches are kept (Options_All.Get_PicsLocation reads it).</summary>
+		public string Pics_Location { get { return Cfg_Str("pics_location"); } set { Cfg_Set("pics_location", value); } }
 		public string ProxyServer { get { return Cfg_Str("proxy_server"); } set { Cfg_Set("proxy_server", value); } }
 		public string EPACharge_Rename { get { return Cfg_Str("epa_charge_rename"); } set { Cfg_Set("epa_charge_rename", value); } }
 		public int Printer_ErrorHandlingMode { get { return Cfg_Int("printer_errorhandle_mode"); } set { Cfg_Set("printer_errorhandle_mode", value); } }
