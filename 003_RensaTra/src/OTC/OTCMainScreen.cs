@@ -115,6 +115,12 @@ namespace RensaTra.OTC
             }
             else
                 this.Text = "OTC Quote No. " + this.myOv.OTCNumber;
+            // Mono draws an open MDI child's new title (another invoice or its return loaded into it) only when its frame is resized
+            if (this.IsMdiChild && this.Visible && this.WindowState == FormWindowState.Normal)
+            {
+                this.Width++;
+                this.Width--;
+            }
         }
 
         private void LoadInfo()

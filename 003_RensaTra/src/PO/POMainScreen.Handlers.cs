@@ -133,6 +133,7 @@ namespace RensaTra.PO
 				if (labor[0] == -1) return;
 				double[] parts = ObreRa.MultiUse.EnterName.ShowScreen_Number("New Item", "Vendor parts", "0", true);
 				if (parts[0] == -1) return;
+				if (dtWO == null) Start_LoadDestinations(true);
 				DataTable orders = dtWO.Copy();
 				orders.Merge(dtRO);
 				string wo = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen("New Item", "Destination (Stock or a W/O, R/O)", "Stock", true, orders, false).Trim();
