@@ -73,6 +73,8 @@ namespace RensaTra.WO
 		private C1.Win.C1Input.C1NumericEdit c1LaborRate;
 		private Button cmdAddLabor;
 		private Button cmdDeleteLabor;
+		private Button cmdStartTimer;
+		private Button cmdStopTimer;
 
 		// parts
 		private C1.Win.C1FlexGrid.C1FlexGrid c1Parts;
@@ -260,7 +262,9 @@ namespace RensaTra.WO
 			this.c1LaborRate = NewNumber(90, 346);
 			this.cmdAddLabor = NewButton("Add Labor", 306, 344, 100);
 			this.cmdDeleteLabor = NewButton("Remove", 412, 344, 100);
-			this.tbLabor.Controls.AddRange(new Control[] { c1Labor, label11, cmbTech, label12, c1LaborHours, label13, c1LaborRate, cmdAddLabor, cmdDeleteLabor });
+			this.cmdStartTimer = NewButton("Start Timer", 306, 374, 100);
+			this.cmdStopTimer = NewButton("Stop Timer", 412, 374, 100);
+			this.tbLabor.Controls.AddRange(new Control[] { c1Labor, label11, cmbTech, label12, c1LaborHours, label13, c1LaborRate, cmdAddLabor, cmdDeleteLabor, cmdStartTimer, cmdStopTimer });
 
 			// parts page
 			this.c1Parts = NewGrid(8, 8, 510, 340);

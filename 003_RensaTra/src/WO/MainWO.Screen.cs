@@ -1,9 +1,9 @@
 /*
  * The main W/O screen: one work or repair order (or quote) with its items. The order (myOv) and the
  * item picked (myEst) are held as records; each box writes into them as it changes, and they are
- * saved when another item or order is shown and when the screen closes (MainWO.cs). Labor, outside
- * repairs and tools are added to the item at once; parts go through the part screen (EditPart). The
- * order's own screens (options, R/O info, sign-offs) open from the header, and so do its printouts:
+ * saved when another item or order is shown and when the screen closes (MainWO.cs). Labor (hours, or
+ * a technician's timer started and stopped), outside repairs and tools are added to the item at once;
+ * parts go through the part screen (EditPart). The order's own screens (options, R/O info, sign-offs) open from the header, and so do its printouts:
  * the invoice, a log book entry and the reports of Print_OtherReport (MainWO.2.cs).
  */
 using System;
@@ -113,6 +113,8 @@ namespace RensaTra.WO
 
 			cmdAddLabor.Click += delegate { AddLabor(); };
 			cmdDeleteLabor.Click += delegate { DeleteSelected(c1Labor, "labor", delegate(long id) { EBisLib.Records.WO.Service.DeleteLabor(mySettings.dbString, id); }); };
+			cmdStartTimer.Click += delegate { StartTimer(); };
+			cmdStopTimer.Click += delegate { StopTimer(); };
 			cmdAddPart.Click += delegate { OpenPartScreen(0, true); };
 			cmdEditPart.Click += delegate { OpenPartScreen(SelectedID(c1Parts), false); };
 			c1Parts.DoubleClick += delegate { OpenPartScreen(SelectedID(c1Parts), false); };
@@ -247,7 +249,7 @@ namespace RensaTra.WO
 		private void LoadItemLists()
 		{
 			long id = myEst.PrimaryKey;
-			SetGrid(c1Labor, EBisLib.Records.WO.Service.ListForItem(mySettings.dbString, id), new string[] { "", "Technician", "Hours", "Rate", "Amount" });
+			SetGrid(c1Labor, EBisLib.Records.WO.Service.ListForItem(mySettings.dbString, id), new string[] { "", "Technician", "Hours", "Rate", "Amount", "Timer Started" });
 			DataTable parts = EBisLib.Records.WO.Parts.ListForWO(mySettings.dbString, myOv.PrimaryKey);
 			parts.DefaultView.RowFilter = "item_num = " + myEst.ItemNumber;
 			SetGrid(c1Parts, parts.DefaultView.ToTable(), new string[] { "", "Item", "Part Number", "Description", "Qty Needed", "Qty Used", "Price Each", "Status" });
@@ -374,6 +376,58 @@ namespace RensaTra.WO
 			}
 			EBisLib.Records.WO.Service.AddLabor(mySettings.dbString, mySettings.strUserName, myEst.PrimaryKey, cmbTech.Text, Num(c1LaborHours), Num(c1LaborRate));
 			c1LaborHours.Value = 0;
+			LoadItemLists();
+		}
+
+		/// <summary>
+		/// The technician whose timer starts or stops on the item: with the location's option to use technician codes, the one whose
+		/// (time clock) code is typed; otherwise the one picked. Empty when there is none.
+		/// </summary>
+		private string TimerTechnician(string Title)
+		{
+			LanraRel.Config.Options o = new LanraRel.Config.Options(mySettings.dbString, myOv.LocationID);
+			o.LoadInfo();
+			if (!o.Use_TechnicianCodes)
+			{
+				if (cmbTech.Text == "")
+				{
+					MessageBox.Show(this, "Please select the technician.");
+					cmbTech.Select();
+				}
+				return cmbTech.Text;
+			}
+			string code = ObreRa.MultiUse.EnterName.ShowScreen(Title, "Technician code", true);
+			if (code == null || code == "")
+				return "";
+			string tech = LanraRel.Config.Users.GetUserNameFromTimeClockCode(mySettings.dbString, code);
+			if (tech == "")
+				MessageBox.Show(this, "Please enter a valid code and try again.", Title);
+			return tech;
+		}
+
+		/// <summary>Starts the technician's timer on the item (on the technician's labor line, a new one at the rate shown when there is none).</summary>
+		private void StartTimer()
+		{
+			if (!myEst.DidFindRecord)
+				return;
+			string tech = TimerTechnician("Start Timer");
+			if (tech == "")
+				return;
+			if (!EBisLib.Records.WO.Service.StartTimer(mySettings.dbString, mySettings.strUserName, myEst.PrimaryKey, tech, Num(c1LaborRate)))
+				MessageBox.Show(this, "The timer of " + tech + " is already running on this item.", "Start Timer");
+			LoadItemLists();
+		}
+
+		/// <summary>Stops the technician's timer on the item: the time is logged and its hours added to the labor line.</summary>
+		private void StopTimer()
+		{
+			if (!myEst.DidFindRecord)
+				return;
+			string tech = TimerTechnician("Stop Timer");
+			if (tech == "")
+				return;
+			if (EBisLib.Records.WO.Service.StopTimer(mySettings.dbString, mySettings.strUserName, myEst.PrimaryKey, tech) < 0)
+				MessageBox.Show(this, tech + " has no timer running on this item.", "Stop Timer");
 			LoadItemLists();
 		}
 
