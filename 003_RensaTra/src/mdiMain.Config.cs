@@ -127,6 +127,10 @@ namespace RensaTra
 			{
 				myFrm_PrefsNew.Closed -= new EventHandler(myFrm_PrefsNew_Closed);
 				myFrm_PrefsNew = null;
+				// the options saved there (as "use job codes") and the job codes set up there reach the time clock at once
+				LoadOptionSettings();
+				mySettings.dtJobCodes = null;
+				LoadJobCodes();
 			}
 		}
 		#endregion

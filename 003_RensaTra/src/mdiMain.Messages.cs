@@ -96,7 +96,7 @@ namespace RensaTra
 		#endregion
 
 		#region Time clock
-		/// <summary>The job codes the time clock screens pick from, read once.</summary>
+		/// <summary>The job codes the time clock screens pick from, read once (and again when the preferences close).</summary>
 		private void LoadJobCodes()
 		{
 			if (mySettings.dtJobCodes == null)
