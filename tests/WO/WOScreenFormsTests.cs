@@ -18,7 +18,7 @@ using Xunit;
 namespace WOTests
 {
 	[Collection("Reports")]
-	public class WOScreenFormsTests
+	public partial class WOScreenFormsTests
 	{
 		private readonly ReportsDb db;
 
