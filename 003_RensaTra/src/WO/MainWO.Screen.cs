@@ -250,6 +250,7 @@ namespace RensaTra.WO
 		{
 			long id = myEst.PrimaryKey;
 			SetGrid(c1Labor, EBisLib.Records.WO.Service.ListForItem(mySettings.dbString, id), new string[] { "", "Technician", "Hours", "Rate", "Amount", "Timer Started" });
+			c1Labor.Cols["time_hours"].Format = c1Labor.Cols["amount"].Format = "n2";
 			DataTable parts = EBisLib.Records.WO.Parts.ListForWO(mySettings.dbString, myOv.PrimaryKey);
 			parts.DefaultView.RowFilter = "item_num = " + myEst.ItemNumber;
 			SetGrid(c1Parts, parts.DefaultView.ToTable(), new string[] { "", "Item", "Part Number", "Description", "Qty Needed", "Qty Used", "Price Each", "Status" });
@@ -396,7 +397,7 @@ namespace RensaTra.WO
 				}
 				return cmbTech.Text;
 			}
-			string code = ObreRa.MultiUse.EnterName.ShowScreen(Title, "Technician code", true);
+			string code = ObreRa.MultiUse.EnterName.ShowScreen(Title, "Technician code", "", false, true, "&Continue");
 			if (code == null || code == "")
 				return "";
 			string tech = LanraRel.Config.Users.GetUserNameFromTimeClockCode(mySettings.dbString, code);
@@ -405,7 +406,10 @@ namespace RensaTra.WO
 			return tech;
 		}
 
-		/// <summary>Starts the technician's timer on the item (on the technician's labor line, a new one at the rate shown when there is none).</summary>
+		/// <summary>
+		/// Starts the technician's timer on the item (on the technician's labor line, a new one at the rate shown when there is none);
+		/// a technician whose options allow the timer only on items authorized "Yes" is refused on others.
+		/// </summary>
 		private void StartTimer()
 		{
 			if (!myEst.DidFindRecord)
@@ -413,6 +417,13 @@ namespace RensaTra.WO
 			string tech = TimerTechnician("Start Timer");
 			if (tech == "")
 				return;
+			LanraRel.Config.Users u = new LanraRel.Config.Users(mySettings.dbString);
+			u.Load(tech);
+			if (u.WORO_OnlyLogInToAuthorizedItems && myEst.OwnerAuthorization != "Yes")
+			{
+				MessageBox.Show(this, tech + " may only use the timer on items the owner authorized (\"Yes\").", "Start Timer");
+				return;
+			}
 			if (!EBisLib.Records.WO.Service.StartTimer(mySettings.dbString, mySettings.strUserName, myEst.PrimaryKey, tech, Num(c1LaborRate)))
 				MessageBox.Show(this, "The timer of " + tech + " is already running on this item.", "Start Timer");
 			LoadItemLists();
