@@ -23,7 +23,7 @@ namespace WOTests
 		}
 
 		// Two technicians time work on two items, the first picked, the second by the technician code the location's option
-		// asks for (a wrong code refused): Active Timers lists both; stopping logs each (technician, order, item, hours, the
+		// asks for (a wrong code refused; refused too on an item not authorized "Yes" while the technician's option says so): Active Timers lists both; stopping logs each (technician, order, item, hours, the
 		// technician's user id) and adds the hours to its labor line, and stopping a timer not running is refused. Technician
 		// Logs lists the logs, the time report prints their hours, and Technician Logs (Delete) deletes one.
 		[Fact]
@@ -47,6 +47,10 @@ namespace WOTests
 				db.Exec("INSERT INTO Options (loc_id, use_tech_codes) VALUES ('K-TIMER', 1)");
 				wo.LoadWorkOrder(ov.PrimaryKey, item2);
 				Assert.Equal(new[] { "Please enter a valid code and try again." }, RunAnswering(() => start.PerformClick(), TypeCode("9999"), Answer(DialogResult.OK)));
+				// ktben may use the timer only on items authorized "Yes"
+				db.Exec("UPDATE Users SET wo_login_yes_only = 1 WHERE username = 'ktben'");
+				Assert.Equal(new[] { "ktben may only use the timer on items the owner authorized (\"Yes\")." }, RunAnswering(() => start.PerformClick(), TypeCode("7102"), Answer(DialogResult.OK)));
+				Get<ComboBox>(wo, "cmbOwnerAuth").Text = "Yes";
 				Assert.Empty(RunAnswering(() => start.PerformClick(), TypeCode("7102"), Answer(DialogResult.OK)));
 				Assert.Equal("ktben", Get<C1.Win.C1FlexGrid.C1FlexGrid>(wo, "c1Labor")[1, "tech"]);
 
