@@ -22,10 +22,25 @@ namespace EBisLib.Records.WO
 				"FROM WO_TechLogs WHERE tech_name = @tech_name AND log_in >= @from AND log_in < @to ORDER BY log_in", cmd).Tables[0];
 		}
 
-		/// <summary>Deletes the time log TechLogID.</summary>
+		/// <summary>
+		/// Deletes the time log TechLogID with the time worked in it: its hours come off the technician's labor line of the item (the
+		/// line its timer runs on; the override hours for an override log).
+		/// </summary>
 		public static void TechLog_Delete(string ConnectionString, long TechLogID)
 		{
 			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@id", TechLogID);
+			DataTable t = AccessSP.Manual_Query_DataSet(ConnectionString, "SELECT wo_estimate_id, tech_name, total_hours, is_override FROM WO_TechLogs WHERE id = @id", cmd).Tables[0];
+			if (t.Rows.Count > 0)
+			{
+				string col = Convert.ToBoolean(t.Rows[0]["is_override"]) ? "time_hours_override" : "time_hours";
+				SqlCommand upd = new SqlCommand();
+				upd.Parameters.AddWithValue("@fid", t.Rows[0]["wo_estimate_id"]);
+				upd.Parameters.AddWithValue("@tech", t.Rows[0]["tech_name"]);
+				upd.Parameters.AddWithValue("@hrs", t.Rows[0]["total_hours"]);
+				AccessSP.Manual_Query(ConnectionString, "UPDATE WO_Service SET " + col + " = " + col + " - @hrs WHERE id = (SELECT TOP 1 id FROM WO_Service WHERE fid = @fid AND tech = @tech ORDER BY id)", upd);
+			}
+			cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@id", TechLogID);
 			AccessSP.Manual_Query(ConnectionString, "DELETE FROM WO_TechLogs WHERE id = @id", cmd);
 		}
