@@ -25,7 +25,7 @@ namespace WOTests
 		// Two technicians time work on two items, the first picked, the second by the technician code the location's option
 		// asks for (a wrong code refused; refused too on an item not authorized "Yes" while the technician's option says so): Active Timers lists both; stopping logs each (technician, order, item, hours, the
 		// technician's user id) and adds the hours to its labor line, and stopping a timer not running is refused. Technician
-		// Logs lists the logs, the time report prints their hours, and Technician Logs (Delete) deletes one.
+		// Logs lists the logs, the time report prints their hours, and Technician Logs (Delete) deletes one with its hours.
 		[Fact]
 		public void LaborTimers_TwoTechniciansOnTwoItems_AreLoggedListedPrintedAndDeleted()
 		{
@@ -101,6 +101,7 @@ namespace WOTests
 				Assert.Equal(1, list.Rows.Count);
 				delete.Close();
 				Assert.Null(Scalar("SELECT id FROM WO_TechLogs WHERE tech_name = 'ktben'"));
+				Assert.Equal(0.0, Convert.ToDouble(Scalar("SELECT time_hours FROM WO_Service WHERE tech = 'ktben' AND fid = @i", "@i", item2)), 2);
 				Assert.NotNull(Scalar("SELECT id FROM WO_TechLogs WHERE tech_name = 'ktann'"));
 			}
 			finally { wo.Close(); wo.Dispose(); ClosePreviews(); }
