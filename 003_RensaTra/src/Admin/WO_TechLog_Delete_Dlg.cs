@@ -28,24 +28,24 @@ namespace RensaTra.Admin
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			this.StartPosition = FormStartPosition.CenterParent;
-			this.ClientSize = new Size(340, 150);
+			this.ClientSize = new Size(340, 160);
 
 			lblInfo = new Label();
 			lblInfo.Location = new Point(12, 12);
-			lblInfo.Size = new Size(316, 90);
+			lblInfo.Size = new Size(316, 100);
 			lblInfo.Text = "Delete this time log?\r\n\r\nTechnician: " + TechName + "\r\nOrder: " + WorkOrderItem
 				+ "\r\nLog In: " + LogIn + "\r\nLog Out: " + LogOut + "\r\nHours: " + TotalHours.ToString("n2");
 
 			cmdDelete = new Button();
 			cmdDelete.Name = "cmdDelete";
 			cmdDelete.Text = "&Delete";
-			cmdDelete.Location = new Point(172, 112);
+			cmdDelete.Location = new Point(172, 122);
 			cmdDelete.Click += new EventHandler(cmdDelete_Click);
 
 			cmdCancel = new Button();
 			cmdCancel.Name = "cmdCancel";
 			cmdCancel.Text = "&Cancel";
-			cmdCancel.Location = new Point(253, 112);
+			cmdCancel.Location = new Point(253, 122);
 			cmdCancel.DialogResult = DialogResult.Cancel;
 
 			this.Controls.AddRange(new Control[] { lblInfo, cmdDelete, cmdCancel });
