@@ -25,14 +25,14 @@ namespace WOTests
 		public WOScreenFormsTests(ReportsDb db) { this.db = db; }
 
 		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
-		static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, ANY).GetValue(o); }
-		static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, ANY).Invoke(o, args); }
+		internal static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, ANY).GetValue(o); }
+		internal static object Call(object o, string method, params object[] args) { return o.GetType().GetMethod(method, ANY).Invoke(o, args); }
 		static void Click(object o, string handler) { Call(o, handler, null, null); }
 
 		// Runs the command while a timer answers the modal dialogs it opens, in order: each answer is given the topmost
 		// dialog, from the message loop (so a dialog the answer opens in turn is answered too); the texts of the message
 		// boxes met are returned.
-		static List<string> RunAnswering(Action command, params Func<Form, bool>[] answers)
+		internal static List<string> RunAnswering(Action command, params Func<Form, bool>[] answers)
 		{
 			List<string> texts = new List<string>();
 			int next = 0;
@@ -61,8 +61,8 @@ namespace WOTests
 			return texts;
 		}
 
-		static Func<Form, bool> Answer(DialogResult r) { return f => { f.DialogResult = r; return true; }; }
-		static Func<Form, bool> Press(string button) { return f => { Get<Button>(f, button).PerformClick(); return true; }; }
+		internal static Func<Form, bool> Answer(DialogResult r) { return f => { f.DialogResult = r; return true; }; }
+		internal static Func<Form, bool> Press(string button) { return f => { Get<Button>(f, button).PerformClick(); return true; }; }
 		static Func<Form, bool> Choose(string combo, string text, string button)
 		{
 			return f => { Get<C1.Win.C1List.C1Combo>(f, combo).Text = text; Get<Button>(f, button).PerformClick(); return true; };
@@ -84,19 +84,19 @@ namespace WOTests
 			return f => { Get<C1.Win.C1FlexGrid.C1FlexGrid>(f, "c1List").Select(1, 1); Call(f, "SelectAndClose"); return true; };
 		}
 
-		static RensaTra.Reports.Preview LastPreview()
+		internal static RensaTra.Reports.Preview LastPreview()
 		{
 			RensaTra.Reports.Preview p = null;
 			foreach (Form f in Application.OpenForms) if (f is RensaTra.Reports.Preview) p = (RensaTra.Reports.Preview)f;
 			return p;
 		}
 
-		static void ClosePreviews()
+		internal static void ClosePreviews()
 		{
 			foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f is RensaTra.Reports.Preview).ToList()) { f.Close(); f.Dispose(); }
 		}
 
-		static string PreviewText(RensaTra.Reports.Preview preview)
+		internal static string PreviewText(RensaTra.Reports.Preview preview)
 		{
 			MemoryStream ms = new MemoryStream();
 			new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(preview.arViewer.Document, ms);

@@ -2,7 +2,7 @@
  * The printouts of the main W/O screen besides those of Print_OtherReport (MainWO.2.cs): the
  * invoice (or the estimate, for a quote) of the order for its primary customer, a log book entry
  * of its items through the return to service dialog (on a full page or a 6 x 4 label stock), and the 8130-3 (or EASA Form 1, CASA Form 1)
- * of a repair order.
+ * of the order.
  */
 using System;
 using System.Data;
@@ -100,17 +100,17 @@ namespace RensaTra.WO
 			RensaTra.Reports.ShowReport.Show_ForLogBookLabels(rpt, this, info.ReportName, false, printer);
 		}
 
-		/// <summary>The release form of a repair order: the 8130-3, EASA Form 1 or CASA Form 1.</summary>
+		/// <summary>The release form of the order (what a repair order repairs, a work order's items): the 8130-3, EASA Form 1 or CASA Form 1.</summary>
 		private void Run8130(bool PrintDirectly, EBisLib.Reports.EBisReportInfo info, bool EASA, bool Form917, bool CASA, bool CustomHeadings)
 		{
 			DataTable dt = EBisLib.Records.WO.Reports.Reports.Form8130_Info(mySettings.dbString, myOv.PrimaryKey);
 			if (dt.Rows.Count == 0)
 			{
-				MessageBox.Show(this, "There is no repair order information to print.");
+				MessageBox.Show(this, "There are no item numbers on this " + myOv.Wording_WO_or_RO + ".");
 				return;
 			}
 			bool isProp = dt.Rows[0]["ro_type"].ToString() == "Propeller";
-			info.ReportName = (EASA ? "EASA Form 1" : CASA ? "CASA Form 1" : "8130-3") + " - R/O: " + myOv.WorkOrderNumber;
+			info.ReportName = (EASA ? "EASA Form 1" : CASA ? "CASA Form 1" : "8130-3") + " - " + myOv.Wording_WO_or_RO_Abbrev + ": " + myOv.WorkOrderNumber;
 			DataDynamics.ActiveReports.ActiveReport rpt;
 			if (EASA) rpt = new RendaFen.WO.ROs.EASA_Form1_NL(info, dt, isProp);
 			else if (CASA) rpt = new RendaFen.WO.ROs.CASA_Form1(info, dt, isProp);

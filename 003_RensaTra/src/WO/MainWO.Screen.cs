@@ -73,8 +73,6 @@ namespace RensaTra.WO
 				cmbItemStatus.Items.Add(r[0].ToString());
 			cmbItemStatus.Items.AddRange(new object[] { "Finished", "Rejected", "Continued" });
 			ObreRa.Controls.ComboBoxItems.FillCombo(cmbTech, LanraRel.Config.Users.ListAllUsers_DataTable(mySettings.dbString, "", true), 0);
-			cmbReports.Items.AddRange(new object[] { "Work Request Form", "Discrepancy List", "Discrepancy Action Report", "Service List", "Signoffs",
-				"Parts List", "All Parts Needed", "Parts Invoice", "Time Report (All)", "Tools List", "OSR Profit Report", "Technician Experience", "List Items in Open Orders" });
 			grpItemAdjust.Enabled = mySettings.Track_Wo_ItemAdjustment_Reasons;
 
 			WireEvents();
@@ -241,7 +239,53 @@ namespace RensaTra.WO
 			grpItemAdjust.Enabled = !locked && mySettings.Track_Wo_ItemAdjustment_Reasons;
 			c1LaborRate.Value = myOv.Rate_Hour;
 			LoadItemLists();
+			FillReports();
 			mflgLoading = false;
+		}
+
+		/// <summary>
+		/// The printouts of Print_OtherReport (MainWO.2.cs) by the names it prints them by: the R/O ones on a repair order
+		/// only, and those of one item for the item shown.
+		/// </summary>
+		private void FillReports()
+		{
+			bool ro = myOv.Is_RepairOrder;
+			string item = myEst.DidFindRecord ? myEst.ItemNumber.ToString() : "";
+			int sel = cmbReports.SelectedIndex;
+			string text = cmbReports.Text;
+			System.Collections.Generic.List<string> names = new System.Collections.Generic.List<string>();
+			names.Add("Work Request Form");
+			if (ro) names.Add("Packing Slip");
+			names.AddRange(new string[] { "8130-3", "8130-3 (Custom Headings)", "Form No. 917", "CASA Form 1", "EASA Form 1", "Address Envelope Insert" });
+			if (ro) names.Add("Discrepancy Action Report (R/O Specific)");
+			names.AddRange(new string[] { "Discrepancy Action Report", "Discrepancy Action Report (Show Notes)", "Signoffs", "Discrepancy List", "Discrepancy List (No Page Breaks)",
+				"OSR Profit Report", "OSR Repair Orders", "Service List", "Service List (Open Only)", "Service List (Requires RII Only)", "Service List (All Items, Particular Signoff)",
+				"Service List (Missing Sign-off)", "Service List (Item Status)", "Service List (Item Status - Hide Details)", "Service List (By Category)", "Service List (By Grouping)",
+				"Service List (Open Only & Department Only)", "Service List (Department Only)", "Items By Group (All Items)", "Items By Group (All Items - Hide Details)",
+				"Items By Group (One Group)", "Items By Group (One Group - Hide Details)", "Items By Group (Multiple Groups)", "Items By Group (Multiple Groups - Hide Details)",
+				"Time Report (All)", "Time Report (Overrun)", "Time Report (Technician)", "Time Report (Technician, By Date)", "Time Report (Item, All Tech Logs)",
+				"Time Report (Item, All Tech Logs, With Notes)", "Time Report (Item, All Tech Logs) - Export" });
+			if (item != "") names.Add("Time Report (Item #" + item + ", All Tech Logs)");
+			names.AddRange(new string[] { "Time Report (Item Adjustment)", "Time Report (Cost)", "Technicians on Items" });
+			if (item != "") names.Add("Technicians on Item #" + item);
+			names.AddRange(new string[] { "Military Work Request Estimate", "Maintenance Printout", "Maintenance Printout (Custom - AU)", "Maintenance Printout (By Task)",
+				"Maintenance Printout (By Task #2)", "Maintenance Printout #2", "Maintenance Printout #2 (Custom)", "Maintenance Printout #2 (Custom - Blank)",
+				"All Part Kits", "All Parts Needed", "All Parts Needed (One-Line Discrepancy)", "All Parts Needed (In Stock)" });
+			if (item != "") names.Add("All Parts Needed (Item #" + item + ")");
+			names.AddRange(new string[] { "Cost & Availability", "Cost & Availability (Not in Stock)", "Outstanding Parts on P/Os", "Parts Inspection Form", "Parts List" });
+			if (item != "") names.Add("Parts List (Item #" + item + ")");
+			names.AddRange(new string[] { "Pull Ticket", "Pull Ticket (From Inventory - Report)", "Pull Ticket (From P/O - Report)", "Parts Estimate", "Parts Invoice",
+				"Parts Invoice (Part Added Date Range)", "Parts Percentage", "Export Parts Percentage", "Parts Percentage (Estimate)", "Export Parts Percentage (Estimate)", "Tools List" });
+			if (ro) names.Add("Tags for R/O Equipment");
+			names.AddRange(new string[] { "Technician Experience", "List Items in Open Orders" });
+			cmbReports.BeginUpdate();
+			cmbReports.Items.Clear();
+			cmbReports.Items.AddRange(names.ToArray());
+			int i = cmbReports.Items.IndexOf(text);
+			if (i < 0 && text.IndexOf("Item #") != -1 && sel < cmbReports.Items.Count && cmbReports.Items[sel].ToString().IndexOf("Item #") != -1)
+				i = sel;
+			cmbReports.SelectedIndex = i;
+			cmbReports.EndUpdate();
 		}
 
 		private void LoadItemLists()

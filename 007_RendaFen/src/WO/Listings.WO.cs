@@ -88,7 +88,11 @@ namespace RendaFen.WO.Parts
 
 namespace RendaFen.WO.Service
 {
-	public partial class ServiceList : RendaFen.WO.WOListing { public ServiceList(EBisReportInfo info, DataTable d, bool UseGray, bool HideDetails) : base(info, d, UseGray) { } }
+	public partial class ServiceList : RendaFen.WO.WOListing
+	{
+		/// <summary>The items; OpenOnly leaves out the finished and continued ones.</summary>
+		public ServiceList(EBisReportInfo info, DataTable d, bool UseGray, bool OpenOnly) : base(info, OpenOnly ? new DataView(d, "status NOT IN ('Finished', 'Continued')", "", DataViewRowState.CurrentRows).ToTable() : d, UseGray) { }
+	}
 	public partial class ServiceList_ByCategory : RendaFen.WO.WOListing { public ServiceList_ByCategory(EBisReportInfo info, DataTable d, bool UseGray, bool HideDetails, string Category) : base(info, d, UseGray) { } }
 	public partial class ServiceList_ByItemStatus : RendaFen.WO.WOListing { public ServiceList_ByItemStatus(EBisReportInfo info, DataTable d, bool UseGray, bool HideDetails) : base(info, d, UseGray) { } }
 	public partial class ItemsByGroup_Status : RendaFen.WO.WOListing { public ItemsByGroup_Status(EBisReportInfo info, DataTable d, bool UseGray, bool HideDetails) : base(info, d, UseGray) { } }

@@ -91,6 +91,9 @@ namespace EBisLib.Records.WO.Reports
 			AddColumns(lines, typeof(string), "item_header", "discrep", "caction", "hours_display", "part_description", "part_unit_measure", "part_serial_number", "currency_name");
 			AddColumns(lines, typeof(double), "labor_total", "labor_justshop", "part_qty", "part_price_unit", "part_price_subtotal", "part_cost", "part_profit_margin", "part_shipping_total");
 			AddColumns(lines, typeof(int), "auto_number");
+			AddColumns(lines, typeof(DateTime), "part_added");
+			AddColumns(lines, typeof(string), "ata_code", "date_created", "part_description_simple");
+			AddColumns(lines, typeof(double), "hours_estimated");
 			string currency = WOData.Str(db, "SELECT TOP 1 name FROM Currencies WHERE is_default = 1");
 			int lineNumber = 0;
 			double partsCost = 0;
@@ -121,6 +124,9 @@ namespace EBisLib.Records.WO.Reports
 					r["discrep"] = it["discrep"].ToString();
 					r["caction"] = it["caction"].ToString();
 					r["hours_display"] = hours.ToString("0.00") + " hrs";
+					r["ata_code"] = it["ata_code"].ToString();
+					r["date_created"] = it["date_added"] == DBNull.Value ? "" : Convert.ToDateTime(it["date_added"]).ToShortDateString();
+					r["hours_estimated"] = N(it["est_hours"]);
 					r["labor_total"] = N(it["labor"]);
 					r["labor_justshop"] = N(it["labor"]);
 					r["is_simple_laborkit"] = false;
@@ -134,6 +140,7 @@ namespace EBisLib.Records.WO.Reports
 					else
 					{
 						r["part_description"] = p["descrip"].ToString();
+						r["part_description_simple"] = p["descrip"].ToString();
 						r["part_unit_measure"] = p["unit_measure"].ToString();
 						r["part_serial_number"] = p["new_sn"].ToString();
 						r["part_qty"] = N(p["qty"]);
@@ -143,16 +150,14 @@ namespace EBisLib.Records.WO.Reports
 						r["part_profit_margin"] = N(p["price_each"]) == 0 || N(p["cost"]) == 0 ? 0 : 1 - N(p["cost"]) / N(p["price_each"]);
 						r["part_shipping_total"] = WOData.Dbl(db, "SELECT isnull(sum(ship_in + ship_out),0) FROM WO_Parts WHERE fid = @fid AND part_number = @pn",
 							"@fid", estID, "@pn", p["part_number"].ToString());
+						r["part_added"] = WOData.Scalar(db, "SELECT min(added_by_date) FROM WO_Parts WHERE fid = @fid AND part_number = @pn", "@fid", estID, "@pn", p["part_number"].ToString()) ?? DBNull.Value;
 						partsCost += N(p["qty"]) * N(p["cost"]);
 					}
 					printed.Rows.Add(r);
 				}
 			}
-			if (AddItemLines || !ForceItemSort)
-			{
-				lines.Rows.Clear();
-				foreach (DataRow r in printed.Rows) lines.ImportRow(r);
-			}
+			lines.Rows.Clear();
+			foreach (DataRow r in printed.Rows) lines.ImportRow(r);
 
 			// totals
 			AddColumns(tot, typeof(string), "translate_to", "currency_override", "report_name", "number", "number_wording", "number_wording_abbrev", "tax_wording", "discount_text",

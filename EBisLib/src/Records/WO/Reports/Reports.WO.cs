@@ -232,10 +232,12 @@ namespace EBisLib.Records.WO.Reports
 			return WOData.Table(dbString, PartCols + "AND e.item_num = @n ORDER BY p.id", "@wo", WO_ID, "@n", ItemNumber);
 		}
 
-		/// <summary>The parts still needed on items the owner authorized (as PartsList).</summary>
+		/// <summary>The parts still needed on items the owner authorized (as PartsList, and wo_qty_need: the quantity still needed).</summary>
 		public static DataTable AllPartsNeeded(string dbString, long WO_ID)
 		{
-			return WOData.Table(dbString, PartCols + "AND e.owner_auth = 'Yes' AND p.qty_needed > p.qty_used ORDER BY e.item_num, p.id", "@wo", WO_ID);
+			DataTable t = WOData.Table(dbString, PartCols + "AND e.owner_auth = 'Yes' AND p.qty_needed > p.qty_used ORDER BY e.item_num, p.id", "@wo", WO_ID);
+			t.Columns.Add("wo_qty_need", typeof(double), "qty_remain");
+			return t;
 		}
 
 		public static DataTable AllPartsNeeded_JustForItemNumber(string dbString, long WO_ID, int ItemNumber)
@@ -257,13 +259,11 @@ namespace EBisLib.Records.WO.Reports
 		public static DataTable AllPartsNeeded_NotInStock(string dbString, long WO_ID)
 		{
 			DataTable t = AllPartsNeeded(dbString, WO_ID);
-			t.Columns.Add("wo_qty_need", typeof(double));
 			t.Columns.Add("qty_to_order", typeof(double));
 			for (int i = t.Rows.Count - 1; i >= 0; i--)
 			{
 				double need = Convert.ToDouble(t.Rows[i]["qty_remain"]), stock = Convert.ToDouble(t.Rows[i]["stock_qty"]);
 				if (stock >= need) { t.Rows.RemoveAt(i); continue; }
-				t.Rows[i]["wo_qty_need"] = need;
 				t.Rows[i]["qty_to_order"] = need - Math.Max(0, stock);
 			}
 			return t;
@@ -386,20 +386,23 @@ namespace EBisLib.Records.WO.Reports
 		#endregion
 
 		/// <summary>
-		/// The blocks of a repair order's release form (8130-3, EASA Form 1, CASA Form 1), one row a unit: item03 (form tracking number),
+		/// The blocks of an order's release form (8130-3, EASA Form 1, CASA Form 1), one row a unit: item03 (form tracking number),
 		/// item04 (the shop's name and address), item05 (work order), item06 (item), item07 (description), item08 (part number), item10 (quantity),
-		/// item11 (serial number), item12 (status/work), item13 (remarks), item14 (the inspector), item16..item23 the approval blocks, ro_type,
-		/// country, use_extrasignoff_remarks, extrasignoff_remarks, item14_casabox3, faa8130_no_gray, faa8130_block13_drawX.
+		/// item11 (serial number), item12 (status/work), item13 (remarks), item16..item23 the approval blocks, the boxes ticked in blocks 13a
+		/// and 14a (item14, item19, item14_casabox3), ro_type, country, use_extrasignoff_remarks, extrasignoff_remarks, faa8130_no_gray,
+		/// faa8130_block13_drawX. A repair order's unit is what it repairs; a work order's units are its items (discrepancy, corrective action).
 		/// </summary>
 		public static DataTable Form8130_Info(string dbString, long WO_ID)
 		{
 			DataTable src = WOData.Table(dbString,
 				"SELECT o.work_order, o.loc_id, o.company_name, r.* FROM WO_Overview o JOIN WO_RO_Info r ON r.fid = o.id WHERE o.id = @wo", "@wo", WO_ID);
 			DataTable t = new DataTable("Form8130");
-			foreach (string c in new string[] { "item03", "item04", "item05", "item06", "item07", "item08", "item10", "item11", "item12", "item13", "item14", "item16", "item17", "item18",
-				"item19", "item21", "item22", "item23", "ro_type", "country", "extrasignoff_remarks", "item14_casabox3" })
+			foreach (string c in new string[] { "item03", "item04", "item05", "item06", "item07", "item08", "item10", "item11", "item12", "item13", "item16", "item17", "item18",
+				"item21", "item22", "item23", "ro_type", "country", "extrasignoff_remarks" })
 				t.Columns.Add(c, typeof(string));
-			foreach (string c in new string[] { "use_extrasignoff_remarks", "faa8130_no_gray", "faa8130_block13_drawX" })
+			t.Columns.Add("item14", typeof(int));
+			t.Columns.Add("item19", typeof(int));
+			foreach (string c in new string[] { "use_extrasignoff_remarks", "faa8130_no_gray", "faa8130_block13_drawX", "item14_casabox3" })
 				t.Columns.Add(c, typeof(bool));
 			foreach (DataRow r in src.Rows)
 			{
@@ -410,8 +413,13 @@ namespace EBisLib.Records.WO.Reports
 				string shop = LanraRel.Config.CompanyInfo.GetAddressInfo(dbString, r["company_name"].ToString(), r["loc_id"].ToString(), true);
 				string qty = r["faa8130_qty"].ToString() == "" ? "1" : r["faa8130_qty"].ToString();
 				t.Rows.Add(new object[] { r["work_order"].ToString(), shop, r["work_order"].ToString(), "1", type, pn, qty, sn, work.ToUpper(), r["notes"].ToString(),
-					r["final_approval"].ToString(), "", "", "", "", r["final_approval"].ToString(), "", r["final_approve_date"].ToString(), type, "", "", "", false, false, false });
+					"", "", "", r["final_approval"].ToString(), "", r["final_approve_date"].ToString(), type, "", "", 0, 0, false, false, false, false });
 			}
+			if (src.Rows.Count == 0)
+				foreach (DataRow r in WOData.Table(dbString, "SELECT o.work_order, o.loc_id, o.company_name, e.item_num, e.discrep, e.caction FROM WO_Overview o JOIN WO_Estimate e ON e.fid = o.id " +
+					"WHERE o.id = @wo AND o.is_ro = 0 ORDER BY e.item_num", "@wo", WO_ID).Rows)
+					t.Rows.Add(new object[] { r["work_order"].ToString(), LanraRel.Config.CompanyInfo.GetAddressInfo(dbString, r["company_name"].ToString(), r["loc_id"].ToString(), true),
+						r["work_order"].ToString(), r["item_num"].ToString(), r["discrep"].ToString(), "", "1", "", "", r["caction"].ToString(), "", "", "", "", "", "", "", "", "", 0, 0, false, false, false, false });
 			return t;
 		}
 	}

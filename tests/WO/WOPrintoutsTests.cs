@@ -1,0 +1,167 @@
+// The main W/O screen's printouts list (issue 32): it offers each printout Print_OtherReport (003 WO/MainWO.2.cs) prints
+// by name, the R/O ones on a repair order only and those of one item for the item shown; an entry chosen and previewed
+// prints its report with the order's data. The screen is opened as the W/O list opens it, against a catalog made by 010.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using EBisLib.Records.WO;
+using ReportsTests;
+using Xunit;
+
+namespace WOTests
+{
+	[Collection("Reports")]
+	public class WOPrintoutsTests
+	{
+		private readonly ReportsDb db;
+
+		public WOPrintoutsTests(ReportsDb db) { this.db = db; }
+
+		// An order of two items (the second finished), each with the technician's labor and a part, opened on the W/O screen.
+		RensaTra.WO.MainWO OpenOrder(string Loc, bool RepairOrder, string Tech)
+		{
+			Overview ov = new Overview(db.dbString, "admin");
+			ov.AddNew(Loc, "Prop Shop", RepairOrder, false, RepairOrder ? "" : "N32PR", "Blue Sky Air", "", "");
+			string[][] items = { new[] { "Left brake worn", "Replaced brake pads", "Open" }, new[] { "Nav light out", "Replaced bulb", "Finished" } };
+			foreach (string[] i in items)
+			{
+				Estimate e = new Estimate(db.dbString, "admin");
+				e.AddNewItem(ov.PrimaryKey);
+				e.Discrepancy = i[0]; e.CorrectiveAction = i[1]; e.Item_Status = i[2]; e.OwnerAuthorization = "Yes";
+				e.SaveInfo();
+				db.Exec("INSERT INTO WO_Service (fid, tech, rate, time_hours) VALUES (@f, @t, 80, 1.5)", "@f", e.PrimaryKey, "@t", Tech);
+				db.Exec("INSERT INTO WO_Parts (fid, part_number, descrip, qty_needed, qty_used, retail_price, retail_price_afterdiscount, cost, added_by_date) VALUES (@f, @pn, @d, 2, 0, 10, 10, 5, @at)",
+					"@f", e.PrimaryKey, "@pn", i[2] == "Open" ? "BP-1" : "NL-7", "@d", i[2] == "Open" ? "Brake pad set" : "Nav bulb", "@at", i[2] == "Open" ? DateTime.Today : new DateTime(2020, 3, 1));
+			}
+			RensaTra.Settings s = new RensaTra.Settings();
+			s.dbString = db.dbString;
+			s.strUserName = "admin";
+			s.glb_LocNow = Loc;
+			RensaTra.WO.MainWO wo = new RensaTra.WO.MainWO(s, ov.PrimaryKey, 0);
+			wo.Show();
+			return wo;
+		}
+
+		static List<string> Names(RensaTra.WO.MainWO wo)
+		{
+			return WOScreenFormsTests.Get<ComboBox>(wo, "cmbReports").Items.Cast<object>().Select(o => o.ToString()).ToList();
+		}
+
+		// The printout chosen in the list and previewed (a message box met fails the test with its text); the answers are
+		// given the dialogs it opens, in turn.
+		static RensaTra.Reports.Preview Preview(RensaTra.WO.MainWO wo, string Name, params Func<Form, bool>[] answers)
+		{
+			WOScreenFormsTests.ClosePreviews();
+			WOScreenFormsTests.Get<ComboBox>(wo, "cmbReports").SelectedItem = Name;
+			List<string> said = WOScreenFormsTests.RunAnswering(() => WOScreenFormsTests.Get<Button>(wo, "cmdPreview").PerformClick(),
+				answers.Concat(new[] { WOScreenFormsTests.Answer(DialogResult.Cancel) }).ToArray());
+			Assert.Empty(said);
+			RensaTra.Reports.Preview p = WOScreenFormsTests.LastPreview();
+			Assert.True(p != null, Name + " showed no preview");
+			return p;
+		}
+
+		static string Text(RensaTra.Reports.Preview p) { return WOScreenFormsTests.PreviewText(p).Replace("\n", " "); }
+
+		// The W/O offers the print code's printouts but the R/O ones, an R/O those too; the item printouts are the item's
+		// shown, and follow it; Preview with no printout chosen prints nothing.
+		[Fact]
+		public void PrintoutsList_OffersThePrintCodesPrintouts_ROOnesOnARepairOrder_ItemOnesForTheItemShown()
+		{
+			RensaTra.WO.MainWO wo = OpenOrder("K-LIST-WO", false, "admin"), ro = OpenOrder("K-LIST-RO", true, "admin");
+			try
+			{
+				List<string> w = Names(wo), r = Names(ro);
+				Assert.Equal(75, w.Count);
+				Assert.Equal(w.Count, w.Distinct().Count());
+				Assert.Empty(new[] { "8130-3", "8130-3 (Custom Headings)", "Form No. 917", "CASA Form 1", "EASA Form 1", "Address Envelope Insert", "Service List (Open Only)",
+					"Items By Group (Multiple Groups - Hide Details)", "Time Report (Technician)", "Time Report (Technician, By Date)", "Maintenance Printout #2 (Custom - Blank)",
+					"Military Work Request Estimate", "Parts Estimate", "Pull Ticket (From P/O - Report)", "Parts Percentage (Estimate)", "Cost & Availability", "Outstanding Parts on P/Os",
+					"Parts List (Item #1)", "All Parts Needed (Item #1)", "Time Report (Item #1, All Tech Logs)", "Technicians on Item #1", "Technicians on Items" }.Except(w));
+				Assert.Equal(new[] { "Discrepancy Action Report (R/O Specific)", "Packing Slip", "Tags for R/O Equipment" }, r.Except(w).OrderBy(n => n));
+				Assert.Equal(78, r.Count);
+
+				C1.Win.C1FlexGrid.C1FlexGrid items = WOScreenFormsTests.Get<C1.Win.C1FlexGrid.C1FlexGrid>(wo, "c1Items");
+				items.Row = 2;
+				WOScreenFormsTests.Call(wo, "LoadSelectedItem");
+				Assert.Contains("Parts List (Item #2)", Names(wo));
+				Assert.DoesNotContain("Parts List (Item #1)", Names(wo));
+
+				WOScreenFormsTests.ClosePreviews();
+				WOScreenFormsTests.Get<ComboBox>(wo, "cmbReports").SelectedIndex = -1;
+				Assert.Empty(WOScreenFormsTests.RunAnswering(() => WOScreenFormsTests.Get<Button>(wo, "cmdPreview").PerformClick(), WOScreenFormsTests.Answer(DialogResult.Cancel)));
+				Assert.Null(WOScreenFormsTests.LastPreview());
+			}
+			finally { wo.Close(); wo.Dispose(); ro.Close(); ro.Dispose(); }
+		}
+
+		// From a W/O: the 8130-3 and the EASA Form 1 a form an item (its discrepancy and corrective action), the open items'
+		// service list without the finished item, the technician time report with the technician's items.
+		[Fact]
+		public void Print_8130_EASAForm1_OpenServiceList_TechnicianTimeReport_FromAWorkOrder()
+		{
+			db.Exec("INSERT INTO Users (username, initials) VALUES ('kprint', 'KP')");
+			RensaTra.WO.MainWO wo = OpenOrder("K-PRINT", false, "kprint");
+			try
+			{
+				foreach (string form in new[] { "8130-3", "EASA Form 1" })
+				{
+					RensaTra.Reports.Preview p = Preview(wo, form);
+					Assert.StartsWith(form + " - W/O: ", p.Text);
+					Assert.Equal(2, p.arViewer.Document.Pages.Count);
+					string t = Text(p);
+					Assert.Contains("Left brake worn", t);
+					Assert.Contains("Replaced brake pads", t);
+					Assert.Contains("Nav light out", t);
+				}
+
+				string open = Text(Preview(wo, "Service List (Open Only)"));
+				Assert.Contains("Open Items Only", open);
+				Assert.Contains("Left brake worn", open);
+				Assert.DoesNotContain("Nav light out", open);
+
+				RensaTra.Reports.Preview tech = Preview(wo, "Time Report (Technician)");
+				Assert.StartsWith("Technician Time Report - W/O: ", tech.Text);
+				string times = Text(tech);
+				Assert.Contains("kprint", times);
+				Assert.Contains("Left brake worn", times);
+				Assert.Contains("Nav light out", times);
+			}
+			finally { WOScreenFormsTests.ClosePreviews(); wo.Close(); wo.Dispose(); }
+		}
+
+		// The printouts whose data lacked what their reports read: the CASA Form 1 (its tick boxes), the parts invoice of the
+		// parts added between two dates, the cost and availability of the parts still needed (the quantity), the military
+		// work request estimate (the items' discrepancy and the parts' descriptions).
+		[Fact]
+		public void Print_CASAForm1_PartsInvoiceByDateAdded_CostAndAvailability_MilitaryEstimate()
+		{
+			RensaTra.WO.MainWO wo = OpenOrder("K-GAPS", false, "admin");
+			try
+			{
+				Assert.Contains("Nav light out", Text(Preview(wo, "CASA Form 1")));
+
+				string inv = Text(Preview(wo, "Parts Invoice (Part Added Date Range)", f =>
+				{
+					WOScreenFormsTests.Get<C1.Win.C1Input.C1DateEdit>(f, "c1From").Value = DateTime.Today.AddDays(-7);
+					WOScreenFormsTests.Get<C1.Win.C1Input.C1DateEdit>(f, "c1To").Value = DateTime.Today.AddDays(1);
+					WOScreenFormsTests.Get<Button>(f, "cmdOK").PerformClick();
+					return true;
+				}));
+				Assert.Contains("BP-1", inv);
+				Assert.DoesNotContain("NL-7", inv);
+
+				string cost = Text(Preview(wo, "Cost & Availability"));
+				Assert.Contains("BP-1 Brake pad set 1 ", cost);
+				Assert.DoesNotContain("wo_qty_need", cost);
+
+				string mil = Text(Preview(wo, "Military Work Request Estimate"));
+				Assert.Contains("Left brake worn", mil);
+				Assert.Contains("Brake pad set", mil);
+				Assert.DoesNotContain("part_description_simple", mil);
+			}
+			finally { WOScreenFormsTests.ClosePreviews(); wo.Close(); wo.Dispose(); }
+		}
+	}
+}
