@@ -192,6 +192,7 @@ namespace CustomersTests
 			Call(ci, "SaveInfo");
 			Get<TextBox>(ci, "txtCustCity").Text = "Topeka";
 			Get<ComboBox>(ci, "cmbAC_Engine").Text = "Jet";
+			Assert.True(Get<C1.Win.C1Command.C1Command>(ci, "c1Undo").Enabled);
 			Click(ci, "c1Undo");
 
 			Assert.Equal("Salina", Get<TextBox>(ci, "txtCustCity").Text);

@@ -606,6 +606,17 @@ namespace RensaTra.Customers
 			if (myMediaCust != null) myMediaCust.Close();
 		}
 
+		/// <summary>
+		/// The title names the customer shown (< / > included): Mono paints an MDI window's caption again only when its
+		/// frame style is set, so it is set again.
+		/// </summary>
+		protected override void OnTextChanged(EventArgs e)
+		{
+			base.OnTextChanged(e);
+			if (IsMdiChild && IsHandleCreated)
+				FormBorderStyle = FormBorderStyle;
+		}
+
 		private void CustomerInfo_Activated(object sender, EventArgs e)
 		{
 		}

@@ -216,6 +216,7 @@ namespace RensaTra.Customers
 				try
 				{
 					c1OnlineApproval.Enabled = myCustRec.CanEdit;
+					c1Undo.Enabled = myCustRec.CanEdit;
 				}
 				catch (Exception)
 				{}

@@ -104,6 +104,7 @@ namespace RensaTra.MultiUse
 			c1List.Width = 252;
 			c1List.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
 			this.Controls.Add(extraTaxes1);
+			extraTaxes1.SetCurrency(mySettings.DefaultLCID);
 			c1List.AfterRowColChange += delegate { LoadTaxEditor(); };
 			extraTaxes1.Changed_TaxName += delegate(string v) { extraTaxes1.SetTaxName(TaxRow["name"].ToString()); RenameTax(v); };
 			extraTaxes1.Changed_TaxPercentage += delegate(double v) { TaxRow["percentage"] = v; };
@@ -221,7 +222,7 @@ namespace RensaTra.MultiUse
 
 		private void cmdAdd_Click(object sender, EventArgs e)
 		{
-			string name = ObreRa.MultiUse.EnterName.ShowScreen(this.Text, myType == TypetoLoad.Counties ? "County" : "Warranty Company");
+			string name = ObreRa.MultiUse.EnterName.ShowScreen(this.Text, myType == TypetoLoad.Counties ? "County" : myType == TypetoLoad.ExtraTaxes ? "Extra Tax Name" : "Warranty Company");
 			if (name == "")
 				return;
 			name = name.Trim();
