@@ -427,6 +427,7 @@ namespace C1.Win.C1Command
 	public partial class C1MainMenu : C1LinkBar
 	{
 		private Form mdiParent;
+		private Form active;
 		private C1MainMenu merged;
 
 		public C1MainMenu() : base(new MenuStrip()) { Dock = DockStyle.Top; Height = 24; }
@@ -443,8 +444,15 @@ namespace C1.Win.C1Command
 		private void MdiChildActivated(object sender, EventArgs e)
 		{
 			Form child = mdiParent.ActiveMdiChild;
+			if (child != null && (child.IsDisposed || child.Disposing)) child = null;
+			if (child != active)
+			{
+				if (active != null) active.Closed -= ActiveClosed;
+				active = child;
+				if (active != null) active.Closed += ActiveClosed;
+			}
 			C1MainMenu menu = null;
-			if (child != null && !child.IsDisposed && !child.Disposing)
+			if (child != null)
 				foreach (Control c in child.Controls) if (c is C1MainMenu) menu = (C1MainMenu)c;
 			if (menu == merged) return;
 			if (merged != null) merged.Disposed -= MergedDisposed;
@@ -454,6 +462,14 @@ namespace C1.Win.C1Command
 		}
 
 		private void MergedDisposed(object sender, EventArgs e) { merged = null; LinksChanged(); }
+
+		// the active child closed: once it is gone, the child active then has its menu merged (Mono raises no
+		// MdiChildActivate for it)
+		private void ActiveClosed(object sender, EventArgs e)
+		{
+			if (mdiParent != null && mdiParent.IsHandleCreated && !mdiParent.IsDisposed)
+				mdiParent.BeginInvoke((MethodInvoker)delegate { if (!mdiParent.IsDisposed) MdiChildActivated(mdiParent, EventArgs.Empty); });
+		}
 
 		internal override List<ToolStripItem> CreateItems()
 		{

@@ -341,10 +341,18 @@ namespace C1.Win.C1List
 			listView.EndUpdate();
 			if (selectedIndex >= 0) { listView.Items[selectedIndex].Selected = true; listView.Items[selectedIndex].EnsureVisible(); }
 			int width = Math.Max(Width, DropDownWidth);
-			int height = Math.Min(Math.Max(1, view.Count), Math.Max(1, (int)MaxDropDownItems)) * 17 + (ColumnHeaders ? 20 : 0) + 4;
-			drop.Items[0].Size = new Size(width, height);
-			listView.Size = new Size(width, height);
+			int rows = Math.Min(Math.Max(1, view.Count), Math.Max(1, (int)MaxDropDownItems));
 			drop.Show(this, new Point(0, Height));
+			// sized once shown, each row as high as the list draws it: the drop-down then lays the list out at its top (Mono
+			// places a hosted control below it until the drop-down is sized again), all of it over the form
+			int row = listView.Items.Count > 0 ? listView.GetItemRect(0).Height : 17;
+			Size size = new Size(width, rows * row + (ColumnHeaders ? row + 4 : 0) + 4);
+			drop.AutoSize = false;
+			drop.Size = size;
+			drop.Items[0].Size = size;
+			listView.Size = size;
+			if (shown.Count == 1)
+				listView.Columns[0].Width = listView.ClientSize.Width - (view.Count > rows ? SystemInformation.VerticalScrollBarWidth : 0);
 		}
 
 		private void PickFromList()
