@@ -40,5 +40,16 @@ namespace WOTests
 				Assert.Contains(all, l => l.Contains("N19LB"));
 			}
 		}
+
+		// Issue 32: the label printer of the location (P/O, tools and log book labels) is a location option: once the
+		// location's options were saved it is read from them, not refused as a missing column.
+		[Fact]
+		public void LabelPrinter_IsReadFromTheLocationsSavedOptions()
+		{
+			LanraRel.Config.Options opt = new LanraRel.Config.Options(db.dbString, "K32-LBL");
+			opt.GetActualDataTable().Rows[0]["po_label_printer"] = "Zebra GK420t";
+			opt.SaveInfo();
+			Assert.Equal("Zebra GK420t", LanraRel.Config.Options.PO__DefaultLabelPrinter(db.dbString, "K32-LBL"));
+		}
 	}
 }

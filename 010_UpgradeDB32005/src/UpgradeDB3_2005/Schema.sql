@@ -344,6 +344,9 @@ CREATE TABLE WO_Status (
     status_type varchar(50) NOT NULL,
     status_order int NULL
 );
+INSERT INTO WO_Status (status, status_type, status_order) VALUES ('Open', 'Open', 1);
+INSERT INTO WO_Status (status, status_type, status_order) VALUES ('Completed', 'Completed', 2);
+INSERT INTO WO_Status (status, status_type, status_order) VALUES ('Void', 'Void', 3);
 
 CREATE TABLE Users (
     id bigint IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -1257,6 +1260,7 @@ CREATE TABLE Options (
     mparts_orderstock_showvendor bit NOT NULL DEFAULT 0,
     otc_quote_show_shipto bit NOT NULL DEFAULT 0,
     po_show_approval_printout bit NOT NULL DEFAULT 0,
+    po_label_printer varchar(255) NULL,
     wo_logbook_austrailia bit NOT NULL DEFAULT 0,
     techlog_noamountgen bit NOT NULL DEFAULT 0,
     wo_custest_nocreditcards bit NOT NULL DEFAULT 0,
@@ -1474,7 +1478,6 @@ CREATE TABLE Options_All (
     lb_fullpage_alwaysheader bit NOT NULL DEFAULT 0,
     wo_maint_rpt_custom bit NOT NULL DEFAULT 0,
     printer_errorhandle_mode int NOT NULL DEFAULT 0,
-    po_label_printer varchar(255) NULL,
     billsum_name varchar(100) NULL,
     billsum_daterange bit NOT NULL DEFAULT 0,
     billsum_disclaimer text NULL,
