@@ -137,8 +137,12 @@ namespace EBisLib.Records.PO.Parts
 					AccessSP.Manual_Query(Get_ConnectionString, "UPDATE WO_Parts SET qty_used = qty_used + @qty, cost = @cost, condition = @condition, inspect_vendor = @vendor, inspect_po = @po, inspect_invoice = @invoice, " +
 						"new_sn = @serial, pull_po_number = @po, pull_po_qty = isnull(pull_po_qty, 0) + @qty, request_status = CASE WHEN qty_used + @qty >= qty_needed THEN 'Issued' ELSE 'Ordered' END WHERE id = @id", cmd);
 				else
-					AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO WO_Parts (fid, part_number, descrip, qty_used, cost, retail_price, retail_price_afterdiscount, condition, inspect_vendor, inspect_po, inspect_invoice, new_sn, pull_po_number, pull_po_qty) " +
-					"VALUES (@fid, @part_number, @descrip, @qty, @cost, @retail, @retail, @condition, @vendor, @po, @invoice, @serial, @po, @qty)", cmd);
+				{
+					// taxable as the order's parts are, as a part added on the W/O screen
+					cmd.Parameters.AddWithValue("@taxable", AccessSP.Manual_Query_Int64(Get_ConnectionString, "SELECT count(*) FROM WO_Overview o JOIN WO_Estimate e ON e.fid = o.id WHERE e.id = @fid AND o.tax_parts = 1", cmd) > 0);
+					AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO WO_Parts (fid, part_number, descrip, qty_used, cost, retail_price, retail_price_afterdiscount, condition, inspect_vendor, inspect_po, inspect_invoice, new_sn, pull_po_number, pull_po_qty, taxable) " +
+					"VALUES (@fid, @part_number, @descrip, @qty, @cost, @retail, @retail, @condition, @vendor, @po, @invoice, @serial, @po, @qty, @taxable)", cmd);
+				}
 			}
 			else if (type == "OTC Invoice")
 			{

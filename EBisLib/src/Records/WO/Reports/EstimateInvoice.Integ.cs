@@ -77,7 +77,7 @@ namespace EBisLib.Records.WO.Reports
 			horiz.TableName = "Horiz_Items";
 			horiz.Columns.Add("wo_estimate_id", typeof(long));
 			horiz.Columns.Add("primary_customer", typeof(string));
-			foreach (string c in new string[] { "parts", "labor", "osr", "shipping_in", "shipping_out", "item_subtotal" })
+			foreach (string c in new string[] { "parts", "labor", "osr", "shipping_in", "shipping_out", "item_subtotal", "parts_taxable" })
 				horiz.Columns.Add(c, typeof(double));
 			ds.Tables.Add(horiz);
 
@@ -86,13 +86,14 @@ namespace EBisLib.Records.WO.Reports
 				long estID = Convert.ToInt64(it["id"]);
 				bool charged = (it["owner_auth"].ToString() == "Yes" || inv_IsEstimate) && it["billing_method"].ToString() != "No Charge"
 					&& ((Warranty ?? "") != "" || !Integ_Flag(it["warranty_use"]));
-				double partsAmt = 0, laborAmt = 0, osrAmt = 0, shipIn = 0, shipOut = 0;
+				double partsAmt = 0, laborAmt = 0, osrAmt = 0, shipIn = 0, shipOut = 0, partsTaxable = 0;
 
 				foreach (DataRow p in parts.Select("fid = " + estID))
 				{
 					double price = Integ_Price(p);
 					Integ_AddLine(lines, it, p, primary, price, false);
 					partsAmt += Integ_Num(p["qty_used"]) * price;
+					if (Integ_Flag(p["taxable"])) partsTaxable += Integ_Num(p["qty_used"]) * price;
 					shipIn += Integ_Num(p["ship_in"]); shipOut += Integ_Num(p["ship_out"]);
 				}
 				foreach (DataRow k in kits.Select("fid = " + estID))
@@ -108,6 +109,7 @@ namespace EBisLib.Records.WO.Reports
 					}
 					Integ_AddLine(lines, it, k, primary, price, true);
 					partsAmt += Integ_Num(k["qty_used"]) * price;
+					if (Integ_Flag(k["taxable"])) partsTaxable += Integ_Num(k["qty_used"]) * price;
 					shipIn += Integ_Num(k["ship_in"]); shipOut += Integ_Num(k["ship_out"]);
 				}
 				foreach (DataRow l in labor.Select("wo_estimate_id = " + estID))
@@ -120,14 +122,14 @@ namespace EBisLib.Records.WO.Reports
 				// a flat rate item bills its flat rate for labor; a labor kit's set labor and parts prices stand for the whole kit
 				if (it["billing_method"].ToString() == "Flat Rate") laborAmt = Integ_Num(it["flat_rate"]);
 				if (Integ_Flag(it["lkit_labor_price_use"])) laborAmt = Integ_Num(it["lkit_labor_price"]);
-				if (Integ_Flag(it["lkit_parts_price_use"])) partsAmt = Integ_Num(it["lkit_parts_price"]);
+				if (Integ_Flag(it["lkit_parts_price_use"])) partsAmt = partsTaxable = Integ_Num(it["lkit_parts_price"]);
 				if (!charged)
 				{
-					partsAmt = laborAmt = osrAmt = shipIn = shipOut = 0;
+					partsAmt = laborAmt = osrAmt = shipIn = shipOut = partsTaxable = 0;
 				}
 				it["wo_estimate_id"] = estID;
 				it["primary_customer"] = primary;
-				it["parts"] = partsAmt; it["labor"] = laborAmt; it["osr"] = osrAmt;
+				it["parts"] = partsAmt; it["labor"] = laborAmt; it["osr"] = osrAmt; it["parts_taxable"] = partsTaxable;
 				it["shipping_in"] = shipIn; it["shipping_out"] = shipOut;
 				it["item_subtotal"] = partsAmt + laborAmt + osrAmt + shipIn + shipOut;
 			}

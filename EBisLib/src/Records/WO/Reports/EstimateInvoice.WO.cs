@@ -99,7 +99,8 @@ namespace EBisLib.Records.WO.Reports
 			AddColumns(items, typeof(double), "grouping_labor", "grouping_parts", "grouping_shipping", "grouping_total", "grouping_num_items");
 			AddColumns(items, typeof(bool), "grouping_showtotals");
 			DataTable printed = lines.Clone();
-			DataView byItem = new DataView(items, "", "item_num", DataViewRowState.CurrentRows);
+			// the lines follow the items in the query's order (labor kit, grouping, item number): the printout reads both tables by row
+			DataView byItem = new DataView(items, "", "", DataViewRowState.CurrentRows);
 			foreach (DataRowView iv in byItem)
 			{
 				DataRow it = iv.Row;
@@ -167,10 +168,10 @@ namespace EBisLib.Records.WO.Reports
 				return;
 			DataRow t = tot.Rows[0];
 			bool isRO = B(o["is_ro"]), isWarr = B(t["is_warranty"]), primary = B(t["is_primary_billto"]);
-			double labor = 0, parts = 0, osr = 0, ship = 0;
+			double labor = 0, parts = 0, osr = 0, ship = 0, partsTaxable = 0;
 			foreach (DataRow it in items.Rows)
 			{
-				labor += N(it["labor"]); parts += N(it["parts"]); osr += N(it["osr"]);
+				labor += N(it["labor"]); parts += N(it["parts"]); osr += N(it["osr"]); partsTaxable += N(it["parts_taxable"]);
 				ship += N(it["shipping_in"]) + N(it["shipping_out"]);
 			}
 			bool charges = primary && !isWarr;
@@ -182,7 +183,8 @@ namespace EBisLib.Records.WO.Reports
 			double fuel = charges && B(o["fuel_use"]) ? N(o["fuel_gallons"]) * N(o["fuel_price"]) : 0;
 			double misc = charges && B(o["misc_use"]) ? N(o["misc"]) : 0;
 			double add = pilot + tire + epa + oil + supplies + fuel + misc;
-			double[] amounts = { labor, parts, osr, ship, pilot, tire, epa, oil, supplies, fuel, misc };
+			// a part marked not taxable is left out of what the parts flags tax
+			double[] amounts = { labor, partsTaxable, osr, ship, pilot, tire, epa, oil, supplies, fuel, misc };
 			// the rate is a fraction (7.5% is 0.075); each extra tax of the order adds its own rate on what it taxes, within its limits
 			double tax = B(o["taxable"]) ? Math.Round(Taxable(o, amounts) * N(o["tax_rate"]), 2) : 0;
 			foreach (DataRow x in WOData.Table(db, "SELECT * FROM WO_ExtraTaxes WHERE fid = @id", "@id", WO_ID).Rows)
