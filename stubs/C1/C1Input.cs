@@ -306,6 +306,16 @@ namespace C1.Win.C1Input
 		public decimal Increment { get; set; }
 		public bool NumericInput { get; set; }
 
+		/// <summary>In a percent box (the Percent format, or a custom one with %) a typed number is the percent: "7.5" is 7.5%, as "7.5%" is.</summary>
+		protected override object Parse(string text)
+		{
+			string pct = FormatCulture.NumberFormat.PercentSymbol;
+			bool percentBox = FormatType == FormatTypeEnum.Percent || (FormatType == FormatTypeEnum.NumericCustom || FormatType == FormatTypeEnum.CustomFormat) && CustomFormat.Contains(pct);
+			if (percentBox && text.Trim() != "" && !text.Trim().EndsWith(pct))
+				text = text.Trim() + pct;
+			return base.Parse(text);
+		}
+
 		public bool ShowDropDownButton
 		{
 			get { return (VisibleButtons & DropDownControlButtonFlags.DropDown) != 0; }

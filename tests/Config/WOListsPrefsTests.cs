@@ -41,11 +41,12 @@ namespace ConfigTests
 			BriroVia.WO.SetupStatus_AddEdit add = new BriroVia.WO.SetupStatus_AddEdit(db.dbString);
 			add.EnterAddMode();
 			add.Show();
-			Get<TextBox>(add, "txtStatus").Text = "Completed";
+			Get<TextBox>(add, "txtStatus").Text = "Invoiced";
 			Get<ComboBox>(add, "cmbType").SelectedItem = "Completed";
 			Click(add, "cmdSave_Click");
 			statuses.LoadList();
-			Assert.Equal("Completed", Get<C1.Win.C1FlexGrid.C1FlexGrid>(statuses, "c1List")[1, "status"].ToString());
+			// after the statuses a new catalog has (Open, Completed, Void)
+			Assert.Equal("Invoiced", Get<C1.Win.C1FlexGrid.C1FlexGrid>(statuses, "c1List")[4, "status"].ToString());
 			BriroVia.Preferences.Prefs_Signoff_Setup signoffs = Get<BriroVia.Preferences.Prefs_Signoff_Setup>(prefs, "prefs_Signoffs");
 			Ui.Get<TextBox>(signoffs, "txtItem").Text = "Final Inspection";
 			Ui.Get<ComboBox>(signoffs, "cmb").SelectedItem = "Finished";
@@ -58,7 +59,7 @@ namespace ConfigTests
 			Get<CheckBox>(prefs, "chkTClock_Logging").Checked = true;
 			prefs.Close();
 
-			Assert.Equal(1, db.Count("SELECT count(*) FROM WO_Status WHERE status = 'Completed' AND status_type = 'Completed'"));
+			Assert.Equal(1, db.Count("SELECT count(*) FROM WO_Status WHERE status = 'Invoiced' AND status_type = 'Completed'"));
 			Assert.Equal(1, db.Count("SELECT count(*) FROM Options_Signoffs WHERE name = 'Final Inspection' AND item_status_change = 'Finished'"));
 			Assert.Equal(1, db.Count("SELECT count(*) FROM TimeClock_JobCodes WHERE job_code = 'ANN' AND descrip = 'Annual inspections'"));
 			Assert.Equal(1, db.Count("SELECT count(*) FROM Options WHERE timeclock_usejobcodes = 1"));
@@ -69,7 +70,7 @@ namespace ConfigTests
 			RensaTra.WO.MainWO wo = new RensaTra.WO.MainWO(main.mySettings, ov.PrimaryKey, 0);
 			wo.Show();
 			ComboBox status = Get<ComboBox>(wo, "cmbStatus");
-			status.SelectedIndex = status.FindStringExact("Completed");
+			status.SelectedIndex = status.FindStringExact("Invoiced");
 			Assert.Empty(Ui.Answering(DialogResult.OK, () => Call(wo, "StatusChanged")));
 			wo.Close();
 			DataTable totals = EBisLib.Records.WO.Overview.Totals_WOROs(db.dbString, main.mySettings.glb_LocNow, main.mySettings.UsingCompany, true, DateTime.Today, DateTime.Today, 0, 0);

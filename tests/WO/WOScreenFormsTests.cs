@@ -495,5 +495,120 @@ namespace WOTests
 			}
 			finally { wo.Close(); wo.Dispose(); }
 		}
+
+		// Issue 32: a serialized part with three serials in stock shows them as on hand; the one taken from stock waits in
+		// Assign Parts to Technician.
+		[Fact]
+		public void DeductStock_SerializedPart_ShowsSerialsOnHand_AndWaitsToBeGivenToATechnician()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip, class, general_cost, general_retail) VALUES ('K-STR-1', 'Starter', 'Serialized', 400, 650)");
+			foreach (string sn in new[] { "S-1", "S-2", "S-3" })
+				EBisLib.Records.MasterParts.Stock_SN.AddSerial(db.dbString, "K-SER2", "K-STR-1", sn, "New", 400, 650);
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-SER2", "N34KA", out ov);
+			try
+			{
+				long partID = new Parts(db.dbString, "admin").AddNew(ItemID(wo), "K-STR-1", "", 1);
+				Call(wo, "OpenPartScreen", partID, false);
+				Form part = Get<Form>(wo, "myFrm_EditPart");
+				Assert.Equal("3", Get<TextBox>(part, "txtQtyStock").Text);
+				RunAnswering(() => Click(part, "c1DeductStock_Click"), PickFirstSerial());
+
+				DataTable toPull = Parts.List_PartsToPull_AllWOs(db.dbString, "K-SER2");
+				Assert.Equal("S-1", toPull.Rows.Cast<DataRow>().Single()["serial"]);
+				Assert.Equal(1.0, Convert.ToDouble(toPull.Rows[0]["qty"]));
+			}
+			finally { wo.Close(); wo.Dispose(); }
+		}
+
+		// Issue 32: a new catalog has the statuses of each type, so a new W/O is in a status of type Open (the open orders'
+		// procedures find it) and the status box shows it; an order whose status is not set up shows its own.
+		[Fact]
+		public void NewOrder_OnANewCatalog_IsInAnOpenStatus_AndTheStatusBoxShowsTheOrdersOwn()
+		{
+			Assert.Equal(new[] { "Completed", "Open", "Void" }, ((DataTable)EBisLib.Records.WO.Status.ListStatus_ForSetup(db.dbString)).Rows.Cast<DataRow>()
+				.Select(r => r["status_type"].ToString()).Distinct().OrderBy(t => t).ToArray());
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-STAT", "N35KA", out ov);
+			try
+			{
+				Assert.Equal("Open", Scalar("SELECT status_type FROM WO_Status WHERE status = @s", "@s", ov.Status));
+				Assert.Equal(ov.Status, Get<ComboBox>(wo, "cmbStatus").Text);
+				db.Exec("UPDATE WO_Overview SET status = 'K Hangar Hold' WHERE id = @id", "@id", ov.PrimaryKey);
+				wo.LoadWorkOrder(ov.PrimaryKey, 0);
+				Assert.Equal("K Hangar Hold", Get<ComboBox>(wo, "cmbStatus").Text);
+			}
+			finally { wo.Close(); wo.Dispose(); }
+		}
+
+		// Issue 32: the picture viewer opened with no bounds kept yet is at least its minimum size (not a bare title bar
+		// under Mono), and the caption typed is kept.
+		[Fact]
+		public void PictureViewer_WithNoBoundsKept_OpensAtItsMinimumSize_AndKeepsTheCaptionTyped()
+		{
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-PIC2", "N36KA", out ov);
+			string src = Path.Combine(Path.GetTempPath(), "k-pic2-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(src);
+			try
+			{
+				db.Exec("UPDATE Options_All SET pics_location = @p", "@p", Path.Combine(src, "store"));
+				using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(8, 8)) b.Save(Path.Combine(src, "tail.png"), System.Drawing.Imaging.ImageFormat.Png);
+				Get<TabControl>(wo, "tabControl1").SelectedTab = Get<TabPage>(wo, "tbMedia");
+				RunAnswering(() => Get<Button>(wo, "cmdAddPicture").PerformClick(), PickFile(Path.Combine(src, "tail.png")));
+				Call(wo, "ViewPicture", 1);
+				Form viewer = Get<Form>(wo, "myPictViewer");
+				Assert.True(viewer.Width >= viewer.MinimumSize.Width && viewer.Height >= viewer.MinimumSize.Height, viewer.Size.ToString());
+				TextBox caption = Get<TextBox>(viewer, "txtCaption");
+				caption.Text = "Tail, before paint";
+				viewer.Close();
+				Assert.Equal("Tail, before paint", (string)Scalar("SELECT caption FROM WO_Files WHERE fid = @id AND file_name = 'tail.png'", "@id", ItemID(wo)));
+			}
+			finally { wo.Close(); wo.Dispose(); Directory.Delete(src, true); }
+		}
+
+		// Issue 32: New Tool keeps the dates typed into the tool shown before the next one is added.
+		[Fact]
+		public void Tools_NewTool_KeepsTheDatesOfTheToolShown()
+		{
+			db.Exec("INSERT INTO Tools (loc_id, tool_name, serial, descrip, certification, calibration_date, calibration_due) VALUES ('K-TOOL2', 'Multimeter', 'MM-1', 'Fluke', 'Certified', '2026-05-01', '2027-05-01')");
+			db.Exec("INSERT INTO Tools (loc_id, tool_name, serial, descrip, certification, calibration_date, calibration_due) VALUES ('K-TOOL2', 'Pitot tester', 'PT-1', 'Pitot static', 'Certified', '2026-04-01', '2027-04-01')");
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-TOOL2", "N37KA", out ov);
+			try
+			{
+				Get<TabControl>(wo, "tabControl1").SelectedTab = Get<TabPage>(wo, "tbTools");
+				Get<Button>(wo, "cmdOpenTools").PerformClick();
+				Form tools = Get<Form>(wo, "myFrm_Tools");
+				RunAnswering(() => Click(tools, "c1AddTools_Click"), Choose("c1Combo", "Multimeter", "cmdOK"));
+				Get<C1.Win.C1Input.C1DateEdit>(tools, "c1Cal_date").Value = new DateTime(2026, 11, 2);
+				Get<C1.Win.C1Input.C1DateEdit>(tools, "c1Due_date").Value = new DateTime(2027, 11, 2);
+				RunAnswering(() => Click(tools, "c1AddTools_Click"), Choose("c1Combo", "Pitot tester", "cmdOK"));
+				Assert.Equal("PT-1", Get<TextBox>(tools, "txtSerial").Text);
+				tools.Close();
+				Assert.Equal(new DateTime(2026, 11, 2), Convert.ToDateTime(Scalar("SELECT calibration_date FROM WO_Tools WHERE fid = @id AND serial = 'MM-1'", "@id", ItemID(wo))));
+				Assert.Equal(new DateTime(2027, 11, 2), Convert.ToDateTime(Scalar("SELECT calibration_due FROM WO_Tools WHERE fid = @id AND serial = 'MM-1'", "@id", ItemID(wo))));
+			}
+			finally { wo.Close(); wo.Dispose(); }
+		}
+
+		// Issue 32: the order's tax rate box is a percent box ("##.####%"): "7.5" typed is 7.5%, kept as the fraction 0.075.
+		[Fact]
+		public void Options_TaxRateTyped_IsAPercent()
+		{
+			Overview ov = new Overview(db.dbString, "admin");
+			ov.AddNew("K-RATE", "Prop Shop", false, false, "N38KA", "Blue Sky Air", "", "");
+			RensaTra.WO.Options options = new RensaTra.WO.Options(Settings("K-RATE"), ov, false);
+			try
+			{
+				options.Show();
+				C1.Win.C1Input.C1NumericEdit rate = Get<C1.Win.C1Input.C1NumericEdit>(Get<BriroVia.MultiUse.Tax>(options, "tax1"), "c1Num1");
+				rate.Text = "7.5";
+				Assert.Equal(0.075, ov.Tax_Rate, 6);
+				rate.Text = "8.25%";
+				Assert.Equal(0.0825, ov.Tax_Rate, 6);
+			}
+			finally { options.Close(); options.Dispose(); }
+		}
 	}
 }

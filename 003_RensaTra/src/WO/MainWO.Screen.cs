@@ -154,9 +154,15 @@ namespace RensaTra.WO
 		{
 			mflgLoading = true;
 			this.Text = myOv.Wording_WO_or_RO + ": " + myOv.WorkOrderNumber;
+			// Mono repaints an MDI child's title bar when its window style changes, not when its text does: the order now shown
+			// (a quote made while a W/O is open comes into this window) gets its own title at once
+			if (IsMdiChild) { MaximizeBox = !MaximizeBox; MaximizeBox = !MaximizeBox; }
 			lblNumber.Text = myOv.Wording_WO_or_RO_Abbrev + ": " + myOv.WorkOrderNumber + (myOv.Quote_Number != "" ? "  (Quote " + myOv.Quote_Number + ")" : "");
 			lblCustomer.Text = "Customer: " + myOv.PrimaryCustomer;
 			lblAircraft.Text = myOv.Is_RepairOrder ? "" : "Aircraft: " + myOv.RegNumber + "  " + myOv.Get_Aircraft_YearMakeModel();
+			// a status no longer (or not yet) set up is still the order's own: the box lists it too
+			if (cmbStatus.FindStringExact(myOv.Status) < 0)
+				((DataTable)cmbStatus.DataSource).Rows.Add(new object[] { 0, myOv.Status, myOv.Status_Type });
 			cmbStatus.Text = myOv.Status;
 			cmdROInfo.Visible = myOv.Is_RepairOrder;
 			cmdConvertQuote.Visible = myOv.Is_Quote;

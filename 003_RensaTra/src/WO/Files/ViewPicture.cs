@@ -136,8 +136,9 @@ namespace RensaTra.WO.Files
                 int[] aInts = RensaTra.Controls.WindowSettings.GetWindowSettings_Lists(mySettings.dbString, mySettings.strUserName, this.Name);
                 this.Left = aInts[0];
                 this.Top = aInts[1];
-                this.Width = aInts[2];
-                this.Height = aInts[3];
+                // no bounds kept yet (zeros) is the form's minimum size, as Windows keeps it (Mono does not)
+                this.Width = Math.Max(aInts[2], this.MinimumSize.Width);
+                this.Height = Math.Max(aInts[3], this.MinimumSize.Height);
             }
 
             // Only the Open label follows the user's link colour setting.
@@ -156,7 +157,10 @@ namespace RensaTra.WO.Files
 
         private void ViewPicture_Load(object sender, System.EventArgs e)
 		{
-            
+            // The file name, caption and tool bar lie over the 128 px top splitter; Mono stacks the splitter's window
+            // above them, so each is brought in front again (in reverse, which keeps their order among the controls).
+            foreach (Control c in new Control[] { label1, lblFileName, label3, txtCaption, c1ToolBar5, lblOpen })
+                c.BringToFront();
 		}
 
         /// <summary>

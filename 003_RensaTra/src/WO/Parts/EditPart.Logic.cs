@@ -289,6 +289,7 @@ namespace RensaTra.WO.Parts
 					EBisLib.Records.MasterParts.Stock_SN.DeleteSerial(mySettings.dbString, sn.id);
 					myPart.SerialNumber_New = myPart.SerialNumber_New == "" ? sn.SerialNumber : myPart.SerialNumber_New + ", " + sn.SerialNumber;
 					myPart.QtyUsed = myPart.QtyUsed + 1;
+					myPart.Pull_StockQty = myPart.Pull_StockQty + 1;
 				}
 			}
 			else

@@ -874,6 +874,8 @@ namespace RensaTra.WO.Tools
 		{
 			try
 			{
+				// the tool shown keeps what was typed into it (its dates) before the new one is loaded
+				myTools.SaveInfo();
 				myTools.AddNew(id, lngEstID);
 			}
 			catch (Exception ex)

@@ -66,10 +66,11 @@ namespace EBisLib.Records.WO
 		}
 
 		#region Stock
-		/// <summary>The quantity of the part in stock at the location.</summary>
+		/// <summary>The quantity of the part in stock at the location (a serialized piece, MParts_Serial, is one).</summary>
 		public static double QtyInStock(string dbString, string LocationID, string PartNumber)
 		{
-			return WOData.Dbl(dbString, "SELECT isnull(sum(qty),0) FROM MParts_Stock WHERE part_number = @pn AND loc_id = @loc", "@pn", PartNumber, "@loc", LocationID);
+			return WOData.Dbl(dbString, "SELECT (SELECT isnull(sum(qty),0) FROM MParts_Stock WHERE part_number = @pn AND loc_id = @loc) + " +
+				"(SELECT count(*) FROM MParts_Serial WHERE part_number = @pn AND loc_id = @loc)", "@pn", PartNumber, "@loc", LocationID);
 		}
 
 		/// <summary>
@@ -209,6 +210,8 @@ namespace EBisLib.Records.WO
 		public string Added_Date { get { return Date_Read("added_by_date"); } }
 		public bool Warranty_Rejected { get { return Bool_Read("warr_rejected"); } }
 		public string Warranty_Notes { get { return String_Read("warr_notes"); } set { String_Write("warr_notes", value); } }
+		/// <summary>What was issued from stock and waits to be pulled and given to a technician.</summary>
+		public double Pull_StockQty { get { return Double_Read("pull_stock_qty"); } set { Double_Write("pull_stock_qty", value); } }
 		public string Pull_Info
 		{
 			get
