@@ -154,9 +154,9 @@ namespace RensaTra.WO
 		{
 			mflgLoading = true;
 			this.Text = myOv.Wording_WO_or_RO + ": " + myOv.WorkOrderNumber;
-			// Mono repaints an MDI child's title bar when its window style changes, not when its text does: the order now shown
+			// Mono repaints an MDI child's title bar when its border style is set, not when its text is: the order now shown
 			// (a quote made while a W/O is open comes into this window) gets its own title at once
-			if (IsMdiChild) { MaximizeBox = !MaximizeBox; MaximizeBox = !MaximizeBox; }
+			if (IsMdiChild) FormBorderStyle = FormBorderStyle;
 			lblNumber.Text = myOv.Wording_WO_or_RO_Abbrev + ": " + myOv.WorkOrderNumber + (myOv.Quote_Number != "" ? "  (Quote " + myOv.Quote_Number + ")" : "");
 			lblCustomer.Text = "Customer: " + myOv.PrimaryCustomer;
 			lblAircraft.Text = myOv.Is_RepairOrder ? "" : "Aircraft: " + myOv.RegNumber + "  " + myOv.Get_Aircraft_YearMakeModel();
