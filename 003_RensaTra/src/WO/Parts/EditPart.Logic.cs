@@ -290,6 +290,7 @@ namespace RensaTra.WO.Parts
 					myPart.SerialNumber_New = myPart.SerialNumber_New == "" ? sn.SerialNumber : myPart.SerialNumber_New + ", " + sn.SerialNumber;
 					myPart.QtyUsed = myPart.QtyUsed + 1;
 					EBisLib.Records.MasterParts.Usage.AddUsage(mySettings.dbString, myOv.LocationID, myPart.PartNumber, 1, mySettings.strUserName, "W/O " + myOv.WorkOrderNumber);
+					myPart.Pull_StockQty = myPart.Pull_StockQty + 1;
 				}
 			}
 			else
