@@ -31,14 +31,8 @@ namespace MasterPartsTests
 			l.Start();
 			int port = ((IPEndPoint)l.LocalEndpoint).Port;
 			l.Stop();
-			ProcessStartInfo psi = new ProcessStartInfo("dotnet", "\"" + Path.Combine(root, "stubs", "Obbero", "bin", "Debug", "Obbero.dll") + "\" --port " + port
+			obbero = StartupDb.Start("dotnet", "\"" + Path.Combine(root, "stubs", "Obbero", "bin", "Debug", "Obbero.dll") + "\" --port " + port
 				+ " --data \"" + Path.Combine(root, "tests", "MasterParts", "obbero.xml") + "\"");
-			psi.UseShellExecute = false;
-			psi.RedirectStandardOutput = true;
-			psi.RedirectStandardError = true;
-			obbero = Process.Start(psi);
-			obbero.BeginOutputReadLine();
-			obbero.BeginErrorReadLine();
 
 			LanraRel.Config.Obbero.SetCompanyID(Db.dbString, "L1", "C100");
 			Db.Exec("UPDATE Options SET obbero_url = 'http://127.0.0.1:" + port + "/' WHERE loc_id = 'L1'; IF @@ROWCOUNT = 0 INSERT INTO Options (loc_id, obbero_url) VALUES ('L1', 'http://127.0.0.1:" + port + "/')");
@@ -72,10 +66,12 @@ namespace MasterPartsTests
 		static void Click(object o, string handler) { o.GetType().GetMethod(handler, ANY).Invoke(o, new object[] { null, null }); }
 
 		// Runs the command while a timer answers, in order, the newest modal window still open: an answer returns
-		// false when the window is not the one it is for (yet). Keeps the texts of the message boxes answered.
+		// false when the window is not the one it is for (yet). Keeps the texts of the message boxes answered. A message
+		// box no answer is for fails the test at once with its text (it and the windows after it are closed).
 		static List<string> Answering(Action command, params Func<Form, bool>[] answers)
 		{
 			List<string> texts = new List<string>();
+			string unexpected = null;
 			int next = 0;
 			Timer t = new Timer();
 			t.Interval = 50;
@@ -83,13 +79,19 @@ namespace MasterPartsTests
 			{
 				Form top = null;
 				foreach (Form f in Application.OpenForms) if (f.Visible && f.Modal && f.DialogResult == DialogResult.None) top = f;
-				if (top == null || next >= answers.Length) return;
+				if (top == null) return;
 				FieldInfo fi = top.GetType().GetField("msgbox_text", ANY);
-				if (answers[next](top)) { next++; if (fi != null) texts.Add((string)fi.GetValue(top)); }
+				if (unexpected == null && next < answers.Length && answers[next](top)) { next++; if (fi != null) texts.Add((string)fi.GetValue(top)); }
+				else if (unexpected != null || top.GetType().Name == "MessageBoxForm")
+				{
+					if (unexpected == null) unexpected = fi != null ? (string)fi.GetValue(top) : top.Text;
+					top.DialogResult = DialogResult.Cancel;
+				}
 			};
 			t.Start();
 			try { command(); }
 			finally { t.Stop(); t.Dispose(); }
+			if (unexpected != null) Assert.Fail("An unexpected message box: " + unexpected);
 			return texts;
 		}
 

@@ -27,14 +27,8 @@ namespace MasterPartsTests
 			root = root ?? Environment.GetEnvironmentVariable("REPO_ROOT");
 			int port = FreePort(), closed = FreePort();
 			while (closed == port) closed = FreePort();
-			ProcessStartInfo psi = new ProcessStartInfo("dotnet", "\"" + Path.Combine(root, "stubs", "OutsideStock", "bin", "Debug", "OutsideStock.dll") + "\" --port " + port
+			Process stock = StartupTests.StartupDb.Start("dotnet", "\"" + Path.Combine(root, "stubs", "OutsideStock", "bin", "Debug", "OutsideStock.dll") + "\" --port " + port
 				+ " --data \"" + Path.Combine(root, "tests", "MasterParts", "outside_stock.xml") + "\"");
-			psi.UseShellExecute = false;
-			psi.RedirectStandardOutput = true;
-			psi.RedirectStandardError = true;
-			Process stock = Process.Start(psi);
-			stock.BeginOutputReadLine();
-			stock.BeginErrorReadLine();
 			RensaTra.mdiMain main = new RensaTra.mdiMain();
 			try
 			{

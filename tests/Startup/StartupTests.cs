@@ -59,15 +59,18 @@ namespace StartupTests
 			dbString = "Data Source=" + Server + ";Initial Catalog=" + catalog + ";User ID=" + user + ";Password=" + password;
 		}
 
-		static Process Start(string file, string args)
+		// A stand-in's output is read on threads of its own: Mono reads a stream for BeginOutputReadLine on a
+		// thread-pool thread that it holds until the process ends, and the code under test needs the pool
+		// (HttpWebRequest's GetResponse completes on it and times out where the pool has no thread free).
+		internal static Process Start(string file, string args)
 		{
 			ProcessStartInfo psi = new ProcessStartInfo(file, args);
 			psi.UseShellExecute = false;
 			psi.RedirectStandardOutput = true;
 			psi.RedirectStandardError = true;
 			Process p = Process.Start(psi);
-			p.BeginOutputReadLine();
-			p.BeginErrorReadLine();
+			foreach (StreamReader r in new[] { p.StandardOutput, p.StandardError })
+				new Thread(() => r.ReadToEnd()) { IsBackground = true }.Start();
 			return p;
 		}
 
