@@ -1,7 +1,8 @@
 #!/usr/bin/env bash
 # Builds every project of RensaTra.slnx, starts what the tests need on 127.0.0.1 (an FTP server;
-# later the SQL Server stand-in), runs tests/bin/Debug/Tests.dll under Mono with xunit.runner.console
-# and prints, as its last line, "tests: N passed, N failed". Exits non-zero when anything fails.
+# later the SQL Server stand-in), runs tests/bin/Debug/Tests.dll under Mono with xunit.runner.console,
+# one runner per folder of tests/ (a runner that aborts is run again once in a new one), sums their
+# results and prints, as its last line, "tests: N passed, N failed". Exits non-zero when anything fails.
 set -u
 cd "$(dirname "$0")"
 ROOT=$PWD
@@ -86,6 +87,10 @@ export FTP_TEST_HOST=127.0.0.1 FTP_TEST_PORT=$FTP_PORT FTP_TEST_USER=anonymous F
 # with Tests.dll's binding redirects as its config, so that the program folder the code reads its
 # files from is tests/bin/Debug. Screens under test may leave threads and forms behind; once the
 # results are written the run is stopped, and a run that hangs is stopped after TEST_TIMEOUT s.
+# The tests run in parts, one runner each: a part is a folder of tests/ and runs the namespaces its
+# files declare. A runner whose runtime aborts (a native crash, its text in the runner's output) or
+# that shows no progress for TEST_STALL s (600 by default) is stopped at once and its part is run
+# again in a new runner; when that one aborts too, the part's tests that did not pass count as failed.
 NUGET=${NUGET_PACKAGES:-$HOME/.nuget/packages}
 BIN=$ROOT/tests/bin/Debug
 cp "$NUGET"/xunit.runner.console/2.9.3/tools/net48/{xunit.console.exe,xunit.runner.utility.net452.dll,xunit.runner.reporters.net452.dll} "$BIN/"
@@ -95,21 +100,56 @@ cp "$BIN/Tests.dll.config" "$BIN/xunit.console.exe.config"
 mkdir -p "$HOME/Desktop"
 XVFB=()
 [ -z "${DISPLAY:-}" ] && XVFB=(xvfb-run -a)
-MONO_IOMAP=all setsid "${XVFB[@]}" mono "$BIN/xunit.console.exe" "$BIN/Tests.dll" -noshadow -parallel none -appdomains denied -verbose -xml "$RUN/results.xml" &
-RUNNER=$!
-LIMIT=$(( SECONDS + ${TEST_TIMEOUT:-2400} )); DONE=0
-while kill -0 "$RUNNER" 2>/dev/null && [ "$SECONDS" -lt "$LIMIT" ]; do
-    if [ -s "$RUN/results.xml" ]; then DONE=$((DONE + 1)); [ "$DONE" -gt 10 ] && break; fi
-    sleep 1
-done
-kill -- -"$RUNNER" 2>/dev/null; sleep 1; kill -9 -- -"$RUNNER" 2>/dev/null
-[ -s "$RUN/results.xml" ] || echo "the test run did not end within ${TEST_TIMEOUT:-2400} s" >&2
+LIMIT=$(( SECONDS + ${TEST_TIMEOUT:-2400} ))
+CRASH='double free|free\(\): |malloc\(\): |corrupted size|Native Crash Reporting|Got a SIG(ABRT|SEGV|BUS|ILL|FPE)|[0-9]+ Aborted'
 
-if [ ! -s "$RUN/results.xml" ]; then
+run_part() {  # run_part PART NAMESPACE...: one runner for the namespaces; 0 when it wrote $RUN/PART.xml
+    local part=$1 log="$RUN/$1.log" xml="$RUN/$1.xml" args=() ns runner tailer written=0 size=-1 seen=$SECONDS
+    shift
+    for ns in "$@"; do args+=(-namespace "$ns"); done
+    rm -f "$xml"
+    MONO_IOMAP=all setsid "${XVFB[@]}" mono "$BIN/xunit.console.exe" "$BIN/Tests.dll" -noshadow -parallel none -appdomains denied -verbose "${args[@]}" -xml "$xml" > "$log" 2>&1 &
+    runner=$!
+    tail -n +1 -f --pid="$runner" "$log" &
+    tailer=$!
+    while kill -0 "$runner" 2>/dev/null && [ "$SECONDS" -lt "$LIMIT" ]; do
+        if [ -s "$xml" ]; then written=$((written + 1)); [ "$written" -gt 10 ] && break; fi
+        if [ ! -s "$xml" ] && grep -qE "$CRASH" "$log"; then echo "the runner of $part aborted: $(grep -m1 -E "$CRASH" "$log")" >&2; break; fi
+        [ "$(stat -c %s "$log")" != "$size" ] && { size=$(stat -c %s "$log"); seen=$SECONDS; }
+        [ $((SECONDS - seen)) -ge "${TEST_STALL:-600}" ] && { echo "the runner of $part made no progress for ${TEST_STALL:-600} s" >&2; break; }
+        sleep 1
+    done
+    kill -- -"$runner" 2>/dev/null; sleep 1; kill -9 -- -"$runner" 2>/dev/null
+    wait "$runner" "$tailer" 2>/dev/null
+    grep -q '</assemblies>' "$xml" 2>/dev/null
+}
+
+sum() { grep -o "<assembly [^>]*" "$1" | grep -o " $2=\"[0-9]*\"" | grep -o "[0-9]*" | awk '{s+=$1} END {print s+0}'; }
+PASSED=0; FAILED=0; SEEN=" "
+for dir in tests/*/; do
+    part=$(basename "$dir")
+    case "$part" in bin|obj) continue ;; esac
+    NS=()
+    for ns in $(grep -rhoE '^\s*namespace\s+[A-Za-z0-9_.]+' --include=*.cs "$dir" | awk '{print $2}' | sort -u); do
+        case "$SEEN" in *" $ns "*) ;; *) NS+=("$ns"); SEEN="$SEEN$ns " ;; esac
+    done
+    TESTS=$(grep -rhE '^\s*\[(Fact|InlineData)\b' --include=*.cs "$dir" | wc -l)
+    [ ${#NS[@]} -gt 0 ] && [ "$TESTS" -gt 0 ] || continue
+    if [ "$SECONDS" -lt "$LIMIT" ] && { run_part "$part" "${NS[@]}" || { [ "$SECONDS" -lt "$LIMIT" ] && echo "running $part again in a new runner" >&2 && run_part "$part" "${NS[@]}"; }; }; then
+        PASSED=$(( PASSED + $(sum "$RUN/$part.xml" passed) ))
+        FAILED=$(( FAILED + $(sum "$RUN/$part.xml" failed) + $(sum "$RUN/$part.xml" errors) ))
+        continue
+    fi
+    # no results: what its last runner finished and passed counts, its other tests fail
+    [ "$SECONDS" -ge "$LIMIT" ] && echo "the test run did not end within ${TEST_TIMEOUT:-2400} s ($part)" >&2
+    OK=0
+    [ -f "$RUN/$part.log" ] && OK=$(( $(grep -c '\[FINISHED\]' "$RUN/$part.log") - $(grep -cE '\[(FAIL|SKIP)\]' "$RUN/$part.log") ))
+    PASSED=$(( PASSED + OK ))
+    FAILED=$(( FAILED + (TESTS > OK ? TESTS - OK : 1) ))
+done
+
+if [ $(( PASSED + FAILED )) -eq 0 ]; then
     echo "no test results" >&2
     finish 0 1
 fi
-sum() { grep -o "<assembly [^>]*" "$RUN/results.xml" | grep -o " $1=\"[0-9]*\"" | grep -o "[0-9]*" | awk '{s+=$1} END {print s+0}'; }
-PASSED=$(sum passed)
-FAILED=$(( $(sum failed) + $(sum errors) ))
 finish "$PASSED" "$FAILED"
