@@ -107,7 +107,7 @@ run_part() {  # run_part PART NAMESPACE...: one runner for the namespaces; 0 whe
     local part=$1 log="$RUN/$1.log" xml="$RUN/$1.xml" args=() ns runner tailer written=0 size=-1 seen=$SECONDS
     shift
     for ns in "$@"; do args+=(-namespace "$ns"); done
-    rm -f "$xml"
+    rm -f "$xml"; : > "$log"
     MONO_IOMAP=all setsid "${XVFB[@]}" mono "$BIN/xunit.console.exe" "$BIN/Tests.dll" -noshadow -parallel none -appdomains denied -verbose "${args[@]}" -xml "$xml" > "$log" 2>&1 &
     runner=$!
     tail -n +1 -f --pid="$runner" "$log" &
