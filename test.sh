@@ -98,8 +98,15 @@ cp "$BIN/Tests.dll.config" "$BIN/xunit.console.exe.config"
 # Mono's file dialog opens in the user's Desktop folder when it has no last folder that still exists, and
 # stops with an error box where there is none; the tests that pick files through it need the folder.
 mkdir -p "$HOME/Desktop"
-XVFB=()
-[ -z "${DISPLAY:-}" ] && XVFB=(xvfb-run -a)
+# Without a display the runners share one Xvfb, on a display number it picks itself (xvfb-run -a for
+# each runner could pick the number another program's Xvfb was just taking).
+if [ -z "${DISPLAY:-}" ]; then
+    Xvfb -displayfd 3 -screen 0 1280x1024x24 -nolisten tcp 3> "$RUN/display" > "$RUN/xvfb.out" 2>&1 &
+    PIDS+=($!)
+    for _ in $(seq 1 60); do [ -s "$RUN/display" ] && break; sleep 0.5; done
+    [ -s "$RUN/display" ] || { echo "Xvfb did not start" >&2; cat "$RUN/xvfb.out" >&2; finish 0 1; }
+    export DISPLAY=:$(head -1 "$RUN/display")
+fi
 LIMIT=$(( SECONDS + ${TEST_TIMEOUT:-2400} ))
 CRASH='double free|free\(\): |malloc\(\): |corrupted size|Native Crash Reporting|Got a SIG(ABRT|SEGV|BUS|ILL|FPE)|[0-9]+ Aborted'
 
@@ -108,7 +115,7 @@ run_part() {  # run_part PART NAMESPACE...: one runner for the namespaces; 0 whe
     shift
     for ns in "$@"; do args+=(-namespace "$ns"); done
     rm -f "$xml"; : > "$log"
-    MONO_IOMAP=all setsid "${XVFB[@]}" mono "$BIN/xunit.console.exe" "$BIN/Tests.dll" -noshadow -parallel none -appdomains denied -verbose "${args[@]}" -xml "$xml" > "$log" 2>&1 &
+    MONO_IOMAP=all setsid mono "$BIN/xunit.console.exe" "$BIN/Tests.dll" -noshadow -parallel none -appdomains denied -verbose "${args[@]}" -xml "$xml" > "$log" 2>&1 &
     runner=$!
     tail -n +1 -f --pid="$runner" "$log" &
     tailer=$!
