@@ -268,7 +268,7 @@ namespace IntegTests
 		public void Fuel_Invoice_GivesItsLinesAndTotals()
 		{
 			long cust = db.Exec("INSERT INTO Customers (name, city, inactive) VALUES ('Ramp Rat Flying', 'Enid', 0)");
-			long inv = db.Exec("INSERT INTO Fuel_Invoice (num, fid_customer, loc_id, company_name, status, taxable, tax_rate, tax_wording, prepaid_amount) VALUES (31, @c, 'Main', 'Shop', 'Processed', 1, 0.1, 'Sales Tax', 50)", "@c", cust);
+			long inv = db.Exec("INSERT INTO Fuel_Invoice (num, fid_customer, loc_id, company_name, status, taxable, tax_fuel, tax_rate, tax_wording, prepaid_amount) VALUES (31, @c, 'Main', 'Shop', 'Processed', 1, 1, 0.1, 'Sales Tax', 50)", "@c", cust);
 			db.Exec("INSERT INTO Fuel_Invoice_Items (fid, name, type, qty, retail, taxable) VALUES (@f, '100LL', 1, 40, 6, 1), (@f, 'Tie-down', 0, 1, 15, 0)", "@f", inv);
 			db.LogChange("fuel", inv.ToString(), "", "", 1, "Main", "Shop");
 
