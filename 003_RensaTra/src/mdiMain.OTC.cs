@@ -33,7 +33,7 @@ namespace RensaTra
 		private void CreateOTC(bool IsInvoice)
 		{
 			DataTable custs = Customer_OTC.ListOTCCustomers(mySettings.dbString);
-			string name = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen(IsInvoice ? "New OTC Invoice" : "New OTC Quote", "Please select the customer", "", false, custs, true);
+			string name = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen(IsInvoice ? "New OTC Invoice" : "New OTC Quote", "Please select the customer", "", false, custs, false);
 			if (name == "") return;
 			DataRow[] found = custs.Select("name = '" + name.Replace("'", "''") + "'");
 			if (found.Length == 0)

@@ -238,7 +238,7 @@ namespace RensaTra.OTC
 		private void lblChangeCustomer_Click(object sender, EventArgs e)
 		{
 			string name = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen("Change Customer", "Please select the customer", txtCustomerName.Text, true,
-				Customer_OTC.ListOTCCustomers(mySettings.dbString), true);
+				Customer_OTC.ListOTCCustomers(mySettings.dbString), false);
 			if (name == "" || name == txtCustomerName.Text) return;
 			foreach (DataRow r in Customer_OTC.ListOTCCustomers(mySettings.dbString).Rows)
 			{
@@ -253,6 +253,7 @@ namespace RensaTra.OTC
 					return;
 				}
 			}
+			MessageBox.Show(this, "The customer " + name + " has no OTC account.", "Customer Not Found", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 
 		private void c1GotoCust_Click(object sender, ClickEventArgs e)
@@ -553,11 +554,12 @@ namespace RensaTra.OTC
 		}
 
 		/// <summary>
-		/// The invoice or quote (its totals stored first), its packing slip or the quote as 007 prints it, in the layout for
-		/// a super long logo when the company's logo is one.
+		/// The invoice or quote (its customer's addresses and its totals stored first), its packing slip or the quote as 007
+		/// prints it, in the layout for a super long logo when the company's logo is one.
 		/// </summary>
 		private DataDynamics.ActiveReports.ActiveReport MakeReport(bool PackingSlip)
 		{
+			myOv.SetAddresses();
 			this.SaveInfo();
 			myOv.SaveTotals();
 			if (myOv.IsInvoice)

@@ -21,6 +21,9 @@ namespace EBisLib.Records.OTC
 		public double ShipOut_Cost { get { return Double_Read("ship_out_cost"); } set { Double_Write("ship_out_cost", value); } }
 		public string ShipTo { get { return String_Read("ship_to"); } set { String_Write("ship_to", value); } }
 		public string Ship_OtherAddress { get { return String_Read("ship_other"); } set { String_Write("ship_other", value); } }
+		/// <summary>The bill-to and ship-to addresses the invoice, its packing slip and the quote print (SetAddresses keeps them).</summary>
+		public string Ship_BillTo { get { return String_Read("ship_billto"); } set { String_Write("ship_billto", value); } }
+		public string Ship_ShipTo { get { return String_Read("ship_shipto"); } set { String_Write("ship_shipto", value); } }
 		public bool ExportLicenseRequired { get { return Bool_Read("export_license"); } set { Bool_Write("export_license", value); } }
 		/// <summary>The online parts store order the invoice was made for (0 for none).</summary>
 		public long PartsStore_Order_For_ID { get { return Long_Read("partsstore_order_id"); } }
@@ -29,6 +32,23 @@ namespace EBisLib.Records.OTC
 		public string CustomerName_Get
 		{
 			get { return EBisLib.Records.Customers.Customer.GetCustomerName_FromOTCId(Get_ConnectionString, CustomerID); }
+		}
+
+		/// <summary>
+		/// Keeps the customer's billing address as the bill-to, and as the ship-to the address ShipTo chooses: the
+		/// customer's shipping address, the other address typed (under the customer's name) or the billing address.
+		/// </summary>
+		public void SetAddresses()
+		{
+			EBisLib.Records.Customers.Customer c = new EBisLib.Records.Customers.Customer(Get_ConnectionString, "");
+			c.Load(CustomerName_Get);
+			if (c.DidFindRecord)
+			{
+				Ship_BillTo = CalvaTia.Formatting.Formatting.MakeFullAddressInfo(c.Name, c.Address, c.Address2, "", c.City, c.State, c.Zip, c.Country, c.Use_country);
+				Ship_ShipTo = ShipTo == "Shipping Address" ? CalvaTia.Formatting.Formatting.MakeFullAddressInfo(c.Name, c.Ship_address, c.Ship_address2, "", c.Ship_city, c.Ship_state, c.Ship_zip, c.Ship_country, c.Ship_use_country)
+					: ShipTo == "Other" ? c.Name + "\r\n" + Ship_OtherAddress : Ship_BillTo;
+			}
+			c.DisposeEverything();
 		}
 
 		/// <summary>The customer asks to be told of its notes, and has some.</summary>
