@@ -451,6 +451,7 @@ namespace DataDynamics.ActiveReports
 			float colWidth = (rpt.PrintWidth - detail.ColumnSpacing * (detail.ColumnCount - 1)) / detail.ColumnCount;
 			float h = MeasureSection(detail);
 			detail.OnBeforePrint();
+			h = ShiftBelowGrown(detail, h);
 			if (column == 0 && y + h > bodyBottom && pageHasBody) NewPage();
 			RenderSection(detail, left + column * (colWidth + detail.ColumnSpacing), y, h);
 			pageHasBody = true;
@@ -489,6 +490,42 @@ namespace DataDynamics.ActiveReports
 		}
 
 		readonly Dictionary<ARControl, float> heights = new Dictionary<ARControl, float>();
+		readonly Dictionary<ARControl, float> offsets = new Dictionary<ARControl, float>();
+
+		/// <summary>A control that grew shifts the controls below it down by its growth (after BeforePrint, which may
+		/// place controls anew); a growing section grows with them. Returns the section's height.</summary>
+		float ShiftBelowGrown(Section s, float h)
+		{
+			offsets.Clear();
+			List<ARControl> shown = new List<ARControl>();
+			bool grew = false;
+			foreach (ARControl c in s.Controls)
+			{
+				if (!c.Visible) continue;
+				shown.Add(c);
+				float ch;
+				if (heights.TryGetValue(c, out ch) && ch > c.Height + 0.001f) grew = true;
+			}
+			if (!grew) return h;
+			shown.Sort(delegate(ARControl a, ARControl b) { int t = a.Top.CompareTo(b.Top); return t != 0 ? t : a.Height.CompareTo(b.Height); });
+			foreach (ARControl d in shown)
+			{
+				float off = 0f;
+				foreach (ARControl c in shown)
+				{
+					if (c == d || c.Top + c.Height > d.Top + 0.001f) continue;
+					float ch, g;
+					if (!heights.TryGetValue(c, out ch)) ch = c.Height;
+					offsets.TryGetValue(c, out g);
+					off = Math.Max(off, g + Math.Max(0f, ch - c.Height));
+				}
+				offsets[d] = off;
+				float dh;
+				if (!heights.TryGetValue(d, out dh)) dh = d.Height;
+				if (s.CanGrow) h = Math.Max(h, d.Top + off + dh);
+			}
+			return h;
+		}
 
 		void RenderSection(Section s, float x, float top, float h)
 		{
@@ -498,9 +535,12 @@ namespace DataDynamics.ActiveReports
 				if (!c.Visible) continue;
 				float ch;
 				if (!heights.TryGetValue(c, out ch)) ch = c.Height;
-				c.Render(this, items, x, top, ch);
+				float off;
+				offsets.TryGetValue(c, out off);
+				c.Render(this, items, x, top + off, ch);
 			}
 			heights.Clear();
+			offsets.Clear();
 		}
 
 		/// <summary>Prints a page header or footer where the page stands.</summary>
@@ -511,6 +551,7 @@ namespace DataDynamics.ActiveReports
 			if (!s.Visible) return;
 			float h = MeasureSection(s);
 			s.OnBeforePrint();
+			h = ShiftBelowGrown(s, h);
 			RenderSection(s, left, y, h);
 			y += h;
 			s.OnAfterPrint();
@@ -530,6 +571,7 @@ namespace DataDynamics.ActiveReports
 			if (!s.Visible) return;
 			float h = MeasureSection(s);
 			s.OnBeforePrint();
+			h = ShiftBelowGrown(s, h);
 			if (!inline && y + h > bodyBottom && pageHasBody) NewPage();
 			RenderSection(s, left, y, h);
 			y += h;
