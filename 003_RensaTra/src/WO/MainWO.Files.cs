@@ -56,7 +56,7 @@ namespace RensaTra.WO
 				myFrm_Tools.Text = "Tools - " + myOv.Wording_WO_or_RO_Abbrev + ": " + myOv.WorkOrderNumber + ", Item " + myEst.ItemNumber;
 				myFrm_Tools.Show();
 			}
-			myFrm_Tools.LoadRecord(WO_Tools_ID);
+			LoadTool(WO_Tools_ID);
 			myFrm_Tools.Select();
 		}
 
@@ -64,9 +64,15 @@ namespace RensaTra.WO
 		private void myFrm_Tools_Update_ToolsList_AndLoadItem(long id)
 		{
 			LoadItemLists();
+			LoadTool(id);
+		}
+
+		/// <summary>EditTools shows the tool; it saves the one shown first, which reads the list anew: the list shows the tool, picked.</summary>
+		private void LoadTool(long id)
+		{
+			myFrm_Tools.LoadRecord(id);
 			int row = c1Tools.FindRow(id.ToString(), 1, 0, false, true, false);
 			if (row > 0) c1Tools.Row = row;
-			myFrm_Tools.LoadRecord(id);
 		}
 
 		/// <summary>EditTools steps through the item's tools: 1 first, 2 previous, 3 next, 4 last.</summary>
@@ -80,7 +86,7 @@ namespace RensaTra.WO
 			}
 			int row = Direction == 1 ? 1 : Direction == 4 ? last : Direction == 2 ? c1Tools.Row - 1 : c1Tools.Row + 1;
 			c1Tools.Row = Math.Max(1, Math.Min(last, row));
-			myFrm_Tools.LoadRecord(SelectedID(c1Tools));
+			LoadTool(SelectedID(c1Tools));
 		}
 		#endregion
 

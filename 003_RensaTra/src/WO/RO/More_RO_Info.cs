@@ -43,7 +43,8 @@ namespace RensaTra.WO.RO
 				this.Text = "More Info - R/O: " + ov.WorkOrderNumber;
 				AddField(UseEASA ? "EASA Form 1 Qty" : "8130-3 Qty", myRO.FAA8130_Qty, delegate(string v) { myRO.FAA8130_Qty = v; }, false, locked);
 				AddField("Ship To (Packing Slip)", myRO.Print_Address_ShipTo, delegate(string v) { myRO.Print_Address_ShipTo = v; }, true, locked);
-				AddField("Addresses Shown", myRO.Print_Address_ToDisplay, delegate(string v) { myRO.Print_Address_ToDisplay = v; }, false, locked);
+				AddChoice("Addresses Shown", myRO.Print_Address_ToDisplay, delegate(string v) { myRO.Print_Address_ToDisplay = v; }, locked,
+					"Only Billing Address", "Only Shipping Address", "Show Billing & Shipping");
 			}
 		}
 
@@ -93,6 +94,28 @@ namespace RensaTra.WO.RO
 			int row = this.tblFields.RowCount++;
 			this.tblFields.Controls.Add(lbl, 0, row);
 			this.tblFields.Controls.Add(txt, 1, row);
+		}
+
+		/// <summary>A drop-down list of the values the printout knows (a value not among them shows none picked).</summary>
+		private void AddChoice(string Caption, string Value, SetValue Setter, bool ReadOnly, params string[] Choices)
+		{
+			Label lbl = new Label();
+			lbl.Text = Caption;
+			lbl.AutoSize = true;
+			ComboBox cmb = new ComboBox();
+			cmb.DropDownStyle = ComboBoxStyle.DropDownList;
+			cmb.Items.AddRange(Choices);
+			cmb.SelectedItem = Value;
+			cmb.Enabled = !ReadOnly;
+			cmb.Dock = DockStyle.Fill;
+			cmb.SelectedIndexChanged += delegate(object sender, EventArgs e)
+			{
+				try { Setter(Convert.ToString(cmb.SelectedItem)); }
+				catch (Exception ex) { MessageBox.Show(this, ex.Message); }
+			};
+			int row = this.tblFields.RowCount++;
+			this.tblFields.Controls.Add(lbl, 0, row);
+			this.tblFields.Controls.Add(cmb, 1, row);
 		}
 
 		private void cmdClose_Click(object sender, EventArgs e)

@@ -576,10 +576,12 @@ namespace RensaTra.WO.Tools
 		#region "Load Code"
 		/// <summary>
 		/// Doesn't touch the controls itself; they are filled by LoadInfoToScreen when the record
-		/// raises Loaded_Record.
+		/// raises Loaded_Record. The tool shown keeps what was typed into it (its dates): it is
+		/// saved first, as New Tool does, which reads the owner's list anew.
 		/// </summary>
 		public void LoadRecord(long id)
 		{
+			myTools.SaveInfo();
 			myTools.Load(id);
 		}
 

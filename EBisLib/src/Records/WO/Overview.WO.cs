@@ -46,8 +46,9 @@ namespace EBisLib.Records.WO
 				"VALUES (@wo, @nnumber, @status, 'Open', @is_ro, @is_quote, @loc_id, @company, @cust, @rate, getdate(), getdate())",
 				"@wo", number, "@nnumber", IsRepairOrder ? "" : (RegNumber ?? ""), "@status", status, "@is_ro", IsRepairOrder, "@is_quote", IsQuote,
 				"@loc_id", LocationID, "@company", CompanyName, "@cust", PrimaryCustomer ?? "", "@rate", RateName ?? "");
+			// a new R/O's packing slip shows the billing and the shipping address
 			if (IsRepairOrder)
-				WOData.Exec(db, "INSERT INTO WO_RO_Info (fid, ro_type) VALUES (@fid, '')", "@fid", id);
+				WOData.Exec(db, "INSERT INTO WO_RO_Info (fid, ro_type, print_address_todisplay) VALUES (@fid, '', @show)", "@fid", id, "@show", "Show Billing & Shipping");
 			WOData.Exec(db, "UPDATE WO_Overview SET tax_rate = c.tax_rate FROM Counties c, Customers u WHERE WO_Overview.id = @id AND u.name = @cust AND u.county_always = 1 AND c.county = u.county",
 				"@id", id, "@cust", PrimaryCustomer ?? "");
 			// a taxable customer's order is taxable, on its labor and parts unless the aircraft is marked not to tax them
