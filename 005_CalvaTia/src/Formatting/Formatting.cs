@@ -158,7 +158,7 @@ namespace CalvaTia.Formatting
 				retCityStateZipLine = AddToLine(retCityStateZipLine, City, " ");
 				if (State != "")
 				{
-					retCityStateZipLine = AddToLine(retCityStateZipLine, " ");
+					retCityStateZipLine = AddToLine(retCityStateZipLine, State, " ");
 				}
 				if (UseCountry && Country!="")
 				{

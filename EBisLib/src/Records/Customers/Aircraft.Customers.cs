@@ -116,10 +116,16 @@ namespace EBisLib.Records.Customers
 				"SELECT nnumber FROM Aircraft WHERE eng_type = 'Helicopter' ORDER BY nnumber");
 		}
 
-		/// <summary>Whether "Use Engine" is checked in the aircraft's current maintenance record (true when it has none).</summary>
+		/// <summary>
+		/// Whether "Use Engine" is checked in the aircraft's current maintenance record (true when it has none): for a turbine,
+		/// turboprop or jet, one of the Engine tab's "Use Engine" boxes (trb_engN_use); a piston aircraft's tab has none.
+		/// </summary>
 		public static bool IsEngineChecked(string dbString, string RegNumber)
 		{
-			object o = WOData.Scalar(dbString, "SELECT TOP 1 use_engine FROM Aircraft_Maint WHERE nnumber = @n AND is_wo = 0", "@n", RegNumber ?? "");
+			MaintenanceType type = TypeOfEngine_Enum(dbString, RegNumber);
+			bool turbine = type == MaintenanceType.Turbine || type == MaintenanceType.Turboprop || type == MaintenanceType.Jet_Maintenance;
+			object o = WOData.Scalar(dbString, "SELECT TOP 1 " + (turbine ? "CASE WHEN trb_eng1_use = 1 OR trb_eng2_use = 1 OR trb_eng3_use = 1 THEN 1 ELSE 0 END" : "use_engine") +
+				" FROM Aircraft_Maint WHERE nnumber = @n AND is_wo = 0", "@n", RegNumber ?? "");
 			return o == null || Convert.ToBoolean(o);
 		}
 		#endregion

@@ -22,10 +22,10 @@ namespace EBisLib.Records.WO
 			WOData.Exec(dbString, "DELETE FROM WO_OutsideRepair WHERE id = @id", "@id", ID);
 		}
 
-		/// <summary>The outside repairs of the item: id, vendor, descrip, labor_charge, parts_charge, labor_cost, invoice.</summary>
+		/// <summary>The outside repairs of the item: id, vendor, descrip, labor_charge, parts_charge, cost (labor and parts), invoice.</summary>
 		public static DataTable ListForItem(string dbString, long WO_Estimate_ID)
 		{
-			return WOData.Table(dbString, "SELECT id, vendor, descrip, labor_charge, parts_charge, labor_cost, invoice FROM WO_OutsideRepair WHERE fid = @fid ORDER BY id", "@fid", WO_Estimate_ID);
+			return WOData.Table(dbString, "SELECT id, vendor, descrip, labor_charge, parts_charge, labor_cost + parts_cost as cost, invoice FROM WO_OutsideRepair WHERE fid = @fid ORDER BY id", "@fid", WO_Estimate_ID);
 		}
 
 		/// <summary>
