@@ -62,6 +62,18 @@ namespace RensaTra.Config
 			MessageBox.Show("The Inspector Code has been updated successfully.");
 		}
 
+		/// <summary>The technician's grouping, by which the Technician Grouping printout of the W/O &amp; R/O totals adds up hours.</summary>
+		private void cmdUsers_Grouping_Click(object sender, System.EventArgs e)
+		{
+			string strGroup = ObreRa.MultiUse.EnterName.ShowScreen("Enter Technician Grouping", "Technician Grouping", myUsers.Grouping, true, false, "&Save", false);
+			this.RefreshScreen();
+			if (strGroup == "")
+				return;
+			myUsers.Grouping = strGroup;
+			myUsers.SaveInfo();
+			MessageBox.Show("The Technician Grouping has been updated successfully.");
+		}
+
 		private void c1Users_TClockOffset_ValueChanged(object sender, System.EventArgs e)
 		{
 			if ( mflgLoading != true )

@@ -48,6 +48,7 @@ namespace RensaTra.Config
 		private C1.Win.C1Input.C1TextBox c1Users_TClockStart;
 		private Button cmdUsers_AddTClockCode;
 		private Button cmdUsers_InspectCode;
+		private Button cmdUsers_Grouping;
 		private Button cmdLimitedSignoffs;
 		private Button cmdUser_Media;
 		private TabPage tbScheduler;
@@ -193,6 +194,10 @@ namespace RensaTra.Config
 			this.cmdUsers_InspectCode.Name = "cmdUsers_InspectCode";
 			this.cmdUsers_InspectCode.Text = "Inspector Code...";
 			AddRow(this.pnl_tbUsers_More, null, "", this.cmdUsers_InspectCode);
+			this.cmdUsers_Grouping = new Button();
+			this.cmdUsers_Grouping.Name = "cmdUsers_Grouping";
+			this.cmdUsers_Grouping.Text = "Technician Grouping...";
+			AddRow(this.pnl_tbUsers_More, null, "", this.cmdUsers_Grouping);
 			this.cmdLimitedSignoffs = new Button();
 			this.cmdLimitedSignoffs.Name = "cmdLimitedSignoffs";
 			this.cmdLimitedSignoffs.Text = "Limited Sign-offs...";
@@ -467,6 +472,7 @@ namespace RensaTra.Config
 			this.c1Users_TClockStart.ValueChanged += new EventHandler(this.c1Users_TClockStart_ValueChanged);
 			this.cmdUsers_AddTClockCode.Click += new EventHandler(this.cmdUsers_AddTClockCode_Click);
 			this.cmdUsers_InspectCode.Click += new EventHandler(this.cmdUsers_InspectCode_Click);
+			this.cmdUsers_Grouping.Click += new EventHandler(this.cmdUsers_Grouping_Click);
 			this.cmdLimitedSignoffs.Click += new EventHandler(this.cmdLimitedSignoffs_Click);
 			this.cmdUser_Media.Click += new EventHandler(this.cmdUser_Media_Click);
 			this.txtSchedGroups.TextChanged += new EventHandler(this.txtSchedGroups_TextChanged);

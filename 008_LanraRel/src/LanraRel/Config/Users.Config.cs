@@ -122,6 +122,8 @@ namespace LanraRel.Config
 		public string TimeClock_Code { get { return U_String("timeclock_code"); } set { U_Set("timeclock_code", value); } }
 		/// <summary>The code the inspector signs off compliance inspections with (Users.inspect_password).</summary>
 		public string Inspect_Password { get { return U_String("inspect_password"); } set { U_Set("inspect_password", value); } }
+		/// <summary>The technician's grouping, which the W/O &amp; R/O totals' Technician Grouping printout adds hours by (Users.grouping).</summary>
+		public string Grouping { get { return U_String("grouping"); } set { U_Set("grouping", value); } }
 		public int TimeClock_HourOffset { get { return U_Int("timeclock_offset"); } set { U_Set("timeclock_offset", value); } }
 		public string TimeClock_StartOf24HourPeriod { get { return U_String("timeclock_start24"); } set { U_Set("timeclock_start24", value); } }
 		public string Name_First { get { return U_String("name_first"); } set { U_Set("name_first", value); } }

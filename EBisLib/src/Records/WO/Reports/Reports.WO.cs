@@ -357,12 +357,12 @@ namespace EBisLib.Records.WO.Reports
 				"WHERE e.fid = @wo GROUP BY e.item_num, e.discrep, e.est_hours HAVING sum(v.time_hours) > e.est_hours ORDER BY e.item_num", "@wo", WO_ID);
 		}
 
-		/// <summary>The technicians on each item: item_num, discrep, caction, tech, inspect_by.</summary>
+		/// <summary>The technicians on each item with their hours on it (the hours of their labor lines, where the timers add theirs): item_num, discrep, caction, tech, hours, inspect_by.</summary>
 		public static DataTable TimeReport_Tech(string dbString, long WO_ID)
 		{
 			return WOData.Table(dbString,
-				"SELECT DISTINCT e.item_num, e.discrep, e.caction, v.tech, isnull((SELECT TOP 1 s.inspect_by FROM WO_Signoffs_ForWO s WHERE s.fid = e.id),'') as inspect_by " +
-				"FROM WO_Service v JOIN WO_Estimate e ON e.id = v.fid WHERE e.fid = @wo ORDER BY e.item_num, v.tech", "@wo", WO_ID);
+				"SELECT e.item_num, e.discrep, e.caction, v.tech, v.hours, isnull((SELECT TOP 1 s.inspect_by FROM WO_Signoffs_ForWO s WHERE s.fid = e.id),'') as inspect_by " +
+				"FROM (SELECT fid, tech, sum(time_hours) as hours FROM WO_Service GROUP BY fid, tech) v JOIN WO_Estimate e ON e.id = v.fid WHERE e.fid = @wo ORDER BY e.item_num, v.tech", "@wo", WO_ID);
 		}
 
 		/// <summary>What each technician's hours cost: tech, reg_hrs, reg_cost_hr, reg_cost_total, ot_hrs, ot_cost_hr, ot_cost_total, total_cost.</summary>
