@@ -559,7 +559,10 @@ namespace C1.Win.C1Command
 		private readonly ToolBarBorder border = new ToolBarBorder();
 		private int minButtonSize;
 
-		public C1ToolBar() : base(new ToolStrip()) { Height = 25; }
+		public C1ToolBar() : base(new ToolStrip()) { Height = 25; AutoSize = true; }
+
+		/// <summary>As wide as its buttons (AutoSize, as the toolbar is unless set off).</summary>
+		public override Size GetPreferredSize(Size proposedSize) { return new Size(strip.PreferredSize.Width, Height); }
 
 		public ToolBarBorder Border { get { return border; } }
 

@@ -410,7 +410,8 @@ namespace RensaTra.MasterParts
                     // Mono redraws an MDI child's title bar only when the window is resized or activated
                     if (IsMdiChild && Visible && WindowState == FormWindowState.Normal) { Size size = Size; Width = size.Width + 1; Size = size; }
                     txtDescription.Text = myGeneral.Description;
-                    cmbPartClass.Text = myGeneral.PartClass;
+                    // the part's own class, none where it has none (Mono's box keeps its choice for a text not in its list)
+                    cmbPartClass.SelectedIndex = cmbPartClass.FindStringExact(myGeneral.PartClass);
                     SetPartClassColor();
                     txtManufPartNum.Text = myGeneral.Manufacturer_PartNumber;
                     myGeneral.Log_ToStockAdjustment = mySettings.MParts_IsStockAdjustMode;
