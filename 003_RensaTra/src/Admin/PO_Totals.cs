@@ -959,11 +959,11 @@ namespace RensaTra.Admin
 		{
 			System.Collections.ArrayList objList = new ArrayList();
 			objList = EBisLib.Customize.Reports.ListAllReports.ListReports(mySettings.dbString, EBisLib.Records.EBis_Sections.POTotals);
-			objList.InsertRange(0, new string[] { "Outstanding Parts (By Vendor)", "Outstanding Parts (By Destination)", "Outstanding Service (By Destination)", "Open Ordered P/Os", "Receiving History" });
+			objList.InsertRange(0, new string[] { "Outstanding Parts (By Vendor)", "Outstanding Parts (By Destination)", "Outstanding Parts (By Part Number)", "Outstanding Service (By Destination)", "Open Ordered P/Os", "Receiving History" });
 			string strPrintout = RensaTra.MultiUse.SelectPrintout.ShowSelectPrintout(objList);
 			if(strPrintout == "Receiving History")
 				PrintReceivingHistory(PrintDirectly);
-			else if(objList.IndexOf(strPrintout) >= 0 && objList.IndexOf(strPrintout) < 4)
+			else if(objList.IndexOf(strPrintout) >= 0 && objList.IndexOf(strPrintout) < 5)
 				PrintPOList(PrintDirectly, strPrintout);
 			else if(strPrintout != "")
 			{
@@ -986,7 +986,7 @@ namespace RensaTra.Admin
 
 		/// <summary>
 		/// The location's P/O lists: the parts still to arrive by vendor (the specific vendor only, when one is
-		/// entered) or by destination, the service items by destination, and the P/Os ordered.
+		/// entered), by destination or by part number, the service items by destination, and the P/Os ordered.
 		/// </summary>
 		private void PrintPOList(bool PrintDirectly, string ReportName)
 		{
@@ -996,6 +996,8 @@ namespace RensaTra.Admin
 				report = new RendaFen.PO.Parts.Outstanding_ByVendor(objInfo, mySettings.UseGrayOnPrintouts, c1Vendor.Text);
 			else if(ReportName == "Outstanding Parts (By Destination)")
 				report = new RendaFen.PO.Parts.Outstanding_ByDestination(objInfo, mySettings.UseGrayOnPrintouts);
+			else if(ReportName == "Outstanding Parts (By Part Number)")
+				report = new RendaFen.PO.Parts.Outstanding_ByPartNumber(objInfo, mySettings.UseGrayOnPrintouts);
 			else if(ReportName == "Outstanding Service (By Destination)")
 				report = new RendaFen.PO.Service.Outstanding_ByDestination_S(objInfo, mySettings.UseGrayOnPrintouts);
 			else

@@ -48,7 +48,7 @@ namespace EBisLib.Records.MasterParts.Reports
 	
 		/// <summary>
 		/// The physical inventory sheet of a location: each stock row of the shop and each serialized piece (qty 1) with its part:
-		/// part_number, descrip, class, supplier, unit_measure, total_stock (the part's), retail, cost, qty, lot, inspect_po,
+		/// part_number, descrip, class, supplier, unit_measure, total_stock (the part's), retail (the part's on a stock row, a piece's own price), cost, qty, lot, inspect_po,
 		/// shelf_life, condition, serial, location, general_location; by part number.
 		/// </summary>
 		public static DataTable PhysicalInventory(string ConnectionString, string LocationID)
@@ -58,7 +58,7 @@ namespace EBisLib.Records.MasterParts.Reports
 			string part = "isnull(m.descrip,'') as descrip, isnull(m.class,'') as class, isnull(m.supplier,'') as supplier, isnull(m.unit_measure,'') as unit_measure, 0.0 as total_stock, ";
 			string loc = "isnull((SELECT TOP 1 l.general_location FROM MParts_PerLoc l WHERE l.part_number = m.part_number AND l.loc_id = @loc_id),'') as general_location ";
 			DataTable dt = CalvaTia.Data.AccessSP.Manual_Query_DataSet(ConnectionString,
-				"SELECT s.part_number, " + part + "s.retail, s.cost, s.qty, isnull(s.lot,'') as lot, isnull(s.inspect_po,'') as inspect_po, isnull(s.shelf_life,'') as shelf_life, "
+				"SELECT s.part_number, " + part + "isnull(m.general_retail,0) as retail, s.cost, s.qty, isnull(s.lot,'') as lot, isnull(s.inspect_po,'') as inspect_po, isnull(s.shelf_life,'') as shelf_life, "
 				+ "isnull(s.condition,'') as condition, '' as serial, isnull(s.location,'') as location, " + loc
 				+ "FROM MParts_Stock s LEFT JOIN MParts m ON m.part_number = s.part_number WHERE s.loc_id = @loc_id AND s.cust_id = 'Stock' AND s.qty <> 0 "
 				+ "UNION ALL SELECT r.part_number, " + part + "r.price as retail, r.cost, 1.0 as qty, '' as lot, '' as inspect_po, '' as shelf_life, "

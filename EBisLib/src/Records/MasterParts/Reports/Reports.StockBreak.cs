@@ -23,15 +23,19 @@ namespace EBisLib.Records.MasterParts.Reports
 
 		/// <summary>
 		/// The location's parts whose stock is under their minimum level, as the order for stock (RendaFen.MasterParts.OrderForStock) reads them:
-		/// part_number, descrip, qty (in stock), min_level, max_level, min_order, max_order, min_price (the part's cost), po_vendor (its reorder vendor).
+		/// part_number, descrip, qty (in stock), min_level, max_level, min_order, max_order, min_price and po_vendor: the cheapest of the part's
+		/// vendor prices and its vendor, else (or where the location's options show the preferred vendor) the part's cost and its reorder vendor.
 		/// </summary>
 		public static DataTable OrderForStock(string ConnectionString, string LocationID)
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			cmd.Parameters.AddWithValue("@cheapest", LanraRel.Config.Options.MParts__ShowPreferredVendorOnOrderForStock(ConnectionString, LocationID) ? 0 : 1);
+			string vp = "FROM MParts_VendorPricing v WHERE v.part_number = m.part_number AND @cheapest = 1";
 			return CalvaTia.Data.AccessSP.Manual_Query_DataSet(ConnectionString,
 				"SELECT part_number, descrip, qty, min_level, max_level, min_order, max_order, min_price, po_vendor FROM ("
-				+ "SELECT m.part_number, isnull(m.descrip,'') as descrip, p.min_level, p.max_level, p.min_order, p.max_order, m.general_cost as min_price, isnull(p.reorder_vendor,'') as po_vendor, "
+				+ "SELECT m.part_number, isnull(m.descrip,'') as descrip, p.min_level, p.max_level, p.min_order, p.max_order, isnull((SELECT MIN(v.price) " + vp + "), m.general_cost) as min_price, "
+				+ "isnull((SELECT TOP 1 v.vendor " + vp + " ORDER BY v.price, v.id), isnull(p.reorder_vendor,'')) as po_vendor, "
 				+ "isnull((SELECT SUM(s.qty) FROM MParts_Stock s WHERE s.part_number = m.part_number AND s.loc_id = @loc_id AND s.cust_id = 'Stock'),0) "
 				+ "+ (SELECT COUNT(*) FROM MParts_Serial r WHERE r.part_number = m.part_number AND r.loc_id = @loc_id AND r.cust_id = 'Stock') as qty "
 				+ "FROM MParts m JOIN MParts_PerLoc p ON p.part_number = m.part_number AND p.loc_id = @loc_id) x WHERE qty < min_level ORDER BY part_number", cmd).Tables[0];
