@@ -8,7 +8,8 @@ namespace MasterPartsTests
 {
 	public partial class MasterPartsTests
 	{
-		// Add Stock writes no retail on the stock row: both physical inventory sheets print the part's retail and its total.
+		// Add Stock writes no retail on the stock row: both physical inventory sheets and the cost and retail break down print
+		// the part's retail and its total.
 		[Fact]
 		public void MasterParts_PhysicalInventory_OfAddedStock_PrintsThePartsRetail()
 		{
@@ -34,6 +35,8 @@ namespace MasterPartsTests
 				string[] byLocation = TakePreview();
 				Assert.Contains((2 * 41.25).ToString("c"), byLocation[1]);
 				Assert.Contains((2 * 6.5).ToString("c"), byLocation[1]);
+				RunAnswering(() => Click(mp, "Preview_Click"), ChooseReport("Cost and Retail (Break Down)"));
+				Assert.Contains((2 * 41.25).ToString("n"), TakePreview()[1]);
 			}
 			finally
 			{

@@ -14,7 +14,7 @@ namespace EBisLib.Records.MasterParts.Reports
 	{
 		/// <summary>
 		/// Every stock row of the location (customer-owned stock too with IncludeCustomerStock), with its part:
-		/// part_number, descrip, unit_measure, general_location, location, inspect_po, qty, cost, retail,
+		/// part_number, descrip, unit_measure, general_location, location, inspect_po, qty, cost, retail (the part's),
 		/// total_cost, total_retail; by part number.
 		/// </summary>
 		public static DataTable MParts_Breakdown_AllItems(string ConnectionString, string LocationID, bool IncludeCustomerStock)
@@ -24,7 +24,7 @@ namespace EBisLib.Records.MasterParts.Reports
 			return CalvaTia.Data.AccessSP.Manual_Query_DataSet(ConnectionString,
 				"SELECT s.part_number, isnull(m.descrip,'') as descrip, isnull(m.unit_measure,'') as unit_measure, " +
 				"isnull((SELECT TOP 1 l.general_location FROM MParts_PerLoc l WHERE l.part_number = s.part_number AND l.loc_id = s.loc_id),'') as general_location, " +
-				"isnull(s.location,'') as location, isnull(s.inspect_po,'') as inspect_po, s.qty, s.cost, s.retail, s.qty * s.cost as total_cost, s.qty * s.retail as total_retail " +
+				"isnull(s.location,'') as location, isnull(s.inspect_po,'') as inspect_po, s.qty, s.cost, isnull(m.general_retail,0) as retail, s.qty * s.cost as total_cost, s.qty * isnull(m.general_retail,0) as total_retail " +
 				"FROM MParts_Stock s LEFT JOIN MParts m ON m.part_number = s.part_number WHERE s.loc_id = @loc_id AND s.qty <> 0" +
 				(IncludeCustomerStock ? "" : " AND s.cust_id = 'Stock'") + " ORDER BY s.part_number, s.location", cmd).Tables[0];
 		}

@@ -7,15 +7,15 @@ namespace EBisLib.Records.MasterParts.Reports
 	{
 		/// <summary>
 		/// The location's stock row by row (a serialized piece a row) as the cost and retail break down (RendaFen.MasterParts.CostAndRetail_Break)
-		/// reads it: part_number, descrip, class, supplier, qty, cost, retail, location, lot, inspect_po, serial, total_cost, total_retail.
+		/// reads it: part_number, descrip, class, supplier, qty, cost, retail (the part's on a stock row, a piece's own price), location, lot, inspect_po, serial, total_cost, total_retail.
 		/// </summary>
 		public static DataTable CostAndRetail_Break(string ConnectionString, string LocationID)
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
 			return CalvaTia.Data.AccessSP.Manual_Query_DataSet(ConnectionString,
-				"SELECT s.part_number, isnull(m.descrip,'') as descrip, isnull(m.class,'') as class, isnull(m.supplier,'') as supplier, s.qty, s.cost, s.retail, "
-				+ "isnull(s.location,'') as location, isnull(s.lot,'') as lot, isnull(s.inspect_po,'') as inspect_po, '' as serial, s.qty * s.cost as total_cost, s.qty * s.retail as total_retail "
+				"SELECT s.part_number, isnull(m.descrip,'') as descrip, isnull(m.class,'') as class, isnull(m.supplier,'') as supplier, s.qty, s.cost, isnull(m.general_retail,0) as retail, "
+				+ "isnull(s.location,'') as location, isnull(s.lot,'') as lot, isnull(s.inspect_po,'') as inspect_po, '' as serial, s.qty * s.cost as total_cost, s.qty * isnull(m.general_retail,0) as total_retail "
 				+ "FROM MParts_Stock s LEFT JOIN MParts m ON m.part_number = s.part_number WHERE s.loc_id = @loc_id AND s.cust_id = 'Stock' AND s.qty <> 0 "
 				+ "UNION ALL SELECT r.part_number, isnull(m.descrip,''), isnull(m.class,''), isnull(m.supplier,''), 1, r.cost, r.price, '', '', '', isnull(r.serial,''), r.cost, r.price "
 				+ "FROM MParts_Serial r LEFT JOIN MParts m ON m.part_number = r.part_number WHERE r.loc_id = @loc_id AND r.cust_id = 'Stock' ORDER BY 1", cmd).Tables[0];
