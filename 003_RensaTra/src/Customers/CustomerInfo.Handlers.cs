@@ -38,7 +38,8 @@ namespace RensaTra.Customers
 		private Fuel_Discounts myFuelDisc;
 		private RensaTra.Files.Media myMedia;
 		private RensaTra.Files.Media myMediaCust;
-		private ComplianceReports_LastSettings lastComplianceSettings;
+		/// <summary>The last compliance report asked for (aircraft, report, sort), offered first the next time.</summary>
+		private static ComplianceReports_LastSettings lastComplianceSettings;
 		private EBisLib.Records.Customers.Reports.strUpcoming_Maintenance_All lastUpcomingSettings;
 
 		/// <summary>Opens a work order (by id) from the aircraft's history.</summary>
@@ -474,12 +475,32 @@ namespace RensaTra.Customers
 					case "Compliance Reports":
 						string reg = myACRec.DidFindRecord ? myACRec.RegistrationNumber : "";
 						if (reg == "")
-							reg = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen("Compliance Reports", "Registration Number", "", false, Aircraft.List_RegNumbers_And_Info(mySettings.dbString), true);
+							reg = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen("Compliance Reports", "Registration Number", lastComplianceSettings.RegNumber ?? "", true, Aircraft.List_RegNumbers_And_Info(mySettings.dbString), true);
 						RefreshScreen();
 						if (reg == "")
 							break;
+						// which printout (inspections, airframe or engine items) and its sort, the last ones offered first
+						string report = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen("Compliance Reports", "Report", lastComplianceSettings.Report ?? "Inspections", true,
+							CalvaTia.Data.MakeTableFromArrayList.MakeTable(new System.Collections.ArrayList(new string[] { "Inspections", "Airframe", "Engine" })), true);
+						RefreshScreen();
+						if (report == "")
+							break;
+						System.Collections.ArrayList sorts = new System.Collections.ArrayList(report == "Airframe" ? new string[] { "Type", "Hours Due" } : new string[] { "Type", "Hours Due", "Date Due", "Cycles Due" });
+						string sort = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen("Compliance Reports", "Sort By", sorts.Contains(lastComplianceSettings.SortBy) ? lastComplianceSettings.SortBy : "Type", true,
+							CalvaTia.Data.MakeTableFromArrayList.MakeTable(sorts), true);
+						RefreshScreen();
+						if (sort == "")
+							break;
+						lastComplianceSettings.RegNumber = reg;
+						lastComplianceSettings.Report = report;
+						lastComplianceSettings.SortBy = sort;
 						rptInfo.ReportName = "Compliance Items: " + reg;
-						rpt = new RendaFen.Customers.Compliance_Inspection(rptInfo, EBisLib.Records.Customers.Compliance.Inspection.Report_Inspections(mySettings.dbString, reg), mySettings.UseGrayOnPrintouts, false, false, false);
+						if (report == "Airframe")
+							rpt = new RendaFen.Customers.Compliance_Airframe(rptInfo, EBisLib.Records.Customers.Compliance.Inspection.Report_Items(mySettings.dbString, reg, 1), mySettings.UseGrayOnPrintouts, sort == "Hours Due");
+						else if (report == "Engine")
+							rpt = new RendaFen.Customers.Compliance_Engine(rptInfo, EBisLib.Records.Customers.Compliance.Inspection.Report_Items(mySettings.dbString, reg, 2), mySettings.UseGrayOnPrintouts, sort == "Hours Due", sort == "Cycles Due", sort == "Date Due");
+						else
+							rpt = new RendaFen.Customers.Compliance_Inspection(rptInfo, EBisLib.Records.Customers.Compliance.Inspection.Report_Inspections(mySettings.dbString, reg), mySettings.UseGrayOnPrintouts, sort == "Hours Due", sort == "Date Due", sort == "Cycles Due");
 						break;
 					case "Aircraft Record":
 						if (!myACRec.DidFindRecord || myACRec.RegistrationNumber == "")

@@ -237,5 +237,29 @@ namespace EBisLib.Records.Customers.Compliance
 			ds.Tables.Add(items);
 			return ds;
 		}
+
+		/// <summary>
+		/// The airframe (Type 1) or engine (Type 2) report of an aircraft from the catalog's Compliance_Airframe_Report or
+		/// Compliance_Engine_Report: table 0 the aircraft, table 1 its items, with each item's notes and inactive added.
+		/// </summary>
+		public static DataSet Report_Items(string dbString, string RegNumber, int Type)
+		{
+			Recalculate(dbString, RegNumber);
+			// the procedures read the aircraft's current times (Aircraft_Maint, is_wo 0): an aircraft never given times gets its record, as saving them would
+			if (!WOData.Exists(dbString, "SELECT id FROM Aircraft_Maint WHERE nnumber = @n AND is_wo = 0", "@n", RegNumber ?? ""))
+				WOData.Exec(dbString, "INSERT INTO Aircraft_Maint (nnumber, is_wo, wo_id) VALUES (@n, 0, 0)", "@n", RegNumber ?? "");
+			DataSet ds = WOData.Set(dbString, "exec " + Table(Type) + "_Report @nnumber", "@nnumber", RegNumber ?? "");
+			DataTable more = WOData.Table(dbString, "SELECT c.id, c.notes, c.inactive FROM " + Table(Type) + " c, Aircraft a WHERE a.id = c.f_id AND a.nnumber = @n", "@n", RegNumber ?? "");
+			more.PrimaryKey = new DataColumn[] { more.Columns["id"] };
+			ds.Tables[1].Columns.Add("notes", typeof(string));
+			ds.Tables[1].Columns.Add("inactive", typeof(bool));
+			foreach (DataRow r in ds.Tables[1].Rows)
+			{
+				DataRow m = more.Rows.Find(r["id"]);
+				r["notes"] = m["notes"];
+				r["inactive"] = m["inactive"];
+			}
+			return ds;
+		}
 	}
 }
