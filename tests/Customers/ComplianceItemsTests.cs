@@ -44,6 +44,7 @@ namespace CustomersTests
 				Get<TextBox>(c, "txtA_Name").Text = "Vacuum pump";
 				Get<C1.Win.C1Input.C1NumericEdit>(c, "c1A_Limit").Value = 500.0;
 				Get<C1.Win.C1Input.C1NumericEdit>(c, "c1A_ACTTAtInstall").Value = 900.0;
+				Get<Control>(c, "txtA_Notes").Text = "Dry pump";
 				Call(c, "cmdA_Update_Click", null, null);
 				Assert.Equal("1400.0", Get<TextBox>(c, "txtA_DueNextACTT").Text);
 
@@ -63,6 +64,7 @@ namespace CustomersTests
 
 			// the airframe's trigger keeps when the part falls due at airframe time: 900 + 500
 			Assert.Equal(1400, db.Count("SELECT due_next_acttcalc_willbe FROM Compliance_Airframe WHERE f_id = " + ac));
+			Assert.Equal(1, db.Count("SELECT COUNT(*) FROM Compliance_Airframe WHERE notes = 'Dry pump' AND f_id = " + ac));
 			Assert.Equal(4, db.Count("SELECT linked_engine FROM Compliance_Engine WHERE f_id = " + ac));
 			// the right engine's 400 h against 300 at install: 400 h left
 			Assert.Equal(400, db.Count("SELECT due_next_hrs FROM Compliance_Engine WHERE f_id = " + ac));

@@ -376,7 +376,7 @@ namespace RensaTra.Customers
 		private void c1InspMoNtrvl_ValueChanged(object sender, EventArgs e) { Edited(sender); }
 		private void c1InspCycNtrvl_ValueChanged(object sender, EventArgs e) { Edited(sender); }
 		private void chkInspUseCycles_CheckedChanged(object sender, EventArgs e) { Edited(sender); }
-		private void txtI_Notes_TextChanged(object sender, EventArgs e) { Edited(sender); }
+		private void txtI_Notes_TextChanged(object sender, EventArgs e) { Edited(txtI_Notes); }
 		private void chkInsp_Inactive_CheckedChanged(object sender, EventArgs e) { Edited(sender); }
 		private void chkAllowNegatives_CheckedChanged(object sender, EventArgs e) { Edited(sender); }
 
@@ -397,7 +397,7 @@ namespace RensaTra.Customers
 		private void c1A_LndgsAtInstall_ValueChanged(object sender, EventArgs e) { Edited(sender); }
 		private void chkA_UseDateDue_CheckedChanged(object sender, EventArgs e) { Edited(sender); }
 		private void c1A_DateDue_ValueChanged(object sender, EventArgs e) { Edited(sender); }
-		private void txtA_Notes_TextChanged(object sender, EventArgs e) { Edited(sender); }
+		private void txtA_Notes_TextChanged(object sender, EventArgs e) { Edited(txtA_Notes); }
 		private void chkAirframe_Inactive_CheckedChanged(object sender, EventArgs e) { Edited(sender); }
 
 		private void txtE_Name_TextChanged(object sender, EventArgs e) { Edited(sender); }
@@ -419,7 +419,7 @@ namespace RensaTra.Customers
 		private void chkE_Disable_CheckedChanged(object sender, EventArgs e) { Edited(sender); }
 		private void chkE_UseDueDate_CheckedChanged(object sender, EventArgs e) { Edited(sender); }
 		private void c1E_DueDate_ValueChanged(object sender, EventArgs e) { Edited(sender); }
-		private void txtE_Notes_TextChanged(object sender, EventArgs e) { Edited(sender); }
+		private void txtE_Notes_TextChanged(object sender, EventArgs e) { Edited(txtE_Notes); }
 		private void chkEngine_Inactive_CheckedChanged(object sender, EventArgs e) { Edited(sender); }
 		#endregion
 	}
