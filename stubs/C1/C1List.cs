@@ -118,6 +118,7 @@ namespace C1.Win.C1List
 			drop.Padding = Padding.Empty;
 			drop.Items.Add(host);
 			dropButton.Click += delegate { if (drop.Visible) drop.Close(); else OpenCombo(); };
+			drop.Closed += delegate { ReleaseKeyboard(); };
 			editor.TextChanged += Editor_TextChanged;
 			editor.KeyDown += Editor_KeyDown;
 			listView.ItemActivate += delegate { PickFromList(); };
@@ -364,9 +365,17 @@ namespace C1.Win.C1List
 			OnChange(EventArgs.Empty);
 		}
 
+		/// <summary>Mono keeps a drop-down with no owner item as the application's keyboard capture once it closes, and its
+		/// message loop then reaches it after it is disposed with the combo: the capture is given back.</summary>
+		private void ReleaseKeyboard()
+		{
+			System.Reflection.PropertyInfo active = typeof(ToolStrip).GetProperty("KeyboardActive", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+			if (active != null) active.SetValue(drop, false, null);
+		}
+
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing) drop.Dispose();
+			if (disposing) { ReleaseKeyboard(); drop.Dispose(); }
 			base.Dispose(disposing);
 		}
 	}
