@@ -28,6 +28,19 @@ namespace CustomersTests
 			return db.Count("SELECT id FROM Aircraft WHERE nnumber = '" + reg + "'");
 		}
 
+		// an aircraft added as the customer screen adds one, with no times entered yet: the catalog's airframe trigger reads its
+		// current maintenance record, so the item is saved
+		[Fact]
+		public void NewAircraft_WithNoTimesEntered_TakesAnAirframeItem()
+		{
+			db.Exec("INSERT INTO Customers (name, inactive) VALUES ('Owner of N26CT', 0)");
+			new EBisLib.Records.Customers.Aircraft(db.dbString, "admin").AddNew("N26CT", db.Count("SELECT id FROM Customers WHERE name = 'Owner of N26CT'"));
+			long ac = db.Count("SELECT id FROM Aircraft WHERE nnumber = 'N26CT'");
+			long id = Inspection.AddNew(db.dbString, 1, ac);
+			Inspection.Save(db.dbString, 1, id, new Dictionary<string, object> { { "time_limit", 500.0 }, { "ac_tt_at_install", 0.0 } });
+			Assert.Equal(500, db.Count("SELECT due_next_hrs FROM Compliance_Airframe WHERE id = " + id));
+		}
+
 		[Fact]
 		public void AirframeAndEngineItems_SavedOnTheScreen_GetTheirDueTimes()
 		{

@@ -33,7 +33,8 @@ namespace EBisLib.Records.Customers
 		{
 		}
 
-		/// <summary>Starts a new aircraft with the registration number, owned by the customer; SaveInfo writes it.</summary>
+		/// <summary>Starts a new aircraft with the registration number, owned by the customer, with its current maintenance
+		/// record (Aircraft_Maint, is_wo 0), from which the compliance procedures and triggers read its times.</summary>
 		public void AddNew(string RegNumber, long CustomerID)
 		{
 			AddNew();
@@ -43,6 +44,9 @@ namespace EBisLib.Records.Customers
 			cmd.Parameters.AddWithValue("@n", RegNumber ?? "");
 			cmd.Parameters.AddWithValue("@fid", CustomerID);
 			AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO AC_Owner (nnumber, fid) VALUES (@n, @fid)", cmd);
+			cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@n", RegNumber ?? "");
+			AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO Aircraft_Maint (nnumber, is_wo, wo_id) VALUES (@n, 0, 0)", cmd);
 		}
 	}
 

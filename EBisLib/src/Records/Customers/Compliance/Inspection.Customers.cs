@@ -245,9 +245,6 @@ namespace EBisLib.Records.Customers.Compliance
 		public static DataSet Report_Items(string dbString, string RegNumber, int Type)
 		{
 			Recalculate(dbString, RegNumber);
-			// the procedures read the aircraft's current times (Aircraft_Maint, is_wo 0): an aircraft never given times gets its record, as saving them would
-			if (!WOData.Exists(dbString, "SELECT id FROM Aircraft_Maint WHERE nnumber = @n AND is_wo = 0", "@n", RegNumber ?? ""))
-				WOData.Exec(dbString, "INSERT INTO Aircraft_Maint (nnumber, is_wo, wo_id) VALUES (@n, 0, 0)", "@n", RegNumber ?? "");
 			DataSet ds = WOData.Set(dbString, "exec " + Table(Type) + "_Report @nnumber", "@nnumber", RegNumber ?? "");
 			DataTable more = WOData.Table(dbString, "SELECT c.id, c.notes, c.inactive FROM " + Table(Type) + " c, Aircraft a WHERE a.id = c.f_id AND a.nnumber = @n", "@n", RegNumber ?? "");
 			more.PrimaryKey = new DataColumn[] { more.Columns["id"] };
