@@ -42,6 +42,8 @@ namespace RensaTra.Customers
 		{
 			InitializeComponent();
 			mySettings = settings;
+			foreach (BriroVia.MultiUse.EBisTextBox notes in new BriroVia.MultiUse.EBisTextBox[] { txtI_Notes, txtA_Notes, txtE_Notes })
+				notes.IsRichTextBox(mySettings.UseRichTextBoxes);
 			editMap[0] = Map(txtInsp_Name, "name", txtInsp_ATACode, "ata_code", cmbI_Type, "type", c1InspHrsNtrvl, "due_ntrvl_hrs", c1InspMoNtrvl, "due_ntrvl_months",
 				chkInspUseCycles, "due_ntrvl_cycles_use", c1InspCycNtrvl, "due_ntrvl_cycles", txtI_Notes, "notes", chkInsp_Inactive, "inactive", chkAllowNegatives, "allow_negatives");
 			showMap[0] = Map(txtInsp_ACTT, "cur_tt", txtInspTach, "cur_tach", txtInsp_TachCorr, "cur_tach_corr", txtInsp_ACLndgs, "cur_lndgs", c1InspDueHours, "due_next_hrs",

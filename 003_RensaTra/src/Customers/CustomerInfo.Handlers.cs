@@ -60,6 +60,7 @@ namespace RensaTra.Customers
 		{
 			InitializeComponent();
 			mySettings = settings;
+			txtRO_Notes.IsRichTextBox(mySettings.UseRichTextBoxes);
 			try
 			{
 				myCustRec = new Customer(mySettings.dbString, mySettings.strUserName);
