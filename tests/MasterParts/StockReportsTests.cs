@@ -44,6 +44,29 @@ namespace MasterPartsTests
 			}
 		}
 
+		// the inspection fields of a new part take the stock row Add Stock makes: the P/O typed there is kept
+		[Fact]
+		public void MasterParts_AddStock_ThenTheInspectionPO_IsKept()
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			try
+			{
+				EBisLib.Records.DCG parts = new EBisLib.Records.DCG(db.dbString, "MParts", "part_number");
+				parts.Load();
+				typeof(RensaTra.mdiMain).GetField("myDCG_Parts", ANY).SetValue(main, parts);
+				Form mp = OpenFromMenu(main, "c1MasterParts_Click", "myFrm_MParts");
+				NewPart(mp, "SR-GASKET", "", 2);
+				RunAnswering(() => Click(mp, "c1AddStock_Click"), AddStock(4));
+				Get<TextBox>(Get<Control>(mp, "inspectionInfo1"), "txtInsp_PO").Text = "PO-5521";
+				((RensaTra.MasterParts.MasterParts)mp).SaveInfo();
+				Assert.Equal(1, db.Count("SELECT COUNT(*) FROM MParts_Stock WHERE part_number = 'SR-GASKET' AND inspect_po = 'PO-5521'"));
+			}
+			finally
+			{
+				main.Dispose();
+			}
+		}
+
 		// Order for Stock prints the cheapest of the part's two vendor prices and its vendor.
 		[Fact]
 		public void MasterParts_OrderForStock_PrintsTheCheapestVendorPrice()

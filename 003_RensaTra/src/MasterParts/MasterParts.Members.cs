@@ -1068,6 +1068,7 @@ namespace RensaTra.MasterParts
 			if (qty == "" || !double.TryParse(qty, out dQty) || dQty == 0) return;
 			EBisLib.Records.MasterParts.StockInfo.AddStock_NonSN(mySettings.dbString, mySettings.glb_LocNow, myGeneral.PartNumber, dQty, myGeneral.GeneralCost);
 			LoadStockInfo();
+			RefreshOwnersOrSerials();
 		}
 
 		private void c1StockAdjust_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
@@ -1097,6 +1098,7 @@ namespace RensaTra.MasterParts
 			if (qty == "" || !double.TryParse(qty, out dQty) || dQty == now) return;
 			EBisLib.Records.MasterParts.StockInfo.AddStock_NonSN(mySettings.dbString, mySettings.glb_LocNow, partnumber, dQty - now, myGeneral.GeneralCost);
 			LoadStockInfo();
+			RefreshOwnersOrSerials();
 		}
 
 		private void myFrm_StockAdjust_Closed(object sender, EventArgs e)
