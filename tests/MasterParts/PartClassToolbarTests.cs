@@ -18,10 +18,7 @@ namespace MasterPartsTests
 			RensaTra.mdiMain main = new RensaTra.mdiMain();
 			try
 			{
-				EBisLib.Records.DCG parts = new EBisLib.Records.DCG(db.dbString, "MParts", "part_number");
-				parts.Load();
-				typeof(RensaTra.mdiMain).GetField("myDCG_Parts", ANY).SetValue(main, parts);
-				Form mp = OpenFromMenu(main, "c1MasterParts_Click", "myFrm_MParts");
+				Form mp = OpenMasterParts(main);
 				NewPart(mp, "PC-SN", "Serialized", 5, "PC-S1");
 				Assert.Equal(Color.LightYellow, Get<TextBox>(mp, "txtPartNumber").BackColor);
 				NewPart(mp, "PC-STD", "", 2, "3");
@@ -64,12 +61,8 @@ namespace MasterPartsTests
 				main.mySettings.lngUserID = db.Count("SELECT id FROM Users WHERE username = 'admin'");
 				main.mySettings.glb_LocNow = "L1";
 				main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "mdiMain_Load");
-				EBisLib.Records.DCG parts = new EBisLib.Records.DCG(db.dbString, "MParts", "part_number");
-				parts.Load();
-				typeof(RensaTra.mdiMain).GetField("myDCG_Parts", ANY).SetValue(main, parts);
 				main.Show();
-				Click(main, "c1MasterParts_Click");
-				Form mp = Get<Form>(main, "myFrm_MParts");
+				Form mp = OpenMasterParts(main);
 				NewPart(mp, "TB-1", "", 1);
 				foreach (string[] tab in new[] { new[] { "tbPhotos", "c1ToolBar2", pic }, new[] { "tbFiles", "c1ToolBar3", doc } })
 				{

@@ -16,10 +16,7 @@ namespace MasterPartsTests
 			RensaTra.mdiMain main = new RensaTra.mdiMain();
 			try
 			{
-				EBisLib.Records.DCG parts = new EBisLib.Records.DCG(db.dbString, "MParts", "part_number");
-				parts.Load();
-				typeof(RensaTra.mdiMain).GetField("myDCG_Parts", ANY).SetValue(main, parts);
-				Form mp = OpenFromMenu(main, "c1MasterParts_Click", "myFrm_MParts");
+				Form mp = OpenMasterParts(main);
 				foreach (object[] p in new object[][] { new object[] { "SR-VALVE", 41.25 }, new object[] { "SR-SEAL", 6.5 } })
 				{
 					NewPart(mp, (string)p[0], "", 3);
@@ -51,10 +48,7 @@ namespace MasterPartsTests
 			RensaTra.mdiMain main = new RensaTra.mdiMain();
 			try
 			{
-				EBisLib.Records.DCG parts = new EBisLib.Records.DCG(db.dbString, "MParts", "part_number");
-				parts.Load();
-				typeof(RensaTra.mdiMain).GetField("myDCG_Parts", ANY).SetValue(main, parts);
-				Form mp = OpenFromMenu(main, "c1MasterParts_Click", "myFrm_MParts");
+				Form mp = OpenMasterParts(main);
 				NewPart(mp, "SR-GASKET", "", 2);
 				RunAnswering(() => Click(mp, "c1AddStock_Click"), AddStock(4));
 				Get<TextBox>(Get<Control>(mp, "inspectionInfo1"), "txtInsp_PO").Text = "PO-5521";
@@ -76,10 +70,7 @@ namespace MasterPartsTests
 			RensaTra.mdiMain main = new RensaTra.mdiMain();
 			try
 			{
-				EBisLib.Records.DCG parts = new EBisLib.Records.DCG(db.dbString, "MParts", "part_number");
-				parts.Load();
-				typeof(RensaTra.mdiMain).GetField("myDCG_Parts", ANY).SetValue(main, parts);
-				Form mp = OpenFromMenu(main, "c1MasterParts_Click", "myFrm_MParts");
+				Form mp = OpenMasterParts(main);
 				NewPart(mp, "OS-GOVERNOR", "", 900, "1");
 				Get<C1.Win.C1Input.C1NumericEdit>(mp, "c1MinLevel").Value = 3.0;
 				((RensaTra.MasterParts.MasterParts)mp).SaveInfo();
