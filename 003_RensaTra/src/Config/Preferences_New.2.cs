@@ -23,6 +23,7 @@ namespace RensaTra.Config
             string tm = " - All Locations"; if (mySettings.glb_LocNow == "") { tm = ""; }
             LoadLogBookTab();
             LoadWORORates();
+            LoadDepartments();
             LoadAdditionalCharges();
 
             dtWOOptions = new DataTable();

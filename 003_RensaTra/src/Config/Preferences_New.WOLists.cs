@@ -5,8 +5,10 @@
  * clock job codes (Prefs_SmallList2, TimeClock_JobCodes) with the location's job code options (Options)
  * and the time clock log of every location (Options_All.tclock_logging); on a "Log Book" tab the location's
  * log book statements (Prefs_SmallList2, Options_LogBook_Statements), on a "Billing Info" tab its W/O and
- * R/O rates (Prefs_SmallList_Num, Options_Rates by is_ro). The lists write as they are edited; the
- * options are saved with the others when the screen closes.
+ * R/O rates (Prefs_SmallList_Num, Options_Rates by is_ro), on a "Departments" tab its W/O departments
+ * (Prefs_SmallList, Options_WO_Departments) and P/O departments with their prefixes (Prefs_SmallList2,
+ * Options_PO_Departments). The lists write as they are edited; the options are saved with the others
+ * when the screen closes.
  */
 using System;
 using System.Data;
@@ -30,6 +32,8 @@ namespace RensaTra.Config
 		private BriroVia.Preferences.Prefs_SmallList2 prefs_LBStatements;
 		private BriroVia.Preferences.Prefs_SmallList_Num prefs_WORates;
 		private BriroVia.Preferences.Prefs_SmallList_Num prefs_RORates;
+		private BriroVia.Preferences.Prefs_SmallList prefs_WODepartments;
+		private BriroVia.Preferences.Prefs_SmallList2 prefs_PODepartments;
 
 		/// <summary>A tab of lists, after the tabs there are.</summary>
 		private FlowLayoutPanel NewListsTab(string Text)
@@ -61,6 +65,16 @@ namespace RensaTra.Config
 			prefs_RORates.Set_Extra_Filter("is_ro", "1", "is_ro = 1");
 			prefs_WORates.Initialize(mySettings.dbString, "Options_Rates", "name", "rate", "Rate Name", "Rate / Hr.", "W/O Rates", mySettings.glb_LocNow);
 			prefs_RORates.Initialize(mySettings.dbString, "Options_Rates", "name", "rate", "Rate Name", "Rate / Hr.", "R/O Rates", mySettings.glb_LocNow);
+		}
+
+		/// <summary>The location's departments: those W/O items and charges are booked to (and an aircraft's contract rates are by), those P/O's are made for.</summary>
+		private void LoadDepartments()
+		{
+			prefs_WODepartments = new BriroVia.Preferences.Prefs_SmallList();
+			prefs_PODepartments = new BriroVia.Preferences.Prefs_SmallList2();
+			NewListsTab("Departments").Controls.AddRange(new Control[] { prefs_WODepartments, prefs_PODepartments });
+			prefs_WODepartments.Initialize(mySettings.dbString, "Options_WO_Departments", "name", "Department", "W/O Departments", mySettings.glb_LocNow);
+			prefs_PODepartments.Initialize(mySettings.dbString, "Options_PO_Departments", "department_name", "prefix", "Department", "Prefix", "P/O Departments", mySettings.glb_LocNow);
 		}
 
 		private void LoadWOLists()

@@ -1,5 +1,5 @@
 /*
- * The P/O screen's option commands: approval (who and when), the department, the P/O's media, its
+ * The P/O screen's option commands: approval (who and when), the department (one of the location's), the P/O's media, its
  * lines written to an XML file, clearing its accounting integration records and Update Items (the service
  * lines' destinations put on their orders). The online ordering commands (send order, order info and status,
  * ship info, view ASN) are left as the designer left them: no file says what they send or read.
@@ -24,7 +24,7 @@ namespace RensaTra.PO
 		private void c1ChangeDepart_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
 		{
 			if (myOv == null) return;
-			string d = ObreRa.MultiUse.EnterName.ShowScreen("Department", "Department", myOv.Department, true);
+			string d = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen("Department", "Department", myOv.Department, true, LanraRel.Config.PO_Departments.GetDepartments_NameFirst(mySettings.dbString, myOv.LocationID), true);
 			if (d == "") return;
 			myOv.Department = d;
 			SetDirty(true);
