@@ -188,8 +188,8 @@ namespace CustomersTests
 		[Fact]
 		public void ContractRates_OfferOnlyTheDepartmentsNotYetRated()
 		{
-			db.Exec("INSERT INTO Options_PO_Departments (department_name, loc_id) VALUES ('Avionics', 'L25')");
-			db.Exec("INSERT INTO Options_PO_Departments (department_name, loc_id) VALUES ('Engines', 'L25')");
+			db.Exec("INSERT INTO Options_WO_Departments (name, loc_id) VALUES ('Avionics', 'L25')");
+			db.Exec("INSERT INTO Options_WO_Departments (name, loc_id) VALUES ('Engines', 'L25')");
 			db.Exec("INSERT INTO Aircraft (nnumber) VALUES ('N25CR')");
 			long ac = db.Count("SELECT id FROM Aircraft WHERE nnumber = 'N25CR'");
 			EBisLib.Records.Customers.Aircraft_Contracts.AddNew(db.dbString, ac, "Avionics", 95);

@@ -246,6 +246,9 @@ namespace RensaTra.WO
 				p.Enabled = !locked;
 			grpItemAdjust.Enabled = !locked && mySettings.Track_Wo_ItemAdjustment_Reasons;
 			c1LaborRate.Value = myOv.Rate_Hour;
+			// an aircraft with contract pricing: the item's labor at the contract rate of its department
+			if (!myOv.Is_RepairOrder && EBisLib.Records.Customers.Aircraft.IsContractRates(mySettings.dbString, myOv.RegNumber))
+				c1LaborRate.Value = EBisLib.Records.Customers.Aircraft_Contracts.GetRate(mySettings.dbString, myOv.RegNumber, myEst.Department, myOv.Rate_Hour);
 			LoadItemLists();
 			FillReports();
 			mflgLoading = false;

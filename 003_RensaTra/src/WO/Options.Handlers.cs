@@ -43,6 +43,7 @@ namespace RensaTra.WO
 			this.cmbACRates.Text = this.myOv.AC_Rate;
 			this.c1RateHour.Value = this.myOv.Rate_Hour;
 			this.cmbBillMethod.Text = this.myOv.Billing_Method;
+			this.lblContractRates.Visible = !this.myOv.Is_RepairOrder && EBisLib.Records.Customers.Aircraft.IsContractRates(mySettings.dbString, this.myOv.RegNumber);
 			this.chkTax_ShipInOSR.Checked = this.myOv.Tax_ShipIn_OSR;
 			this.chkTax_ShipOutOSR.Checked = this.myOv.Tax_ShipOut_OSR;
 			this.chkLaborOSR.Checked = this.myOv.Tax_Labor_OSR;

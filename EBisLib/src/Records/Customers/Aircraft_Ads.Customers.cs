@@ -46,11 +46,19 @@ namespace EBisLib.Records.Customers
 			return WOData.Table(dbString, "SELECT id, department, rate FROM Aircraft_Contracts WHERE fid = @fid ORDER BY department", "@fid", AircraftID);
 		}
 
-		/// <summary>The departments of the location the aircraft has no rate for yet.</summary>
+		/// <summary>The W/O departments of the location (those a W/O item is booked to) the aircraft has no rate for yet.</summary>
 		public static DataTable ListDepartments_NotAddedToAC(string dbString, long AircraftID, string LocationID)
 		{
-			return WOData.Table(dbString, "SELECT department_name FROM Options_PO_Departments WHERE loc_id = @loc AND department_name NOT IN (SELECT department FROM Aircraft_Contracts WHERE fid = @fid) ORDER BY department_name",
+			return WOData.Table(dbString, "SELECT name FROM Options_WO_Departments WHERE loc_id = @loc AND name NOT IN (SELECT department FROM Aircraft_Contracts WHERE fid = @fid) ORDER BY name",
 				"@loc", LocationID ?? "", "@fid", AircraftID);
+		}
+
+		/// <summary>The contract rate of the department on the aircraft RegNumber; Otherwise when it has none.</summary>
+		public static double GetRate(string dbString, string RegNumber, string Department, double Otherwise)
+		{
+			object o = WOData.Scalar(dbString, "SELECT TOP 1 c.rate FROM Aircraft_Contracts c, Aircraft a WHERE a.nnumber = @n AND c.fid = a.id AND c.department = @d",
+				"@n", RegNumber ?? "", "@d", Department ?? "");
+			return o == null || o == DBNull.Value ? Otherwise : Convert.ToDouble(o);
 		}
 
 		public static void AddNew(string dbString, long AircraftID, string Department, double Rate)

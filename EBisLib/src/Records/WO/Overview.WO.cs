@@ -56,6 +56,9 @@ namespace EBisLib.Records.WO
 				"tax_parts = 1 - isnull((SELECT TOP 1 a.notax_parts FROM Aircraft a WHERE a.nnumber = @nnumber), 0) " +
 				"WHERE id = @id AND EXISTS (SELECT 1 FROM Customers u WHERE u.name = @cust AND u.taxable = 1)",
 				"@id", id, "@cust", PrimaryCustomer ?? "", "@nnumber", IsRepairOrder ? "" : (RegNumber ?? ""));
+			// the W/O of an aircraft with contract pricing bills by the aircraft's rates: its contract rate of each item's department
+			WOData.Exec(db, "UPDATE WO_Overview SET bill_method = 'Aircraft Rates' WHERE id = @id AND EXISTS (SELECT 1 FROM Aircraft a WHERE a.nnumber = @nnumber AND a.contract_rates = 1)",
+				"@id", id, "@nnumber", IsRepairOrder ? "" : (RegNumber ?? ""));
 			LoadOrder(id);
 			return id;
 		}
