@@ -1,6 +1,6 @@
 // The preferences' Departments tab (Preferences_New.WOLists.cs: 006's Prefs_SmallList for the W/O departments,
 // Prefs_SmallList2 for the P/O departments with their prefixes) as the main window opens them: the W/O departments
-// reach a W/O's options, a P/O department without its prefix is refused; against the SQL Server stand-in and a catalog
+// reach a W/O's options, a P/O department without its prefix is refused, the option that P/O's are by department is kept; against the SQL Server stand-in and a catalog
 // made by UpgradeDB3_2005.
 using System;
 using System.Data;
@@ -46,9 +46,11 @@ namespace ConfigTests
 			Assert.Equal(new[] { "Please enter a valid item and try again." }, Ui.Answering(DialogResult.OK, () => Click(po, "cmdSave_Click")));
 			po.txtItem2.Text = "ST";
 			Click(po, "cmdSave_Click");
+			Get<CheckBox>(prefs, "chkPO_UseDepartment").Checked = true;
 			prefs.Close();
 			string loc = main.mySettings.glb_LocNow;
 			Assert.Equal(1, db.Count("SELECT count(*) FROM Options_PO_Departments WHERE department_name = 'Stores' AND prefix = 'ST' AND loc_id = '" + loc + "'"));
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Options WHERE po_usedepartment = 1 AND loc_id = '" + loc + "'"));
 
 			EBisLib.Records.WO.Overview ov = new EBisLib.Records.WO.Overview(db.dbString, "admin");
 			ov.AddNew(loc, main.mySettings.UsingCompany, false, false, "N44DP", "Blue Sky Air", "", "");

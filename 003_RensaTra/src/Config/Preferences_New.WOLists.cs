@@ -7,8 +7,8 @@
  * log book statements (Prefs_SmallList2, Options_LogBook_Statements), on a "Billing Info" tab its W/O and
  * R/O rates (Prefs_SmallList_Num, Options_Rates by is_ro), on a "Departments" tab its W/O departments
  * (Prefs_SmallList, Options_WO_Departments) and P/O departments with their prefixes (Prefs_SmallList2,
- * Options_PO_Departments). The lists write as they are edited; the options are saved with the others
- * when the screen closes.
+ * Options_PO_Departments) with the location's option that P/O's are by department (Options.po_usedepartment).
+ * The lists write as they are edited; the options are saved with the others when the screen closes.
  */
 using System;
 using System.Data;
@@ -34,6 +34,7 @@ namespace RensaTra.Config
 		private BriroVia.Preferences.Prefs_SmallList_Num prefs_RORates;
 		private BriroVia.Preferences.Prefs_SmallList prefs_WODepartments;
 		private BriroVia.Preferences.Prefs_SmallList2 prefs_PODepartments;
+		private CheckBox chkPO_UseDepartment;
 
 		/// <summary>A tab of lists, after the tabs there are.</summary>
 		private FlowLayoutPanel NewListsTab(string Text)
@@ -72,9 +73,15 @@ namespace RensaTra.Config
 		{
 			prefs_WODepartments = new BriroVia.Preferences.Prefs_SmallList();
 			prefs_PODepartments = new BriroVia.Preferences.Prefs_SmallList2();
-			NewListsTab("Departments").Controls.AddRange(new Control[] { prefs_WODepartments, prefs_PODepartments });
+			chkPO_UseDepartment = new CheckBox();
+			chkPO_UseDepartment.Text = "P/O's are by department (P/O Totals of one department)";
+			chkPO_UseDepartment.AutoSize = true;
+			NewListsTab("Departments").Controls.AddRange(new Control[] { prefs_WODepartments, prefs_PODepartments, chkPO_UseDepartment });
 			prefs_WODepartments.Initialize(mySettings.dbString, "Options_WO_Departments", "name", "Department", "W/O Departments", mySettings.glb_LocNow);
 			prefs_PODepartments.Initialize(mySettings.dbString, "Options_PO_Departments", "department_name", "prefix", "Department", "Prefix", "P/O Departments", mySettings.glb_LocNow);
+			DataRow o = myOptions.GetActualDataTable().Rows[0];
+			chkPO_UseDepartment.Checked = Convert.ToBoolean(o["po_usedepartment"]);
+			chkPO_UseDepartment.CheckedChanged += delegate { o["po_usedepartment"] = chkPO_UseDepartment.Checked; myOptions.IsDirty = true; };
 		}
 
 		private void LoadWOLists()
