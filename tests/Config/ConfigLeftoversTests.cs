@@ -22,6 +22,9 @@ namespace ConfigTests
 
 		static T Get<T>(object o, string name) { return (T)o.GetType().GetField(name, ANY).GetValue(o); }
 
+		// what Answering answers a message box with (a question's Yes where a test sets it)
+		static DialogResult boxAnswer = DialogResult.OK;
+
 		static void Click(object form, string command)
 		{
 			form.GetType().GetMethod(command + "_Click", ANY).Invoke(form, new object[] { null, null });
@@ -47,7 +50,7 @@ namespace ConfigTests
 					{
 						FieldInfo fi = f.GetType().GetField("msgbox_text", ANY);
 						said.Add(fi != null ? (string)fi.GetValue(f) : f.Text);
-						f.DialogResult = DialogResult.OK;
+						f.DialogResult = boxAnswer;
 						break;
 					}
 					if (type == "EnterName")
@@ -144,9 +147,14 @@ namespace ConfigTests
 		}
 
 		[Fact]
-		public void CompletedItems_FromTheAccountingTab_NeedAnItemTypeAndDatesInOrder()
+		public void CompletedItems_FromTheAccountingTab_MarkTheDatesOrdersAndAllCustomers_NeedAnItemTypeAndDatesInOrder()
 		{
 			RensaTra.mdiMain main = LogIn("admin");
+			string loc = main.mySettings.glb_LocNow;
+			db.Exec("INSERT INTO WO_Overview (work_order, loc_id, company_name, status_type, date_complete) VALUES ('Q-100', '" + loc + "', 'Co', 'Completed', '2024-03-10')");
+			db.Exec("INSERT INTO WO_Overview (work_order, loc_id, company_name, status_type, date_complete) VALUES ('Q-101', '" + loc + "', 'Co', 'Completed', '2024-04-02')");
+			db.Exec("INSERT INTO OTC_Overview (num, loc_id, company_name, is_invoice, status, date_proc) VALUES (812, '" + loc + "', 'Co', 1, 'Processed', '2024-03-31')");
+			db.Exec("INSERT INTO Customers (name) VALUES ('Skyway Air')");
 			Click(main, "c1Prefs");
 			RensaTra.Config.Preferences_New prefs = Get<RensaTra.Config.Preferences_New>(main, "myFrm_PrefsNew");
 			List<string> said = new List<string>();
@@ -158,11 +166,26 @@ namespace ConfigTests
 				Get<C1.Win.C1Input.C1DateEdit>(f, "c1From").Value = new DateTime(2024, 3, 1);
 				Get<C1.Win.C1Input.C1DateEdit>(f, "c1To").Value = new DateTime(2024, 2, 1);
 				said.AddRange(Answering(() => Click(f, "cmd_Set"), "", null));
+				Get<CheckBox>(f, "chk_OTC").Checked = true;
+				Get<C1.Win.C1Input.C1DateEdit>(f, "c1To").Value = new DateTime(2024, 3, 31);
+				boxAnswer = DialogResult.Yes;
+				try
+				{
+					Answering(() => Click(f, "cmd_Set"), "", null);
+					Answering(() => Click(f, "button1"), "", null);
+				}
+				finally { boxAnswer = DialogResult.OK; }
 			});
 			prefs.Close();
 			main.Dispose();
 
 			Assert.Equal(new[] { "Please select at least one item to integrate.", "Please enter a \"To\" date that is greater than the \"From\" date." }, said);
+			// as 004 reads them: the W/O of the dates and the processed invoice, the customer
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Integ_Trans WHERE type = 'wo_overview' AND field2 = 'Completed' AND field3 = 'Q-100' AND processed = 0"));
+			Assert.Equal(0, db.Count("SELECT count(*) FROM Integ_Trans WHERE type = 'wo_overview' AND field3 = 'Q-101'"));
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Integ_Trans WHERE type = 'otc_overview' AND field2 = 'Processed' AND field3 = '812' AND processed = 0"));
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Integ_Trans t, Customers c WHERE t.type = 'customers' AND t.field1 = c.id AND c.name = 'Skyway Air'"));
+			Assert.Equal(2, db.Count("SELECT count(*) FROM Item_Delete_Log WHERE username = 'admin'"));
 		}
 	}
 }

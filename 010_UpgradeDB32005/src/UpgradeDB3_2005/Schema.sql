@@ -3059,6 +3059,51 @@ AS
 SELECT * FROM Integ_Trans WHERE processed_parts = 0 AND id <= @max_id AND loc_id = @loc_id
 AND type IN ('mparts', 'mparts_stock', 'mparts_serial', 'mparts_perloc') ORDER BY id ASC;
 
+-- Set Completed Items to be Integrated (003 Config/Accounting/QB_SetCompletedItems): the location's items of the dates, by the
+-- four flags, marked as their own saves mark them for the accounting integration (Integ_Trans, read by RensaTra.Integ): completed
+-- W/Os and R/Os (not quotes, not those kept out of the integration), processed OTC invoices and returns, completed P/Os, and the
+-- deposits received on the location's orders and invoices; an item already waiting (not processed) is not marked twice.
+-- @set_defaults, which the screen always sends, changes nothing: no file says what defaults it would set.
+CREATE PROCEDURE QB_INTEGRATION_MARKITEMS
+@loc_id varchar(50), @otc bit, @po bit, @wo bit, @deposits bit, @start datetime, @end datetime, @set_defaults bit
+AS
+IF @wo = 1
+INSERT INTO Integ_Trans (type, field1, field2, field3, field4, field5, field6, what_event, loc_id, company_name, processed, processed_parts)
+SELECT 'wo_overview', CAST(o.id AS varchar(50)), 'Completed', o.work_order, '', '', '', 3, o.loc_id, o.company_name, 0, 0 FROM WO_Overview o
+WHERE o.loc_id = @loc_id AND o.status_type = 'Completed' AND o.is_quote = 0 AND o.no_integration = 0 AND o.date_complete >= @start AND o.date_complete < DATEADD(day, 1, @end)
+AND NOT EXISTS (SELECT t.id FROM Integ_Trans t WHERE t.processed = 0 AND t.type = 'wo_overview' AND t.field2 = 'Completed' AND t.field1 = CAST(o.id AS varchar(50)))
+IF @otc = 1
+INSERT INTO Integ_Trans (type, field1, field2, field3, field4, field5, field6, what_event, loc_id, company_name, processed, processed_parts)
+SELECT 'otc_overview', CAST(o.id AS varchar(50)), 'Processed', CAST(o.num AS varchar(50)), '', '', '', 3, o.loc_id, o.company_name, 0, 0 FROM OTC_Overview o
+WHERE o.loc_id = @loc_id AND o.is_invoice = 1 AND o.status = 'Processed' AND o.date_proc >= @start AND o.date_proc < DATEADD(day, 1, @end)
+AND NOT EXISTS (SELECT t.id FROM Integ_Trans t WHERE t.processed = 0 AND t.type = 'otc_overview' AND t.field2 = 'Processed' AND t.field1 = CAST(o.id AS varchar(50)))
+IF @po = 1
+INSERT INTO Integ_Trans (type, field1, field2, field3, field4, field5, field6, what_event, loc_id, company_name, processed, processed_parts)
+SELECT 'po_overview', CAST(o.id AS varchar(50)), 'Completed', CASE WHEN o.is_service = 1 THEN 'service' ELSE 'parts' END, o.po, '', '', 3, o.loc_id, o.company_name, 0, 0 FROM PO_Overview o
+WHERE o.loc_id = @loc_id AND o.status = 'Completed' AND o.date_completed >= @start AND o.date_completed < DATEADD(day, 1, @end)
+AND NOT EXISTS (SELECT t.id FROM Integ_Trans t WHERE t.processed = 0 AND t.type = 'po_overview' AND t.field2 = 'Completed' AND t.field1 = CAST(o.id AS varchar(50)))
+IF @deposits = 1
+INSERT INTO Integ_Trans (type, field1, field2, field3, field4, field5, field6, what_event, loc_id, company_name, processed, processed_parts)
+SELECT 'deposits', CAST(d.id AS varchar(50)), CAST(d.type AS varchar(50)), CAST(d.fid AS varchar(50)), CAST(d.amount AS varchar(50)), d.who_paid, '', 3,
+isnull(w.loc_id, c.loc_id), isnull(w.company_name, c.company_name), 0, 0 FROM Deposits d
+LEFT JOIN WO_Overview w ON w.id = d.fid AND d.type <> 2 LEFT JOIN OTC_Overview c ON c.id = d.fid AND d.type = 2
+WHERE isnull(w.loc_id, c.loc_id) = @loc_id AND d.c_date >= @start AND d.c_date < DATEADD(day, 1, @end)
+AND NOT EXISTS (SELECT t.id FROM Integ_Trans t WHERE t.processed = 0 AND t.type = 'deposits' AND t.field1 = CAST(d.id AS varchar(50)));
+
+-- the same screen's customers/vendors/warranty vendors button: every active customer, every vendor and warranty vendor marked as
+-- an edit (field1 its id, field2 and field3 its name), as their screens log a change; one already waiting is not marked twice
+CREATE PROCEDURE QB_INTEGRATION_MARKITEMS002
+AS
+INSERT INTO Integ_Trans (type, field1, field2, field3, field4, field5, field6, what_event, loc_id, company_name, processed, processed_parts)
+SELECT 'customers', CAST(c.id AS varchar(50)), c.name, c.name, '', '', '', 3, '', '', 0, 0 FROM Customers c WHERE c.inactive = 0
+AND NOT EXISTS (SELECT t.id FROM Integ_Trans t WHERE t.processed = 0 AND t.type = 'customers' AND t.field1 = CAST(c.id AS varchar(50)))
+INSERT INTO Integ_Trans (type, field1, field2, field3, field4, field5, field6, what_event, loc_id, company_name, processed, processed_parts)
+SELECT 'vendors', CAST(v.id AS varchar(50)), v.vendor, v.vendor, '', '', '', 3, '', '', 0, 0 FROM Vendors v
+WHERE NOT EXISTS (SELECT t.id FROM Integ_Trans t WHERE t.processed = 0 AND t.type = 'vendors' AND t.field1 = CAST(v.id AS varchar(50)))
+INSERT INTO Integ_Trans (type, field1, field2, field3, field4, field5, field6, what_event, loc_id, company_name, processed, processed_parts)
+SELECT 'wo_warranty', CAST(w.id AS varchar(50)), w.name, w.name, '', '', '', 3, '', '', 0, 0 FROM WO_Warranty w
+WHERE NOT EXISTS (SELECT t.id FROM Integ_Trans t WHERE t.processed = 0 AND t.type = 'wo_warranty' AND t.field1 = CAST(w.id AS varchar(50)));
+
 -- procedure the physical inventory reports (RendaFen) call: 1 when the location prints the general location
 CREATE PROCEDURE Options_MPartsPhysInvent_UseGenLoc
 @loc_id varchar(50)
