@@ -118,5 +118,31 @@ namespace ConfigTests
 			Assert.Null(Get<object>(main, "myWO_Totals"));
 			main.Dispose();
 		}
+
+		[Fact]
+		public void PrintAccountList_OnTheAccountingTab_ListsTheAccountsTheLocationsWOTypesUse_NoneIsSaid()
+		{
+			RensaTra.mdiMain main = LogIn("admin");
+			Click(main, "c1Prefs");
+			RensaTra.Config.Preferences_New prefs = Get<RensaTra.Config.Preferences_New>(main, "myFrm_PrefsNew");
+			Assert.Equal(new[] { "No accounts are specified in EBis." }, Answering(() => Click(prefs, "cmdAcctPrintList")));
+			Assert.Null(OpenPreview());
+
+			db.Exec("INSERT INTO Options_Accounting_WOTypes (loc_id, name, labor_shop, tax_account, fuel) VALUES ('" + main.mySettings.glb_LocNow + "', 'Annual', '4010 Shop Labor', '2200 Sales Tax', '')");
+			db.Exec("INSERT INTO Options_Accounting_WOTypes (loc_id, name, labor_shop) VALUES ('Elsewhere', 'Annual', '4999 Not Here')");
+			Click(prefs, "cmdAcctPrintList");
+			RensaTra.Reports.Preview preview = OpenPreview();
+			string text = PageText(preview.arViewer.Document);
+			preview.Close();
+			prefs.Close();
+			main.Dispose();
+
+			Assert.Contains("Data Required in QuickBooks", text);
+			Assert.Contains("4010 Shop Labor", text);
+			Assert.Contains("2200 Sales Tax", text);
+			Assert.Contains("Tax Account", text);
+			Assert.Contains("W/O Type: Annual", text);
+			Assert.DoesNotContain("4999 Not Here", text);
+		}
 	}
 }

@@ -3104,6 +3104,38 @@ INSERT INTO Integ_Trans (type, field1, field2, field3, field4, field5, field6, w
 SELECT 'wo_warranty', CAST(w.id AS varchar(50)), w.name, w.name, '', '', '', 3, '', '', 0, 0 FROM WO_Warranty w
 WHERE NOT EXISTS (SELECT t.id FROM Integ_Trans t WHERE t.processed = 0 AND t.type = 'wo_warranty' AND t.field1 = CAST(w.id AS varchar(50)));
 
+-- the preferences' Print Account List ("Data Required in QuickBooks"): each account name the location's accounting W/O types
+-- use (Admin > Accounting W/O Types), with the field that names it and the W/O type; none when no type names one
+CREATE PROCEDURE Accounting_ListAllAccounts_v3
+@loc_id varchar(50)
+AS
+SELECT id, shop_parts AS name, 'Shop Parts' AS [type], 'W/O Type: ' + name AS notes FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND shop_parts <> ''
+UNION SELECT id, labor_shop, 'Shop Labor', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND labor_shop <> ''
+UNION SELECT id, labor_outside, 'Outside Labor', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND labor_outside <> ''
+UNION SELECT id, parts_outside, 'Outside Parts', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND parts_outside <> ''
+UNION SELECT id, ship_in, 'Shipping In', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND ship_in <> ''
+UNION SELECT id, ship_out, 'Shipping Out', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND ship_out <> ''
+UNION SELECT id, epa_charge, 'EPA Charge', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND epa_charge <> ''
+UNION SELECT id, fuel, 'Fuel', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND fuel <> ''
+UNION SELECT id, misc_charges, 'Misc. Charges', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND misc_charges <> ''
+UNION SELECT id, oil_analysis, 'Oil Analysis', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND oil_analysis <> ''
+UNION SELECT id, pilot_services, 'Pilot Services', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND pilot_services <> ''
+UNION SELECT id, shop_supplies, 'Shop Supplies', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND shop_supplies <> ''
+UNION SELECT id, tire, 'Tire Charge', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND tire <> ''
+UNION SELECT id, tax_account, 'Tax Account', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND tax_account <> ''
+UNION SELECT id, nontax_account, 'Non Tax Account', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND nontax_account <> ''
+UNION SELECT id, qb_parts_db, 'Shop Parts Debit Account', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_parts_db <> ''
+UNION SELECT id, qb_parts_cr, 'Shop Parts Credit Account', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_parts_cr <> ''
+UNION SELECT id, qb_laborcost_cogs_db, 'Shop Labor Debit Account', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_laborcost_cogs_db <> ''
+UNION SELECT id, qb_laborcost_cogs_cr, 'Shop Labor Credit Account', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_laborcost_cogs_cr <> ''
+UNION SELECT id, qb_osr_labor_cogs_db, 'OSR Labor Debit Account', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_osr_labor_cogs_db <> ''
+UNION SELECT id, qb_osr_labor_cogs_cr, 'OSR Labor Credit Account', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_osr_labor_cogs_cr <> ''
+UNION SELECT id, qb_osr_parts_cogs_db, 'OSR Parts Debit Account', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_osr_parts_cogs_db <> ''
+UNION SELECT id, qb_osr_parts_cogs_cr, 'OSR Parts Credit Account', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_osr_parts_cogs_cr <> ''
+UNION SELECT id, qb_warrantyiscredit_subtotal, 'Vendor Credit - Subtotal Acct', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_warrantyiscredit_subtotal <> ''
+UNION SELECT id, qb_warrantyiscredit_tax, 'Vendor Credit - Tax Acct', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_warrantyiscredit_tax <> ''
+ORDER BY name, notes;
+
 -- procedure the physical inventory reports (RendaFen) call: 1 when the location prints the general location
 CREATE PROCEDURE Options_MPartsPhysInvent_UseGenLoc
 @loc_id varchar(50)
