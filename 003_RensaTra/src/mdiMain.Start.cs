@@ -37,7 +37,7 @@ namespace RensaTra
 			"Parts_Matrix", "MP_DoAllPricingMarkup", "PO_UseDepartment", "OTC_ShowLinkedPO",
 			"WO_Parts_NoDeductFromAddEdit", "RO_Parts_NoDeductFromAddEdit", "Track_Wo_ItemAdjustment_Reasons",
 			"TimeClock_UseJobCodes", "TimeClock_Entries_DefaultAndNoPrompt", "TimeClock_DefaultJobCode",
-			"UseDivisions", "UsingSBA", "DefaultLCID", "EBisShared_Override_AC", "SpellCheck_CustomFile" };
+			"UseDivisions", "UsingSBA", "DefaultLCID", "EBisShared_Override_AC" };
 
 		/// <summary>The Mooney menu (the manufacturer's online information), shown where the option allows.</summary>
 		private C1.Win.C1Command.C1CommandMenu c1Mooney;
@@ -296,6 +296,7 @@ namespace RensaTra
 				}
 				StartTimers();
 				StartThread_DCGParts();
+				StartThread_LoadDictionary();
 				if (!mpSnapshot_ran)
 				{
 					mpSnapshot_ran = true;
@@ -765,6 +766,38 @@ namespace RensaTra
 		private void myDCG_Parts_Loading_Done(bool val)
 		{
 			DCGParts_Loaded = val;
+		}
+
+		/// <summary>
+		/// Writes the custom dictionary's words (Admin > Custom Dictionary) to a custom words file of this session in the
+		/// program's folder, after removing the old sessions' files, and gives it to the spell checkers
+		/// (SpellCheck_CustomFile) once written (thrLoadDict).
+		/// </summary>
+		private void StartThread_LoadDictionary()
+		{
+			if (thrLoadDict != null && thrLoadDict.IsAlive)
+			{
+				return;
+			}
+			bLoadedDictionary = false;
+			string stamp = DateTime.Now.Ticks.ToString();
+			CalvaTia.Records.Dictionary_Custom dict = new CalvaTia.Records.Dictionary_Custom(mySettings.dbString, Application.StartupPath, "spell_cust_" + stamp + ".txt", "spell_new_" + stamp + ".txt");
+			thrLoadDict = new Thread(delegate()
+			{
+				try
+				{
+					dict.Delete_TextFiles();
+					dict.Load();
+					mySettings.SpellCheck_CustomFile = System.IO.Path.Combine(Application.StartupPath, "spell_cust_" + stamp + ".txt");
+					bLoadedDictionary = true;
+				}
+				catch (Exception)
+				{
+				}
+			});
+			thrLoadDict.Name = "Load Custom Dictionary";
+			thrLoadDict.IsBackground = true;
+			thrLoadDict.Start();
 		}
 		#endregion
 

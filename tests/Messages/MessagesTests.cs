@@ -57,6 +57,34 @@ namespace MessagesTests
 		}
 
 		[Fact]
+		public void CustomDictionaryWords_AreLoadedAtLogin_TheMessageBodysSpellCheckerTakesThem()
+		{
+			db.Exec("INSERT INTO Dictionary_Custom (word) VALUES ('Skywagon')");
+			db.Exec("INSERT INTO Dictionary_Custom (word) VALUES ('Zerkelite')");
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			main.mySettings = new RensaTra.Settings();
+			main.mySettings.dbString = db.dbString;
+			typeof(RensaTra.mdiMain).GetField("DisplayedAppLauncherMessage", ANY).SetValue(main, true);
+			Ui.Answering(DialogResult.OK, () => Assert.True((bool)typeof(RensaTra.mdiMain).GetMethod("myFrmLogin_Logging_In", ANY).Invoke(main, new object[] { "admin" })));
+			Ui.Get<System.Timers.Timer>(main, "timerCheckMsgs").Stop();
+			Assert.True(Ui.Get<Thread>(main, "thrLoadDict").Join(30000));
+
+			main.GetType().GetMethod("c1SendMsg_Click", ANY).Invoke(main, new object[] { null, null });
+			RensaTra.Messages.Send send = Ui.Get<RensaTra.Messages.Send>(main, "myMsgSend");
+			C1.Win.C1SpellChecker.C1SpellChecker spell = Ui.Get<C1.Win.C1SpellChecker.C1SpellChecker>(Ui.Get<object>(send, "txtBody"), "c1SpellChecker1");
+			MethodInfo check = spell.GetType().GetMethod("CheckWord", ANY);
+			Func<string, bool> known = w => (bool)check.Invoke(spell, new object[] { w });
+			bool skywagon = known("Skywagon"), zerkelite = known("Zerkelite"), typo = known("Skywagn");
+			send.Close();
+			main.Dispose();
+
+			// the words are not marked (no suggestions offered); a misspelling still is
+			Assert.True(skywagon);
+			Assert.True(zerkelite);
+			Assert.False(typo);
+		}
+
+		[Fact]
 		public void Message_SentToAnotherUser_IsListedUnreadForThem_AndReadWhenTheyOpenIt()
 		{
 			RensaTra.Messages.Send send = new RensaTra.Messages.Send(As("admin"));

@@ -1252,7 +1252,6 @@ CREATE TABLE Options (
     usingsba bit NOT NULL DEFAULT 0,
     defaultlcid int NULL,
     ebisshared_override_ac varchar(255) NULL,
-    spellcheck_customfile varchar(255) NULL,
     mooney_online bit NOT NULL DEFAULT 0,
     use_a4_paper bit NOT NULL DEFAULT 0,
     deposits_are_credits bit NOT NULL DEFAULT 0,
@@ -3135,6 +3134,12 @@ UNION SELECT id, qb_osr_parts_cogs_cr, 'OSR Parts Credit Account', 'W/O Type: ' 
 UNION SELECT id, qb_warrantyiscredit_subtotal, 'Vendor Credit - Subtotal Acct', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_warrantyiscredit_subtotal <> ''
 UNION SELECT id, qb_warrantyiscredit_tax, 'Vendor Credit - Tax Acct', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_warrantyiscredit_tax <> ''
 ORDER BY name, notes;
+
+-- the custom dictionary's words (Admin > Custom Dictionary), which the start writes to the spell checkers' custom words file
+-- (CalvaTia's Dictionary_Custom.Load)
+CREATE PROCEDURE Dictionary001
+AS
+SELECT word FROM Dictionary_Custom WHERE word <> '' ORDER BY word;
 
 -- procedure the physical inventory reports (RendaFen) call: 1 when the location prints the general location
 CREATE PROCEDURE Options_MPartsPhysInvent_UseGenLoc
