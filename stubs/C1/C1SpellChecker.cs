@@ -51,19 +51,33 @@ namespace C1.Win.C1SpellChecker
 
 		private readonly UserDictionary userDictionary = new UserDictionary();
 		private readonly HashSet<TextBoxBase> checkedControls = new HashSet<TextBoxBase>();
+		/// <summary>Where each box was last right-clicked (a character index).</summary>
+		private readonly Dictionary<TextBoxBase, int> rightClicked = new Dictionary<TextBoxBase, int>();
 
 		public C1SpellChecker() { }
 		public C1SpellChecker(IContainer container) : this() { if (container != null) container.Add(this); }
 
 		public UserDictionary UserDictionary { get { return userDictionary; } }
 
-		/// <summary>Turns checking on or off for a text box: misspelt words then get suggestions on a right click.</summary>
+		/// <summary>
+		/// Turns checking on or off for a text box: its right-click menu (Mono shows its own edit menu there, over any
+		/// other) then offers the suggestions for a misspelt word under the pointer above the edit commands.
+		/// </summary>
 		public void SetSpellChecking(Control control, bool value)
 		{
 			TextBoxBase tb = control as TextBoxBase;
 			if (tb == null) return;
-			if (value && checkedControls.Add(tb)) tb.MouseUp += TextBox_MouseUp;
-			else if (!value && checkedControls.Remove(tb)) tb.MouseUp -= TextBox_MouseUp;
+			if (value && checkedControls.Add(tb))
+			{
+				tb.MouseDown += TextBox_MouseDown;
+				tb.ContextMenu = new ContextMenu();
+				tb.ContextMenu.Popup += delegate { FillMenu(tb); };
+			}
+			else if (!value && checkedControls.Remove(tb))
+			{
+				tb.MouseDown -= TextBox_MouseDown;
+				tb.ContextMenu = null;
+			}
 		}
 
 		private static WordList Main
@@ -98,32 +112,44 @@ namespace C1.Win.C1SpellChecker
 			return main == null ? new string[0] : main.Suggest(word);
 		}
 
-		private void TextBox_MouseUp(object sender, MouseEventArgs e)
+		private void TextBox_MouseDown(object sender, MouseEventArgs e)
 		{
-			if (e.Button != MouseButtons.Right) return;
-			TextBoxBase tb = (TextBoxBase)sender;
-			int pos = tb.GetCharIndexFromPosition(e.Location);
+			if (e.Button == MouseButtons.Right) rightClicked[(TextBoxBase)sender] = ((TextBoxBase)sender).GetCharIndexFromPosition(e.Location);
+		}
+
+		/// <summary>The menu of a right click: the misspelt word's suggestions and Add to dictionary, then the edit commands.</summary>
+		private void FillMenu(TextBoxBase tb)
+		{
+			Menu.MenuItemCollection items = tb.ContextMenu.MenuItems;
+			items.Clear();
+			int pos;
+			if (!rightClicked.TryGetValue(tb, out pos)) pos = -1;
 			foreach (Match m in wordPattern.Matches(tb.Text))
 			{
 				if (pos < m.Index || pos > m.Index + m.Length || CheckWord(m.Value.Trim('\''))) continue;
 				Match word = m;
-				ContextMenuStrip menu = new ContextMenuStrip();
 				foreach (string s in GetSuggestions(word.Value))
 				{
 					string suggestion = s;
-					menu.Items.Add(suggestion, null, delegate
+					items.Add(suggestion, delegate
 					{
 						if (tb.ReadOnly) return;
 						tb.Select(word.Index, word.Length);
 						tb.SelectedText = suggestion;
 					});
 				}
-				if (menu.Items.Count > 0) menu.Items.Add(new ToolStripSeparator());
-				menu.Items.Add("Add to dictionary", null, delegate { userDictionary.AddWord(word.Value); });
-				menu.Closed += delegate { menu.BeginInvoke(new MethodInvoker(menu.Dispose)); };
-				menu.Show(tb, e.Location);
-				return;
+				items.Add("Add to dictionary", delegate { userDictionary.AddWord(word.Value); });
+				items.Add("-");
+				break;
 			}
+			items.Add("Undo", delegate { tb.Undo(); }).Enabled = tb.CanUndo && !tb.ReadOnly;
+			items.Add("-");
+			items.Add("Cut", delegate { tb.Cut(); }).Enabled = tb.SelectionLength > 0 && !tb.ReadOnly;
+			items.Add("Copy", delegate { tb.Copy(); }).Enabled = tb.SelectionLength > 0;
+			items.Add("Paste", delegate { tb.Paste(); }).Enabled = !tb.ReadOnly;
+			items.Add("Delete", delegate { tb.SelectedText = ""; }).Enabled = tb.SelectionLength > 0 && !tb.ReadOnly;
+			items.Add("-");
+			items.Add("Select All", delegate { tb.SelectAll(); });
 		}
 	}
 }
