@@ -1252,7 +1252,6 @@ CREATE TABLE Options (
     usingsba bit NOT NULL DEFAULT 0,
     defaultlcid int NULL,
     ebisshared_override_ac varchar(255) NULL,
-    spellcheck_customfile varchar(255) NULL,
     mooney_online bit NOT NULL DEFAULT 0,
     use_a4_paper bit NOT NULL DEFAULT 0,
     deposits_are_credits bit NOT NULL DEFAULT 0,
@@ -3058,6 +3057,89 @@ CREATE PROCEDURE Integ_Trans_SelectJustPartMods
 AS
 SELECT * FROM Integ_Trans WHERE processed_parts = 0 AND id <= @max_id AND loc_id = @loc_id
 AND type IN ('mparts', 'mparts_stock', 'mparts_serial', 'mparts_perloc') ORDER BY id ASC;
+
+-- Set Completed Items to be Integrated (003 Config/Accounting/QB_SetCompletedItems): the location's items of the dates, by the
+-- four flags, marked as their own saves mark them for the accounting integration (Integ_Trans, read by RensaTra.Integ): completed
+-- W/Os and R/Os (not quotes, not those kept out of the integration), processed OTC invoices and returns, completed P/Os, and the
+-- deposits received on the location's orders and invoices; an item already waiting (not processed) is not marked twice.
+-- @set_defaults, which the screen always sends, changes nothing: no file says what defaults it would set.
+CREATE PROCEDURE QB_INTEGRATION_MARKITEMS
+@loc_id varchar(50), @otc bit, @po bit, @wo bit, @deposits bit, @start datetime, @end datetime, @set_defaults bit
+AS
+IF @wo = 1
+INSERT INTO Integ_Trans (type, field1, field2, field3, field4, field5, field6, what_event, loc_id, company_name, processed, processed_parts)
+SELECT 'wo_overview', CAST(o.id AS varchar(50)), 'Completed', o.work_order, '', '', '', 3, o.loc_id, o.company_name, 0, 0 FROM WO_Overview o
+WHERE o.loc_id = @loc_id AND o.status_type = 'Completed' AND o.is_quote = 0 AND o.no_integration = 0 AND o.date_complete >= @start AND o.date_complete < DATEADD(day, 1, @end)
+AND NOT EXISTS (SELECT t.id FROM Integ_Trans t WHERE t.processed = 0 AND t.type = 'wo_overview' AND t.field2 = 'Completed' AND t.field1 = CAST(o.id AS varchar(50)))
+IF @otc = 1
+INSERT INTO Integ_Trans (type, field1, field2, field3, field4, field5, field6, what_event, loc_id, company_name, processed, processed_parts)
+SELECT 'otc_overview', CAST(o.id AS varchar(50)), 'Processed', CAST(o.num AS varchar(50)), '', '', '', 3, o.loc_id, o.company_name, 0, 0 FROM OTC_Overview o
+WHERE o.loc_id = @loc_id AND o.is_invoice = 1 AND o.status = 'Processed' AND o.date_proc >= @start AND o.date_proc < DATEADD(day, 1, @end)
+AND NOT EXISTS (SELECT t.id FROM Integ_Trans t WHERE t.processed = 0 AND t.type = 'otc_overview' AND t.field2 = 'Processed' AND t.field1 = CAST(o.id AS varchar(50)))
+IF @po = 1
+INSERT INTO Integ_Trans (type, field1, field2, field3, field4, field5, field6, what_event, loc_id, company_name, processed, processed_parts)
+SELECT 'po_overview', CAST(o.id AS varchar(50)), 'Completed', CASE WHEN o.is_service = 1 THEN 'service' ELSE 'parts' END, o.po, '', '', 3, o.loc_id, o.company_name, 0, 0 FROM PO_Overview o
+WHERE o.loc_id = @loc_id AND o.status = 'Completed' AND o.date_completed >= @start AND o.date_completed < DATEADD(day, 1, @end)
+AND NOT EXISTS (SELECT t.id FROM Integ_Trans t WHERE t.processed = 0 AND t.type = 'po_overview' AND t.field2 = 'Completed' AND t.field1 = CAST(o.id AS varchar(50)))
+IF @deposits = 1
+INSERT INTO Integ_Trans (type, field1, field2, field3, field4, field5, field6, what_event, loc_id, company_name, processed, processed_parts)
+SELECT 'deposits', CAST(d.id AS varchar(50)), CAST(d.type AS varchar(50)), CAST(d.fid AS varchar(50)), CAST(d.amount AS varchar(50)), d.who_paid, '', 3,
+isnull(w.loc_id, c.loc_id), isnull(w.company_name, c.company_name), 0, 0 FROM Deposits d
+LEFT JOIN WO_Overview w ON w.id = d.fid AND d.type <> 2 LEFT JOIN OTC_Overview c ON c.id = d.fid AND d.type = 2
+WHERE isnull(w.loc_id, c.loc_id) = @loc_id AND d.c_date >= @start AND d.c_date < DATEADD(day, 1, @end)
+AND NOT EXISTS (SELECT t.id FROM Integ_Trans t WHERE t.processed = 0 AND t.type = 'deposits' AND t.field1 = CAST(d.id AS varchar(50)));
+
+-- the same screen's customers/vendors/warranty vendors button: every active customer, every vendor and warranty vendor marked as
+-- an edit (field1 its id, field2 and field3 its name), as their screens log a change; one already waiting is not marked twice
+CREATE PROCEDURE QB_INTEGRATION_MARKITEMS002
+AS
+INSERT INTO Integ_Trans (type, field1, field2, field3, field4, field5, field6, what_event, loc_id, company_name, processed, processed_parts)
+SELECT 'customers', CAST(c.id AS varchar(50)), c.name, c.name, '', '', '', 3, '', '', 0, 0 FROM Customers c WHERE c.inactive = 0
+AND NOT EXISTS (SELECT t.id FROM Integ_Trans t WHERE t.processed = 0 AND t.type = 'customers' AND t.field1 = CAST(c.id AS varchar(50)))
+INSERT INTO Integ_Trans (type, field1, field2, field3, field4, field5, field6, what_event, loc_id, company_name, processed, processed_parts)
+SELECT 'vendors', CAST(v.id AS varchar(50)), v.vendor, v.vendor, '', '', '', 3, '', '', 0, 0 FROM Vendors v
+WHERE NOT EXISTS (SELECT t.id FROM Integ_Trans t WHERE t.processed = 0 AND t.type = 'vendors' AND t.field1 = CAST(v.id AS varchar(50)))
+INSERT INTO Integ_Trans (type, field1, field2, field3, field4, field5, field6, what_event, loc_id, company_name, processed, processed_parts)
+SELECT 'wo_warranty', CAST(w.id AS varchar(50)), w.name, w.name, '', '', '', 3, '', '', 0, 0 FROM WO_Warranty w
+WHERE NOT EXISTS (SELECT t.id FROM Integ_Trans t WHERE t.processed = 0 AND t.type = 'wo_warranty' AND t.field1 = CAST(w.id AS varchar(50)));
+
+-- the preferences' Print Account List ("Data Required in QuickBooks"): each account name the location's accounting W/O types
+-- use (Admin > Accounting W/O Types), with the field that names it and the W/O type; none when no type names one
+CREATE PROCEDURE Accounting_ListAllAccounts_v3
+@loc_id varchar(50)
+AS
+SELECT id, shop_parts AS name, 'Shop Parts' AS [type], 'W/O Type: ' + name AS notes FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND shop_parts <> ''
+UNION SELECT id, labor_shop, 'Shop Labor', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND labor_shop <> ''
+UNION SELECT id, labor_outside, 'Outside Labor', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND labor_outside <> ''
+UNION SELECT id, parts_outside, 'Outside Parts', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND parts_outside <> ''
+UNION SELECT id, ship_in, 'Shipping In', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND ship_in <> ''
+UNION SELECT id, ship_out, 'Shipping Out', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND ship_out <> ''
+UNION SELECT id, epa_charge, 'EPA Charge', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND epa_charge <> ''
+UNION SELECT id, fuel, 'Fuel', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND fuel <> ''
+UNION SELECT id, misc_charges, 'Misc. Charges', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND misc_charges <> ''
+UNION SELECT id, oil_analysis, 'Oil Analysis', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND oil_analysis <> ''
+UNION SELECT id, pilot_services, 'Pilot Services', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND pilot_services <> ''
+UNION SELECT id, shop_supplies, 'Shop Supplies', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND shop_supplies <> ''
+UNION SELECT id, tire, 'Tire Charge', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND tire <> ''
+UNION SELECT id, tax_account, 'Tax Account', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND tax_account <> ''
+UNION SELECT id, nontax_account, 'Non Tax Account', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND nontax_account <> ''
+UNION SELECT id, qb_parts_db, 'Shop Parts Debit Account', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_parts_db <> ''
+UNION SELECT id, qb_parts_cr, 'Shop Parts Credit Account', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_parts_cr <> ''
+UNION SELECT id, qb_laborcost_cogs_db, 'Shop Labor Debit Account', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_laborcost_cogs_db <> ''
+UNION SELECT id, qb_laborcost_cogs_cr, 'Shop Labor Credit Account', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_laborcost_cogs_cr <> ''
+UNION SELECT id, qb_osr_labor_cogs_db, 'OSR Labor Debit Account', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_osr_labor_cogs_db <> ''
+UNION SELECT id, qb_osr_labor_cogs_cr, 'OSR Labor Credit Account', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_osr_labor_cogs_cr <> ''
+UNION SELECT id, qb_osr_parts_cogs_db, 'OSR Parts Debit Account', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_osr_parts_cogs_db <> ''
+UNION SELECT id, qb_osr_parts_cogs_cr, 'OSR Parts Credit Account', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_osr_parts_cogs_cr <> ''
+UNION SELECT id, qb_warrantyiscredit_subtotal, 'Vendor Credit - Subtotal Acct', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_warrantyiscredit_subtotal <> ''
+UNION SELECT id, qb_warrantyiscredit_tax, 'Vendor Credit - Tax Acct', 'W/O Type: ' + name FROM Options_Accounting_WOTypes WHERE loc_id = @loc_id AND qb_warrantyiscredit_tax <> ''
+ORDER BY name, notes;
+
+-- the custom dictionary's words (Admin > Custom Dictionary), which the start writes to the spell checkers' custom words file
+-- (CalvaTia's Dictionary_Custom.Load)
+CREATE PROCEDURE Dictionary001
+AS
+SELECT word FROM Dictionary_Custom WHERE word <> '' ORDER BY word;
 
 -- procedure the physical inventory reports (RendaFen) call: 1 when the location prints the general location
 CREATE PROCEDURE Options_MPartsPhysInvent_UseGenLoc
