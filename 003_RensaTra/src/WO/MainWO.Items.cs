@@ -1,8 +1,8 @@
 /*
  * The item commands of the main W/O screen that open screens of their own: Mark Items (the owner
  * authorization of every item, MarkItems), Upcoming Maintenance (the aircraft's maintenance coming
- * due added as items, UpcomingMaintenance) and Add Labor Kit (a labor kit's parts, outside repairs
- * and tools put on the item, then its pricing set in LKit_Pricing); and before the invoice, the
+ * due added as items, UpcomingMaintenance) and Add Labor Kit (a labor kit's items for the aircraft put on the
+ * item and new ones with their parts, outside repairs and tools, then its pricing set in LKit_Pricing); and before the invoice, the
  * check of the outside repairs done as repair orders here (OSRRO_Validation).
  */
 using System;
@@ -56,11 +56,17 @@ namespace RensaTra.WO
 			pick.Dispose();
 			if (kitName == "")
 				return;
-			foreach (DataRow r in myEst.AddLaborKit(kitName).Rows)
+			DataTable tools = myEst.AddLaborKit(kitName);
+			if (tools == null)
+			{
+				MessageBox.Show(this, "None of the items of labor kit \"" + kitName + "\" is for this aircraft.");
+				return;
+			}
+			foreach (DataRow r in tools.Rows)
 			{
 				long tool = RensaTra.WO.Tools.AddingToolToWO.SelectToolToAdd(mySettings, myOv.LocationID, true, r["tool_name"].ToString());
 				if (tool > 0)
-					new EBisLib.Records.WO.Tools(mySettings.dbString, mySettings.strUserName).AddNew(tool, myEst.PrimaryKey);
+					new EBisLib.Records.WO.Tools(mySettings.dbString, mySettings.strUserName).AddNew(tool, Convert.ToInt64(r["wo_estimate_id"]));
 			}
 			RensaTra.WO.Items.LKit_Pricing price = new RensaTra.WO.Items.LKit_Pricing(mySettings, myEst, myOv.LocationID, myOv.Default_CurrencyLCID, new RensaTra.Currency.LastCurrencySettings());
 			price.ShowDialog(this);

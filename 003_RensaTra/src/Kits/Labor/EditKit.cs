@@ -209,9 +209,11 @@ namespace RensaTra.Kits.Labor
 			{
 				myKit.Delete();
 				itemID = 0;
+				// the Closed handler unhooks the event, so it is taken first
+				LaborKit_LoadOpenScreenAfterDelete open = LoadOpenScreenAfterDelete;
 				this.Close();
-				if (LoadOpenScreenAfterDelete != null)
-					LoadOpenScreenAfterDelete();
+				if (open != null)
+					open();
 			}
 		}
 

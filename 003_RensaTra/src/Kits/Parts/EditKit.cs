@@ -93,9 +93,11 @@ namespace RensaTra.Kits.Parts
 			if (MessageBox.Show(this, "Are you sure you want to delete the parts kit \"" + myKit.KitName + "\"?  This cannot be undone.", "DELETE Parts Kit?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 			{
 				myKit.Delete();
+				// the Closed handler unhooks the event, so it is taken first
+				PartsKit_LoadOpenScreenAfterDelete open = LoadOpenScreenAfterDelete;
 				this.Close();
-				if (LoadOpenScreenAfterDelete != null)
-					LoadOpenScreenAfterDelete();
+				if (open != null)
+					open();
 			}
 		}
 

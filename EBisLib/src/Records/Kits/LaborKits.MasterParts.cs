@@ -12,13 +12,13 @@ namespace EBisLib.Records.Kits
 {
 	public partial class LaborKits
 	{
-		/// <summary>The labor kits by name (column 0 the kit name) of one category or, with an empty Category, of all; ShowCategory adds the category column.</summary>
+		/// <summary>The labor kits by name, each once (column 0 the kit name) of one category or, with an empty Category, of all; ShowCategory adds the category column.</summary>
 		public static DataTable ListAllKits(string ConnectionString, string Category, bool ShowCategory)
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@category", Category ?? "");
-			DataTable dt = AccessSP.Manual_Query_DataSet(ConnectionString, "SELECT kit_name as [Labor Kit]" + (ShowCategory ? ", isnull(category,'') as [Category]" : "")
-				+ " FROM Kits_Labor WHERE (@category = '' OR category = @category) ORDER BY kit_name", cmd).Tables[0];
+			DataTable dt = AccessSP.Manual_Query_DataSet(ConnectionString, "SELECT DISTINCT kit_name as [Labor Kit]" + (ShowCategory ? ", isnull(category,'') as [Category]" : "")
+				+ " FROM Kits_Labor WHERE (@category = '' OR category = @category) ORDER BY [Labor Kit]", cmd).Tables[0];
 			cmd.Dispose();
 			return dt;
 		}

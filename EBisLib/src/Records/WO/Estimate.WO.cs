@@ -113,26 +113,44 @@ namespace EBisLib.Records.WO
 
 		#region Labor kits
 		/// <summary>
-		/// Puts labor kit KitName on the loaded item: the kit's name, its discrepancy and corrective action where the item has
-		/// none, its parts and its outside repairs; the kit's tool names (column 0, tool_name), for the screen to pick each tool.
+		/// Puts labor kit KitName on the loaded item: each of the kit's items (but those limited to makes, models or classes
+		/// that the order's aircraft is not of) on an item of the order, the first on the loaded one, each further one on a new
+		/// item: the kit's name, its discrepancy and corrective action where the item has none, its parts and its outside
+		/// repairs; the kit's tool names (column 0, tool_name) with the order's item each is for (wo_estimate_id), for the
+		/// screen to pick each tool. The first item stays loaded; null when none of the kit's items is put on.
 		/// </summary>
 		public DataTable AddLaborKit(string KitName)
 		{
 			string db = Get_ConnectionString;
-			DataTable kit = WOData.Table(db, "SELECT TOP 1 id, discrep, caction FROM Kits_Labor WHERE kit_name = @n", "@n", KitName);
+			DataTable ac = WOData.Table(db, "SELECT TOP 1 a.make, a.model, a.lkit_class FROM WO_Overview o JOIN Aircraft a ON a.nnumber = o.nnumber WHERE o.id = @wo", "@wo", WO_ID);
+			DataTable kit = WOData.Table(db, "SELECT k.id, k.discrep, k.caction FROM Kits_Labor k WHERE k.kit_name = @n AND NOT EXISTS (SELECT l.id FROM Kits_Labor_Limit l WHERE l.fid = k.id AND NOT EXISTS " +
+				"(SELECT m.id FROM Kits_Labor_Limit m WHERE m.fid = k.id AND m.limit_type = l.limit_type AND m.limit_value = CASE m.limit_type WHEN 0 THEN @make WHEN 1 THEN @model ELSE @class END)) ORDER BY k.id",
+				"@n", KitName, "@make", ac.Rows.Count > 0 ? ac.Rows[0]["make"].ToString() : "", "@model", ac.Rows.Count > 0 ? ac.Rows[0]["model"].ToString() : "", "@class", ac.Rows.Count > 0 ? ac.Rows[0]["lkit_class"].ToString() : "");
 			if (kit.Rows.Count == 0 || !DidFindRecord)
-				return new DataTable();
-			long kitID = Convert.ToInt64(kit.Rows[0]["id"]);
-			Labor_Kit = KitName;
-			if (Discrepancy == "") Discrepancy = kit.Rows[0]["discrep"].ToString();
-			if (CorrectiveAction == "") CorrectiveAction = kit.Rows[0]["caction"].ToString();
-			SaveInfo();
-			Parts part = new Parts(db, strUserName);
-			foreach (DataRow r in WOData.Table(db, "SELECT part_number, descrip, qty FROM Kits_Labor_Parts WHERE fid = @fid ORDER BY id", "@fid", kitID).Rows)
-				part.AddNew(PrimaryKey, r["part_number"].ToString(), r["descrip"].ToString(), Convert.ToDouble(r["qty"]));
-			foreach (DataRow r in WOData.Table(db, "SELECT vendor, descrip, labor_charge, parts_charge, labor_cost FROM Kits_Labor_OSR WHERE fid = @fid ORDER BY id", "@fid", kitID).Rows)
-				OutsideRepair.AddNew(db, strUserName, PrimaryKey, r["vendor"].ToString(), r["descrip"].ToString(), Convert.ToDouble(r["labor_charge"]), Convert.ToDouble(r["parts_charge"]), Convert.ToDouble(r["labor_cost"]));
-			return WOData.Table(db, "SELECT tool_name FROM Kits_Labor_Tools WHERE fid = @fid ORDER BY id", "@fid", kitID);
+				return null;
+			long firstID = PrimaryKey;
+			DataTable tools = null;
+			foreach (DataRow k in kit.Rows)
+			{
+				if (tools != null)
+					AddNewItem(WO_ID);
+				long kitID = Convert.ToInt64(k["id"]);
+				Labor_Kit = KitName;
+				if (Discrepancy == "") Discrepancy = k["discrep"].ToString();
+				if (CorrectiveAction == "") CorrectiveAction = k["caction"].ToString();
+				SaveInfo();
+				Parts part = new Parts(db, strUserName);
+				foreach (DataRow r in WOData.Table(db, "SELECT part_number, descrip, qty FROM Kits_Labor_Parts WHERE fid = @fid ORDER BY id", "@fid", kitID).Rows)
+					part.AddNew(PrimaryKey, r["part_number"].ToString(), r["descrip"].ToString(), Convert.ToDouble(r["qty"]));
+				foreach (DataRow r in WOData.Table(db, "SELECT vendor, descrip, labor_charge, parts_charge, labor_cost, parts_cost, isnull(part_number,'') as part_number FROM Kits_Labor_OSR WHERE fid = @fid ORDER BY id", "@fid", kitID).Rows)
+					OutsideRepair.AddNew(db, strUserName, PrimaryKey, r["vendor"].ToString(), r["descrip"].ToString(), Convert.ToDouble(r["labor_charge"]), Convert.ToDouble(r["parts_charge"]), Convert.ToDouble(r["labor_cost"]), "",
+						Convert.ToDouble(r["parts_cost"]), r["part_number"].ToString());
+				DataTable t = WOData.Table(db, "SELECT tool_name, CAST(@e AS bigint) as wo_estimate_id FROM Kits_Labor_Tools WHERE fid = @fid ORDER BY id", "@fid", kitID, "@e", PrimaryKey);
+				if (tools == null) tools = t; else tools.Merge(t);
+			}
+			if (PrimaryKey != firstID)
+				Load(firstID);
+			return tools;
 		}
 		#endregion
 

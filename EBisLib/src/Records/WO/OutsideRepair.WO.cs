@@ -9,12 +9,12 @@ namespace EBisLib.Records.WO
 {
 	public partial class OutsideRepair
 	{
-		public static long AddNew(string dbString, string UserName, long WO_Estimate_ID, string Vendor, string Description, double LaborCharge, double PartsCharge, double Cost, string Invoice = "")
+		public static long AddNew(string dbString, string UserName, long WO_Estimate_ID, string Vendor, string Description, double LaborCharge, double PartsCharge, double Cost, string Invoice = "", double PartsCost = 0, string PartNumber = "")
 		{
 			return WOData.Insert(dbString,
-				"INSERT INTO WO_OutsideRepair (fid, vendor, descrip, labor_charge, parts_charge, labor_cost, invoice, added_by, added_by_date, last_modified, last_user, last_program) " +
-				"VALUES (@fid, @vendor, @descrip, @labor, @parts, @cost, @invoice, @user, getdate(), getdate(), @user, 'RensaTra')",
-				"@fid", WO_Estimate_ID, "@vendor", Vendor, "@descrip", Description, "@labor", LaborCharge, "@parts", PartsCharge, "@cost", Cost, "@invoice", Invoice, "@user", UserName);
+				"INSERT INTO WO_OutsideRepair (fid, vendor, descrip, labor_charge, parts_charge, labor_cost, parts_cost, part_number, invoice, added_by, added_by_date, last_modified, last_user, last_program) " +
+				"VALUES (@fid, @vendor, @descrip, @labor, @parts, @cost, @parts_cost, @pn, @invoice, @user, getdate(), getdate(), @user, 'RensaTra')",
+				"@fid", WO_Estimate_ID, "@vendor", Vendor, "@descrip", Description, "@labor", LaborCharge, "@parts", PartsCharge, "@cost", Cost, "@parts_cost", PartsCost, "@pn", PartNumber, "@invoice", Invoice, "@user", UserName);
 		}
 
 		public static void Delete(string dbString, long ID)
