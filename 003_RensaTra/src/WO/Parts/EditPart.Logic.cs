@@ -120,7 +120,7 @@ namespace RensaTra.WO.Parts
 			lblOriginalPN.Text = "";
 
 			DataTable mp = EBisLib.Records.WO.Parts.MasterPartInfo(mySettings.dbString, myOv.LocationID, myPart.PartNumber);
-			lblPartInMParts.Visible = found && mp.Rows.Count == 0;
+			lblPartInMParts.Visible = found && !myPart.IsKit && mp.Rows.Count == 0;
 			txtManNum.Text = mp.Rows.Count > 0 ? mp.Rows[0]["manuf_number"].ToString() : "";
 			c1MPartsRetail.Value = mp.Rows.Count > 0 ? mp.Rows[0]["general_retail"] : (object)0;
 			c1CoreCharge.Value = mp.Rows.Count > 0 ? mp.Rows[0]["core_charge"] : (object)0;
@@ -395,9 +395,16 @@ namespace RensaTra.WO.Parts
 			if (Refresh_PartsList != null) Refresh_PartsList();
 		}
 
+		/// <summary>Puts the parts of the kit shown on the item as the kit's parts.</summary>
 		private void cmdExpandKit_Click(object sender, EventArgs e)
 		{
-			MessageBox.Show(this, "The parts of this kit are listed on the item with it.");
+			if (!myPart.IsKit)
+				return;
+			SavePart();
+			int n = myPart.ExpandKit();
+			dtIDs = EBisLib.Records.WO.Parts.ListIDsForItem(mySettings.dbString, lngEstID);
+			if (Refresh_PartsList != null) Refresh_PartsList();
+			MessageBox.Show(this, n == 0 ? "The parts of this kit are on the item already." : n + " part" + (n == 1 ? " of this kit is" : "s of this kit are") + " now on the item.");
 		}
 
 		private void cmdGotoCore_Click(object sender, EventArgs e)
@@ -410,7 +417,16 @@ namespace RensaTra.WO.Parts
 			if (txtSuperseded.Text == "")
 				return;
 			string pn = txtSuperseded.Text;
-			SetField(delegate { myPart.PartNumber = pn; });
+			DataTable mp = EBisLib.Records.WO.Parts.MasterPartInfo(mySettings.dbString, myOv.LocationID, pn);
+			SetField(delegate
+			{
+				myPart.PartNumber = pn;
+				if (mp.Rows.Count == 0)
+					return;
+				myPart.Description = mp.Rows[0]["descrip"].ToString();
+				myPart.Cost = Convert.ToDouble(mp.Rows[0]["general_cost"]);
+				myPart.RetailPrice = Convert.ToDouble(mp.Rows[0]["general_retail"]);
+			});
 			SavePart();
 			RefreshPart();
 		}

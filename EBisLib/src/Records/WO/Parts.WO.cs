@@ -27,24 +27,47 @@ namespace EBisLib.Records.WO
 		}
 
 		/// <summary>
-		/// Adds the part to the item with its master parts description, cost and retail (a part not in the master
-		/// parts keeps what was typed), taxable as the order's parts are, and loads it. Returns the new id.
+		/// Adds the part to the item with its master parts description, cost and retail (a parts kit as a kit line: its
+		/// description, its parts' cost, its kit price or its parts' retail; a part not in the master parts keeps what was
+		/// typed), taxable as the order's parts are, and loads it. Returns the new id.
 		/// </summary>
 		public long AddNew(long WO_Estimate_ID, string PartNumber, string Description, double QtyNeeded)
 		{
 			string db = Get_ConnectionString;
-			DataTable mp = WOData.Table(db, "SELECT TOP 1 descrip, general_cost, general_retail FROM MParts WHERE part_number = @pn", "@pn", PartNumber);
+			DataTable mp = WOData.Table(db, "SELECT TOP 1 descrip, general_cost, general_retail, 0 as is_kit, 0 as kit_price_use FROM MParts WHERE part_number = @pn", "@pn", PartNumber);
+			if (mp.Rows.Count == 0)
+				mp = WOData.Table(db, "SELECT TOP 1 o.descrip, isnull((SELECT sum(i.qty * m.general_cost) FROM Kits_Parts_Indiv i JOIN MParts m ON m.part_number = i.part_number WHERE i.fid = o.id),0) as general_cost, " +
+					"CASE WHEN o.kit_price_use = 1 THEN o.kit_price ELSE isnull((SELECT sum(i.qty * m.general_retail) FROM Kits_Parts_Indiv i JOIN MParts m ON m.part_number = i.part_number WHERE i.fid = o.id),0) END as general_retail, " +
+					"1 as is_kit, o.kit_price_use FROM Kits_Parts_Overview o WHERE o.kit_name = @pn", "@pn", PartNumber);
 			string descrip = mp.Rows.Count > 0 && mp.Rows[0]["descrip"].ToString() != "" ? mp.Rows[0]["descrip"].ToString() : (Description ?? "");
 			double cost = mp.Rows.Count > 0 ? Convert.ToDouble(mp.Rows[0]["general_cost"]) : 0;
 			double retail = mp.Rows.Count > 0 ? Convert.ToDouble(mp.Rows[0]["general_retail"]) : 0;
 			bool taxable = WOData.Long(db, "SELECT count(*) FROM WO_Overview o JOIN WO_Estimate e ON e.fid = o.id WHERE e.id = @e AND o.tax_parts = 1", "@e", WO_Estimate_ID) > 0;
 			long id = WOData.Insert(db,
-				"INSERT INTO WO_Parts (fid, part_number, descrip, qty_needed, qty_used, cost, retail_price, retail_price_afterdiscount, original_cost, original_retail, taxable, request_status, added_by, added_by_date, last_modified, last_user) " +
-				"VALUES (@fid, @pn, @descrip, @qty, 0, @cost, @retail, @retail, @cost, @retail, @tax, 'Requested', @user, getdate(), getdate(), @user)",
-				"@fid", WO_Estimate_ID, "@pn", PartNumber, "@descrip", descrip, "@qty", QtyNeeded, "@cost", cost, "@retail", retail, "@tax", taxable, "@user", strUserName);
+				"INSERT INTO WO_Parts (fid, part_number, descrip, qty_needed, qty_used, cost, retail_price, retail_price_afterdiscount, original_cost, original_retail, taxable, kit_ov_is, kit_ov_price_use, request_status, added_by, added_by_date, last_modified, last_user) " +
+				"VALUES (@fid, @pn, @descrip, @qty, 0, @cost, @retail, @retail, @cost, @retail, @tax, @kit, @kit_price, 'Requested', @user, getdate(), getdate(), @user)",
+				"@fid", WO_Estimate_ID, "@pn", PartNumber, "@descrip", descrip, "@qty", QtyNeeded, "@cost", cost, "@retail", retail, "@tax", taxable,
+				"@kit", mp.Rows.Count > 0 && Convert.ToInt32(mp.Rows[0]["is_kit"]) == 1, "@kit_price", mp.Rows.Count > 0 && Convert.ToBoolean(mp.Rows[0]["kit_price_use"]), "@user", strUserName);
 			Load(id);
 			if (Inserted_Record != null) Inserted_Record(id);
 			return id;
+		}
+
+		/// <summary>
+		/// Puts the parts of the loaded kit line's parts kit on its item as the kit's parts (kit_part_is, kit_part_ov_id the
+		/// line): each with its master parts description, cost and retail, the line's quantity times the kit's, taxable as the
+		/// line; a line whose parts are on the item already gets none. Returns how many were put on.
+		/// </summary>
+		public int ExpandKit()
+		{
+			if (!IsKit)
+				return 0;
+			return (int)WOData.Long(Get_ConnectionString,
+				"INSERT INTO WO_Parts (fid, part_number, descrip, qty_needed, qty_used, cost, retail_price, retail_price_afterdiscount, original_cost, original_retail, taxable, kit_part_is, kit_part_ov_id, kit_part_qty_need, request_status, added_by, added_by_date, last_modified, last_user) " +
+				"SELECT @fid, i.part_number, isnull(m.descrip,''), i.qty * @qty, 0, isnull(m.general_cost,0), isnull(m.general_retail,0), isnull(m.general_retail,0), isnull(m.general_cost,0), isnull(m.general_retail,0), @tax, 1, @kit, i.qty, 'Requested', @user, getdate(), getdate(), @user " +
+				"FROM Kits_Parts_Indiv i JOIN Kits_Parts_Overview o ON o.id = i.fid LEFT JOIN MParts m ON m.part_number = i.part_number " +
+				"WHERE o.kit_name = @pn AND NOT EXISTS (SELECT id FROM WO_Parts WHERE kit_part_ov_id = @kit) ORDER BY i.part_number; SELECT @@ROWCOUNT",
+				"@fid", WO_Estimate_ID, "@qty", QtyNeeded, "@tax", Taxable, "@kit", PrimaryKey, "@pn", PartNumber, "@user", strUserName);
 		}
 
 		public new void SaveInfo()
@@ -155,12 +178,12 @@ namespace EBisLib.Records.WO
 
 		/// <summary>
 		/// What the master parts hold of the part (no row when it is not in them): manuf_number, general_retail,
-		/// core_charge, superseded_by, alternates, and general_location at the location.
+		/// core_charge, superseded_by, alternates, descrip, general_cost, and general_location at the location.
 		/// </summary>
 		public static DataTable MasterPartInfo(string dbString, string LocationID, string PartNumber)
 		{
 			return WOData.Table(dbString,
-				"SELECT TOP 1 m.manuf_number, m.general_retail, m.core_charge, m.superseded_by, m.alternates, " +
+				"SELECT TOP 1 m.manuf_number, m.general_retail, m.core_charge, m.superseded_by, m.alternates, m.descrip, m.general_cost, " +
 				"isnull((SELECT TOP 1 general_location FROM MParts_PerLoc WHERE part_number = m.part_number AND loc_id = @loc),'') as general_location " +
 				"FROM MParts m WHERE m.part_number = @pn", "@pn", PartNumber, "@loc", LocationID);
 		}
