@@ -164,17 +164,18 @@ namespace EBisLib.Records.WO
 		}
 
 		/// <summary>
-		/// The maintenance coming due on the aircraft that the order has no item for yet: id, type_id, is_selected
-		/// ("0"), reg_number, type, info, due_date, duein_tt, duein_cycles, duein_landings, notes.
+		/// The maintenance coming due on the aircraft that the order has no item for yet: row_key (unique over the three
+		/// tables, the screen's key: the record's id times ten plus its type), id (the record's), is_selected ("0"),
+		/// reg_number, type, info, due_date, duein_tt, duein_cycles, duein_landings, notes.
 		/// </summary>
 		public static DataTable UpcomingItems_GetList(string dbString, long WO_ID, string RegNumber)
 		{
 			string notAdded = " AND NOT EXISTS (SELECT id FROM WO_Estimate WHERE fid = @wo AND from_upcoming_type = {0} AND from_upcoming_id = c.id)";
 			DataTable t = WOData.Table(dbString,
-				"SELECT c.id, 1 as type_id, '0' as is_selected, a.nnumber as reg_number, 'Compliance: Inspection' as type, c.name as info, c.due_next_date as due_date, " +
+				"SELECT c.id * 10 + 1 as row_key, c.id, '0' as is_selected, a.nnumber as reg_number, 'Compliance: Inspection' as type, c.name as info, c.due_next_date as due_date, " +
 				"c.due_next_hrs as duein_tt, 0.0 as duein_cycles, 0.0 as duein_landings, '' as notes FROM Compliance_Insp c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 1) +
-				" UNION ALL SELECT c.id, 2, '0', a.nnumber, 'Compliance: Airframe', c.name, NULL, c.due_next_hrs, 0.0, 0.0, '' FROM Compliance_Airframe c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 2) +
-				" UNION ALL SELECT c.id, 3, '0', a.nnumber, 'Compliance: Engine', c.name, NULL, c.due_next_hrs, c.due_next_cycles, 0.0, '' FROM Compliance_Engine c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 3),
+				" UNION ALL SELECT c.id * 10 + 2, c.id, '0', a.nnumber, 'Compliance: Airframe', c.name, NULL, c.due_next_hrs, 0.0, 0.0, '' FROM Compliance_Airframe c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 2) +
+				" UNION ALL SELECT c.id * 10 + 3, c.id, '0', a.nnumber, 'Compliance: Engine', c.name, NULL, c.due_next_hrs, c.due_next_cycles, 0.0, '' FROM Compliance_Engine c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 3),
 				"@n", RegNumber ?? "", "@wo", WO_ID);
 			return t;
 		}
