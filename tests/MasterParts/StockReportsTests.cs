@@ -61,6 +61,30 @@ namespace MasterPartsTests
 			}
 		}
 
+		// the Inspect tab shows the stock row's P/O and lot again when the part is shown again
+		[Fact]
+		public void MasterParts_PartShownAgain_InspectTabShowsItsPOAndLot()
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			try
+			{
+				RensaTra.MasterParts.MasterParts mp = (RensaTra.MasterParts.MasterParts)OpenMasterParts(main);
+				NewPart(mp, "SR-FILTER", "", 2);
+				RunAnswering(() => Click(mp, "c1AddStock_Click"), AddStock(3));
+				Control inspect = Get<Control>(mp, "inspectionInfo1");
+				Get<TextBox>(inspect, "txtInsp_PO").Text = "PO-77123";
+				Get<TextBox>(inspect, "txtLot").Text = "LOT-A19";
+				NewPart(mp, "SR-HOSE", "", 1);
+				mp.ManuallyGotoPart("SR-FILTER");
+				Assert.Equal("PO-77123", Get<TextBox>(inspect, "txtInsp_PO").Text);
+				Assert.Equal("LOT-A19", Get<TextBox>(inspect, "txtLot").Text);
+			}
+			finally
+			{
+				main.Dispose();
+			}
+		}
+
 		// Order for Stock prints the cheapest of the part's two vendor prices and its vendor.
 		[Fact]
 		public void MasterParts_OrderForStock_PrintsTheCheapestVendorPrice()

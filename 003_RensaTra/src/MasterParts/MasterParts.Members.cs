@@ -657,6 +657,7 @@ namespace RensaTra.MasterParts
 				inspectionInfo1.PurchaseOrder = myStkNonIndiv.PurchaseOrder;
 				inspectionInfo1.Lot = myStkNonIndiv.Lot;
 				inspectionInfo1.ShelfLife = myStkNonIndiv.ShelfLife;
+				inspectionInfo1.LoadInfoToScreen();
 				c1Cmb_Condition.Text = myStkNonIndiv.Condition;
 			}
 			if (myFrm_ListSerials != null) myFrm_ListSerials.LoadPart(myGeneral.PartNumber);
