@@ -400,7 +400,7 @@ namespace RensaTra.OTC
 
 		private void c1ReviewMode_Click(object sender, ClickEventArgs e)
 		{
-			c1ReviewMode.Checked = !c1ReviewMode.Checked;
+			// CheckAutoToggle flips the check; CheckedChanged hides or shows the commands.
 		}
 
 		/// <summary>In customer review mode the cost and profit commands are hidden.</summary>

@@ -176,9 +176,9 @@ namespace RensaTra.OTC
             c1Taxable.Visible = bInvoice;
             c1SetPrices.Visible = bInvoice;
             c1Returns.Visible = bInvoice;
-            c1ProfitInfo.Visible = bInvoice;
+            c1ProfitInfo.Visible = bInvoice && !c1ReviewMode.Checked;
             cmdOptions.Enabled = bInvoice;
-            cmdOptions.Visible = bInvoice;
+            cmdOptions.Visible = bInvoice && !c1ReviewMode.Checked;
 
             if (myOv.IsReturn)
             {
