@@ -97,7 +97,7 @@ namespace CalvaTia.Records
             return myFiles.GetAllFiles(Path, ext, true);
         }
 
-        public string Get_Directory(int relatedID)
+        public virtual string Get_Directory(int relatedID)
         {
             if (SUB_FOLDER == "")
                 return this.MAPPED_DRIVE + ":\\" + strUniqueID + relatedID.ToString() + "\\";

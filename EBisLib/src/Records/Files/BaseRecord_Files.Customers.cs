@@ -38,6 +38,12 @@ namespace EBisLib.Records.Files
 			return Path.Combine(Path.Combine(files_Root, SUB_FOLDER), files_Unique + relatedID.ToString()) + Path.DirectorySeparatorChar;
 		}
 
+		/// <summary>The same folder for the base class's own file operations (rename, move, delete).</summary>
+		public override string Get_Directory(int relatedID)
+		{
+			return Get_Directory((long)relatedID);
+		}
+
 		public static bool IsPicture(string FileName)
 		{
 			return Array.IndexOf(PictureExtensions, Path.GetExtension(FileName ?? "").ToLower()) >= 0;

@@ -53,7 +53,7 @@ namespace EBisLib.Records.WO
 
 		public string Get_Directory(long WO_Estimate_ID)
 		{
-			return Rec.Get_Directory((int)WO_Estimate_ID);
+			return Rec.Get_Directory(WO_Estimate_ID);
 		}
 
 		/// <summary>Loads the caption row of the file, adding an empty caption when the file has none yet.</summary>
