@@ -403,8 +403,12 @@ namespace RensaTra.WO
 		{
 			if (!myEst.DidFindRecord)
 				return;
-			if (MessageBox.Show(this, "Delete item #" + myEst.ItemNumber + " with its labor, parts and outside repairs?", "Delete Item?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+			RensaTra.WO.Items.DeleteItemResult answer = RensaTra.WO.Items.DeleteItemQuestion.ShowScreen(this, "Delete item #" + myEst.ItemNumber + " with its labor, parts and outside repairs?", "Delete Item?",
+				EBisLib.Records.WO.Parts.ListUsed(mySettings.dbString, myEst.PrimaryKey, 0).Rows.Count > 0);
+			if (answer == RensaTra.WO.Items.DeleteItemResult.Cancel)
 				return;
+			if (answer == RensaTra.WO.Items.DeleteItemResult.ReaddtoStockAndDelete)
+				EBisLib.Records.WO.Parts.ReaddToStock(mySettings.dbString, myOv.LocationID, myEst.PrimaryKey, 0);
 			myEst.Delete();
 			LoadItemList(0);
 		}

@@ -368,8 +368,12 @@ namespace RensaTra.WO.Parts
 		{
 			if (!myPart.DidFindRecord)
 				return;
-			if (MessageBox.Show(this, "Remove part " + myPart.PartNumber + " from this item?", "Remove Part?", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+			RensaTra.WO.Items.DeleteItemResult answer = RensaTra.WO.Items.DeleteItemQuestion.ShowScreen(this, "Remove part " + myPart.PartNumber + " from this item?", "Remove Part?",
+				EBisLib.Records.WO.Parts.ListUsed(mySettings.dbString, 0, myPart.PrimaryKey).Rows.Count > 0);
+			if (answer == RensaTra.WO.Items.DeleteItemResult.Cancel)
 				return;
+			if (answer == RensaTra.WO.Items.DeleteItemResult.ReaddtoStockAndDelete)
+				EBisLib.Records.WO.Parts.ReaddToStock(mySettings.dbString, myOv.LocationID, 0, myPart.PrimaryKey);
 			myPart.Delete();
 			LoadItem(lngEstID, 0);
 			if (Refresh_PartsList != null) Refresh_PartsList();

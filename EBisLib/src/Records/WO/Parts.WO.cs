@@ -99,6 +99,19 @@ namespace EBisLib.Records.WO
 			SaveInfo();
 			return true;
 		}
+
+		/// <summary>The part lines of an item (WO_Estimate_ID) or the one line (WO_Parts_ID) whose parts were taken (qty_used): part_number, qty_used, cost.</summary>
+		public static DataTable ListUsed(string dbString, long WO_Estimate_ID, long WO_Parts_ID)
+		{
+			return WOData.Table(dbString, "SELECT part_number, qty_used, cost FROM WO_Parts WHERE (fid = @fid OR id = @id) AND qty_used > 0 ORDER BY id", "@fid", WO_Estimate_ID, "@id", WO_Parts_ID);
+		}
+
+		/// <summary>Puts the quantity taken of those lines back into the location's stock, a stock row each at the line's cost.</summary>
+		public static void ReaddToStock(string dbString, string LocationID, long WO_Estimate_ID, long WO_Parts_ID)
+		{
+			foreach (DataRow r in ListUsed(dbString, WO_Estimate_ID, WO_Parts_ID).Rows)
+				EBisLib.Records.MasterParts.StockInfo.AddStock_NonSN(dbString, LocationID, r["part_number"].ToString(), Convert.ToDouble(r["qty_used"]), Convert.ToDouble(r["cost"]));
+		}
 		#endregion
 
 		#region Pulling
