@@ -1,0 +1,71 @@
+// Issue 42 on the W/O screen: the item's picture and file renamed in the item's folder of the files location
+// (ViewPicture's Change File Name, ViewFileCaption's Change Name); a part line and an item whose parts were taken
+// from stock deleted with the parts put back into the order's location's stock.
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using EBisLib.Records.WO;
+using Xunit;
+
+namespace WOTests
+{
+	public partial class WOScreenFormsTests
+	{
+		static Func<Form, bool> Rename(string name) { return f => { Get<TextBox>(f, "txtNew").Text = name; Get<Button>(f, "cmdRename").PerformClick(); return true; }; }
+
+		[Fact]
+		public void PictureAndFile_ChangeName_RenamesTheFileInTheItemsFolder()
+		{
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-REN", "N42KA", out ov);
+			string src = Path.Combine(Path.GetTempPath(), "k-ren-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(src);
+			try
+			{
+				db.Exec("UPDATE Options_All SET pics_location = @p", "@p", Path.Combine(src, "store"));
+				using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(8, 8)) b.Save(Path.Combine(src, "leak_left.png"), System.Drawing.Imaging.ImageFormat.Png);
+				File.WriteAllText(Path.Combine(src, "work-card.txt"), "work card");
+				Get<TabControl>(wo, "tabControl1").SelectedTab = Get<TabPage>(wo, "tbMedia");
+				RunAnswering(() => Get<Button>(wo, "cmdAddPicture").PerformClick(), PickFile(Path.Combine(src, "leak_left.png")));
+				RunAnswering(() => Get<Button>(wo, "cmdAddFile").PerformClick(), PickFile(Path.Combine(src, "work-card.txt")));
+
+				Call(wo, "ViewPicture", 1);
+				Assert.Empty(RunAnswering(() => Get<C1.Win.C1Command.C1Command>(Get<Form>(wo, "myPictViewer"), "c1ChangeFileName").PerformClick(), Rename("leak_left_wing"), Answer(DialogResult.OK)));
+				Call(wo, "ViewFile", 1);
+				Assert.Empty(RunAnswering(() => Get<C1.Win.C1Command.C1Command>(Get<Form>(wo, "myFileCaption"), "c1ChangeName").PerformClick(), Rename("card-2"), Answer(DialogResult.OK)));
+
+				string dir = Path.Combine(src, "store", "EBisFiles", "WO" + ItemID(wo));
+				Assert.Equal(new[] { "card-2.txt", "leak_left_wing.png" }, Array.ConvertAll(Directory.GetFiles(dir), Path.GetFileName).OrderBy(n => n).ToArray());
+				Assert.Equal(2L, db.Exec("SELECT count(*) FROM WO_Files WHERE fid = @id AND file_name IN ('card-2.txt', 'leak_left_wing.png')", "@id", ItemID(wo)));
+			}
+			finally { wo.Close(); wo.Dispose(); Directory.Delete(src, true); }
+		}
+
+		[Fact]
+		public void DeletePartAndItem_WithPartsTakenFromStock_PutsThemBack()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip, class, general_cost, general_retail) VALUES ('K-PLUG-9', 'Spark plug', 'Standard', 20, 30)");
+			db.Exec("INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty) VALUES ('K-PLUG-9', 'K-DEL', 'Stock', 200)");
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-DEL", "N43KA", out ov);
+			try
+			{
+				foreach (bool wholeItem in new[] { false, true })
+				{
+					Call(wo, "OpenPartScreen", new Parts(db.dbString, "admin").AddNew(ItemID(wo), "K-PLUG-9", "", 2), false);
+					Form part = Get<Form>(wo, "myFrm_EditPart");
+					Click(part, "c1DeductStock_Click");
+					Assert.Equal(198, Parts.QtyInStock(db.dbString, "K-DEL", "K-PLUG-9"));
+					if (wholeItem)
+						RunAnswering(() => Get<Button>(wo, "cmdDeleteItem").PerformClick(), Answer(DialogResult.Yes));
+					else
+						RunAnswering(() => Get<C1.Win.C1Command.C1Command>(part, "c1DeletePart").PerformClick(), Answer(DialogResult.Yes));
+					Assert.Equal(200, Parts.QtyInStock(db.dbString, "K-DEL", "K-PLUG-9"));
+				}
+				Assert.Equal(0L, db.Exec("SELECT count(*) FROM WO_Parts p JOIN WO_Estimate e ON e.id = p.fid WHERE e.fid = @id", "@id", ov.PrimaryKey));
+			}
+			finally { wo.Close(); wo.Dispose(); }
+		}
+	}
+}
