@@ -100,17 +100,32 @@ namespace EBisLib.Records.WO
 			return true;
 		}
 
-		/// <summary>The part lines of an item (WO_Estimate_ID) or the one line (WO_Parts_ID) whose parts were taken (qty_used): part_number, qty_used, cost.</summary>
+		/// <summary>
+		/// The part lines of an item (WO_Estimate_ID) or the one line (WO_Parts_ID) whose parts were taken (qty_used): part_number,
+		/// qty_used, cost, retail_price, new_sn (the serial numbers taken), class (the master part's).
+		/// </summary>
 		public static DataTable ListUsed(string dbString, long WO_Estimate_ID, long WO_Parts_ID)
 		{
-			return WOData.Table(dbString, "SELECT part_number, qty_used, cost FROM WO_Parts WHERE (fid = @fid OR id = @id) AND qty_used > 0 ORDER BY id", "@fid", WO_Estimate_ID, "@id", WO_Parts_ID);
+			return WOData.Table(dbString, "SELECT p.part_number, p.qty_used, p.cost, p.retail_price, isnull(p.new_sn,'') as new_sn, isnull(m.class,'') as class FROM WO_Parts p LEFT JOIN MParts m ON m.part_number = p.part_number " +
+				"WHERE (p.fid = @fid OR p.id = @id) AND p.qty_used > 0 ORDER BY p.id", "@fid", WO_Estimate_ID, "@id", WO_Parts_ID);
 		}
 
-		/// <summary>Puts the quantity taken of those lines back into the location's stock, a stock row each at the line's cost.</summary>
+		/// <summary>
+		/// Puts what those lines took back into the location's stock: a serialized part's pieces by their serial numbers, any
+		/// other part's quantity as a stock row at the line's cost.
+		/// </summary>
 		public static void ReaddToStock(string dbString, string LocationID, long WO_Estimate_ID, long WO_Parts_ID)
 		{
 			foreach (DataRow r in ListUsed(dbString, WO_Estimate_ID, WO_Parts_ID).Rows)
-				EBisLib.Records.MasterParts.StockInfo.AddStock_NonSN(dbString, LocationID, r["part_number"].ToString(), Convert.ToDouble(r["qty_used"]), Convert.ToDouble(r["cost"]));
+			{
+				if (r["class"].ToString() == "Serialized")
+				{
+					foreach (string sn in r["new_sn"].ToString().Split(new string[] { ", " }, StringSplitOptions.RemoveEmptyEntries))
+						EBisLib.Records.MasterParts.Stock_SN.AddSerial(dbString, LocationID, r["part_number"].ToString(), sn, "", Convert.ToDouble(r["cost"]), Convert.ToDouble(r["retail_price"]));
+				}
+				else
+					EBisLib.Records.MasterParts.StockInfo.AddStock_NonSN(dbString, LocationID, r["part_number"].ToString(), Convert.ToDouble(r["qty_used"]), Convert.ToDouble(r["cost"]));
+			}
 		}
 		#endregion
 
