@@ -28,7 +28,7 @@ namespace EBisLib.Records.WO
 
 		/// <summary>
 		/// Adds the part to the item with its master parts description, cost and retail (a part not in the master
-		/// parts keeps what was typed), taxable as the order's parts are, and loads it. Returns the new id.
+		/// parts keeps what was typed), its bin at the order's location, taxable as the order's parts are, and loads it. Returns the new id.
 		/// </summary>
 		public long AddNew(long WO_Estimate_ID, string PartNumber, string Description, double QtyNeeded)
 		{
@@ -38,10 +38,12 @@ namespace EBisLib.Records.WO
 			double cost = mp.Rows.Count > 0 ? Convert.ToDouble(mp.Rows[0]["general_cost"]) : 0;
 			double retail = mp.Rows.Count > 0 ? Convert.ToDouble(mp.Rows[0]["general_retail"]) : 0;
 			bool taxable = WOData.Long(db, "SELECT count(*) FROM WO_Overview o JOIN WO_Estimate e ON e.fid = o.id WHERE e.id = @e AND o.tax_parts = 1", "@e", WO_Estimate_ID) > 0;
+			string bin = WOData.Str(db, "SELECT TOP 1 isnull(l.general_location,'') FROM MParts_PerLoc l JOIN WO_Overview o ON o.loc_id = l.loc_id JOIN WO_Estimate e ON e.fid = o.id " +
+				"WHERE e.id = @e AND l.part_number = @pn", "@e", WO_Estimate_ID, "@pn", PartNumber);
 			long id = WOData.Insert(db,
-				"INSERT INTO WO_Parts (fid, part_number, descrip, qty_needed, qty_used, cost, retail_price, retail_price_afterdiscount, original_cost, original_retail, taxable, request_status, added_by, added_by_date, last_modified, last_user) " +
-				"VALUES (@fid, @pn, @descrip, @qty, 0, @cost, @retail, @retail, @cost, @retail, @tax, 'Requested', @user, getdate(), getdate(), @user)",
-				"@fid", WO_Estimate_ID, "@pn", PartNumber, "@descrip", descrip, "@qty", QtyNeeded, "@cost", cost, "@retail", retail, "@tax", taxable, "@user", strUserName);
+				"INSERT INTO WO_Parts (fid, part_number, descrip, qty_needed, qty_used, cost, retail_price, retail_price_afterdiscount, original_cost, original_retail, taxable, request_status, part_location, added_by, added_by_date, last_modified, last_user) " +
+				"VALUES (@fid, @pn, @descrip, @qty, 0, @cost, @retail, @retail, @cost, @retail, @tax, 'Requested', @bin, @user, getdate(), getdate(), @user)",
+				"@fid", WO_Estimate_ID, "@pn", PartNumber, "@descrip", descrip, "@qty", QtyNeeded, "@cost", cost, "@retail", retail, "@tax", taxable, "@bin", bin, "@user", strUserName);
 			Load(id);
 			if (Inserted_Record != null) Inserted_Record(id);
 			return id;
