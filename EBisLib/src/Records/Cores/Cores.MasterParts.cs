@@ -131,16 +131,20 @@ namespace EBisLib.Records.Cores
 			return Query(dbString, LIST_COLUMNS + where + " AND type = " + (int)destination + " AND main_number = @number" + StatusWhere(status) + " ORDER BY part_number", cmd);
 		}
 
-		/// <summary>The cores created, sent or credited between two dates, with the columns of the cores summary report.</summary>
+		/// <summary>
+		/// The cores created between two dates, with the columns of the cores summary report; its type is the core's status
+		/// as the report groups them: 1 open, 2 sent, 3 credited, 4 in stock (a stock core neither sent nor credited).
+		/// </summary>
 		public static DataTable ReportSummary(string dbString, string LocationID, DateTime DateFrom, DateTime DateTo)
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
 			cmd.Parameters.AddWithValue("@from", DateFrom.Date);
 			cmd.Parameters.AddWithValue("@to", DateTo.Date.AddDays(1));
-			return Query(dbString, "SELECT part_number, descrip, vendor, po_num, customer_name, qty, core_charge, qty * core_charge as total_charge, type, "
+			return Query(dbString, "SELECT * FROM (SELECT part_number, descrip, vendor, po_num, customer_name, qty, core_charge, qty * core_charge as total_charge, "
+				+ "CASE WHEN credited = 1 THEN 3 WHEN sent = 1 THEN 2 WHEN type = " + (int)CoreDestination.Stock + " THEN 4 ELSE 1 END as type, "
 				+ "date_sent as due_date, date_sent as receive_date, serial, credit_date, credit_memo FROM Cores WHERE loc_id = @loc_id "
-				+ "AND date_created >= @from AND date_created < @to ORDER BY type, part_number", cmd);
+				+ "AND date_created >= @from AND date_created < @to) c ORDER BY type, part_number", cmd);
 		}
 	}
 }
