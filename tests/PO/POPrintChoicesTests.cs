@@ -186,5 +186,24 @@ namespace POTests
 			totals.Dispose();
 			main.Dispose();
 		}
+
+		// Issue 45: a P/O set to Completed in its status list is dated completed, so P/O Totals list it.
+		[Fact]
+		public void PO_CompletedInItsStatusList_IsInPOTotals()
+		{
+			RensaTra.mdiMain main = Main();
+			RensaTra.PO.POMainScreen po = NewPartsPO(main, "Status Supply", "SS-45", "2");
+			ComboBox status = Field<ComboBox>(po, "cmbStatus");
+			status.SelectedIndex = status.FindStringExact("Completed");
+			po.Close();
+
+			RensaTra.Admin.PO_Totals totals = new RensaTra.Admin.PO_Totals(main.mySettings);
+			Driving(() => Click(totals, "cmdView"), new Queue<string>(), 0);
+			List<string> listed = TakePreview("Purchase Order Totals");
+			Assert.Contains("Status Supply", listed);
+			totals.Close();
+			totals.Dispose();
+			main.Dispose();
+		}
 	}
 }

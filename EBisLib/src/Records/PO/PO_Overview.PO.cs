@@ -25,7 +25,16 @@ namespace EBisLib.Records.PO
 
 		public string LocationID { get { return String_Read("loc_id"); } set { Str("loc_id", value); } }
 		public string CompanyName { get { return String_Read("company_name"); } set { Str("company_name", value); } }
-		public string Status { get { return String_Read("status"); } set { Str("status", value); } }
+		/// <summary>A status changed to Completed dates the P/O's completion (another status clears it), as SetStatus does.</summary>
+		public string Status
+		{
+			get { return String_Read("status"); }
+			set
+			{
+				if (dt.Rows.Count > 0 && (value ?? "") != Status) dt.Rows[0]["date_completed"] = value == "Completed" ? (object)DateTime.Now : DBNull.Value;
+				Str("status", value);
+			}
+		}
 		public string Vendor { get { return String_Read("vendor"); } set { Str("vendor", value); } }
 		public string PurchaseOrderNumber { get { return String_Read("po"); } set { Str("po", value); } }
 		public string ShipMethod { get { return String_Read("ship_method"); } set { Str("ship_method", value); } }
