@@ -1,4 +1,5 @@
-// Issue 45: a W/O part line keeps the part's bin at the order's location, which the inventory pull ticket prints.
+// Issue 45: a W/O part line keeps the part's bin at the order's location, which the inventory pull ticket prints; W/O
+// Options' "Total Deposit Amount" shows the order's deposits.
 using System;
 using System.Windows.Forms;
 using EBisLib.Records.WO;
@@ -28,6 +29,22 @@ namespace WOTests
 				Assert.DoesNotContain("Shelf 9", text);
 			}
 			finally { ClosePreviews(); wo.Close(); wo.Dispose(); }
+		}
+
+		[Fact]
+		public void Options_TotalDepositAmount_IsTheOrdersDeposits()
+		{
+			Overview ov = new Overview(db.dbString, "admin");
+			ov.AddNew("K45-DEP", "Prop Shop", false, false, "N46KA", "Blue Sky Air", "", "");
+			// two deposits on the W/O; a counter sale's of the same id is not the order's
+			db.Exec("INSERT INTO Deposits (type, fid, amount) VALUES (1, @id, 100), (1, @id, 50.25), (2, @id, 999)", "@id", ov.PrimaryKey);
+			RensaTra.WO.Options options = new RensaTra.WO.Options(Settings("K45-DEP"), ov, false);
+			try
+			{
+				options.Show();
+				Assert.Equal(150.25, Convert.ToDouble(Get<C1.Win.C1Input.C1NumericEdit>(options, "c1DepositAmount").Value), 2);
+			}
+			finally { options.Close(); options.Dispose(); }
 		}
 	}
 }

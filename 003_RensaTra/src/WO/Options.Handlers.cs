@@ -29,6 +29,7 @@ namespace RensaTra.WO
 			this.c1Overtime.Value = this.myOv.Overtime_Rate;
 			this.c1MinHours.Value = this.myOv.Min_Hours;
 			this.txtDeposits.Text = this.myOv.Deposits;
+			this.ShowDepositAmount();
 			this.cmbRODisclaimer.Text = this.myOv.Invoice_Disclaimer;
 			this.c1Terms.Text = this.myOv.Terms;
 			this.txtServiceQuote.Text = this.myOv.Service_Quote;
@@ -298,6 +299,14 @@ namespace RensaTra.WO
 				myOv.PrimaryKey, myOv.RegNumber, myOv.Get_IsWOLocked);
 			frm.ShowDialog(this);
 			frm.Dispose();
+			ShowDepositAmount();
+		}
+
+		/// <summary>The total of the order's deposits (those the invoice bills).</summary>
+		private void ShowDepositAmount()
+		{
+			this.c1DepositAmount.Value = EBisLib.Records.Deposits.Deposits.GetTotalAmount(mySettings.dbString,
+				myOv.Is_RepairOrder ? EBisLib.Records.Deposits.Deposit_Section.Repair_Order : EBisLib.Records.Deposits.Deposit_Section.Work_Order, myOv.PrimaryKey);
 		}
 
 		private void cmdLogBookValues_Click(object sender, System.EventArgs e)
