@@ -3,6 +3,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
@@ -116,6 +117,79 @@ namespace ConfigTests
 
 			totals.Close();
 			Assert.Null(Get<object>(main, "myWO_Totals"));
+			main.Dispose();
+		}
+
+		// Issue 45: Department and Parts Percentage are printouts of the completed orders; the profit by department goes to an
+		// Excel book named in the save dialog (the question to view it answered No).
+		[Fact]
+		public void WOTotals_DepartmentAndPartsPercentagePrintouts_ProfitByDepartmentToExcel()
+		{
+			RensaTra.mdiMain main = LogIn("admin");
+			string loc = main.mySettings.glb_LocNow, comp = main.mySettings.UsingCompany;
+			db.Exec("UPDATE Users SET cost = 25 WHERE username = 'admin'");
+			db.Exec("INSERT INTO WO_Overview (work_order, primary_customer, status, loc_id, company_name, is_ro, date_complete, nnumber) VALUES ('T-545', 'Dept Air', 'Completed', '" + loc + "', '" + comp + "', 0, getdate(), 'N545DA')");
+			int wo = db.Count("SELECT id FROM WO_Overview WHERE work_order = 'T-545'");
+			db.Exec("INSERT INTO WO_Estimate (fid, item_num, bill_to, owner_auth, billing_method, depart, warranty_use, warranty) VALUES (" + wo + ", 1, 'Dept Air', 'Yes', 'Hourly', 'Avionics45', 0, ''), (" + wo + ", 2, 'Dept Air', 'Yes', 'Hourly', 'Engines45', 0, '')");
+			int item1 = db.Count("SELECT id FROM WO_Estimate WHERE fid = " + wo + " AND item_num = 1"), item2 = db.Count("SELECT id FROM WO_Estimate WHERE fid = " + wo + " AND item_num = 2");
+			db.Exec("INSERT INTO WO_Service (fid, tech, rate, time_hours) VALUES (" + item1 + ", 'admin', 90, 2), (" + item2 + ", 'admin', 80, 1)");
+			db.Exec("INSERT INTO WO_Parts (fid, part_number, descrip, qty_used, cost, retail_price, retail_price_afterdiscount) VALUES (" + item1 + ", 'AV-45', 'Antenna', 1, 30, 50, 50)");
+			Click(main, "c1WOROTotals");
+			RensaTra.Admin.WO_Totals totals = Get<RensaTra.Admin.WO_Totals>(main, "myWO_Totals");
+			ComboBox printout = Get<ComboBox>(totals, "cmbPrintout");
+
+			printout.SelectedItem = "Department";
+			Click(totals, "cmdPreview");
+			RensaTra.Reports.Preview preview = OpenPreview();
+			string text = PageText(preview.arViewer.Document);
+			preview.Close();
+			Assert.Matches("Avionics45[\\s\\S]*T-545[\\s\\S]*230.00[\\s\\S]*Engines45[\\s\\S]*T-545[\\s\\S]*80.00", text);
+
+			printout.SelectedItem = "Parts Percentage";
+			Click(totals, "cmdPreview");
+			preview = OpenPreview();
+			text = PageText(preview.arViewer.Document);
+			preview.Close();
+			Assert.Matches("T-545\\s+Dept Air\\s+N545DA\\s+0.4\\s+50\\s+30\\s", text);
+
+			string file = Path.Combine(Path.GetTempPath(), "profit45_" + Guid.NewGuid().ToString("N") + ".xls");
+			Timer t = new Timer();
+			t.Interval = 50;
+			t.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+				{
+					if (!f.Visible || f.DialogResult != DialogResult.None) continue;
+					if (f.GetType().Name == "MessageBoxForm") { f.DialogResult = DialogResult.No; break; }
+					FieldInfo owner = f.GetType().GetField("owner", ANY);
+					if (owner == null || !(owner.GetValue(f) is FileDialog)) continue;
+					object dialog = owner.GetValue(f);
+					((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", ANY).GetValue(dialog)).Text = file;
+					f.BeginInvoke((MethodInvoker)delegate { ((Button)typeof(FileDialog).GetField("openSaveButton", ANY).GetValue(dialog)).PerformClick(); });
+					break;
+				}
+			};
+			t.Start();
+			try { Click(totals, "cmdProfitExcel"); }
+			finally { t.Stop(); t.Dispose(); }
+			C1.C1Excel.C1XLBook book = new C1.C1Excel.C1XLBook();
+			book.Load(file);
+			File.Delete(file);
+			C1.C1Excel.XLSheet sheet = book.Sheets[0];
+			List<int> rows = new List<int>();
+			List<string> cells = new List<string>();
+			for (int r = 0; r < sheet.Rows.Count; r++)
+			{
+				if ((sheet[r, 0].Value ?? "").ToString() == "T-545") rows.Add(r);
+				cells.Add((sheet[r, 0].Value ?? "").ToString());
+			}
+			Assert.Contains("AVIONICS45 DEPARTMENT", cells);
+			Assert.Contains("ENGINES45 DEPARTMENT", cells);
+			Assert.Equal(2, rows.Count);
+			// shop labor billed and its cost at 25 an hour, shop parts billed and their cost
+			Assert.Equal(new object[] { 180.0, 50.0, 50.0, 30.0 }, new[] { 2, 3, 13, 14 }.Select(c => sheet[rows[0], c].Value));
+			Assert.Equal(new object[] { 80.0, 25.0 }, new[] { 2, 3 }.Select(c => sheet[rows[1], c].Value));
+			totals.Close();
 			main.Dispose();
 		}
 	}

@@ -1,8 +1,9 @@
 /*
  * View > Work Order & Repair Order Totals, which no file holds: the totals of the completed orders
  * (all, or completed in a date range; W/Os, R/Os or both) printed or previewed as the W/O totals
- * printout, the list of orders whose totals were exported, and the OTC and P/O totals screens
- * that the main window opens when asked (Load_OTCTotals, Load_POTotals).
+ * printout chosen (Totals, Technician Grouping, Department, Parts Percentage) or exported as the profit
+ * report by department (an Excel book), the list of orders whose totals were exported, and the OTC and
+ * P/O totals screens that the main window opens when asked (Load_OTCTotals, Load_POTotals).
  * The window's place is kept per user (WindowSettings).
  */
 using System;
@@ -24,6 +25,7 @@ namespace RensaTra.Admin
 		private Button cmdPreview;
 		private Button cmdPrint;
 		private Button cmdExported;
+		private Button cmdProfitExcel;
 		private Button cmdOTCTotals;
 		private Button cmdPOTotals;
 		private Button cmdClose;
@@ -39,7 +41,7 @@ namespace RensaTra.Admin
 			InitializeComponent();
 			cmbType.Items.AddRange(new object[] { "Work Orders & Repair Orders", "Work Orders", "Repair Orders" });
 			cmbType.SelectedIndex = 0;
-			cmbPrintout.Items.AddRange(new object[] { "Totals", "Technician Grouping" });
+			cmbPrintout.Items.AddRange(new object[] { "Totals", "Technician Grouping", "Department", "Parts Percentage" });
 			cmbPrintout.SelectedIndex = 0;
 			if (mySettings.IsMotorCycle)
 			{
@@ -61,6 +63,7 @@ namespace RensaTra.Admin
 			this.cmdPreview = new Button();
 			this.cmdPrint = new Button();
 			this.cmdExported = new Button();
+			this.cmdProfitExcel = new Button();
 			this.cmdOTCTotals = new Button();
 			this.cmdPOTotals = new Button();
 			this.cmdClose = new Button();
@@ -121,10 +124,14 @@ namespace RensaTra.Admin
 			this.cmbPrintout.Name = "cmbPrintout";
 			this.cmbPrintout.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.cmbPrintout.SetBounds(76, 192, 220, 21);
-			this.Controls.AddRange(new Control[] { lblPrintout, this.cmbPrintout });
+			this.cmdProfitExcel.Name = "cmdProfitExcel";
+			this.cmdProfitExcel.Text = "Profit by Department (E&xcel)...";
+			this.cmdProfitExcel.SetBounds(76, 222, 220, 24);
+			this.cmdProfitExcel.Click += new EventHandler(this.cmdProfitExcel_Click);
+			this.Controls.AddRange(new Control[] { lblPrintout, this.cmbPrintout, this.cmdProfitExcel });
 			this.Controls.AddRange(new Control[] { lblType, this.cmbType, this.optAllDates, this.optRange, lblFrom, this.dtFrom, lblTo, this.dtTo,
 				this.cmdPreview, this.cmdPrint, this.cmdExported, this.cmdOTCTotals, this.cmdPOTotals, this.cmdClose });
-			this.ClientSize = new Size(324, 224);
+			this.ClientSize = new Size(324, 256);
 			this.Font = new Font("Tahoma", 8.25F);
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
 			this.MaximizeBox = false;
@@ -186,6 +193,9 @@ namespace RensaTra.Admin
 				if (cmbPrintout.Text == "Technician Grouping")
 					dt = EBisLib.Records.WO.Overview.Totals_TechGrouping(mySettings.dbString, mySettings.glb_LocNow, mySettings.UsingCompany, optRange.Checked,
 						dtFrom.Value, dtTo.Value, OrderType(), mySettings.glb_LocType);
+				else if (cmbPrintout.Text == "Department")
+					dt = EBisLib.Records.WO.Overview.Totals_Departments(mySettings.dbString, mySettings.glb_LocNow, mySettings.UsingCompany, optRange.Checked,
+						dtFrom.Value, dtTo.Value, OrderType(), mySettings.glb_LocType);
 				else
 					dt = EBisLib.Records.WO.Overview.Totals_WOROs(mySettings.dbString, mySettings.glb_LocNow, mySettings.UsingCompany, optRange.Checked,
 						dtFrom.Value, dtTo.Value, OrderType(), mySettings.glb_LocType);
@@ -203,11 +213,14 @@ namespace RensaTra.Admin
 			EBisLib.Reports.EBisReportInfo oReportInfo = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, "");
 			oReportInfo.ReportName = title;
 			DataDynamics.ActiveReports.ActiveReport rpt;
+			if (cmbPrintout.Text != "Totals")
+				oReportInfo.ReportName = title = cmbType.Text + " " + cmbPrintout.Text + title.Substring(title.IndexOf(':'));
 			if (cmbPrintout.Text == "Technician Grouping")
-			{
-				oReportInfo.ReportName = title = cmbType.Text + " Technician Grouping" + title.Substring(title.IndexOf(':'));
 				rpt = new RendaFen.WO.Totals.TechGrouping(oReportInfo, dt, mySettings.UseGrayOnPrintouts);
-			}
+			else if (cmbPrintout.Text == "Department")
+				rpt = new RendaFen.WO.Totals.Department(oReportInfo, dt.DefaultView, mySettings.UseGrayOnPrintouts);
+			else if (cmbPrintout.Text == "Parts Percentage")
+				rpt = new RendaFen.WO.Totals.PartsPercentage(oReportInfo, dt, mySettings.UseGrayOnPrintouts, LanraRel.Config.Options.Parts_DoNotUseMarkup(mySettings.dbString, mySettings.glb_LocNow));
 			else
 				rpt = new RendaFen.WO.Totals.GeneralTotals2(oReportInfo, dt, mySettings.UseGrayOnPrintouts);
 			if (PrintDirectly)
@@ -229,6 +242,39 @@ namespace RensaTra.Admin
 		private void cmdPrint_Click(object sender, EventArgs e)
 		{
 			ViewTotals(true);
+		}
+
+		/// <summary>The profit of the chosen orders by department, exported to the Excel book the user names (MakeExcelProfitReport).</summary>
+		private void cmdProfitExcel_Click(object sender, EventArgs e)
+		{
+			if (!ValidateInfo())
+				return;
+			SaveFileDialog dlg = new SaveFileDialog();
+			dlg.Title = "Export Profit by Department";
+			dlg.Filter = "Excel Files (*.xls)|*.xls";
+			dlg.FileName = "ProfitByDepartment.xls";
+			string path = dlg.ShowDialog(this) == DialogResult.OK ? dlg.FileName : "";
+			dlg.Dispose();
+			if (path == "")
+				return;
+			Cursor = Cursors.WaitCursor;
+			DataTable dt;
+			try
+			{
+				dt = EBisLib.Records.WO.Overview.Totals_Departments(mySettings.dbString, mySettings.glb_LocNow, mySettings.UsingCompany, optRange.Checked,
+					dtFrom.Value, dtTo.Value, OrderType(), mySettings.glb_LocType);
+			}
+			finally
+			{
+				Cursor = Cursors.Default;
+			}
+			if (dt.Rows.Count == 0)
+			{
+				MessageBox.Show(this, "No completed orders were found.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+				return;
+			}
+			string header = cmbType.Text + " Profit by Department" + (optRange.Checked ? ": " + dtFrom.Value.ToShortDateString() + " - " + dtTo.Value.ToShortDateString() : ": All Dates");
+			new MakeExcelProfitReport(mySettings.dbString).ProfitReport_ByDepartment_ExcelFormat(dt, header, path, mySettings.IsMotorCycle);
 		}
 
 		private void cmdExported_Click(object sender, EventArgs e)

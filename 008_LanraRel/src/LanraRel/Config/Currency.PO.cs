@@ -44,10 +44,10 @@ namespace LanraRel.Config
 			AccessSP.Manual_Query(dbString, "DELETE FROM Currencies WHERE name = @name", cmd);
 		}
 
-		/// <summary>Every currency: columns name and lcid, by name.</summary>
+		/// <summary>Every currency: columns name and lcid (as text, as the profit report's stand-in row "Dollars", "USD" for none has it), by name.</summary>
 		public static DataTable ListAllCurrencies(string ConnectionString)
 		{
-			return AccessSP.Manual_Query_DataSet(ConnectionString, "SELECT isnull(name,'') as name, lcid FROM Currencies ORDER BY name", null).Tables[0];
+			return AccessSP.Manual_Query_DataSet(ConnectionString, "SELECT isnull(name,'') as name, CAST(lcid AS varchar(10)) as lcid FROM Currencies ORDER BY name", null).Tables[0];
 		}
 
 		/// <summary>Every currency with its exchange rate: columns name and exchange_rate, by name.</summary>
