@@ -126,6 +126,8 @@ namespace ConfigTests
 		public void WOTotals_DepartmentAndPartsPercentagePrintouts_ProfitByDepartmentToExcel()
 		{
 			RensaTra.mdiMain main = LogIn("admin");
+			// a company of its own, so the other totals test's orders and these stay apart
+			main.mySettings.UsingCompany = "Dept Co 45";
 			string loc = main.mySettings.glb_LocNow, comp = main.mySettings.UsingCompany;
 			db.Exec("UPDATE Users SET cost = 25 WHERE username = 'admin'");
 			db.Exec("INSERT INTO WO_Overview (work_order, primary_customer, status, loc_id, company_name, is_ro, date_complete, nnumber) VALUES ('T-545', 'Dept Air', 'Completed', '" + loc + "', '" + comp + "', 0, getdate(), 'N545DA')");
