@@ -353,7 +353,7 @@ CREATE TABLE Users (
     username varchar(50) NOT NULL,
     password varchar(50) NULL,
     initials varchar(10) NULL,
-    loc_id varchar(50) NULL,
+    loc_id varchar(50) NOT NULL DEFAULT '',
     is_disabled bit NOT NULL DEFAULT 0,
     all_locations bit NOT NULL DEFAULT 0,
     is_inspect bit NOT NULL DEFAULT 0,
@@ -3153,6 +3153,57 @@ CREATE PROCEDURE WO_MoveSingleItem
 AS
 UPDATE WO_Estimate SET fid = @fid, item_num = @item_num WHERE id = @id
 UPDATE WO_TechLogs SET wo_overview_id = @fid, item_num = @item_num, work_order = (SELECT work_order FROM WO_Overview WHERE id = @fid) WHERE wo_estimate_id = @id;
+
+-- the locations (Admin > Move Records Between Locations) and the companies (its multiple company mode) that records carry
+-- and that are not set up, so that their records can be moved from them
+CREATE PROCEDURE Companies_ListOtherLocations
+AS
+SELECT x.loc_id FROM (SELECT loc_id FROM Cores UNION SELECT loc_id FROM MParts_PerLoc UNION SELECT loc_id FROM MParts_Stock
+UNION SELECT loc_id FROM MParts_Serial UNION SELECT loc_id FROM OTC_Overview UNION SELECT loc_id FROM PO_Overview
+UNION SELECT loc_id FROM Tools UNION SELECT loc_id FROM Users UNION SELECT loc_id FROM WO_Overview) x
+WHERE isnull(x.loc_id,'') <> '' AND x.loc_id NOT IN (SELECT isnull(loc_id,'') FROM Company_MLocations) ORDER BY x.loc_id;
+
+CREATE PROCEDURE Companies_ListOthers
+AS
+SELECT x.company_name FROM (SELECT company_name FROM Cores UNION SELECT company_name FROM OTC_Overview
+UNION SELECT company_name FROM PO_Overview UNION SELECT company_name FROM WO_Overview) x
+WHERE isnull(x.company_name,'') <> '' AND x.company_name NOT IN (SELECT isnull(company_name,'') FROM Company_MCompanies)
+AND x.company_name NOT IN (SELECT isnull(main_company,'') FROM Company_MCompanies)
+AND x.company_name NOT IN (SELECT isnull(company_name,'') FROM Company WHERE is_main = 1) ORDER BY x.company_name;
+
+-- the pick lists of Export W/O, R/O, OTC History (003 MasterParts/ExportHistory): 0 customers, 1 registration numbers,
+-- 2 to 17 empty (nothing reads them), 18 the vendors of P/Os
+CREATE PROCEDURE WOROExport_SupportLists
+AS
+DECLARE @i int
+SELECT name FROM Customers WHERE isnull(name,'') <> '' ORDER BY name
+SELECT nnumber FROM Aircraft ORDER BY nnumber
+SET @i = 2
+WHILE @i <= 17
+BEGIN
+SELECT '' AS name WHERE 1 = 0
+SET @i = @i + 1
+END
+SELECT vendor FROM Vendors ORDER BY vendor;
+
+-- the part lines of W/Os, R/Os (not quotes) and OTC invoices, with their order, customer, aircraft, quantity, price and
+-- completion (processed) date, for Export W/O, R/O, OTC History; an empty filter is no filter
+CREATE PROCEDURE PART_HISTORY
+@part_number varchar(50), @serial varchar(50), @vendor varchar(50), @customer varchar(50), @nnumber varchar(50),
+@complete_from datetime, @complete_to datetime
+AS
+SELECT x.* FROM (SELECT CASE WHEN o.is_ro = 1 THEN 'R/O' ELSE 'W/O' END AS type, o.work_order AS number, isnull(o.primary_customer,'') AS customer,
+isnull(o.nnumber,'') AS nnumber, isnull(p.part_number,'') AS part_number, isnull(p.descrip,'') AS descrip, isnull(p.new_sn,'') AS serial,
+isnull(p.inspect_vendor,'') AS vendor, isnull(p.inspect_po,'') AS po, p.qty_used AS qty, p.retail_price_afterdiscount AS price, o.date_complete AS date_completed
+FROM WO_Parts p JOIN WO_Estimate e ON e.id = p.fid JOIN WO_Overview o ON o.id = e.fid WHERE o.is_quote = 0
+UNION ALL
+SELECT 'OTC', CAST(o.num AS varchar(50)), isnull(c.name,''), '', isnull(p.part_number,''), isnull(p.descrip,''), isnull(p.serial,''),
+isnull(p.inspect_vendor,''), isnull(p.inspect_po,''), p.qty_ship, p.your_price, o.date_proc
+FROM OTC_Parts p JOIN OTC_Overview o ON o.id = p.fid LEFT JOIN Customers c ON c.id = o.cust_id WHERE o.is_invoice = 1) x
+WHERE (@part_number = '' OR x.part_number = @part_number) AND (@serial = '' OR x.serial = @serial) AND (@vendor = '' OR x.vendor = @vendor)
+AND (@customer = '' OR x.customer = @customer) AND (@nnumber = '' OR x.nnumber = @nnumber)
+AND (@complete_from IS NULL OR x.date_completed >= @complete_from) AND (@complete_to IS NULL OR x.date_completed < DATEADD(day, 1, @complete_to))
+ORDER BY x.part_number, x.date_completed, x.type, x.number;
 
 -- the listening ports (RensaTra's PortInfo): the lowest port from 13000 that no program holds, taken for the caller; one given back; all given back
 CREATE PROCEDURE Users_Ports_GetAvailable
