@@ -115,6 +115,34 @@ namespace ConfigTests
 			main.Dispose();
 		}
 
+		// Admin > Move Records Between Locations: a location only a record carries is offered to move from, a new user
+		// (of no location) is moved to a location added in the Admin window, and Move with nothing picked is refused.
+		[Fact]
+		public void MoveRecords_MovesAUserOfNoLocationToALocation_RefusesAMoveOfNothing()
+		{
+			db.Exec("INSERT INTO Users (username, password) VALUES ('mover', 'm')");
+			db.Exec("INSERT INTO Tools (tool_name, loc_id) VALUES ('Jack', 'Old Shop')");
+			RensaTra.mdiMain main = LogIn("admin");
+			Click(main, "c1ShowAdmin");
+			RensaTra.Admin.AdminMain admin = Get<RensaTra.Admin.AdminMain>(main, "myFrm_Admin");
+			Answering(() => Click(admin, "cmdAddLocation"), "Hangar 5");
+			RensaTra.Admin.MLoc_Manager move = new RensaTra.Admin.MLoc_Manager(main.mySettings);
+			Assert.Empty(Answering(() => move.Show()));
+			Assert.True(Get<ComboBox>(move, "cmbLocation").Items.Contains("Old Shop"));
+
+			Get<ComboBox>(move, "cmbType").Text = "Users";
+			Get<ComboBox>(move, "cmbLocation").Text = "(no location)";
+			Click(move, "cmdLoad");
+			move.c1List1.RowSel = move.c1List1.FindRow("mover", 1, 1, false);
+			typeof(RensaTra.Admin.MLoc_Manager).GetMethod("c1List1_DoubleClick", ANY).Invoke(move, new object[] { null, null });
+			Get<ComboBox>(move, "cmbNewLocation").Text = "Hangar 5";
+			Assert.Equal(new[] { "The selected items have been moved." }, Answering(() => Click(move, "cmdMove")));
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Users WHERE username = 'mover' AND loc_id = 'Hangar 5'"));
+			Assert.Equal(new[] { "Please select at least one item to change." }, Answering(() => Click(move, "cmdMove")));
+			move.Dispose();
+			main.Dispose();
+		}
+
 		[Fact]
 		public void DiscountLevels_ALevelAddedForASupplier_IsKeptForThatSupplierOnly()
 		{
