@@ -222,6 +222,8 @@ namespace C1.Win.C1FlexGrid
 				if (selectionView) throw new NotSupportedException();
 				while (list.Count < value) AddRow(new Row(), list.Count);
 				while (list.Count > value) list.RemoveAt(list.Count - 1);
+				// fewer rows than fixed ones leave only those as fixed
+				fixedCount = Math.Min(fixedCount, Math.Max(0, value));
 				grid.RowsChanged();
 			}
 		}

@@ -115,8 +115,8 @@ namespace ConfigTests
 			main.Dispose();
 		}
 
-		// Admin > Move Records Between Locations: a location only a record carries is offered to move from, a new user
-		// (of no location) is moved to a location added in the Admin window, and Move with nothing picked is refused.
+		// Admin > Move Records Between Locations: a location only a record carries is offered and its tool listed, a new
+		// user (of no location) is moved to a location added in the Admin window, and Move with nothing picked is refused.
 		[Fact]
 		public void MoveRecords_MovesAUserOfNoLocationToALocation_RefusesAMoveOfNothing()
 		{
@@ -130,6 +130,10 @@ namespace ConfigTests
 			Assert.Empty(Answering(() => move.Show()));
 			Assert.True(Get<ComboBox>(move, "cmbLocation").Items.Contains("Old Shop"));
 
+			Get<ComboBox>(move, "cmbType").Text = "Tools";
+			Get<ComboBox>(move, "cmbLocation").Text = "Old Shop";
+			Click(move, "cmdLoad");
+			Assert.True(move.c1List1.FindRow("Jack", 1, 1, false) > 0);
 			Get<ComboBox>(move, "cmbType").Text = "Users";
 			Get<ComboBox>(move, "cmbLocation").Text = "(no location)";
 			Click(move, "cmdLoad");
