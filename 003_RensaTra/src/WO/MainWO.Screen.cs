@@ -588,6 +588,8 @@ namespace RensaTra.WO
 				if (completedNow)
 					myOv.Date_Completed = DateTime.Now.ToShortDateString();
 				myOv.SaveInfo();
+				if (myOv.Status_Type == "Completed")
+					myOv.SaveTotals(mySettings.glb_LocType);
 				if (completedNow)
 					SubmitToCamp();
 				LoadHeader();
