@@ -162,10 +162,89 @@ namespace POTests
 			Assert.Equal(150d, (double)t.Rows[0]["total_fuel_pretax"], 2);
 			Assert.Equal(90d, (double)t.Rows[0]["total_fuel_cost"], 2);
 			Assert.Equal(60d, (double)t.Rows[0]["profit"], 2);
+			// issue 44: the grid's columns are the table's plus its fixed one: the profit in currency, the mark-up a percentage
+			C1.Win.C1FlexGrid.C1FlexGrid grid = Field<C1.Win.C1FlexGrid.C1FlexGrid>(totals, "c1List");
+			Assert.Equal("c", grid.Cols["profit"].Format);
+			Assert.Equal("p", grid.Cols["average_markup"].Format);
 			RendaFen.Fuel.Totals_Invoice rpt = new RendaFen.Fuel.Totals_Invoice(RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(main.mySettings, "Line Service Totals"), t, false);
 			rpt.Run();
 			Assert.NotEmpty(rpt.Document.Pages);
 			main.Dispose();
+		}
+
+		// The invoice the screen opens for the registration number typed (one owner), on a main window at the location.
+		static RensaTra.Fuel.Fuel_Main OpenInvoice(RensaTra.mdiMain main, string RegNumber)
+		{
+			typeof(RensaTra.mdiMain).GetMethod("c1LineServicesInvoice_Click", ANY).Invoke(main, new object[] { null, null });
+			Form open = (Form)typeof(RensaTra.mdiMain).GetField("myFuel_Open", ANY).GetValue(main);
+			Field<TextBox>(open, "txtRegNum").Text = RegNumber;
+			open.GetType().GetMethod("cmdOpen_Click", ANY).Invoke(open, new object[] { null, EventArgs.Empty });
+			return (RensaTra.Fuel.Fuel_Main)typeof(RensaTra.mdiMain).GetField("myFuel_Main", ANY).GetValue(main);
+		}
+
+		static RensaTra.mdiMain Main(StartupDb db, string Loc)
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			main.mySettings = new RensaTra.Settings();
+			main.mySettings.dbString = db.dbString;
+			main.mySettings.strUserName = "admin";
+			main.mySettings.glb_LocNow = Loc;
+			return main;
+		}
+
+		// Issue 44: a new invoice for an aircraft takes the aircraft's fuel discount (its "Cents Off Per Gallon" the invoice's too).
+		[Fact]
+		public void LineServicesInvoice_ForAnAircraftWithAFuelDiscount_StartsWithThatDiscount()
+		{
+			db.Exec("INSERT INTO Customers (name) VALUES ('Disc Air')");
+			int cust = db.Count("SELECT id FROM Customers WHERE name = 'Disc Air'");
+			db.Exec("INSERT INTO Aircraft (nnumber, fuel_discount_use, fuel_discount_type, fuel_discount) VALUES ('N44DA', 1, 0, 0.05)");
+			db.Exec("INSERT INTO Aircraft (nnumber, fuel_discount_use, fuel_discount_type, fuel_discount) VALUES ('N44DB', 1, 2, 0.25)");
+			db.Exec("INSERT INTO AC_Owner (nnumber, fid) VALUES ('N44DA', " + cust + ")");
+			db.Exec("INSERT INTO AC_Owner (nnumber, fid) VALUES ('N44DB', " + cust + ")");
+			RensaTra.mdiMain main = Main(db, "Disc Ramp");
+			long a = OpenInvoice(main, "N44DA").LoadedID, b = OpenInvoice(main, "N44DB").LoadedID;
+			main.Dispose();
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Fuel_Invoice WHERE id = " + a + " AND discount_use = 1 AND discount_type = 0 AND discount_number = 0.05"));
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Fuel_Invoice WHERE id = " + b + " AND discount_use = 1 AND discount_type = 1 AND discount_number = 0.25"));
+			db.Exec("DELETE FROM Fuel_Invoice WHERE loc_id = 'Disc Ramp'");
+		}
+
+		// Issue 44: a fuel line gets the location's extra taxes on fuel as its extra charges; an edit in Extra Charges changes the total.
+		[Fact]
+		public void FuelLine_GetsTheExtraTaxesOnFuel_AnEditInExtraChargesChangesTheTotal()
+		{
+			db.Exec("INSERT INTO Fuel_Items (name, loc_id, type, cost, retail, taxable) VALUES ('Jet44', 'Tax Ramp', 1, 3, 5, 1)");
+			int item = db.Count("SELECT id FROM Fuel_Items WHERE name = 'Jet44'");
+			db.Exec("INSERT INTO Fuel_Invent (fid, qty, cost, date_added) VALUES (" + item + ", 50, 3, '2026-01-02')");
+			db.Exec("INSERT INTO ExtraTaxes (loc_id, name, percentage, tax_fuel) VALUES ('Tax Ramp', 'Airport Fee', 0.02, 1)");
+			db.Exec("INSERT INTO ExtraTaxes (loc_id, name, percentage, tax_labor) VALUES ('Tax Ramp', 'Labor Tax', 0.5, 1)");
+			db.Exec("INSERT INTO Customers (name) VALUES ('Tax Air')");
+			db.Exec("INSERT INTO Aircraft (nnumber) VALUES ('N44TA')");
+			db.Exec("INSERT INTO AC_Owner (nnumber, fid) SELECT 'N44TA', id FROM Customers WHERE name = 'Tax Air'");
+			RensaTra.mdiMain main = Main(db, "Tax Ramp");
+			RensaTra.Fuel.Fuel_Main inv = OpenInvoice(main, "N44TA");
+			Assert.Equal("Success", inv.AddItem("Jet44", 20));
+			Label totals = Field<Label>(inv, "lblTotals");
+			Assert.Contains("Total: " + 102d.ToString("c"), totals.Text);
+
+			Field<C1.Win.C1FlexGrid.C1FlexGrid>(inv, "c1List").RowSel = 1;
+			Driving(() => inv.GetType().GetMethod("cmdCharges_Click", ANY).Invoke(inv, new object[] { null, EventArgs.Empty }), f =>
+			{
+				if (f.GetType().Name != "Fuel_ExtraCharges") return false;
+				C1.Win.C1FlexGrid.C1FlexGrid list = Field<C1.Win.C1FlexGrid.C1FlexGrid>(f, "c1List");
+				// its grid has no header row: the line's one charge is row 0
+				Assert.Equal(1, list.Rows.Count);
+				Assert.Equal("Airport Fee", list[0, "name"]);
+				list.Select(0, 1);
+				f.GetType().GetMethod("c1List_Click", ANY).Invoke(f, new object[] { null, EventArgs.Empty });
+				Field<C1.Win.C1Input.C1NumericEdit>(f, "c1Tax_Percent").Value = 0.1;
+				f.BeginInvoke((MethodInvoker)delegate { Field<Button>(f, "cmdSave").PerformClick(); });
+				return true;
+			});
+			Assert.Contains("Total: " + 110d.ToString("c"), totals.Text);
+			main.Dispose();
+			db.Exec("DELETE FROM Fuel_Invoice WHERE loc_id = 'Tax Ramp'");
 		}
 
 		[Fact]

@@ -74,9 +74,10 @@ namespace RensaTra.Fuel
 			dtEnd.Value = End;
 			dtTotals = EBisLib.Records.Fuel.Invoice.Overview.List_Totals(mySettings.dbString, mySettings.glb_LocNow, Start, End);
 			c1List.DataSource = dtTotals;
+			// the grid's column of table column c is c + 1 (0 is the grid's fixed column)
 			for (int c = 5; c < dtTotals.Columns.Count; c++)
-				c1List.Cols[c].Format = "c";
-			c1List.Cols[dtTotals.Columns.Count - 1].Format = "p";
+				c1List.Cols[c + 1].Format = "c";
+			c1List.Cols[dtTotals.Columns.Count].Format = "p";
 		}
 
 		private void cmdLoad_Click(object sender, System.EventArgs e)

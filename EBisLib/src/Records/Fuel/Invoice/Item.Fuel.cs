@@ -1,6 +1,6 @@
 /*
  * One line of a fuel invoice (Fuel_Invoice_Items): the item it sells (fid_item), its inspection data
- * when it is a part, and the fuel it took from stock (Fuel_Invoice_Costs: lot, qty, cost, date).
+ * when it is a part, the fuel it took from stock (Fuel_Invoice_Costs: lot, qty, cost, date) and its extra charges (Fuel_Invoice_Items_Taxes).
  */
 using System;
 using System.Data;
@@ -58,7 +58,7 @@ namespace EBisLib.Records.Fuel.Invoice
 
 		/// <summary>
 		/// Puts Qty of the item on the invoice (on line ExistingLineID when it is not 0, else a new line at the
-		/// item's retail), takes it from the item's oldest lots, and keeps the end meter readings; a master part
+		/// item's retail, a fuel line with the location's extra taxes on fuel as its extra charges), takes it from the item's oldest lots, and keeps the end meter readings; a master part
 		/// goes on as a part line (Add_PartItem). Fails when the item is unknown or its stock is short.
 		/// </summary>
 		public static AddItem_Result Add_FuelItem(string dbString, string LocationID, long InvoiceID, string ItemName, double Qty, long UserID,
@@ -110,6 +110,11 @@ namespace EBisLib.Records.Fuel.Invoice
 					cmd.Parameters.AddWithValue("@taxable", Convert.ToBoolean(item["taxable"]));
 					lineID = AccessSP.Manual_Query_Int64(dbString, "INSERT INTO Fuel_Invoice_Items (fid, fid_item, name, descrip, type, qty, unit, retail, taxable) "
 						+ "VALUES (@fid, @fid_item, @name, @descrip, @type, @qty, @unit, @retail, @taxable); SELECT SCOPE_IDENTITY()", cmd);
+					// a fuel line's extra charges: the location's extra taxes that tax fuel (those always taxed when the item is not taxable)
+					cmd.Parameters.AddWithValue("@line", lineID);
+					cmd.Parameters.AddWithValue("@loc", LocationID ?? "");
+					AccessSP.Manual_Query(dbString, "INSERT INTO Fuel_Invoice_Items_Taxes (fid, name, rate, min_amount, max_amount, use_offretail, pricing_type, when_calc) "
+						+ "SELECT @line, name, percentage, min_amount, max_amount, 0, 0, 0 FROM ExtraTaxes WHERE loc_id = @loc AND tax_fuel = 1 AND @type = 1 AND (@taxable = 1 OR always_tax = 1)", cmd);
 				}
 
 				// oldest lots first

@@ -59,7 +59,10 @@ namespace EBisLib.Records.Fuel.Invoice
 			SaveInfo();
 		}
 
-		/// <summary>Starts an open invoice at the location for the aircraft (its registration number) and customer; its id.</summary>
+		/// <summary>
+		/// Starts an open invoice at the location for the aircraft (its registration number and fuel discount, the aircraft's
+		/// discount types turned into the invoice's) and customer; its id.
+		/// </summary>
 		public static long CreateInvoice(string dbString, string LocationID, string CompanyName, long ID_RegNum, long ID_Customer)
 		{
 			SqlCommand cmd = new SqlCommand();
@@ -68,8 +71,10 @@ namespace EBisLib.Records.Fuel.Invoice
 			cmd.Parameters.AddWithValue("@ac", ID_RegNum);
 			cmd.Parameters.AddWithValue("@cust", ID_Customer);
 			cmd.Parameters.AddWithValue("@date", DateTime.Now);
-			return AccessSP.Manual_Query_Int64(dbString, "INSERT INTO Fuel_Invoice (num, fid_customer, loc_id, company_name, status, date_created, nnumber) "
-				+ "SELECT isnull((SELECT MAX(num) FROM Fuel_Invoice),0) + 1, @cust, @loc, @company, 'Open', @date, isnull((SELECT nnumber FROM Aircraft WHERE id = @ac),''); SELECT SCOPE_IDENTITY()", cmd);
+			return AccessSP.Manual_Query_Int64(dbString, "INSERT INTO Fuel_Invoice (num, fid_customer, loc_id, company_name, status, date_created, nnumber, discount_use, discount_type, discount_number) "
+				+ "SELECT isnull((SELECT MAX(num) FROM Fuel_Invoice),0) + 1, @cust, @loc, @company, 'Open', @date, isnull((SELECT nnumber FROM Aircraft WHERE id = @ac),''), "
+				+ "isnull((SELECT fuel_discount_use FROM Aircraft WHERE id = @ac),0), isnull((SELECT CASE fuel_discount_type WHEN 1 THEN 2 WHEN 2 THEN 1 ELSE fuel_discount_type END FROM Aircraft WHERE id = @ac),0), "
+				+ "isnull((SELECT fuel_discount FROM Aircraft WHERE id = @ac),0); SELECT SCOPE_IDENTITY()", cmd);
 		}
 
 		/// <summary>Closes the invoice: processed today.</summary>

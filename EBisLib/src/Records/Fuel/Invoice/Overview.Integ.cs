@@ -16,8 +16,8 @@ namespace EBisLib.Records.Fuel.Invoice
 		/// Tables Items (0: the lines, total_retail = qty * retail, total_fuel_pretax the same and total_tax_fuel its tax), Vert_Info (1: the invoice, the customer's
 		/// name and address and the totals: fuel, parts and other lines, tax at the invoice's rate on the
 		/// lines its Tax Items choose (fuel, defuel, master parts, items with or without a set price in setup)
-		/// when the invoice is taxable, the prepaid credit and the balance), Customer (2: the
-		/// customer's record) and Taxes (3: name and amount_total of each tax charged).
+		/// when the invoice is taxable, with each line's extra charges (Fuel_Invoice_Items_Taxes), the prepaid credit and the balance), Customer (2: the
+		/// customer's record) and Taxes (3: name and amount_total of each tax charged: the sales tax, then each extra charge).
 		/// </summary>
 		public static DataSet GetInvoice(string dbString, int InvoiceID)
 		{
@@ -47,13 +47,38 @@ namespace EBisLib.Records.Fuel.Invoice
 			DataRow v = vert.Rows[0];
 			bool taxable = Integ_Flag(v["taxable"]);
 			double rate = Integ_Num(v["tax_rate"]);
-			double fuel = 0, fuelTax = 0, parts = 0, other = 0, otherTax = 0;
+			double fuel = 0, fuelTax = 0, parts = 0, other = 0, otherTax = 0, salesTax = 0;
+			cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@id", InvoiceID);
+			DataTable charges = AccessSP.Manual_Query_DataSet(dbString, "SELECT t.* FROM Fuel_Invoice_Items_Taxes t, Fuel_Invoice_Items i WHERE t.fid = i.id AND i.fid = @id ORDER BY t.id", cmd).Tables[0];
 			foreach (DataRow r in ds.Tables[0].Rows)
 			{
 				double amt = Integ_Num(r["total_retail"]);
 				int type = Convert.ToInt32(Integ_Num(r["type"]));
 				string item = type == 1 ? "tax_fuel" : type == 20 ? "tax_defuel" : type == 10 ? "tax_mparts" : Integ_Num(r["set_retail"]) != 0 ? "tax_setitems" : "tax_nonsetitems";
-				double tax = taxable && Integ_Flag(v[item]) ? amt * rate : 0;
+				bool taxed = taxable && Integ_Flag(v[item]);
+				double sales = taxed ? amt * rate : 0, extra = 0;
+				// the line's extra charges: a fixed price a unit, or a rate of its amount (after the sales tax: of its amount with that tax
+				// unless off retail) within the charge's limits; one worked out before the sales tax is taxed as the line is
+				foreach (DataRow x in charges.Select("fid = " + r["id"]))
+				{
+					bool after = Convert.ToInt32(x["when_calc"]) == (int)Tax_WhenToCalculate.AfterSalesTax;
+					double c = Integ_Num(x["rate"]) * Integ_Num(r["qty"]);
+					if (Convert.ToInt32(x["pricing_type"]) == (int)Tax_PriceType.Rate)
+					{
+						c = Math.Max((after && !Integ_Flag(x["use_offretail"]) ? amt + sales : amt) * Integ_Num(x["rate"]), Integ_Num(x["min_amount"]));
+						if (Integ_Num(x["max_amount"]) > 0)
+							c = Math.Min(c, Integ_Num(x["max_amount"]));
+					}
+					if (!after && taxed)
+						sales += c * rate;
+					extra += c;
+					DataRow[] same = taxes.Select("name = '" + x["name"].ToString().Replace("'", "''") + "'");
+					if (same.Length > 0) same[0]["amount_total"] = Integ_Num(same[0]["amount_total"]) + c;
+					else taxes.Rows.Add(new object[] { x["name"].ToString(), c });
+				}
+				salesTax += sales;
+				double tax = sales + extra;
 				r["total_fuel_pretax"] = amt;
 				r["total_tax_fuel"] = tax;
 				if (type == 1 || type == 20) { fuel += amt; fuelTax += tax; }
@@ -68,9 +93,11 @@ namespace EBisLib.Records.Fuel.Invoice
 			v["total_tax"] = fuelTax + otherTax;
 			v["total"] = fuel + parts + other + fuelTax + otherTax;
 			v["balance_due"] = Integ_Num(v["total"]) - Integ_Num(v["prepaid_amount"]);
-			if (fuelTax + otherTax != 0)
+			if (salesTax != 0)
 			{
-				taxes.Rows.Add(new object[] { v["tax_wording"].ToString(), fuelTax + otherTax });
+				DataRow st = taxes.NewRow();
+				st.ItemArray = new object[] { v["tax_wording"].ToString(), salesTax };
+				taxes.Rows.InsertAt(st, 0);
 			}
 			return ds;
 		}
