@@ -85,5 +85,33 @@ namespace CustomersTests
 			db.Exec("UPDATE Compliance_Engine SET eng_tt_at_install = 350 WHERE id = " + id);
 			Assert.Equal(450, db.Count("SELECT due_next_hrs FROM Compliance_Engine WHERE id = " + id));
 		}
+
+		// Issue 44: Copy To run twice on the helicopter compliance screen's dialog copies each item once (an item of the same name
+		// on another engine is an item of its own).
+		[Fact]
+		public void HelicopterCopyTo_RunTwice_MakesNoDuplicateRecords()
+		{
+			foreach (string reg in new[] { "N44HA", "N44HB" })
+			{
+				db.Exec("INSERT INTO Aircraft (nnumber, eng_type) VALUES ('" + reg + "', 'Helicopter')");
+				db.Exec("INSERT INTO Aircraft_Maint_Helicopter (nnumber, wo_id, actt, actc) VALUES ('" + reg + "', 0, 100, 10)");
+			}
+			int from = db.Count("SELECT id FROM Aircraft WHERE nnumber = 'N44HA'"), to = db.Count("SELECT id FROM Aircraft WHERE nnumber = 'N44HB'");
+			db.Exec("INSERT INTO Compliance_Heli_Insp (f_id, name) VALUES (" + from + ", '100 Hour')");
+			db.Exec("INSERT INTO Compliance_Heli_Engine (f_id, name, engine_num) VALUES (" + from + ", 'Starter', 1)");
+			db.Exec("INSERT INTO Compliance_Heli_Engine (f_id, name, engine_num) VALUES (" + from + ", 'Starter', 2)");
+			RensaTra.Settings s = new RensaTra.Settings();
+			s.dbString = db.dbString;
+			RensaTra.Customers.Compliance_Heli_CopyTo copy = new RensaTra.Customers.Compliance_Heli_CopyTo(s, "N44HA");
+			copy.c1NNumber.Text = "N44HB";
+			Get<CheckBox>(copy, "chkInspect").Checked = true;
+			Get<CheckBox>(copy, "chkEngines").Checked = true;
+			List<string> said = WOTests.WOScreenFormsTests.RunAnswering(() => { Call(copy, "cmdContinue_Click", null, null); Call(copy, "cmdContinue_Click", null, null); },
+				WOTests.WOScreenFormsTests.Answer(DialogResult.OK), WOTests.WOScreenFormsTests.Answer(DialogResult.OK));
+			copy.Dispose();
+			Assert.Equal(2, said.Count(t => t.StartsWith("The appropriate items have been copied")));
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Compliance_Heli_Insp WHERE f_id = " + to));
+			Assert.Equal(2, db.Count("SELECT count(*) FROM Compliance_Heli_Engine WHERE f_id = " + to));
+		}
 	}
 }

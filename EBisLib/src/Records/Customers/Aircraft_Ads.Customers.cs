@@ -133,7 +133,10 @@ namespace EBisLib.Records.Customers.Compliance
 			return "OK";
 		}
 
-		/// <summary>Copies the rows of the aircraft From to the aircraft To (every column but id and f_id).</summary>
+		/// <summary>
+		/// Copies the rows of the aircraft From to the aircraft To (every column but id and f_id), but for those of the same name
+		/// (and engine) To has already, so that a second copy makes no duplicates.
+		/// </summary>
 		private static void CopyItems(string dbString, string Table, long From, long To, string ExtraWhere)
 		{
 			DataTable cols = WOData.Table(dbString, "SELECT * FROM " + Table + " WHERE 1 = 0");
@@ -143,7 +146,9 @@ namespace EBisLib.Records.Customers.Compliance
 				if (c.ColumnName != "id" && c.ColumnName != "f_id")
 					list += ", " + c.ColumnName;
 			}
-			WOData.Exec(dbString, "INSERT INTO " + Table + " (f_id" + list + ") SELECT @to" + list + " FROM " + Table + " WHERE f_id = @from" + ExtraWhere, "@to", To, "@from", From);
+			string same = "x.name = f.name" + (cols.Columns.Contains("engine_num") ? " AND x.engine_num = f.engine_num" : "");
+			WOData.Exec(dbString, "INSERT INTO " + Table + " (f_id" + list + ") SELECT @to" + list + " FROM " + Table + " f WHERE f_id = @from" + ExtraWhere +
+				" AND NOT EXISTS (SELECT x.id FROM " + Table + " x WHERE x.f_id = @to AND " + same + ")", "@to", To, "@from", From);
 		}
 	}
 }
