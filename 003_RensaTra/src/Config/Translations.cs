@@ -556,7 +556,7 @@ namespace RensaTra.Config
 		#endregion
 
 		/// <summary>
-		/// The 609x612 size shows only panelMain; the designer places panelAddEdit at x=616 and
+		/// The 609x612 size (grown as the form's font scaling grew panelMain) shows only panelMain; the designer places panelAddEdit at x=616 and
 		/// panelDisclaimer at x=1067, outside that area, until their handlers move them into view.
 		/// Everything on the main screen except the language combo stays disabled until a language
 		/// is chosen and LoadItemsForLanguage enables it.
@@ -566,8 +566,8 @@ namespace RensaTra.Config
 			InitializeComponent();
 			mySettings = settings;
 			panelAddEdit.Visible = false;
-			this.Width = 609;
-			this.Height = 612;
+			this.Width = 609 + panelMain.Right - 598;
+			this.Height = 612 + panelMain.Bottom - 583;
 			c1List.DataSource = null;
 			//load instructions
 			myInstr = new LanraRel.Config.Instructions(mySettings.dbString,
