@@ -21,8 +21,11 @@ namespace WOTests
 				RensaTra.WO.MainWO wo = OpenOrder("K44-BS", "N44KA", out ov);
 				try
 				{
-					db.Exec("UPDATE WO_Overview SET primary_customer = 'K44 Air', misc_use = 1, misc = @m WHERE id = @id", "@m", 40 + 20 * i, "@id", ov.PrimaryKey);
+					db.Exec("UPDATE WO_Overview SET primary_customer = 'K44 Air' WHERE id = @id", "@id", ov.PrimaryKey);
 					wo.LoadWorkOrder(ov.PrimaryKey, 0);
+					// the item billed at a flat rate typed on the screen, not saved yet when the order is completed
+					Get<ComboBox>(wo, "cmbBillingMethod").Text = "Flat Rate";
+					Get<C1.Win.C1Input.C1NumericEdit>(wo, "c1FlatRate").Value = 300d + 100 * i;
 					Get<ComboBox>(wo, "cmbStatus").Text = "Completed";
 					Call(wo, "StatusChanged");
 				}
@@ -38,9 +41,9 @@ namespace WOTests
 			RunAnswering(() => Call(bs, "ViewReport"), Answer(DialogResult.OK));
 			bs.Dispose();
 			Assert.NotNull(found);
-			DataRow[] mine = found.Rows.Cast<DataRow>().OrderBy(r => Convert.ToDouble(r["add_charges_total"])).ToArray();
-			Assert.Equal(new[] { 40d, 60d }, mine.Select(r => Convert.ToDouble(r["add_charges_total"])).ToArray());
-			Assert.Equal(60d, Convert.ToDouble(mine[1]["amount_due_after_deposit"]));
+			DataRow[] mine = found.Rows.Cast<DataRow>().OrderBy(r => Convert.ToDouble(r["labor"])).ToArray();
+			Assert.Equal(new[] { 300d, 400d }, mine.Select(r => Convert.ToDouble(r["labor"])).ToArray());
+			Assert.Equal(400d, Convert.ToDouble(mine[1]["amount_due_after_deposit"]));
 		}
 	}
 }

@@ -588,8 +588,12 @@ namespace RensaTra.WO
 				if (completedNow)
 					myOv.Date_Completed = DateTime.Now.ToShortDateString();
 				myOv.SaveInfo();
+				// the billed totals, of the item shown as it is on the screen too
 				if (myOv.Status_Type == "Completed")
+				{
+					SaveItem();
 					myOv.SaveTotals(mySettings.glb_LocType);
+				}
 				if (completedNow)
 					SubmitToCamp();
 				LoadHeader();
