@@ -408,7 +408,7 @@ namespace SqlServer
             {
                 foreach (var s in e.Sources)
                 {
-                    if (qual != null && s.Alias != qual && !(s.Table != null && s.Table.Equals(qual, StringComparison.OrdinalIgnoreCase))) continue;
+                    if (qual != null && s.Alias != qual) continue;   // a table with an alias is named only by its alias
                     if (s.Cols == null) { if (qual != null) { found = s; return null; } continue; }
                     var c = s.Cols.FirstOrDefault(x => x.Name.Equals(col, StringComparison.OrdinalIgnoreCase));
                     if (c != null) { found = s; return c.Type; }
@@ -436,7 +436,7 @@ namespace SqlServer
                 string qual = ids[ids.Count - 2].Value;
                 bool anyAlias = false;
                 for (var e = env; e != null; e = e.Outer)
-                    if (e.Sources.Any(s => s.Alias == qual.ToLowerInvariant() || (s.Table != null && s.Table.Equals(qual, StringComparison.OrdinalIgnoreCase)))) anyAlias = true;
+                    if (e.Sources.Any(s => s.Alias == qual.ToLowerInvariant())) anyAlias = true;
                 if (!anyAlias) throw new SqlError(4104, 16, "The multi-part identifier \"" + string.Join(".", ids.Select(i => i.Value)) + "\" could not be bound.");
                 throw new SqlError(207, 16, "Invalid column name '" + ids.Last().Value + "'.");
             }

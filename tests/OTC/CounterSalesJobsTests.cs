@@ -122,6 +122,30 @@ namespace OTCTests
 			main.Dispose();
 		}
 
+		// Set Duplicate Parts to Max Price: only a part that stands twice on the invoice goes to the higher of its two prices.
+		[Fact]
+		public void SetDuplicatePartsToMaxPrice_RaisesOnlyTheDuplicateLine()
+		{
+			db.Exec("INSERT INTO Customers (name, city, inactive) VALUES ('Walnut Valley Air', 'Winfield', 0)");
+			db.Exec("INSERT INTO Customers_OTCInfo (fid, cust_id) VALUES (" + db.Count("SELECT id FROM Customers WHERE name = 'Walnut Valley Air'") + ", 8104)");
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES ('CH48103-1', 'Oil filter', 9, 22.5), ('REM40E', 'Spark plug', 20, 38)");
+			RensaTra.mdiMain main = Main("Winfield");
+			Answering(() => Click(main, "c1NewOTCInvoice"), "Walnut Valley Air");
+			RensaTra.OTC.OTCMainScreen inv = Field<RensaTra.OTC.OTCMainScreen>(main, "frmOTC_Invoice");
+			Answering(() => Click(inv, "c1New"), "CH48103-1", "1");
+			Answering(() => Click(inv, "c1New"), "REM40E", "1");
+			Answering(() => Click(inv, "c1New"), "REM40E", "1");
+			long id = inv.LoadedID;
+			db.Exec("UPDATE OTC_Parts SET your_price = 41 WHERE id = (SELECT min(id) FROM OTC_Parts WHERE fid = " + id + " AND part_number = 'REM40E')");
+
+			Click(inv, "c1SetPrices");
+
+			Assert.Equal(2, db.Count("SELECT COUNT(*) FROM OTC_Parts WHERE fid = " + id + " AND part_number = 'REM40E' AND your_price = 41"));
+			Assert.Equal(1, db.Count("SELECT COUNT(*) FROM OTC_Parts WHERE fid = " + id + " AND part_number = 'CH48103-1' AND your_price = 22.5"));
+			inv.Close();
+			main.Dispose();
+		}
+
 		[Fact]
 		public void Quote_OfTwoLines_PrintsItsOwnTotals()
 		{
