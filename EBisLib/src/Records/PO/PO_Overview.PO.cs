@@ -129,6 +129,7 @@ namespace EBisLib.Records.PO
 			cmd.Parameters.AddWithValue("@user_id", UserID);
 			DataSet ds = new DataSet();
 			DataTable t = AccessSP.Manual_Query_DataSet(dbString, "SELECT * FROM PO_Reminders WHERE fid = @fid AND user_id = @user_id", cmd).Tables[0].Copy();
+			t.TableName = "reminders";
 			if (t.Rows.Count == 0)
 			{
 				DataRow r = t.NewRow();
