@@ -372,6 +372,7 @@ namespace RensaTra
 		private void PO_LoadVendor(string VendorName)
 		{
 			c1Vendors_Click(null, null);
+			myFrm_Vendors.LoadVendor(EBisLib.Records.Vendors.Vendor.GetVendorID(mySettings.dbString, VendorName));
 		}
 
 		//--------------------------------------

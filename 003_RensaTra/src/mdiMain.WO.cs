@@ -74,6 +74,7 @@ namespace RensaTra
 		private void myWO_Main_Goto_MasterPart(string PartNumber)
 		{
 			c1MasterParts_Click(this, null);
+			myFrm_MParts.ManuallyGotoPart(PartNumber);
 		}
 
 		/// <summary>Refreshes the Go to > Work Orders list when it is open (after a dialog of the order creation).</summary>

@@ -110,6 +110,7 @@ namespace RensaTra.Vendors
 		/// <summary>Shows a vendor's fields (id 0: a new, empty vendor).</summary>
 		public void LoadVendor(long ID)
 		{
+			if (ID != 0) lstVendors.SelectedValue = ID;
 			myVendor = RecordRow.Get(mySettings.dbString, "Vendors", ID);
 			for (int i = 0; i < txtFields.Length; i++)
 			{
