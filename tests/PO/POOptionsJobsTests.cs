@@ -54,6 +54,22 @@ namespace POTests
 			finally { t.Stop(); t.Dispose(); }
 		}
 
+		// Runs step while a timer hands the first modal dialog it opens to act, from the message loop.
+		static void OnDialog(Action step, Action<Form> act)
+		{
+			bool done = false;
+			Timer t = new Timer();
+			t.Interval = 50;
+			t.Tick += delegate
+			{
+				foreach (Form o in Application.OpenForms)
+					if (!done && o.Visible && o.Modal) { done = true; Form f = o; f.BeginInvoke((MethodInvoker)delegate { act(f); }); }
+			};
+			t.Start();
+			try { step(); }
+			finally { t.Stop(); t.Dispose(); }
+		}
+
 		RensaTra.PO.POMainScreen NewPO(RensaTra.mdiMain main, string Vendor)
 		{
 			main.mySettings = new RensaTra.Settings();
@@ -87,6 +103,68 @@ namespace POTests
 			Assert.Equal("Euro", Field<ComboBox>(po, "cmbCurrency").Text);
 			po.Close();
 			Assert.Equal(1, db.Count("SELECT count(*) FROM PO_Overview WHERE id = " + id + " AND currency_name = 'Euro'"));
+			main.Dispose();
+		}
+
+		// Reminders: two reminders set and saved (text, date, recipient) are shown again when the P/O's reminders open again.
+		[Fact]
+		public void Reminders_TwoSetAndSaved_ShownAgainOnReopening()
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			RensaTra.PO.POMainScreen po = NewPO(main, "Reminder Parts Co");
+			OnDialog(() => Click(po, "c1Reminders"), f =>
+			{
+				Field<Control>(f, "c1R1").Text = "Call for ship date";
+				Field<C1.Win.C1Input.C1DateEdit>(f, "c1D1").Value = new DateTime(2027, 3, 1, 9, 0, 0);
+				Field<Control>(f, "c1To1").Text = "admin";
+				Field<Control>(f, "c1R2").Text = "Check core return";
+				Field<C1.Win.C1Input.C1DateEdit>(f, "c1D2").Value = new DateTime(2027, 3, 8, 14, 30, 0);
+				Click(f, "cmd_Save");
+			});
+			string[] shown = null;
+			OnDialog(() => Click(po, "c1Reminders"), f =>
+			{
+				shown = new[] { Field<Control>(f, "c1R1").Text, Field<Control>(f, "c1To1").Text, Convert.ToDateTime(Field<C1.Win.C1Input.C1DateEdit>(f, "c1D1").Value).ToString("yyyy-MM-dd HH:mm"),
+					Field<Control>(f, "c1R2").Text, Convert.ToDateTime(Field<C1.Win.C1Input.C1DateEdit>(f, "c1D2").Value).ToString("yyyy-MM-dd HH:mm") };
+				Click(f, "cmd_Close");
+			});
+			Assert.Equal(new[] { "Call for ship date", "admin", "2027-03-01 09:00", "Check core return", "2027-03-08 14:30" }, shown);
+			po.Close();
+			main.Dispose();
+		}
+
+		// Go to MPart on a W/O part screen opens Master Parts on that line's part, and the P/O's Go to Vendor shows the
+		// P/O's vendor (of two each).
+		[Fact]
+		public void GotoMPart_OfAWOPart_AndGotoVendor_OfAPO_ShowTheirOwn()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip) VALUES ('GT-100', 'Gasket'), ('GT-200', 'Seal')");
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			RensaTra.PO.POMainScreen po = NewPO(main, "Zenith Aero Supply");
+			db.Exec("INSERT INTO Vendors (vendor) VALUES ('Aardvark Parts')");
+			// shown without its start (database choice, splash, login): the user is in already
+			main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "mdiMain_Load");
+			main.Show();
+			Click(po, "c1GotoVendor");
+			Form vendors = Field<Form>(main, "myFrm_Vendors");
+			Assert.Equal("Zenith Aero Supply", vendors.Controls["txt_vendor"].Text);
+			Assert.Equal("Zenith Aero Supply", ((ListBox)vendors.Controls["lstVendors"]).Text);
+
+			EBisLib.Records.DCG parts = new EBisLib.Records.DCG(db.dbString, "MParts", "part_number");
+			parts.Load();
+			main.GetType().GetField("myDCG_Parts", ANY).SetValue(main, parts);
+			EBisLib.Records.WO.Overview ov = new EBisLib.Records.WO.Overview(db.dbString, "admin");
+			ov.AddNew("Main", "Prop Shop", false, false, "N41GT", "Blue Sky Air", "", "");
+			EBisLib.Records.WO.Estimate item = new EBisLib.Records.WO.Estimate(db.dbString, "admin");
+			item.AddNewItem(ov.PrimaryKey);
+			new EBisLib.Records.WO.Parts(db.dbString, "admin").AddNew(item.PrimaryKey, "GT-100", "", 1);
+			long second = new EBisLib.Records.WO.Parts(db.dbString, "admin").AddNew(item.PrimaryKey, "GT-200", "", 1);
+			main.GetType().GetMethod("GotoWorkOrder", ANY).Invoke(main, new object[] { ov.PrimaryKey, item.PrimaryKey });
+			Form wo = Field<Form>(main, "myWO_Main");
+			wo.GetType().GetMethod("OpenPartScreen", ANY).Invoke(wo, new object[] { second, false });
+			Click(Field<Form>(wo, "myFrm_EditPart"), "c1GotoMPart");
+			Assert.Equal("GT-200", Field<TextBox>(Field<Form>(main, "myFrm_MParts"), "txtPartNumber").Text);
+			po.Close();
 			main.Dispose();
 		}
 
