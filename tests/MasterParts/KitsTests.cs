@@ -160,12 +160,12 @@ namespace MasterPartsTests
 		}
 
 		// Master Parts > All Parts Needed - W/O, R/O: the parts still needed on authorized items of the location's
-		// orders (not quotes, not parts already used, not other locations) with the stock there, shown as a report.
+		// orders (not quotes, not parts already used, not other locations) with the stock there, shown as a report with the order's number.
 		[Fact]
 		public void MasterParts_AllPartsNeeded_ListsWhatOpenOrdersStillNeed()
 		{
 			db.Exec("INSERT INTO MParts_Stock (part_number, qty, loc_id, cust_id) VALUES ('PN-A', 4, 'L1', 'Stock');" +
-				"INSERT INTO WO_Overview (loc_id, status, is_quote) VALUES ('L1', 'PN-Test', 0);" +
+				"INSERT INTO WO_Overview (loc_id, status, is_quote, work_order) VALUES ('L1', 'PN-Test', 0, 'WO-4711');" +
 				"INSERT INTO WO_Estimate (item_num, fid, owner_auth) VALUES (1, (SELECT max(id) FROM WO_Overview), 'Yes');" +
 				"INSERT INTO WO_Parts (part_number, descrip, qty_needed, qty_used, fid) VALUES ('PN-A', 'Bolt', 5, 2, (SELECT max(id) FROM WO_Estimate));" +
 				"INSERT INTO WO_Parts (part_number, descrip, qty_needed, qty_used, fid) VALUES ('PN-B', 'Nut', 1, 1, (SELECT max(id) FROM WO_Estimate));" +
@@ -190,6 +190,10 @@ namespace MasterPartsTests
 				foreach (Form f in Application.OpenForms) if (f is RensaTra.Reports.Preview) preview = f;
 				Assert.NotNull(preview);
 				Assert.Equal("All Parts Needed - W/O, R/O", preview.Text);
+				// the order that needs the part is printed by its number
+				System.IO.MemoryStream ms = new System.IO.MemoryStream();
+				new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(((RensaTra.Reports.Preview)preview).arViewer.Document, ms);
+				Assert.Contains("(WO-4711) Tj", System.Text.Encoding.GetEncoding("iso-8859-1").GetString(ms.ToArray()));
 				preview.Close();
 			}
 			finally
