@@ -165,10 +165,11 @@ namespace DataDynamics.ActiveReports
 		{
 			if (!Grows || string.IsNullOrEmpty(PrintText)) return Height;
 			Font f = PrintFont(run);
-			SizeF s = PageItem.MeasureText(PrintText, f, Width, MultiLine && WordWrap);
+			// measured as the lines it prints: cut as PageItem.Lines cuts them, over the width less the padding
+			int lines = PageItem.Lines(PrintText, f, Width - (Padding.Left + Padding.Right) / 72f, MultiLine && WordWrap).Count;
 			// text on one line keeps the designed height
-			if (s.Height < PageItem.MeasureText("X", f, 1000f, false).Height * 1.5f) return Height;
-			return Math.Max(Height, s.Height);
+			if (lines < 2) return Height;
+			return Math.Max(Height, lines * PageItem.LineHeight(f) + (Padding.Top + Padding.Bottom) / 72f);
 		}
 
 		internal override void Render(ReportRunner run, List<PageItem> items, float x, float y, float height)

@@ -143,7 +143,7 @@ namespace DataDynamics.ActiveReports.Export.Pdf
 			float size = it.Font.SizeInPoints;
 			RectangleF r = it.Bounds;
 			List<string> lines = PageItem.Lines(it.Text, it.Font, it.Angle != 0 ? 1000f : r.Width, it.Wrap);
-			float lineH = size * 1.15f / 72f;
+			float lineH = PageItem.LineHeight(it.Font);
 			float top = r.Y;
 			if (it.VAlign == VerticalTextAlignment.Middle) top += (r.Height - lines.Count * lineH) / 2;
 			else if (it.VAlign == VerticalTextAlignment.Bottom) top += r.Height - lines.Count * lineH;

@@ -61,6 +61,14 @@ namespace ConfigTests
 			Assert.Contains("Group Avionics: 0.75", text);
 			// the summary adds each group's hours over the orders
 			Assert.Contains("Group Avionics: 4.25 hours", text);
+			// its last line shows whole on the page as the viewer draws it (at its 64 dots an inch): the footer's text box is as tall as the lines it prints
+			Match last = Regex.Match(Encoding.GetEncoding("iso-8859-1").GetString(ms.ToArray()), @"([\d.]+) ([\d.]+) Td \(Group Avionics: 4.25 hours\) Tj");
+			DataDynamics.ActiveReports.Document.Page page = doc.Pages[doc.Pages.Count - 1];
+			System.Drawing.Bitmap bmp = new System.Drawing.Bitmap((int)(page.Width * 64), (int)(page.Height * 64));
+			bmp.SetResolution(64, 64);
+			using (System.Drawing.Graphics g = System.Drawing.Graphics.FromImage(bmp)) { g.Clear(System.Drawing.Color.White); page.Draw(g, new System.Drawing.RectangleF(0, 0, page.Width, page.Height)); }
+			int x = (int)(double.Parse(last.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture) / 72 * 64), y = bmp.Height - (int)(double.Parse(last.Groups[2].Value, System.Globalization.CultureInfo.InvariantCulture) / 72 * 64);
+			Assert.True(Enumerable.Range(x, 64).Any(i => Enumerable.Range(y - 2, 2).Any(j => bmp.GetPixel(i, j).R < 160)), "the summary's last line is cut");
 			totals.Close();
 			totals.Dispose();
 		}
