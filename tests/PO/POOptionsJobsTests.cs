@@ -164,6 +164,7 @@ namespace POTests
 			wo.GetType().GetMethod("OpenPartScreen", ANY).Invoke(wo, new object[] { second, false });
 			Click(Field<Form>(wo, "myFrm_EditPart"), "c1GotoMPart");
 			Assert.Equal("GT-200", Field<TextBox>(Field<Form>(main, "myFrm_MParts"), "txtPartNumber").Text);
+			wo.Close();
 			po.Close();
 			main.Dispose();
 		}
