@@ -214,18 +214,19 @@ namespace OTCTests
 			main.Dispose();
 		}
 
-		// OTC > Customer Review Mode hides the invoice's profit command, and it stays hidden when the
-		// invoice is shown again; clicked again it shows it.
+		// OTC > Customer Review Mode (on from the start with the user's "Default to Customer Review Mode") hides the
+		// invoice's profit command, and it stays hidden when the invoice is shown again; clicked again it shows it.
 		[Fact]
 		public void CustomerReviewMode_HidesTheProfitCommand_UntilClickedAgain()
 		{
 			db.Exec("INSERT INTO Customers (name, city, inactive) VALUES ('Walnut Creek Air', 'Wichita', 0)");
 			db.Exec("INSERT INTO Customers_OTCInfo (fid, cust_id) VALUES (" + db.Count("SELECT id FROM Customers WHERE name = 'Walnut Creek Air'") + ", 8301)");
+			db.Exec("UPDATE Users SET default_customer_review_mode = 1");
 			RensaTra.mdiMain main = Main("Wichita");
 			Answering(() => Click(main, "c1NewOTCInvoice"), "Walnut Creek Air");
+			db.Exec("UPDATE Users SET default_customer_review_mode = 0");
 			RensaTra.OTC.OTCMainScreen inv = Field<RensaTra.OTC.OTCMainScreen>(main, "frmOTC_Invoice");
 			C1.Win.C1Command.C1Command review = Field<C1.Win.C1Command.C1Command>(inv, "c1ReviewMode");
-			review.PerformClick();
 			inv.LoadInvoice(inv.LoadedID);
 			Assert.False(Field<C1.Win.C1Command.C1Command>(inv, "c1ProfitInfo").Visible);
 			review.PerformClick();

@@ -53,6 +53,10 @@ namespace RensaTra.OTC
 			int[] winsets = WindowSettings.GetWindowSettings(mySettings.dbString, mySettings.strUserName, formName);
 			this.Left = winsets[0];
 			this.Top = winsets[1];
+			// the user's "Default to Customer Review Mode" (preferences' user options)
+			LanraRel.Config.Users oUser = new LanraRel.Config.Users(mySettings.dbString);
+			oUser.Load(mySettings.strUserName);
+			c1ReviewMode.Checked = oUser.CustomerReviewMode_Default;
 		}
 
 		/// <summary>The master part whose stock the master parts screen is adjusting ("" for none).</summary>
