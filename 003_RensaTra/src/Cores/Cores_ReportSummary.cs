@@ -28,6 +28,7 @@ namespace RensaTra.Cores
 			this.dtFrom = new DateTimePicker();
 			this.dtFrom.Format = DateTimePickerFormat.Short;
 			this.dtFrom.Location = new Point(50, 8);
+			this.dtFrom.Width = 110;
 			this.dtFrom.Value = DateTime.Today.AddMonths(-1);
 			Label lblTo = new Label();
 			lblTo.Text = "To";
@@ -36,6 +37,7 @@ namespace RensaTra.Cores
 			this.dtTo = new DateTimePicker();
 			this.dtTo.Format = DateTimePickerFormat.Short;
 			this.dtTo.Location = new Point(200, 8);
+			this.dtTo.Width = 110;
 			this.dtTo.Value = DateTime.Today;
 			Button cmdPrint = new Button();
 			cmdPrint.Text = "&Print";
