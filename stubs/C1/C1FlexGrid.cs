@@ -389,6 +389,7 @@ namespace C1.Win.C1FlexGrid
 		private string dataMember = "";
 		private DataView boundView;
 		private bool writingToSource;
+		private bool enterDown;
 		private Column sortColumn;
 		private readonly VScrollBar vScroll = new VScrollBar();
 		private readonly HScrollBar hScroll = new HScrollBar();
@@ -667,9 +668,20 @@ namespace C1.Win.C1FlexGrid
 			if (writingToSource) return;
 			bool schema = e.ListChangedType == ListChangedType.PropertyDescriptorAdded || e.ListChangedType == ListChangedType.PropertyDescriptorDeleted || e.ListChangedType == ListChangedType.PropertyDescriptorChanged;
 			if (schema) { Bind(true); return; }
-			int keep = row;
-			LoadRows();
-			if (keep >= rows.Fixed && keep < rows.Count) Select(keep, Math.Max(col, cols.Fixed));
+			// a changed record only refreshes its row's cells, so the row keeps its style and selection
+			Row changed = e.ListChangedType == ListChangedType.ItemChanged && e.NewIndex >= 0 && rows.Fixed + e.NewIndex < rows.Count ? rows[rows.Fixed + e.NewIndex] : null;
+			if (changed != null && changed.DataSource is DataRowView && ((DataRowView)changed.DataSource).Row == boundView[e.NewIndex].Row)
+			{
+				foreach (Column c in cols)
+					if (c.Index >= cols.Fixed && boundView.Table.Columns.Contains(c.Name)) changed.Set(c.Index, boundView[e.NewIndex][c.Name]);
+				Invalidate();
+			}
+			else
+			{
+				int keep = row;
+				LoadRows();
+				if (keep >= rows.Fixed && keep < rows.Count) Select(keep, Math.Max(col, cols.Fixed));
+			}
 			if (AfterDataRefresh != null) AfterDataRefresh(this, e);
 		}
 
@@ -1282,6 +1294,7 @@ namespace C1.Win.C1FlexGrid
 
 		protected override void OnKeyDown(KeyEventArgs e)
 		{
+			enterDown = false;
 			base.OnKeyDown(e);
 			if (e.Handled || rows.Count <= rows.Fixed) return;
 			int r = row < rows.Fixed ? rows.Fixed : row, c = col < cols.Fixed ? cols.Fixed : col;
@@ -1297,11 +1310,8 @@ namespace C1.Win.C1FlexGrid
 				case Keys.Left: c = Math.Max(cols.Fixed, c - 1); break;
 				case Keys.Right: c = Math.Min(cols.Count - 1, c + 1); break;
 				case Keys.F2: StartEditing(r, c); e.Handled = true; return;
-				case Keys.Enter:
-					if (KeyActionEnter == KeyActionEnum.MoveDown) r = Math.Min(rows.Count - 1, r + 1);
-					else if (KeyActionEnter == KeyActionEnum.MoveAcross) c = Math.Min(cols.Count - 1, c + 1);
-					else return;
-					break;
+				// Enter moves on its KeyPress, after the KeyPress handlers (one that marks it Handled keeps the cursor)
+				case Keys.Enter: enterDown = true; return;
 				default: return;
 			}
 			e.Handled = true;
@@ -1313,6 +1323,13 @@ namespace C1.Win.C1FlexGrid
 		protected override void OnKeyPress(KeyPressEventArgs e)
 		{
 			base.OnKeyPress(e);
+			if (e.KeyChar == '\r' && enterDown && !e.Handled && KeyActionEnter != KeyActionEnum.None && row >= rows.Fixed)
+			{
+				enterDown = false;
+				e.Handled = true;
+				if (KeyActionEnter == KeyActionEnum.MoveDown) Select(Math.Min(rows.Count - 1, row + 1), Math.Max(col, cols.Fixed));
+				else Select(row, Math.Min(cols.Count - 1, Math.Max(col, cols.Fixed) + 1));
+			}
 			if (e.Handled || char.IsControl(e.KeyChar)) return;
 			if (AllowEditing && row >= rows.Fixed && col >= cols.Fixed && cols[col].AllowEditing && cols[col].DataType != typeof(bool))
 			{

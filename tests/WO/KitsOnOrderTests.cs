@@ -97,8 +97,9 @@ namespace WOTests
 			finally { wo.Close(); wo.Dispose(); }
 		}
 
-		// Upcoming Maintenance with an inspection and an airframe item of the same id (as on a new catalog): the list opens,
-		// and both are added as items, each keeping its record.
+		// Upcoming Maintenance with an inspection and an airframe item of the same id (as on a new catalog): the list opens;
+		// a double-click marks a row red and a second one clears it, Enter marks the row it is on; the marked are added as
+		// items, each keeping its record.
 		[Fact]
 		public void UpcomingMaintenance_InspectionAndAirframeItemOfOneID_BothAdded()
 		{
@@ -116,7 +117,19 @@ namespace WOTests
 			RensaTra.WO.MainWO wo = OpenOrder("K45-UPC", "N45UP", out ov);
 			try
 			{
-				RunAnswering(() => Get<Button>(wo, "cmdUpcoming").PerformClick(), Press("cmdAddAll"), Press("button2"), Answer(DialogResult.Yes), Answer(DialogResult.OK));
+				string seen = "";
+				Func<Form, bool> mark = f =>
+				{
+					C1.Win.C1FlexGrid.C1FlexGrid g = Get<C1.Win.C1FlexGrid.C1FlexGrid>(f, "c1List");
+					Action<int> seeRow = r => seen += (g.Rows[r].Style == null ? "none" : g.Rows[r].Style.Name) + " ";
+					g.Row = 2; Call(g, "OnDoubleClick", EventArgs.Empty); seeRow(2);
+					Call(g, "OnDoubleClick", EventArgs.Empty); seeRow(2);
+					g.Row = 1; Call(g, "OnKeyDown", new KeyEventArgs(Keys.Enter)); Call(g, "OnKeyPress", new KeyPressEventArgs('\r')); seeRow(1);
+					g.Row = 2; Call(g, "OnDoubleClick", EventArgs.Empty); seeRow(2);
+					return Press("button2")(f);
+				};
+				RunAnswering(() => Get<Button>(wo, "cmdUpcoming").PerformClick(), mark, Answer(DialogResult.Yes), Answer(DialogResult.OK));
+				Assert.Equal("marked standard marked marked ", seen);
 				Assert.Equal(1L, db.Exec("SELECT count(*) FROM WO_Estimate WHERE fid = @wo AND from_upcoming_type = 1 AND from_upcoming_id = @id AND discrep LIKE 'Compliance Inspection: 100 Hour%'", "@wo", ov.PrimaryKey, "@id", insp));
 				Assert.Equal(1L, db.Exec("SELECT count(*) FROM WO_Estimate WHERE fid = @wo AND from_upcoming_type = 2 AND from_upcoming_id = @id AND discrep LIKE 'Compliance Airframe: Vacuum pump%'", "@wo", ov.PrimaryKey, "@id", air));
 			}
