@@ -181,19 +181,17 @@ namespace RensaTra.Admin
 			return 0;
 		}
 
-		/// <summary>The W/O totals printout of the chosen orders, printed (PrintDirectly) or previewed.</summary>
-		private void ViewTotals(bool PrintDirectly)
+		/// <summary>The completed orders' rows that Printout reads (the profit report reads Department's); null, said to the user, when there are none.</summary>
+		private DataTable TotalsData(string Printout)
 		{
-			if (!ValidateInfo())
-				return;
 			Cursor = Cursors.WaitCursor;
 			DataTable dt;
 			try
 			{
-				if (cmbPrintout.Text == "Technician Grouping")
+				if (Printout == "Technician Grouping")
 					dt = EBisLib.Records.WO.Overview.Totals_TechGrouping(mySettings.dbString, mySettings.glb_LocNow, mySettings.UsingCompany, optRange.Checked,
 						dtFrom.Value, dtTo.Value, OrderType(), mySettings.glb_LocType);
-				else if (cmbPrintout.Text == "Department")
+				else if (Printout == "Department")
 					dt = EBisLib.Records.WO.Overview.Totals_Departments(mySettings.dbString, mySettings.glb_LocNow, mySettings.UsingCompany, optRange.Checked,
 						dtFrom.Value, dtTo.Value, OrderType(), mySettings.glb_LocType);
 				else
@@ -207,8 +205,19 @@ namespace RensaTra.Admin
 			if (dt.Rows.Count == 0)
 			{
 				MessageBox.Show(this, "No completed orders were found.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
-				return;
+				return null;
 			}
+			return dt;
+		}
+
+		/// <summary>The W/O totals printout of the chosen orders, printed (PrintDirectly) or previewed.</summary>
+		private void ViewTotals(bool PrintDirectly)
+		{
+			if (!ValidateInfo())
+				return;
+			DataTable dt = TotalsData(cmbPrintout.Text);
+			if (dt == null)
+				return;
 			string title = cmbType.Text + " Totals" + (optRange.Checked ? ": " + dtFrom.Value.ToShortDateString() + " - " + dtTo.Value.ToShortDateString() : ": All Dates");
 			EBisLib.Reports.EBisReportInfo oReportInfo = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, "");
 			oReportInfo.ReportName = title;
@@ -257,22 +266,9 @@ namespace RensaTra.Admin
 			dlg.Dispose();
 			if (path == "")
 				return;
-			Cursor = Cursors.WaitCursor;
-			DataTable dt;
-			try
-			{
-				dt = EBisLib.Records.WO.Overview.Totals_Departments(mySettings.dbString, mySettings.glb_LocNow, mySettings.UsingCompany, optRange.Checked,
-					dtFrom.Value, dtTo.Value, OrderType(), mySettings.glb_LocType);
-			}
-			finally
-			{
-				Cursor = Cursors.Default;
-			}
-			if (dt.Rows.Count == 0)
-			{
-				MessageBox.Show(this, "No completed orders were found.", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+			DataTable dt = TotalsData("Department");
+			if (dt == null)
 				return;
-			}
 			string header = cmbType.Text + " Profit by Department" + (optRange.Checked ? ": " + dtFrom.Value.ToShortDateString() + " - " + dtTo.Value.ToShortDateString() : ": All Dates");
 			new MakeExcelProfitReport(mySettings.dbString).ProfitReport_ByDepartment_ExcelFormat(dt, header, path, mySettings.IsMotorCycle);
 		}
