@@ -151,7 +151,7 @@ namespace POTests
 			Assert.Equal(id, ((RensaTra.Fuel.Fuel_Main)inv2).LoadedID);
 			Assert.Equal(1, db.Count("SELECT count(*) FROM Fuel_Invoice"));
 
-			// processed, it counts in View > Line Service Totals: 30 at 5.00 sold, 30 at 3.00 from stock
+			// processed, it counts in View > Line Service Totals: 30 at 4.75 sold (5.00 less the discount), 30 at 3.00 from stock
 			EBisLib.Records.Fuel.Invoice.Overview.Process(db.dbString, id);
 			typeof(RensaTra.mdiMain).GetMethod("c1LineTotals_Click", ANY).Invoke(main, new object[] { null, null });
 			RensaTra.Fuel.Totals totals = (RensaTra.Fuel.Totals)typeof(RensaTra.mdiMain).GetField("myFuel_Totals", ANY).GetValue(main);
@@ -159,9 +159,9 @@ namespace POTests
 			System.Data.DataTable t = (System.Data.DataTable)totals.GetType().GetField("dtTotals", ANY).GetValue(totals);
 			Assert.Single(t.Rows);
 			Assert.Equal("N123AB", t.Rows[0]["nnumber"]);
-			Assert.Equal(150d, (double)t.Rows[0]["total_fuel_pretax"], 2);
+			Assert.Equal(142.5, (double)t.Rows[0]["total_fuel_pretax"], 2);
 			Assert.Equal(90d, (double)t.Rows[0]["total_fuel_cost"], 2);
-			Assert.Equal(60d, (double)t.Rows[0]["profit"], 2);
+			Assert.Equal(52.5, (double)t.Rows[0]["profit"], 2);
 			// issue 44: the grid's columns are the table's plus its fixed one: the profit in currency, the mark-up a percentage
 			C1.Win.C1FlexGrid.C1FlexGrid grid = Field<C1.Win.C1FlexGrid.C1FlexGrid>(totals, "c1List");
 			Assert.Equal("c", grid.Cols["profit"].Format);
@@ -274,6 +274,74 @@ namespace POTests
 			Assert.Equal(done, inv.LoadedID);
 			main.Dispose();
 			db.Exec("DELETE FROM Fuel_Invoice WHERE loc_id = 'Apron'");
+		}
+
+		// Issue 48: the fuel is priced by the invoice's discount set on Billing Info (10 % off retail, then 0.50 a gallon off);
+		// a charge worked out before discounts is taken on the undiscounted amount; the footer words the discount as the printout does.
+		[Fact]
+		public void FuelInvoice_DiscountOnBillingInfo_PricesTheFuel_ChargeBeforeDiscountsOnTheFullAmount()
+		{
+			db.Exec("INSERT INTO Fuel_Items (name, loc_id, type, cost, retail, taxable) VALUES ('Jet48', 'Disc48', 1, 4, 6, 1)");
+			db.Exec("INSERT INTO Fuel_Invent (fid, qty, cost, date_added) SELECT id, 100, 4, '2026-01-02' FROM Fuel_Items WHERE name = 'Jet48'");
+			db.Exec("INSERT INTO ExtraTaxes (loc_id, name, percentage, tax_fuel) VALUES ('Disc48', 'Flowage', 0.05, 1)");
+			db.Exec("INSERT INTO Customers (name) VALUES ('Disc48 Air')");
+			db.Exec("INSERT INTO Aircraft (nnumber) VALUES ('N48DA')");
+			db.Exec("INSERT INTO AC_Owner (nnumber, fid) SELECT 'N48DA', id FROM Customers WHERE name = 'Disc48 Air'");
+			RensaTra.mdiMain main = Main(db, "Disc48");
+			RensaTra.Fuel.Fuel_Main inv = OpenInvoice(main, "N48DA");
+			Assert.Equal("Success", inv.AddItem("Jet48", 40));
+			Label totals = Field<Label>(inv, "lblTotals");
+			foreach (object[] d in new[] { new object[] { "Off Retail", 0.1, 228d, "a discount of " + 0.1.ToString("p") + " off retail" },
+				new object[] { "Cents Off Per Gallon", 0.5, 232d, "a discount of " + 0.5.ToString("c") + " per gallon" } })
+			{
+				Driving(() => inv.GetType().GetMethod("cmdBillInfo_Click", ANY).Invoke(inv, new object[] { null, EventArgs.Empty }), f =>
+				{
+					if (f.GetType().Name != "Fuel_BillInfo") return false;
+					Field<CheckBox>(f, "chkUseDiscount").Checked = true;
+					Field<Control>(f, "cmdFuelType").Text = (string)d[0];
+					Field<C1.Win.C1Input.C1NumericEdit>(f, "c1Discount").Value = d[1];
+					f.BeginInvoke((MethodInvoker)delegate { f.Close(); });
+					return true;
+				});
+				// 40 gal at 5.40 (then 5.50), with the 5 % charge on 240.00: 12.00
+				Assert.Contains("Total: " + ((double)d[2]).ToString("c"), totals.Text);
+				Assert.Contains("This reflects " + d[3] + " on fuel.", totals.Text);
+			}
+			main.Dispose();
+			db.Exec("DELETE FROM Fuel_Invoice WHERE loc_id = 'Disc48'");
+		}
+
+		// Issue 48: the printout's "Total Tax (Parts & Other)" is the tax of the other lines, the fuel's on its own line.
+		[Fact]
+		public void FuelInvoicePrintout_TotalTaxPartsAndOther_LeavesOutTheFuelTax()
+		{
+			db.Exec("INSERT INTO Fuel_Items (name, loc_id, type, cost, retail, taxable) VALUES ('Jet48T', 'Tax48', 1, 3, 5, 1), ('Tow48', 'Tax48', 0, 0, 20, 1)");
+			db.Exec("INSERT INTO Fuel_Invent (fid, qty, cost, date_added) SELECT id, 200, 3, '2026-01-02' FROM Fuel_Items WHERE loc_id = 'Tax48'");
+			db.Exec("INSERT INTO Customers (name) VALUES ('Tax48 Air')");
+			db.Exec("INSERT INTO Aircraft (nnumber) VALUES ('N48TA')");
+			db.Exec("INSERT INTO AC_Owner (nnumber, fid) SELECT 'N48TA', id FROM Customers WHERE name = 'Tax48 Air'");
+			RensaTra.mdiMain main = Main(db, "Tax48");
+			RensaTra.Fuel.Fuel_Main inv = OpenInvoice(main, "N48TA");
+			Assert.Equal("Success", inv.AddItem("Jet48T", 100));
+			Assert.Equal("Success", inv.AddItem("Tow48", 1));
+			Driving(() => inv.GetType().GetMethod("cmdBillInfo_Click", ANY).Invoke(inv, new object[] { null, EventArgs.Empty }), f =>
+			{
+				if (f.GetType().Name != "Fuel_BillInfo") return false;
+				Field<CheckBox>(f, "chkTaxable").Checked = true;
+				Field<C1.Win.C1Input.C1NumericEdit>(Field<Control>(f, "tax1"), "c1Num1").Value = 0.091;
+				Field<CheckBox>(f, "chkTax_Fuel").Checked = true;
+				Field<CheckBox>(f, "chkTax_SetItems").Checked = true;
+				f.BeginInvoke((MethodInvoker)delegate { f.Close(); });
+				return true;
+			});
+			Assert.Contains("Tax: " + 47.32.ToString("c"), Field<Label>(inv, "lblTotals").Text);
+			RendaFen.Fuel.Invoice_Fuel printout = new RendaFen.Fuel.Invoice_Fuel(RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(main.mySettings, "Line Services Invoice"),
+				(int)inv.LoadedID, false, main.mySettings.DefaultLCID, "1", false);
+			printout.Run();
+			Assert.Equal(1.82.ToString("c"), Field<DataDynamics.ActiveReports.TextBox>(printout, "txtTotal_Tax").Text);
+			Assert.Equal(45.5.ToString("c"), Field<DataDynamics.ActiveReports.TextBox>(printout, "txtTotal_FuelTax").Text);
+			main.Dispose();
+			db.Exec("DELETE FROM Fuel_Invoice WHERE loc_id = 'Tax48'");
 		}
 	}
 }

@@ -114,7 +114,7 @@ namespace POTests
 			Assert.Equal("Success", inv.AddItem("CH48109-1", 1));
 
 			System.Data.DataSet ds = EBisLib.Records.Fuel.Invoice.Overview.GetInvoice(db.dbString, (int)id);
-			Assert.Equal(45.9, (double)ds.Tables["Vert_Info"].Rows[0]["total_tax"], 2);
+			Assert.Equal(0.9, (double)ds.Tables["Vert_Info"].Rows[0]["total_tax"], 2);
 			System.Data.DataRow fuel = ds.Tables["Items"].Select("name = 'Jet-A'")[0];
 			Assert.Equal(600d, (double)fuel["total_fuel_pretax"], 2);
 			Assert.Equal(45d, (double)fuel["total_tax_fuel"], 2);
@@ -151,7 +151,7 @@ namespace POTests
 
 			Assert.Equal(1, db.Count("SELECT count(*) FROM Fuel_Invoice WHERE id = " + id + " AND taxable = 1 AND tax_fuel = 1 AND tax_rate = 0.075 AND tax_method = 'Standard'"));
 			System.Data.DataSet ds = EBisLib.Records.Fuel.Invoice.Overview.GetInvoice(db.dbString, (int)id);
-			Assert.Equal(72.45, (double)ds.Tables["Vert_Info"].Rows[0]["total_tax"], 2);
+			Assert.Equal(72.45, (double)ds.Tables["Vert_Info"].Rows[0]["total_fuel_taxes"], 2);
 			inv.Dispose();
 		}
 

@@ -114,10 +114,15 @@ namespace RensaTra.Fuel
 			c1List.Cols[1].Visible = false;
 			c1List.Cols[4].Format = "c";
 			c1List.Cols[5].Format = "c";
+			// the fuel discount worded as the printed invoice words it
 			string discount = "";
+			EBisLib.Records.Fuel.Invoice.DiscountType dt = myOv.Discount_Type;
 			if (myOv.Discount_Use && myOv.Discount_Number != 0)
-				discount = "   Fuel discount: " + myOv.Discount_Number + " (" + myOv.Discount_Type.ToString().Replace("_", " ") + ")";
-			lblTotals.Text = "Tax: " + Convert.ToDouble(v["total_tax"]).ToString("c") + "   Total: " + Convert.ToDouble(v["total"]).ToString("c") + discount;
+				discount = "   This reflects " + (dt == EBisLib.Records.Fuel.Invoice.DiscountType.Cents_Off_Per_Gallon ? "a discount of " + myOv.Discount_Number.ToString("c") + " per gallon"
+					: dt == EBisLib.Records.Fuel.Invoice.DiscountType.Cost_Over ? "a price of " + myOv.Discount_Number.ToString("p") + " over cost"
+					: dt == EBisLib.Records.Fuel.Invoice.DiscountType.Cents_Over_Cost_Per_Gallon ? "a price of " + myOv.Discount_Number.ToString("c") + " per gallon over cost"
+					: "a discount of " + myOv.Discount_Number.ToString("p") + " off retail") + " on fuel.";
+			lblTotals.Text = "Tax: " + (Convert.ToDouble(v["total_fuel_taxes"]) + Convert.ToDouble(v["total_tax"])).ToString("c") + "   Total: " + Convert.ToDouble(v["total"]).ToString("c") + discount;
 			bool open = myOv.IsInvoiceOpen && myOv.Security_CanEdit;
 			cmdAddFuel.Enabled = open;
 			cmdProcess.Enabled = open;

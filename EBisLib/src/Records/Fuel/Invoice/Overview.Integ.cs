@@ -13,10 +13,12 @@ namespace EBisLib.Records.Fuel.Invoice
 	public partial class Overview
 	{
 		/// <summary>
-		/// Tables Items (0: the lines, total_retail = qty * retail, total_fuel_pretax the same and total_tax_fuel its tax), Vert_Info (1: the invoice, the customer's
+		/// Tables Items (0: the lines, total_retail = qty * retail, a fuel line's retail priced by the invoice's fuel discount when it is used,
+		/// total_fuel_pretax the same and total_tax_fuel its tax), Vert_Info (1: the invoice, the customer's
 		/// name and address and the totals: fuel, parts and other lines, tax at the invoice's rate on the
 		/// lines its Tax Items choose (fuel, defuel, master parts, items with or without a set price in setup)
-		/// when the invoice is taxable, with each line's extra charges (Fuel_Invoice_Items_Taxes), the prepaid credit and the balance), Customer (2: the
+		/// when the invoice is taxable, with each line's extra charges (Fuel_Invoice_Items_Taxes), total_tax that of the parts and other lines
+		/// (the fuel's is total_fuel_taxes), the prepaid credit and the balance), Customer (2: the
 		/// customer's record) and Taxes (3: name and amount_total of each tax charged: the sales tax, then each extra charge).
 		/// </summary>
 		public static DataSet GetInvoice(string dbString, int InvoiceID)
@@ -24,7 +26,9 @@ namespace EBisLib.Records.Fuel.Invoice
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@id", InvoiceID);
 			DataSet ds = AccessSP.Manual_Query_DataSet(dbString,
-				"SELECT i.*, i.qty * i.retail as total_retail, isnull((SELECT f.retail FROM Fuel_Items f WHERE f.id = i.fid_item),0) as set_retail FROM Fuel_Invoice_Items i WHERE i.fid = @id ORDER BY i.id;"
+				"SELECT i.*, i.qty * i.retail as total_retail, isnull((SELECT f.retail FROM Fuel_Items f WHERE f.id = i.fid_item),0) as set_retail, "
+				+ "isnull((SELECT sum(c.qty * c.cost) / nullif(sum(c.qty),0) FROM Fuel_Invoice_Costs c WHERE c.fid = i.id),isnull((SELECT f.cost FROM Fuel_Items f WHERE f.id = i.fid_item),0)) as cost_each "
+				+ "FROM Fuel_Invoice_Items i WHERE i.fid = @id ORDER BY i.id;"
 				+ "SELECT f.*, isnull(c.name,'') as name, isnull(c.address,'') as address, isnull(c.address2,'') as address2, isnull(c.city,'') as city, "
 				+ "isnull(c.state,'') as state, isnull(c.zip,'') as zip, isnull(c.country,'') as country, isnull(c.use_country,0) as use_country, "
 				+ "isnull(f.date_processed, f.date_created) as date_display "
@@ -53,20 +57,30 @@ namespace EBisLib.Records.Fuel.Invoice
 			DataTable charges = AccessSP.Manual_Query_DataSet(dbString, "SELECT t.* FROM Fuel_Invoice_Items_Taxes t, Fuel_Invoice_Items i WHERE t.fid = i.id AND i.fid = @id ORDER BY t.id", cmd).Tables[0];
 			foreach (DataRow r in ds.Tables[0].Rows)
 			{
-				double amt = Integ_Num(r["total_retail"]);
 				int type = Convert.ToInt32(Integ_Num(r["type"]));
+				// a fuel line is priced by the invoice's discount: off its retail or over the cost of its fuel, a percent or an amount a gallon
+				double full = Integ_Num(r["total_retail"]);
+				if (type == 1 && Integ_Flag(v["discount_use"]))
+				{
+					DiscountType dt = (DiscountType)Convert.ToInt32(Integ_Num(v["discount_type"]));
+					double each = Integ_Num(r["retail"]), cost = Integ_Num(r["cost_each"]), d = Integ_Num(v["discount_number"]);
+					r["retail"] = dt == DiscountType.Cents_Off_Per_Gallon ? each - d : dt == DiscountType.Cost_Over ? cost * (1 + d)
+						: dt == DiscountType.Cents_Over_Cost_Per_Gallon ? cost + d : each * (1 - d);
+					r["total_retail"] = Integ_Num(r["qty"]) * Integ_Num(r["retail"]);
+				}
+				double amt = Integ_Num(r["total_retail"]);
 				string item = type == 1 ? "tax_fuel" : type == 20 ? "tax_defuel" : type == 10 ? "tax_mparts" : Integ_Num(r["set_retail"]) != 0 ? "tax_setitems" : "tax_nonsetitems";
 				bool taxed = taxable && Integ_Flag(v[item]);
 				double sales = taxed ? amt * rate : 0, extra = 0;
-				// the line's extra charges: a fixed price a unit, or a rate of its amount (after the sales tax: of its amount with that tax
-				// unless off retail) within the charge's limits; one worked out before the sales tax is taxed as the line is
+				// the line's extra charges: a fixed price a unit, or a rate of its amount (before discounts: of its undiscounted amount; after the
+				// sales tax: of its amount with that tax unless off retail) within the charge's limits; one worked out before the sales tax is taxed as the line is
 				foreach (DataRow x in charges.Select("fid = " + r["id"]))
 				{
-					bool after = Convert.ToInt32(x["when_calc"]) == (int)Tax_WhenToCalculate.AfterSalesTax;
+					bool after = Convert.ToInt32(x["when_calc"]) == (int)Tax_WhenToCalculate.AfterSalesTax, before = Convert.ToInt32(x["when_calc"]) == (int)Tax_WhenToCalculate.BeforeTaxCalculation;
 					double c = Integ_Num(x["rate"]) * Integ_Num(r["qty"]);
 					if (Convert.ToInt32(x["pricing_type"]) == (int)Tax_PriceType.Rate)
 					{
-						c = Math.Max((after && !Integ_Flag(x["use_offretail"]) ? amt + sales : amt) * Integ_Num(x["rate"]), Integ_Num(x["min_amount"]));
+						c = Math.Max((after && !Integ_Flag(x["use_offretail"]) ? amt + sales : before ? full : amt) * Integ_Num(x["rate"]), Integ_Num(x["min_amount"]));
 						if (Integ_Num(x["max_amount"]) > 0)
 							c = Math.Min(c, Integ_Num(x["max_amount"]));
 					}
@@ -90,7 +104,7 @@ namespace EBisLib.Records.Fuel.Invoice
 			v["total_fuel"] = fuel + fuelTax;
 			v["total_parts"] = parts;
 			v["total_other"] = other;
-			v["total_tax"] = fuelTax + otherTax;
+			v["total_tax"] = otherTax;
 			v["total"] = fuel + parts + other + fuelTax + otherTax;
 			v["balance_due"] = Integ_Num(v["total"]) - Integ_Num(v["prepaid_amount"]);
 			if (salesTax != 0)
