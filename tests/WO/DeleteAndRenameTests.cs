@@ -1,6 +1,7 @@
 // Issue 42 on the W/O screen: the item's picture and file renamed in the item's folder of the files location
 // (ViewPicture's Change File Name, ViewFileCaption's Change Name); a part line and an item whose parts were taken
-// from stock deleted with the parts put back into the order's location's stock.
+// from stock deleted with the parts put back into the order's location's stock. Issue 49: their usage falls by what is put
+// back; an R/O's usage names the R/O.
 using System;
 using System.IO;
 using System.Linq;
@@ -64,6 +65,36 @@ namespace WOTests
 					Assert.Equal(200, Parts.QtyInStock(db.dbString, "K-DEL", "K-PLUG-9"));
 				}
 				Assert.Equal(0L, db.Exec("SELECT count(*) FROM WO_Parts p JOIN WO_Estimate e ON e.id = p.fid WHERE e.fid = @id", "@id", ov.PrimaryKey));
+			}
+			finally { wo.Close(); wo.Dispose(); }
+		}
+
+		// Issue 49: on an R/O, 5 and 3 of a part taken from stock; the 3 deleted with the part put back, then the item: the
+		// part's usage (Master Parts' Usage) falls to 5, then 0, and each use names the R/O.
+		[Fact]
+		public void DeletePartAndItem_PutBackOnAnRO_UsageFallsAndNamesTheRO()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip, class, general_cost, general_retail) VALUES ('K49-NUT', 'Nut', 'Standard', 1, 2)");
+			db.Exec("INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty) VALUES ('K49-NUT', 'K49-RO', 'Stock', 20)");
+			Overview ov = new Overview(db.dbString, "admin");
+			ov.AddNew("K49-RO", "Prop Shop", true, false, "", "Blue Sky Air", "", "");
+			new Estimate(db.dbString, "admin").AddNewItem(ov.PrimaryKey);
+			RensaTra.WO.MainWO wo = new RensaTra.WO.MainWO(Settings("K49-RO"), ov.PrimaryKey, 0);
+			wo.Show();
+			try
+			{
+				foreach (int qty in new[] { 5, 3 })
+				{
+					Call(wo, "OpenPartScreen", new Parts(db.dbString, "admin").AddNew(ItemID(wo), "K49-NUT", "", qty), false);
+					Click(Get<Form>(wo, "myFrm_EditPart"), "c1DeductStock_Click");
+				}
+				Assert.Equal(8, EBisLib.Records.MasterParts.Usage.GetUsage(db.dbString, "K49-NUT", "K49-RO"));
+				RunAnswering(() => Get<C1.Win.C1Command.C1Command>(Get<Form>(wo, "myFrm_EditPart"), "c1DeletePart").PerformClick(), Answer(DialogResult.Yes));
+				Assert.Equal(5, EBisLib.Records.MasterParts.Usage.GetUsage(db.dbString, "K49-NUT", "K49-RO"));
+				RunAnswering(() => Get<Button>(wo, "cmdDeleteItem").PerformClick(), Answer(DialogResult.Yes));
+				Assert.Equal(0, EBisLib.Records.MasterParts.Usage.GetUsage(db.dbString, "K49-NUT", "K49-RO"));
+				Assert.Equal(20, Parts.QtyInStock(db.dbString, "K49-RO", "K49-NUT"));
+				Assert.All(EBisLib.Records.MasterParts.Usage.ListUsage(db.dbString, "K49-NUT", "K49-RO").Rows.Cast<System.Data.DataRow>(), r => Assert.Equal("R/O " + ov.WorkOrderNumber, r["type_info"]));
 			}
 			finally { wo.Close(); wo.Dispose(); }
 		}

@@ -411,7 +411,7 @@ namespace RensaTra.WO
 			if (answer == RensaTra.WO.Items.DeleteItemResult.Cancel)
 				return;
 			if (answer == RensaTra.WO.Items.DeleteItemResult.ReaddtoStockAndDelete)
-				EBisLib.Records.WO.Parts.ReaddToStock(mySettings.dbString, myOv.LocationID, myEst.PrimaryKey, 0);
+				EBisLib.Records.WO.Parts.ReaddToStock(mySettings.dbString, myOv.LocationID, myEst.PrimaryKey, 0, mySettings.strUserName, myOv.Wording_WO_or_RO_Abbrev + " " + myOv.WorkOrderNumber);
 			myEst.Delete();
 			LoadItemList(0);
 		}

@@ -289,7 +289,7 @@ namespace RensaTra.WO.Parts
 					EBisLib.Records.MasterParts.Stock_SN.DeleteSerial(mySettings.dbString, sn.id);
 					myPart.SerialNumber_New = myPart.SerialNumber_New == "" ? sn.SerialNumber : myPart.SerialNumber_New + ", " + sn.SerialNumber;
 					myPart.QtyUsed = myPart.QtyUsed + 1;
-					EBisLib.Records.MasterParts.Usage.AddUsage(mySettings.dbString, myOv.LocationID, myPart.PartNumber, 1, mySettings.strUserName, "W/O " + myOv.WorkOrderNumber);
+					EBisLib.Records.MasterParts.Usage.AddUsage(mySettings.dbString, myOv.LocationID, myPart.PartNumber, 1, mySettings.strUserName, myOv.Wording_WO_or_RO_Abbrev + " " + myOv.WorkOrderNumber);
 					myPart.Pull_StockQty = myPart.Pull_StockQty + 1;
 				}
 			}
@@ -307,7 +307,7 @@ namespace RensaTra.WO.Parts
 					qty = Math.Max(inStock, 0);
 				}
 				if (qty > 0 && myPart.DeductFromStock(myOv.LocationID, qty))
-					EBisLib.Records.MasterParts.Usage.AddUsage(mySettings.dbString, myOv.LocationID, myPart.PartNumber, qty, mySettings.strUserName, "W/O " + myOv.WorkOrderNumber);
+					EBisLib.Records.MasterParts.Usage.AddUsage(mySettings.dbString, myOv.LocationID, myPart.PartNumber, qty, mySettings.strUserName, myOv.Wording_WO_or_RO_Abbrev + " " + myOv.WorkOrderNumber);
 			}
 			if (myPart.QtyUsed < myPart.QtyNeeded)
 			{
@@ -373,7 +373,7 @@ namespace RensaTra.WO.Parts
 			if (answer == RensaTra.WO.Items.DeleteItemResult.Cancel)
 				return;
 			if (answer == RensaTra.WO.Items.DeleteItemResult.ReaddtoStockAndDelete)
-				EBisLib.Records.WO.Parts.ReaddToStock(mySettings.dbString, myOv.LocationID, 0, myPart.PrimaryKey);
+				EBisLib.Records.WO.Parts.ReaddToStock(mySettings.dbString, myOv.LocationID, 0, myPart.PrimaryKey, mySettings.strUserName, myOv.Wording_WO_or_RO_Abbrev + " " + myOv.WorkOrderNumber);
 			myPart.Delete();
 			LoadItem(lngEstID, 0);
 			if (Refresh_PartsList != null) Refresh_PartsList();
@@ -425,6 +425,7 @@ namespace RensaTra.WO.Parts
 			SetField(delegate
 			{
 				myPart.PartNumber = pn;
+				myPart.Part_Location = mp.Rows.Count > 0 ? mp.Rows[0]["general_location"].ToString() : "";
 				if (mp.Rows.Count == 0)
 					return;
 				myPart.Description = mp.Rows[0]["descrip"].ToString();

@@ -58,15 +58,16 @@ namespace EBisLib.Records.WO
 		/// <summary>
 		/// Puts the parts of the loaded kit line's parts kit on its item as the kit's parts (kit_part_is, kit_part_ov_id the
 		/// line): each with its master parts description, cost and retail, the line's quantity times the kit's, taxable as the
-		/// line; a line whose parts are on the item already gets none. Returns how many were put on.
+		/// line, each with its bin at the order's location; a line whose parts are on the item already gets none. Returns how many were put on.
 		/// </summary>
 		public int ExpandKit()
 		{
 			if (!IsKit)
 				return 0;
 			return (int)WOData.Long(Get_ConnectionString,
-				"INSERT INTO WO_Parts (fid, part_number, descrip, qty_needed, qty_used, cost, retail_price, retail_price_afterdiscount, original_cost, original_retail, taxable, kit_part_is, kit_part_ov_id, kit_part_qty_need, request_status, added_by, added_by_date, last_modified, last_user) " +
-				"SELECT @fid, i.part_number, isnull(m.descrip,''), i.qty * @qty, 0, isnull(m.general_cost,0), isnull(m.general_retail,0), isnull(m.general_retail,0), isnull(m.general_cost,0), isnull(m.general_retail,0), @tax, 1, @kit, i.qty, 'Requested', @user, getdate(), getdate(), @user " +
+				"INSERT INTO WO_Parts (fid, part_number, descrip, qty_needed, qty_used, cost, retail_price, retail_price_afterdiscount, original_cost, original_retail, taxable, kit_part_is, kit_part_ov_id, kit_part_qty_need, request_status, part_location, added_by, added_by_date, last_modified, last_user) " +
+				"SELECT @fid, i.part_number, isnull(m.descrip,''), i.qty * @qty, 0, isnull(m.general_cost,0), isnull(m.general_retail,0), isnull(m.general_retail,0), isnull(m.general_cost,0), isnull(m.general_retail,0), @tax, 1, @kit, i.qty, 'Requested', " +
+				"isnull((SELECT TOP 1 l.general_location FROM MParts_PerLoc l JOIN WO_Overview wo ON wo.loc_id = l.loc_id JOIN WO_Estimate e ON e.fid = wo.id WHERE e.id = @fid AND l.part_number = i.part_number),''), @user, getdate(), getdate(), @user " +
 				"FROM Kits_Parts_Indiv i JOIN Kits_Parts_Overview o ON o.id = i.fid LEFT JOIN MParts m ON m.part_number = i.part_number " +
 				"WHERE o.kit_name = @pn AND NOT EXISTS (SELECT id FROM WO_Parts WHERE kit_part_ov_id = @kit) ORDER BY i.part_number; SELECT @@ROWCOUNT",
 				"@fid", WO_Estimate_ID, "@qty", QtyNeeded, "@tax", Taxable, "@kit", PrimaryKey, "@pn", PartNumber, "@user", strUserName);
@@ -137,12 +138,13 @@ namespace EBisLib.Records.WO
 
 		/// <summary>
 		/// Puts what those lines took back into the location's stock: a serialized part's pieces by their serial numbers, any
-		/// other part's quantity as a stock row at the line's cost.
+		/// other part's quantity as a stock row at the line's cost; the part's usage falls by it (TypeInfo names the order).
 		/// </summary>
-		public static void ReaddToStock(string dbString, string LocationID, long WO_Estimate_ID, long WO_Parts_ID)
+		public static void ReaddToStock(string dbString, string LocationID, long WO_Estimate_ID, long WO_Parts_ID, string UserName, string TypeInfo)
 		{
 			foreach (DataRow r in ListUsed(dbString, WO_Estimate_ID, WO_Parts_ID).Rows)
 			{
+				EBisLib.Records.MasterParts.Usage.AddUsage(dbString, LocationID, r["part_number"].ToString(), -Convert.ToDouble(r["qty_used"]), UserName, TypeInfo);
 				if (r["class"].ToString() == "Serialized")
 				{
 					foreach (string sn in r["new_sn"].ToString().Split(new string[] { ", " }, StringSplitOptions.RemoveEmptyEntries))
