@@ -1,5 +1,6 @@
 // Issue 44: completing a W/O on its screen stores its billed totals for its customer (Customers_Totals_WORO), so the
-// customer's Billing Summary lists the completed orders of its dates.
+// customer's Billing Summary lists the completed orders of its dates. Issue 48: printed from the customer screen, a W/O and
+// an R/O of the same number are two orders, each with its hours and, with Show Parts, the parts used on it.
 using System;
 using System.Data;
 using System.Linq;
@@ -44,6 +45,46 @@ namespace WOTests
 			DataRow[] mine = found.Rows.Cast<DataRow>().OrderBy(r => Convert.ToDouble(r["labor"])).ToArray();
 			Assert.Equal(new[] { 300d, 400d }, mine.Select(r => Convert.ToDouble(r["labor"])).ToArray());
 			Assert.Equal(400d, Convert.ToDouble(mine[1]["amount_due_after_deposit"]));
+		}
+
+		[Fact]
+		public void BillingSummary_FromTheCustomerScreen_PrintsAWOAndAnROOfOneNumberApart_WithHoursAndParts()
+		{
+			db.Exec("INSERT INTO Customers (name) VALUES ('K48 Air')");
+			foreach (bool isRO in new[] { false, true })
+			{
+				Overview ov = new Overview(db.dbString, "admin");
+				ov.AddNew("K48-BS", "Prop Shop", isRO, false, "N48KA", "K48 Air", "", "1001");
+				Estimate e = new Estimate(db.dbString, "admin");
+				e.AddNewItem(ov.PrimaryKey);
+				e.OwnerAuthorization = "Yes"; e.SaveInfo();
+				Parts p = new Parts(db.dbString, "admin");
+				p.AddNew(e.PrimaryKey, isRO ? "K48-SEAL" : "K48-PUMP", isRO ? "Seal" : "Pump", 2);
+				p.QtyUsed = 2; p.RetailPrice = isRO ? 40 : 150; p.SerialNumber_New = isRO ? "" : "SN-48"; p.SaveInfo();
+				db.Exec("INSERT INTO WO_TechLogs (wo_overview_id, total_hours) VALUES (@id, " + (isRO ? "1.5" : "2.25") + ")", "@id", ov.PrimaryKey);
+				ov.Date_Completed = DateTime.Today.ToShortDateString(); ov.SaveInfo();
+				ov.SaveTotals(0);
+			}
+			RensaTra.Customers.CustomerInfo ci = new RensaTra.Customers.CustomerInfo(Settings("K48-BS"));
+			ci.GotoCustomer("K48 Air");
+			ci.HandlePrinting(true, "Billing Summary");
+			RensaTra.Customers.BillingSummary bs = Get<RensaTra.Customers.BillingSummary>(ci, "myFrmBillSum");
+			Get<C1.Win.C1Input.C1DateEdit>(bs, "c1From").Value = DateTime.Today;
+			Get<C1.Win.C1Input.C1DateEdit>(bs, "c1To").Value = DateTime.Today;
+			foreach (string c in new[] { "chkWO", "chkRO", "chkShowParts", "chkWO_Hrs", "chkRO_Hrs" })
+				Get<CheckBox>(bs, c).Checked = true;
+			RunAnswering(() => Call(bs, "ViewReport"), Answer(DialogResult.OK));
+			string text = PreviewText(LastPreview());
+			ClosePreviews(); bs.Close(); ci.Close(); ci.Dispose();
+			// each order its own line with its hours, its parts under it, the total of both
+			Assert.Contains("WO\n1001\n", text);
+			Assert.Contains("RO\n1001\n", text);
+			Assert.Contains("2.25", text);
+			Assert.Contains("1.50", text);
+			Assert.DoesNotContain("(n/a)", text);
+			Assert.Contains("K48-PUMP\nPump\nSN-48\n2.00\n150.00\n300.00", text);
+			Assert.Contains("K48-SEAL\nSeal", text);
+			Assert.Contains("Total Parts:\n380.00", text);
 		}
 	}
 }

@@ -226,7 +226,7 @@ namespace RendaFen.Customers
 
 
 			// The data source is bound here, after layout and header settings, so grouping on
-			// currency_name and invoice starts with the report already configured.
+			// currency_name and invoice_key starts with the report already configured.
 			this.DataSource = this.dt;
 		}
 
@@ -400,7 +400,7 @@ namespace RendaFen.Customers
 		#region ActiveReports Designer generated code
 
 		/// <summary>
-		/// The designer layout groups first on currency_name and then on invoice, with part rows as
+		/// The designer layout groups first on currency_name and then on invoice_key, with part rows as
 		/// detail. Only the Format handlers and ReportStart are wired at the end of this method.
 		/// </summary>
 		public void InitializeComponent()
@@ -656,7 +656,7 @@ namespace RendaFen.Customers
             this.TextBox5,
             this.TextBox6,
             this.TextBox7});
-            this.GroupHeader2.DataField = "invoice";
+            this.GroupHeader2.DataField = "invoice_key";
             this.GroupHeader2.Height = 0.5194445F;
             this.GroupHeader2.Name = "GroupHeader2";
             // 

@@ -162,8 +162,9 @@ namespace EBisLib.Records.Customers.Reports
 
 		/// <summary>
 		/// The invoices of a customer in a date range (work orders, repair orders and OTC as asked), one row each: currency_name,
-		/// invoice_type, invoice, labor, parts, ship_total, add_charges_total, tax, deposit, amount_due_after_deposit,
-		/// total_hours_worked (and the part columns, empty).
+		/// invoice_type (WO, RO or OTC), invoice, labor, parts, ship_total, add_charges_total, tax, deposit, amount_due_after_deposit,
+		/// total_hours_worked; for the printout also invoice_key (type and number, which the printout groups on) and the part columns,
+		/// with ShowParts one more row of the order for each part used on it.
 		/// </summary>
 		public static DataTable BillingSummary(string ConnectionString, string CustomerName, bool WO, bool RO, bool OTC, string FromDate, string ToDate, bool ShowParts, bool Export)
 		{
@@ -179,11 +180,12 @@ namespace EBisLib.Records.Customers.Reports
 					t.Columns.Add(c, typeof(string));
 				foreach (string c in new string[] { "qty_used", "retail", "total_retail" })
 					t.Columns.Add(c, typeof(double));
+				t.Columns.Add("invoice_key", typeof(string), "invoice_type + ' ' + invoice");
 			}
 			if (WO || RO)
 			{
-				foreach (DataRow r in WOData.Table(ConnectionString, "SELECT o.is_ro, o.work_order, t.total_labor, t.total_parts, t.total_shipping, t.total_addcharges, t.total_tax, t.total_deposit, " +
-					"t.total_amount, t.total_hours FROM Customers_Totals_WORO t, WO_Overview o WHERE o.id = t.wo_id AND t.customer_name = @name AND t.date_processed >= @from AND t.date_processed <= @to",
+				foreach (DataRow r in WOData.Table(ConnectionString, "SELECT o.id, o.is_ro, o.work_order, t.total_labor, t.total_parts, t.total_shipping, t.total_addcharges, t.total_tax, t.total_deposit, " +
+					"t.total_amount, t.total_hours FROM Customers_Totals_WORO t, WO_Overview o WHERE o.id = t.wo_id AND t.customer_name = @name AND t.date_processed >= @from AND t.date_processed <= @to ORDER BY o.is_ro, o.work_order",
 					"@name", CustomerName ?? "", "@from", from, "@to", to).Rows)
 				{
 					bool isRO = Convert.ToBoolean(r["is_ro"]);
@@ -191,20 +193,33 @@ namespace EBisLib.Records.Customers.Reports
 						continue;
 					DataRow n = t.NewRow();
 					n["currency_name"] = "";
-					n["invoice_type"] = isRO ? "R/O" : "W/O";
+					n["invoice_type"] = isRO ? "RO" : "WO";
 					n["invoice"] = r["work_order"];
 					n["labor"] = r["total_labor"]; n["parts"] = r["total_parts"]; n["ship_total"] = r["total_shipping"]; n["add_charges_total"] = r["total_addcharges"];
 					n["tax"] = r["total_tax"]; n["deposit"] = r["total_deposit"];
 					n["amount_due_after_deposit"] = Convert.ToDouble(r["total_amount"]) - Convert.ToDouble(r["total_deposit"]);
 					n["total_hours_worked"] = r["total_hours"];
 					t.Rows.Add(n);
+					if (!ShowParts || Export)
+						continue;
+					// the parts used on the order's items (a kit as one line), at their retail less their discount
+					foreach (DataRow p in WOData.Table(ConnectionString, "SELECT p.part_number, p.descrip, p.new_sn, p.qty_used, CASE WHEN p.discount_use = 1 THEN p.retail_price * (1 - p.discount / 100) " +
+						"ELSE p.retail_price END as retail FROM WO_Parts p, WO_Estimate e WHERE e.id = p.fid AND e.fid = @id AND p.kit_part_is = 0 AND p.qty_used <> 0 ORDER BY e.item_num, p.id",
+						"@id", r["id"]).Rows)
+					{
+						DataRow d = t.NewRow();
+						d.ItemArray = n.ItemArray;
+						d["part_number"] = p["part_number"]; d["descrip"] = p["descrip"]; d["serial"] = p["new_sn"]; d["qty_used"] = p["qty_used"]; d["retail"] = p["retail"];
+						d["total_retail"] = Convert.ToDouble(p["qty_used"]) * Convert.ToDouble(p["retail"]);
+						t.Rows.Add(d);
+					}
 				}
 			}
 			if (OTC)
 			{
 				foreach (DataRow r in WOData.Table(ConnectionString, "SELECT o.num, t.total_parts, t.total_shipping, t.total_allothercharges, t.total_tax, t.total_deposit, t.total_balance " +
 					"FROM Customers_Totals_OTC t, OTC_Overview o, Customers_OTCInfo i, Customers c WHERE o.id = t.otc_id AND i.cust_id = o.cust_id AND c.id = i.fid AND c.name = @name " +
-					"AND o.is_invoice = 1 AND t.date_processed >= @from AND t.date_processed <= @to", "@name", CustomerName ?? "", "@from", from, "@to", to).Rows)
+					"AND o.is_invoice = 1 AND t.date_processed >= @from AND t.date_processed <= @to ORDER BY o.num", "@name", CustomerName ?? "", "@from", from, "@to", to).Rows)
 				{
 					t.Rows.Add(new object[] { "", "OTC", r["num"].ToString(), 0, r["total_parts"], r["total_shipping"], r["total_allothercharges"], r["total_tax"], r["total_deposit"], r["total_balance"], 0 });
 				}
