@@ -94,7 +94,7 @@ namespace EBisLib.Records.Cores
 			cmd.Parameters.AddWithValue("@date_created", DateTime.Now);
 			DataTable dt = Query(dbString, "INSERT INTO Cores (loc_id, company_name, type, fid, otc_kit_id, qty, part_number, vendor, customer_name, serial, main_number, item_num, date_created, descrip, core_charge) "
 				+ "VALUES (@loc_id, @company_name, @type, @fid, @otc_kit_id, @qty, @part_number, @vendor, @customer_name, @serial, @main_number, @item_num, @date_created, "
-				+ "isnull((SELECT TOP 1 descrip FROM MParts WHERE part_number = @part_number),''), 0); SELECT CAST(SCOPE_IDENTITY() AS bigint)", cmd);
+				+ "isnull((SELECT TOP 1 descrip FROM MParts WHERE part_number = @part_number),''), isnull((SELECT TOP 1 core_charge FROM MParts WHERE part_number = @part_number),0)); SELECT CAST(SCOPE_IDENTITY() AS bigint)", cmd);
 			return Convert.ToInt64(dt.Rows[0][0]);
 		}
 

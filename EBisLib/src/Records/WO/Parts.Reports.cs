@@ -7,18 +7,17 @@ namespace EBisLib.Records.WO
 	/// <summary>The parts of work order items (table WO_Parts, fid = the item's WO_Estimate id).</summary>
 	public partial class Parts
 	{
-		// The columns in the order the parts-to-pull screen shows them (id, part, description, item, discrepancy,
-		// where to pull from, quantity, serial, lot, processed), then the rest of the pull info.
+		// The ten columns in the order the parts-to-pull screen shows them (id, part, description, item, discrepancy,
+		// where to pull from, quantity, serial, lot, processed); the pull ticket reads the two pull columns by their own names.
 		private const string PullSelect =
-			"SELECT p.id, p.part_number, p.descrip, e.item_num, e.discrep, {0}, {1}, p.new_sn, p.inspect_lot, CAST(0 AS bit) as processed, " +
-			"p.part_location, p.pull_stock_number, p.pull_stock_qty, p.pull_po_number, p.pull_po_qty " +
+			"SELECT p.id, p.part_number, p.descrip, e.item_num, e.discrep, {0}, {1}, p.new_sn, p.inspect_lot, CAST(0 AS bit) as processed " +
 			"FROM WO_Parts p JOIN WO_Estimate e ON e.id = p.fid WHERE e.fid = @wo_id ";
 
 		private static DataTable Pull(string ConnectionString, long WO_ID, string Where, string FromColumn, string QtyColumn)
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@wo_id", WO_ID);
-			return CalvaTia.Data.AccessSP.Manual_Query_DataSet(ConnectionString, string.Format(PullSelect, "p." + FromColumn + " as pull_from", "p." + QtyColumn + " as qty") + Where + " ORDER BY e.item_num, p.id", cmd).Tables[0];
+			return CalvaTia.Data.AccessSP.Manual_Query_DataSet(ConnectionString, string.Format(PullSelect, "p." + FromColumn + " as " + FromColumn, "p." + QtyColumn + " as " + QtyColumn) + Where + " ORDER BY e.item_num, p.id", cmd).Tables[0];
 		}
 
 		/// <summary>The work order's parts to pull from stock (a stock quantity to pull set), with their shelf location.</summary>

@@ -227,7 +227,7 @@ namespace EBisLib.Records.WO
 		public static DataTable ListOpenPOsForPart(string dbString, string LocationID, string PartNumber)
 		{
 			return WOData.Table(dbString,
-				"SELECT o.po, o.vendor, p.qty, o.date_ordered FROM PO_Parts p JOIN PO_Overview o ON o.id = p.fid WHERE p.part_number = @pn AND o.loc_id = @loc AND isnull(o.status,'') <> 'Closed' ORDER BY o.id",
+				"SELECT o.po, o.vendor, p.qty, o.date_ordered FROM PO_Parts p JOIN PO_Overview o ON o.id = p.fid WHERE p.part_number = @pn AND o.loc_id = @loc AND isnull(o.status,'') NOT IN ('Completed', 'Received') ORDER BY o.id",
 				"@pn", PartNumber, "@loc", LocationID);
 		}
 		#endregion
