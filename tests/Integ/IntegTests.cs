@@ -219,7 +219,7 @@ namespace IntegTests
 			long item1 = db.Exec("INSERT INTO WO_Estimate (fid, item_num, bill_to, owner_auth, billing_method, depart, warranty_use, warranty) VALUES (@fid, 1, 'Blue Sky Air', 'Yes', 'Hourly', 'Shop', 0, '')", "@fid", wo);
 			long item2 = db.Exec("INSERT INTO WO_Estimate (fid, item_num, bill_to, owner_auth, billing_method, depart, warranty_use, warranty) VALUES (@fid, 2, 'Blue Sky Air', 'Yes', 'Hourly', 'Avionics', 1, 'Prop Works')", "@fid", wo);
 			long item3 = db.Exec("INSERT INTO WO_Estimate (fid, item_num, bill_to, owner_auth, billing_method, depart, warranty_use, warranty) VALUES (@fid, 3, 'Blue Sky Air', 'No', 'Hourly', 'Shop', 0, '')", "@fid", wo);
-			db.Exec("INSERT INTO WO_Parts (fid, part_number, descrip, qty_used, retail_price, discount, discount_use, ship_in) VALUES (@fid, 'CH48110', 'Oil filter', 2, 20, 10, 1, 5)", "@fid", item1);
+			db.Exec("INSERT INTO WO_Parts (fid, part_number, descrip, qty_used, retail_price, discount, discount_use, ship_in) VALUES (@fid, 'CH48110', 'Oil filter', 2, 20, 0.1, 1, 5)", "@fid", item1);
 			db.Exec("INSERT INTO WO_Service (fid, tech, rate, time_hours, time_hours_override) VALUES (@fid, 'admin', 90, 1.5, 0.5)", "@fid", item1);
 			db.Exec("INSERT INTO WO_OutsideRepair (fid, vendor, labor_charge, parts_charge) VALUES (@fid, 'Prop Works', 300, 50)", "@fid", item2);
 			db.Exec("INSERT INTO WO_Service (fid, tech, rate, time_hours) VALUES (@fid, 'admin', 90, 4)", "@fid", item3);

@@ -229,7 +229,7 @@ namespace EBisLib.Records.WO
 		public static DataTable ListOpenPOsForPart(string dbString, string LocationID, string PartNumber)
 		{
 			return WOData.Table(dbString,
-				"SELECT o.po, o.vendor, p.qty, o.date_ordered FROM PO_Parts p JOIN PO_Overview o ON o.id = p.fid WHERE p.part_number = @pn AND o.loc_id = @loc AND isnull(o.status,'') NOT IN ('Completed', 'Received') ORDER BY o.id",
+				"SELECT o.po, o.vendor, p.qty, o.date_ordered FROM PO_Parts p JOIN PO_Overview o ON o.id = p.fid WHERE p.part_number = @pn AND o.loc_id = @loc AND isnull(o.status,'') NOT IN ('Completed', 'Received', 'Void') ORDER BY o.id",
 				"@pn", PartNumber, "@loc", LocationID);
 		}
 		#endregion
@@ -243,9 +243,9 @@ namespace EBisLib.Records.WO
 		public double Cost { get { return Double_Read("cost"); } set { Double_Write("cost", value); } }
 		public double RetailPrice { get { return Double_Read("retail_price"); } set { Double_Write("retail_price", value); } }
 		public bool Discount_Use { get { return Bool_Read("discount_use"); } set { Bool_Write("discount_use", value); } }
-		/// <summary>The discount in percent of the retail price.</summary>
+		/// <summary>The discount, a fraction of the retail price (the part screen's percent box: 10 % is 0.1).</summary>
 		public double Discount { get { return Double_Read("discount"); } set { Double_Write("discount", value); } }
-		public double RetailPrice_AfterDiscount { get { return Discount_Use ? Math.Round(RetailPrice * (1 - Discount / 100.0), 2) : RetailPrice; } }
+		public double RetailPrice_AfterDiscount { get { return Discount_Use ? Math.Round(RetailPrice * (1 - Discount), 2) : RetailPrice; } }
 		/// <summary>The price of what is used (or needed, while nothing is used yet).</summary>
 		public double TotalRetail { get { return RetailPrice_AfterDiscount * (QtyUsed != 0 ? QtyUsed : QtyNeeded); } }
 		public bool Taxable { get { return Bool_Read("taxable"); } set { Bool_Write("taxable", value); } }

@@ -203,7 +203,7 @@ namespace EBisLib.Records.Customers.Reports
 					if (!ShowParts || Export)
 						continue;
 					// the parts used on the order's items (a kit as one line), at their retail less their discount
-					foreach (DataRow p in WOData.Table(ConnectionString, "SELECT p.part_number, p.descrip, p.new_sn, p.qty_used, CASE WHEN p.discount_use = 1 THEN p.retail_price * (1 - p.discount / 100) " +
+					foreach (DataRow p in WOData.Table(ConnectionString, "SELECT p.part_number, p.descrip, p.new_sn, p.qty_used, CASE WHEN p.discount_use = 1 THEN p.retail_price * (1 - p.discount) " +
 						"ELSE p.retail_price END as retail FROM WO_Parts p, WO_Estimate e WHERE e.id = p.fid AND e.fid = @id AND p.kit_part_is = 0 AND p.qty_used <> 0 ORDER BY e.item_num, p.id",
 						"@id", r["id"]).Rows)
 					{

@@ -192,11 +192,11 @@ namespace EBisLib.Records.WO.Reports
 			lines.Rows.Add(r);
 		}
 
-		/// <summary>The part's retail price, less its discount (a percent) when one is set.</summary>
+		/// <summary>The part's retail price, less its discount (a fraction) when one is set.</summary>
 		private static double Integ_Price(DataRow p)
 		{
 			double price = Integ_Num(p["retail_price"]);
-			return Integ_Flag(p["discount_use"]) ? price * (1 - Integ_Num(p["discount"]) / 100) : price;
+			return Integ_Flag(p["discount_use"]) ? price * (1 - Integ_Num(p["discount"])) : price;
 		}
 
 		private static double Integ_Sum(DataTable t, string Column)
