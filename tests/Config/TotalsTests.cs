@@ -70,6 +70,35 @@ namespace ConfigTests
 			return null;
 		}
 
+		// Profit by Department (Excel) saved to a file named in the save dialog (the question to view it answered No); its sheet.
+		static C1.C1Excel.XLSheet ProfitExcel(RensaTra.Admin.WO_Totals totals)
+		{
+			string file = Path.Combine(Path.GetTempPath(), "profit_" + Guid.NewGuid().ToString("N") + ".xls");
+			Timer t = new Timer();
+			t.Interval = 50;
+			t.Tick += delegate
+			{
+				foreach (Form f in Application.OpenForms)
+				{
+					if (!f.Visible || f.DialogResult != DialogResult.None) continue;
+					if (f.GetType().Name == "MessageBoxForm") { f.DialogResult = DialogResult.No; break; }
+					FieldInfo owner = f.GetType().GetField("owner", ANY);
+					if (owner == null || !(owner.GetValue(f) is FileDialog)) continue;
+					object dialog = owner.GetValue(f);
+					((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", ANY).GetValue(dialog)).Text = file;
+					f.BeginInvoke((MethodInvoker)delegate { ((Button)typeof(FileDialog).GetField("openSaveButton", ANY).GetValue(dialog)).PerformClick(); });
+					break;
+				}
+			};
+			t.Start();
+			try { Click(totals, "cmdProfitExcel"); }
+			finally { t.Stop(); t.Dispose(); }
+			C1.C1Excel.C1XLBook book = new C1.C1Excel.C1XLBook();
+			book.Load(file);
+			File.Delete(file);
+			return book.Sheets[0];
+		}
+
 		RensaTra.mdiMain LogIn(string user)
 		{
 			RensaTra.mdiMain main = new RensaTra.mdiMain();
@@ -180,30 +209,7 @@ namespace ConfigTests
 			preview.Close();
 			Assert.Matches("T-545\\s+Dept Air\\s+N545DA\\s+0.4\\s+50\\s+30\\s", text);
 
-			string file = Path.Combine(Path.GetTempPath(), "profit45_" + Guid.NewGuid().ToString("N") + ".xls");
-			Timer t = new Timer();
-			t.Interval = 50;
-			t.Tick += delegate
-			{
-				foreach (Form f in Application.OpenForms)
-				{
-					if (!f.Visible || f.DialogResult != DialogResult.None) continue;
-					if (f.GetType().Name == "MessageBoxForm") { f.DialogResult = DialogResult.No; break; }
-					FieldInfo owner = f.GetType().GetField("owner", ANY);
-					if (owner == null || !(owner.GetValue(f) is FileDialog)) continue;
-					object dialog = owner.GetValue(f);
-					((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", ANY).GetValue(dialog)).Text = file;
-					f.BeginInvoke((MethodInvoker)delegate { ((Button)typeof(FileDialog).GetField("openSaveButton", ANY).GetValue(dialog)).PerformClick(); });
-					break;
-				}
-			};
-			t.Start();
-			try { Click(totals, "cmdProfitExcel"); }
-			finally { t.Stop(); t.Dispose(); }
-			C1.C1Excel.C1XLBook book = new C1.C1Excel.C1XLBook();
-			book.Load(file);
-			File.Delete(file);
-			C1.C1Excel.XLSheet sheet = book.Sheets[0];
+			C1.C1Excel.XLSheet sheet = ProfitExcel(totals);
 			List<int> rows = new List<int>();
 			List<string> cells = new List<string>();
 			for (int r = 0; r < sheet.Rows.Count; r++)
@@ -217,6 +223,34 @@ namespace ConfigTests
 			// shop labor billed and its cost at 25 an hour, shop parts billed and their cost
 			Assert.Equal(new object[] { 180.0, 50.0, 50.0, 30.0 }, new[] { 2, 3, 13, 14 }.Select(c => sheet[rows[0], c].Value));
 			Assert.Equal(new object[] { 80.0, 25.0 }, new[] { 2, 3 }.Select(c => sheet[rows[1], c].Value));
+			totals.Close();
+			main.Dispose();
+		}
+
+		// Issue 48: the items without a department make one group of the orders, and the company total adds up every order.
+		[Fact]
+		public void WOTotals_ProfitByDepartment_OrdersWithoutDepartmentMakeOneGroup()
+		{
+			RensaTra.mdiMain main = LogIn("admin");
+			main.mySettings.UsingCompany = "Dept Co 48";
+			foreach (string[] o in new[] { new[] { "T-481", "", "4" }, new[] { "T-482", "", "2.5" }, new[] { "T-483", "Avionics48", "1" } })
+			{
+				db.Exec("INSERT INTO WO_Overview (work_order, primary_customer, status, loc_id, company_name, is_ro, date_complete) VALUES ('" + o[0] + "', 'Dept Air', 'Completed', '" + main.mySettings.glb_LocNow + "', 'Dept Co 48', 0, getdate())");
+				int wo = db.Count("SELECT id FROM WO_Overview WHERE work_order = '" + o[0] + "'");
+				db.Exec("INSERT INTO WO_Estimate (fid, item_num, bill_to, owner_auth, billing_method, depart, warranty_use, warranty) VALUES (" + wo + ", 1, 'Dept Air', 'Yes', 'Hourly', '" + o[1] + "', 0, '')");
+				db.Exec("INSERT INTO WO_Service (fid, tech, rate, time_hours) VALUES (" + db.Count("SELECT id FROM WO_Estimate WHERE fid = " + wo) + ", 'admin', 100, " + o[2] + ")");
+			}
+			Click(main, "c1WOROTotals");
+			RensaTra.Admin.WO_Totals totals = Get<RensaTra.Admin.WO_Totals>(main, "myWO_Totals");
+			C1.C1Excel.XLSheet sheet = ProfitExcel(totals);
+			List<object> departs = new List<object>(), company = new List<object>();
+			for (int r = 0; r < sheet.Rows.Count; r++)
+			{
+				if ((sheet[r, 1].Value ?? "").ToString() == "Department Totals") departs.Add(sheet[r, 2].Value);
+				if ((sheet[r, 0].Value ?? "").ToString() == "TOTAL COMPANY:") company.Add(sheet[r, 2].Value);
+			}
+			Assert.Equal(new object[] { 650.0, 100.0 }, departs);
+			Assert.Equal(new object[] { 750.0 }, company);
 			totals.Close();
 			main.Dispose();
 		}

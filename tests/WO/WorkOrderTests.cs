@@ -184,5 +184,21 @@ namespace WOTests
 			Assert.Equal("Governor", again.Accessory_Unit);
 			Assert.Equal("SN4471", again.Accessory_SerialNumber);
 		}
+
+		// Issue 48: a new W/O or R/O item is authorized "Yes" unless its customer always requires owner authorization.
+		[Fact]
+		public void NewItem_OwnerAuthorizationOpenOnlyForCustomerWhoAlwaysRequiresIt()
+		{
+			db.Exec("INSERT INTO Customers (name, always_owner_auth) VALUES ('K Ask First', 1), ('K No Ask', 0)");
+			Overview asks = new Overview(db.dbString, "admin"), ro = new Overview(db.dbString, "admin");
+			asks.AddNew("K-AUTH", "Prop Shop", false, false, "N21KA", "K Ask First", "", "");
+			ro.AddNew("K-AUTH", "Prop Shop", true, false, "", "K No Ask", "", "");
+
+			Estimate e = new Estimate(db.dbString, "admin");
+			e.AddNewItem(asks.PrimaryKey);
+			Assert.Equal("Open", e.OwnerAuthorization);
+			e.AddNewItem(ro.PrimaryKey);
+			Assert.Equal("Yes", e.OwnerAuthorization);
+		}
 	}
 }

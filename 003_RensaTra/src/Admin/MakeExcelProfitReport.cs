@@ -245,9 +245,9 @@ namespace RensaTra.Admin
 
 				for (int dvindex = 0; dvindex < dv.Count; dvindex++)
 				{
-					if (onDepart == "" || onDepart != dv[dvindex]["department"].ToString())
+					if (rowsInDepart == 0 || onDepart != dv[dvindex]["department"].ToString())
 					{
-						if (onDepart != "")
+						if (rowsInDepart > 0)
 						{
 							MakeDepartmentTotals();
 							rowsInDepart = 0;
