@@ -37,7 +37,7 @@ namespace WOTests
 			{
 				Estimate second = new Estimate(db.dbString, "admin");
 				second.AddNewItem(ov.PrimaryKey);
-				second.Discrepancy = "Replace brake linings"; second.SaveInfo();
+				second.Discrepancy = "Replace brake linings"; second.OwnerAuthorization = "Open"; second.SaveInfo();
 				long item1 = ItemID(wo), item2 = second.PrimaryKey;
 				Get<TabControl>(wo, "tabControl1").SelectedTab = Get<TabPage>(wo, "tbLabor");
 				Button start = Get<Button>(wo, "cmdStartTimer"), stop = Get<Button>(wo, "cmdStopTimer");
