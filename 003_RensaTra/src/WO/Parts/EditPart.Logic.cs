@@ -463,7 +463,8 @@ namespace RensaTra.WO.Parts
 				EBisLib.Records.WO.Parts.ListMasterParts(mySettings.dbString), false, new int[] { 120, 240 }, false);
 			if (pn == "" || pn == myPart.PartNumber)
 				return;
-			SetField(delegate { myPart.PartNumber = pn; });
+			DataTable mp = EBisLib.Records.WO.Parts.MasterPartInfo(mySettings.dbString, myOv.LocationID, pn);
+			SetField(delegate { myPart.PartNumber = pn; myPart.Part_Location = mp.Rows.Count > 0 ? mp.Rows[0]["general_location"].ToString() : ""; });
 			SavePart();
 			RefreshPart();
 		}
