@@ -139,8 +139,8 @@ namespace CustomersTests
 			List<string> parts = TakePreview();
 			Assert.Contains("C-301", parts);
 			Assert.Contains("CH48108", parts);
-			Assert.Contains("21.5", parts);
-			Assert.Contains("43", parts);
+			Assert.Contains((21.5).ToString("n"), parts);
+			Assert.Contains((43.0).ToString("n"), parts);
 			ci.Close();
 			ci.Dispose();
 			main.Dispose();

@@ -66,7 +66,7 @@ namespace MasterPartsTests
 				summary.Show();
 				summary.GetType().GetMethod("cmdPrint_Click", ANY).Invoke(summary, new object[] { null, EventArgs.Empty });
 				summary.Close(); summary.Dispose();
-				Assert.Contains("195.5", TakePreview()[1].Split('\n'));
+				Assert.Contains((195.5).ToString("c"), TakePreview()[1].Split('\n'));
 			}
 			finally
 			{
