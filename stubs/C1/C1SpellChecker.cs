@@ -106,10 +106,13 @@ namespace C1.Win.C1SpellChecker
 			return main == null || main.Check(word);
 		}
 
+		/// <summary>The user dictionary's near words first, then the main dictionary's, none twice.</summary>
 		private IEnumerable<string> GetSuggestions(string word)
 		{
 			WordList main = Main;
-			return main == null ? new string[0] : main.Suggest(word);
+			List<string> suggestions = new List<string>(WordList.CreateFromWords(userDictionary.words).Suggest(word));
+			if (main != null) foreach (string s in main.Suggest(word)) if (!suggestions.Contains(s)) suggestions.Add(s);
+			return suggestions;
 		}
 
 		private void TextBox_MouseDown(object sender, MouseEventArgs e)

@@ -85,6 +85,43 @@ namespace MessagesTests
 		}
 
 		[Fact]
+		public void CustomDictionaryWords_AddedByTheAdmin_AreSuggestedFirst_ForAMisspeltWordOfTheMessageBody()
+		{
+			RensaTra.Admin.EditDictionary dict = new RensaTra.Admin.EditDictionary(As("admin"));
+			dict.Show();
+			foreach (string w in new[] { "Skywagon", "Zerkelite" })
+				Ui.Answering(DialogResult.OK, () => Ui.Get<Button>(dict, "cmdAdd").PerformClick(), f => { Ui.Get<TextBox>(f, "txtInfo").Text = w; Ui.Get<Button>(f, "cmdAdd").PerformClick(); });
+			Ui.Answering(DialogResult.OK, dict.Close);
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			main.mySettings = new RensaTra.Settings();
+			main.mySettings.dbString = db.dbString;
+			typeof(RensaTra.mdiMain).GetField("DisplayedAppLauncherMessage", ANY).SetValue(main, true);
+			Ui.Answering(DialogResult.OK, () => typeof(RensaTra.mdiMain).GetMethod("myFrmLogin_Logging_In", ANY).Invoke(main, new object[] { "admin" }));
+			Ui.Get<System.Timers.Timer>(main, "timerCheckMsgs").Stop();
+			Assert.True(Ui.Get<Thread>(main, "thrLoadDict").Join(30000));
+			main.GetType().GetMethod("c1SendMsg_Click", ANY).Invoke(main, new object[] { null, null });
+			RensaTra.Messages.Send send = Ui.Get<RensaTra.Messages.Send>(main, "myMsgSend");
+			TextBox body = Ui.Get<TextBox>(Ui.Get<object>(send, "txtBody"), "txtBox");
+			// right-clicks the misspelt word and reads the menu's suggestions (the items above "Add to dictionary")
+			Func<string, List<string>> menu = word =>
+			{
+				body.Text = word;
+				typeof(Control).GetMethod("OnMouseDown", ANY).Invoke(body, new object[] { new MouseEventArgs(MouseButtons.Right, 1, 2, 2, 0) });
+				body.ContextMenu.GetType().GetMethod("OnPopup", ANY).Invoke(body.ContextMenu, new object[] { EventArgs.Empty });
+				List<string> items = new List<string>();
+				foreach (MenuItem i in body.ContextMenu.MenuItems) { if (i.Text == "Add to dictionary") break; items.Add(i.Text); }
+				return items;
+			};
+			List<string> sky = menu("Skywagn"), zerk = menu("Zerkalite");
+			send.Close();
+			main.Dispose();
+
+			Assert.Equal("Skywagon", sky[0]);
+			Assert.Equal("Zerkelite", zerk[0]);
+			Assert.Contains("Skyway", sky);
+		}
+
+		[Fact]
 		public void Message_SentToAnotherUser_IsListedUnreadForThem_AndReadWhenTheyOpenIt()
 		{
 			RensaTra.Messages.Send send = new RensaTra.Messages.Send(As("admin"));
