@@ -1,6 +1,7 @@
 // Purchase orders (003 PO/) from the main window's commands, against a catalog made by 010: a parts P/O
 // received in two shipments into stock, a service P/O, the printout dated the order's day; Update Items of a service
-// P/O putting its W/O destination on the W/O's item and naming the W/O that is not there.
+// P/O putting its W/O destination on the W/O's item and naming the W/O that is not there; the lines' and Line Service
+// Totals' grids headed in words.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -192,6 +193,32 @@ namespace POTests
 			Assert.Equal(1, db.Count("SELECT count(*) FROM WO_OutsideRepair r, WO_Estimate e, WO_Overview o WHERE r.fid = e.id AND e.fid = o.id AND o.work_order = 'W-7001' "
 				+ "AND r.part_number = 'HC-C3YR' AND r.vendor = 'Prairie Props' AND r.labor_cost = 900 AND r.parts_cost = 120"));
 			po.Close();
+			main.Dispose();
+		}
+
+		// Issue 50: a parts P/O's lines and View > Line Service Totals are headed in words, the lines' id hidden.
+		[Fact]
+		public void PartsPOLines_AndLineServiceTotals_HeadedInWords()
+		{
+			db.Exec("INSERT INTO Fuel_Invoice (num, loc_id, nnumber, status, date_created, date_processed) VALUES (7001, 'Main', 'N71AB', 'Processed', GETDATE(), GETDATE()), "
+				+ "(7002, 'Main', 'N72CD', 'Processed', GETDATE(), GETDATE())");
+			RensaTra.mdiMain main = Main();
+			RensaTra.PO.POMainScreen po = NewPO(main, "Heading Supply", false);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "AN4-6A", "10", "0.6" }), null, null);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "AN5-7A", "5", "0.8" }), null, null);
+			C1.Win.C1FlexGrid.C1FlexGrid list = Field<C1.Win.C1FlexGrid.C1FlexGrid>(po, "c1List");
+			Assert.Equal(3, list.Rows.Count);
+			Assert.False(list.Cols["id"].Visible);
+			Assert.Equal("Part Number|Qty Received|Price Each|Total Price", string.Join("|", list.Cols["part_number"].Caption, list.Cols["qty_received"].Caption, list.Cols["price"].Caption, list.Cols["extended"].Caption));
+			Assert.Equal("All Parts on Purchase Order", Field<Label>(po, "lblAboveList").Text);
+			po.Close();
+
+			Click(main, "c1LineTotals");
+			RensaTra.Fuel.Totals totals = Field<RensaTra.Fuel.Totals>(main, "myFuel_Totals");
+			totals.LoadTotals(DateTime.Today, DateTime.Today);
+			list = Field<C1.Win.C1FlexGrid.C1FlexGrid>(totals, "c1List");
+			Assert.Equal(3, list.Rows.Count);
+			Assert.Equal("Invoice|Reg. No.|Total Fuel|Profit %", string.Join("|", list.Cols["invoice_num"].Caption, list.Cols["nnumber"].Caption, list.Cols["total_fuel_pretax"].Caption, list.Cols["average_markup"].Caption));
 			main.Dispose();
 		}
 	}

@@ -78,6 +78,20 @@ namespace RensaTra.Fuel
 			for (int c = 5; c < dtTotals.Columns.Count; c++)
 				c1List.Cols[c + 1].Format = "c";
 			c1List.Cols[dtTotals.Columns.Count].Format = "p";
+			c1List.Cols["invoice_num"].Caption = "Invoice";
+			c1List.Cols["nnumber"].Caption = "Reg. No.";
+			c1List.Cols["date_open"].Caption = "Created";
+			c1List.Cols["date_completed"].Caption = "Completed";
+			c1List.Cols["accounting_invoice"].Caption = "Acct #";
+			c1List.Cols["total_fuel_pretax"].Caption = "Total Fuel";
+			c1List.Cols["total_fuel_taxes"].Caption = "Total Fuel Taxes";
+			c1List.Cols["total_fuel_cost"].Caption = "Fuel Cost";
+			c1List.Cols["total_parts"].Caption = "Total Parts";
+			c1List.Cols["total_parts_cost"].Caption = "Parts Cost";
+			c1List.Cols["total_other"].Caption = "Total Other";
+			c1List.Cols["total_other_cost"].Caption = "Other Cost";
+			c1List.Cols["profit"].Caption = "Total Profit";
+			c1List.Cols["average_markup"].Caption = "Profit %";
 		}
 
 		private void cmdLoad_Click(object sender, System.EventArgs e)

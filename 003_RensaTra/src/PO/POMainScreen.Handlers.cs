@@ -65,12 +65,27 @@ namespace RensaTra.PO
 			{
 				c1List.DataSource = EBisLib.Records.PO.Service.Service.List_ForPO(mySettings.dbString, loadedPOID);
 				c1PartsSubtotal.Value = EBisLib.Records.PO.Service.Service.Subtotal(mySettings.dbString, loadedPOID);
+				c1List.Cols["descrip"].Caption = "Description of Work";
+				c1List.Cols["vendor_labor"].Caption = "Labor Charge";
+				c1List.Cols["vendor_parts"].Caption = "Parts Charge";
+				c1List.Cols["work_order"].Visible = false;
+				c1List.Cols["item_num"].Visible = false;
+				c1List.Cols["received"].Caption = "Received";
 			}
 			else
 			{
 				c1List.DataSource = EBisLib.Records.PO.Parts.Parts.List_ForPO(mySettings.dbString, loadedPOID);
 				c1PartsSubtotal.Value = EBisLib.Records.PO.Parts.Parts.Subtotal(mySettings.dbString, loadedPOID);
+				c1List.Cols["descrip"].Caption = "Part Description";
+				c1List.Cols["qty"].Caption = "Qty";
+				c1List.Cols["qty_received"].Caption = "Qty Received";
+				c1List.Cols["price"].Caption = "Price Each";
+				c1List.Cols["dest_num"].Visible = false;
 			}
+			c1List.Cols["id"].Visible = false;
+			c1List.Cols["part_number"].Caption = "Part Number";
+			c1List.Cols["extended"].Caption = "Total Price";
+			c1List.Cols["dest"].Caption = "Destination";
 			c1Delete.Enabled = c1List.Rows.Count > 1;
 		}
 

@@ -355,6 +355,7 @@ namespace RensaTra.PO
 			else
 			{
 				formName = this.Name + "_Parts";
+				lblAboveList.Text = "All Parts on Purchase Order";
 			}
 
 
