@@ -207,7 +207,7 @@ namespace ConfigTests
 			preview = OpenPreview();
 			text = PageText(preview.arViewer.Document);
 			preview.Close();
-			Assert.Matches("T-545\\s+Dept Air\\s+N545DA\\s+0.4\\s+50\\s+30\\s", text);
+			Assert.Matches("T-545\\s+Dept Air\\s+N545DA\\s+40.00%\\s+50.00\\s+30.00\\s", text);
 
 			C1.C1Excel.XLSheet sheet = ProfitExcel(totals);
 			List<int> rows = new List<int>();
@@ -253,6 +253,39 @@ namespace ConfigTests
 			Assert.Equal(new object[] { 750.0 }, company);
 			totals.Close();
 			main.Dispose();
+		}
+
+		// Issue 50: Parts Percentage prints each order's margin as a percent, Technician Grouping its hours and money to two decimals.
+		[Fact]
+		public void WOTotals_PartsPercentageAndTechnicianGrouping_PrintMarginAsPercentHoursAndMoneyToTwoDecimals()
+		{
+			RensaTra.mdiMain main = LogIn("admin");
+			main.mySettings.UsingCompany = "Fmt Co 50";
+			foreach (string[] o in new[] { new[] { "T-5001", "2", "20", "30", "0.387925833333333" }, new[] { "T-5002", "1.5", "30", "50", "1.25" } })
+			{
+				db.Exec("INSERT INTO WO_Overview (work_order, primary_customer, status, loc_id, company_name, is_ro, date_complete) VALUES ('" + o[0] + "', 'Fmt Air', 'Completed', '" + main.mySettings.glb_LocNow + "', 'Fmt Co 50', 0, getdate())");
+				int wo = db.Count("SELECT id FROM WO_Overview WHERE work_order = '" + o[0] + "'");
+				db.Exec("INSERT INTO WO_Estimate (fid, item_num, bill_to, owner_auth, billing_method, depart, warranty_use, warranty) VALUES (" + wo + ", 1, 'Fmt Air', 'Yes', 'Hourly', '', 0, '')");
+				int item = db.Count("SELECT id FROM WO_Estimate WHERE fid = " + wo);
+				db.Exec("INSERT INTO WO_Service (fid, tech, rate, time_hours) VALUES (" + item + ", 'admin', 90, " + o[1] + ")");
+				db.Exec("INSERT INTO WO_Parts (fid, part_number, descrip, qty_used, cost, retail_price, retail_price_afterdiscount) VALUES (" + item + ", 'FM-50', 'Filter', 1, " + o[2] + ", " + o[3] + ", " + o[3] + ")");
+				db.Exec("INSERT INTO WO_TechLogs (tech_name, work_order, wo_overview_id, total_hours) VALUES ('admin', '" + o[0] + "', " + wo + ", " + o[4] + ")");
+			}
+			Click(main, "c1WOROTotals");
+			RensaTra.Admin.WO_Totals totals = Get<RensaTra.Admin.WO_Totals>(main, "myWO_Totals");
+			string[] text = new string[2];
+			for (int i = 0; i < 2; i++)
+			{
+				Get<ComboBox>(totals, "cmbPrintout").SelectedItem = i == 0 ? "Parts Percentage" : "Technician Grouping";
+				Click(totals, "cmdPreview");
+				RensaTra.Reports.Preview preview = OpenPreview();
+				text[i] = PageText(preview.arViewer.Document);
+				preview.Close();
+			}
+			totals.Close();
+			main.Dispose();
+			Assert.Matches("T-5001\\s+Fmt Air\\s+33.33%\\s+30.00\\s+20.00\\s[\\s\\S]*T-5002\\s+Fmt Air\\s+40.00%\\s+50.00\\s+30.00\\s", text[0]);
+			Assert.Matches("T-5001\\s+\\S+\\s+0.39\\s+180.00\\s+0.00\\s+30.00\\s+210.00\\s[\\s\\S]*T-5002\\s+\\S+\\s+1.25\\s+135.00\\s+0.00\\s+50.00\\s+185.00\\s[\\s\\S]*315.00\\s+\\S?0.00\\s+\\S?80.00\\s+\\S?395.00\\s[\\s\\S]*Total Hours Worked:\\s+1.64\\s", text[1]);
 		}
 	}
 }
