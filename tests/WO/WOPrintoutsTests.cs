@@ -3,7 +3,10 @@
 // prints its report with the order's data. The screen is opened as the W/O list opens it, against a catalog made by 010.
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Globalization;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using EBisLib.Records.WO;
 using ReportsTests;
@@ -160,6 +163,63 @@ namespace WOTests
 				Assert.Contains("Left brake worn", mil);
 				Assert.Contains("Brake pad set", mil);
 				Assert.DoesNotContain("part_description_simple", mil);
+			}
+			finally { WOScreenFormsTests.ClosePreviews(); wo.Close(); wo.Dispose(); }
+		}
+
+		// Issue 50: the W/O invoice's part number longer than its column with no space prints whole (broken inside itself,
+		// its box grown to the lines), and at the preview's opening zoom each printed line of the part number and of a long
+		// corrective action is drawn as the printout has it: its ink reaches the line's end, none of it moved to the next line.
+		[Fact]
+		public void Invoice_LongPartNumberPrintsWhole_AndEachLineIsDrawnAsPrintedAtThePreviewZoom()
+		{
+			const string pn = "K50-77304199220188465503179AXQ";
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES (@pn, 'Lining', 40, 60)", "@pn", pn);
+			Overview ov = new Overview(db.dbString, "admin");
+			ov.AddNew("K50-WRAP", "Prop Shop", false, false, "N50WR", "Blue Sky Air", "", "");
+			Estimate e = new Estimate(db.dbString, "admin");
+			e.AddNewItem(ov.PrimaryKey);
+			e.Discrepancy = "Left brake dragging"; e.OwnerAuthorization = "Yes";
+			e.CorrectiveAction = "Removed and inspected the left main gear brake assembly, found the linings worn past limits and a cracked anti-rattle spring; " +
+				"replaced the linings, the spring and all remaining hardware per the maintenance manual, bled the brake system, ops checked the brake with a taxi test " +
+				"and found no leaks at the caliper fittings, the brake line or the master cylinder remaining after the test; returned the aircraft to service.";
+			e.SaveInfo();
+			Parts part = new Parts(db.dbString, "admin");
+			part.AddNew(e.PrimaryKey, pn, "", 1);
+			part.QtyUsed = 1; part.SaveInfo();
+			RensaTra.Settings s = new RensaTra.Settings();
+			s.dbString = db.dbString; s.strUserName = "admin"; s.glb_LocNow = "K50-WRAP";
+			RensaTra.WO.MainWO wo = new RensaTra.WO.MainWO(s, ov.PrimaryKey, 0);
+			wo.Show();
+			try
+			{
+				WOScreenFormsTests.ClosePreviews();
+				Assert.Empty(WOScreenFormsTests.RunAnswering(() => WOScreenFormsTests.Get<Button>(wo, "cmdInvoice").PerformClick(), WOScreenFormsTests.Answer(DialogResult.Cancel)));
+				RensaTra.Reports.Preview p = WOScreenFormsTests.LastPreview();
+				// the page as the preview shows it on opening (white on gray): its left and top, sc pixels an inch
+				Control view = p.arViewer.Controls.Cast<Control>().First(c => c is ScrollableControl);
+				Bitmap bmp = new Bitmap(view.Width, view.Height);
+				view.DrawToBitmap(bmp, new Rectangle(0, 0, view.Width, view.Height));
+				int mid = bmp.Height / 2, left = Enumerable.Range(0, bmp.Width).First(x => bmp.GetPixel(x, mid).R > 250) - 1;
+				int top = Enumerable.Range(0, bmp.Height).First(y => bmp.GetPixel(left + 20, y).R > 250) - 1;
+				float sc = (Enumerable.Range(0, bmp.Width).Last(x => bmp.GetPixel(x, mid).R > 250) + 1 - left) / 8.5f;
+				System.IO.MemoryStream ms = new System.IO.MemoryStream();
+				new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(p.arViewer.Document, ms);
+				var all = Regex.Matches(System.Text.Encoding.GetEncoding("iso-8859-1").GetString(ms.ToArray()), @"([\d.]+) ([\d.]+) Td \(([^)]*)\) Tj").Cast<Match>()
+					.Select(m => new { X = float.Parse(m.Groups[1].Value, CultureInfo.InvariantCulture) / 72, Top = 11 - float.Parse(m.Groups[2].Value, CultureInfo.InvariantCulture) / 72 - 0.1f, Text = m.Groups[3].Value }).ToList();
+				var lines = all.Where(l => l.Text.Length > 5 && (pn.Contains(l.Text) || e.CorrectiveAction.Contains(l.Text))).ToList();
+				Assert.Equal(pn, string.Concat(lines.Where(l => pn.Contains(l.Text)).Select(l => l.Text)));
+				float desc = all.First(l => l.Text == "Lining").X;
+				// each printed line's ink reaches its end (as measured, Arial 8 pt) in its own row; the part number's before the description
+				using (Graphics g = Graphics.FromImage(new Bitmap(1, 1)))
+				using (Font font = new Font("Arial", 8))
+					foreach (var l in lines)
+					{
+						float end = l.X + g.MeasureString(l.Text, font).Width / g.DpiX;
+						int y0 = top + (int)((l.Top + 0.03f) * sc);
+						Assert.True(!pn.Contains(l.Text) || end < desc, "past its column: " + l.Text);
+						Assert.True(Enumerable.Range(left + (int)((end - 0.12f) * sc), (int)(0.18f * sc)).Any(x => Enumerable.Range(y0, (int)(0.06f * sc)).Any(y => bmp.GetPixel(x, y).R < 160)), "not drawn to its end: " + l.Text);
+					}
 			}
 			finally { WOScreenFormsTests.ClosePreviews(); wo.Close(); wo.Dispose(); }
 		}
