@@ -60,6 +60,12 @@ namespace RensaTra.MultiUse
 			txtCC_CVC.Text			= CVC;
 		}
 
+		/// <summary>Chooses the payment method (the customer's default); one the list does not have leaves it to choose.</summary>
+		public void SetPaymentMethod(string Method)
+		{
+			cmbPaymentMethod.SelectedIndex = cmbPaymentMethod.Items.IndexOf(Method);
+		}
+
 		#region Constructor/Dispose
 		private string strRegNumber = "";
 		public Deposits_Manage(Settings settings, EBisLib.Records.Deposits.Deposit_Section s, long ForeignID, bool DoNotAllowEdit)

@@ -203,12 +203,22 @@ namespace RensaTra.OTC
 		/// <summary>
 		/// Writes the status chosen. Processing an invoice dates it (asking for the date when the location
 		/// says so), stores its totals and moves its parts out of stock (a return's back in); the screen then locks.
+		/// An invoice that would take the customer over its max outstanding amount is not processed.
 		/// </summary>
 		private void StatusChanged()
 		{
 			if (mflgLoading || myOv == null || cmbStatus.Text == myOv.Status) return;
 			if (cmbStatus.Text == "Processed" && myOv.IsInvoice)
 			{
+				string over = myOv.IsReturn ? "" : myOv.CheckMaxOutstanding();
+				if (over != "")
+				{
+					MessageBox.Show(this, over, "Max Outstanding Amount", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+					mflgLoading = true;
+					cmbStatus.Text = myOv.Status;
+					mflgLoading = false;
+					return;
+				}
 				string d = DateTime.Today.ToShortDateString();
 				if (bAlwaysAskForCompletionDate)
 				{
@@ -356,7 +366,7 @@ namespace RensaTra.OTC
 			c1Context_Options.ShowContextMenu(cmdOptions, new Point(0, cmdOptions.Height));
 		}
 
-		/// <summary>Billing info of an invoice: its usage tax and its deposits.</summary>
+		/// <summary>Billing info of an invoice: its usage tax and its deposits (paid by the customer's default payment method unless another is chosen).</summary>
 		private void c1BillingInfo_Click(object sender, ClickEventArgs e)
 		{
 			ContextMenu m = new ContextMenu();
@@ -379,6 +389,9 @@ namespace RensaTra.OTC
 			this.SaveInfo();
 			bool locked = myOv.Status == "Processed" || myOv.Status == "Void";
 			RensaTra.MultiUse.Deposits_Manage frm = new RensaTra.MultiUse.Deposits_Manage(mySettings, EBisLib.Records.Deposits.Deposit_Section.Counter_Sale, myOv.PrimaryKey, locked);
+			DataTable t = Customer_OTC.GetDefaults(mySettings.dbString, myOv.CustomerID);
+			if (t.Rows.Count > 0)
+				frm.SetPaymentMethod(t.Rows[0]["def_payment"].ToString());
 			frm.ShowDialog(this);
 			frm.Dispose();
 		}

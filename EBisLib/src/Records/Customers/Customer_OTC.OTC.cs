@@ -7,12 +7,12 @@ namespace EBisLib.Records.Customers
 {
 	public partial class Customer_OTC
 	{
-		/// <summary>The OTC defaults of the customer with this OTC customer id: one row (terms, def_shipmethod, def_shipto), none when there is no such account.</summary>
+		/// <summary>The OTC defaults of the customer with this OTC customer id: one row (terms, def_shipmethod, def_shipto, def_payment), none when there is no such account.</summary>
 		public static DataTable GetDefaults(string dbString, string OTC_CustomerID)
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@cust_id", OTC_CustomerID ?? "");
-			return AccessSP.Manual_Query_DataSet(dbString, "SELECT TOP 1 isnull(terms,'') as terms, isnull(def_shipmethod,'') as def_shipmethod, isnull(def_shipto,'') as def_shipto "
+			return AccessSP.Manual_Query_DataSet(dbString, "SELECT TOP 1 isnull(terms,'') as terms, isnull(def_shipmethod,'') as def_shipmethod, isnull(def_shipto,'') as def_shipto, isnull(def_payment,'') as def_payment "
 				+ "FROM Customers_OTCInfo WHERE CAST(cust_id AS varchar(20)) = @cust_id", cmd).Tables[0];
 		}
 

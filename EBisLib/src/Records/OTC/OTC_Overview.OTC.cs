@@ -1,7 +1,8 @@
 /*
  * What the counter sales screen reads and writes on an OTC invoice or quote: its status, shipping,
- * quote number and restocking fee, making new ones, turning a quote into an invoice, and the totals
- * that processing stores in Customers_Totals_OTC.
+ * quote number and restocking fee, making new ones (with the customer's parts discount), turning a quote
+ * into an invoice, the customer's max outstanding amount checked at processing, and the totals that
+ * processing stores in Customers_Totals_OTC.
  */
 using System;
 using System.Data;
@@ -77,7 +78,7 @@ namespace EBisLib.Records.OTC
 			return s;
 		}
 
-		/// <summary>Makes a new open invoice or quote for the customer (its OTC customer id) with the location's next number and usage tax; returns its id.</summary>
+		/// <summary>Makes a new open invoice or quote for the customer (its OTC customer id) with the location's next number and usage tax and the customer's OTC parts discount ("% Off"); returns its id.</summary>
 		public static long CreateNew(string dbString, string UserName, string LocationID, string CompanyName, string CustomerID, bool IsInvoice)
 		{
 			SqlCommand cmd = new SqlCommand();
@@ -91,6 +92,12 @@ namespace EBisLib.Records.OTC
 			ov.LocationID = LocationID;
 			ov.CompanyName = CompanyName;
 			ov.CustomerID = CustomerID;
+			EBisLib.Records.Customers.Customer_OTC c = new EBisLib.Records.Customers.Customer_OTC(dbString, UserName);
+			c.Load(EBisLib.Records.Customers.Customer.GetCustomerID_FromOTC_IDField(dbString, CustomerID));
+			ov.Discount_Parts_Use = c.PartsDiscount_Use;
+			ov.Discount_Parts = c.PartsDiscount;
+			ov.Discount_Parts_IsOverCost = c.PartsDiscount_OverCost;
+			c.DisposeEverything();
 			ov.IsInvoice = IsInvoice;
 			ov.Status = "Open";
 			ov.SoldBy = UserName;
@@ -231,6 +238,26 @@ namespace EBisLib.Records.OTC
 				if (left < Convert.ToDouble(l["qty_ship"]))
 					EBisLib.Records.MasterParts.Usage.AddUsage(db, LocationID, l["part_number"].ToString(), Convert.ToDouble(l["qty_ship"]) - left, strUserName, "OTC " + OTCNumber);
 			}
+		}
+
+		/// <summary>
+		/// What is said when the customer's OTC account has "Use Max Outstanding Amount Limit" on and processing this invoice
+		/// would take its outstanding amount (the balances of its processed invoices and of this one, its totals stored first)
+		/// over its max outstanding amount; "" when it would not.
+		/// </summary>
+		public string CheckMaxOutstanding()
+		{
+			SaveTotals();
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@cust_id", Long_Read("cust_id"));
+			cmd.Parameters.AddWithValue("@id", PrimaryKey);
+			DataTable t = AccessSP.Manual_Query_DataSet(Get_ConnectionString, "SELECT TOP 1 i.max_amount, isnull((SELECT sum(t.total_balance) FROM Customers_Totals_OTC t, OTC_Overview o "
+				+ "WHERE o.id = t.otc_id AND o.cust_id = @cust_id AND o.is_invoice = 1 AND (o.status = 'Processed' OR o.id = @id)),0) as outstanding "
+				+ "FROM Customers_OTCInfo i WHERE i.cust_id = @cust_id AND i.use_max_amount = 1", cmd).Tables[0];
+			if (t.Rows.Count == 0 || Convert.ToDouble(t.Rows[0]["outstanding"]) <= Convert.ToDouble(t.Rows[0]["max_amount"]))
+				return "";
+			return "Processing this invoice would bring the outstanding amount of " + CustomerName_Get + " to " + Convert.ToDouble(t.Rows[0]["outstanding"]).ToString("C")
+				+ ", over its max outstanding amount of " + Convert.ToDouble(t.Rows[0]["max_amount"]).ToString("C") + ".";
 		}
 
 		/// <summary>

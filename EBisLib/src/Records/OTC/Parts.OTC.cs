@@ -34,8 +34,8 @@ namespace EBisLib.Records.OTC
 		}
 
 		/// <summary>
-		/// Adds Qty of a master part to the invoice or quote at its retail price (cost, description and unit
-		/// from the master part; taxable when the customer is); returns the line's id, 0 when there is no
+		/// Adds Qty of a master part to the invoice or quote at the customer's price (CustomerPrice; cost, description
+		/// and unit from the master part; taxable when the customer is); returns the line's id, 0 when there is no
 		/// such master part.
 		/// </summary>
 		public static long AddPart(string dbString, long OTC_ID, string PartNumber, double Qty)
@@ -46,10 +46,33 @@ namespace EBisLib.Records.OTC
 			cmd.Parameters.AddWithValue("@qty", Qty);
 			if (AccessSP.Manual_Query_Int(dbString, "SELECT count(*) FROM MParts WHERE part_number = @part_number", cmd) == 0)
 				return 0;
+			cmd.Parameters.AddWithValue("@price", CustomerPrice(dbString, OTC_ID, PartNumber));
 			return AccessSP.Manual_Query_Int64(dbString, "INSERT INTO OTC_Parts (fid, part_number, descrip, qty_need, qty_ship, cost_ea, your_price, general_retail, unit_measure, taxable) "
-				+ "SELECT TOP 1 @fid, part_number, descrip, @qty, @qty, general_cost, general_retail, general_retail, unit_measure, "
+				+ "SELECT TOP 1 @fid, part_number, descrip, @qty, @qty, general_cost, @price, general_retail, unit_measure, "
 				+ "isnull((SELECT TOP 1 c.taxable FROM OTC_Overview o, Customers_OTCInfo i, Customers c WHERE o.id = @fid AND i.cust_id = o.cust_id AND c.id = i.fid),0) "
 				+ "FROM MParts WHERE part_number = @part_number; SELECT SCOPE_IDENTITY()", cmd);
+		}
+
+		/// <summary>
+		/// The price each of the master part for the invoice's customer: where its OTC account uses discount price levels and
+		/// Config > Discount Levels has the part's supplier and discount code, the retail less the level's percentage; else with
+		/// the invoice's parts discount, the retail less it, or with "% Over Cost" the cost plus it; else the retail.
+		/// </summary>
+		private static double CustomerPrice(string dbString, long OTC_ID, string PartNumber)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@fid", OTC_ID);
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			DataRow r = AccessSP.Manual_Query_DataSet(dbString, "SELECT TOP 1 m.general_cost, m.general_retail, o.discount_parts_use, o.discount_parts, o.discount_parts_isovercost, "
+				+ "(SELECT TOP 1 CASE i.price_level WHEN 'Level 1' THEN l.level1 WHEN 'Level 2' THEN l.level2 WHEN 'Level 3' THEN l.level3 END FROM Customers_OTCInfo i, DiscountCodes_Levels l "
+				+ "WHERE i.cust_id = o.cust_id AND i.use_levels = 1 AND l.supplier = m.supplier AND l.discount_code = m.discount_code) as level "
+				+ "FROM MParts m, OTC_Overview o WHERE m.part_number = @part_number AND o.id = @fid", cmd).Tables[0].Rows[0];
+			double retail = Convert.ToDouble(r["general_retail"]), dis = Convert.ToDouble(r["discount_parts"]);
+			if (r["level"] != DBNull.Value)
+				return Math.Round(retail * (1 - Convert.ToDouble(r["level"])), 2);
+			if (!Convert.ToBoolean(r["discount_parts_use"]))
+				return retail;
+			return Math.Round(Convert.ToBoolean(r["discount_parts_isovercost"]) ? Convert.ToDouble(r["general_cost"]) * (1 + dis) : retail * (1 - dis), 2);
 		}
 
 		/// <summary>Sets the quantities and the price of a line.</summary>
