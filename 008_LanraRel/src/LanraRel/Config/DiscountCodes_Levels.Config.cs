@@ -7,7 +7,8 @@ namespace LanraRel.Config
 	/// <summary>
 	/// One supplier's discount codes and their three OTC discount levels (table DiscountCodes_Levels),
 	/// all stored as fractions. dtList holds the rows (id, discount_code, discount_num, level1, level2,
-	/// level3); rows added to it belong to the supplier, and SaveChanges writes every change back.
+	/// level3), with a new row for each discount code the supplier's master parts carry that has none yet;
+	/// rows added to it belong to the supplier, and SaveChanges writes every change back.
 	/// </summary>
 	public partial class DiscountCodes_Levels
 	{
@@ -29,6 +30,11 @@ namespace LanraRel.Config
 			dtList.Columns["id"].AutoIncrementStep = -1;
 			foreach (string col in new string[] { "discount_num", "level1", "level2", "level3" })
 				dtList.Columns[col].DefaultValue = 0.0;
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@supplier", strSupplier);
+			foreach (DataRow r in CalvaTia.Data.AccessSP.Manual_Query_DataSet(dbString, "SELECT DISTINCT discount_code FROM MParts WHERE supplier = @supplier AND isnull(discount_code,'') <> '' "
+				+ "AND discount_code NOT IN (SELECT discount_code FROM DiscountCodes_Levels WHERE supplier = @supplier AND discount_code IS NOT NULL) ORDER BY discount_code", cmd).Tables[0].Rows)
+				dtList.Rows.Add(new object[] { null, r[0] });
 		}
 
 		private SqlDataAdapter MakeAdapter(SqlConnection conn)
