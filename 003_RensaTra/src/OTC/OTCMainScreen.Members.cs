@@ -302,6 +302,10 @@ namespace RensaTra.OTC
 				return;
 			}
 			this.LoadPartsList();
+			// the master part's alert notes (Notes tab), when it has any
+			string alert = EBisLib.Records.MasterParts.General.GetAlertNotes(mySettings.dbString, pn);
+			if (alert != "")
+				MessageBox.Show(this, alert, "Alert Notes - " + pn, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 
 		/// <summary>Edits the quantities and price of the selected line; a quantity of zero removes it.</summary>

@@ -173,6 +173,10 @@ namespace RensaTra.PO
 				addedAtLeastOnePart = true;
 			}
 			LoadList();
+			// the master part's alert notes (Notes tab), when it has any
+			string alert = EBisLib.Records.MasterParts.General.GetAlertNotes(mySettings.dbString, pn);
+			if (alert != "")
+				MessageBox.Show(this, alert, "Alert Notes - " + pn, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 
 		/// <summary>The master part's description, cost and class (no row when it is not a master part).</summary>

@@ -1,6 +1,6 @@
 /*
  * The part screen of a work order item: shows one part of the item at a time (the toolbar steps
- * through the item's parts), adds a part from the master parts, takes it out of stock, and writes
+ * through the item's parts), adds a part from the master parts (its alert notes shown), takes it out of stock, and writes
  * each edit into the part record (myPart), which is saved when another part is shown, when the
  * screen closes or when the order screen asks for it. Changes to the parts list are told to the
  * order screen through Refresh_PartsList.
@@ -255,7 +255,16 @@ namespace RensaTra.WO.Parts
 			long id = myPart.AddNew(lngEstID, pn, "", 1);
 			dtIDs = EBisLib.Records.WO.Parts.ListIDsForItem(mySettings.dbString, lngEstID);
 			if (Refresh_PartsList != null) Refresh_PartsList();
+			ShowAlertNotes(pn);
 			c1QtyNeed.Select();
+		}
+
+		/// <summary>Shows the master part's alert notes (Notes tab) when it has any, as the part is put on the item.</summary>
+		private void ShowAlertNotes(string PartNumber)
+		{
+			string notes = EBisLib.Records.MasterParts.General.GetAlertNotes(mySettings.dbString, PartNumber);
+			if (notes != "")
+				MessageBox.Show(this, notes, "Alert Notes - " + PartNumber, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 
 		private void c1GotoMPart_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
@@ -434,6 +443,7 @@ namespace RensaTra.WO.Parts
 			});
 			SavePart();
 			RefreshPart();
+			ShowAlertNotes(pn);
 		}
 		#endregion
 
@@ -467,6 +477,7 @@ namespace RensaTra.WO.Parts
 			SetField(delegate { myPart.PartNumber = pn; myPart.Part_Location = mp.Rows.Count > 0 ? mp.Rows[0]["general_location"].ToString() : ""; });
 			SavePart();
 			RefreshPart();
+			ShowAlertNotes(pn);
 		}
 
 		private void lblChangeItem_Click(object sender, EventArgs e) { ChangeItem(); }

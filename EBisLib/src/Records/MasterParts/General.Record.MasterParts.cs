@@ -188,6 +188,16 @@ namespace EBisLib.Records.MasterParts
 			return t.Rows.Count == 0 ? "" : t.Rows[0][0].ToString();
 		}
 
+		/// <summary>The part's alert notes (MParts.notes_alert, Notes tab), shown when the part is put on a W/O, OTC or P/O line; empty when it has none.</summary>
+		public static string GetAlertNotes(string dbString, string PartNumber)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			DataTable t = AccessSP.Manual_Query_DataSet(dbString, "SELECT TOP 1 isnull(notes_alert,'') FROM MParts WHERE part_number = @part_number", cmd).Tables[0];
+			cmd.Dispose();
+			return t.Rows.Count == 0 ? "" : t.Rows[0][0].ToString().Trim();
+		}
+
 		/// <summary>The parts this part supersedes (whose superseded_by names it): part number, description.</summary>
 		public static DataTable ListSupersededBy(string dbString, string PartNumber)
 		{

@@ -13,8 +13,9 @@ namespace EBisLib.Records.Fuel.Invoice
 	public partial class Overview
 	{
 		/// <summary>
-		/// Tables Items (0: the lines, total_retail = qty * retail, a fuel line's retail priced by the invoice's fuel discount when it is used,
-		/// total_fuel_pretax the same and total_tax_fuel its tax), Vert_Info (1: the invoice, the customer's
+		/// Tables Items (0: the lines, total_retail = qty * retail, a fuel line's retail priced by the invoice's fuel discount and a part line's
+		/// by its parts discount when they are used, total_fuel_pretax the same (with Fuel Retail is Pre-Taxed a taxed fuel line's less the
+		/// sales tax it holds) and total_tax_fuel its tax), Vert_Info (1: the invoice, the customer's
 		/// name and address and the totals: fuel, parts and other lines, tax at the invoice's rate on the
 		/// lines its Tax Items choose (fuel, defuel, master parts, items with or without a set price in setup)
 		/// when the invoice is taxable, with each line's extra charges (Fuel_Invoice_Items_Taxes), total_tax that of the parts and other lines
@@ -27,7 +28,7 @@ namespace EBisLib.Records.Fuel.Invoice
 			cmd.Parameters.AddWithValue("@id", InvoiceID);
 			DataSet ds = AccessSP.Manual_Query_DataSet(dbString,
 				"SELECT i.*, i.qty * i.retail as total_retail, isnull((SELECT f.retail FROM Fuel_Items f WHERE f.id = i.fid_item),0) as set_retail, "
-				+ "isnull((SELECT sum(c.qty * c.cost) / nullif(sum(c.qty),0) FROM Fuel_Invoice_Costs c WHERE c.fid = i.id),isnull((SELECT f.cost FROM Fuel_Items f WHERE f.id = i.fid_item),0)) as cost_each "
+				+ "isnull((SELECT sum(c.qty * c.cost) / nullif(sum(c.qty),0) FROM Fuel_Invoice_Costs c WHERE c.fid = i.id),isnull((SELECT m.general_cost FROM MParts m WHERE m.id = i.fid_item AND m.part_number = i.name AND i.type = 10),isnull((SELECT f.cost FROM Fuel_Items f WHERE f.id = i.fid_item),0))) as cost_each "
 				+ "FROM Fuel_Invoice_Items i WHERE i.fid = @id ORDER BY i.id;"
 				+ "SELECT f.*, isnull(c.name,'') as name, isnull(c.address,'') as address, isnull(c.address2,'') as address2, isnull(c.city,'') as city, "
 				+ "isnull(c.state,'') as state, isnull(c.zip,'') as zip, isnull(c.country,'') as country, isnull(c.use_country,0) as use_country, "
@@ -68,9 +69,19 @@ namespace EBisLib.Records.Fuel.Invoice
 						: dt == DiscountType.Cents_Over_Cost_Per_Gallon ? cost + d : each * (1 - d);
 					r["total_retail"] = Integ_Num(r["qty"]) * Integ_Num(r["retail"]);
 				}
+				// a part line is priced by the invoice's parts discount: a percent off its retail, or over its cost
+				if (type == 10 && Integ_Flag(v["parts_discount_use"]))
+				{
+					double d = Integ_Num(v["parts_discount_number"]);
+					r["retail"] = Integ_Flag(v["parts_discount_isovercost"]) ? Integ_Num(r["cost_each"]) * (1 + d) : Integ_Num(r["retail"]) * (1 - d);
+					r["total_retail"] = Integ_Num(r["qty"]) * Integ_Num(r["retail"]);
+				}
 				double amt = Integ_Num(r["total_retail"]);
 				string item = type == 1 ? "tax_fuel" : type == 20 ? "tax_defuel" : type == 10 ? "tax_mparts" : Integ_Num(r["set_retail"]) != 0 ? "tax_setitems" : "tax_nonsetitems";
 				bool taxed = taxable && Integ_Flag(v[item]);
+				// a pre-taxed fuel retail holds its sales tax: the tax is taken out of the line's amount, not added to it
+				if (type == 1 && taxed && Integ_Flag(v["fuel_retail_ispretax"]))
+					amt = amt / (1 + rate);
 				double sales = taxed ? amt * rate : 0, extra = 0;
 				// the line's extra charges: a fixed price a unit, or a rate of its amount (before discounts: of its undiscounted amount; after the
 				// sales tax: of its amount with that tax unless off retail) within the charge's limits; one worked out before the sales tax is taxed as the line is
