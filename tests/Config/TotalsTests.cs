@@ -71,7 +71,7 @@ namespace ConfigTests
 		}
 
 		// Profit by Department (Excel) saved to a file named in the save dialog (the question to view it answered No); its sheet.
-		static C1.C1Excel.XLSheet ProfitExcel(RensaTra.Admin.WO_Totals totals)
+		internal static C1.C1Excel.XLSheet ProfitExcel(RensaTra.Admin.WO_Totals totals)
 		{
 			string file = Path.Combine(Path.GetTempPath(), "profit_" + Guid.NewGuid().ToString("N") + ".xls");
 			Timer t = new Timer();

@@ -125,13 +125,13 @@ namespace RendaFen.WO.Parts {
             // 
             // txtCost
             // 
-            this.txtCost.DataField = "part_cost";
+            this.txtCost.DataField = "part_cost_total";
             this.txtCost.Height = 0.1875F;
             this.txtCost.Left = 4.125F;
             this.txtCost.Name = "txtCost";
             this.txtCost.OutputFormat = resources.GetString("txtCost.OutputFormat");
             this.txtCost.Style = "font-size: 8.25pt; font-weight: normal; text-align: right";
-            this.txtCost.Text = "part_cost";
+            this.txtCost.Text = "part_cost_total";
             this.txtCost.Top = 0.041666668F;
             this.txtCost.Width = 1.041667F;
             // 

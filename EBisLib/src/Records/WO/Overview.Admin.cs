@@ -72,7 +72,7 @@ namespace EBisLib.Records.WO
 		/// department totals printout (RendaFen.WO.Totals.Department) and the profit report by department (003's MakeExcelProfitReport)
 		/// read them: department, work_order, primary_customer_name, reg_number, currency_name, aircraft_make/model/year; what its items
 		/// bill and cost: shop labor (labor_justshop, its cost at the technicians' cost an hour (Users.cost, overtime at 1.5), the hours
-		/// billed and worked), outside repairs' labor and parts (labor_justosr, parts_justosr and their costs), shop parts (parts_justshop,
+		/// of the items billed and the hours worked), outside repairs' labor and parts (labor_justosr, parts_justosr and their costs), shop parts (parts_justshop,
 		/// parts_justshop_cost), shipping_total, total (the items' subtotal) and the profits (a profit percent is over the cost); the order's
 		/// additional charges (pilot, tire, epa, oil, shop, fuel, misc) on its first department's row. By currency, department and order.
 		/// </summary>
@@ -125,8 +125,10 @@ namespace EBisLib.Records.WO
 					foreach (DataRow p in ds.Tables["Horiz_IndivItems"].Select("wo_estimate_id = " + est))
 						partsCost += Totals_Num(p["qty"]) * Totals_Num(p["cost"]);
 					bool osrBilled = Totals_Num(it["osr"]) != 0;
+					// the hours billed are those of the items the invoice bills (authorized "Yes", not "No Charge", not under warranty)
+					bool billed = it["owner_auth"].ToString() == "Yes" && it["billing_method"].ToString() != "No Charge" && Totals_Num(it["warranty_use"]) == 0;
 					Totals_Add(r, "labor_justshop", it["labor"]); Totals_Add(r, "labor_justshop_cost", svc["cost"]);
-					Totals_Add(r, "total_hrs_billed", svc["billed"]); Totals_Add(r, "total_hrs_actual", svc["actual"]);
+					Totals_Add(r, "total_hrs_billed", billed ? svc["billed"] : 0); Totals_Add(r, "total_hrs_actual", svc["actual"]);
 					Totals_Add(r, "labor_justosr", osrBilled ? osr["labor"] : 0); Totals_Add(r, "labor_justosr_cost", osr["labor_cost"]);
 					Totals_Add(r, "parts_justosr", osrBilled ? osr["parts"] : 0); Totals_Add(r, "parts_justosr_cost", osr["parts_cost"]);
 					Totals_Add(r, "parts_justshop", it["parts"]); Totals_Add(r, "parts_justshop_cost", partsCost);

@@ -164,7 +164,7 @@ namespace EBisLib.Records.Customers.Reports
 		/// The invoices of a customer in a date range (work orders, repair orders and OTC as asked), one row each: currency_name,
 		/// invoice_type (WO, RO or OTC), invoice, labor, parts, ship_total, add_charges_total, tax, deposit, amount_due_after_deposit,
 		/// total_hours_worked; for the printout also invoice_key (type and number, which the printout groups on) and the part columns,
-		/// with ShowParts one more row of the order for each part used on it.
+		/// with ShowParts one more row of the order for each part used on its billed items.
 		/// </summary>
 		public static DataTable BillingSummary(string ConnectionString, string CustomerName, bool WO, bool RO, bool OTC, string FromDate, string ToDate, bool ShowParts, bool Export)
 		{
@@ -202,10 +202,12 @@ namespace EBisLib.Records.Customers.Reports
 					t.Rows.Add(n);
 					if (!ShowParts || Export)
 						continue;
-					// the parts used on the order's items (a kit as one line), at their retail less their discount
+					// the parts used on the order's items the invoice bills (authorized "Yes", not "No Charge", not under warranty; a kit as one line),
+					// at their retail less their discount
 					foreach (DataRow p in WOData.Table(ConnectionString, "SELECT p.part_number, p.descrip, p.new_sn, p.qty_used, CASE WHEN p.discount_use = 1 THEN p.retail_price * (1 - p.discount) " +
-						"ELSE p.retail_price END as retail FROM WO_Parts p, WO_Estimate e WHERE e.id = p.fid AND e.fid = @id AND p.kit_part_is = 0 AND p.qty_used <> 0 ORDER BY e.item_num, p.id",
-						"@id", r["id"]).Rows)
+						"ELSE p.retail_price END as retail FROM WO_Parts p, WO_Estimate e WHERE e.id = p.fid AND e.fid = @id AND p.kit_part_is = 0 AND p.qty_used <> 0 " +
+						"AND e.owner_auth = @yes AND isnull(e.billing_method,'') <> @nc AND isnull(e.warranty_use,0) = 0 ORDER BY e.item_num, p.id",
+						"@id", r["id"], "@yes", "Yes", "@nc", "No Charge").Rows)
 					{
 						DataRow d = t.NewRow();
 						d.ItemArray = n.ItemArray;

@@ -89,8 +89,9 @@ namespace EBisLib.Records.Fuel.Invoice
 		/// <summary>
 		/// The location's invoices processed between the dates (inclusive), one row each with the columns of the
 		/// totals report: invoice_num, nnumber, date_open, date_completed, accounting_invoice, total_fuel_pretax,
-		/// total_fuel_taxes, total_fuel_cost (what its fuel cost from stock), total_parts, total_parts_cost,
-		/// total_other, total_other_cost, profit and average_markup (profit over cost).
+		/// total_fuel_taxes, total_fuel_cost (what its fuel cost from stock), total_parts, total_parts_cost (its part lines at the
+		/// parts' cost), total_other, total_other_cost (what its other lines cost from stock), profit and average_markup
+		/// (1 - cost / sales, as the totals printout's footer works it out).
 		/// </summary>
 		public static DataTable List_Totals(string dbString, string LocationID, DateTime StartDate, DateTime EndDate)
 		{
@@ -99,7 +100,9 @@ namespace EBisLib.Records.Fuel.Invoice
 			cmd.Parameters.AddWithValue("@start", StartDate.Date);
 			cmd.Parameters.AddWithValue("@end", EndDate.Date.AddDays(1));
 			DataTable inv = AccessSP.Manual_Query_DataSet(dbString, "SELECT id, num, isnull(nnumber,'') as nnumber, date_created, date_processed, isnull(accounting_invoice_number,'') as accounting_invoice, "
-				+ "isnull((SELECT sum(c.qty * c.cost) FROM Fuel_Invoice_Costs c, Fuel_Invoice_Items i WHERE c.fid = i.id AND i.fid = f.id),0) as fuel_cost "
+				+ "isnull((SELECT sum(c.qty * c.cost) FROM Fuel_Invoice_Costs c, Fuel_Invoice_Items i WHERE c.fid = i.id AND i.fid = f.id AND i.type IN (1,20)),0) as fuel_cost, "
+				+ "isnull((SELECT sum(i.qty * m.general_cost) FROM Fuel_Invoice_Items i, MParts m WHERE m.id = i.fid_item AND i.fid = f.id AND i.type = 10),0) as parts_cost, "
+				+ "isnull((SELECT sum(c.qty * c.cost) FROM Fuel_Invoice_Costs c, Fuel_Invoice_Items i WHERE c.fid = i.id AND i.fid = f.id AND i.type NOT IN (1,10,20)),0) as other_cost "
 				+ "FROM Fuel_Invoice f WHERE loc_id = @loc AND date_processed >= @start AND date_processed < @end ORDER BY num", cmd).Tables[0];
 			DataTable t = new DataTable("Totals");
 			t.Columns.Add("invoice_num", typeof(string));
@@ -113,10 +116,11 @@ namespace EBisLib.Records.Fuel.Invoice
 			{
 				DataRow v = GetInvoice(dbString, Convert.ToInt32(r["id"])).Tables["Vert_Info"].Rows[0];
 				double fuel = Convert.ToDouble(v["total_fuel_pretax"]), parts = Convert.ToDouble(v["total_parts"]), other = Convert.ToDouble(v["total_other"]);
-				double cost = Convert.ToDouble(r["fuel_cost"]);
-				double profit = fuel + parts + other - cost;
+				double fuelCost = Convert.ToDouble(r["fuel_cost"]), partsCost = Convert.ToDouble(r["parts_cost"]), otherCost = Convert.ToDouble(r["other_cost"]);
+				double cost = fuelCost + partsCost + otherCost, sales = fuel + parts + other;
+				double profit = sales - cost;
 				t.Rows.Add(r["num"].ToString(), r["nnumber"], r["date_created"], r["date_processed"], r["accounting_invoice"],
-					fuel, Convert.ToDouble(v["total_fuel_taxes"]), cost, parts, 0d, other, 0d, profit, cost == 0 ? 0 : profit / cost);
+					fuel, Convert.ToDouble(v["total_fuel_taxes"]), fuelCost, parts, partsCost, other, otherCost, profit, cost == 0 || sales == 0 ? 0 : 1 - cost / sales);
 			}
 			return t;
 		}

@@ -93,7 +93,7 @@ namespace EBisLib.Records.WO.Reports
 			AddColumns(lines, typeof(int), "auto_number");
 			AddColumns(lines, typeof(DateTime), "part_added");
 			AddColumns(lines, typeof(string), "ata_code", "date_created", "part_description_simple");
-			AddColumns(lines, typeof(double), "hours_estimated");
+			AddColumns(lines, typeof(double), "hours_estimated", "part_cost_total");
 			string currency = WOData.Str(db, "SELECT TOP 1 name FROM Currencies WHERE is_default = 1");
 			int lineNumber = 0;
 			double partsCost = 0;
@@ -148,6 +148,7 @@ namespace EBisLib.Records.WO.Reports
 						r["part_price_unit"] = N(p["price_each"]);
 						r["part_price_subtotal"] = N(p["extended"]);
 						r["part_cost"] = N(p["cost"]);
+						r["part_cost_total"] = N(p["qty"]) * N(p["cost"]);
 						r["part_profit_margin"] = N(p["price_each"]) == 0 || N(p["cost"]) == 0 ? 0 : 1 - N(p["cost"]) / N(p["price_each"]);
 						r["part_shipping_total"] = WOData.Dbl(db, "SELECT isnull(sum(ship_in + ship_out),0) FROM WO_Parts WHERE fid = @fid AND part_number = @pn",
 							"@fid", estID, "@pn", p["part_number"].ToString());
