@@ -79,6 +79,8 @@ namespace EBisLib.Records.WO.Reports
 			horiz.Columns.Add("primary_customer", typeof(string));
 			foreach (string c in new string[] { "parts", "labor", "osr", "shipping_in", "shipping_out", "item_subtotal", "parts_taxable" })
 				horiz.Columns.Add(c, typeof(double));
+			foreach (string c in new string[] { "shipping_in_osr", "shipping_out_osr", "cores", "cores_credit" })
+				horiz.Columns.Add(c, typeof(double));
 			ds.Tables.Add(horiz);
 
 			foreach (DataRow it in horiz.Rows)
@@ -131,6 +133,12 @@ namespace EBisLib.Records.WO.Reports
 				it["primary_customer"] = primary;
 				it["parts"] = partsAmt; it["labor"] = laborAmt; it["osr"] = osrAmt; it["parts_taxable"] = partsTaxable;
 				it["shipping_in"] = shipIn; it["shipping_out"] = shipOut;
+				// what the tax items Ship In (OSR), Ship Out (OSR), Cores and Cores (Credit) tax: the outside repairs' shipping and the
+				// core charges of the item's part lines (Cores.fid), all of them and those credited
+				it["shipping_in_osr"] = charged ? Integ_Num(osrs.Compute("sum(ship_in)", "wo_estimate_id = " + estID)) : 0;
+				it["shipping_out_osr"] = charged ? Integ_Num(osrs.Compute("sum(ship_out)", "wo_estimate_id = " + estID)) : 0;
+				it["cores"] = charged ? WOData.Dbl(inv_dbString, "SELECT isnull(sum(c.qty * c.core_charge),0) FROM Cores c JOIN WO_Parts p ON p.id = c.fid WHERE p.fid = @e AND c.type IN (2, 3)", "@e", estID) : 0;
+				it["cores_credit"] = charged ? WOData.Dbl(inv_dbString, "SELECT isnull(sum(c.qty * c.core_charge),0) FROM Cores c JOIN WO_Parts p ON p.id = c.fid WHERE p.fid = @e AND c.type IN (2, 3) AND c.credited = 1", "@e", estID) : 0;
 				it["item_subtotal"] = partsAmt + laborAmt + osrAmt + shipIn + shipOut;
 			}
 

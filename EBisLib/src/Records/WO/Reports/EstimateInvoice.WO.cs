@@ -2,8 +2,9 @@
  * The invoice and estimate of a work or repair order as the printed invoice (RendaFen.WO.Invoice)
  * reads them: CalculateInvoice's amounts (EstimateInvoice.Integ.cs) with, for printing, a line for
  * every item (its part lines, or one line when it has none) and the order's totals: the charges of
- * the options screen (pilot services, tire disposal, EPA, oil analysis, shop supplies, fuel, misc.),
- * the tax at the order's rate on what it taxes with the order's extra taxes (WO_ExtraTaxes), the deposit and the balance.
+ * the options screen (pilot services, tire disposal, EPA, oil analysis, shop supplies, a percentage of labor or an amount, fuel,
+ * misc.), the tax at the order's rate or break-off rates on what it taxes with the order's extra taxes (WO_ExtraTaxes), less its
+ * tax credit, the deposit and the balance.
  */
 using System;
 using System.Data;
@@ -63,15 +64,33 @@ namespace EBisLib.Records.WO.Reports
 			return o != null && o != DBNull.Value && Convert.ToBoolean(o);
 		}
 
-		/// <summary>What the tax flags of f (the order's or an extra tax's) tax of labor, parts, outside repairs, shipping and the charges.</summary>
+		/// <summary>
+		/// What the tax flags of f (the order's or an extra tax's) tax of labor, parts, outside repairs, shipping (the parts' and the
+		/// outside repairs'), the charges and the cores (a core credit is less); an extra tax's Ship In / Ship Out also tax the outside
+		/// repairs' shipping, and it taxes no cores.
+		/// </summary>
 		private static double Taxable(DataRow f, double[] a)
 		{
-			string[][] flags = { new[] { "tax_labor" }, new[] { "tax_parts" }, new[] { "tax_labor_osr", "tax_parts_osr" }, new[] { "tax_shipin", "tax_shipout" },
-				new[] { "tax_pilot" }, new[] { "tax_tire" }, new[] { "tax_epa" }, new[] { "tax_oil" }, new[] { "tax_supplies" }, new[] { "tax_fuel" }, new[] { "tax_misc" } };
+			string[][] flags = { new[] { "tax_labor" }, new[] { "tax_parts" }, new[] { "tax_labor_osr", "tax_parts_osr" }, new[] { "tax_shipin" }, new[] { "tax_shipout" },
+				new[] { "tax_shipin_osr" }, new[] { "tax_shipout_osr" },
+				new[] { "tax_pilot" }, new[] { "tax_tire" }, new[] { "tax_epa" }, new[] { "tax_oil" }, new[] { "tax_supplies" }, new[] { "tax_fuel" }, new[] { "tax_misc" },
+				new[] { "tax_cores" }, new[] { "tax_cores_credit" } };
 			double taxable = 0;
 			for (int i = 0; i < a.Length; i++)
-				if (Array.Exists(flags[i], c => B(f[c]))) taxable += a[i];
+				if (Array.Exists(flags[i], c => f.Table.Columns.Contains(c) ? B(f[c]) : c.EndsWith("_osr") && B(f[c.Replace("_osr", "")]))) taxable += a[i];
 			return taxable;
+		}
+
+		/// <summary>
+		/// amount at a rate by method, as the tax panel lays out its break-off: Fluctuating (Use Fluctuating %) the whole amount at
+		/// the below rate when it is at most the break-off, else at the above rate; Dual Rate (Use Dual Rate %) the amount up to
+		/// the break-off at the below rate and the rest at the above rate; any other method at the standard rate.
+		/// </summary>
+		private static double AtRate(string method, double amount, double standard, double breakoff, double below, double above)
+		{
+			if (method.Contains("Fluctuating")) return amount * (amount <= breakoff ? below : above);
+			if (method.Contains("Dual Rate")) return Math.Min(amount, breakoff) * below + Math.Max(amount - breakoff, 0) * above;
+			return amount * standard;
 		}
 
 		private static void AddColumns(DataTable t, Type type, params string[] names)
@@ -174,30 +193,37 @@ namespace EBisLib.Records.WO.Reports
 			DataRow t = tot.Rows[0];
 			bool isRO = B(o["is_ro"]), isWarr = B(t["is_warranty"]), primary = B(t["is_primary_billto"]);
 			double labor = 0, parts = 0, osr = 0, ship = 0, partsTaxable = 0;
+			double shipIn = 0, shipOut = 0, osrShipIn = 0, osrShipOut = 0, cores = 0, coresCredit = 0;
 			foreach (DataRow it in items.Rows)
 			{
 				labor += N(it["labor"]); parts += N(it["parts"]); osr += N(it["osr"]); partsTaxable += N(it["parts_taxable"]);
 				ship += N(it["shipping_in"]) + N(it["shipping_out"]);
+				shipIn += N(it["shipping_in"]) - N(it["shipping_in_osr"]); shipOut += N(it["shipping_out"]) - N(it["shipping_out_osr"]);
+				osrShipIn += N(it["shipping_in_osr"]); osrShipOut += N(it["shipping_out_osr"]); cores += N(it["cores"]); coresCredit += N(it["cores_credit"]);
 			}
 			bool charges = primary && !isWarr;
 			double pilot = charges && B(o["pilot_use"]) ? N(o["pilot"]) : 0;
 			double tire = charges && B(o["tire_use"]) ? N(o["tire_count"]) * N(o["tire_each"]) : 0;
 			double epa = charges && B(o["epa_use"]) ? N(o["epa"]) * (B(o["epa_twin"]) ? 2 : 1) : 0;
 			double oil = charges && B(o["oil_use"]) ? N(o["oil"]) * (B(o["oil_twin"]) ? 2 : 1) : 0;
-			double supplies = charges && B(o["supplies_use"]) ? N(o["supplies"]) : 0;
+			// "% Labor" supplies are a percentage of the shop labor (Use Standard % its "<= Break-off %"), else the amount typed
+			double supplies = !charges || !B(o["supplies_use"]) ? 0 : o["supplies_method"].ToString() != "% Labor" ? N(o["supplies"])
+				: Math.Round(AtRate(o["supplies_pmethod"].ToString(), labor, N(o["supplies_below"]), N(o["supplies_breakoff"]), N(o["supplies_below"]), N(o["supplies_above"])), 2);
 			double fuel = charges && B(o["fuel_use"]) ? N(o["fuel_gallons"]) * N(o["fuel_price"]) : 0;
 			double misc = charges && B(o["misc_use"]) ? N(o["misc"]) : 0;
 			double add = pilot + tire + epa + oil + supplies + fuel + misc;
 			// a part marked not taxable is left out of what the parts flags tax
-			double[] amounts = { labor, partsTaxable, osr, ship, pilot, tire, epa, oil, supplies, fuel, misc };
-			// the rate is a fraction (7.5% is 0.075); each extra tax of the order adds its own rate on what it taxes, within its limits
-			double tax = B(o["taxable"]) ? Math.Round(Taxable(o, amounts) * N(o["tax_rate"]), 2) : 0;
+			double[] amounts = { labor, partsTaxable, osr, shipIn, shipOut, osrShipIn, osrShipOut, pilot, tire, epa, oil, supplies, fuel, misc, cores, -coresCredit };
+			// the rates are fractions (7.5% is 0.075), by the order's tax method; each extra tax of the order adds its own rate on what
+			// it taxes, within its limits; the order's tax credit lowers the tax (to no less than 0)
+			double tax = B(o["taxable"]) ? Math.Round(AtRate(o["tax_method"].ToString(), Taxable(o, amounts), N(o["tax_rate"]), N(o["tax_rate_breakoff"]), N(o["tax_rate_below"]), N(o["tax_rate_above"])), 2) : 0;
 			foreach (DataRow x in WOData.Table(db, "SELECT * FROM WO_ExtraTaxes WHERE fid = @id", "@id", WO_ID).Rows)
 			{
 				if (!B(o["taxable"]) && !B(x["always_tax"])) continue;
 				double extra = Math.Max(Math.Round(Taxable(x, amounts) * N(x["percentage"]), 2), N(x["min_amount"]));
 				tax += N(x["max_amount"]) > 0 ? Math.Min(extra, N(x["max_amount"])) : extra;
 			}
+			if (charges && B(o["taxcredit_use"])) tax = Math.Max(tax - N(o["taxcredit"]), 0);
 			double deposit = charges ? WOData.Dbl(db, "SELECT isnull(sum(amount),0) FROM Deposits WHERE fid = @id AND type IN (1, 3)", "@id", WO_ID) : 0;
 			double due = labor + parts + osr + ship + add + tax;
 
