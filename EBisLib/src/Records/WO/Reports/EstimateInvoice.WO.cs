@@ -82,7 +82,7 @@ namespace EBisLib.Records.WO.Reports
 		}
 
 		/// <summary>
-		/// amount at a rate by method, as the tax panel lays out its break-off: Fluctuating (Use Fluctuating %) the whole amount at
+		/// The amount at a rate by method, as the tax panel lays out its break-off: Fluctuating (Use Fluctuating %) the whole amount at
 		/// the below rate when it is at most the break-off, else at the above rate; Dual Rate (Use Dual Rate %) the amount up to
 		/// the break-off at the below rate and the rest at the above rate; any other method at the standard rate.
 		/// </summary>
