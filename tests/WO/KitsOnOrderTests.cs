@@ -22,7 +22,7 @@ namespace WOTests
 			long piper = db.Exec("INSERT INTO Kits_Labor (kit_name, discrep, caction, category) VALUES ('K45 Annual', 'Piper AD', 'Complied', '')");
 			long elt = db.Exec("INSERT INTO Kits_Labor (kit_name, discrep, caction, category) VALUES ('K45 Annual', 'ELT battery', 'Replaced', '')");
 			db.Exec("INSERT INTO Kits_Labor_Limit (fid, limit_type, limit_value) VALUES (@k, 0, 'Piper'); INSERT INTO Kits_Labor_Limit (fid, limit_type, limit_value) VALUES (@k, 1, 'PA-28-181')", "@k", piper);
-			db.Exec("INSERT INTO Kits_Labor_OSR (fid, vendor, part_number, descrip, labor_charge, parts_charge, labor_cost, parts_cost) VALUES (@k, 'K45 Avionics', 'ELT-B', 'ELT battery', 1100, 300, 950, 280)", "@k", elt);
+			db.Exec("INSERT INTO Kits_Labor_OSR (fid, vendor, part_number, descrip, labor_charge, parts_charge, labor_cost, parts_cost, ship_in, ship_out) VALUES (@k, 'K45 Avionics', 'ELT-B', 'ELT battery', 1100, 300, 950, 280, 25, 15)", "@k", elt);
 			Overview ov;
 			RensaTra.WO.MainWO wo = OpenOrder("K45-LK", "N45LK", out ov);
 			RensaTra.mdiMain main = new RensaTra.mdiMain();
@@ -38,6 +38,7 @@ namespace WOTests
 				DataTable osr = OutsideRepair.ListForItem(db.dbString, Convert.ToInt64(items.Rows[1]["id"]));
 				Assert.Equal(1230.0, Convert.ToDouble(osr.Rows[0]["cost"]));
 				Assert.Equal("ELT-B", Scalar("SELECT part_number FROM WO_OutsideRepair WHERE id = @id", "@id", osr.Rows[0]["id"]));
+				Assert.Equal(25015.0, Convert.ToDouble(Scalar("SELECT ship_in * 1000 + ship_out FROM WO_OutsideRepair WHERE id = @id", "@id", osr.Rows[0]["id"]))); // 25 in, 15 out: the kit's shipping
 
 				main.mySettings = Settings("K45-LK");
 				main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "mdiMain_Load");

@@ -143,9 +143,10 @@ namespace EBisLib.Records.WO
 				Parts part = new Parts(db, strUserName);
 				foreach (DataRow r in WOData.Table(db, "SELECT part_number, descrip, qty FROM Kits_Labor_Parts WHERE fid = @fid ORDER BY id", "@fid", kitID).Rows)
 					part.AddNew(PrimaryKey, r["part_number"].ToString(), r["descrip"].ToString(), Convert.ToDouble(r["qty"]));
-				foreach (DataRow r in WOData.Table(db, "SELECT vendor, descrip, labor_charge, parts_charge, labor_cost, parts_cost, isnull(part_number,'') as part_number FROM Kits_Labor_OSR WHERE fid = @fid ORDER BY id", "@fid", kitID).Rows)
-					OutsideRepair.AddNew(db, strUserName, PrimaryKey, r["vendor"].ToString(), r["descrip"].ToString(), Convert.ToDouble(r["labor_charge"]), Convert.ToDouble(r["parts_charge"]), Convert.ToDouble(r["labor_cost"]), "",
-						Convert.ToDouble(r["parts_cost"]), r["part_number"].ToString());
+				foreach (DataRow r in WOData.Table(db, "SELECT vendor, descrip, labor_charge, parts_charge, labor_cost, parts_cost, isnull(part_number,'') as part_number, isnull(ship_in,0) as ship_in, isnull(ship_out,0) as ship_out FROM Kits_Labor_OSR WHERE fid = @fid ORDER BY id", "@fid", kitID).Rows)
+					WOData.Exec(db, "UPDATE WO_OutsideRepair SET ship_in = @in, ship_out = @out WHERE id = @id", "@in", r["ship_in"], "@out", r["ship_out"],
+						"@id", OutsideRepair.AddNew(db, strUserName, PrimaryKey, r["vendor"].ToString(), r["descrip"].ToString(), Convert.ToDouble(r["labor_charge"]), Convert.ToDouble(r["parts_charge"]), Convert.ToDouble(r["labor_cost"]), "",
+						Convert.ToDouble(r["parts_cost"]), r["part_number"].ToString()));
 				DataTable t = WOData.Table(db, "SELECT tool_name, CAST(@e AS bigint) as wo_estimate_id FROM Kits_Labor_Tools WHERE fid = @fid ORDER BY id", "@fid", kitID, "@e", PrimaryKey);
 				if (tools == null) tools = t; else tools.Merge(t);
 			}
