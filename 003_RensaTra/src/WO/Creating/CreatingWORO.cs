@@ -215,6 +215,26 @@ namespace RensaTra.WO.Creating
                 dt, true);
       return CustomerName;
     }
+
+    // The customer's notes (its R/O notes for an R/O) when it asks for them on the order's create, as the OTC create asks.
+    private static void ShowNotesOnCreate(Settings mySettings, string CustomerName, bool IsRepairOrder)
+    {
+      EBisLib.Records.Customers.Customer dbCust = new EBisLib.Records.Customers.Customer(mySettings.dbString, mySettings.strUserName);
+      dbCust.Load(CustomerName);
+      string notes = !dbCust.DidFindRecord ? "" : IsRepairOrder ? (dbCust.Notify_NotesOnROCreate ? dbCust.RepairOrder_Notes : "")
+                : (dbCust.Notify_NotesOnWOCreate ? dbCust.Notes : "");
+      dbCust.DisposeEverything();
+      if (notes.Trim() != "" && System.Windows.Forms.MessageBox.Show("Notes exist for this customer.  Do you want to view these notes now?", "View Notes?",
+            System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question,
+            System.Windows.Forms.MessageBoxDefaultButton.Button1) == System.Windows.Forms.DialogResult.Yes)
+      {
+        ObreRa.MultiUse.Notes f = new ObreRa.MultiUse.Notes();
+        f.Text = CustomerName + " Notes";
+        f.Notes_Info = notes;
+        f.LockInfo(true);
+        f.ShowDialog();
+      }
+    }
     #endregion
 
     #region Command Buttons
@@ -357,6 +377,7 @@ namespace RensaTra.WO.Creating
         MainCustomerName = CustomerName;
         RegistrationNumber = regnum;
         RateName = RatName;
+        ShowNotesOnCreate(mySettings, CustomerName, false);
       }
       users.DisposeEverything();
       users = null;
@@ -473,6 +494,7 @@ namespace RensaTra.WO.Creating
       {
         MainCustomerName = CustomerName;
         RateName = RatName;
+        ShowNotesOnCreate(mySettings, CustomerName, true);
       }
       users.DisposeEverything();
       users = null;

@@ -93,6 +93,7 @@ namespace EBisLib.Records.OTC
 			ov.CustomerID = CustomerID;
 			ov.IsInvoice = IsInvoice;
 			ov.Status = "Open";
+			ov.CurrencyOverride = EBisLib.Records.WO.WOData.Str(dbString, "SELECT TOP 1 c.curr FROM Customers c, Customers_OTCInfo o WHERE o.fid = c.id AND o.cust_id = @cust_id", "@cust_id", CustomerID ?? "");
 			ov.SoldBy = UserName;
 			ov.DateCreated = DateTime.Now.ToString();
 			ov.SaveInfo();

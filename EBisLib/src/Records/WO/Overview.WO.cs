@@ -28,7 +28,8 @@ namespace EBisLib.Records.WO
 
 		/// <summary>
 		/// Adds a new order (number from LanraRel's numbering unless CustomNumber is given) with the location's
-		/// default status (and the county's tax rate when the customer always uses it; taxable when the customer is), and loads it. Returns the new id.
+		/// default status (and the county's tax rate when the customer always uses it; taxable when the customer is), the customer's
+		/// (R/O) or aircraft's (W/O) billing defaults, and loads it. Returns the new id.
 		/// </summary>
 		public long AddNew(string LocationID, string CompanyName, bool IsRepairOrder, bool IsQuote, string RegNumber, string PrimaryCustomer, string RateName, string CustomNumber)
 		{
@@ -59,6 +60,16 @@ namespace EBisLib.Records.WO
 			// the W/O of an aircraft with contract pricing bills by the aircraft's rates: its contract rate of each item's department
 			WOData.Exec(db, "UPDATE WO_Overview SET bill_method = 'Aircraft Rates' WHERE id = @id AND EXISTS (SELECT 1 FROM Aircraft a WHERE a.nnumber = @nnumber AND a.contract_rates = 1)",
 				"@id", id, "@nnumber", IsRepairOrder ? "" : (RegNumber ?? ""));
+			// a new R/O takes the customer's R/O discounts, a new W/O the aircraft's discounts and specific rate / hr
+			if (IsRepairOrder)
+				WOData.Exec(db, "UPDATE WO_Overview SET dis_labor_use = u.ro_dis_labor_use, dis_labor = u.ro_dis_labor, dis_parts_use = u.ro_dis_parts_use, dis_parts = u.ro_dis_parts, " +
+					"dis_parts_cost = u.ro_dis_parts_cost FROM Customers u WHERE WO_Overview.id = @id AND u.name = @cust", "@id", id, "@cust", PrimaryCustomer ?? "");
+			else
+				WOData.Exec(db, "UPDATE WO_Overview SET dis_labor_use = a.l_dis_use, dis_labor = a.l_dis, dis_parts_use = a.p_dis_use, dis_parts = a.p_dis, dis_parts_cost = a.p_dis_cost, " +
+					"special_rate_use = a.use_spec_rate, special_rate = a.spec_rate FROM Aircraft a WHERE WO_Overview.id = @id AND a.nnumber = @nnumber", "@id", id, "@nnumber", RegNumber ?? "");
+			// and the customer's dealer prices and currency, and shop supplies unless the customer is not charged them by default
+			WOData.Exec(db, "UPDATE WO_Overview SET use_dealer = u.use_dealer, currency_override = u.curr, supplies_use = 1 - u.no_shop_supplies FROM Customers u WHERE WO_Overview.id = @id AND u.name = @cust",
+				"@id", id, "@cust", PrimaryCustomer ?? "");
 			LoadOrder(id);
 			return id;
 		}
