@@ -1,7 +1,7 @@
 // Issue 54.9: an order made from the main window's Create commands takes its defaults: a new R/O its customer's R/O
 // discounts, a new W/O its aircraft's discounts and specific rate / hr, either its customer's dealer prices, currency and
-// shop supplies (none when the customer is not charged them by default); the customer's notes (an R/O's: its R/O notes)
-// are shown on the create when the customer asks for them.
+// shop supplies (none when the customer is not charged them by default), as a new OTC and line services invoice take its
+// currency; the customer's notes (an R/O's: its R/O notes) are shown on the create when the customer asks for them.
 using System.Reflection;
 using System.Windows.Forms;
 using EBisLib.Records.WO;
@@ -37,7 +37,8 @@ namespace WOTests
 			db.Exec("INSERT INTO Customers (name, notify_notes_ro, ro_notes, ro_dis_labor_use, ro_dis_labor, ro_dis_parts_use, ro_dis_parts, ro_dis_parts_cost, no_shop_supplies) " +
 				"VALUES ('K54 Repairs', 1, 'Ship back by freight', 1, 0.1, 1, 0.15, 1, 1)");
 			long charter = db.Exec("INSERT INTO Customers (name, notify_notes, notes, use_dealer, curr) VALUES ('K54 Charter', 1, 'Call before any work', 1, 'Euro')");
-			db.Exec("INSERT INTO Aircraft (nnumber, l_dis_use, l_dis, p_dis_use, p_dis, use_spec_rate, spec_rate) VALUES ('N54ND', 1, 0.2, 1, 0.05, 1, 85)");
+			db.Exec("INSERT INTO Customers_OTCInfo (fid, cust_id) VALUES (@c, 5401)", "@c", charter);
+			long ac = db.Exec("INSERT INTO Aircraft (nnumber, l_dis_use, l_dis, p_dis_use, p_dis, use_spec_rate, spec_rate) VALUES ('N54ND', 1, 0.2, 1, 0.05, 1, 85)");
 			db.Exec("INSERT INTO AC_Owner (nnumber, fid) VALUES ('N54ND', @c)", "@c", charter);
 			RensaTra.mdiMain main = new RensaTra.mdiMain();
 			main.mySettings = new RensaTra.Settings();
@@ -61,6 +62,12 @@ namespace WOTests
 				Assert.Equal(0.05, ov.Parts_Discount);
 				Assert.Equal(85, ov.Special_Rate);
 				Assert.Equal("Euro", ov.Currency_Override);
+
+				// the OTC invoice and the line services invoice the main window's commands start for the customer
+				long otc = EBisLib.Records.OTC.OTC_Overview.CreateNew(db.dbString, "admin", "K54-ND", "Prop Shop", "5401", true);
+				Assert.Equal(1, db.Exec("SELECT COUNT(*) FROM OTC_Overview WHERE id = @id AND currency_override = 'Euro'", "@id", otc));
+				long fuel = EBisLib.Records.Fuel.Invoice.Overview.CreateInvoice(db.dbString, "K54-ND", "Prop Shop", ac, charter);
+				Assert.Equal(1, db.Exec("SELECT COUNT(*) FROM Fuel_Invoice WHERE id = @id AND currency_override = 'Euro'", "@id", fuel));
 			}
 			finally { main.Dispose(); }
 		}

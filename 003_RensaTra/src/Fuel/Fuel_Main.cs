@@ -201,7 +201,9 @@ namespace RensaTra.Fuel
 		private void cmdPreview_Click(object sender, System.EventArgs e)
 		{
 			EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, "Line Services Invoice");
-			RendaFen.Fuel.Invoice_Fuel rpt = new RendaFen.Fuel.Invoice_Fuel(info, (int)myOv.PrimaryKey, mySettings.UseGrayOnPrintouts, mySettings.DefaultLCID,
+			// in the invoice's currency override (the default currency when it has none, or one not in Currencies)
+			int lcid = myOv.CurrencyOverride == "" ? 0 : LanraRel.Config.Currency.GetCurrencyID_FromCurrencyName(mySettings.dbString, myOv.CurrencyOverride);
+			RendaFen.Fuel.Invoice_Fuel rpt = new RendaFen.Fuel.Invoice_Fuel(info, (int)myOv.PrimaryKey, mySettings.UseGrayOnPrintouts, lcid == 0 ? mySettings.DefaultLCID : lcid,
 				myOv.InvoiceNumber, mySettings.Use4DecimalsForFuel);
 			RensaTra.Reports.ShowReport.Show(rpt, this, "Line Services Invoice " + myOv.InvoiceNumber);
 		}

@@ -2503,6 +2503,7 @@ CREATE TABLE Fuel_Invoice (
     prepaid_amount float NOT NULL DEFAULT 0,
     nnumber varchar(50) NULL,
     terms varchar(50) NULL,
+    currency_override varchar(50) NULL,
     notes text NULL,
     discount_use bit NOT NULL DEFAULT 0,
     discount_type int NOT NULL DEFAULT 0,

@@ -29,6 +29,8 @@ namespace EBisLib.Records.Fuel.Invoice
 	{
 		public bool Fuel_Retail_IsPreTax { get { return Bool_Read("fuel_retail_ispretax"); } set { Bool_Write("fuel_retail_ispretax", value); } }
 		public string Accounting_Invoice_Number { get { return String_Read("accounting_invoice_number"); } set { String_Write("accounting_invoice_number", value); } }
+		/// <summary>The currency the invoice prints in ("" for the default): the customer's Currency Override when it was started.</summary>
+		public string CurrencyOverride { get { return String_Read("currency_override"); } set { String_Write("currency_override", value); } }
 		public bool Taxable { get { return Bool_Read("taxable"); } set { Bool_Write("taxable", value); } }
 		public double Tax_Rate { get { return Double_Read("tax_rate"); } set { Double_Write("tax_rate", value); } }
 		public string Tax_Method { get { return String_Read("tax_method"); } set { String_Write("tax_method", value); } }
@@ -61,7 +63,7 @@ namespace EBisLib.Records.Fuel.Invoice
 
 		/// <summary>
 		/// Starts an open invoice at the location for the aircraft (its registration number and fuel discount, the aircraft's
-		/// discount types turned into the invoice's) and customer; its id.
+		/// discount types turned into the invoice's) and customer (its currency override); its id.
 		/// </summary>
 		public static long CreateInvoice(string dbString, string LocationID, string CompanyName, long ID_RegNum, long ID_Customer)
 		{
@@ -71,10 +73,10 @@ namespace EBisLib.Records.Fuel.Invoice
 			cmd.Parameters.AddWithValue("@ac", ID_RegNum);
 			cmd.Parameters.AddWithValue("@cust", ID_Customer);
 			cmd.Parameters.AddWithValue("@date", DateTime.Now);
-			return AccessSP.Manual_Query_Int64(dbString, "INSERT INTO Fuel_Invoice (num, fid_customer, loc_id, company_name, status, date_created, nnumber, discount_use, discount_type, discount_number) "
+			return AccessSP.Manual_Query_Int64(dbString, "INSERT INTO Fuel_Invoice (num, fid_customer, loc_id, company_name, status, date_created, nnumber, discount_use, discount_type, discount_number, currency_override) "
 				+ "SELECT isnull((SELECT MAX(num) FROM Fuel_Invoice),0) + 1, @cust, @loc, @company, 'Open', @date, isnull((SELECT nnumber FROM Aircraft WHERE id = @ac),''), "
 				+ "isnull((SELECT fuel_discount_use FROM Aircraft WHERE id = @ac),0), isnull((SELECT CASE fuel_discount_type WHEN 1 THEN 2 WHEN 2 THEN 1 ELSE fuel_discount_type END FROM Aircraft WHERE id = @ac),0), "
-				+ "isnull((SELECT fuel_discount FROM Aircraft WHERE id = @ac),0); SELECT SCOPE_IDENTITY()", cmd);
+				+ "isnull((SELECT fuel_discount FROM Aircraft WHERE id = @ac),0), (SELECT curr FROM Customers WHERE id = @cust); SELECT SCOPE_IDENTITY()", cmd);
 		}
 
 		/// <summary>Closes the invoice: processed today.</summary>
