@@ -232,6 +232,8 @@ namespace RensaTra.WO.Creating
         f.Text = CustomerName + " Notes";
         f.Notes_Info = notes;
         f.LockInfo(true);
+        System.Drawing.Rectangle area = System.Windows.Forms.Screen.PrimaryScreen.WorkingArea;
+        f.SetWindowSettings(area.Left + (area.Width - f.Width) / 2, area.Top + (area.Height - f.Height) / 2);
         f.ShowDialog();
       }
     }
