@@ -1334,7 +1334,7 @@ namespace RendaFen.Customers
             this.txtLimitTime.Style = "font-size: 8.25pt; font-weight: normal; text-align: right";
             this.txtLimitTime.Text = "time_limit";
             this.txtLimitTime.Top = 0.06283338F;
-            this.txtLimitTime.Width = 0.5833334F;
+            this.txtLimitTime.Width = 0.5208334F;
             // 
             // TextBox4
             // 

@@ -52,6 +52,7 @@ namespace RensaTra.WO.TechLogs
 		public override void LoadList()
 		{
 			ShowTable(EBisLib.Records.WO.Lists.ListTechLogs(mySettings.dbString, cmbTech.Text, dtFrom.Value, dtTo.Value));
+			c1List.Cols["total_hours"].Format = "n";
 		}
 
 		protected override void OpenRow(long WO_Estimate_ID)
