@@ -4,6 +4,8 @@
  * parts, kits, kit parts). Items billed 'No Charge', items the owner has not authorized ('Yes') except on an
  * estimate, and on a customer's invoice the items a warranty vendor pays for, stay on the invoice at no charge.
  * A 'Flat Rate' item bills its flat rate for labor; a labor kit's set labor or parts price replaces its labor or parts.
+ * On the customer's invoice the order's W/O Options price it: its labor and parts discounts, dealer prices, special rate,
+ * billing at cost (internal) and no shipping charged. An estimate prices a part's quantity needed while none is used.
  * Tables: Horiz_IndivItems (the parts lines), Horiz_Items (the items with their amounts), Vert_Totals
  * (one row of totals) and, with AlsoBreakDownByDepartment, Depart_Totals (the amounts per department).
  */
@@ -21,6 +23,8 @@ namespace EBisLib.Records.WO.Reports
 		private int inv_LocType;
 		/// <summary>The invoice is worked out for an estimate, which prices every item whatever its owner authorization.</summary>
 		private bool inv_IsEstimate = false;
+		/// <summary>The order's pricing options (W/O Options) of the invoice being worked out; none on a warranty vendor's invoice.</summary>
+		private DataRow inv_Opt = null;
 
 		/// <summary>Adds a table of the amounts per department (WO_Estimate.depart).</summary>
 		public bool AlsoBreakDownByDepartment = false;
@@ -63,6 +67,11 @@ namespace EBisLib.Records.WO.Reports
 			cmdOv.Parameters.AddWithValue("@id", WO_ID);
 			DataTable ov = AccessSP.Manual_Query_DataSet(inv_dbString, "SELECT work_order, primary_customer, is_ro, loc_id, company_name FROM WO_Overview WHERE id = @id", cmdOv).Tables[0];
 			string primary = ov.Rows.Count > 0 ? ov.Rows[0]["primary_customer"].ToString() : "";
+			DataTable opt = WOData.Table(inv_dbString, "SELECT * FROM WO_Overview WHERE id = @id", "@id", WO_ID);
+			inv_Opt = (Warranty ?? "") == "" && opt.Rows.Count > 0 ? opt.Rows[0] : null;
+			// the flat discounts come off the order's labor and parts, item by item, until used up
+			double laborFlatLeft = Integ_OptNum("dis_labor_flat"), partsFlatLeft = Integ_OptNum("dis_parts_flat");
+			bool internalCost = Integ_Opt("is_internal");
 
 			DataSet ds = new DataSet("Invoice");
 			DataTable lines = ds.Tables.Add("Horiz_IndivItems");
@@ -92,8 +101,8 @@ namespace EBisLib.Records.WO.Reports
 				{
 					double price = Integ_Price(p);
 					Integ_AddLine(lines, it, p, primary, price, false);
-					partsAmt += Integ_Num(p["qty_used"]) * price;
-					if (Integ_Flag(p["taxable"])) partsTaxable += Integ_Num(p["qty_used"]) * price;
+					partsAmt += Integ_Qty(p) * price;
+					if (Integ_Flag(p["taxable"])) partsTaxable += Integ_Qty(p) * price;
 					shipIn += Integ_Num(p["ship_in"]); shipOut += Integ_Num(p["ship_out"]);
 				}
 				foreach (DataRow k in kits.Select("fid = " + estID))
@@ -104,29 +113,35 @@ namespace EBisLib.Records.WO.Reports
 					{
 						price = 0;
 						foreach (DataRow kp in kitParts.Select("kit_part_ov_id = " + Convert.ToInt64(k["id"])))
-							price += Integ_Num(kp["qty_used"]) * Integ_Price(kp);
-						price = Integ_Num(k["qty_used"]) == 0 ? 0 : price / Integ_Num(k["qty_used"]);
+							price += Integ_Qty(kp) * Integ_Price(kp);
+						price = Integ_Qty(k) == 0 ? 0 : price / Integ_Qty(k);
 					}
 					Integ_AddLine(lines, it, k, primary, price, true);
-					partsAmt += Integ_Num(k["qty_used"]) * price;
-					if (Integ_Flag(k["taxable"])) partsTaxable += Integ_Num(k["qty_used"]) * price;
+					partsAmt += Integ_Qty(k) * price;
+					if (Integ_Flag(k["taxable"])) partsTaxable += Integ_Qty(k) * price;
 					shipIn += Integ_Num(k["ship_in"]); shipOut += Integ_Num(k["ship_out"]);
 				}
 				foreach (DataRow l in labor.Select("wo_estimate_id = " + estID))
-					laborAmt += (Integ_Num(l["time_hours"]) + Integ_Num(l["time_hours_override"])) * Integ_Num(l["rate"]);
+					laborAmt += (Integ_Num(l["time_hours"]) + Integ_Num(l["time_hours_override"])) * Integ_Rate(l);
 				foreach (DataRow o in osrs.Select("wo_estimate_id = " + estID))
 				{
-					osrAmt += Integ_Num(o["labor_charge"]) + Integ_Num(o["parts_charge"]);
+					osrAmt += internalCost ? Integ_Num(o["labor_cost"]) + Integ_Num(o["parts_cost"]) : Integ_Num(o["labor_charge"]) + Integ_Num(o["parts_charge"]);
 					shipIn += Integ_Num(o["ship_in"]); shipOut += Integ_Num(o["ship_out"]);
 				}
-				// a flat rate item bills its flat rate for labor; a labor kit's set labor and parts prices stand for the whole kit
-				if (it["billing_method"].ToString() == "Flat Rate") laborAmt = Integ_Num(it["flat_rate"]);
-				if (Integ_Flag(it["lkit_labor_price_use"])) laborAmt = Integ_Num(it["lkit_labor_price"]);
-				if (Integ_Flag(it["lkit_parts_price_use"])) partsAmt = partsTaxable = Integ_Num(it["lkit_parts_price"]);
+				// a flat rate item bills its flat rate for labor; a labor kit's set labor and parts prices stand for the whole kit (not at cost)
+				if (it["billing_method"].ToString() == "Flat Rate" && !internalCost) laborAmt = Integ_Num(it["flat_rate"]);
+				if (Integ_Flag(it["lkit_labor_price_use"]) && !internalCost) laborAmt = Integ_Num(it["lkit_labor_price"]);
+				if (Integ_Flag(it["lkit_parts_price_use"]) && !internalCost) partsAmt = partsTaxable = Integ_Num(it["lkit_parts_price"]);
+				// the order's labor discount (a fraction) applies to all service items
+				if (Integ_Opt("dis_labor_use") && !internalCost) laborAmt *= 1 - Integ_OptNum("dis_labor");
 				if (!charged)
 				{
 					partsAmt = laborAmt = osrAmt = shipIn = shipOut = partsTaxable = 0;
 				}
+				if (Integ_Opt("ship_nocharge")) shipIn = shipOut = 0;
+				double laborOff = internalCost ? 0 : Math.Min(laborAmt, laborFlatLeft), partsOff = internalCost ? 0 : Math.Min(partsAmt, partsFlatLeft);
+				laborAmt -= laborOff; laborFlatLeft -= laborOff;
+				if (partsOff > 0) { partsTaxable *= (partsAmt - partsOff) / partsAmt; partsAmt -= partsOff; partsFlatLeft -= partsOff; }
 				it["wo_estimate_id"] = estID;
 				it["primary_customer"] = primary;
 				it["parts"] = partsAmt; it["labor"] = laborAmt; it["osr"] = osrAmt; it["parts_taxable"] = partsTaxable;
@@ -168,10 +183,11 @@ namespace EBisLib.Records.WO.Reports
 					r["total"] = Integ_Num(r["total"]) + Integ_Num(it["item_subtotal"]);
 				}
 			}
+			inv_Opt = null;
 			return ds;
 		}
 
-		private static void Integ_AddLine(DataTable lines, DataRow item, DataRow p, string primary, double price, bool isKit)
+		private void Integ_AddLine(DataTable lines, DataRow item, DataRow p, string primary, double price, bool isKit)
 		{
 			DataRow r = lines.NewRow();
 			r["wo_estimate_id"] = Convert.ToInt64(item["id"]);
@@ -183,20 +199,75 @@ namespace EBisLib.Records.WO.Reports
 			r["condition"] = p["condition"].ToString();
 			r["owner_auth"] = item["owner_auth"].ToString();
 			r["primary_customer"] = primary;
-			r["qty"] = Integ_Num(p["qty_used"]);
+			r["qty"] = Integ_Qty(p);
 			r["price_each"] = price;
-			r["extended"] = Integ_Num(p["qty_used"]) * price;
+			r["extended"] = Integ_Qty(p) * price;
 			r["cost"] = Integ_Num(p["cost"]);
 			r["part_is_kit"] = isKit;
 			r["taxable"] = Integ_Flag(p["taxable"]);
 			lines.Rows.Add(r);
 		}
 
-		/// <summary>The part's retail price, less its discount (a fraction) when one is set.</summary>
-		private static double Integ_Price(DataRow p)
+		/// <summary>
+		/// The part's price: its cost on an internal order; else its retail price (with Use Dealer Prices the master part's
+		/// dealer price, when it has a dealer percent) less its own discount (a fraction), or with the order's parts discount
+		/// less that discount whatever its own, or that percent over its cost.
+		/// </summary>
+		private double Integ_Price(DataRow p)
 		{
+			if (Integ_Opt("is_internal")) return Integ_Num(p["cost"]);
 			double price = Integ_Num(p["retail_price"]);
-			return Integ_Flag(p["discount_use"]) ? price * (1 - Integ_Num(p["discount"])) : price;
+			bool own = Integ_Flag(p["discount_use"]);
+			if (Integ_Opt("use_dealer"))
+			{
+				EBisLib.Records.MasterParts.General mp = new EBisLib.Records.MasterParts.General(inv_dbString, inv_UserName, inv_Opt["loc_id"].ToString());
+				mp.Load(p["part_number"].ToString());
+				if (mp.DealerPercent != 0) { price = mp.DealerPrice; own = false; }
+			}
+			if (Integ_Opt("dis_parts_use"))
+				return Integ_Opt("dis_parts_cost") ? CalvaTia.Math.PricingCalcs.GetDealerPrice(Integ_Opt("no_markup"), true, Integ_Num(p["cost"]), price, Integ_OptNum("dis_parts"))
+					: price * (1 - Integ_OptNum("dis_parts"));
+			return own ? price * (1 - Integ_Num(p["discount"])) : price;
+		}
+
+		/// <summary>The labor line's rate an hour: the technician's cost an hour (Users.cost) on an internal order, else the order's special rate when it bills one.</summary>
+		private double Integ_Rate(DataRow l)
+		{
+			if (Integ_Opt("is_internal")) return WOData.Dbl(inv_dbString, "SELECT isnull(max(cost),0) FROM Users WHERE username = @u", "@u", l["tech"].ToString());
+			return Integ_Opt("special_rate_use") ? Integ_OptNum("special_rate") : Integ_Num(l["rate"]);
+		}
+
+		/// <summary>The quantity billed: the quantity used, or on an estimate the quantity needed while none is used.</summary>
+		private double Integ_Qty(DataRow p)
+		{
+			double used = Integ_Num(p["qty_used"]);
+			return inv_IsEstimate && used == 0 ? Integ_Num(p["qty_needed"]) : used;
+		}
+
+		private bool Integ_Opt(string Column)
+		{
+			return inv_Opt != null && Integ_Flag(inv_Opt[Column]);
+		}
+
+		private double Integ_OptNum(string Column)
+		{
+			return inv_Opt == null ? 0 : Integ_Num(inv_Opt[Column]);
+		}
+
+		/// <summary>The invoice's discount line: what the order's pricing options gave, in the counter sale invoice's words.</summary>
+		private static string Integ_DiscountText(DataRow o)
+		{
+			if (Integ_Flag(o["is_internal"])) return "These prices are billed at cost";
+			string s = "";
+			if (Integ_Flag(o["use_dealer"])) s = CalvaTia.Formatting.Formatting.AddLineToString(s, "These parts prices reflect your dealer discount");
+			if (Integ_Flag(o["dis_parts_use"]))
+				s = CalvaTia.Formatting.Formatting.AddLineToString(s, Integ_Flag(o["dis_parts_cost"]) ? "These parts prices reflect your " + Integ_Num(o["dis_parts"]).ToString("p2") + " over cost discount"
+					: "These parts prices reflect a discount of " + Integ_Num(o["dis_parts"]).ToString("p2"));
+			if (Integ_Num(o["dis_parts_flat"]) > 0) s = CalvaTia.Formatting.Formatting.AddLineToString(s, "A parts discount of " + Integ_Num(o["dis_parts_flat"]).ToString("n2") + " is taken off");
+			if (Integ_Flag(o["dis_labor_use"])) s = CalvaTia.Formatting.Formatting.AddLineToString(s, "These labor prices reflect a discount of " + Integ_Num(o["dis_labor"]).ToString("p2"));
+			if (Integ_Num(o["dis_labor_flat"]) > 0) s = CalvaTia.Formatting.Formatting.AddLineToString(s, "A labor discount of " + Integ_Num(o["dis_labor_flat"]).ToString("n2") + " is taken off");
+			if (Integ_Flag(o["ship_nocharge"])) s = CalvaTia.Formatting.Formatting.AddLineToString(s, "Shipping is not charged");
+			return s;
 		}
 
 		private static double Integ_Sum(DataTable t, string Column)

@@ -231,7 +231,7 @@ namespace EBisLib.Records.WO.Reports
 			t["reg_number"] = o["nnumber"].ToString();
 			t["ac_serial"] = WOData.Str(db, "SELECT TOP 1 serial FROM Aircraft WHERE nnumber = @n", "@n", o["nnumber"].ToString());
 			t["tax_wording"] = "Tax";
-			t["discount_text"] = "";
+			t["discount_text"] = isWarr ? "" : Integ_DiscountText(o);
 			t["tax_id"] = "";
 			t["disclaimer"] = LanraRel.Config.RO_Disclaimers.GetActualStatement(db, t["loc_id"].ToString(), o.Table.Columns.Contains("invoice_disclaimer") ? o["invoice_disclaimer"].ToString() : "");
 			t["hide_add_charges"] = !charges;
