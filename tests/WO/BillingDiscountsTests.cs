@@ -98,7 +98,7 @@ namespace WOTests
 			db.Exec("UPDATE Users SET cost = 0 WHERE username = 'admin'");
 			Assert.Contains("140.00", text);
 			Assert.DoesNotContain("12.00", text);
-			Assert.Contains("These prices are billed at cost", text);
+			Assert.Contains("These prices are billed at cost Shipping is not charged", text);
 		}
 
 		// 56.1: a quote's estimate prices the 2 parts needed while none is used: 100.00, with the labor 300.00.

@@ -257,7 +257,8 @@ namespace EBisLib.Records.WO.Reports
 		/// <summary>The invoice's discount line: what the order's pricing options gave, in the counter sale invoice's words.</summary>
 		private static string Integ_DiscountText(DataRow o)
 		{
-			if (Integ_Flag(o["is_internal"])) return "These prices are billed at cost";
+			string ship = Integ_Flag(o["ship_nocharge"]) ? "Shipping is not charged" : "";
+			if (Integ_Flag(o["is_internal"])) return CalvaTia.Formatting.Formatting.AddLineToString("These prices are billed at cost", ship);
 			string s = "";
 			if (Integ_Flag(o["use_dealer"])) s = CalvaTia.Formatting.Formatting.AddLineToString(s, "These parts prices reflect your dealer discount");
 			if (Integ_Flag(o["dis_parts_use"]))
@@ -266,8 +267,7 @@ namespace EBisLib.Records.WO.Reports
 			if (Integ_Num(o["dis_parts_flat"]) > 0) s = CalvaTia.Formatting.Formatting.AddLineToString(s, "A parts discount of " + Integ_Num(o["dis_parts_flat"]).ToString("n2") + " is taken off");
 			if (Integ_Flag(o["dis_labor_use"])) s = CalvaTia.Formatting.Formatting.AddLineToString(s, "These labor prices reflect a discount of " + Integ_Num(o["dis_labor"]).ToString("p2"));
 			if (Integ_Num(o["dis_labor_flat"]) > 0) s = CalvaTia.Formatting.Formatting.AddLineToString(s, "A labor discount of " + Integ_Num(o["dis_labor_flat"]).ToString("n2") + " is taken off");
-			if (Integ_Flag(o["ship_nocharge"])) s = CalvaTia.Formatting.Formatting.AddLineToString(s, "Shipping is not charged");
-			return s;
+			return CalvaTia.Formatting.Formatting.AddLineToString(s, ship);
 		}
 
 		private static double Integ_Sum(DataTable t, string Column)
