@@ -91,8 +91,11 @@ namespace WOTests
 						() => prefs.GetType().GetMethod("cmdUsers_Grouping_Click", ANY).Invoke(prefs, new object[] { null, null }),
 						f => { Ui.Get<TextBox>(f, "txtInfo").Text = u[1]; Ui.Get<Button>(f, "cmdAdd").PerformClick(); }));
 				}
+				// the technician's cost an hour (Time Report (Cost), an internal order's labor) is kept with the user's details
+				Ui.Get<C1.Win.C1Input.C1NumericEdit>(prefs, "c1Users_Cost").Value = 42.5;
 				prefs.Close();
 				Assert.Equal(1, db.Count("SELECT count(*) FROM Users WHERE username = 'kgav' AND grouping = 'Avionics'"));
+				Assert.Equal(1, db.Count("SELECT count(*) FROM Users WHERE username = 'kgair' AND cost = 42.5"));
 
 				main.mySettings.glb_LocNow = "K-TGRP";
 				main.mySettings.UsingCompany = "Prop Shop";

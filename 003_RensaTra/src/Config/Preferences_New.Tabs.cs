@@ -46,6 +46,7 @@ namespace RensaTra.Config
 		private CheckBox chkWOLogInTClock;
 		private C1.Win.C1Input.C1NumericEdit c1Users_TClockOffset;
 		private C1.Win.C1Input.C1TextBox c1Users_TClockStart;
+		private C1.Win.C1Input.C1NumericEdit c1Users_Cost;
 		private Button cmdUsers_AddTClockCode;
 		private Button cmdUsers_InspectCode;
 		private Button cmdUsers_Grouping;
@@ -186,6 +187,10 @@ namespace RensaTra.Config
 			this.c1Users_TClockStart = new C1.Win.C1Input.C1TextBox();
 			this.c1Users_TClockStart.Name = "c1Users_TClockStart";
 			AddRow(this.pnl_tbUsers_More, new Label(), "Start of 24 Hour Period", this.c1Users_TClockStart);
+			this.c1Users_Cost = new C1.Win.C1Input.C1NumericEdit();
+			this.c1Users_Cost.Name = "c1Users_Cost";
+			this.c1Users_Cost.FormatType = C1.Win.C1Input.FormatTypeEnum.Currency;
+			AddRow(this.pnl_tbUsers_More, new Label(), "Technician Cost / Hr.", this.c1Users_Cost);
 			this.cmdUsers_AddTClockCode = new Button();
 			this.cmdUsers_AddTClockCode.Name = "cmdUsers_AddTClockCode";
 			this.cmdUsers_AddTClockCode.Text = "Time Clock Code...";
@@ -470,6 +475,7 @@ namespace RensaTra.Config
 			this.chkWOLogInTClock.CheckedChanged += new EventHandler(this.chkWOLogInTClock_CheckedChanged);
 			this.c1Users_TClockOffset.ValueChanged += new EventHandler(this.c1Users_TClockOffset_ValueChanged);
 			this.c1Users_TClockStart.ValueChanged += new EventHandler(this.c1Users_TClockStart_ValueChanged);
+			this.c1Users_Cost.ValueChanged += delegate { if (mflgLoading != true) myUsers.Cost_PerHour = Convert.ToDouble(c1Users_Cost.Value); };
 			this.cmdUsers_AddTClockCode.Click += new EventHandler(this.cmdUsers_AddTClockCode_Click);
 			this.cmdUsers_InspectCode.Click += new EventHandler(this.cmdUsers_InspectCode_Click);
 			this.cmdUsers_Grouping.Click += new EventHandler(this.cmdUsers_Grouping_Click);
@@ -620,6 +626,7 @@ namespace RensaTra.Config
 			chkWOLogInTClock.Checked = myUsers.WO_AllowLogin_WhenNotInTimeClock;
 			c1Users_TClockOffset.Value = myUsers.TimeClock_HourOffset;
 			c1Users_TClockStart.Text = myUsers.TimeClock_StartOf24HourPeriod;
+			c1Users_Cost.Value = myUsers.Cost_PerHour;
 			txtSchedGroups.Text = myUsers.SchedulerGroups;
 			if (loaded)
 				CheckIfHasMedia();

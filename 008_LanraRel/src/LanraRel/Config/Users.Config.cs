@@ -125,6 +125,8 @@ namespace LanraRel.Config
 		/// <summary>The technician's grouping, which the W/O &amp; R/O totals' Technician Grouping printout adds hours by (Users.grouping).</summary>
 		public string Grouping { get { return U_String("grouping"); } set { U_Set("grouping", value); } }
 		public int TimeClock_HourOffset { get { return U_Int("timeclock_offset"); } set { U_Set("timeclock_offset", value); } }
+		/// <summary>The technician's cost an hour (Users.cost), which the W/O Time Report (Cost) and an internal order's labor take.</summary>
+		public double Cost_PerHour { get { string s = U_String("cost"); return s == "" ? 0 : Convert.ToDouble(s); } set { U_Set("cost", value); } }
 		public string TimeClock_StartOf24HourPeriod { get { return U_String("timeclock_start24"); } set { U_Set("timeclock_start24", value); } }
 		public string Name_First { get { return U_String("name_first"); } set { U_Set("name_first", value); } }
 		public string Name_Last { get { return U_String("name_last"); } set { U_Set("name_last", value); } }
