@@ -17,14 +17,14 @@ namespace EBisLib.Records.WO
 			rec_Table = "WO_Warranty_ForWO";
 		}
 
-		/// <summary>Loads the order's row for the warranty vendor, adding it (with the vendor's contact) when there is none.</summary>
+		/// <summary>Loads the order's row for the warranty vendor, adding it (with the vendor's contact; paying labor, parts and shipping) when there is none.</summary>
 		public void Load(long WO_ID, string WarrantyName)
 		{
 			SaveInfo();
 			string db = Get_ConnectionString;
 			long id = WOData.Long(db, "SELECT TOP 1 id FROM WO_Warranty_ForWO WHERE fid = @fid AND warranty = @w", "@fid", WO_ID, "@w", WarrantyName);
 			if (id == 0)
-				id = WOData.Insert(db, "INSERT INTO WO_Warranty_ForWO (fid, warranty, contact) VALUES (@fid, @w, (SELECT TOP 1 contact FROM WO_Warranty WHERE name = @w))",
+				id = WOData.Insert(db, "INSERT INTO WO_Warranty_ForWO (fid, warranty, contact, pay_labor, pay_parts, pay_shipping) VALUES (@fid, @w, (SELECT TOP 1 contact FROM WO_Warranty WHERE name = @w), 1, 1, 1)",
 					"@fid", WO_ID, "@w", WarrantyName);
 			LoadByID("WO_Warranty_ForWO", id);
 			if (Loaded_Record != null) Loaded_Record();
@@ -50,7 +50,7 @@ namespace EBisLib.Records.WO
 		public bool Taxable { get { return Bool_Read("taxable"); } set { Bool_Write("taxable", value); } }
 		/// <summary>The customer pays the tax of the warranty's charges.</summary>
 		public bool Customer_PaysTax { get { return Bool_Read("cust_pays_tax"); } set { Bool_Write("cust_pays_tax", value); } }
-		/// <summary>How the warranty's parts are priced: "Retail", "Cost" or "% Over Cost".</summary>
+		/// <summary>How the warranty's parts are priced: "Regular Part Pricing", "Part Cost", "Part % Over Cost" (Part_OverCost, a fraction) or "Parts Exchange".</summary>
 		public string Part_Pricing { get { return String_Read("part_pricing"); } set { String_Write("part_pricing", value, 50); } }
 		public double Part_OverCost { get { return Double_Read("part_over_cost"); } set { Double_Write("part_over_cost", value); } }
 		public bool Use_LaborRate { get { return Bool_Read("use_labor_rate"); } set { Bool_Write("use_labor_rate", value); } }

@@ -2,7 +2,8 @@
  * The invoice of a work or repair order for one bill-to customer or one warranty vendor, worked out
  * from the items that procedure WO_Invoice_SelectBasic selects for them (items, labor, outside repairs,
  * parts, kits, kit parts). Items billed 'No Charge', items the owner has not authorized ('Yes') except on an
- * estimate, and on a customer's invoice the items a warranty vendor pays for, stay on the invoice at no charge.
+ * estimate, stay on the invoice at no charge. A warranty item bills its warranty vendor what the order's Warranty Info tab
+ * says the vendor pays, at the vendor's prices, and the customer the rest (Integ_Warranty).
  * A 'Flat Rate' item bills its flat rate for labor; a labor kit's set labor or parts price replaces its labor or parts.
  * Tables: Horiz_IndivItems (the parts lines), Horiz_Items (the items with their amounts), Vert_Totals
  * (one row of totals) and, with AlsoBreakDownByDepartment, Depart_Totals (the amounts per department).
@@ -79,13 +80,13 @@ namespace EBisLib.Records.WO.Reports
 			horiz.Columns.Add("primary_customer", typeof(string));
 			foreach (string c in new string[] { "parts", "labor", "osr", "shipping_in", "shipping_out", "item_subtotal", "parts_taxable" })
 				horiz.Columns.Add(c, typeof(double));
+			horiz.Columns.Add("warranty_tax", typeof(double));
 			ds.Tables.Add(horiz);
 
 			foreach (DataRow it in horiz.Rows)
 			{
 				long estID = Convert.ToInt64(it["id"]);
-				bool charged = (it["owner_auth"].ToString() == "Yes" || inv_IsEstimate) && it["billing_method"].ToString() != "No Charge"
-					&& ((Warranty ?? "") != "" || !Integ_Flag(it["warranty_use"]));
+				bool charged = (it["owner_auth"].ToString() == "Yes" || inv_IsEstimate) && it["billing_method"].ToString() != "No Charge";
 				double partsAmt = 0, laborAmt = 0, osrAmt = 0, shipIn = 0, shipOut = 0, partsTaxable = 0;
 
 				foreach (DataRow p in parts.Select("fid = " + estID))
@@ -123,6 +124,9 @@ namespace EBisLib.Records.WO.Reports
 				if (it["billing_method"].ToString() == "Flat Rate") laborAmt = Integ_Num(it["flat_rate"]);
 				if (Integ_Flag(it["lkit_labor_price_use"])) laborAmt = Integ_Num(it["lkit_labor_price"]);
 				if (Integ_Flag(it["lkit_parts_price_use"])) partsAmt = partsTaxable = Integ_Num(it["lkit_parts_price"]);
+				// a warranty item bills its warranty company what the company pays and the customer the rest
+				it["warranty_tax"] = charged && Integ_Flag(it["warranty_use"]) && it["warranty"].ToString() != ""
+					? Integ_Warranty(WO_ID, it, lines, osrs, (Warranty ?? "") != "", ref partsAmt, ref laborAmt, ref osrAmt, ref shipIn, ref shipOut, ref partsTaxable) : 0;
 				if (!charged)
 				{
 					partsAmt = laborAmt = osrAmt = shipIn = shipOut = partsTaxable = 0;
@@ -190,6 +194,55 @@ namespace EBisLib.Records.WO.Reports
 			r["part_is_kit"] = isKit;
 			r["taxable"] = Integ_Flag(p["taxable"]);
 			lines.Rows.Add(r);
+		}
+
+		/// <summary>
+		/// A warranty item's amounts on the warranty company's invoice (ForWarranty) or on the customer's, as the order's
+		/// Warranty Info tab (WO_Warranty_ForWO) says: the company's invoice bills the labor, parts and shipping it pays, its
+		/// labor at its labor rate on the hours worked when one is used and its parts at cost or % over cost when so priced;
+		/// the customer's bills the rest at the regular prices. An outside repair's labor charge goes with the labor, its parts
+		/// charge with the parts. A company the tab has not shown yet pays everything. Returns the tax of what the company pays,
+		/// at its rate, when it is taxable, for the invoice that pays it (the customer's with Customer Pays Warranty Tax).
+		/// </summary>
+		private double Integ_Warranty(long WO_ID, DataRow item, DataTable lines, DataTable osrs, bool ForWarranty,
+			ref double parts, ref double labor, ref double osr, ref double shipIn, ref double shipOut, ref double partsTaxable)
+		{
+			DataTable t = WOData.Table(inv_dbString, "SELECT * FROM WO_Warranty_ForWO WHERE fid = @fid AND warranty = @w", "@fid", WO_ID, "@w", item["warranty"].ToString());
+			DataRow w = t.Rows.Count > 0 ? t.Rows[0] : null;
+			bool payLabor = w == null || Integ_Flag(w["pay_labor"]), payParts = w == null || Integ_Flag(w["pay_parts"]), payShip = w == null || Integ_Flag(w["pay_shipping"]);
+			string pricing = w == null ? "" : w["part_pricing"].ToString();
+			DataRow[] itemLines = lines.Select("wo_estimate_id = " + Convert.ToInt64(item["id"]));
+			double osrLabor = 0, osrParts = 0;
+			foreach (DataRow o in osrs.Select("wo_estimate_id = " + Convert.ToInt64(item["id"])))
+			{
+				osrLabor += Integ_Num(o["labor_charge"]); osrParts += Integ_Num(o["parts_charge"]);
+			}
+			double wLabor = w != null && Integ_Flag(w["use_labor_rate"]) ? Integ_Num(item["hours_worked"]) * Integ_Num(w["labor_rate"]) : labor;
+			double wParts = parts, wTaxable = partsTaxable;
+			if (pricing == "Part Cost" || pricing == "Part % Over Cost")
+			{
+				wParts = wTaxable = 0;
+				foreach (DataRow l in itemLines)
+				{
+					// % over cost is a fraction (20% = 0.2)
+					double price = Integ_Num(l["cost"]) * (pricing == "Part Cost" ? 1 : 1 + Integ_Num(w["part_over_cost"]));
+					if (ForWarranty) { l["price_each"] = price; l["extended"] = Integ_Num(l["qty"]) * price; }
+					wParts += Integ_Num(l["qty"]) * price;
+					if (Integ_Flag(l["taxable"])) wTaxable += Integ_Num(l["qty"]) * price;
+				}
+			}
+			double tax = w == null || !Integ_Flag(w["taxable"]) || Integ_Flag(w["cust_pays_tax"]) == ForWarranty ? 0
+				: ((payLabor ? wLabor + osrLabor : 0) + (payParts ? wTaxable + osrParts : 0) + (payShip ? shipIn + shipOut : 0)) * Integ_Num(w["tax_rate"]);
+			if (ForWarranty) { labor = wLabor; parts = wParts; partsTaxable = wTaxable; }
+			if (payLabor != ForWarranty) labor = osrLabor = 0;
+			if (payParts != ForWarranty)
+			{
+				parts = partsTaxable = osrParts = 0;
+				foreach (DataRow l in itemLines) { l["price_each"] = 0; l["extended"] = 0; }
+			}
+			if (payShip != ForWarranty) shipIn = shipOut = 0;
+			osr = osrLabor + osrParts;
+			return tax;
 		}
 
 		/// <summary>The part's retail price, less its discount (a fraction) when one is set.</summary>

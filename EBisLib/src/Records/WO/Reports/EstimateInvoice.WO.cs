@@ -4,6 +4,7 @@
  * every item (its part lines, or one line when it has none) and the order's totals: the charges of
  * the options screen (pilot services, tire disposal, EPA, oil analysis, shop supplies, fuel, misc.),
  * the tax at the order's rate on what it taxes with the order's extra taxes (WO_ExtraTaxes), the deposit and the balance.
+ * A warranty vendor's invoice is taxed at the vendor's own rate when it is taxable, which its customer's takes when the customer pays it.
  */
 using System;
 using System.Data;
@@ -198,6 +199,10 @@ namespace EBisLib.Records.WO.Reports
 				double extra = Math.Max(Math.Round(Taxable(x, amounts) * N(x["percentage"]), 2), N(x["min_amount"]));
 				tax += N(x["max_amount"]) > 0 ? Math.Min(extra, N(x["max_amount"])) : extra;
 			}
+			// a warranty company's invoice takes its own tax (Warranty Info tab), which the customer's takes when the customer pays it
+			double warrantyTax = 0;
+			foreach (DataRow it in items.Rows) warrantyTax += N(it["warranty_tax"]);
+			tax = (isWarr ? 0 : tax) + Math.Round(warrantyTax, 2);
 			double deposit = charges ? WOData.Dbl(db, "SELECT isnull(sum(amount),0) FROM Deposits WHERE fid = @id AND type IN (1, 3)", "@id", WO_ID) : 0;
 			double due = labor + parts + osr + ship + add + tax;
 

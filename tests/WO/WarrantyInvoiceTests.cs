@@ -1,0 +1,83 @@
+// Issue 54.8: the W/O Options' Warranty Info tab (WO_Warranty_ForWO) prices a warranty item on the warranty company's
+// invoice (the one the accounting export reads) and on the customer's (the W/O screen's Invoice).
+using System;
+using System.Data;
+using System.Windows.Forms;
+using EBisLib.Records.WO;
+using ReportsTests;
+using Xunit;
+
+namespace WOTests
+{
+	[Collection("Reports")]
+	public class WarrantyInvoiceTests
+	{
+		private readonly ReportsDb db;
+
+		public WarrantyInvoiceTests(ReportsDb db) { this.db = db; }
+
+		RensaTra.Settings Settings(string Loc)
+		{
+			RensaTra.Settings s = new RensaTra.Settings();
+			s.dbString = db.dbString;
+			s.strUserName = "admin";
+			s.glb_LocNow = Loc;
+			return s;
+		}
+
+		// The warranty pays labor at its rate 80 (2 h) and parts 20% over cost (2 x 40), taxable at 5% which the customer
+		// pays; the customer pays the shipping 10 and that tax.
+		[Fact]
+		public void WarrantyInfoTab_WarrantyBillsWhatItPaysAtItsPrices_CustomerTheRestAndTheWarrantyTax()
+		{
+			Overview ov = new Overview(db.dbString, "admin");
+			ov.AddNew("K54-WAR", "Prop Shop", false, false, "N54WA", "Blue Sky Air", "", "");
+			Estimate e = new Estimate(db.dbString, "admin");
+			e.AddNewItem(ov.PrimaryKey);
+			e.Discrepancy = "Starter failed"; e.OwnerAuthorization = "Yes"; e.Billing_Method = "Hourly";
+			e.Warranty_Use = true; e.Warranty = "Prop Works";
+			e.SaveInfo();
+			Service.AddLabor(db.dbString, "admin", e.PrimaryKey, "admin", 2, 100);
+			Parts p = new Parts(db.dbString, "admin");
+			p.AddNew(e.PrimaryKey, "K54-STR", "Starter", 2);
+			p.QtyUsed = 2; p.Cost = 40; p.RetailPrice = 50; p.ShipIn = 10; p.SaveInfo();
+
+			RensaTra.WO.Options options = new RensaTra.WO.Options(Settings("K54-WAR"), ov, false);
+			options.Show();
+			WOScreenFormsTests.Get<CheckBox>(options, "chkWarr_PayShipping").Checked = false;
+			WOScreenFormsTests.Get<ComboBox>(options, "cmbWarr_PartPricing").Text = "Part % Over Cost";
+			WOScreenFormsTests.Get<C1.Win.C1Input.C1NumericEdit>(options, "c1Warr_PartOverCost").Text = "20";
+			WOScreenFormsTests.Get<CheckBox>(options, "chkWarr_UseLaborRate").Checked = true;
+			WOScreenFormsTests.Get<C1.Win.C1Input.C1NumericEdit>(options, "c1Warr_LaborRate").Value = 80.0;
+			WOScreenFormsTests.Get<CheckBox>(options, "chkWarr_Taxable").Checked = true;
+			WOScreenFormsTests.Get<CheckBox>(options, "chkTax_Cust").Checked = true;
+			WOScreenFormsTests.Get<C1.Win.C1Input.C1NumericEdit>(WOScreenFormsTests.Get<BriroVia.MultiUse.Tax>(options, "taxWarr"), "c1Num1").Text = "5";
+			options.Close(); options.Dispose();
+
+			RensaTra.WO.MainWO wo = new RensaTra.WO.MainWO(Settings("K54-WAR"), ov.PrimaryKey, 0);
+			wo.Show();
+			string text;
+			try
+			{
+				WOScreenFormsTests.Call(wo, "PrintInvoice", false);
+				text = WOScreenFormsTests.PreviewText(WOScreenFormsTests.LastPreview());
+			}
+			finally { WOScreenFormsTests.ClosePreviews(); wo.Close(); wo.Dispose(); }
+			// the customer: shipping 10 and 5% of the warranty's 160 + 96
+			Assert.Contains("12.80", text);
+			Assert.Contains("22.80", text);
+			Assert.DoesNotContain("200.00", text);
+
+			ov.Status = "Completed"; ov.SaveInfo();
+			RensaTra.Integ.WorkOrders.WorkOrders g = new RensaTra.Integ.WorkOrders.WorkOrders(db.dbString, default(EBisLib.Records.WO.Reports.VersionType), "");
+			g.LoadChanges("K54-WAR", "Prop Shop");
+			RensaTra.Integ.WorkOrders.WorkOrder r = g.GetRecord();
+			DataRow warranty = r.dsWO[1].Tables["Vert_Totals"].Rows[0];
+			Assert.Equal("Prop Works", warranty["bill_to"]);
+			Assert.Equal(160.0, Convert.ToDouble(warranty["total_labor"]), 6);
+			Assert.Equal(96.0, Convert.ToDouble(warranty["total_parts"]), 6);
+			Assert.Equal(256.0, Convert.ToDouble(warranty["total_amount"]), 6);
+			Assert.Equal(10.0, Convert.ToDouble(r.dsWO[0].Tables["Vert_Totals"].Rows[0]["total_amount"]), 6);
+		}
+	}
+}
