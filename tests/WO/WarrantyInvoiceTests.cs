@@ -25,7 +25,7 @@ namespace WOTests
 			return s;
 		}
 
-		// The warranty pays labor at its rate 80 (2 h) and parts 20% over cost (2 x 40), taxable at 5% which the customer
+		// The warranty pays labor at its rate 80 (2 h, the technician's rate 100) and parts 20% over cost (2 x 40), taxable at 5% which the customer
 		// pays; the customer pays the shipping 10 and that tax.
 		[Fact]
 		public void WarrantyInfoTab_WarrantyBillsWhatItPaysAtItsPrices_CustomerTheRestAndTheWarrantyTax()
@@ -40,26 +40,29 @@ namespace WOTests
 			Service.AddLabor(db.dbString, "admin", e.PrimaryKey, "admin", 2, 100);
 			Parts p = new Parts(db.dbString, "admin");
 			p.AddNew(e.PrimaryKey, "K54-STR", "Starter", 2);
-			p.QtyUsed = 2; p.Cost = 40; p.RetailPrice = 50; p.ShipIn = 10; p.SaveInfo();
+			p.QtyUsed = 2; p.Cost = 40; p.RetailPrice = 50; p.ShipIn = 10; p.Taxable = true; p.SaveInfo();
 
 			RensaTra.WO.Options options = new RensaTra.WO.Options(Settings("K54-WAR"), ov, false);
+			// an error the screen shows is answered (and fails the test by its amounts)
+			WOScreenFormsTests.RunAnswering(() => {
 			options.Show();
 			WOScreenFormsTests.Get<CheckBox>(options, "chkWarr_PayShipping").Checked = false;
 			WOScreenFormsTests.Get<ComboBox>(options, "cmbWarr_PartPricing").Text = "Part % Over Cost";
 			WOScreenFormsTests.Get<C1.Win.C1Input.C1NumericEdit>(options, "c1Warr_PartOverCost").Text = "20";
 			WOScreenFormsTests.Get<CheckBox>(options, "chkWarr_UseLaborRate").Checked = true;
-			WOScreenFormsTests.Get<C1.Win.C1Input.C1NumericEdit>(options, "c1Warr_LaborRate").Value = 80.0;
+			WOScreenFormsTests.Get<C1.Win.C1Input.C1NumericEdit>(options, "c1Warr_LaborRate").Text = "80";
 			WOScreenFormsTests.Get<CheckBox>(options, "chkWarr_Taxable").Checked = true;
 			WOScreenFormsTests.Get<CheckBox>(options, "chkTax_Cust").Checked = true;
 			WOScreenFormsTests.Get<C1.Win.C1Input.C1NumericEdit>(WOScreenFormsTests.Get<BriroVia.MultiUse.Tax>(options, "taxWarr"), "c1Num1").Text = "5";
 			options.Close(); options.Dispose();
+			}, WOScreenFormsTests.Answer(DialogResult.OK), WOScreenFormsTests.Answer(DialogResult.OK), WOScreenFormsTests.Answer(DialogResult.OK));
 
 			RensaTra.WO.MainWO wo = new RensaTra.WO.MainWO(Settings("K54-WAR"), ov.PrimaryKey, 0);
 			wo.Show();
 			string text;
 			try
 			{
-				WOScreenFormsTests.Call(wo, "PrintInvoice", false);
+				Assert.Empty(WOScreenFormsTests.RunAnswering(() => WOScreenFormsTests.Call(wo, "PrintInvoice", false), WOScreenFormsTests.Answer(DialogResult.OK)));
 				text = WOScreenFormsTests.PreviewText(WOScreenFormsTests.LastPreview());
 			}
 			finally { WOScreenFormsTests.ClosePreviews(); wo.Close(); wo.Dispose(); }

@@ -157,16 +157,16 @@ namespace RensaTra.WO
 		{
 			this.c1WarrantyList.DataSource = EBisLib.Records.WO.Estimate.ListWarrantyNames(mySettings.dbString, myOv.PrimaryKey);
 			this.grpWarranty.Enabled = false;
-			if (this.c1WarrantyList.Rows.Count > 1)
+			if (this.c1WarrantyList.Rows.Count > 0)
 			{
-				this.c1WarrantyList.Row = 1;
+				this.c1WarrantyList.Row = 0;
 				this.LoadWarrantyFromList();
 			}
 		}
 
 		private void LoadWarrantyFromList()
 		{
-			if (this.c1WarrantyList.Row > 0)
+			if (this.c1WarrantyList.Row >= 0)
 				this.myWarr.Load(this.myOv.PrimaryKey, this.c1WarrantyList[this.c1WarrantyList.Row, 0].ToString());
 		}
 
