@@ -35,8 +35,17 @@ namespace WOTests
 			Estimate e = new Estimate(db.dbString, "admin");
 			e.AddNewItem(ov.PrimaryKey);
 			e.Discrepancy = "Starter failed"; e.OwnerAuthorization = "Yes"; e.Billing_Method = "Hourly";
-			e.Warranty_Use = true; e.Warranty = "Prop Works";
 			e.SaveInfo();
+			// the item is marked for the Warranty Database's company on the W/O screen's item tab
+			db.Exec("INSERT INTO WO_Warranty (name, contact) SELECT 'Prop Works', 'Ann' WHERE NOT EXISTS (SELECT id FROM WO_Warranty WHERE name = 'Prop Works')");
+			RensaTra.WO.MainWO mark = new RensaTra.WO.MainWO(Settings("K54-WAR"), ov.PrimaryKey, 0);
+			mark.Show();
+			WOScreenFormsTests.Get<CheckBox>(mark, "chkWarranty").Checked = true;
+			WOScreenFormsTests.Get<ComboBox>(mark, "cmbWarranty").Text = "Prop Works";
+			mark.Close(); mark.Dispose();
+			e.Load(e.PrimaryKey);
+			Assert.True(e.Warranty_Use);
+			Assert.Equal("Prop Works", e.Warranty);
 			Service.AddLabor(db.dbString, "admin", e.PrimaryKey, "admin", 2, 100);
 			Parts p = new Parts(db.dbString, "admin");
 			p.AddNew(e.PrimaryKey, "K54-STR", "Starter", 2);
@@ -46,6 +55,7 @@ namespace WOTests
 			// an error the screen shows is answered (and fails the test by its amounts)
 			WOScreenFormsTests.RunAnswering(() => {
 			options.Show();
+			Assert.Equal("Prop Works", WOScreenFormsTests.Get<C1.Win.C1FlexGrid.C1FlexGrid>(options, "c1WarrantyList")[0, 0]);
 			WOScreenFormsTests.Get<CheckBox>(options, "chkWarr_PayShipping").Checked = false;
 			WOScreenFormsTests.Get<ComboBox>(options, "cmbWarr_PartPricing").Text = "Part % Over Cost";
 			WOScreenFormsTests.Get<C1.Win.C1Input.C1NumericEdit>(options, "c1Warr_PartOverCost").Text = "20";

@@ -53,6 +53,8 @@ namespace RensaTra.WO
 		private ComboBox cmbOwnerAuth;
 		private Label label6;
 		private ComboBox cmbBillingMethod;
+		private CheckBox chkWarranty;
+		private ComboBox cmbWarranty;
 		private Label label7;
 		private C1.Win.C1Input.C1NumericEdit c1EstHours;
 		private Label label8;
@@ -235,6 +237,11 @@ namespace RensaTra.WO
 			this.label6 = NewLabel("Billing Method", 8, 272);
 			this.cmbBillingMethod = NewCombo(120, 268, 150, true);
 			this.cmbBillingMethod.Items.AddRange(new object[] { "Hourly", "Flat Rate", "No Charge" });
+			this.chkWarranty = new CheckBox();
+			this.chkWarranty.Text = "Warranty";
+			this.chkWarranty.Location = new Point(280, 270);
+			this.chkWarranty.AutoSize = true;
+			this.cmbWarranty = NewCombo(370, 268, 148, true);
 			this.label7 = NewLabel("Est. Hours", 8, 302);
 			this.c1EstHours = NewNumber(120, 298);
 			this.label8 = NewLabel("Flat Rate", 280, 302);
@@ -250,7 +257,7 @@ namespace RensaTra.WO
 			this.grpItemAdjust.Controls.AddRange(new Control[] { label9, c1AdjustHours, label10, cmbReason });
 			this.cmdAddLaborKit = NewButton("Add Labor Kit", 8, 400, 110);
 			this.tbSummary.Controls.AddRange(new Control[] { label2, txtDiscrep, label3, txtCAction, label4, cmbItemStatus, label5, cmbOwnerAuth,
-				label6, cmbBillingMethod, label7, c1EstHours, label8, c1FlatRate, grpItemAdjust, cmdAddLaborKit });
+				label6, cmbBillingMethod, chkWarranty, cmbWarranty, label7, c1EstHours, label8, c1FlatRate, grpItemAdjust, cmdAddLaborKit });
 
 			// labor page
 			this.c1Labor = NewGrid(8, 8, 510, 300);

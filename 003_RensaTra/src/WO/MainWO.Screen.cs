@@ -104,6 +104,8 @@ namespace RensaTra.WO
 			cmbItemStatus.SelectedIndexChanged += delegate { SetItem(delegate { myEst.Item_Status = cmbItemStatus.Text; }); };
 			cmbOwnerAuth.SelectedIndexChanged += delegate { SetItem(delegate { myEst.OwnerAuthorization = cmbOwnerAuth.Text; }); };
 			cmbBillingMethod.SelectedIndexChanged += delegate { SetItem(delegate { myEst.Billing_Method = cmbBillingMethod.Text; }); };
+			chkWarranty.CheckedChanged += delegate { SetItem(delegate { myEst.Warranty_Use = chkWarranty.Checked; }); };
+			cmbWarranty.SelectedIndexChanged += delegate { SetItem(delegate { myEst.Warranty = cmbWarranty.Text; }); };
 			c1EstHours.ValueChanged += delegate { SetItem(delegate { myEst.Est_Hours = Num(c1EstHours); }); };
 			c1FlatRate.ValueChanged += delegate { SetItem(delegate { myEst.Flat_Rate = Num(c1FlatRate); }); };
 			c1AdjustHours.ValueChanged += delegate { SetItem(delegate { myEst.Adjustment_Hours = Num(c1AdjustHours); }); };
@@ -237,6 +239,11 @@ namespace RensaTra.WO
 			cmbItemStatus.Text = myEst.Item_Status;
 			cmbOwnerAuth.Text = myEst.OwnerAuthorization;
 			cmbBillingMethod.Text = myEst.Billing_Method;
+			chkWarranty.Checked = myEst.Warranty_Use;
+			// the Warranty Database's companies, read each time an item is shown (companies added since the order opened are listed)
+			ObreRa.Controls.ComboBoxItems.FillCombo(cmbWarranty, EBisLib.Records.WO.Estimate.ListWarrantyCompanies(mySettings.dbString), 0);
+			if (myEst.Warranty != "")
+				ObreRa.Controls.ComboBoxItems.Set_MakeSureOnList(cmbWarranty, myEst.Warranty);
 			c1EstHours.Value = myEst.Est_Hours;
 			c1FlatRate.Value = myEst.Flat_Rate;
 			c1AdjustHours.Value = myEst.Adjustment_Hours;

@@ -27,5 +27,11 @@ namespace EBisLib.Records.WO
 			cmd.Dispose();
 			return dt;
 		}
+
+		/// <summary>The warranty companies of the Warranty Database (WO_Warranty; column 0, name), which an item's warranty names.</summary>
+		public static DataTable ListWarrantyCompanies(string dbString)
+		{
+			return AccessSP.Manual_Query_DataSet(dbString, "SELECT name FROM WO_Warranty ORDER BY name", new SqlCommand()).Tables[0];
+		}
 	}
 }
