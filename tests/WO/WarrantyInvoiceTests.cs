@@ -56,6 +56,7 @@ namespace WOTests
 			WOScreenFormsTests.RunAnswering(() => {
 			options.Show();
 			Assert.Equal("Prop Works", WOScreenFormsTests.Get<C1.Win.C1FlexGrid.C1FlexGrid>(options, "c1WarrantyList")[0, 0]);
+			Assert.Equal("Prop Works", WOScreenFormsTests.Get<TextBox>(options, "txtWarranty_CompName").Text);
 			WOScreenFormsTests.Get<CheckBox>(options, "chkWarr_PayShipping").Checked = false;
 			WOScreenFormsTests.Get<ComboBox>(options, "cmbWarr_PartPricing").Text = "Part % Over Cost";
 			WOScreenFormsTests.Get<C1.Win.C1Input.C1NumericEdit>(options, "c1Warr_PartOverCost").Text = "20";

@@ -128,6 +128,7 @@ namespace RensaTra.WO
 		{
 			bool wasLoading = this.mflgLoading;
 			this.mflgLoading = true;
+			this.txtWarranty_CompName.Text = this.myWarr.Warranty_Name;
 			this.txtWarrContact.Text = this.myWarr.Contact;
 			this.chkWarr_PayLabor.Checked = this.myWarr.Pay_Labor;
 			this.chkWarr_PayParts.Checked = this.myWarr.Pay_Parts;
