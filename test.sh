@@ -3,6 +3,8 @@
 # later the SQL Server stand-in), runs tests/bin/Debug/Tests.dll under Mono with xunit.runner.console,
 # one runner per folder of tests/ (a runner that aborts is run again once in a new one), sums their
 # results and prints, as its last line, "tests: N passed, N failed". Exits non-zero when anything fails.
+# The whole run, build included, is stopped after TEST_TIMEOUT seconds (4200 by default; .ci/run sets it
+# to what is left of CI's time).
 set -u
 cd "$(dirname "$0")"
 ROOT=$PWD
@@ -30,6 +32,7 @@ wait_port() {  # wait_port PORT NAME: up to 30 s for something to listen on 127.
 }
 
 finish() {  # finish PASSED FAILED
+    echo "the test run took $SECONDS s"
     echo "tests: $1 passed, $2 failed"
     [ "$2" -eq 0 ] && [ "$1" -gt 0 ]
     exit $?
@@ -86,7 +89,7 @@ export FTP_TEST_HOST=127.0.0.1 FTP_TEST_PORT=$FTP_PORT FTP_TEST_USER=anonymous F
 # The runner is copied beside Tests.dll and runs the tests in its own domain (-appdomains denied),
 # with Tests.dll's binding redirects as its config, so that the program folder the code reads its
 # files from is tests/bin/Debug. Screens under test may leave threads and forms behind; once the
-# results are written the run is stopped, and a run that hangs is stopped after TEST_TIMEOUT s.
+# results are written the run is stopped, and a run that hangs is stopped TEST_TIMEOUT s after the start.
 # The tests run in parts, one runner each: a part is a folder of tests/ and runs the namespaces its
 # files declare. A runner whose runtime aborts (a native crash, its text in the runner's output) or
 # that shows no progress for TEST_STALL s (600 by default) is stopped at once and its part is run
@@ -107,7 +110,7 @@ if [ -z "${DISPLAY:-}" ]; then
     [ -s "$RUN/display" ] || { echo "Xvfb did not start" >&2; cat "$RUN/xvfb.out" >&2; finish 0 1; }
     export DISPLAY=:$(head -1 "$RUN/display")
 fi
-LIMIT=$(( SECONDS + ${TEST_TIMEOUT:-2400} ))
+LIMIT=${TEST_TIMEOUT:-4200}
 CRASH='double free|free\(\): |malloc\(\): |corrupted size|Native Crash Reporting|Got a SIG(ABRT|SEGV|BUS|ILL|FPE)|[0-9]+ Aborted'
 
 run_part() {  # run_part PART NAMESPACE...: one runner for the namespaces; 0 when it wrote $RUN/PART.xml
@@ -148,7 +151,7 @@ for dir in tests/*/; do
         continue
     fi
     # no results: what its last runner finished and passed counts, its other tests fail
-    [ "$SECONDS" -ge "$LIMIT" ] && echo "the test run did not end within ${TEST_TIMEOUT:-2400} s ($part)" >&2
+    [ "$SECONDS" -ge "$LIMIT" ] && echo "the test run did not end within ${TEST_TIMEOUT:-4200} s ($part)" >&2
     OK=0
     [ -f "$RUN/$part.log" ] && OK=$(( $(grep -c '\[FINISHED\]' "$RUN/$part.log") - $(grep -cE '\[(FAIL|SKIP)\]' "$RUN/$part.log") ))
     PASSED=$(( PASSED + OK ))
