@@ -146,6 +146,11 @@ namespace ReportsTests
 			e.OwnerAuthorization = "Yes"; e.SaveInfo();
 			db.Exec("INSERT INTO WO_Parts (fid, part_number, descrip, qty_needed, qty_used, retail_price, retail_price_afterdiscount, cost) VALUES (@f, 'PP-A', 'Gasket', 2, 2, 15, 15, 10), (@f, 'PP-B', 'Hose', 4, 4, 20, 20, 15)",
 				"@f", e.PrimaryKey);
+			// issue 59.6: an item the owner did not authorize: its part is neither printed nor costed
+			Estimate no = new Estimate(db.dbString, "admin");
+			no.AddNewItem(ov.PrimaryKey);
+			no.OwnerAuthorization = "No"; no.SaveInfo();
+			db.Exec("INSERT INTO WO_Parts (fid, part_number, descrip, qty_needed, qty_used, retail_price, retail_price_afterdiscount, cost) VALUES (@f, 'PP-C', 'Valve', 1, 1, 40, 40, 30)", "@f", no.PrimaryKey);
 			RensaTra.WO.MainWO wo = new RensaTra.WO.MainWO(Settings("K56-PP"), ov.PrimaryKey, 0);
 			wo.Show();
 			WOScreenFormsTests.ClosePreviews();
@@ -156,6 +161,9 @@ namespace ReportsTests
 			// description, part number, item, qty, Total Cost (qty x unit cost), Total Retail
 			Assert.Contains("Gasket PP-A 1 2 20.00 30.00", text);
 			Assert.Contains("Hose PP-B 1 4 60.00 80.00", text);
+			// Total Cost 80.00 and Total Retail 110.00 of the billed parts, 1 - 80 / 110
+			Assert.DoesNotContain("PP-C", text);
+			Assert.Contains("Total Cost: 80.00 Total Retail: 110.00 Total Profit: 30.00 Total Margin: 27.27%", text);
 		}
 	}
 }

@@ -101,5 +101,31 @@ namespace WOTests
 			}
 			finally { wo.Close(); wo.Dispose(); }
 		}
+
+		// 59.3: a warranty item whose company pays its shipping: the customer's invoice neither bills nor taxes (Ship In (OSR)) its outside
+		// repair's ship in 50; 10% on the labor 200
+		[Fact]
+		public void Invoice_ShipInOSR_OfAWarrantyItemsPaidShipping_IsNotTaxed()
+		{
+			Estimate e;
+			RensaTra.WO.MainWO wo = OpenOrder("K59-OSW", "N593W", out e);
+			try
+			{
+				Estimate w = new Estimate(db.dbString, "admin");
+				w.AddNewItem(e.WO_ID);
+				w.OwnerAuthorization = "Yes"; w.Warranty_Use = true; w.Warranty = "Prop Works"; w.SaveInfo();
+				long osr = OutsideRepair.AddNew(db.dbString, "admin", w.PrimaryKey, "Prop Shop", "Overhaul governor", 150, 0, 100);
+				db.Exec("UPDATE WO_OutsideRepair SET ship_in = 50 WHERE id = @id", "@id", osr);
+				string inv = OptionsThenInvoice(wo, f =>
+				{
+					foreach (string c in new[] { "chkTaxable", "chkTax_Labor", "chkTax_ShipInOSR" })
+						Get<CheckBox>(f, c).Checked = true;
+					Get<C1NumericEdit>(Get<BriroVia.MultiUse.Tax>(f, "tax1"), "c1Num1").Text = "10";
+				});
+				Assert.Contains("$20.00", inv);
+				Assert.Contains("$220.00", inv);
+			}
+			finally { wo.Close(); wo.Dispose(); }
+		}
 	}
 }

@@ -93,5 +93,68 @@ namespace WOTests
 			Assert.Equal(256.0, Convert.ToDouble(warranty["total_amount"]), 6);
 			Assert.Equal(10.0, Convert.ToDouble(r.dsWO[0].Tables["Vert_Totals"].Rows[0]["total_amount"]), 6);
 		}
+
+		// Issue 59: an order of two items for Prop Works, 10 hours at 100 each, which its Warranty Info tab pays as Set answers it.
+		Overview TwoWarrantyItems(string Loc, Action<Form> Set)
+		{
+			Overview ov = new Overview(db.dbString, "admin");
+			ov.AddNew(Loc, "Prop Shop", false, false, "N59WA", "Blue Sky Air", "", "");
+			db.Exec("INSERT INTO WO_Warranty (name, contact) SELECT 'Prop Works', 'Ann' WHERE NOT EXISTS (SELECT id FROM WO_Warranty WHERE name = 'Prop Works')");
+			for (int i = 0; i < 2; i++)
+			{
+				Estimate e = new Estimate(db.dbString, "admin");
+				e.AddNewItem(ov.PrimaryKey);
+				e.OwnerAuthorization = "Yes"; e.Billing_Method = "Hourly"; e.Warranty_Use = true; e.Warranty = "Prop Works";
+				e.SaveInfo();
+				Service.AddLabor(db.dbString, "admin", e.PrimaryKey, "admin", 10, 100);
+			}
+			RensaTra.WO.Options options = new RensaTra.WO.Options(Settings(Loc), ov, false);
+			WOScreenFormsTests.RunAnswering(() => { options.Show(); Set(options); options.Close(); options.Dispose(); },
+				WOScreenFormsTests.Answer(DialogResult.OK), WOScreenFormsTests.Answer(DialogResult.OK), WOScreenFormsTests.Answer(DialogResult.OK));
+			return ov;
+		}
+
+		// 59.1: the tab's Dual Rate, 5% up to 1,000.00 and 8% over it, on the 2,000.00 of labor the warranty pays, the customer paying the tax:
+		// 50.00 + 80.00 on the customer's invoice
+		[Fact]
+		public void WarrantyInfoTab_TaxMethod_TaxesTheInvoiceAtItsBreakOffRates()
+		{
+			Overview ov = TwoWarrantyItems("K59-WTX", f =>
+			{
+				WOScreenFormsTests.Get<CheckBox>(f, "chkWarr_Taxable").Checked = true;
+				WOScreenFormsTests.Get<CheckBox>(f, "chkTax_Cust").Checked = true;
+				BriroVia.MultiUse.Tax tax = WOScreenFormsTests.Get<BriroVia.MultiUse.Tax>(f, "taxWarr");
+				WOScreenFormsTests.Get<ComboBox>(tax, "cmbTaxMethod").Text = "Dual Rate";
+				WOScreenFormsTests.Get<C1.Win.C1Input.C1NumericEdit>(tax, "c1Breakoff").Text = "1000";
+				WOScreenFormsTests.Get<C1.Win.C1Input.C1NumericEdit>(tax, "c1Num2").Text = "5";
+				WOScreenFormsTests.Get<C1.Win.C1Input.C1NumericEdit>(tax, "c1Num3").Text = "8";
+			});
+			RensaTra.WO.MainWO wo = new RensaTra.WO.MainWO(Settings("K59-WTX"), ov.PrimaryKey, 0);
+			wo.Show();
+			string text;
+			try
+			{
+				Assert.Empty(WOScreenFormsTests.RunAnswering(() => WOScreenFormsTests.Call(wo, "PrintInvoice", false), WOScreenFormsTests.Answer(DialogResult.OK)));
+				text = WOScreenFormsTests.PreviewText(WOScreenFormsTests.LastPreview());
+			}
+			finally { WOScreenFormsTests.ClosePreviews(); wo.Close(); wo.Dispose(); }
+			Assert.Contains("130.00", text);
+		}
+
+		// 59.2: the warranty company's invoice prints in the tab's Currency (Balance Due in it, amounts in its culture)
+		[Fact]
+		public void WarrantyInfoTab_Currency_IsTheWarrantyInvoicesCurrency()
+		{
+			db.Exec("INSERT INTO Currencies (name, lcid) VALUES ('K59 Euro', 1031)");
+			Overview ov = TwoWarrantyItems("K59-WCU", f => WOScreenFormsTests.Get<ComboBox>(f, "cmbCurrency").SelectedItem = "K59 Euro");
+			DataSet ds = new EBisLib.Records.WO.Reports.EstimateInvoice(db.dbString, "admin", 0).CalculateInvoice(ov.PrimaryKey, "", "Prop Works",
+				EBisLib.Records.WO.Reports.InvoiceStyle.Customer, false, false, true, true, false, false, false, false, false, true, false);
+			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			string text;
+			try { text = string.Join("\n", ReportsDb.Pages(new RendaFen.WO.Invoice(db.Info("Invoice"), ds, false, 1033, false, false, false, false, false, false, false))[0]); }
+			finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+			Assert.Contains("Balance Due (K59 Euro):", text);
+			Assert.Contains("2.000,00", text);
+		}
 	}
 }

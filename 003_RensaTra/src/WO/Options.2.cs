@@ -31,6 +31,7 @@ namespace RensaTra.WO
 			c1LeadTech.DataSource = LanraRel.Config.Users.ListAllUsers_DataTable(mySettings.dbString, "", true);
 			c1DepartMiscCharges.DataSource = LanraRel.Config.WO_Departments.ListDepartments(mySettings.dbString, myOv.LocationID);
 			c1CurrencyOverride.DataSource = LanraRel.Config.Currency.ListAllCurrencies(mySettings.dbString);
+			ObreRa.Controls.ComboBoxItems.FillCombo(cmbCurrency, LanraRel.Config.Currency.ListAllCurrencies(mySettings.dbString), 0);
 
 			// Starts as an empty table so that dt.Clear() below still has a table to clear when
 			// the customer query is skipped for repair orders.

@@ -60,8 +60,8 @@ namespace RendaFen.WO.Parts
 
 		private void Detail_Format(object sender, System.EventArgs eArgs)
 		{
-			//Hides the line when it has no part number
-			if(TextBox4.Text == "")
+			//Hides the line when it has no part number or the invoice does not bill it
+			if(TextBox4.Text == "" || !Convert.ToBoolean(dv[row]["billed"]))
 			{
 				this.Detail.Visible=false;
 			}

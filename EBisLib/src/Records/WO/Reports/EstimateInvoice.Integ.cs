@@ -82,6 +82,8 @@ namespace EBisLib.Records.WO.Reports
 				lines.Columns.Add(c, typeof(double));
 			lines.Columns.Add("part_is_kit", typeof(bool));
 			lines.Columns.Add("taxable", typeof(bool));
+			// the invoice bills the line's part (its item is billed, and on a warranty item its invoice bills the parts)
+			lines.Columns.Add("billed", typeof(bool)).DefaultValue = true;
 
 			DataTable horiz = items.Copy();
 			horiz.TableName = "Horiz_Items";
@@ -91,7 +93,7 @@ namespace EBisLib.Records.WO.Reports
 				horiz.Columns.Add(c, typeof(double));
 			foreach (string c in new string[] { "shipping_in_osr", "shipping_out_osr", "cores", "cores_credit" })
 				horiz.Columns.Add(c, typeof(double));
-			horiz.Columns.Add("warranty_tax", typeof(double));
+			horiz.Columns.Add("warranty_taxable", typeof(double));
 			ds.Tables.Add(horiz);
 
 			foreach (DataRow it in horiz.Rows)
@@ -138,11 +140,12 @@ namespace EBisLib.Records.WO.Reports
 				// the order's labor discount (a fraction) applies to all service items
 				if (Integ_Opt("dis_labor_use") && !internalCost) laborAmt *= 1 - Integ_OptNum("dis_labor");
 				// a warranty item bills its warranty company what the company pays and the customer the rest
-				it["warranty_tax"] = charged && Integ_Flag(it["warranty_use"]) && it["warranty"].ToString() != ""
+				it["warranty_taxable"] = charged && Integ_Flag(it["warranty_use"]) && it["warranty"].ToString() != ""
 					? Integ_Warranty(WO_ID, it, lines, osrs, (Warranty ?? "") != "", ref partsAmt, ref laborAmt, ref osrAmt, ref shipIn, ref shipOut, ref partsTaxable) : 0;
 				if (!charged)
 				{
 					partsAmt = laborAmt = osrAmt = shipIn = shipOut = partsTaxable = 0;
+					foreach (DataRow l in lines.Select("wo_estimate_id = " + estID)) l["billed"] = false;
 				}
 				if (Integ_Opt("ship_nocharge")) shipIn = shipOut = 0;
 				double laborOff = internalCost ? 0 : Math.Min(laborAmt, laborFlatLeft), partsOff = internalCost ? 0 : Math.Min(partsAmt, partsFlatLeft);
@@ -152,10 +155,11 @@ namespace EBisLib.Records.WO.Reports
 				it["primary_customer"] = primary;
 				it["parts"] = partsAmt; it["labor"] = laborAmt; it["osr"] = osrAmt; it["parts_taxable"] = partsTaxable;
 				it["shipping_in"] = shipIn; it["shipping_out"] = shipOut;
-				// what the tax items Ship In (OSR), Ship Out (OSR), Cores and Cores (Credit) tax: the outside repairs' shipping and the
+				// what the tax items Ship In (OSR), Ship Out (OSR), Cores and Cores (Credit) tax: the outside repairs' shipping the invoice
+				// bills (none when the item is not billed, shipping is not charged or its warranty company pays it) and the
 				// core charges of the item's part lines (Cores.fid), all of them and those credited
-				it["shipping_in_osr"] = charged && !Integ_Opt("ship_nocharge") ? Integ_Num(osrs.Compute("sum(ship_in)", "wo_estimate_id = " + estID)) : 0;
-				it["shipping_out_osr"] = charged && !Integ_Opt("ship_nocharge") ? Integ_Num(osrs.Compute("sum(ship_out)", "wo_estimate_id = " + estID)) : 0;
+				it["shipping_in_osr"] = shipIn != 0 ? Integ_Num(osrs.Compute("sum(ship_in)", "wo_estimate_id = " + estID)) : 0;
+				it["shipping_out_osr"] = shipOut != 0 ? Integ_Num(osrs.Compute("sum(ship_out)", "wo_estimate_id = " + estID)) : 0;
 				it["cores"] = charged ? WOData.Dbl(inv_dbString, "SELECT isnull(sum(c.qty * c.core_charge),0) FROM Cores c JOIN WO_Parts p ON p.id = c.fid WHERE p.fid = @e AND c.type IN (2, 3)", "@e", estID) : 0;
 				it["cores_credit"] = charged ? WOData.Dbl(inv_dbString, "SELECT isnull(sum(c.qty * c.core_charge),0) FROM Cores c JOIN WO_Parts p ON p.id = c.fid WHERE p.fid = @e AND c.type IN (2, 3) AND c.credited = 1", "@e", estID) : 0;
 				it["item_subtotal"] = partsAmt + laborAmt + osrAmt + shipIn + shipOut;
@@ -225,8 +229,9 @@ namespace EBisLib.Records.WO.Reports
 		/// Warranty Info tab (WO_Warranty_ForWO) says: the company's invoice bills the labor, parts and shipping it pays, its
 		/// labor at its labor rate on the hours worked when one is used and its parts at cost or % over cost when so priced;
 		/// the customer's bills the rest at the regular prices. An outside repair's labor charge goes with the labor, its parts
-		/// charge with the parts. A company the tab has not shown yet pays everything. Returns the tax of what the company pays,
-		/// at its rate, when it is taxable, for the invoice that pays it (the customer's with Customer Pays Warranty Tax).
+		/// charge with the parts. A company the tab has not shown yet pays everything. Returns what the company's tax taxes of what
+		/// it pays, when it is taxable, for the invoice that pays it (the customer's with Customer Pays Warranty Tax); the tax is
+		/// worked out on the invoice by the tab's tax method (CompleteForPrinting).
 		/// </summary>
 		private double Integ_Warranty(long WO_ID, DataRow item, DataTable lines, DataTable osrs, bool ForWarranty,
 			ref double parts, ref double labor, ref double osr, ref double shipIn, ref double shipOut, ref double partsTaxable)
@@ -255,18 +260,18 @@ namespace EBisLib.Records.WO.Reports
 					if (Integ_Flag(l["taxable"])) wTaxable += Integ_Num(l["qty"]) * price;
 				}
 			}
-			double tax = w == null || !Integ_Flag(w["taxable"]) || Integ_Flag(w["cust_pays_tax"]) == ForWarranty ? 0
-				: ((payLabor ? wLabor + osrLabor : 0) + (payParts ? wTaxable + osrParts : 0) + (payShip ? shipIn + shipOut : 0)) * Integ_Num(w["tax_rate"]);
+			double taxed = w == null || !Integ_Flag(w["taxable"]) || Integ_Flag(w["cust_pays_tax"]) == ForWarranty ? 0
+				: (payLabor ? wLabor + osrLabor : 0) + (payParts ? wTaxable + osrParts : 0) + (payShip ? shipIn + shipOut : 0);
 			if (ForWarranty) { labor = wLabor; parts = wParts; partsTaxable = wTaxable; }
 			if (payLabor != ForWarranty) labor = osrLabor = 0;
 			if (payParts != ForWarranty)
 			{
 				parts = partsTaxable = osrParts = 0;
-				foreach (DataRow l in itemLines) { l["price_each"] = 0; l["extended"] = 0; }
+				foreach (DataRow l in itemLines) { l["price_each"] = 0; l["extended"] = 0; l["billed"] = false; }
 			}
 			if (payShip != ForWarranty) shipIn = shipOut = 0;
 			osr = osrLabor + osrParts;
-			return tax;
+			return taxed;
 		}
 
 		/// <summary>

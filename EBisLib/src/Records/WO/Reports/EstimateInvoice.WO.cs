@@ -5,7 +5,8 @@
  * the options screen (pilot services, tire disposal, EPA, oil analysis, shop supplies, a percentage of labor or an amount, fuel,
  * misc.), the tax at the order's rate or break-off rates on what it taxes with the order's extra taxes (WO_ExtraTaxes), less its
  * tax credit, the deposit and the balance.
- * A warranty vendor's invoice is taxed at the vendor's own rate when it is taxable, which its customer's takes when the customer pays it.
+ * A warranty vendor's invoice is taxed by the vendor's own tax method and rates when it is taxable, which its customer's takes when the
+ * customer pays it, and prints in the vendor's currency (Warranty Info tab).
  */
 using System;
 using System.Data;
@@ -173,7 +174,7 @@ namespace EBisLib.Records.WO.Reports
 						r["part_shipping_total"] = WOData.Dbl(db, "SELECT isnull(sum(ship_in + ship_out),0) FROM WO_Parts WHERE fid = @fid AND part_number = @pn",
 							"@fid", estID, "@pn", p["part_number"].ToString());
 						r["part_added"] = WOData.Scalar(db, "SELECT min(added_by_date) FROM WO_Parts WHERE fid = @fid AND part_number = @pn", "@fid", estID, "@pn", p["part_number"].ToString()) ?? DBNull.Value;
-						partsCost += N(p["qty"]) * N(p["cost"]);
+						if (B(p["billed"])) partsCost += N(p["qty"]) * N(p["cost"]);
 					}
 					printed.Rows.Add(r);
 				}
@@ -183,10 +184,10 @@ namespace EBisLib.Records.WO.Reports
 
 			// totals
 			AddColumns(tot, typeof(string), "translate_to", "currency_override", "report_name", "number", "number_wording", "number_wording_abbrev", "tax_wording", "discount_text",
-				"tax_id", "disclaimer", "customer_name", "address_info", "date_to_show", "info_box_text", "tax_default_currency", "envelope_address", "envelope_topright", "date",
+				"tax_id", "disclaimer", "customer_name", "address_info", "date_to_show", "info_box_text", "envelope_address", "envelope_topright", "date",
 				"reg_number", "ac_serial");
 			AddColumns(tot, typeof(double), "pilot", "tire", "epa", "oil_analysis", "supplies", "fuel", "misc", "add_charges_total", "amount_due_before_deposit", "amount_due_after_deposit",
-				"deposit", "ship_total", "tax", "labor", "parts", "labor_justshop", "labor_justosr");
+				"deposit", "ship_total", "tax", "labor", "parts", "labor_justshop", "labor_justosr", "tax_default_currency");
 			AddColumns(tot, typeof(int), "currency_lcid", "tax_default_currency_lcid", "number_currencies");
 			AddColumns(tot, typeof(double), "parts_justshop", "parts_justshop_cost");
 			AddColumns(tot, typeof(bool), "hide_add_charges", "show_total_at_top");
@@ -226,10 +227,15 @@ namespace EBisLib.Records.WO.Reports
 				tax += N(x["max_amount"]) > 0 ? Math.Min(extra, N(x["max_amount"])) : extra;
 			}
 			if (charges && B(o["taxcredit_use"])) tax = Math.Max(tax - N(o["taxcredit"]), 0);
-			// a warranty company's invoice takes its own tax (Warranty Info tab), which the customer's takes when the customer pays it
+			// a warranty company's invoice takes its own tax (Warranty Info tab) by its method on what it taxes of the invoice's items,
+			// which the customer's takes when the customer pays it
 			double warrantyTax = 0;
-			foreach (DataRow it in items.Rows) warrantyTax += N(it["warranty_tax"]);
-			tax = (isWarr ? 0 : tax) + Math.Round(warrantyTax, 2);
+			foreach (DataRow w in WOData.Table(db, "SELECT * FROM WO_Warranty_ForWO WHERE fid = @id", "@id", WO_ID).Rows)
+			{
+				double taxed = N(items.Compute("sum(warranty_taxable)", "warranty = '" + w["warranty"].ToString().Replace("'", "''") + "'"));
+				warrantyTax += Math.Round(AtRate(w["tax_method"].ToString(), taxed, N(w["tax_rate"]), N(w["tax_rate_breakoff"]), N(w["tax_rate_below"]), N(w["tax_rate_above"])), 2);
+			}
+			tax = (isWarr ? 0 : tax) + warrantyTax;
 			double deposit = charges ? WOData.Dbl(db, "SELECT isnull(sum(amount),0) FROM Deposits WHERE fid = @id AND type IN (1, 3)", "@id", WO_ID) : 0;
 			double due = labor + parts + osr + ship + add + tax;
 
@@ -246,9 +252,17 @@ namespace EBisLib.Records.WO.Reports
 			t["translate_to"] = "";
 			t["currency_override"] = o.Table.Columns.Contains("currency_override") ? o["currency_override"].ToString() : "";
 			int lcid = (int)WOData.Long(db, "SELECT TOP 1 defaultlcid FROM Options WHERE loc_id = @loc", "@loc", t["loc_id"].ToString());
+			// a warranty company's invoice prints in the currency of its Warranty Info tab
+			string warrCurrency = isWarr ? WOData.Str(db, "SELECT TOP 1 currency FROM WO_Warranty_ForWO WHERE fid = @id AND warranty = @w", "@id", WO_ID, "@w", billTo) : "";
+			if (warrCurrency != "")
+			{
+				t["currency_override"] = warrCurrency;
+				int warrLcid = LanraRel.Config.Currency.GetCurrencyID_FromCurrencyName(db, warrCurrency);
+				if (warrLcid != 0) lcid = warrLcid;
+			}
 			t["currency_lcid"] = lcid == 0 ? 1033 : lcid;
 			t["tax_default_currency_lcid"] = t["currency_lcid"];
-			t["tax_default_currency"] = "";
+			t["tax_default_currency"] = tax;
 			t["number"] = t["work_order"].ToString();
 			t["number_wording"] = IsEstimate ? (isRO ? "REPAIR ORDER ESTIMATE" : "WORK ORDER ESTIMATE") : (isRO ? "REPAIR ORDER" : "WORK ORDER");
 			t["number_wording_abbrev"] = abbrev;
