@@ -223,5 +223,43 @@ namespace WOTests
 			}
 			finally { WOScreenFormsTests.ClosePreviews(); wo.Close(); wo.Dispose(); }
 		}
+
+		// Issue 59.4: W/O Options' "Est/Invoice - Show A/C Times Profile" lists the A/C time profiles; the invoice's info box shows
+		// under the registration the readings of the profile picked, from the order's times (Log Book Values), not another profile's.
+		[Fact]
+		public void Invoice_InfoBoxShowsTheReadingsOfTheTimesProfilePickedOnOptions()
+		{
+			string cs = db.dbString;
+			EBisLib.Records.Customers.Aircraft_Times_Profiles.Profile_Indiv_Add(cs, Convert.ToInt32(EBisLib.Records.Customers.Aircraft_Times_Profiles.Profile_Add(cs, "K59 Piston").Tables["overview"].Rows[0]["id"]), "Tach", "ac_tach");
+			EBisLib.Records.Customers.Aircraft_Times_Profiles.Profile_Indiv_Add(cs, Convert.ToInt32(EBisLib.Records.Customers.Aircraft_Times_Profiles.Profile_Add(cs, "K59 Turbine").Tables["overview"].Rows[0]["id"]), "Total Time", "ac_tt");
+			Overview ov = new Overview(cs, "admin");
+			ov.AddNew("K59-ACT", "Prop Shop", false, false, "N59AT", "Blue Sky Air", "", "");
+			Estimate e = new Estimate(cs, "admin");
+			e.AddNewItem(ov.PrimaryKey);
+			e.Discrepancy = "Oil leak"; e.OwnerAuthorization = "Yes";
+			e.SaveInfo();
+			Overview.SetLogBookTimes(cs, ov.PrimaryKey, "N59AT", 2100.5, 1234.5, 0, 0);
+			RensaTra.Settings s = new RensaTra.Settings();
+			s.dbString = cs; s.strUserName = "admin"; s.glb_LocNow = "K59-ACT";
+			RensaTra.WO.Options options = new RensaTra.WO.Options(s, ov, false);
+			options.Show();
+			ComboBox profiles = WOScreenFormsTests.Get<ComboBox>(options, "cmbACTimes");
+			Assert.Equal(new[] { "", "K59 Piston", "K59 Turbine" }, profiles.Items.Cast<object>().Select(o => o.ToString()).Where(n => n == "" || n.StartsWith("K59")));
+			profiles.SelectedItem = "K59 Turbine";
+			options.Close(); options.Dispose();
+
+			RensaTra.WO.MainWO wo = new RensaTra.WO.MainWO(s, ov.PrimaryKey, 0);
+			wo.Show();
+			string text;
+			try
+			{
+				WOScreenFormsTests.ClosePreviews();
+				Assert.Empty(WOScreenFormsTests.RunAnswering(() => WOScreenFormsTests.Get<Button>(wo, "cmdInvoice").PerformClick(), WOScreenFormsTests.Answer(DialogResult.Cancel)));
+				text = Text(WOScreenFormsTests.LastPreview());
+			}
+			finally { WOScreenFormsTests.ClosePreviews(); wo.Close(); wo.Dispose(); }
+			Assert.Contains("Reg. No.: N59AT Total Time: 2100.5", text);
+			Assert.DoesNotContain("Tach", text);
+		}
 	}
 }

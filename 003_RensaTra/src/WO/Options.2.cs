@@ -57,6 +57,7 @@ namespace RensaTra.WO
 			dt = LanraRel.Config.Rates.WORO_Rates(mySettings.dbString, myOv.LocationID, myOv.CompanyName, myOv.Is_RepairOrder);
 			ObreRa.Controls.ComboBoxItems.FillCombo(cmbACRates, dt, 0);
 			ObreRa.Controls.ComboBoxItems.FillCombo(cmbType, LanraRel.Config.Accounting.WO.ListNames(mySettings.dbString, myOv.LocationID), 0);
+			ObreRa.Controls.ComboBoxItems.FillCombo(cmbACTimes, EBisLib.Records.Customers.Aircraft_Times_Profiles.Profile_Names(mySettings.dbString), 0);
 		}
 
 		private void Options_Load(object sender, System.EventArgs e)

@@ -78,7 +78,13 @@ namespace EBisLib.Records.Customers
 			return Profile_Load(ConnectionString, 0, "", Convert.ToInt32(t.Rows[0][0]), -1);
 		}
 
-		/// <summary>Saves the profile, then loads the one the navigation asks for. A rename carries over to its readings and aircraft.</summary>
+		/// <summary>The profiles' names after a blank one (W/O Options: the profile the estimate and invoice show).</summary>
+		public static DataTable Profile_Names(string ConnectionString)
+		{
+			return Query(ConnectionString, "SELECT '' AS profile_name UNION SELECT profile_name FROM AC_Times_Profiles ORDER BY profile_name").Tables[0];
+		}
+
+		/// <summary>Saves the profile, then loads the one the navigation asks for. A rename carries over to its readings, aircraft and work orders.</summary>
 		public static DataSet Profile_Save(string ConnectionString, int ID, string Name, bool ShowBlanks, bool ShowZeros, bool IsHeli, int NavDirection, string GotoName)
 		{
 			Name = Name.Trim();
@@ -89,6 +95,7 @@ namespace EBisLib.Records.Customers
 			Query(ConnectionString,
 				"UPDATE AC_Times_Profiles_Items SET profile = @name WHERE profile = (SELECT profile_name FROM AC_Times_Profiles WHERE id = @id);" +
 				"UPDATE Aircraft SET times_profile = @name WHERE times_profile = (SELECT profile_name FROM AC_Times_Profiles WHERE id = @id);" +
+				"UPDATE WO_Overview SET ac_times_profile = @name WHERE ac_times_profile = (SELECT profile_name FROM AC_Times_Profiles WHERE id = @id);" +
 				"UPDATE AC_Times_Profiles SET profile_name = @name, show_blanks = @blanks, show_zeros = @zeros, is_heli = @heli WHERE id = @id",
 				"@name", Name, "@id", ID, "@blanks", ShowBlanks, "@zeros", ShowZeros, "@heli", IsHeli);
 			return Profile_Load(ConnectionString, ID, GotoName, 0, NavDirection);

@@ -19,11 +19,22 @@ namespace EBisLib.Records.Customers
 		/// <summary>"Name: value" of each reading the profile prints on the report, separated by ", " (or "&lt;br&gt;" for HTML); "" when none.</summary>
 		public static string GetReadingsForReport(string ConnectionString, string ReportName, long WO_ID, bool AsHtml)
 		{
+			return Readings(ConnectionString, "SELECT i.reading_name, i.maint_column, i.reports FROM AC_Times_Profiles_Items i, Aircraft a, WO_Overview o " +
+				"WHERE o.id = @wo_id AND a.nnumber = o.nnumber AND i.profile = a.times_profile ORDER BY i.id;", "", ReportName, WO_ID, AsHtml);
+		}
+
+		/// <summary>"Name: value" of every reading of the profile the order's estimate and invoice show (W/O Options), separated by ", "; "" when none.</summary>
+		public static string GetReadingsOfProfile(string ConnectionString, string Profile, long WO_ID)
+		{
+			return Readings(ConnectionString, "SELECT reading_name, maint_column, reports FROM AC_Times_Profiles_Items WHERE profile = @profile ORDER BY id;", Profile, null, WO_ID, false);
+		}
+
+		private static string Readings(string ConnectionString, string ItemsSql, string Profile, string ReportName, long WO_ID, bool AsHtml)
+		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@wo_id", WO_ID);
-			DataSet ds = CalvaTia.Data.AccessSP.Manual_Query_DataSet(ConnectionString,
-				"SELECT i.reading_name, i.maint_column, i.reports FROM AC_Times_Profiles_Items i, Aircraft a, WO_Overview o " +
-				"WHERE o.id = @wo_id AND a.nnumber = o.nnumber AND i.profile = a.times_profile ORDER BY i.id;" +
+			cmd.Parameters.AddWithValue("@profile", Profile);
+			DataSet ds = CalvaTia.Data.AccessSP.Manual_Query_DataSet(ConnectionString, ItemsSql +
 				"SELECT TOP 1 * FROM Aircraft_Maint WHERE wo_id = @wo_id AND is_wo = 1", cmd);
 			if (ds.Tables[1].Rows.Count == 0)
 				return "";
@@ -32,7 +43,7 @@ namespace EBisLib.Records.Customers
 			foreach (DataRow r in ds.Tables[0].Rows)
 			{
 				string col = r["maint_column"].ToString();
-				if (("|" + r["reports"].ToString() + "|").IndexOf("|" + ReportName + "|") == -1 || !times.Table.Columns.Contains(col))
+				if (ReportName != null && ("|" + r["reports"].ToString() + "|").IndexOf("|" + ReportName + "|") == -1 || !times.Table.Columns.Contains(col))
 					continue;
 				s = CalvaTia.Formatting.Formatting.AddToLine(s, r["reading_name"].ToString() + ": " + times[col].ToString(), AsHtml ? "<br>" : ", ");
 			}

@@ -260,6 +260,10 @@ namespace EBisLib.Records.WO.Reports
 			t["date"] = DateTime.Today.ToShortDateString();
 			t["date_to_show"] = o["date_complete"] == DBNull.Value ? DateTime.Today.ToShortDateString() : Convert.ToDateTime(o["date_complete"]).ToShortDateString();
 			t["info_box_text"] = isRO ? "" : (o["nnumber"].ToString() == "" ? "" : "Reg. No.: " + o["nnumber"]);
+			// the readings of the times profile picked on W/O Options (the order's Aircraft_Maint row)
+			if (o["ac_times_profile"].ToString() != "")
+				t["info_box_text"] = CalvaTia.Formatting.Formatting.AddLineToString(t["info_box_text"].ToString(),
+					Customers.Aircraft_Times_Profiles.GetReadingsOfProfile(db, o["ac_times_profile"].ToString(), WO_ID));
 			t["reg_number"] = o["nnumber"].ToString();
 			t["ac_serial"] = WOData.Str(db, "SELECT TOP 1 serial FROM Aircraft WHERE nnumber = @n", "@n", o["nnumber"].ToString());
 			t["tax_wording"] = "Tax";
