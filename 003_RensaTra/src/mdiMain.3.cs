@@ -94,6 +94,11 @@ namespace RensaTra
                 // Change UI styles
                 mySettings.ColorfulUI = xUsers.Colorful_UI;
                 mySettings.UseBlueLinks = xUsers.UseBlueLinks;
+                mySettings.UseGrayOnPrintouts = xUsers.Use_Gray_Printouts;
+
+                // The stock adjustment log and the export's clipboard question, as the user's options start them.
+                mySettings.MParts_IsStockAdjustMode = xUsers.LogStockChanges_ByDefault;
+                mySettings.Export_PutOnClipboard_Ask = !xUsers.DisableClipboardOnUserExport;
 
                 // Set whether they can use GARRITIX, or the messenger.
                 mySettings.UseMessenger = xUsers.Use_Messenger;

@@ -113,6 +113,29 @@ namespace ConfigTests
 			Assert.Equal(1, db.Count("SELECT count(*) FROM Options WHERE rename_tax = 'VAT' AND custom_prefix = 'WO'"));
 		}
 
+		// Use gray on printouts, the stock adjustment log and the PDF export's clipboard question follow the user's options at the next login.
+		[Fact]
+		public void UserOptions_GrayPrintoutsStockLogAndClipboardQuestion_TakeEffectAtTheNextLogin()
+		{
+			RensaTra.mdiMain main = LogIn("admin");
+			Assert.False(main.mySettings.UseGrayOnPrintouts || main.mySettings.MParts_IsStockAdjustMode);
+			Assert.True(main.mySettings.Export_PutOnClipboard_Ask);
+			RensaTra.Config.Preferences_New prefs = OpenPrefs(main);
+			Get<ListBox>(prefs, "list_Users").SelectedItem = "admin";
+			foreach (string option in new[] { "use_gray_printouts", "log_stock_chgs", "disable_ask_clipboard_export" })
+				Get<System.Data.DataTable>(prefs, "dtUserOptions").Select("field_name = '" + option + "'")[0]["val"] = true;
+			prefs.Close();
+			main.Dispose();
+
+			main = LogIn("admin");
+			Assert.True(main.mySettings.UseGrayOnPrintouts);
+			Assert.False(main.mySettings.Export_PutOnClipboard_Ask);
+			RensaTra.MasterParts.StockAdjustment stock = new RensaTra.MasterParts.StockAdjustment(main.mySettings);
+			Assert.True(Get<CheckBox>(stock, "chkLogStockAdjustment").Checked);
+			stock.Dispose();
+			main.Dispose();
+		}
+
 		[Fact]
 		public void InspectorCode_SetInTheUsersOptions_SignsOffAnInspection_AWrongOrTakenCodeIsRefused()
 		{

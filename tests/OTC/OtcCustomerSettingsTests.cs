@@ -88,5 +88,26 @@ namespace OTCTests
 			inv.Close();
 			main.Dispose();
 		}
+
+		[Fact]
+		public void Deposit_StartsAtTheCustomersCreditCard_AndKeepsIt()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES ('OTC-4', 'Filter', 10, 20)");
+			RensaTra.mdiMain main = Main();
+			RensaTra.OTC.OTCMainScreen inv = Invoice(main, "Card Holder Aero", 7554, "def_payment, cc_type, cc_name, cc_num, cc_expire, cc_cvc",
+				"'Credit Card', 'Visa', 'J Pilot', '4111111111111111', '12/29', '321'", "OTC-4", "1");
+
+			WOTests.WOScreenFormsTests.RunAnswering(() => Call(inv, "ShowDeposits"), f =>
+			{
+				Field<C1.Win.C1Input.C1NumericEdit>(f, "c1Amount").Value = 15;
+				Call(f, "cmdAdd_Click", null, EventArgs.Empty);
+				f.Close();
+				return true;
+			}, m => { m.Close(); return true; }); // the card left out is asked for
+			Assert.Equal(1, db.Count("SELECT COUNT(*) FROM Deposits d, OTC_Overview o WHERE d.type = 2 AND d.fid = o.id AND o.cust_id = 7554 AND d.amount = 15 "
+				+ "AND d.cc_type = 'Visa' AND d.cc_name = 'J Pilot' AND d.cc_number = '4111111111111111' AND d.cc_expire = '12/29' AND d.cc_cvc = '321'"));
+			inv.Close();
+			main.Dispose();
+		}
 	}
 }

@@ -169,6 +169,23 @@ namespace POTests
 			main.Dispose();
 		}
 
+		// The Vendor Phone # list holds the P/O's vendor's phone and alt. phone, when the vendor is changed and when the P/O is opened.
+		[Fact]
+		public void VendorPhoneList_HoldsTheVendorsTwoNumbers()
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			RensaTra.PO.POMainScreen po = NewPO(main, "Quiet Parts Co");
+			ComboBox phones = Field<ComboBox>(po, "c1PhoneNums");
+			Assert.Equal(0, phones.Items.Count);
+			db.Exec("INSERT INTO Vendors (vendor, phone, alt_phone) VALUES ('Two Line Avionics', '918-555-0101', '918-555-0199')");
+			Answering(() => Click(po, "lblChangeVendor"), "Two Line Avionics");
+			Assert.Equal(2, phones.Items.Count);
+			po.LoadPO(po.LoadedPOID);
+			Assert.Equal(new[] { "918-555-0101", "918-555-0199" }, new[] { phones.GetItemText(phones.Items[0]), phones.GetItemText(phones.Items[1]) });
+			po.Close();
+			main.Dispose();
+		}
+
 		[Fact]
 		public void Media_HoldsTwoPictures_IntegrationCleared_LinesExportedToXML()
 		{

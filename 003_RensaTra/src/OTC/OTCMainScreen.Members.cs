@@ -370,7 +370,7 @@ namespace RensaTra.OTC
 			c1Context_Options.ShowContextMenu(cmdOptions, new Point(0, cmdOptions.Height));
 		}
 
-		/// <summary>Billing info of an invoice: its usage tax and its deposits (paid by the customer's default payment method unless another is chosen).</summary>
+		/// <summary>Billing info of an invoice: its usage tax and its deposits (paid by the customer's default payment method and credit card unless others are chosen).</summary>
 		private void c1BillingInfo_Click(object sender, ClickEventArgs e)
 		{
 			ContextMenu m = new ContextMenu();
@@ -395,7 +395,12 @@ namespace RensaTra.OTC
 			RensaTra.MultiUse.Deposits_Manage frm = new RensaTra.MultiUse.Deposits_Manage(mySettings, EBisLib.Records.Deposits.Deposit_Section.Counter_Sale, myOv.PrimaryKey, locked);
 			DataTable t = Customer_OTC.GetDefaults(mySettings.dbString, myOv.CustomerID);
 			if (t.Rows.Count > 0)
-				frm.SetPaymentMethod(t.Rows[0]["def_payment"].ToString());
+			{
+				DataRow r = t.Rows[0];
+				frm.SetPaymentMethod(r["def_payment"].ToString());
+				// after the form's Load, which lists the card types
+				frm.Load += delegate { frm.SetCreditCardInfo(r["cc_type"].ToString(), r["cc_name"].ToString(), r["cc_num"].ToString(), r["cc_expire"].ToString(), r["cc_cvc"].ToString()); };
+			}
 			frm.ShowDialog(this);
 			frm.Dispose();
 		}

@@ -37,6 +37,7 @@ namespace RensaTra.PO
 			Text = (bIsService ? "Service P/O " : "Parts P/O ") + myOv.PurchaseOrderNumber;
 			txtPONum.Text = myOv.PurchaseOrderNumber;
 			txtVendor.Text = myOv.Vendor;
+			LoadVendorPhones();
 			txtContact.Text = myOv.Contact;
 			txtCreatedBy.Text = myOv.CreatedBy;
 			cmbStatus.Text = myOv.Status;
@@ -402,7 +403,15 @@ namespace RensaTra.PO
 			if (v == "" || myOv == null) return;
 			myOv.Vendor = v;
 			txtVendor.Text = v;
+			LoadVendorPhones();
 			SetDirty(true);
+		}
+
+		/// <summary>The vendor's phone numbers in the Vendor Phone # list.</summary>
+		private void LoadVendorPhones()
+		{
+			c1PhoneNums.DataSource = EBisLib.Records.Vendors.Vendor.GetPhoneNumbers(mySettings.dbString, txtVendor.Text);
+			c1PhoneNums.DisplayMember = "phone";
 		}
 
 		private void c1GotoVendor_Click(object sender, C1.Win.C1Command.ClickEventArgs e)

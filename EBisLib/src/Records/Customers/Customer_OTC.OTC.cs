@@ -7,12 +7,13 @@ namespace EBisLib.Records.Customers
 {
 	public partial class Customer_OTC
 	{
-		/// <summary>The OTC defaults of the customer with this OTC customer id: one row (terms, def_shipmethod, def_shipto, def_payment), none when there is no such account.</summary>
+		/// <summary>The OTC defaults of the customer with this OTC customer id: one row (terms, def_shipmethod, def_shipto, def_payment, the credit card's cc_type, cc_name, cc_num, cc_expire, cc_cvc), none when there is no such account.</summary>
 		public static DataTable GetDefaults(string dbString, string OTC_CustomerID)
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@cust_id", OTC_CustomerID ?? "");
-			return AccessSP.Manual_Query_DataSet(dbString, "SELECT TOP 1 isnull(terms,'') as terms, isnull(def_shipmethod,'') as def_shipmethod, isnull(def_shipto,'') as def_shipto, isnull(def_payment,'') as def_payment "
+			return AccessSP.Manual_Query_DataSet(dbString, "SELECT TOP 1 isnull(terms,'') as terms, isnull(def_shipmethod,'') as def_shipmethod, isnull(def_shipto,'') as def_shipto, isnull(def_payment,'') as def_payment, "
+				+ "isnull(cc_type,'') as cc_type, isnull(cc_name,'') as cc_name, isnull(cc_num,'') as cc_num, isnull(cc_expire,'') as cc_expire, isnull(cc_cvc,'') as cc_cvc "
 				+ "FROM Customers_OTCInfo WHERE CAST(cust_id AS varchar(20)) = @cust_id", cmd).Tables[0];
 		}
 
