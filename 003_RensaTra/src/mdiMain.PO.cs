@@ -33,6 +33,8 @@ namespace RensaTra
 			{
 				myFrm_Currencies.Closed -= new System.EventHandler(myFrm_Currencies_Closed);
 				myFrm_Currencies = null;
+				// the default currency saved there reaches the money boxes and printouts at once
+				mySettings.DefaultLCID = LanraRel.Config.Currency_Default.GetDefault_LCID(mySettings.dbString);
 			}
 		}
 		#endregion

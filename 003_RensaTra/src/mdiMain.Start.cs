@@ -37,7 +37,7 @@ namespace RensaTra
 			"Parts_Matrix", "MP_DoAllPricingMarkup", "PO_UseDepartment", "OTC_ShowLinkedPO",
 			"WO_Parts_NoDeductFromAddEdit", "RO_Parts_NoDeductFromAddEdit", "Track_Wo_ItemAdjustment_Reasons",
 			"TimeClock_UseJobCodes", "TimeClock_Entries_DefaultAndNoPrompt", "TimeClock_DefaultJobCode",
-			"UseDivisions", "UsingSBA", "DefaultLCID", "EBisShared_Override_AC" };
+			"UseDivisions", "UsingSBA", "EBisShared_Override_AC" };
 
 		/// <summary>The Mooney menu (the manufacturer's online information), shown where the option allows.</summary>
 		private C1.Win.C1Command.C1CommandMenu c1Mooney;
@@ -331,7 +331,7 @@ namespace RensaTra
 			mySettings.UsingCompany_ForReports = mySettings.MainCompany;
 		}
 
-		/// <summary>The option settings of OPTION_SETTINGS from the location's options, else from Options_All.</summary>
+		/// <summary>The option settings of OPTION_SETTINGS from the location's options, else from Options_All; the default currency of Config > Currencies.</summary>
 		private void LoadOptionSettings()
 		{
 			DataRow loc = Options.Start_Row(mySettings.dbString, mySettings.glb_LocNow);
@@ -354,6 +354,7 @@ namespace RensaTra
 					f.SetValue(mySettings, Convert.ChangeType(value, f.FieldType));
 				}
 			}
+			mySettings.DefaultLCID = LanraRel.Config.Currency_Default.GetDefault_LCID(mySettings.dbString);
 		}
 
 		/// <summary>

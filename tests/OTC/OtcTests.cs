@@ -132,6 +132,28 @@ namespace OTCTests
 			main.Dispose();
 		}
 
+		// issue 59.5: an invoice in its customer's currency override prints in that currency, not the default one
+		[Fact]
+		public void Invoice_InCustomersCurrencyOverride_PrintsInIt()
+		{
+			Customer("Rhein Air", 7003);
+			db.Exec("UPDATE Customers SET curr = 'Euro' WHERE name = 'Rhein Air'");
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES ('EU-1200', 'Brake pad', 600, 1234.5)");
+			db.Exec("INSERT INTO Currencies (name, lcid, is_default) VALUES ('Euro', 1031, 0)");
+			RensaTra.mdiMain main = Main("Rhein");
+			Answering(() => Click(main, "c1NewOTCInvoice"), "Rhein Air");
+			RensaTra.OTC.OTCMainScreen inv = Field<RensaTra.OTC.OTCMainScreen>(main, "frmOTC_Invoice");
+			Answering(() => Click(inv, "c1New"), "EU-1200", "1");
+
+			Call(inv, "PrintOut", true, false);
+			Form preview = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "Preview");
+			List<string> text = PreviewText(preview);
+			preview.Close();
+			Assert.Contains(text, t => t.StartsWith("1.234,50"));
+			inv.Close();
+			main.Dispose();
+		}
+
 		[Fact]
 		public void PartNotInMasterParts_IsRefused()
 		{

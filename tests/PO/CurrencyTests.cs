@@ -45,6 +45,26 @@ namespace POTests
 			Assert.Null(typeof(RensaTra.mdiMain).GetField("myFrm_Currencies", ANY).GetValue(main));
 			Assert.Equal("Euro", LanraRel.Config.Currency_Default.GetDefault(db.dbString));
 			Assert.Equal(1031, LanraRel.Config.Currency.GetCurrencyID_FromCurrencyName(db.dbString, "Euro"));
+			// issue 60.1: the money boxes and printouts take it at once, the W/O invoice too
+			Assert.Equal(1031, main.mySettings.DefaultLCID);
+			main.mySettings.strUserName = "admin";
+			main.mySettings.glb_LocNow = "Main";
+			EBisLib.Records.WO.Overview ov = new EBisLib.Records.WO.Overview(db.dbString, "admin");
+			ov.AddNew("Main", "Prop Shop", false, false, "N601E", "Blue Sky Air", "", "");
+			EBisLib.Records.WO.Estimate e = new EBisLib.Records.WO.Estimate(db.dbString, "admin");
+			e.AddNewItem(ov.PrimaryKey);
+			e.Discrepancy = "Annual inspection"; e.OwnerAuthorization = "Yes";
+			e.SaveInfo();
+			EBisLib.Records.WO.Service.AddLabor(db.dbString, "admin", e.PrimaryKey, "admin", 20, 100);
+			RensaTra.WO.MainWO wo = new RensaTra.WO.MainWO(main.mySettings, ov.PrimaryKey, 0);
+			wo.Show();
+			WOTests.WOScreenFormsTests.RunAnswering(() => WOTests.WOScreenFormsTests.Get<Button>(wo, "cmdInvoice").PerformClick(), WOTests.WOScreenFormsTests.Answer(DialogResult.Cancel));
+			string inv = WOTests.WOScreenFormsTests.PreviewText(WOTests.WOScreenFormsTests.LastPreview());
+			WOTests.WOScreenFormsTests.ClosePreviews();
+			wo.Close();
+			wo.Dispose();
+			Assert.Contains("2.000,00", inv);
+
 
 			LanraRel.Config.Currency cs = new LanraRel.Config.Currency(db.dbString);
 			cs.Load("Dollars");

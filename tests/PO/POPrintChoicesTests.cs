@@ -119,6 +119,23 @@ namespace POTests
 			return po;
 		}
 
+		// issue 59.5: a P/O whose currency is set on its screen prints in it, not the default currency
+		[Fact]
+		public void PartsPO_SetToEuro_PurchaseOrderPrintsInEuros()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost) VALUES ('AN960-416', 'Washer', 3)");
+			db.Exec("INSERT INTO Currencies (name, lcid, is_default) VALUES ('Euro', 1031, 0)");
+			RensaTra.mdiMain main = Main();
+			RensaTra.PO.POMainScreen po = NewPartsPO(main, "Euro Parts", "AN960-416", "1000");
+			Field<ComboBox>(po, "cmbCurrency").Text = "Euro";
+
+			Driving(() => Click(po, "c1Preview"), new Queue<string>(new[] { "Purchase Order" }), 0);
+			List<string> text = TakePreview("Purchase Order");
+			Assert.Contains(text, t => t.StartsWith("3.000,00"));
+			po.Close();
+			main.Dispose();
+		}
+
 		[Fact]
 		public void PartsPO_PriceRequestPicked_PreviewsTheRequest_ArrivedPartsLabelOnTheStockPicked_NoneWhenCancelled()
 		{

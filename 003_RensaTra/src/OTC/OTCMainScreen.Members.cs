@@ -569,9 +569,11 @@ namespace RensaTra.OTC
 		#endregion
 
 		#region printing
+		/// <summary>The invoice's currency override (the default currency when it has none, or one not in Currencies).</summary>
 		private int CurrencyLCID()
 		{
-			return LanraRel.Config.Currency_Default.GetDefault_LCID(mySettings.dbString);
+			int lcid = myOv.CurrencyOverride == "" ? 0 : LanraRel.Config.Currency.GetCurrencyID_FromCurrencyName(mySettings.dbString, myOv.CurrencyOverride);
+			return lcid == 0 ? LanraRel.Config.Currency_Default.GetDefault_LCID(mySettings.dbString) : lcid;
 		}
 
 		/// <summary>

@@ -264,15 +264,18 @@ namespace RensaTra.PO
 			SaveInfo();
 			EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, strPreviousReport);
 			info.DateOverride = myOv.Date_Ordered == "" ? "" : Convert.ToDateTime(myOv.Date_Ordered).ToShortDateString();
+			// in the P/O's currency (the default currency when it has none, or one not in Currencies)
+			int lcid = myOv.Currency == "" ? 0 : LanraRel.Config.Currency.GetCurrencyID_FromCurrencyName(mySettings.dbString, myOv.Currency);
+			if (lcid == 0) lcid = mySettings.DefaultLCID;
 			if (name == "Price Request")
 			{
 				if (bIsService)
-					return new RendaFen.PO.Service.PO_Printout_S_PriceRequest(info, loadedPOID, true, true, true, true, mySettings.UseGrayOnPrintouts, mySettings.DefaultLCID, true);
-				return new RendaFen.PO.Parts.PO_Printout_PriceRequest(info, loadedPOID, true, true, true, true, mySettings.UseGrayOnPrintouts, mySettings.DefaultLCID, true, true);
+					return new RendaFen.PO.Service.PO_Printout_S_PriceRequest(info, loadedPOID, true, true, true, true, mySettings.UseGrayOnPrintouts, lcid, true);
+				return new RendaFen.PO.Parts.PO_Printout_PriceRequest(info, loadedPOID, true, true, true, true, mySettings.UseGrayOnPrintouts, lcid, true, true);
 			}
 			if (bIsService)
-				return new RendaFen.PO.Service.PO_Printout_S(info, loadedPOID, true, true, true, false, mySettings.UseGrayOnPrintouts, mySettings.DefaultLCID, false, false);
-			return new RendaFen.PO.Parts.PO_Printout(info, loadedPOID, true, true, true, false, mySettings.UseGrayOnPrintouts, mySettings.DefaultLCID, false, true, false);
+				return new RendaFen.PO.Service.PO_Printout_S(info, loadedPOID, true, true, true, false, mySettings.UseGrayOnPrintouts, lcid, false, false);
+			return new RendaFen.PO.Parts.PO_Printout(info, loadedPOID, true, true, true, false, mySettings.UseGrayOnPrintouts, lcid, false, true, false);
 		}
 
 		private void c1Preview_Click(object sender, C1.Win.C1Command.ClickEventArgs e)

@@ -155,14 +155,10 @@ namespace EBisLib.Records.WO
 			return CalvaTia.Data.AccessSP.Boolean_SP(dbString, "WO_Overview_ShouldBeLocked", cmd);
 		}
 
-		/// <summary>The currency the shop bills in (the location's default).</summary>
+		/// <summary>The currency the shop bills in (the default one set on Config > Currencies).</summary>
 		public int Default_CurrencyLCID
 		{
-			get
-			{
-				int lcid = (int)WOData.Long(Get_ConnectionString, "SELECT TOP 1 defaultlcid FROM Options WHERE loc_id = @loc", "@loc", LocationID);
-				return lcid == 0 ? System.Globalization.CultureInfo.CurrentCulture.LCID : lcid;
-			}
+			get { return LanraRel.Config.Currency_Default.GetDefault_LCID(Get_ConnectionString); }
 		}
 
 		public string Get_Aircraft_YearMakeModel()

@@ -245,8 +245,7 @@ namespace EBisLib.Records.WO.Reports
 			string abbrev = (isRO ? "R/O" : "W/O");
 			t["translate_to"] = "";
 			t["currency_override"] = o.Table.Columns.Contains("currency_override") ? o["currency_override"].ToString() : "";
-			int lcid = (int)WOData.Long(db, "SELECT TOP 1 defaultlcid FROM Options WHERE loc_id = @loc", "@loc", t["loc_id"].ToString());
-			t["currency_lcid"] = lcid == 0 ? 1033 : lcid;
+			t["currency_lcid"] = LanraRel.Config.Currency_Default.GetDefault_LCID(db);
 			t["tax_default_currency_lcid"] = t["currency_lcid"];
 			t["tax_default_currency"] = "";
 			t["number"] = t["work_order"].ToString();
