@@ -58,7 +58,8 @@ namespace POTests
 			EBisLib.Records.WO.Service.AddLabor(db.dbString, "admin", e.PrimaryKey, "admin", 20, 100);
 			RensaTra.WO.MainWO wo = new RensaTra.WO.MainWO(main.mySettings, ov.PrimaryKey, 0);
 			wo.Show();
-			WOTests.WOScreenFormsTests.RunAnswering(() => WOTests.WOScreenFormsTests.Get<Button>(wo, "cmdInvoice").PerformClick(), WOTests.WOScreenFormsTests.Answer(DialogResult.Cancel));
+			Assert.DoesNotContain(WOTests.WOScreenFormsTests.RunAnswering(() => WOTests.WOScreenFormsTests.Get<Button>(wo, "cmdInvoice").PerformClick(),
+				WOTests.WOScreenFormsTests.Answer(DialogResult.Cancel)), t => t.Contains("error"));
 			string inv = WOTests.WOScreenFormsTests.PreviewText(WOTests.WOScreenFormsTests.LastPreview());
 			WOTests.WOScreenFormsTests.ClosePreviews();
 			wo.Close();

@@ -129,7 +129,7 @@ namespace POTests
 			RensaTra.PO.POMainScreen po = NewPartsPO(main, "Euro Parts", "AN960-416", "1000");
 			Field<ComboBox>(po, "cmbCurrency").Text = "Euro";
 
-			Driving(() => Click(po, "c1Preview"), new Queue<string>(new[] { "Purchase Order" }), 0);
+			Assert.Empty(Driving(() => Click(po, "c1Preview"), new Queue<string>(new[] { "Purchase Order" }), 0));
 			List<string> text = TakePreview("Purchase Order");
 			Assert.Contains(text, t => t.StartsWith("3.000,00"));
 			po.Close();

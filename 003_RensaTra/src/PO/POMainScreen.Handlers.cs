@@ -263,10 +263,10 @@ namespace RensaTra.PO
 			strPreviousReport = name;
 			SaveInfo();
 			EBisLib.Reports.EBisReportInfo info = RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(mySettings, strPreviousReport);
-			info.DateOverride = myOv.Date_Ordered == "" ? "" : Convert.ToDateTime(myOv.Date_Ordered).ToShortDateString();
-			// in the P/O's currency (the default currency when it has none, or one not in Currencies)
+			// in the P/O's currency (the default currency when it has none, or one not in Currencies), its date as that culture writes it
 			int lcid = myOv.Currency == "" ? 0 : LanraRel.Config.Currency.GetCurrencyID_FromCurrencyName(mySettings.dbString, myOv.Currency);
 			if (lcid == 0) lcid = mySettings.DefaultLCID;
+			info.DateOverride = myOv.Date_Ordered == "" ? "" : Convert.ToDateTime(myOv.Date_Ordered).ToString("d", new System.Globalization.CultureInfo(lcid));
 			if (name == "Price Request")
 			{
 				if (bIsService)
