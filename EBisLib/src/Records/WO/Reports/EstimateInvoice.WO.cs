@@ -251,7 +251,7 @@ namespace EBisLib.Records.WO.Reports
 			string abbrev = (isRO ? "R/O" : "W/O");
 			t["translate_to"] = "";
 			t["currency_override"] = o.Table.Columns.Contains("currency_override") ? o["currency_override"].ToString() : "";
-			int lcid = (int)WOData.Long(db, "SELECT TOP 1 defaultlcid FROM Options WHERE loc_id = @loc", "@loc", t["loc_id"].ToString());
+			int lcid = LanraRel.Config.Currency_Default.GetDefault_LCID(db);
 			// a warranty company's invoice prints in the currency of its Warranty Info tab
 			string warrCurrency = isWarr ? WOData.Str(db, "SELECT TOP 1 currency FROM WO_Warranty_ForWO WHERE fid = @id AND warranty = @w", "@id", WO_ID, "@w", billTo) : "";
 			if (warrCurrency != "")
@@ -260,7 +260,7 @@ namespace EBisLib.Records.WO.Reports
 				int warrLcid = LanraRel.Config.Currency.GetCurrencyID_FromCurrencyName(db, warrCurrency);
 				if (warrLcid != 0) lcid = warrLcid;
 			}
-			t["currency_lcid"] = lcid == 0 ? 1033 : lcid;
+			t["currency_lcid"] = lcid;
 			t["tax_default_currency_lcid"] = t["currency_lcid"];
 			t["tax_default_currency"] = tax;
 			t["number"] = t["work_order"].ToString();
