@@ -32,7 +32,7 @@ namespace RensaTra
 		/// location's row of Options or else in Options_All.
 		/// </summary>
 		private static readonly string[] OPTION_SETTINGS = new string[] {
-			"UseGrayOnPrintouts", "NoCarriageReturnsOnPrintout", "UseRichTextBoxes", "Use4DecimalsForFuel",
+			"NoCarriageReturnsOnPrintout", "UseRichTextBoxes", "Use4DecimalsForFuel",
 			"Use4DecimalsForPO", "Fuel_Is_Liters", "Parts_UseManufacturerPartNum", "Parts_OTCPO_UseLineNumbers",
 			"Parts_Matrix", "MP_DoAllPricingMarkup", "PO_UseDepartment", "OTC_ShowLinkedPO",
 			"WO_Parts_NoDeductFromAddEdit", "RO_Parts_NoDeductFromAddEdit", "Track_Wo_ItemAdjustment_Reasons",
