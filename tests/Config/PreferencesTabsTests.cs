@@ -152,5 +152,46 @@ namespace ConfigTests
 			Assert.Equal("inspector2", main.mySettings.strUserName);
 			main.Dispose();
 		}
+
+		[Fact]
+		public void OptionsSetInPreferences_AreTheOnesTheSignoffScreenRightsLogBookAndLoginRead()
+		{
+			RensaTra.mdiMain main = LogIn("admin");
+			RensaTra.Config.Preferences_New prefs = OpenPrefs(main);
+			Get<ListBox>(prefs, "list_Users").SelectedItem = "admin";
+			System.Data.DataTable user = Get<System.Data.DataTable>(prefs, "dtUserOptions");
+			user.Select("prop = 'Inspect Parts (Always)'")[0]["val"] = true;
+			user.Select("prop = 'Can Receive R/Os'")[0]["val"] = false;
+			System.Data.DataTable wo = Get<System.Data.DataTable>(prefs, "dtWOOptions");
+			foreach (string p in new[] { "Sign-offs: Ask for sign-off date", "Sign-offs: Go to next item after completing final sign-off",
+				"Sign-offs: Show timestamp next to date", "Show headers on all pages (Full Page printout only)" })
+				wo.Select("prop LIKE '" + p + "*'")[0]["val"] = true;
+			Get<CheckBox>(prefs, "chkMSFTSMA").Checked = true;
+			C1.Win.C1Input.C1NumericEdit days = Get<C1.Win.C1Input.C1NumericEdit>(prefs, "c1BackupDays");
+			Assert.Equal(7, Convert.ToInt32(days.Value));
+			days.Value = 3;
+			prefs.Close();
+			main.Dispose();
+
+			main = LogIn("admin");
+			Assert.True(main.mySettings.UsingSBA);
+			Assert.True(LanraRel.Config.Options_All.LogBook__FullPage_AlwaysShowHeader(db.dbString));
+			// the login's backup check (CheckLastBackup) reads these days
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Options_All WHERE backup_check_days = 3"));
+			EBisLib.Security.Security_Base sec = new EBisLib.Security.Security_Base(db.dbString, "admin", EBisLib.Records.EBis_Sections.Companies);
+			sec.Load();
+			Assert.True(sec.CanAlwaysInspectParts);
+			Assert.Equal(0, LanraRel.Config.Users.List_ROReceiving(db.dbString, main.mySettings.glb_LocNow).Select("username = 'admin'").Length);
+			EBisLib.Records.WO.Overview ov = new EBisLib.Records.WO.Overview(db.dbString, "admin");
+			ov.AddNew(main.mySettings.glb_LocNow, main.mySettings.UsingCompany, false, false, "N60SO", "Blue Sky Air", "", "");
+			RensaTra.WO.Items.Signoffs signoffs = new RensaTra.WO.Items.Signoffs(main.mySettings, ov, 0, false);
+			signoffs.Show();
+			DateTimePicker date = Get<DateTimePicker>(Get<object>(signoffs, "inspection1"), "dtDate");
+			Assert.True(date.Visible);
+			Assert.Equal("g", date.CustomFormat);
+			Assert.True(Get<bool>(signoffs, "_gotoNextAfterFinal"));
+			signoffs.Close();
+			main.Dispose();
+		}
 	}
 }

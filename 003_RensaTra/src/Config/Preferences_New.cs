@@ -167,14 +167,14 @@ namespace RensaTra.Config
 			// PARTS
 			this.dtUserOptions.Rows.Add(new object[] {"Parts", "log_stock_chgs", this.myUsers.LogStockChanges_ByDefault, "Activate \"Stock Adjustment Log\" when logging in"});
 			this.dtUserOptions.Rows.Add(new object[] {"Parts", "wo_parts_default_qtyused_0", this.myUsers.WORO_Parts_DefaultToQtyUsedZero, "Default to Qty Used = 0 on W/Os & R/Os"});
-			this.dtUserOptions.Rows.Add(new object[] {"Parts", "inspect_p", this.myUsers.InspectParts, "Inspect Parts"});
-			this.dtUserOptions.Rows.Add(new object[] {"Parts", "always_inspect_p", this.myUsers.AlwaysInspectParts, "Inspect Parts (Always)"});
+			this.dtUserOptions.Rows.Add(new object[] {"Parts", "parts_inspect", this.myUsers.InspectParts, "Inspect Parts"});
+			this.dtUserOptions.Rows.Add(new object[] {"Parts", "parts_inspect_always", this.myUsers.AlwaysInspectParts, "Inspect Parts (Always)"});
 			this.dtUserOptions.Rows.Add(new object[] {"Parts", "receive_cores", this.myUsers.ReceiveCores, "Receive Cores"});
 			this.dtUserOptions.Rows.Add(new object[] {"Parts", "default_manuf_number", this.myUsers.Parts_DefaultToManufacturerNumber, "User account should default to mftr part no."});
 			this.dtUserOptions.Rows.Add(new object[] {"Parts", "wo_preq_always_approve", this.myUsers.PartsRequest_AlwaysApprove, "Request Status: Can Always Approve"});
 			this.dtUserOptions.Rows.Add(new object[] {"Parts", "wo_preq_batch_approve", this.myUsers.PartsRequest_BatchApprove, "Request Status: Can Batch Approve"});
 			this.dtUserOptions.Rows.Add(new object[] {"Parts", "wo_preq_mark_issued", this.myUsers.PartsRequest_MarkIssued, "Request Status: Can Mark Issued (from Received)"});
-			this.dtUserOptions.Rows.Add(new object[] {"Parts", "wo_preq_mark_received", this.myUsers.PartsRequest_MarkIssued, "Request Status: Can Mark Received"});
+			this.dtUserOptions.Rows.Add(new object[] {"Parts", "wo_preq_mark_received", this.myUsers.PartsRequest_Received, "Request Status: Can Mark Received"});
 			this.dtUserOptions.Rows.Add(new object[] {"Parts", "wo_preq_movebackuplist", this.myUsers.PartsRequest_MoveBackUpList, "Request Status: Move Up List Once >= Ordered"});
 
 			// EDITING OPTIONS

@@ -259,7 +259,7 @@ namespace LanraRel.Config
 			IsDirty = true;
 		}
 
-		public bool Accounting_UsingSBA { get { return Cfg_Flag("accounting_usingsba"); } set { Cfg_Set("accounting_usingsba", value); } }
+		public bool Accounting_UsingSBA { get { return Cfg_Flag("usingsba"); } set { Cfg_Set("usingsba", value); } }
 		public bool Accounting_SBA_AccountsAreSet { get { return Cfg_Flag("accounting_sba_accountsset"); } set { Cfg_Set("accounting_sba_accountsset", value); } }
 		public string Accounting_PasswordToComplete { get { return Cfg_Str("accounting_password"); } set { Cfg_Set("accounting_password", value); } }
 		public string RO_DefaultType { get { return Cfg_Str("ro_default_type"); } set { Cfg_Set("ro_default_type", value); } }

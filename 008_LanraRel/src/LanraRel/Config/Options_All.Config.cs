@@ -87,7 +87,7 @@ namespace LanraRel.Config
 		public string EPACharge_Rename { get { return Cfg_Str("epa_charge_rename"); } set { Cfg_Set("epa_charge_rename", value); } }
 		public int Printer_ErrorHandlingMode { get { return Cfg_Int("printer_errorhandle_mode"); } set { Cfg_Set("printer_errorhandle_mode", value); } }
 		public int Cores_DaysAheadDue { get { return Cfg_Int("cores_daysahead"); } set { Cfg_Set("cores_daysahead", value); } }
-		public int Backup_Warning_Days { get { return Cfg_Int("backup_warning_days"); } set { Cfg_Set("backup_warning_days", value); } }
+		public int Backup_Warning_Days { get { return Cfg_Int("backup_check_days"); } set { Cfg_Set("backup_check_days", value); } }
 		public string AvConnect_URL { get { return Cfg_Str("avconnect_url"); } set { Cfg_Set("avconnect_url", value); } }
 		#endregion
 }

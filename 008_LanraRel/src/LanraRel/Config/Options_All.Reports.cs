@@ -43,7 +43,7 @@ namespace LanraRel.Config
 		public static string Get_EPAChargeRename(string ConnectionString) { return Rpt_String(ConnectionString, "epa_charge_rename"); }
 		public static string TaxID__Disclaimer(string ConnectionString) { return Rpt_String(ConnectionString, "taxid_disclaimer"); }
 		public static bool UseFourDecimals(string ConnectionString) { return Rpt_Bool(ConnectionString, "use_four_decimals"); }
-		public static bool LogBook__FullPage_AlwaysShowHeader(string ConnectionString) { return Rpt_Bool(ConnectionString, "lb_fullpage_alwaysheader"); }
+		public static bool LogBook__FullPage_AlwaysShowHeader(string ConnectionString) { return Rpt_Bool(ConnectionString, "logbook_fullpage_hdralways"); }
 		public static bool WO_Maint_Report_CustomBJSSettings(string ConnectionString) { return Rpt_Bool(ConnectionString, "wo_maint_rpt_custom"); }
 
 		/// <summary>How printing errors are handled on label printers (0 = tell the user).</summary>

@@ -84,8 +84,8 @@ namespace LanraRel.Config
 		public bool View_TotalReports_WORO { get { return U_Bool("view_totals_wo"); } }
 		public bool LogStockChanges_ByDefault { get { return U_Bool("log_stock_chgs"); } }
 		public bool WORO_Parts_DefaultToQtyUsedZero { get { return U_Bool("wo_parts_default_qtyused_0"); } }
-		public bool InspectParts { get { return U_Bool("inspect_p"); } }
-		public bool AlwaysInspectParts { get { return U_Bool("always_inspect_p"); } }
+		public bool InspectParts { get { return U_Bool("parts_inspect"); } }
+		public bool AlwaysInspectParts { get { return U_Bool("parts_inspect_always"); } }
 		public bool ReceiveCores { get { return U_Bool("receive_cores"); } }
 		public bool OTC_Edit_AccountingInvoiceNumber { get { return U_Bool("otc_edit_acct_invoice_num"); } }
 		public bool WORO_Edit_AccountingInvoiceNumber { get { return U_Bool("woro_edit_acct_invoice_num"); } }

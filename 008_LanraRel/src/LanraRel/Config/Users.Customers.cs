@@ -30,11 +30,11 @@ namespace LanraRel.Config
 
 	public partial class Options
 	{
-		/// <summary>Whether the open work orders offered for a time update start unchecked (Options.wo_maint_uptimes_checknowos).</summary>
+		/// <summary>Whether the open work orders offered for a time update start unchecked (Options.wo_maint_updatetimes_checknowos).</summary>
 		public static bool WO__Maint_UpdateTimes_CheckNoWos(string ConnectionString, string LocationID)
 		{
 			DataRow r = Start_Row(ConnectionString, LocationID);
-			return r != null && r.Table.Columns.Contains("wo_maint_uptimes_checknowos") && r["wo_maint_uptimes_checknowos"] != DBNull.Value && Convert.ToBoolean(r["wo_maint_uptimes_checknowos"]);
+			return r != null && r.Table.Columns.Contains("wo_maint_updatetimes_checknowos") && r["wo_maint_updatetimes_checknowos"] != DBNull.Value && Convert.ToBoolean(r["wo_maint_updatetimes_checknowos"]);
 		}
 	}
 }

@@ -31,7 +31,7 @@ namespace LanraRel.Config
 		/// <summary>The users who receive repair order units (column 0, username).</summary>
 		public static DataTable List_ROReceiving(string ConnectionString, string LocationID)
 		{
-			return U_List(ConnectionString, "SELECT username FROM Users WHERE is_disabled = 0 AND ro_receiving = 1 AND (@loc_id = '' OR loc_id = @loc_id) ORDER BY username", LocationID);
+			return U_List(ConnectionString, "SELECT username FROM Users WHERE is_disabled = 0 AND ro_canreceive = 1 AND (@loc_id = '' OR loc_id = @loc_id) ORDER BY username", LocationID);
 		}
 
 		private static bool U_Right(string ConnectionString, string UserName, string Column)
