@@ -68,15 +68,7 @@ namespace WOTests
 			options.Close(); options.Dispose();
 			}, WOScreenFormsTests.Answer(DialogResult.OK), WOScreenFormsTests.Answer(DialogResult.OK), WOScreenFormsTests.Answer(DialogResult.OK));
 
-			RensaTra.WO.MainWO wo = new RensaTra.WO.MainWO(Settings("K54-WAR"), ov.PrimaryKey, 0);
-			wo.Show();
-			string text;
-			try
-			{
-				Assert.Empty(WOScreenFormsTests.RunAnswering(() => WOScreenFormsTests.Call(wo, "PrintInvoice", false), WOScreenFormsTests.Answer(DialogResult.OK)));
-				text = WOScreenFormsTests.PreviewText(WOScreenFormsTests.LastPreview());
-			}
-			finally { WOScreenFormsTests.ClosePreviews(); wo.Close(); wo.Dispose(); }
+			string text = InvoiceText(ov, "K54-WAR");
 			// the customer: shipping 10 and 5% of the warranty's 160 + 96
 			Assert.Contains("12.80", text);
 			Assert.Contains("22.80", text);
@@ -92,6 +84,19 @@ namespace WOTests
 			Assert.Equal(96.0, Convert.ToDouble(warranty["total_parts"]), 6);
 			Assert.Equal(256.0, Convert.ToDouble(warranty["total_amount"]), 6);
 			Assert.Equal(10.0, Convert.ToDouble(r.dsWO[0].Tables["Vert_Totals"].Rows[0]["total_amount"]), 6);
+		}
+
+		// The customer's invoice as Invoice on the W/O screen previews it.
+		string InvoiceText(Overview ov, string Loc)
+		{
+			RensaTra.WO.MainWO wo = new RensaTra.WO.MainWO(Settings(Loc), ov.PrimaryKey, 0);
+			wo.Show();
+			try
+			{
+				Assert.Empty(WOScreenFormsTests.RunAnswering(() => WOScreenFormsTests.Call(wo, "PrintInvoice", false), WOScreenFormsTests.Answer(DialogResult.OK)));
+				return WOScreenFormsTests.PreviewText(WOScreenFormsTests.LastPreview());
+			}
+			finally { WOScreenFormsTests.ClosePreviews(); wo.Close(); wo.Dispose(); }
 		}
 
 		// Issue 59: an order of two items for Prop Works, 10 hours at 100 each, which its Warranty Info tab pays as Set answers it.
@@ -129,15 +134,7 @@ namespace WOTests
 				WOScreenFormsTests.Get<C1.Win.C1Input.C1NumericEdit>(tax, "c1Num2").Text = "5";
 				WOScreenFormsTests.Get<C1.Win.C1Input.C1NumericEdit>(tax, "c1Num3").Text = "8";
 			});
-			RensaTra.WO.MainWO wo = new RensaTra.WO.MainWO(Settings("K59-WTX"), ov.PrimaryKey, 0);
-			wo.Show();
-			string text;
-			try
-			{
-				Assert.Empty(WOScreenFormsTests.RunAnswering(() => WOScreenFormsTests.Call(wo, "PrintInvoice", false), WOScreenFormsTests.Answer(DialogResult.OK)));
-				text = WOScreenFormsTests.PreviewText(WOScreenFormsTests.LastPreview());
-			}
-			finally { WOScreenFormsTests.ClosePreviews(); wo.Close(); wo.Dispose(); }
+			string text = InvoiceText(ov, "K59-WTX");
 			Assert.Contains("130.00", text);
 		}
 
