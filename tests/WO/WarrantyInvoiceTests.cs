@@ -153,5 +153,58 @@ namespace WOTests
 			Assert.Contains("Balance Due (K59 Euro):", text);
 			Assert.Contains("2.000,00", text);
 		}
+
+		// Preferences > W/O options: the row of Field set to On by admin at location Loc, the screen then closed (which saves it).
+		void SetWOOption(string Loc, string Field, bool On)
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			main.mySettings = Settings(Loc);
+			typeof(RensaTra.mdiMain).GetField("DisplayedAppLauncherMessage", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(main, true);
+			BriroViaTests.Ui.Answering(DialogResult.OK, () => Assert.True((bool)WOScreenFormsTests.Call(main, "myFrmLogin_Logging_In", "admin")));
+			WOScreenFormsTests.Get<System.Timers.Timer>(main, "timerCheckMsgs").Stop();
+			main.mySettings.glb_LocNow = Loc;
+			WOScreenFormsTests.Call(main, "c1Prefs_Click", null, null);
+			RensaTra.Config.Preferences_New prefs = WOScreenFormsTests.Get<RensaTra.Config.Preferences_New>(main, "myFrm_PrefsNew");
+			WOScreenFormsTests.Get<DataTable>(prefs, "dtWOOptions").Select("field_name = '" + Field + "'")[0]["val"] = On;
+			prefs.Close();
+			main.Dispose();
+		}
+
+		// 64.2: "Show tax in default currency on warranty invoices" on: the warranty company's invoice in K64 Euro (0.8 against the base,
+		// the default US Dollar 1) marks its tax, 5% of 2,000.00, and gives it in US Dollar too
+		[Fact]
+		public void ShowTaxInDefaultCurrency_WarrantyInvoiceInAnotherCurrency_GivesItsTaxInTheDefaultOne()
+		{
+			db.Exec("INSERT INTO Currencies (name, lcid, exchange_rate) VALUES ('K64 Euro', 1031, 0.8)");
+			db.Exec("UPDATE Currencies SET exchange_rate = 1 WHERE is_default = 1");
+			SetWOOption("K64-WDC", "wo_inv_defaultcurrencyfortax", true);
+			Overview ov = TwoWarrantyItems("K64-WDC", f =>
+			{
+				WOScreenFormsTests.Get<ComboBox>(f, "cmbCurrency").SelectedItem = "K64 Euro";
+				WOScreenFormsTests.Get<CheckBox>(f, "chkWarr_Taxable").Checked = true;
+				WOScreenFormsTests.Get<C1.Win.C1Input.C1NumericEdit>(WOScreenFormsTests.Get<BriroVia.MultiUse.Tax>(f, "taxWarr"), "c1Num1").Text = "5";
+			});
+			DataSet ds = new EBisLib.Records.WO.Reports.EstimateInvoice(db.dbString, "admin", 0).CalculateInvoice(ov.PrimaryKey, "", "Prop Works",
+				EBisLib.Records.WO.Reports.InvoiceStyle.Customer, false, false, true, true, false, false, false, false, false, true, false);
+			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			string text;
+			try { text = string.Join("\n", ReportsDb.Pages(new RendaFen.WO.Invoice(db.Info("Invoice"), ds, false, 1033, false, false, false, false, false, false, false))[0]); }
+			finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+			// 007 writes the number as the invoice's culture does
+			Assert.Contains("* = $125,00", text);
+		}
+
+		// 64.3: "Show total amount above first item" on for the location: the W/O screen's invoice shows the balance due above the items
+		[Fact]
+		public void ShowTotalAboveFirstItem_TheInvoiceShowsTheBalanceAtTheTop()
+		{
+			SetWOOption("K64-TOP", "wo_inv_show_total_top", true);
+			Overview ov = new Overview(db.dbString, "admin");
+			ov.AddNew("K64-TOP", "Prop Shop", false, false, "N64TP", "Blue Sky Air", "", "");
+			Estimate e = new Estimate(db.dbString, "admin");
+			e.AddNewItem(ov.PrimaryKey);
+			e.OwnerAuthorization = "Yes"; e.SaveInfo();
+			Assert.Contains("Total Balance Due", InvoiceText(ov, "K64-TOP"));
+		}
 	}
 }
