@@ -101,7 +101,7 @@ namespace RensaTra.WO
 
 			txtDiscrep.TextChanged += delegate { SetItem(delegate { myEst.Discrepancy = txtDiscrep.Text; }); };
 			txtCAction.TextChanged += delegate { SetItem(delegate { myEst.CorrectiveAction = txtCAction.Text; }); };
-			cmbItemStatus.SelectedIndexChanged += delegate { SetItem(delegate { myEst.Item_Status = cmbItemStatus.Text; }); };
+			cmbItemStatus.SelectedIndexChanged += delegate { if (CanSetItemStatus()) SetItem(delegate { myEst.Item_Status = cmbItemStatus.Text; }); };
 			cmbOwnerAuth.SelectedIndexChanged += delegate { SetItem(delegate { myEst.OwnerAuthorization = cmbOwnerAuth.Text; }); };
 			cmbBillingMethod.SelectedIndexChanged += delegate { SetItem(delegate { myEst.Billing_Method = cmbBillingMethod.Text; }); };
 			chkWarranty.CheckedChanged += delegate { SetItem(delegate { myEst.Warranty_Use = chkWarranty.Checked; }); };
@@ -361,6 +361,24 @@ namespace RensaTra.WO
 			{
 				MessageBox.Show(this, ex.Message);
 			}
+		}
+
+		/// <summary>
+		/// With the location's option not to mark an item finished without its final sign-off, Finished is refused while the item
+		/// lacks the primary sign-off (the first in rank, which marks it Finished on the sign-off window); the box goes back.
+		/// </summary>
+		private bool CanSetItemStatus()
+		{
+			if (mflgLoading || !myEst.DidFindRecord || cmbItemStatus.Text != "Finished" || !LanraRel.Config.Options.WO__CannotMarkFinished_WithNoPrimarySignoff(mySettings.dbString, myOv.LocationID))
+				return true;
+			DataTable t = EBisLib.Records.WO.Signoffs_ForItem.ListForItem(mySettings.dbString, myEst.PrimaryKey);
+			if (t.Rows.Count > 0 && t.Rows[0]["inspect_by"].ToString() != "")
+				return true;
+			MessageBox.Show(this, "This item cannot be marked Finished until its final sign-off is given.");
+			mflgLoading = true;
+			cmbItemStatus.Text = myEst.Item_Status;
+			mflgLoading = false;
+			return false;
 		}
 
 		private void SaveItem()
@@ -645,7 +663,9 @@ namespace RensaTra.WO
 			if (!myEst.DidFindRecord)
 				return;
 			SaveInfo();
-			RensaTra.WO.Items.Signoffs frm = new RensaTra.WO.Items.Signoffs(mySettings, myOv, (int)myEst.PrimaryKey, true);
+			LanraRel.Config.Options o = new LanraRel.Config.Options(mySettings.dbString, myOv.LocationID);
+			o.LoadInfo();
+			RensaTra.WO.Items.Signoffs frm = new RensaTra.WO.Items.Signoffs(mySettings, myOv, (int)myEst.PrimaryKey, o.WO_Allow_SignoffsIfNoCaction);
 			frm.ShowDialog(this);
 			frm.Dispose();
 			RefreshItems();
