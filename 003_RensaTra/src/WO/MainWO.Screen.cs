@@ -365,7 +365,7 @@ namespace RensaTra.WO
 
 		/// <summary>
 		/// With the location's option not to mark an item finished without its final sign-off, Finished is refused while the item
-		/// lacks the primary sign-off (the first in rank, which marks it Finished on the sign-off window); the box goes back.
+		/// lacks the primary sign-off (the first in rank, whose lack the sign-off window shows in red); the box goes back.
 		/// </summary>
 		private bool CanSetItemStatus()
 		{
