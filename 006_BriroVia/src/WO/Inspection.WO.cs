@@ -103,7 +103,8 @@ namespace BriroVia.WO
 		{
 			dbString = ConnectionString;
 			if (ShowTime)
-				dtDate.CustomFormat = "g";
+				dtDate.CustomFormat = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortDatePattern + " " + System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern;
+			grid.Columns[2].DefaultCellStyle.Format = ShowTime ? "g" : "d";
 			DataTable t = CalvaTia.Data.AccessSP.Manual_Query_DataSet(dbString, "SELECT username FROM Users WHERE is_disabled = 0 AND is_inspect = 1 ORDER BY username", null).Tables[0];
 			cmbTech.Items.Clear();
 			foreach (DataRow r in t.Rows)
@@ -118,7 +119,7 @@ namespace BriroVia.WO
 		{
 			lblDate.Visible = true;
 			dtDate.Visible = true;
-			if (dtDate.CustomFormat == "g")
+			if (dtDate.CustomFormat != null)
 				dtDate.Format = DateTimePickerFormat.Custom;
 		}
 

@@ -1,6 +1,6 @@
 /*
- * Lists the earlier values of one field of a work order (its status notes, or an item's discrepancy
- * or corrective action), newest first, with who changed them and when. The values are kept when the
+ * Lists the earlier values of one field of a work order (its status notes, or an item's discrepancy,
+ * corrective action or notes), newest first, with who changed them and when. The values are kept when the
  * preferences track these changes (Options_All.WO__TrackDiscrepCactionChanges).
  */
 using System;

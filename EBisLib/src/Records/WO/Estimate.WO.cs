@@ -52,7 +52,7 @@ namespace EBisLib.Records.WO
 				dt.Rows[0].SetModified();
 			else if (dt.Rows[0].HasVersion(DataRowVersion.Original))
 			{
-				foreach (string f in new string[] { "discrep", "caction" })
+				foreach (string f in new string[] { "discrep", "caction", "item_notes" })
 					if (dt.Rows[0][f, DataRowVersion.Original].ToString() != dt.Rows[0][f].ToString())
 						Overview.KeepChange(Get_ConnectionString, WO_ID, PrimaryKey, f, dt.Rows[0][f, DataRowVersion.Original].ToString(), strUserName);
 			}
@@ -175,9 +175,9 @@ namespace EBisLib.Records.WO
 			string notAdded = " AND NOT EXISTS (SELECT id FROM WO_Estimate WHERE fid = @wo AND from_upcoming_type = {0} AND from_upcoming_id = c.id)";
 			DataTable t = WOData.Table(dbString,
 				"SELECT c.id * 10 + 1 as row_key, c.id, '0' as is_selected, a.nnumber as reg_number, 'Compliance: Inspection' as type, c.name as info, c.due_next_date as due_date, " +
-				"c.due_next_hrs as duein_tt, 0.0 as duein_cycles, 0.0 as duein_landings, '' as notes FROM Compliance_Insp c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 1) +
-				" UNION ALL SELECT c.id * 10 + 2, c.id, '0', a.nnumber, 'Compliance: Airframe', c.name, NULL, c.due_next_hrs, 0.0, 0.0, '' FROM Compliance_Airframe c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 2) +
-				" UNION ALL SELECT c.id * 10 + 3, c.id, '0', a.nnumber, 'Compliance: Engine', c.name, NULL, c.due_next_hrs, c.due_next_cycles, 0.0, '' FROM Compliance_Engine c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 3),
+				"c.due_next_hrs as duein_tt, 0.0 as duein_cycles, 0.0 as duein_landings, isnull(c.notes,'') as notes FROM Compliance_Insp c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 1) +
+				" UNION ALL SELECT c.id * 10 + 2, c.id, '0', a.nnumber, 'Compliance: Airframe', c.name, NULL, c.due_next_hrs, 0.0, 0.0, isnull(c.notes,'') FROM Compliance_Airframe c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 2) +
+				" UNION ALL SELECT c.id * 10 + 3, c.id, '0', a.nnumber, 'Compliance: Engine', c.name, NULL, c.due_next_hrs, c.due_next_cycles, 0.0, isnull(c.notes,'') FROM Compliance_Engine c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 3),
 				"@n", RegNumber ?? "", "@wo", WO_ID);
 			return t;
 		}

@@ -204,7 +204,7 @@ namespace EBisLib.Records.WO
 			return WOData.Long(dbString, "SELECT TOP 1 id FROM WO_Overview WHERE loc_id = @loc AND work_order = @wo AND is_ro = @ro", "@loc", LocationID, "@wo", WorkOrderNumber, "@ro", IsRepairOrder);
 		}
 
-		/// <summary>The earlier values of a field of the order (statusnotes) or of its items (discrep, caction): id, old_value, changed_by, date_changed.</summary>
+		/// <summary>The earlier values of a field of the order (statusnotes) or of its items (discrep, caction, item_notes): id, old_value, changed_by, date_changed.</summary>
 		public static DataTable ListChangeHistory(string dbString, long WO_ID, string FieldName)
 		{
 			return WOData.Table(dbString, "SELECT id, old_value, changed_by, date_changed FROM WO_ChangeHistory WHERE wo_id = @wo AND field = @f ORDER BY date_changed DESC, id DESC",
