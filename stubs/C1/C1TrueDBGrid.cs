@@ -192,8 +192,9 @@ namespace C1.Win.C1TrueDBGrid
 		{
 			int visible = Math.Max(1, (ClientSize.Height - HeaderHeight) / RowHeight);
 			int count = splits.split.rows.Count;
-			vScroll.Visible = count > visible;
-			if (vScroll.Visible) { vScroll.Maximum = count - 1; vScroll.LargeChange = visible; top = Math.Min(top, Math.Max(0, count - visible)); vScroll.Value = top; }
+			bool scrolls = count > visible;
+			vScroll.Visible = scrolls;
+			if (scrolls) { vScroll.Maximum = count - 1; vScroll.LargeChange = visible; top = Math.Min(top, Math.Max(0, count - visible)); vScroll.Value = top; }
 			else top = 0;
 		}
 

@@ -216,5 +216,30 @@ namespace ConfigTests
 			signoffs.Close();
 			main.Dispose();
 		}
+
+		// Each grid of the shown screen (the user's picked on the W/O Options tab), its thumb dragged to the bottom, shows its last row whole.
+		[Fact]
+		public void OptionGrids_ScrolledToTheEnd_ShowTheirLastRow()
+		{
+			RensaTra.mdiMain main = LogIn("admin");
+			main.Load -= (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "mdiMain_Load");
+			main.Show();
+			RensaTra.Config.Preferences_New prefs = OpenPrefs(main);
+			Get<TabControl>(prefs, "tabControl1").SelectedTab = Get<TabPage>(prefs, "tbWO_Options");
+			Get<ListBox>(prefs, "list_Users").SelectedItem = "admin";
+			int height = (int)typeof(C1.Win.C1TrueDBGrid.C1TrueDBGrid).GetField("RowHeight", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+			foreach (string name in new[] { "c1WO_01", "c1UserAccess", "c1UserOptions" })
+			{
+				C1.Win.C1TrueDBGrid.C1TrueDBGrid grid = Get<C1.Win.C1TrueDBGrid.C1TrueDBGrid>(prefs, name);
+				Get<TabControl>(prefs, "tabControl1").SelectedTab = (TabPage)grid.Parent;
+				Application.DoEvents();
+				VScrollBar bar = Get<VScrollBar>(grid, "vScroll");
+				bar.Value = bar.Maximum - bar.LargeChange + 1;
+				int below = grid.Splits[0].Rows.Count - Get<int>(grid, "top");
+				Assert.InRange(below * height, height, grid.ClientSize.Height);
+			}
+			prefs.Close();
+			main.Dispose();
+		}
 	}
 }
