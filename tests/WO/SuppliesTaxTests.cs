@@ -35,12 +35,12 @@ namespace WOTests
 			return wo;
 		}
 
-		// W/O Options answered by Set, then closed (which saves them); the invoice's text
+		// W/O Options answered by Set, then closed (which saves them); the invoice's text (the primary customer's when asked whose)
 		static string OptionsThenInvoice(RensaTra.WO.MainWO wo, Action<Form> Set)
 		{
 			WOScreenFormsTests.RunAnswering(() => Get<Button>(wo, "cmdOptions").PerformClick(), f => { Set(f); f.Close(); return true; });
 			WOScreenFormsTests.ClosePreviews();
-			WOScreenFormsTests.RunAnswering(() => Get<Button>(wo, "cmdInvoice").PerformClick(), WOScreenFormsTests.Answer(DialogResult.Cancel));
+			WOScreenFormsTests.RunAnswering(() => Get<Button>(wo, "cmdInvoice").PerformClick(), WOScreenFormsTests.Press("cmdOK"));
 			return WOScreenFormsTests.PreviewText(WOScreenFormsTests.LastPreview());
 		}
 

@@ -63,7 +63,7 @@ namespace WOTests
 
 		internal static Func<Form, bool> Answer(DialogResult r) { return f => { f.DialogResult = r; return true; }; }
 		internal static Func<Form, bool> Press(string button) { return f => { Get<Button>(f, button).PerformClick(); return true; }; }
-		static Func<Form, bool> Choose(string combo, string text, string button)
+		internal static Func<Form, bool> Choose(string combo, string text, string button)
 		{
 			return f => { Get<C1.Win.C1List.C1Combo>(f, combo).Text = text; Get<Button>(f, button).PerformClick(); return true; };
 		}

@@ -1,5 +1,6 @@
 // Issue 54.8: the W/O Options' Warranty Info tab (WO_Warranty_ForWO) prices a warranty item on the warranty company's
-// invoice (the one the accounting export reads) and on the customer's (the W/O screen's Invoice).
+// invoice (the one the accounting export reads) and on the customer's (the W/O screen's Invoice); issue 64.1: the W/O screen's
+// Invoice prints the invoice of the customer or warranty company picked, and new items bill the order's default bill-to customer.
 using System;
 using System.Data;
 using System.Windows.Forms;
@@ -86,17 +87,59 @@ namespace WOTests
 			Assert.Equal(10.0, Convert.ToDouble(r.dsWO[0].Tables["Vert_Totals"].Rows[0]["total_amount"]), 6);
 		}
 
-		// The customer's invoice as Invoice on the W/O screen previews it.
-		string InvoiceText(Overview ov, string Loc)
+		// The invoice as Invoice on the W/O screen previews it, Pick answering whose invoice to print when asked (by default OK:
+		// the primary customer's); null when none is previewed.
+		string InvoiceText(Overview ov, string Loc, Func<Form, bool> Pick = null)
 		{
 			RensaTra.WO.MainWO wo = new RensaTra.WO.MainWO(Settings(Loc), ov.PrimaryKey, 0);
 			wo.Show();
 			try
 			{
-				Assert.Empty(WOScreenFormsTests.RunAnswering(() => WOScreenFormsTests.Call(wo, "PrintInvoice", false), WOScreenFormsTests.Answer(DialogResult.OK)));
-				return WOScreenFormsTests.PreviewText(WOScreenFormsTests.LastPreview());
+				WOScreenFormsTests.ClosePreviews();
+				Assert.Empty(WOScreenFormsTests.RunAnswering(() => WOScreenFormsTests.Call(wo, "PrintInvoice", false), Pick ?? WOScreenFormsTests.Press("cmdOK")));
+				RensaTra.Reports.Preview p = WOScreenFormsTests.LastPreview();
+				return p == null ? null : WOScreenFormsTests.PreviewText(p);
 			}
 			finally { WOScreenFormsTests.ClosePreviews(); wo.Close(); wo.Dispose(); }
+		}
+
+		// Issue 64.1: an order billing two customers and a warranty company asks whose invoice to print and prints that one's
+		// with its own items (the company's with its address, as its invoice); cancelled, it prints nothing.
+		[Fact]
+		public void Invoice_OfAnOrderBillingTwoCustomersAndAWarrantyCompany_PrintsTheOnePicked()
+		{
+			Overview ov = TwoWarrantyItems("K64-WHO", f => { });
+			db.Exec("UPDATE WO_Warranty SET address = '64 Hangar Rd' WHERE name = 'Prop Works'");
+			foreach (string[] i in new[] { new[] { "Blue Sky Air", "K64 Oil change" }, new[] { "K64 Leasing", "K64 Gear swing" } })
+			{
+				Estimate e = new Estimate(db.dbString, "admin");
+				e.AddNewItem(ov.PrimaryKey);
+				e.BillTo = i[0]; e.Discrepancy = i[1]; e.OwnerAuthorization = "Yes"; e.SaveInfo();
+				Service.AddLabor(db.dbString, "admin", e.PrimaryKey, "admin", 3, 100);
+			}
+			string leasing = InvoiceText(ov, "K64-WHO", WOScreenFormsTests.Choose("c1Combo", "K64 Leasing", "cmdOK"));
+			Assert.Contains("K64 Gear swing", leasing);
+			Assert.DoesNotContain("K64 Oil change", leasing);
+			Assert.Contains("300.00", leasing);
+			string warranty = InvoiceText(ov, "K64-WHO", WOScreenFormsTests.Choose("c1Combo", "Prop Works", "cmdOK"));
+			Assert.Contains("64 Hangar Rd", warranty);
+			Assert.DoesNotContain("K64 Gear swing", warranty);
+			Assert.Contains("2,000.00", warranty);
+			Assert.Null(InvoiceText(ov, "K64-WHO", WOScreenFormsTests.Press("cmdCancel")));
+		}
+
+		// 64.1: an item added on the W/O screen bills the order's default bill-to customer (W/O Options > Billing)
+		[Fact]
+		public void AddItem_BillsTheOrdersDefaultBillToCustomer()
+		{
+			Overview ov = new Overview(db.dbString, "admin");
+			ov.AddNew("K64-DEF", "Prop Shop", false, false, "N64DF", "Blue Sky Air", "", "");
+			ov.Default_Customer = "K64 Leasing"; ov.SaveInfo();
+			RensaTra.WO.MainWO wo = new RensaTra.WO.MainWO(Settings("K64-DEF"), ov.PrimaryKey, 0);
+			wo.Show();
+			try { WOScreenFormsTests.Get<Button>(wo, "cmdAddItem").PerformClick(); }
+			finally { wo.Close(); wo.Dispose(); }
+			Assert.Equal("K64 Leasing", Estimate.ListBillToNames(db.dbString, ov.PrimaryKey).Rows[0][0]);
 		}
 
 		// Issue 59: an order of two items for Prop Works, 10 hours at 100 each, which its Warranty Info tab pays as Set answers it.

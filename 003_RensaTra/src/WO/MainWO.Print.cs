@@ -1,6 +1,6 @@
 /*
  * The printouts of the main W/O screen besides those of Print_OtherReport (MainWO.2.cs): the
- * invoice (or the estimate, for a quote) of the order for its primary customer, a log book entry
+ * invoice (or the estimate, for a quote) of the order for its primary customer or the one picked, a log book entry
  * of its items through the return to service dialog (on a full page or a 6 x 4 label stock), and the 8130-3 (or EASA Form 1, CASA Form 1)
  * of the order.
  */
@@ -29,7 +29,7 @@ namespace RensaTra.WO
 			RefreshScreen();
 		}
 
-		/// <summary>The invoice of the order for its primary customer (the estimate while it is a quote).</summary>
+		/// <summary>The invoice of the order for its primary customer, or the bill-to customer or warranty company picked (the estimate while it is a quote).</summary>
 		private void PrintInvoice(bool PrintDirectly)
 		{
 			SaveInfo();
@@ -40,12 +40,26 @@ namespace RensaTra.WO
 			}
 			if (!myOv.Is_Quote && !CheckOSRRepairOrders())
 				return;
+			// an order billing more than one customer or warranty company asks whose invoice to print, with that one's items
+			string billTo = myOv.PrimaryCustomer, warranty = "";
+			DataTable names = EBisLib.Records.WO.Estimate.ListBillToNames(mySettings.dbString, myOv.PrimaryKey);
+			DataTable warrNames = EBisLib.Records.WO.Estimate.ListWarrantyNames(mySettings.dbString, myOv.PrimaryKey);
+			foreach (DataRow r in warrNames.Rows) names.Rows.Add(r[0]);
+			bool choose = !myOv.Is_Quote && names.Rows.Count > 1;
+			if (choose)
+			{
+				billTo = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen("Select whose invoice to print", "Customer / Warranty Company", myOv.PrimaryCustomer, true, names, true);
+				RefreshScreen();
+				if (billTo == "")
+					return;
+				if (warrNames.Select("warranty = '" + billTo.Replace("'", "''") + "'").Length > 0) warranty = billTo;
+			}
 			SetCursorWait(true);
 			EBisLib.Records.WO.Reports.EstimateInvoice inv = new EBisLib.Records.WO.Reports.EstimateInvoice(mySettings.dbString, mySettings.strUserName, mySettings.glb_LocType);
 			inv.Update_PrintingStatus += new EBisLib.Records.WO.Reports.UpdatePrintingStatus(inv_Update_PrintingStatus);
 			inv.IsMotorCycle = mySettings.IsMotorCycle;
-			DataSet ds = inv.CalculateInvoice(myOv.PrimaryKey, myOv.PrimaryCustomer, "", EBisLib.Records.WO.Reports.InvoiceStyle.Customer,
-				false, false, true, true, false, false, false, false, false, false, myOv.Is_Quote);
+			DataSet ds = inv.CalculateInvoice(myOv.PrimaryKey, billTo, warranty, EBisLib.Records.WO.Reports.InvoiceStyle.Customer,
+				false, false, !choose, true, false, false, false, false, false, false, myOv.Is_Quote);
 			EBisLib.Reports.EBisReportInfo info = OrderReportInfo();
 			info.ReportName = ds.Tables["Vert_Totals"].Rows[0]["report_name"].ToString();
 			RendaFen.WO.Invoice rpt = new RendaFen.WO.Invoice(info, ds, mySettings.UseGrayOnPrintouts, myOv.Default_CurrencyLCID, false, false, false, false, false, false, false);

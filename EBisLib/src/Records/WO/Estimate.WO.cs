@@ -29,15 +29,16 @@ namespace EBisLib.Records.WO
 			if (Loaded_ItemNumber != null) Loaded_ItemNumber();
 		}
 
-		/// <summary>Adds the next item to the order (open; owner authorization "Open" when the order's customer always requires it, else "Yes") and loads it.</summary>
+		/// <summary>Adds the next item to the order (open; billed to its default bill-to customer, else its primary customer; owner authorization "Open" when the order's customer always requires it, else "Yes") and loads it.</summary>
 		public void AddNewItem(long WO_ID)
 		{
 			string db = Get_ConnectionString;
 			int next = (int)WOData.Long(db, "SELECT isnull(max(item_num),0) + 1 FROM WO_Estimate WHERE fid = @fid", "@fid", WO_ID);
-			DataTable ov = WOData.Table(db, "SELECT primary_customer, bill_method FROM WO_Overview WHERE id = @id", "@id", WO_ID);
-			string billTo = ov.Rows.Count > 0 ? ov.Rows[0][0].ToString() : "";
+			DataTable ov = WOData.Table(db, "SELECT primary_customer, bill_method, default_customer FROM WO_Overview WHERE id = @id", "@id", WO_ID);
+			string customer = ov.Rows.Count > 0 ? ov.Rows[0][0].ToString() : "";
+			string billTo = ov.Rows.Count > 0 && ov.Rows[0][2].ToString() != "" ? ov.Rows[0][2].ToString() : customer;
 			string depart = WOData.Str(db, "SELECT TOP 1 default_department_woro FROM Options_All");
-			string auth = WOData.Long(db, "SELECT count(*) FROM Customers WHERE name = @name AND always_owner_auth = 1", "@name", billTo) > 0 ? "Open" : "Yes";
+			string auth = WOData.Long(db, "SELECT count(*) FROM Customers WHERE name = @name AND always_owner_auth = 1", "@name", customer) > 0 ? "Open" : "Yes";
 			long id = WOData.Insert(db,
 				"INSERT INTO WO_Estimate (fid, item_num, bill_to, item_status, owner_auth, billing_method, depart, date_added, added_by) VALUES (@fid, @num, @bill_to, 'Open', @auth, 'Hourly', @depart, getdate(), @user)",
 				"@fid", WO_ID, "@num", next, "@bill_to", billTo, "@auth", auth, "@depart", depart, "@user", strUserName);

@@ -240,7 +240,8 @@ namespace EBisLib.Records.WO.Reports
 			double due = labor + parts + osr + ship + add + tax;
 
 			string billTo = t["bill_to"].ToString();
-			DataTable cust = WOData.Table(db, "SELECT TOP 1 name, address, address2, city, state, zip, country FROM Customers WHERE name = @n", "@n", billTo);
+			// a warranty company's address is its Warranty Database row's
+			DataTable cust = WOData.Table(db, "SELECT TOP 1 name, address, address2, city, state, zip FROM " + (isWarr ? "WO_Warranty" : "Customers") + " WHERE name = @n", "@n", billTo);
 			string address = "";
 			if (cust.Rows.Count > 0)
 			{
