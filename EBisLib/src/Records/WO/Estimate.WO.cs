@@ -29,15 +29,16 @@ namespace EBisLib.Records.WO
 			if (Loaded_ItemNumber != null) Loaded_ItemNumber();
 		}
 
-		/// <summary>Adds the next item to the order (open; owner authorization "Open" when the order's customer always requires it, else "Yes") and loads it.</summary>
+		/// <summary>Adds the next item to the order (open; billed to its default bill-to customer, else its primary customer; owner authorization "Open" when the order's customer always requires it, else "Yes") and loads it.</summary>
 		public void AddNewItem(long WO_ID)
 		{
 			string db = Get_ConnectionString;
 			int next = (int)WOData.Long(db, "SELECT isnull(max(item_num),0) + 1 FROM WO_Estimate WHERE fid = @fid", "@fid", WO_ID);
-			DataTable ov = WOData.Table(db, "SELECT primary_customer, bill_method FROM WO_Overview WHERE id = @id", "@id", WO_ID);
-			string billTo = ov.Rows.Count > 0 ? ov.Rows[0][0].ToString() : "";
+			DataTable ov = WOData.Table(db, "SELECT primary_customer, bill_method, default_customer FROM WO_Overview WHERE id = @id", "@id", WO_ID);
+			string customer = ov.Rows.Count > 0 ? ov.Rows[0][0].ToString() : "";
+			string billTo = ov.Rows.Count > 0 && ov.Rows[0][2].ToString() != "" ? ov.Rows[0][2].ToString() : customer;
 			string depart = WOData.Str(db, "SELECT TOP 1 default_department_woro FROM Options_All");
-			string auth = WOData.Long(db, "SELECT count(*) FROM Customers WHERE name = @name AND always_owner_auth = 1", "@name", billTo) > 0 ? "Open" : "Yes";
+			string auth = WOData.Long(db, "SELECT count(*) FROM Customers WHERE name = @name AND always_owner_auth = 1", "@name", customer) > 0 ? "Open" : "Yes";
 			long id = WOData.Insert(db,
 				"INSERT INTO WO_Estimate (fid, item_num, bill_to, item_status, owner_auth, billing_method, depart, date_added, added_by) VALUES (@fid, @num, @bill_to, 'Open', @auth, 'Hourly', @depart, getdate(), @user)",
 				"@fid", WO_ID, "@num", next, "@bill_to", billTo, "@auth", auth, "@depart", depart, "@user", strUserName);
@@ -52,7 +53,7 @@ namespace EBisLib.Records.WO
 				dt.Rows[0].SetModified();
 			else if (dt.Rows[0].HasVersion(DataRowVersion.Original))
 			{
-				foreach (string f in new string[] { "discrep", "caction" })
+				foreach (string f in new string[] { "discrep", "caction", "item_notes" })
 					if (dt.Rows[0][f, DataRowVersion.Original].ToString() != dt.Rows[0][f].ToString())
 						Overview.KeepChange(Get_ConnectionString, WO_ID, PrimaryKey, f, dt.Rows[0][f, DataRowVersion.Original].ToString(), strUserName);
 			}
@@ -175,9 +176,9 @@ namespace EBisLib.Records.WO
 			string notAdded = " AND NOT EXISTS (SELECT id FROM WO_Estimate WHERE fid = @wo AND from_upcoming_type = {0} AND from_upcoming_id = c.id)";
 			DataTable t = WOData.Table(dbString,
 				"SELECT c.id * 10 + 1 as row_key, c.id, '0' as is_selected, a.nnumber as reg_number, 'Compliance: Inspection' as type, c.name as info, c.due_next_date as due_date, " +
-				"c.due_next_hrs as duein_tt, 0.0 as duein_cycles, 0.0 as duein_landings, '' as notes FROM Compliance_Insp c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 1) +
-				" UNION ALL SELECT c.id * 10 + 2, c.id, '0', a.nnumber, 'Compliance: Airframe', c.name, NULL, c.due_next_hrs, 0.0, 0.0, '' FROM Compliance_Airframe c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 2) +
-				" UNION ALL SELECT c.id * 10 + 3, c.id, '0', a.nnumber, 'Compliance: Engine', c.name, NULL, c.due_next_hrs, c.due_next_cycles, 0.0, '' FROM Compliance_Engine c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 3),
+				"c.due_next_hrs as duein_tt, 0.0 as duein_cycles, 0.0 as duein_landings, isnull(c.notes,'') as notes FROM Compliance_Insp c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 1) +
+				" UNION ALL SELECT c.id * 10 + 2, c.id, '0', a.nnumber, 'Compliance: Airframe', c.name, NULL, c.due_next_hrs, 0.0, 0.0, isnull(c.notes,'') FROM Compliance_Airframe c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 2) +
+				" UNION ALL SELECT c.id * 10 + 3, c.id, '0', a.nnumber, 'Compliance: Engine', c.name, NULL, c.due_next_hrs, c.due_next_cycles, 0.0, isnull(c.notes,'') FROM Compliance_Engine c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 3),
 				"@n", RegNumber ?? "", "@wo", WO_ID);
 			return t;
 		}
