@@ -214,7 +214,7 @@ namespace WOTests
 		}
 
 		// 64.2: "Show tax in default currency on warranty invoices" on: the warranty company's invoice in K64 Euro (0.8 against the base,
-		// the default US Dollar 1) marks its tax, 5% of 2,000.00, and gives it in US Dollar too
+		// the default US Dollar 1) marks its tax, 5% of 2,000.00, and gives it in US Dollar too (125.00)
 		[Fact]
 		public void ShowTaxInDefaultCurrency_WarrantyInvoiceInAnotherCurrency_GivesItsTaxInTheDefaultOne()
 		{
@@ -227,14 +227,8 @@ namespace WOTests
 				WOScreenFormsTests.Get<CheckBox>(f, "chkWarr_Taxable").Checked = true;
 				WOScreenFormsTests.Get<C1.Win.C1Input.C1NumericEdit>(WOScreenFormsTests.Get<BriroVia.MultiUse.Tax>(f, "taxWarr"), "c1Num1").Text = "5";
 			});
-			DataSet ds = new EBisLib.Records.WO.Reports.EstimateInvoice(db.dbString, "admin", 0).CalculateInvoice(ov.PrimaryKey, "", "Prop Works",
-				EBisLib.Records.WO.Reports.InvoiceStyle.Customer, false, false, true, true, false, false, false, false, false, true, false);
-			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
-			string text;
-			try { text = string.Join("\n", ReportsDb.Pages(new RendaFen.WO.Invoice(db.Info("Invoice"), ds, false, 1033, false, false, false, false, false, false, false))[0]); }
-			finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
-			// 007 writes the number as the invoice's culture does
-			Assert.Contains("* = $125,00", text);
+			// the company's invoice as the W/O screen's Invoice prints it; 007 writes the number as the invoice's culture does
+			Assert.Contains("* = $125,00", InvoiceText(ov, "K64-WDC", WOScreenFormsTests.Choose("c1Combo", "Prop Works", "cmdOK")));
 		}
 
 		// 64.3: "Show total amount above first item" on for the location: the W/O screen's invoice shows the balance due above the items
