@@ -110,5 +110,16 @@ namespace WOTests
 			Assert.Contains("100.00", text);
 			Assert.Contains("312.00", text);
 		}
+
+		// 64.4: a quote's estimate prints on the estimate form, its credit card box naming the shop's cards, and the location's
+		// "Customer Estimate - Options: Do not show any hours" leaves out the item's 2 hours.
+		[Fact]
+		public void QuoteEstimate_PrintsOnTheEstimateForm_WithNoHoursWhenTheLocationSaysSo()
+		{
+			db.Exec("INSERT INTO Options (loc_id, wo_est_nohrs_anywhere) VALUES ('K64-EST', 1)");
+			string text = Invoice("K64-EST", true, 0, null);
+			Assert.Contains("CREDIT CARD INFORMATION: American Express, Discover, MasterCard, Visa", text);
+			Assert.DoesNotContain("hrs", text);
+		}
 	}
 }

@@ -1,6 +1,6 @@
 /*
- * The invoice and estimate of a work or repair order as the printed invoice (RendaFen.WO.Invoice)
- * reads them: CalculateInvoice's amounts (EstimateInvoice.Integ.cs) with, for printing, a line for
+ * The invoice and estimate of a work or repair order as the printed invoice (RendaFen.WO.Invoice) or a quote's estimate (RendaFen.WO.Estimate)
+ * read them: CalculateInvoice's amounts (EstimateInvoice.Integ.cs) with, for printing, a line for
  * every item (its part lines, or one line when it has none) and the order's totals: the charges of
  * the options screen (pilot services, tire disposal, EPA, oil analysis, shop supplies, a percentage of labor or an amount, fuel,
  * misc.), the tax at the order's rate or break-off rates on what it taxes with the order's extra taxes (WO_ExtraTaxes), less its
@@ -122,6 +122,12 @@ namespace EBisLib.Records.WO.Reports
 			AddColumns(items, typeof(string), "grouping_name");
 			AddColumns(items, typeof(double), "grouping_labor", "grouping_parts", "grouping_shipping", "grouping_total", "grouping_num_items");
 			AddColumns(items, typeof(bool), "grouping_showtotals");
+			// the customer's estimate (printed with its item lines) as the location's "Customer Estimate" options say: no hours,
+			// the corrective action under the discrepancy
+			LanraRel.Config.Options locOpt = new LanraRel.Config.Options(db, o["loc_id"].ToString());
+			locOpt.LoadInfo();
+			bool showCaction = IsEstimate && AddItemLines && locOpt.WO_Estimate_ShowCorrectiveAction;
+			bool noHours = IsEstimate && LanraRel.Config.Options.WO__ShowNoHoursOnEstimateInvoice(db, o["loc_id"].ToString())[0];
 			DataTable printed = lines.Clone();
 			// the lines follow the items in the query's order (labor kit, grouping, item number): the printout reads both tables by row
 			DataView byItem = new DataView(items, "", "", DataViewRowState.CurrentRows);
@@ -143,9 +149,9 @@ namespace EBisLib.Records.WO.Reports
 					r["item_num"] = it["item_num"];
 					r["owner_auth"] = it["owner_auth"].ToString();
 					r["item_header"] = "Item #" + it["item_num"];
-					r["discrep"] = it["discrep"].ToString();
+					r["discrep"] = showCaction ? CalvaTia.Formatting.Formatting.AddLineToString(it["discrep"].ToString(), it["caction"].ToString()) : it["discrep"].ToString();
 					r["caction"] = it["caction"].ToString();
-					r["hours_display"] = hours.ToString("0.00") + " hrs";
+					r["hours_display"] = noHours ? "" : hours.ToString("0.00") + " hrs";
 					r["ata_code"] = it["ata_code"].ToString();
 					r["date_created"] = it["date_added"] == DBNull.Value ? "" : Convert.ToDateTime(it["date_added"]).ToShortDateString();
 					r["hours_estimated"] = N(it["est_hours"]);
@@ -191,6 +197,8 @@ namespace EBisLib.Records.WO.Reports
 			AddColumns(tot, typeof(int), "currency_lcid", "tax_default_currency_lcid", "number_currencies");
 			AddColumns(tot, typeof(double), "parts_justshop", "parts_justshop_cost");
 			AddColumns(tot, typeof(bool), "hide_add_charges", "show_total_at_top");
+			AddColumns(tot, typeof(bool), "show_caction_on_estimate");
+			AddColumns(tot, typeof(string), "credit_cards");
 			if (tot.Rows.Count == 0)
 				return;
 			DataRow t = tot.Rows[0];
@@ -300,6 +308,9 @@ namespace EBisLib.Records.WO.Reports
 			t["deposit"] = deposit;
 			t["amount_due_before_deposit"] = due;
 			t["amount_due_after_deposit"] = due - deposit;
+			t["show_caction_on_estimate"] = showCaction;
+			// the estimate's credit card box names the cards the shop takes (Options_CreditCards)
+			t["credit_cards"] = string.Join(", ", Array.ConvertAll(VariousLists.CreditCards(db).Select(), c => c["cc_name"].ToString()));
 		}
 	}
 }
