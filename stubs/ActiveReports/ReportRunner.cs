@@ -479,7 +479,7 @@ namespace DataDynamics.ActiveReports
 			float h = s.Height, bottom = 0f;
 			foreach (ARControl c in s.Controls)
 			{
-				if (!c.Visible) continue;
+				if (!c.Visible || BelowSection(s, c)) continue;
 				float ch = c.MeasureHeight(this);
 				heights[c] = ch;
 				bottom = Math.Max(bottom, c.Top + ch);
@@ -487,6 +487,12 @@ namespace DataDynamics.ActiveReports
 			if (s.CanGrow) h = Math.Max(h, bottom);
 			if (s.CanShrink) h = Math.Min(h, bottom);
 			return h;
+		}
+
+		/// <summary>A control wholly below the section's height (a height its events cut) is clipped: it neither prints nor grows the section.</summary>
+		static bool BelowSection(Section s, ARControl c)
+		{
+			return c.Top >= s.Height - 0.001f && s.Height > 0f;
 		}
 
 		readonly Dictionary<ARControl, float> heights = new Dictionary<ARControl, float>();
@@ -501,7 +507,7 @@ namespace DataDynamics.ActiveReports
 			bool grew = false;
 			foreach (ARControl c in s.Controls)
 			{
-				if (!c.Visible) continue;
+				if (!c.Visible || BelowSection(s, c)) continue;
 				shown.Add(c);
 				float ch;
 				if (heights.TryGetValue(c, out ch) && ch > c.Height + 0.001f) grew = true;
@@ -532,7 +538,7 @@ namespace DataDynamics.ActiveReports
 			if (s.BackColor.A != 0) items.Add(PageItem.Rect(x, top, inline ? inlineWidth : rpt.PrintWidth, h, s.BackColor, System.Drawing.Color.Empty, 0, 0));
 			foreach (ARControl c in s.Controls)
 			{
-				if (!c.Visible) continue;
+				if (!c.Visible || BelowSection(s, c)) continue;
 				float ch;
 				if (!heights.TryGetValue(c, out ch)) ch = c.Height;
 				float off;
