@@ -70,26 +70,35 @@ namespace WOTests
 			finally { wo.Close(); wo.Dispose(); }
 		}
 
-		// "Track changes of discrepancy, cactions, item notes": the item notes' earlier value is kept and the history lists it.
+		// "Track changes of discrepancy, cactions, item notes": the notes typed in the window of the Item Notes button follow the
+		// item picked and are stored with the item; the earlier value is kept and the history lists it.
 		[Fact]
-		public void TrackChanges_ItemNotesEarlierValue_IsListedInTheHistory()
+		public void TrackChanges_ItemNotesTypedThroughTheButton_StoredAndTheEarlierValueListedInTheHistory()
 		{
 			db.Exec("UPDATE Options_All SET log_wo_txt_chg = 1");
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K65-LOG", "N65LG", out ov);
 			try
 			{
-				Overview ov = new Overview(db.dbString, "admin");
-				ov.AddNew("K65-LOG", "Prop Shop", false, false, "N65LG", "Blue Sky Air", "", "");
-				Estimate e = new Estimate(db.dbString, "admin");
-				e.AddNewItem(ov.PrimaryKey);
-				e.Item_Notes = "Customer waits"; e.SaveInfo();
-				e.Item_Notes = "Customer picks up Friday"; e.SaveInfo();
+				long first = ItemID(wo);
+				Get<Button>(wo, "cmdItemNotes").PerformClick();
+				ObreRa.MultiUse.Notes notes = Get<ObreRa.MultiUse.Notes>(wo, "myFrm_ItemNotes");
+				notes.txtNotes.Text = "Customer waits";
+				Get<Button>(wo, "cmdAddItem").PerformClick();
+				Assert.Equal("", notes.Notes_Info);
+				Get<C1.Win.C1FlexGrid.C1FlexGrid>(wo, "c1Items").Row = 1;
+				Call(wo, "LoadSelectedItem");
+				Assert.Equal("Customer waits", notes.Notes_Info);
+				notes.txtNotes.Text = "Customer picks up Friday";
+				wo.Close();
+				Assert.Equal("Customer picks up Friday", Scalar("SELECT item_notes FROM WO_Estimate WHERE id = @e", "@e", first));
 				using (RensaTra.WO.Items.OldActionItems h = new RensaTra.WO.Items.OldActionItems(Settings("K65-LOG"), ov.PrimaryKey, "item_notes"))
 				{
 					C1.Win.C1FlexGrid.C1FlexGrid list = Get<C1.Win.C1FlexGrid.C1FlexGrid>(h, "c1List");
 					Assert.Equal(new[] { "Customer waits", "" }, Enumerable.Range(1, list.Rows.Count - 1).Select(r => list[r, 1].ToString()));
 				}
 			}
-			finally { db.Exec("UPDATE Options_All SET log_wo_txt_chg = 0"); }
+			finally { wo.Dispose(); db.Exec("UPDATE Options_All SET log_wo_txt_chg = 0"); }
 		}
 	}
 }

@@ -33,6 +33,7 @@ namespace RensaTra.WO
 		private Button cmdMarkItems;
 		private Button cmdUpcoming;
 		private Button cmdAddLaborKit;
+		private Button cmdItemNotes;
 
 		private TabControl tabControl1;
 		private TabPage tbSummary;
@@ -256,8 +257,9 @@ namespace RensaTra.WO
 			this.cmbReason = NewCombo(236, 22, 260, false);
 			this.grpItemAdjust.Controls.AddRange(new Control[] { label9, c1AdjustHours, label10, cmbReason });
 			this.cmdAddLaborKit = NewButton("Add Labor Kit", 8, 400, 110);
+			this.cmdItemNotes = NewButton("Item Notes", 124, 400, 100);
 			this.tbSummary.Controls.AddRange(new Control[] { label2, txtDiscrep, label3, txtCAction, label4, cmbItemStatus, label5, cmbOwnerAuth,
-				label6, cmbBillingMethod, chkWarranty, cmbWarranty, label7, c1EstHours, label8, c1FlatRate, grpItemAdjust, cmdAddLaborKit });
+				label6, cmbBillingMethod, chkWarranty, cmbWarranty, label7, c1EstHours, label8, c1FlatRate, grpItemAdjust, cmdAddLaborKit, cmdItemNotes });
 
 			// labor page
 			this.c1Labor = NewGrid(8, 8, 510, 300);

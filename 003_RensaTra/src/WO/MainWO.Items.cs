@@ -2,8 +2,9 @@
  * The item commands of the main W/O screen that open screens of their own: Mark Items (the owner
  * authorization of every item, MarkItems), Upcoming Maintenance (the aircraft's maintenance coming
  * due added as items, UpcomingMaintenance) and Add Labor Kit (a labor kit's items for the aircraft put on the
- * item and new ones with their parts, outside repairs and tools, then its pricing set in LKit_Pricing); and before the invoice, the
- * check of the outside repairs done as repair orders here (OSRRO_Validation).
+ * item and new ones with their parts, outside repairs and tools, then its pricing set in LKit_Pricing); Item Notes (the notes of
+ * the item shown, in the shared notes window, which follows the item picked); and before the invoice, the check of the outside
+ * repairs done as repair orders here (OSRRO_Validation).
  */
 using System;
 using System.Data;
@@ -18,6 +19,51 @@ namespace RensaTra.WO
 			cmdMarkItems.Click += delegate { MarkItems(); };
 			cmdUpcoming.Click += delegate { AddUpcomingMaintenance(); };
 			cmdAddLaborKit.Click += delegate { AddLaborKit(); };
+			cmdItemNotes.Click += delegate { ShowItemNotes(); };
+		}
+
+		private void ShowItemNotes()
+		{
+			if (!myEst.DidFindRecord)
+				return;
+			if (myFrm_ItemNotes == null)
+			{
+				myFrm_ItemNotes = new ObreRa.MultiUse.Notes();
+				int[] wnd = RensaTra.Controls.WindowSettings.GetWindowSettings(mySettings.dbString, mySettings.strUserName, "WOItemNotes");
+				myFrm_ItemNotes.SetWindowSettings(wnd[0], wnd[1]);
+				myFrm_ItemNotes.MdiParent = this.MdiParent;
+				myFrm_ItemNotes.Updated_Notes += new ObreRa.MultiUse.Notes_Update_Delegate(myFrm_ItemNotes_Updated);
+				myFrm_ItemNotes.Closed_Notes += new ObreRa.MultiUse.Notes_ClosedScreen_Delegate(myFrm_ItemNotes_Closed);
+				myFrm_ItemNotes.Set_WindowSettingsOnClose += new ObreRa.MultiUse.Notes_WindowSettingsOnClose(myFrm_ItemNotes_WindowSettingsOnClose);
+				myFrm_ItemNotes.Show();
+			}
+			LoadItemNotes();
+			myFrm_ItemNotes.Select();
+		}
+
+		/// <summary>The open notes window shows the item shown, locked as its page is (LoadItemToScreen: the item or order locked).</summary>
+		private void LoadItemNotes()
+		{
+			if (myFrm_ItemNotes == null)
+				return;
+			myFrm_ItemNotes.Text = this.Text + " Item #" + myEst.ItemNumber + " Notes";
+			myFrm_ItemNotes.Notes_Info = myEst.Item_Notes;
+			myFrm_ItemNotes.LockInfo(!tbSummary.Enabled);
+		}
+
+		private void myFrm_ItemNotes_Updated(string Notes)
+		{
+			SetItem(delegate { myEst.Item_Notes = Notes; });
+		}
+
+		private void myFrm_ItemNotes_Closed()
+		{
+			myFrm_ItemNotes = null;
+		}
+
+		private void myFrm_ItemNotes_WindowSettingsOnClose(int Left, int Top)
+		{
+			RensaTra.Controls.WindowSettings.SetWindowSettings(mySettings.dbString, mySettings.strUserName, "WOItemNotes", Left, Top);
 		}
 
 		private void MarkItems()

@@ -31,7 +31,7 @@ namespace RensaTra.WO
 		private bool mflgLoading;
 
 		private EditPart myFrm_EditPart;
-		private Form myFrm_ItemNotes;
+		private ObreRa.MultiUse.Notes myFrm_ItemNotes;
 		private Form myFrm_TechNotes;
 		private Form myFrm_PartsList;
 		private Form myFrm_OSRList;
@@ -258,6 +258,7 @@ namespace RensaTra.WO
 				c1LaborRate.Value = EBisLib.Records.Customers.Aircraft_Contracts.GetRate(mySettings.dbString, myOv.RegNumber, myEst.Department, myOv.Rate_Hour);
 			LoadItemLists();
 			FillReports();
+			LoadItemNotes();
 			mflgLoading = false;
 		}
 
