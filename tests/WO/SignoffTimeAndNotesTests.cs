@@ -19,7 +19,7 @@ namespace WOTests
 		{
 			db.Exec("INSERT INTO Options_Signoffs (name, item_status_change, rnk) VALUES ('K65 Check', '', 200)");
 			db.Exec("INSERT INTO Users (username, initials, is_inspect) VALUES ('k65insp', 'KI', 1)");
-			db.Exec("INSERT INTO Options (loc_id, wo_signoffscreen_showtime, woro_signoffs_enter_date) VALUES ('K65-TIME', 1, 1)");
+			db.Exec("INSERT INTO Options (loc_id, wo_signoffscreen_showtime, woro_signoffs_enter_date, allowsignoff_noca) VALUES ('K65-TIME', 1, 1, 1)");
 			DateTime when = new DateTime(2027, 1, 15, 14, 30, 0);
 			List<string> seen = new List<string>();
 			Func<Form, bool> signOff = f =>
