@@ -112,14 +112,16 @@ namespace WOTests
 		}
 
 		// 64.4: a quote's estimate prints on the estimate form, its credit card box naming the shop's cards, and the location's
-		// "Customer Estimate - Options: Do not show any hours" leaves out the item's 2 hours.
+		// "Customer Estimate - Options: Do not show any hours" leaves out the item's 2 hours; the invoice's own option does so
+		// on an order's invoice.
 		[Fact]
 		public void QuoteEstimate_PrintsOnTheEstimateForm_WithNoHoursWhenTheLocationSaysSo()
 		{
-			db.Exec("INSERT INTO Options (loc_id, wo_est_nohrs_anywhere) VALUES ('K64-EST', 1)");
+			db.Exec("INSERT INTO Options (loc_id, wo_est_nohrs_anywhere, wo_inv_nohrs_anywhere) VALUES ('K64-EST', 1, 0), ('K64-INV', 0, 1)");
 			string text = Invoice("K64-EST", true, 0, null);
 			Assert.Contains("CREDIT CARD INFORMATION: American Express, Discover, MasterCard, Visa", text);
 			Assert.DoesNotContain("hrs", text);
+			Assert.DoesNotContain("hrs", Invoice("K64-INV", false, 0, null));
 		}
 	}
 }

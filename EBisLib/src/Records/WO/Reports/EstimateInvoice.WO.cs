@@ -123,11 +123,11 @@ namespace EBisLib.Records.WO.Reports
 			AddColumns(items, typeof(double), "grouping_labor", "grouping_parts", "grouping_shipping", "grouping_total", "grouping_num_items");
 			AddColumns(items, typeof(bool), "grouping_showtotals");
 			// the customer's estimate (printed with its item lines) as the location's "Customer Estimate" options say: no hours,
-			// the corrective action under the discrepancy
+			// the corrective action under the discrepancy; the invoice's own "Do not show any hours" leaves out its hours too
 			LanraRel.Config.Options locOpt = new LanraRel.Config.Options(db, o["loc_id"].ToString());
 			locOpt.LoadInfo();
 			bool showCaction = IsEstimate && AddItemLines && locOpt.WO_Estimate_ShowCorrectiveAction;
-			bool noHours = IsEstimate && LanraRel.Config.Options.WO__ShowNoHoursOnEstimateInvoice(db, o["loc_id"].ToString())[0];
+			bool noHours = LanraRel.Config.Options.WO__ShowNoHoursOnEstimateInvoice(db, o["loc_id"].ToString())[IsEstimate ? 0 : 1];
 			DataTable printed = lines.Clone();
 			// the lines follow the items in the query's order (labor kit, grouping, item number): the printout reads both tables by row
 			DataView byItem = new DataView(items, "", "", DataViewRowState.CurrentRows);
