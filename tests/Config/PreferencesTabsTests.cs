@@ -211,7 +211,7 @@ namespace ConfigTests
 			signoffs.Show();
 			DateTimePicker date = Get<DateTimePicker>(Get<object>(signoffs, "inspection1"), "dtDate");
 			Assert.True(date.Visible);
-			Assert.Equal("g", date.CustomFormat);
+			Assert.EndsWith(System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.ShortTimePattern, date.CustomFormat);
 			Assert.True(Get<bool>(signoffs, "_gotoNextAfterFinal"));
 			signoffs.Close();
 			main.Dispose();
