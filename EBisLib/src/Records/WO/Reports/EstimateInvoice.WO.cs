@@ -274,7 +274,9 @@ namespace EBisLib.Records.WO.Reports
 			t["tax_default_currency"] = tax;
 			// "Show tax in default currency on warranty invoices" (Options_All): a warranty invoice in another currency gives its tax in
 			// the default currency too, at the rates kept with Currencies (each against the same base)
-			if (isWarr && t["currency_override"].ToString() != "" && B(WOData.Scalar(db, "SELECT TOP 1 wo_inv_defaultcurrencyfortax FROM Options_All")))
+			LanraRel.Config.Options_All allOpt = new LanraRel.Config.Options_All(db);
+			allOpt.LoadInfo();
+			if (isWarr && t["currency_override"].ToString() != "" && allOpt.WO_Invoice_DefaultCurrencyForTax)
 			{
 				double from = WOData.Dbl(db, "SELECT TOP 1 exchange_rate FROM Currencies WHERE name = @n", "@n", t["currency_override"].ToString());
 				double to = WOData.Dbl(db, "SELECT TOP 1 exchange_rate FROM Currencies WHERE is_default = 1");
@@ -306,7 +308,7 @@ namespace EBisLib.Records.WO.Reports
 			t["tax_id"] = "";
 			t["disclaimer"] = LanraRel.Config.RO_Disclaimers.GetActualStatement(db, t["loc_id"].ToString(), o.Table.Columns.Contains("invoice_disclaimer") ? o["invoice_disclaimer"].ToString() : "");
 			t["hide_add_charges"] = !charges;
-			t["show_total_at_top"] = B(WOData.Scalar(db, "SELECT TOP 1 wo_inv_show_total_top FROM Options WHERE loc_id = @loc", "@loc", t["loc_id"].ToString()));
+			t["show_total_at_top"] = locOpt.WO_Invoice_ShowTotalAtTop;
 			t["pilot"] = pilot; t["tire"] = tire; t["epa"] = epa; t["oil_analysis"] = oil; t["supplies"] = supplies; t["fuel"] = fuel; t["misc"] = misc;
 			t["add_charges_total"] = add;
 			t["labor"] = labor + osr;
