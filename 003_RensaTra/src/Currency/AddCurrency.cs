@@ -68,11 +68,14 @@ namespace RensaTra.Currency
 			return strReturn;
 		}
 
-		/// <summary>A name and a culture are needed; otherwise the form stays open.</summary>
+		/// <summary>A name, a culture and a rate above 0 are needed; otherwise the form stays open.</summary>
 		private void cmdOK_Click(object sender, EventArgs e)
 		{
 			CultureInfo ci = cmbCulture.SelectedItem as CultureInfo;
-			if (txtName.Text.Trim() != "" && ci != null)
+			double rate;
+			if (txtName.Text.Trim() != "" && ci != null && !(double.TryParse(txtRate.Text, out rate) && rate > 0))
+				MessageBox.Show(this, "Please enter an exchange rate above 0.");
+			else if (txtName.Text.Trim() != "" && ci != null)
 			{
 				strValue = new string[] { txtName.Text.Trim(), ci.LCID.ToString(), txtRate.Text };
 				this.Close();

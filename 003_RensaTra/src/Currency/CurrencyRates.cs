@@ -40,7 +40,14 @@ namespace RensaTra.Currency
 		{
 			if (mflgLoading || e.Row < 1 || e.Col != 2)
 				return;
-			LanraRel.Config.Currency.SetRate(mySettings.dbString, c1List[e.Row, 1].ToString(), Convert.ToDouble(c1List[e.Row, 2]));
+			double rate;
+			if (!(double.TryParse(Convert.ToString(c1List[e.Row, 2]), out rate) && rate > 0))
+			{
+				MessageBox.Show(this, "Please enter an exchange rate above 0.");
+				CurrencyRates_Load(this, EventArgs.Empty);
+				return;
+			}
+			LanraRel.Config.Currency.SetRate(mySettings.dbString, c1List[e.Row, 1].ToString(), rate);
 		}
 	}
 }
