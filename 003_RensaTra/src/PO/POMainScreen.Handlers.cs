@@ -272,11 +272,11 @@ namespace RensaTra.PO
 			{
 				if (bIsService)
 					return new RendaFen.PO.Service.PO_Printout_S_PriceRequest(info, loadedPOID, true, true, true, true, mySettings.UseGrayOnPrintouts, lcid, true);
-				return new RendaFen.PO.Parts.PO_Printout_PriceRequest(info, loadedPOID, true, true, true, true, mySettings.UseGrayOnPrintouts, lcid, true, true);
+				return new RendaFen.PO.Parts.PO_Printout_PriceRequest(info, loadedPOID, true, true, true, true, mySettings.UseGrayOnPrintouts, lcid, true, mySettings.Parts_OTCPO_UseLineNumbers);
 			}
 			if (bIsService)
 				return new RendaFen.PO.Service.PO_Printout_S(info, loadedPOID, true, true, true, false, mySettings.UseGrayOnPrintouts, lcid, false, false);
-			return new RendaFen.PO.Parts.PO_Printout(info, loadedPOID, true, true, true, false, mySettings.UseGrayOnPrintouts, lcid, false, true, false);
+			return new RendaFen.PO.Parts.PO_Printout(info, loadedPOID, true, true, true, false, mySettings.UseGrayOnPrintouts, lcid, false, mySettings.Parts_OTCPO_UseLineNumbers, false);
 		}
 
 		private void c1Preview_Click(object sender, C1.Win.C1Command.ClickEventArgs e)

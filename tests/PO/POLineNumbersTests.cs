@@ -1,0 +1,119 @@
+// Issue 68.4: the parts P/O and its price request print line numbers only when the location's "line numbers on
+// OTC/P/O" option (Options.parts_otcpo_uselinenumbers) is on, as read at login; against a catalog made by 010.
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using StartupTests;
+using Xunit;
+
+namespace POTests
+{
+	[Collection("PO")]
+	public class POLineNumbersTests : IClassFixture<StartupDb>
+	{
+		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+		private readonly StartupDb db;
+
+		public POLineNumbersTests(StartupDb db)
+		{
+			this.db = db;
+		}
+
+		static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, ANY).GetValue(o); }
+		static void Click(object o, string handler) { o.GetType().GetMethod(handler + "_Click", ANY).Invoke(o, new object[] { null, null }); }
+
+		// Runs step while a timer answers its dialogs, the last opened first: message boxes OK, the print
+		// list, name prompts and vendor list the next answer.
+		static void Driving(Action step, params string[] answers)
+		{
+			Queue<string> next = new Queue<string>(answers);
+			HashSet<Form> busy = new HashSet<Form>();
+			Timer t = new Timer();
+			t.Interval = 50;
+			t.Tick += delegate
+			{
+				Form f = null;
+				foreach (Form o in Application.OpenForms)
+					if (o.Visible && o.Modal && o.DialogResult == DialogResult.None && !busy.Contains(o)) f = o;
+				if (f == null) return;
+				string name = f.GetType().Name;
+				if (name == "MessageBoxForm") { f.DialogResult = DialogResult.OK; return; }
+				string box = name == "SelectPrintout" ? "cmbList" : name == "EnterName" ? "txtInfo" : name == "SelectVendor" ? "c1Vendor" : null;
+				if (box == null) return;
+				busy.Add(f);
+				Field<Control>(f, box).Text = next.Dequeue();
+				f.BeginInvoke((MethodInvoker)delegate { Click(f, name == "EnterName" ? "cmdAdd" : "cmdContinue"); });
+			};
+			t.Start();
+			try { step(); }
+			finally { t.Stop(); t.Dispose(); }
+		}
+
+		// The texts of the preview's pages (through its PDF export), and the preview closed.
+		static List<string> TakePreview(string Caption)
+		{
+			Form preview = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "Preview" && f.Text.StartsWith(Caption));
+			object viewer = preview.GetType().GetField("arViewer", ANY).GetValue(preview);
+			DataDynamics.ActiveReports.Document.Document doc = (DataDynamics.ActiveReports.Document.Document)viewer.GetType().GetProperty("Document").GetValue(viewer, null);
+			MemoryStream ms = new MemoryStream();
+			new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(doc, ms);
+			preview.Close();
+			preview.Dispose();
+			string pdf = Encoding.GetEncoding("iso-8859-1").GetString(ms.ToArray());
+			return Regex.Matches(pdf, @"\(((?:\\.|[^\\)])*)\) Tj").Cast<Match>().Select(m => Regex.Replace(m.Groups[1].Value, @"\\(.)", "$1")).ToList();
+		}
+
+		// Logs admin in (the location's options read as at the program's login), opens the P/O, previews both printouts.
+		List<string>[] PrintBoth(long ID)
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			main.mySettings = new RensaTra.Settings();
+			main.mySettings.dbString = db.dbString;
+			typeof(RensaTra.mdiMain).GetField("DisplayedAppLauncherMessage", ANY).SetValue(main, true);
+			Driving(() => Assert.True((bool)typeof(RensaTra.mdiMain).GetMethod("myFrmLogin_Logging_In", ANY).Invoke(main, new object[] { "admin" })));
+			Field<System.Timers.Timer>(main, "timerCheckMsgs").Stop();
+			main.OpenPO(ID, false);
+			RensaTra.PO.POMainScreen po = Field<RensaTra.PO.POMainScreen>(main, "myFrm_PO_Parts");
+			Driving(() => Click(po, "c1Preview"), "Purchase Order");
+			List<string> order = TakePreview("Purchase Order");
+			Driving(() => Click(po, "c1Preview"), "Price Request");
+			List<string> request = TakePreview("Price Request");
+			po.Close();
+			main.Dispose();
+			return new[] { order, request };
+		}
+
+		[Fact]
+		public void PartsPO_LineNumbers_OnlyWithTheLocationsOption()
+		{
+			db.Exec("INSERT INTO Vendors (vendor, phone) VALUES ('Line Supply', '405-555-0168')");
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			main.mySettings = new RensaTra.Settings();
+			main.mySettings.dbString = db.dbString;
+			main.mySettings.strUserName = "admin";
+			main.mySettings.glb_LocNow = "Main";
+			Driving(() => Click(main, "c1Create_PartsPO"), "Line Supply");
+			RensaTra.PO.POMainScreen po = Field<RensaTra.PO.POMainScreen>(main, "myFrm_PO_Parts");
+			Driving(() => Click(po, "c1NewPart"), "LN-1", "1", "3");
+			Driving(() => Click(po, "c1NewPart"), "LN-2", "2", "4");
+			long id = po.LoadedPOID;
+			po.Close();
+			main.Dispose();
+
+			foreach (List<string> printout in PrintBoth(id))
+			{
+				Assert.Contains("LN-2", printout);
+				Assert.DoesNotContain("Line", printout);
+			}
+			// the option on at admin's location (no screen sets it)
+			db.Exec("INSERT INTO Options (loc_id, parts_otcpo_uselinenumbers) SELECT loc_id, 1 FROM Users WHERE username = 'admin'");
+			foreach (List<string> printout in PrintBoth(id))
+				Assert.Contains("Line", printout);
+		}
+	}
+}
