@@ -167,13 +167,15 @@ namespace EBisLib.Records.WO
 		}
 
 		/// <summary>
-		/// The maintenance coming due on the aircraft that the order has no item for yet: row_key (unique over the three
-		/// tables, the screen's key: the record's id times ten plus its type), id (the record's), is_selected ("0"),
-		/// reg_number, type, info, due_date, duein_tt, duein_cycles, duein_landings, notes.
+		/// The maintenance coming due on the aircraft that neither the order nor another open (not completed) W/O of the
+		/// registration has an item for yet: row_key (unique over the three tables, the screen's key: the record's id times
+		/// ten plus its type), id (the record's), is_selected ("0"), reg_number, type, info, due_date, duein_tt, duein_cycles,
+		/// duein_landings, notes.
 		/// </summary>
 		public static DataTable UpcomingItems_GetList(string dbString, long WO_ID, string RegNumber)
 		{
-			string notAdded = " AND NOT EXISTS (SELECT id FROM WO_Estimate WHERE fid = @wo AND from_upcoming_type = {0} AND from_upcoming_id = c.id)";
+			string notAdded = " AND NOT EXISTS (SELECT e.id FROM WO_Estimate e JOIN WO_Overview o ON o.id = e.fid WHERE (e.fid = @wo OR (o.nnumber = @n AND o.is_ro = 0 AND o.is_quote = 0 AND o.date_complete IS NULL)) " +
+				"AND e.from_upcoming_type = {0} AND e.from_upcoming_id = c.id)";
 			DataTable t = WOData.Table(dbString,
 				"SELECT c.id * 10 + 1 as row_key, c.id, '0' as is_selected, a.nnumber as reg_number, 'Compliance: Inspection' as type, c.name as info, c.due_next_date as due_date, " +
 				"c.due_next_hrs as duein_tt, 0.0 as duein_cycles, 0.0 as duein_landings, isnull(c.notes,'') as notes FROM Compliance_Insp c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 1) +
