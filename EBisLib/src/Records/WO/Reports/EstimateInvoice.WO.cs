@@ -305,7 +305,8 @@ namespace EBisLib.Records.WO.Reports
 			t["ac_serial"] = WOData.Str(db, "SELECT TOP 1 serial FROM Aircraft WHERE nnumber = @n", "@n", o["nnumber"].ToString());
 			t["tax_wording"] = "Tax";
 			t["discount_text"] = isWarr ? "" : Integ_DiscountText(o);
-			t["tax_id"] = "";
+			// the bill-to customer's Tax ID (the customer screen's), by which 007 prints the Tax ID disclaimer on an untaxed invoice
+			t["tax_id"] = isWarr ? "" : WOData.Str(db, "SELECT TOP 1 tax_id FROM Customers WHERE name = @n", "@n", billTo);
 			t["disclaimer"] = LanraRel.Config.RO_Disclaimers.GetActualStatement(db, t["loc_id"].ToString(), o.Table.Columns.Contains("invoice_disclaimer") ? o["invoice_disclaimer"].ToString() : "");
 			t["hide_add_charges"] = !charges;
 			t["show_total_at_top"] = locOpt.WO_Invoice_ShowTotalAtTop;
