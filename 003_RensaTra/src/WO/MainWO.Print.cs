@@ -40,10 +40,12 @@ namespace RensaTra.WO
 			}
 			if (!myOv.Is_Quote && !CheckOSRRepairOrders())
 				return;
-			// an order billing more than one customer or warranty company asks whose invoice to print, with that one's items
+			// an order billing more than one customer or warranty company asks whose invoice to print, with that one's items;
+			// one billing a single customer and no warranty company prints that customer's
 			string billTo = myOv.PrimaryCustomer, warranty = "";
 			DataTable names = EBisLib.Records.WO.Estimate.ListBillToNames(mySettings.dbString, myOv.PrimaryKey);
 			DataTable warrNames = EBisLib.Records.WO.Estimate.ListWarrantyNames(mySettings.dbString, myOv.PrimaryKey);
+			if (!myOv.Is_Quote && names.Rows.Count == 1 && warrNames.Rows.Count == 0) billTo = names.Rows[0][0].ToString();
 			foreach (DataRow r in warrNames.Rows) names.Rows.Add(r[0]);
 			bool choose = !myOv.Is_Quote && names.Rows.Count > 1;
 			if (choose)
