@@ -15,7 +15,7 @@ namespace WOTests
 		public SingleBillToInvoiceTests(ReportsDb db) { this.db = db; }
 
 		// primary customer Blue Sky Air, both items billing K68 Charter (3 h at 100 each): Invoice asks nothing and prints
-		// K68 Charter's invoice, to its address, with its 600.00
+		// K68 Charter's invoice, to its address, with its 600.00 and the order's 50.00 misc charge
 		[Fact]
 		public void Invoice_OfAnOrderBillingOneOtherCustomer_IsThatCustomers()
 		{
@@ -29,6 +29,8 @@ namespace WOTests
 				e.BillTo = "K68 Charter"; e.Discrepancy = d; e.OwnerAuthorization = "Yes"; e.SaveInfo();
 				Service.AddLabor(db.dbString, "admin", e.PrimaryKey, "admin", 3, 100);
 			}
+			// the order's own charge goes on the one invoice there is
+			db.Exec("UPDATE WO_Overview SET misc_use = 1, misc = 50 WHERE id = " + ov.PrimaryKey);
 			RensaTra.Settings s = new RensaTra.Settings();
 			s.dbString = db.dbString; s.strUserName = "admin"; s.glb_LocNow = "K68-ONE";
 			RensaTra.WO.MainWO wo = new RensaTra.WO.MainWO(s, ov.PrimaryKey, 0);
@@ -46,7 +48,7 @@ namespace WOTests
 			Assert.Contains("K68 Charter or Authorized Representative", text);
 			Assert.DoesNotContain("Blue Sky Air", text);
 			Assert.Contains("K68 Gear swing", text);
-			Assert.Contains("600.00", text);
+			Assert.Contains("650.00", text);
 		}
 	}
 }

@@ -45,7 +45,7 @@ namespace EBisLib.Records.WO.Reports
 		/// <summary>
 		/// The invoice of order WO_ID for BillTo, or for the warranty vendor Warranty when it is not "".
 		/// Style says how it prints; OrderByStatus, NoGrouping and ShowAllItems choose and order the items
-		/// as WO_Invoice_SelectBasic does.
+		/// as WO_Invoice_SelectBasic does. The order's charges go on the primary customer's invoice, or on the whole order's (ShowAllItems).
 		/// </summary>
 		public DataSet CalculateInvoice(long WO_ID, string BillTo, string Warranty, InvoiceStyle Style, bool OrderByStatus, bool NoGrouping, bool ShowAllItems)
 		{
@@ -178,7 +178,7 @@ namespace EBisLib.Records.WO.Reports
 			tot.Rows.Add(new object[] { WO_ID,
 				ov.Rows.Count > 0 ? ov.Rows[0]["work_order"].ToString() : "", isWarranty ? Warranty : BillTo,
 				ov.Rows.Count > 0 ? ov.Rows[0]["loc_id"].ToString() : "", ov.Rows.Count > 0 ? ov.Rows[0]["company_name"].ToString() : "", Style.ToString(),
-				ov.Rows.Count > 0 && Integ_Flag(ov.Rows[0]["is_ro"]), isWarranty, !isWarranty && BillTo == primary,
+				ov.Rows.Count > 0 && Integ_Flag(ov.Rows[0]["is_ro"]), isWarranty, !isWarranty && (BillTo == primary || ShowAllItems),
 				Integ_Sum(horiz, "parts"), Integ_Sum(horiz, "labor"), Integ_Sum(horiz, "osr"), Integ_Sum(horiz, "shipping_in") + Integ_Sum(horiz, "shipping_out"), Integ_Sum(horiz, "item_subtotal") });
 
 			if (AlsoBreakDownByDepartment)
