@@ -164,7 +164,8 @@ namespace EBisLib.Records.Customers.Reports
 		/// The invoices of a customer in a date range (work orders, repair orders and OTC as asked), one row each: currency_name,
 		/// invoice_type (WO, RO or OTC), invoice, labor, parts, ship_total, add_charges_total, tax, deposit, amount_due_after_deposit,
 		/// total_hours_worked; for the printout also invoice_key (type and number, which the printout groups on) and the part columns,
-		/// with ShowParts one more row of the order for each part used on its billed items.
+		/// with ShowParts one more row of the order for each part used on its billed items. By currency_name (the order's or OTC invoice's
+		/// currency, else the default one), which the printout groups and sums on.
 		/// </summary>
 		public static DataTable BillingSummary(string ConnectionString, string CustomerName, bool WO, bool RO, bool OTC, string FromDate, string ToDate, bool ShowParts, bool Export)
 		{
@@ -182,9 +183,11 @@ namespace EBisLib.Records.Customers.Reports
 					t.Columns.Add(c, typeof(double));
 				t.Columns.Add("invoice_key", typeof(string), "invoice_type + ' ' + invoice");
 			}
+			// each invoice in its order's (or OTC invoice's) currency, else the default currency
+			string defCurrency = WOData.Str(ConnectionString, "SELECT TOP 1 isnull(name,'') FROM Currencies WHERE is_default = 1");
 			if (WO || RO)
 			{
-				foreach (DataRow r in WOData.Table(ConnectionString, "SELECT o.id, o.is_ro, o.work_order, t.total_labor, t.total_parts, t.total_shipping, t.total_addcharges, t.total_tax, t.total_deposit, " +
+				foreach (DataRow r in WOData.Table(ConnectionString, "SELECT o.id, o.is_ro, o.work_order, isnull(o.currency_override,'') as currency_override, t.total_labor, t.total_parts, t.total_shipping, t.total_addcharges, t.total_tax, t.total_deposit, " +
 					"t.total_amount, t.total_hours FROM Customers_Totals_WORO t, WO_Overview o WHERE o.id = t.wo_id AND t.customer_name = @name AND t.date_processed >= @from AND t.date_processed <= @to ORDER BY o.is_ro, o.work_order",
 					"@name", CustomerName ?? "", "@from", from, "@to", to).Rows)
 				{
@@ -192,7 +195,7 @@ namespace EBisLib.Records.Customers.Reports
 					if ((isRO && !RO) || (!isRO && !WO))
 						continue;
 					DataRow n = t.NewRow();
-					n["currency_name"] = "";
+					n["currency_name"] = r["currency_override"].ToString() != "" ? r["currency_override"].ToString() : defCurrency;
 					n["invoice_type"] = isRO ? "RO" : "WO";
 					n["invoice"] = r["work_order"];
 					n["labor"] = r["total_labor"]; n["parts"] = r["total_parts"]; n["ship_total"] = r["total_shipping"]; n["add_charges_total"] = r["total_addcharges"];
@@ -219,14 +222,16 @@ namespace EBisLib.Records.Customers.Reports
 			}
 			if (OTC)
 			{
-				foreach (DataRow r in WOData.Table(ConnectionString, "SELECT o.num, t.total_parts, t.total_shipping, t.total_allothercharges, t.total_tax, t.total_deposit, t.total_balance " +
+				foreach (DataRow r in WOData.Table(ConnectionString, "SELECT o.num, isnull(o.currency_override,'') as currency_override, t.total_parts, t.total_shipping, t.total_allothercharges, t.total_tax, t.total_deposit, t.total_balance " +
 					"FROM Customers_Totals_OTC t, OTC_Overview o, Customers_OTCInfo i, Customers c WHERE o.id = t.otc_id AND i.cust_id = o.cust_id AND c.id = i.fid AND c.name = @name " +
 					"AND o.is_invoice = 1 AND t.date_processed >= @from AND t.date_processed <= @to ORDER BY o.num", "@name", CustomerName ?? "", "@from", from, "@to", to).Rows)
 				{
-					t.Rows.Add(new object[] { "", "OTC", r["num"].ToString(), 0, r["total_parts"], r["total_shipping"], r["total_allothercharges"], r["total_tax"], r["total_deposit"], r["total_balance"], 0 });
+					t.Rows.Add(new object[] { r["currency_override"].ToString() != "" ? r["currency_override"].ToString() : defCurrency, "OTC", r["num"].ToString(), 0, r["total_parts"], r["total_shipping"], r["total_allothercharges"], r["total_tax"], r["total_deposit"], r["total_balance"], 0 });
 				}
 			}
-			return t;
+			// the printout groups on currency_name: its rows by currency, each currency's in the order added
+			t.DefaultView.Sort = "currency_name";
+			return t.DefaultView.ToTable();
 		}
 	}
 }
