@@ -424,6 +424,8 @@ namespace DataDynamics.ActiveReports
 				// a header kept with its first record starts a new page when both don't fit
 				if (!inline && h.GroupKeepTogether != GroupKeepTogether.None && h.Visible && pageHasBody && y + h.Height + (detail == null ? 0f : detail.Height) > bodyBottom)
 					newPagePending = true;
+				// a group that begins on a new page prints its header once there, not repeated too
+				if (!inline && newPagePending) NewPage();
 				activeGroups = g + 1;
 				PrintSection(h);
 				groupStartPage[g] = rpt.PageNumber;

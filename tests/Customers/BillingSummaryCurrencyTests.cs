@@ -46,9 +46,9 @@ namespace CustomersTests
 			WOScreenFormsTests.RunAnswering(() => WOScreenFormsTests.Call(bs, "ViewReport"), WOScreenFormsTests.Answer(DialogResult.OK));
 			string text = WOScreenFormsTests.PreviewText(WOScreenFormsTests.LastPreview());
 			WOScreenFormsTests.ClosePreviews(); bs.Close(); ci.Close(); ci.Dispose();
-			// the euro invoice under Euro with its own 40.00, then the dollar one under US Dollar with its 100.00
+			// the euro invoice under Euro with its own 40.00, then the dollar one under US Dollar (headed once on its page) with its 100.00
 			int euro = text.IndexOf("Euro\n"), dollar = text.IndexOf("US Dollar\n");
-			Assert.True(euro >= 0 && dollar > euro, text);
+			Assert.True(euro >= 0 && dollar > euro && text.LastIndexOf("US Dollar\n") == dollar, text);
 			Assert.Contains("Total Parts:\n40.00", text.Substring(euro, dollar - euro));
 			Assert.Contains("Total Parts:\n100.00", text.Substring(dollar));
 		}
