@@ -2,11 +2,7 @@
 // OTC/P/O" option (Options.parts_otcpo_uselinenumbers) is on, as read at login; against a catalog made by 010.
 using System;
 using System.Collections.Generic;
-using System.IO;
-using System.Linq;
 using System.Reflection;
-using System.Text;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using StartupTests;
 using Xunit;
@@ -54,20 +50,6 @@ namespace POTests
 			finally { t.Stop(); t.Dispose(); }
 		}
 
-		// The texts of the preview's pages (through its PDF export), and the preview closed.
-		static List<string> TakePreview(string Caption)
-		{
-			Form preview = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "Preview" && f.Text.StartsWith(Caption));
-			object viewer = preview.GetType().GetField("arViewer", ANY).GetValue(preview);
-			DataDynamics.ActiveReports.Document.Document doc = (DataDynamics.ActiveReports.Document.Document)viewer.GetType().GetProperty("Document").GetValue(viewer, null);
-			MemoryStream ms = new MemoryStream();
-			new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(doc, ms);
-			preview.Close();
-			preview.Dispose();
-			string pdf = Encoding.GetEncoding("iso-8859-1").GetString(ms.ToArray());
-			return Regex.Matches(pdf, @"\(((?:\\.|[^\\)])*)\) Tj").Cast<Match>().Select(m => Regex.Replace(m.Groups[1].Value, @"\\(.)", "$1")).ToList();
-		}
-
 		// Logs admin in (the location's options read as at the program's login), opens the P/O, previews both printouts.
 		List<string>[] PrintBoth(long ID)
 		{
@@ -80,9 +62,9 @@ namespace POTests
 			main.OpenPO(ID, false);
 			RensaTra.PO.POMainScreen po = Field<RensaTra.PO.POMainScreen>(main, "myFrm_PO_Parts");
 			Driving(() => Click(po, "c1Preview"), "Purchase Order");
-			List<string> order = TakePreview("Purchase Order");
+			List<string> order = POPrintChoicesTests.TakePreview("Purchase Order");
 			Driving(() => Click(po, "c1Preview"), "Price Request");
-			List<string> request = TakePreview("Price Request");
+			List<string> request = POPrintChoicesTests.TakePreview("Price Request");
 			po.Close();
 			main.Dispose();
 			return new[] { order, request };

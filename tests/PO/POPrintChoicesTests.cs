@@ -87,7 +87,7 @@ namespace POTests
 		}
 
 		// The texts of the preview's pages (through its PDF export), and the preview closed.
-		static List<string> TakePreview(string Caption)
+		internal static List<string> TakePreview(string Caption)
 		{
 			Form preview = Application.OpenForms.Cast<Form>().Last(f => f.GetType().Name == "Preview" && f.Text.StartsWith(Caption));
 			object viewer = preview.GetType().GetField("arViewer", ANY).GetValue(preview);
