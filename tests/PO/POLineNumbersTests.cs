@@ -23,32 +23,8 @@ namespace POTests
 		static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, ANY).GetValue(o); }
 		static void Click(object o, string handler) { o.GetType().GetMethod(handler + "_Click", ANY).Invoke(o, new object[] { null, null }); }
 
-		// Runs step while a timer answers its dialogs, the last opened first: message boxes OK, the print
-		// list, name prompts and vendor list the next answer.
-		static void Driving(Action step, params string[] answers)
-		{
-			Queue<string> next = new Queue<string>(answers);
-			HashSet<Form> busy = new HashSet<Form>();
-			Timer t = new Timer();
-			t.Interval = 50;
-			t.Tick += delegate
-			{
-				Form f = null;
-				foreach (Form o in Application.OpenForms)
-					if (o.Visible && o.Modal && o.DialogResult == DialogResult.None && !busy.Contains(o)) f = o;
-				if (f == null) return;
-				string name = f.GetType().Name;
-				if (name == "MessageBoxForm") { f.DialogResult = DialogResult.OK; return; }
-				string box = name == "SelectPrintout" ? "cmbList" : name == "EnterName" ? "txtInfo" : name == "SelectVendor" ? "c1Vendor" : null;
-				if (box == null) return;
-				busy.Add(f);
-				Field<Control>(f, box).Text = next.Dequeue();
-				f.BeginInvoke((MethodInvoker)delegate { Click(f, name == "EnterName" ? "cmdAdd" : "cmdContinue"); });
-			};
-			t.Start();
-			try { step(); }
-			finally { t.Stop(); t.Dispose(); }
-		}
+		// Runs step while the P/O print choices test's timer answers its dialogs with the answers given.
+		static void Driving(Action step, params string[] answers) { POPrintChoicesTests.Driving(step, new Queue<string>(answers), 0); }
 
 		// Logs admin in (the location's options read as at the program's login), opens the P/O, previews both printouts.
 		List<string>[] PrintBoth(long ID)

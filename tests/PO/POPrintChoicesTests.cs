@@ -31,7 +31,7 @@ namespace POTests
 		// Runs step while a timer answers its dialogs, the last opened first: the print or label list and the
 		// prompts (EnterName, vendor list) get the next answer; the partial shipment screen receives Receive
 		// into its first destination; message boxes are answered OK and kept.
-		static List<string> Driving(Action step, Queue<string> answers, double Receive)
+		internal static List<string> Driving(Action step, Queue<string> answers, double Receive)
 		{
 			List<string> said = new List<string>();
 			HashSet<Form> busy = new HashSet<Form>();

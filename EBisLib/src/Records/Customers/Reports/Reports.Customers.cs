@@ -184,7 +184,7 @@ namespace EBisLib.Records.Customers.Reports
 				t.Columns.Add("invoice_key", typeof(string), "invoice_type + ' ' + invoice");
 			}
 			// each invoice in its order's (or OTC invoice's) currency, else the default currency
-			string defCurrency = WOData.Str(ConnectionString, "SELECT TOP 1 isnull(name,'') FROM Currencies WHERE is_default = 1");
+			string defCurrency = LanraRel.Config.Currency_Default.GetDefault(ConnectionString);
 			if (WO || RO)
 			{
 				foreach (DataRow r in WOData.Table(ConnectionString, "SELECT o.id, o.is_ro, o.work_order, isnull(o.currency_override,'') as currency_override, t.total_labor, t.total_parts, t.total_shipping, t.total_addcharges, t.total_tax, t.total_deposit, " +
