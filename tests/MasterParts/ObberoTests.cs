@@ -52,7 +52,7 @@ namespace MasterPartsTests
 		}
 	}
 
-	public class ObberoTests : IClassFixture<ObberoRig>
+	public partial class ObberoTests : IClassFixture<ObberoRig>
 	{
 		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 		private readonly StartupDb db;

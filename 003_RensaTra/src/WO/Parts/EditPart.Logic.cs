@@ -348,7 +348,7 @@ namespace RensaTra.WO.Parts
 			string vendor = RensaTra.MultiUse.SelectVendor.ShowScreen(mySettings, true);
 			if (vendor == "")
 				return;
-			long po = EBisLib.Records.PO.PO_Overview.GetOpenPO_ForVendor(mySettings.dbString, mySettings.strUserName, myOv.LocationID, myOv.CompanyName, vendor, false, "", false, false, true);
+			long po = EBisLib.Records.PO.PO_Overview.GetOpenPO_ForVendor(mySettings.dbString, mySettings.strUserName, myOv.LocationID, myOv.CompanyName, vendor, false, "", false, true, false);
 			EBisLib.Records.PO.Parts.Parts.SimpleAddDestinationToPO(mySettings.dbString, mySettings.strUserName, mySettings.Parts_UseIndivInspect, myOv.LocationID, po,
 				myPart.PartNumber, myPart.Description, qty, myOv.Is_RepairOrder ? "Repair Order" : "Work Order", myOv.WorkOrderNumber,
 				EBisLib.Records.WO.Estimate.GetItemNumber(mySettings.dbString, lngEstID), false, true, myPart.Cost, "", "", "", "");

@@ -89,10 +89,10 @@ namespace EBisLib.Records.PO
 
 		/// <summary>
 		/// The vendor's open P/O (parts or service) at the location, made when there is none and
-		/// CreateIfNone is set; 0 when there is none to use.
+		/// CreateIfNone is set, or a new P/O whatever is open when AlwaysNew is set; 0 when there is none to use.
 		/// </summary>
 		public static long GetOpenPO_ForVendor(string dbString, string UserName, string LocationID, string CompanyName, string Vendor,
-			bool IsService, string DepartmentPrefix, bool AskUser, bool AlwaysNew, bool CreateIfNone)
+			bool IsService, string DepartmentPrefix, bool AskUser, bool CreateIfNone, bool AlwaysNew)
 		{
 			if (!AlwaysNew)
 			{
