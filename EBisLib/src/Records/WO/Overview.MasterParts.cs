@@ -7,7 +7,7 @@ namespace EBisLib.Records.WO
 {
 	public partial class Overview : EBisGeneral_Record
 	{
-		/// <summary>The numbers (work_order) of the open (not closed) work orders or, with IsRepairOrder, repair orders of a location and company.</summary>
+		/// <summary>The numbers (work_order) of the open (status not of type Completed or Void) work orders or, with IsRepairOrder, repair orders of a location and company.</summary>
 		public static DataTable List_Open_JustNumbers(string dbString, string LocationID, string CompanyName, bool IsRepairOrder)
 		{
 			SqlCommand cmd = new SqlCommand();
@@ -15,7 +15,7 @@ namespace EBisLib.Records.WO
 			cmd.Parameters.AddWithValue("@company_name", CompanyName ?? "");
 			cmd.Parameters.AddWithValue("@is_ro", IsRepairOrder);
 			DataTable dt = AccessSP.Manual_Query_DataSet(dbString, "SELECT work_order FROM WO_Overview WHERE loc_id = @loc_id AND isnull(company_name,'') = @company_name "
-				+ "AND is_ro = @is_ro AND is_quote = 0 AND isnull(status,'') <> 'Closed' ORDER BY work_order", cmd).Tables[0];
+				+ "AND is_ro = @is_ro AND is_quote = 0 AND isnull(status,'') NOT IN (SELECT status FROM WO_Status WHERE status_type = 'Completed' or status_type = 'Void') ORDER BY work_order", cmd).Tables[0];
 			cmd.Dispose();
 			return dt;
 		}

@@ -6,7 +6,7 @@ namespace EBisLib.Records.WO
 {
 	public partial class Overview
 	{
-		/// <summary>The open (not invoiced) work or repair orders a P/O can send parts to: work_order, nnumber, primary_customer.</summary>
+		/// <summary>The open (status not of type Completed or Void) work or repair orders a P/O can send parts to: work_order, nnumber, primary_customer.</summary>
 		public static DataTable List_Open_ForPOs(string dbString, string LocationID, string CompanyName, bool IsRepairOrder)
 		{
 			SqlCommand cmd = new SqlCommand();
@@ -14,7 +14,7 @@ namespace EBisLib.Records.WO
 			cmd.Parameters.AddWithValue("@company", CompanyName ?? "");
 			cmd.Parameters.AddWithValue("@is_ro", IsRepairOrder);
 			return AccessSP.Manual_Query_DataSet(dbString, "SELECT work_order, nnumber, primary_customer FROM WO_Overview WHERE loc_id = @loc_id AND is_ro = @is_ro " +
-				"AND isnull(is_quote,0) = 0 AND isnull(status_type,'') <> 'Invoiced' AND (@company = '' OR isnull(company_name,'') IN ('', @company)) ORDER BY work_order", cmd).Tables[0];
+				"AND isnull(is_quote,0) = 0 AND isnull(status,'') NOT IN (SELECT status FROM WO_Status WHERE status_type = 'Completed' or status_type = 'Void') AND (@company = '' OR isnull(company_name,'') IN ('', @company)) ORDER BY work_order", cmd).Tables[0];
 		}
 
 		private static DataTable JustNumbers(string dbString, string LocationID, string CompanyName, bool IsRepairOrder)
@@ -45,12 +45,13 @@ namespace EBisLib.Records.WO
 			return AccessSP.Manual_Query_Int64(dbString, "SELECT TOP 1 id FROM WO_Estimate WHERE fid = @fid AND item_num = @item_num", cmd);
 		}
 
-		/// <summary>Who signed the item off (its first signoff's inspector); empty when nobody has.</summary>
+		/// <summary>Who gave the item's primary signoff (the first in rank); empty when nobody has.</summary>
 		public static string GetMainSignoff_ByWho(string dbString, long WO_Estimate_ID)
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@fid", WO_Estimate_ID);
-			return AccessSP.Manual_Query_String(dbString, "SELECT TOP 1 isnull(inspect_by,'') FROM WO_Signoffs_ForWO WHERE fid = @fid AND isnull(inspect_by,'') <> '' ORDER BY id", cmd) ?? "";
+			return AccessSP.Manual_Query_String(dbString, "SELECT TOP 1 isnull(inspect_by,'') FROM WO_Signoffs_ForWO WHERE fid = @fid AND isnull(inspect_by,'') <> '' " +
+				"AND name = (SELECT TOP 1 name FROM Options_Signoffs ORDER BY rnk, id) ORDER BY id", cmd) ?? "";
 		}
 	}
 
