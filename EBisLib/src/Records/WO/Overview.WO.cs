@@ -239,10 +239,10 @@ namespace EBisLib.Records.WO
 				"@tt", TT, "@tach", Tach, "@hobbs", Hobbs, "@l", Landings, "@wo", WO_ID);
 		}
 
-		/// <summary>The date the order's warranty runs to (printed on its pull tickets); "" when it has none.</summary>
+		/// <summary>The warranty date of the order's aircraft (its Aircraft_Maint row of no work order, printed on the pull tickets); "" when it has none.</summary>
 		public static string GetWarrantyDateForPullTicket(string dbString, long WO_ID)
 		{
-			object o = WOData.Scalar(dbString, "SELECT warranty_date FROM WO_Overview WHERE id = @id", "@id", WO_ID);
+			object o = WOData.Scalar(dbString, "SELECT TOP 1 m.warranty_date FROM WO_Overview o, Aircraft_Maint m WHERE o.id = @id AND m.nnumber = o.nnumber AND m.is_wo = 0", "@id", WO_ID);
 			return o == null ? "" : Convert.ToDateTime(o).ToShortDateString();
 		}
 

@@ -17,7 +17,7 @@ namespace EBisLib.Records.WO
 		public static string FinalSignoff(string ConnectionString)
 		{
 			DataTable t = CalvaTia.Data.AccessSP.Manual_Query_DataSet(ConnectionString,
-				"SELECT TOP 1 name FROM Options_Signoffs WHERE item_status_change = 1 ORDER BY rnk DESC, id DESC", null).Tables[0];
+				"SELECT TOP 1 name FROM Options_Signoffs WHERE isnull(item_status_change,'') NOT IN ('', '0') ORDER BY rnk DESC, id DESC", null).Tables[0];
 			return t.Rows.Count == 0 ? "" : t.Rows[0]["name"].ToString();
 		}
 	}
