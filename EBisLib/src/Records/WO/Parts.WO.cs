@@ -183,7 +183,12 @@ namespace EBisLib.Records.WO
 				"SELECT p.id, o.work_order, isnull(o.nnumber,'') as info, e.item_num, e.discrep, p.part_number, p.descrip, 'Stock' as pull_type, p.part_location as pull_from, p.pull_stock_qty as qty, p.new_sn as serial, p.inspect_lot as lot, CAST(0 AS bit) as selected " +
 				open + "AND p.pull_stock_qty > 0 " +
 				"UNION ALL SELECT p.id, o.work_order, isnull(o.nnumber,''), e.item_num, e.discrep, p.part_number, p.descrip, 'P/O Part', p.pull_po_number, p.pull_po_qty, p.new_sn, p.inspect_lot, CAST(0 AS bit) " +
-				open + "AND p.pull_po_qty > 0 ORDER BY 2, 4", "@loc", LocationID);
+				open + "AND p.pull_po_qty > 0 " +
+				// the outside repairs back from the vendor: their service P/O line (P/O number, vendor, W/O item, part and old serial) is checked in
+				"UNION ALL SELECT r.id, o.work_order, isnull(o.nnumber,''), e.item_num, e.discrep, r.part_number, r.descrip, 'OSR', r.po_num, 1, r.new_sn, '', CAST(0 AS bit) " +
+				"FROM WO_OutsideRepair r JOIN WO_Estimate e ON e.id = r.fid JOIN WO_Overview o ON o.id = e.fid WHERE o.loc_id = @loc AND isnull(o.status_type,'Open') = 'Open' AND r.pull_given_date IS NULL " +
+				"AND EXISTS (SELECT 1 FROM PO_Service s JOIN PO_Overview v ON v.id = s.fid WHERE s.is_proc = 1 AND v.is_service = 1 AND v.loc_id = o.loc_id AND v.po = r.po_num AND v.vendor = r.vendor " +
+				"AND s.work_order = o.work_order AND s.item_num = e.item_num AND s.part_number = r.part_number AND s.old_sn = r.old_sn) ORDER BY 2, 4", "@loc", LocationID);
 		}
 		#endregion
 
