@@ -89,7 +89,7 @@ namespace WOTests
 
 		// The invoice as Invoice on the W/O screen previews it, Pick answering whose invoice to print when asked (by default OK:
 		// the primary customer's); null when none is previewed.
-		string InvoiceText(Overview ov, string Loc, Func<Form, bool> Pick = null)
+		internal string InvoiceText(Overview ov, string Loc, Func<Form, bool> Pick = null)
 		{
 			RensaTra.WO.MainWO wo = new RensaTra.WO.MainWO(Settings(Loc), ov.PrimaryKey, 0);
 			wo.Show();

@@ -48,6 +48,8 @@ namespace RensaTra.WO
 			if (!myOv.Is_Quote && names.Rows.Count == 1 && warrNames.Rows.Count == 0) billTo = names.Rows[0][0].ToString();
 			foreach (DataRow r in warrNames.Rows) names.Rows.Add(r[0]);
 			bool choose = !myOv.Is_Quote && names.Rows.Count > 1;
+			// the primary customer is listed too, even when no item bills it: its invoice carries the order's charges
+			if (choose && names.Select(names.Columns[0].ColumnName + " = '" + myOv.PrimaryCustomer.Replace("'", "''") + "'").Length == 0) names.Rows.Add(myOv.PrimaryCustomer);
 			if (choose)
 			{
 				billTo = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen("Select whose invoice to print", "Customer / Warranty Company", myOv.PrimaryCustomer, true, names, true);

@@ -261,6 +261,9 @@ namespace EBisLib.Records.WO.Reports
 			t["translate_to"] = "";
 			t["currency_override"] = o.Table.Columns.Contains("currency_override") ? o["currency_override"].ToString() : "";
 			int lcid = LanraRel.Config.Currency_Default.GetDefault_LCID(db);
+			// the order's currency override prints it in that currency's culture (the default's when it has none)
+			int overrideLcid = LanraRel.Config.Currency.GetCurrencyID_FromCurrencyName(db, t["currency_override"].ToString());
+			if (overrideLcid != 0) lcid = overrideLcid;
 			// a warranty company's invoice prints in the currency of its Warranty Info tab
 			string warrCurrency = isWarr ? WOData.Str(db, "SELECT TOP 1 currency FROM WO_Warranty_ForWO WHERE fid = @id AND warranty = @w", "@id", WO_ID, "@w", billTo) : "";
 			if (warrCurrency != "")
