@@ -25,18 +25,18 @@ namespace EBisLib.Records.Customers
 		{
 			cmd.Parameters.AddWithValue("@nnumber", RegNumber ?? "");
 			return CalvaTia.Data.AccessSP.Manual_Query_DataSet(ConnectionString,
-				"SELECT work_order, date_created, status FROM WO_Overview WHERE nnumber = @nnumber AND is_ro = 0 AND is_quote = 0" + Extra +
+				"SELECT work_order, date_created, status FROM WO_Overview WHERE nnumber = @nnumber AND is_ro = 0" + Extra +
 				" ORDER BY date_created DESC, id DESC", cmd).Tables[0];
 		}
 
-		/// <summary>Number of the aircraft's newest work order ("" when it has none).</summary>
+		/// <summary>Number of the aircraft's newest work order or W/O quote ("" when it has none).</summary>
 		public static string GetNewestWorkOrderNumber(string ConnectionString, string RegNumber)
 		{
 			DataTable t = Rpt_WorkOrders(ConnectionString, RegNumber, "", new SqlCommand());
 			return t.Rows.Count == 0 ? "" : t.Rows[0]["work_order"].ToString();
 		}
 
-		/// <summary>The aircraft's work orders at the location, newest first, one a line: "number (date) - status".</summary>
+		/// <summary>The aircraft's work orders and W/O quotes at the location, newest first, one a line: "number (date) - status".</summary>
 		public static string GetListOfWorkOrders(string ConnectionString, string RegNumber, string LocationID)
 		{
 			SqlCommand cmd = new SqlCommand();

@@ -16,17 +16,17 @@ namespace EBisLib.Records.Customers
 			return GetReadingsForReport(ConnectionString, ReportName, WO_ID, false);
 		}
 
-		/// <summary>"Name: value" of each reading the profile prints on the report, separated by ", " (or "&lt;br&gt;" for HTML); "" when none.</summary>
+		/// <summary>"Name: value" of each reading the profile prints on the report (a blank one only when the profile shows blanks, a 0 only when it shows zeros), separated by ", " (or "&lt;br&gt;" for HTML); "" when none.</summary>
 		public static string GetReadingsForReport(string ConnectionString, string ReportName, long WO_ID, bool AsHtml)
 		{
-			return Readings(ConnectionString, "SELECT i.reading_name, i.maint_column, i.reports FROM AC_Times_Profiles_Items i, Aircraft a, WO_Overview o " +
-				"WHERE o.id = @wo_id AND a.nnumber = o.nnumber AND i.profile = a.times_profile ORDER BY i.id;", "", ReportName, WO_ID, AsHtml);
+			return Readings(ConnectionString, "SELECT i.reading_name, i.maint_column, i.reports, p.show_blanks, p.show_zeros FROM AC_Times_Profiles_Items i, Aircraft a, WO_Overview o, AC_Times_Profiles p " +
+				"WHERE o.id = @wo_id AND a.nnumber = o.nnumber AND i.profile = a.times_profile AND p.profile_name = i.profile ORDER BY i.id;", "", ReportName, WO_ID, AsHtml);
 		}
 
-		/// <summary>"Name: value" of every reading of the profile the order's estimate and invoice show (W/O Options), separated by ", "; "" when none.</summary>
+		/// <summary>"Name: value" of every reading of the profile the order's estimate and invoice show (W/O Options; blanks and zeros as the profile says), separated by ", "; "" when none.</summary>
 		public static string GetReadingsOfProfile(string ConnectionString, string Profile, long WO_ID)
 		{
-			return Readings(ConnectionString, "SELECT reading_name, maint_column, reports FROM AC_Times_Profiles_Items WHERE profile = @profile ORDER BY id;", Profile, null, WO_ID, false);
+			return Readings(ConnectionString, "SELECT i.reading_name, i.maint_column, i.reports, p.show_blanks, p.show_zeros FROM AC_Times_Profiles_Items i, AC_Times_Profiles p WHERE i.profile = @profile AND p.profile_name = i.profile ORDER BY i.id;", Profile, null, WO_ID, false);
 		}
 
 		private static string Readings(string ConnectionString, string ItemsSql, string Profile, string ReportName, long WO_ID, bool AsHtml)
@@ -45,7 +45,11 @@ namespace EBisLib.Records.Customers
 				string col = r["maint_column"].ToString();
 				if (ReportName != null && ("|" + r["reports"].ToString() + "|").IndexOf("|" + ReportName + "|") == -1 || !times.Table.Columns.Contains(col))
 					continue;
-				s = CalvaTia.Formatting.Formatting.AddToLine(s, r["reading_name"].ToString() + ": " + times[col].ToString(), AsHtml ? "<br>" : ", ");
+				string value = times[col].ToString();
+				double number;
+				if (value.Trim() == "" && !Convert.ToBoolean(r["show_blanks"]) || double.TryParse(value, out number) && number == 0 && !Convert.ToBoolean(r["show_zeros"]))
+					continue;
+				s = CalvaTia.Formatting.Formatting.AddToLine(s, r["reading_name"].ToString() + ": " + value, AsHtml ? "<br>" : ", ");
 			}
 			return s;
 		}
