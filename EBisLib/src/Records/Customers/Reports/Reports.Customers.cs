@@ -141,6 +141,9 @@ namespace EBisLib.Records.Customers.Reports
 					foreach (DataRow r in WOData.Table(ConnectionString, "SELECT ad_num, name, reoccur_time FROM Aircraft_ADs WHERE nnumber = @n AND is_recurring = 1 " +
 						"AND reoccur_time > 0 AND reoccur_time <= @tt", "@n", reg, "@tt", cur[0] + Settings.Next_Hrs).Rows)
 						t.Rows.Add(new object[] { "2", reg, "A/D", r["ad_num"] + " " + r["name"], DBNull.Value, Convert.ToDouble(r["reoccur_time"]) - cur[0], 0, 0 });
+					foreach (DataRow r in WOData.Table(ConnectionString, "SELECT name, time_due FROM Aircraft_Appliances WHERE nnumber = @n AND time_due > 0 AND time_due <= @tt",
+						"@n", reg, "@tt", cur[0] + Settings.Next_Hrs).Rows)
+						t.Rows.Add(new object[] { "2", reg, "Appliance", r["name"], DBNull.Value, Convert.ToDouble(r["time_due"]) - cur[0], 0, 0 });
 				}
 				if (Settings.Next_Cycles > 0)
 				{
