@@ -3282,7 +3282,7 @@ FROM WO_Parts p JOIN WO_Estimate e ON e.id = p.fid JOIN WO_Overview o ON o.id = 
 UNION ALL
 SELECT 'OTC', CAST(o.num AS varchar(50)), isnull(c.name,''), '', isnull(p.part_number,''), isnull(p.descrip,''), isnull(p.serial,''),
 isnull(p.inspect_vendor,''), isnull(p.inspect_po,''), p.qty_ship, p.your_price, o.date_proc
-FROM OTC_Parts p JOIN OTC_Overview o ON o.id = p.fid LEFT JOIN Customers c ON c.id = o.cust_id WHERE o.is_invoice = 1) x
+FROM OTC_Parts p JOIN OTC_Overview o ON o.id = p.fid LEFT JOIN Customers_OTCInfo i ON i.cust_id = o.cust_id LEFT JOIN Customers c ON c.id = i.fid WHERE o.is_invoice = 1) x
 WHERE (@part_number = '' OR x.part_number = @part_number) AND (@serial = '' OR x.serial = @serial) AND (@vendor = '' OR x.vendor = @vendor)
 AND (@customer = '' OR x.customer = @customer) AND (@nnumber = '' OR x.nnumber = @nnumber)
 AND (@complete_from IS NULL OR x.date_completed >= @complete_from) AND (@complete_to IS NULL OR x.date_completed < DATEADD(day, 1, @complete_to))

@@ -45,7 +45,8 @@ namespace EBisLib.Records.MasterParts
 		/// The stock count list of a location: id, part number, description, supplier, class, general
 		/// location, the shop's own quantity (stock rows and serialized pieces), the quantity on other locations
 		/// and the date the quantity was last marked OK. The
-		/// filters (general location range, part number range, supplier) apply when their box is checked;
+		/// filters (general location range, part number range, supplier) apply when their box is checked (an empty end is the start;
+		/// the end keeps every value that begins with it);
 		/// QtyOKSince (a date) keeps the parts not marked OK since then; ValidQtyOnly keeps parts with stock.
 		/// </summary>
 		public static DataTable ListStockAdjustmentList_v2(string dbString, string LocationID, bool IsIndividualInspection,
@@ -67,13 +68,13 @@ namespace EBisLib.Records.MasterParts
 			{
 				cmd.Parameters.AddWithValue("@loc_start", LocationStart);
 				cmd.Parameters.AddWithValue("@loc_end", (LocationEnd ?? "") == "" ? LocationStart : LocationEnd);
-				sql += " AND isnull(p.general_location,'') >= @loc_start AND isnull(p.general_location,'') <= @loc_end";
+				sql += " AND isnull(p.general_location,'') >= @loc_start AND LEFT(isnull(p.general_location,''), LEN(@loc_end)) <= @loc_end";
 			}
 			if (UsePart && (PartStart ?? "") != "")
 			{
 				cmd.Parameters.AddWithValue("@part_start", PartStart);
 				cmd.Parameters.AddWithValue("@part_end", (PartEnd ?? "") == "" ? PartStart : PartEnd);
-				sql += " AND m.part_number >= @part_start AND m.part_number <= @part_end";
+				sql += " AND m.part_number >= @part_start AND LEFT(m.part_number, LEN(@part_end)) <= @part_end";
 			}
 			if (UseSupplier && (Supplier ?? "") != "")
 			{

@@ -10,7 +10,7 @@ namespace EBisLib.Records.OTC
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@id", ID);
-			return AccessSP.Manual_Query_String(dbString, "SELECT isnull(c.name,'') FROM OTC_Overview o, Customers c WHERE o.id = @id AND c.id = o.cust_id", cmd);
+			return AccessSP.Manual_Query_String(dbString, "SELECT isnull(c.name,'') FROM OTC_Overview o, Customers c, Customers_OTCInfo i WHERE o.id = @id AND i.cust_id = o.cust_id AND c.id = i.fid", cmd);
 		}
 	}
 }

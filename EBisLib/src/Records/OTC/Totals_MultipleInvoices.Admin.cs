@@ -45,7 +45,7 @@ namespace EBisLib.Records.OTC
 		public DataTable OpenOrWaitingForParts_Breakdown(string ConnectionString, string LocationID, string CompanyName)
 		{
 			DataTable inv = WOData.Table(ConnectionString,
-				"SELECT o.id, o.num as otcnumber, isnull(c.name,'') as customername, o.date_created, o.status FROM OTC_Overview o LEFT JOIN Customers c ON c.id = o.cust_id " +
+				"SELECT o.id, o.num as otcnumber, isnull(c.name,'') as customername, o.date_created, o.status FROM OTC_Overview o LEFT JOIN Customers_OTCInfo i ON i.cust_id = o.cust_id LEFT JOIN Customers c ON c.id = i.fid " +
 				"WHERE o.loc_id = @loc AND o.company_name = @comp AND o.is_invoice = 1 AND o.date_proc IS NULL AND o.status IN ('Open', 'Waiting for Parts') ORDER BY o.num",
 				"@loc", LocationID ?? "", "@comp", CompanyName ?? "");
 			inv.Columns.Add("total_parts", typeof(double));
