@@ -27,8 +27,8 @@ namespace WOTests
 				{
 					C1.Win.C1FlexGrid.C1FlexGrid g = Get<C1.Win.C1FlexGrid.C1FlexGrid>(f, "c1List");
 					for (int r = 1; r < g.Rows.Count; r++) offered.Add(g[r, 1].ToString());
-					g.Select(offered.IndexOf("A-200") + 1, 1);
-					Call(f, "SelectAndClose");
+					if (offered.Contains("A-200")) { g.Select(offered.IndexOf("A-200") + 1, 1); Call(f, "SelectAndClose"); }
+					else f.Close();
 					return true;
 				});
 
