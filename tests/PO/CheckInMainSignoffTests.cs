@@ -1,6 +1,6 @@
 // Issue 71: checking a parts P/O's line in to a W/O item whose primary sign-off (the first in rank) is not given puts the
 // part on the item for a user without edit-when-inspected access, though another sign-off is given (the P/O screen as
-// PurchaseOrderTests drives it).
+// PurchaseOrderTests drives it, with ServiceUpdateTwiceTests' helpers).
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -10,15 +10,8 @@ using Xunit;
 
 namespace POTests
 {
-	[Collection("PO")]
-	public class CheckInMainSignoffTests : IClassFixture<StartupDb>
+	public partial class ServiceUpdateTwiceTests
 	{
-		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-		private readonly StartupDb db;
-		public CheckInMainSignoffTests(StartupDb db) { this.db = db; }
-
-		static object Call(object o, string method, params object[] args) { return typeof(PurchaseOrderTests).GetMethod(method, ANY).Invoke(o, args); }
-
 		[Fact]
 		public void CheckIn_ToItemWithOnlyASecondarySignoff_AddsThePart()
 		{
@@ -37,8 +30,7 @@ namespace POTests
 			main.mySettings.strUserName = "clerk";
 
 			Call(h, "SelectLine", po, 1);
-			List<string> said = (List<string>)Call(null, "Driving", (Action)(() => po.GetType().GetMethod("c1CheckIn_Click", ANY).Invoke(po, new object[] { null, null })),
-				null, null, Call(null, "Receive", 2.0));
+			List<string> said = (List<string>)Call(null, "Driving", (Action)(() => Click(po, "c1CheckIn")), null, null, Call(null, "Receive", 2.0));
 
 			Assert.DoesNotContain(said, s => s.Contains("has been inspected"));
 			Assert.Equal(1, db.Count("SELECT count(*) FROM WO_Parts p, WO_Estimate e, WO_Overview o WHERE p.fid = e.id AND e.fid = o.id AND o.work_order = 'W-7301' AND p.part_number = 'CH48110-1'"));

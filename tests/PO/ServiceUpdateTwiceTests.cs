@@ -10,7 +10,7 @@ using Xunit;
 namespace POTests
 {
 	[Collection("PO")]
-	public class ServiceUpdateTwiceTests : IClassFixture<StartupDb>
+	public partial class ServiceUpdateTwiceTests : IClassFixture<StartupDb>
 	{
 		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
 		private readonly StartupDb db;
