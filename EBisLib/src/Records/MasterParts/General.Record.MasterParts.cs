@@ -208,15 +208,20 @@ namespace EBisLib.Records.MasterParts
 			return t;
 		}
 
-		/// <summary>The part's history at the location (MParts_History), newest first.</summary>
+		/// <summary>The part's history as Export History lists it (010's PART_HISTORY: its W/O, R/O and OTC lines with
+		/// quantity, price and date completed), newest first.</summary>
 		public static DataTable ListHistory(string dbString, string PartNumber, string LocationID)
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
-			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
-			DataTable t = AccessSP.Manual_Query_DataSet(dbString, "SELECT * FROM MParts_History WHERE part_number = @part_number AND loc_id = @loc_id ORDER BY id DESC", cmd).Tables[0];
+			foreach (string p in new string[] { "@serial", "@vendor", "@customer", "@nnumber" })
+				cmd.Parameters.AddWithValue(p, "");
+			cmd.Parameters.AddWithValue("@complete_from", DBNull.Value);
+			cmd.Parameters.AddWithValue("@complete_to", DBNull.Value);
+			DataTable t = AccessSP.Table_SP(dbString, "PART_HISTORY", cmd);
 			cmd.Dispose();
-			return t;
+			t.DefaultView.Sort = "date_completed DESC";
+			return t.DefaultView.ToTable();
 		}
 	}
 }
