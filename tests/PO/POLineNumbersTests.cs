@@ -10,7 +10,7 @@ using Xunit;
 namespace POTests
 {
 	[Collection("PO")]
-	public class POLineNumbersTests : IClassFixture<StartupDb>
+	public partial class POLineNumbersTests : IClassFixture<StartupDb>
 	{
 		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 		private readonly StartupDb db;
