@@ -193,7 +193,7 @@ namespace IntegTests
 			RensaTra.mdiMain main = Main();
 			Answering(() => Click(main, "c1Create_ServicePO"), "Prop Works Inc");
 			RensaTra.PO.POMainScreen po = Field<RensaTra.PO.POMainScreen>(main, "myFrm_PO_Serv");
-			Answering(() => Click(po, "c1NewPart"), "HC-C2YK", "Overhaul propeller", "1800", "250", "Stock");
+			Answering(() => Click(po, "c1NewPart"), "HC-C2YK", "Overhaul propeller", "1800", "250", "1800", "250", "Stock");
 			Field<C1.Win.C1FlexGrid.C1FlexGrid>(po, "c1List").Row = 1;
 			Click(po, "c1CheckIn");
 

@@ -134,7 +134,8 @@ namespace MasterPartsTests
 					RunAnswering(() => Click(main, "c1Create_PartsPO_Click"),
 						f => { Get<C1.Win.C1List.C1Combo>(f, "c1Vendor").Text = line[0]; Get<Button>(f, "cmdContinue").PerformClick(); return true; });
 					Form po = Get<Form>(main, "myFrm_PO_Parts");
-					RunAnswering(() => Click(po, "c1NewPart_Click"), EnterText(line[1]), EnterText(line[2]), EnterText("5"));
+					RunAnswering(() => Click(po, "c1NewPart_Click"), EnterText(line[1]), EnterText(line[2]), EnterText("5"),
+						f => { Get<C1.Win.C1List.C1Combo>(f, "c1Combo").Text = "Stock"; Get<Button>(f, "cmdOK").PerformClick(); return true; });
 					Get<ComboBox>(po, "cmbStatus").SelectedItem = "Ordered";
 					po.Close();
 				}

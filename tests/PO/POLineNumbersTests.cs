@@ -57,8 +57,8 @@ namespace POTests
 			main.mySettings.glb_LocNow = "Main";
 			Driving(() => Click(main, "c1Create_PartsPO"), "Line Supply");
 			RensaTra.PO.POMainScreen po = Field<RensaTra.PO.POMainScreen>(main, "myFrm_PO_Parts");
-			Driving(() => Click(po, "c1NewPart"), "LN-1", "1", "3");
-			Driving(() => Click(po, "c1NewPart"), "LN-2", "2", "4");
+			Driving(() => Click(po, "c1NewPart"), "LN-1", "1", "3", "Stock");
+			Driving(() => Click(po, "c1NewPart"), "LN-2", "2", "4", "Stock");
 			long id = po.LoadedPOID;
 			po.Close();
 			main.Dispose();

@@ -42,11 +42,11 @@ namespace POTests
 				string name = f.GetType().Name;
 				if (name == "MessageBoxForm")
 					f.DialogResult = DialogResult.Yes;
-				else if (name == "EnterName" || name == "SelectVendor")
+				else if (name == "EnterName" || name == "SelectVendor" || name == "EnterName_FromDropDown")
 				{
 					busy.Add(f);
-					Field<Control>(f, name == "EnterName" ? "txtInfo" : "c1Vendor").Text = next.Dequeue();
-					f.BeginInvoke((MethodInvoker)delegate { Click(f, name == "EnterName" ? "cmdAdd" : "cmdContinue"); busy.Remove(f); });
+					Field<Control>(f, name == "EnterName" ? "txtInfo" : name == "SelectVendor" ? "c1Vendor" : "c1Combo").Text = next.Dequeue();
+					f.BeginInvoke((MethodInvoker)delegate { Click(f, name == "EnterName" ? "cmdAdd" : name == "SelectVendor" ? "cmdContinue" : "cmdOK"); busy.Remove(f); });
 				}
 			};
 			t.Start();
@@ -193,7 +193,7 @@ namespace POTests
 			RensaTra.mdiMain main = new RensaTra.mdiMain();
 			RensaTra.PO.POMainScreen po = NewPO(main, "Media Parts Co");
 			long id = po.LoadedPOID;
-			Answering(() => Click(po, "c1NewPart"), "AN4-6A", "6", "0.75");
+			Answering(() => Click(po, "c1NewPart"), "AN4-6A", "6", "0.75", "Stock");
 			string root = Path.Combine(Path.GetTempPath(), "po-files-" + Guid.NewGuid().ToString("N"));
 			// the folder chosen in the preferences (Company tab)
 			Click(main, "c1Prefs");

@@ -73,11 +73,11 @@ namespace POTests
 					f.BeginInvoke((MethodInvoker)delegate { Click(f, "cmdContinue"); });
 					return;
 				}
-				string box = name == "SelectPrintout" ? "cmbList" : name == "EnterName" ? "txtInfo" : name == "SelectVendor" ? "c1Vendor" : null;
+				string box = name == "SelectPrintout" ? "cmbList" : name == "EnterName" ? "txtInfo" : name == "SelectVendor" ? "c1Vendor" : name == "EnterName_FromDropDown" ? "c1Combo" : null;
 				if (box == null) return;
 				string answer = answers.Dequeue();
 				if (answer != null) Field<Control>(f, box).Text = answer;
-				string button = answer == null ? "cmdCancel" : name == "EnterName" ? "cmdAdd" : "cmdContinue";
+				string button = answer == null ? "cmdCancel" : name == "EnterName" ? "cmdAdd" : name == "EnterName_FromDropDown" ? "cmdOK" : "cmdContinue";
 				f.BeginInvoke((MethodInvoker)delegate { Click(f, button); });
 			};
 			t.Start();
@@ -115,7 +115,7 @@ namespace POTests
 			db.Exec("INSERT INTO Vendors (vendor, phone) VALUES ('" + Vendor + "', '405-555-0100')");
 			Driving(() => Click(main, "c1Create_PartsPO"), new Queue<string>(new[] { Vendor }), 0);
 			RensaTra.PO.POMainScreen po = Field<RensaTra.PO.POMainScreen>(main, "myFrm_PO_Parts");
-			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { Part, Qty, "3" }), 0);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { Part, Qty, "3", "Stock" }), 0);
 			return po;
 		}
 

@@ -119,8 +119,8 @@ namespace POTests
 			RensaTra.PO.POMainScreen po = NewPO(main, "Aero Supply", false);
 			Assert.NotNull(po);
 			long id = po.LoadedPOID;
-			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "AN3-5A", "20", "0.5" }), null, null);
-			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "MS28775-224", "4", "1.25" }), null, null);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "AN3-5A", "20", "0.5", "Stock" }), null, null);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "MS28775-224", "4", "1.25", "Stock" }), null, null);
 			Assert.Equal(2, db.Count("SELECT count(*) FROM PO_Parts WHERE fid = " + id));
 			Assert.Equal(15, Convert.ToDouble(Field<C1.Win.C1Input.C1NumericEdit>(po, "c1PartsSubtotal").Value));
 
@@ -151,7 +151,7 @@ namespace POTests
 			RensaTra.mdiMain main = Main();
 			RensaTra.PO.POMainScreen po = NewPO(main, "Prop Shop", true);
 			long id = po.LoadedPOID;
-			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "HC-C2YK", "Overhaul propeller", "1800", "250", "Stock" }), null, null);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "HC-C2YK", "Overhaul propeller", "1800", "250", "1800", "250", "Stock" }), null, null);
 			Assert.Equal(2050, Convert.ToDouble(Field<C1.Win.C1Input.C1NumericEdit>(po, "c1PartsSubtotal").Value));
 			Field<C1.Win.C1Input.C1DateEdit>(po, "c1DateOrder").Value = new DateTime(2026, 3, 9);
 
@@ -181,8 +181,8 @@ namespace POTests
 			db.Exec("INSERT INTO WO_Estimate (fid, item_num) SELECT id, 1 FROM WO_Overview WHERE work_order = 'W-7001'");
 			RensaTra.mdiMain main = Main();
 			RensaTra.PO.POMainScreen po = NewPO(main, "Prairie Props", true);
-			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "HC-C3YR", "Overhaul hub", "900", "120", "W-7001", "1" }), null, null);
-			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "HC-E2YR", "Reseal", "300", "0", "W-9999", "2" }), null, null);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "HC-C3YR", "Overhaul hub", "900", "120", "900", "120", "W-7001", "1" }), null, null);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "HC-E2YR", "Reseal", "300", "0", "300", "0", "W-9999", "2" }), null, null);
 			Assert.Equal(1, db.Count("SELECT count(*) FROM PO_Service WHERE fid = " + po.LoadedPOID + " AND destination = 'Work Order' AND work_order = 'W-7001' AND item_num = 1"));
 
 			List<string> said = Driving(() => Click(po, "c1UpdateItems"), null, null, null);
@@ -204,8 +204,8 @@ namespace POTests
 				+ "(7002, 'Main', 'N72CD', 'Processed', GETDATE(), GETDATE())");
 			RensaTra.mdiMain main = Main();
 			RensaTra.PO.POMainScreen po = NewPO(main, "Heading Supply", false);
-			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "AN4-6A", "10", "0.6" }), null, null);
-			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "AN5-7A", "5", "0.8" }), null, null);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "AN4-6A", "10", "0.6", "Stock" }), null, null);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "AN5-7A", "5", "0.8", "Stock" }), null, null);
 			C1.Win.C1FlexGrid.C1FlexGrid list = Field<C1.Win.C1FlexGrid.C1FlexGrid>(po, "c1List");
 			Assert.Equal(3, list.Rows.Count);
 			Assert.False(list.Cols["id"].Visible);

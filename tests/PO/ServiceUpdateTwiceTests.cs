@@ -29,7 +29,7 @@ namespace POTests
 			PurchaseOrderTests h = new PurchaseOrderTests(db);
 			RensaTra.mdiMain main = (RensaTra.mdiMain)Call(h, "Main");
 			RensaTra.PO.POMainScreen po = (RensaTra.PO.POMainScreen)Call(h, "NewPO", main, "Prairie Props", true);
-			Driving(() => Click(po, "c1NewPart"), "HC-C3YR", "Overhaul hub", "150", "40", "W-3901", "1");
+			Driving(() => Click(po, "c1NewPart"), "HC-C3YR", "Overhaul hub", "150", "40", "150", "40", "W-3901", "1");
 
 			Assert.Equal(new[] { "The items were updated." }, Driving(() => Click(po, "c1UpdateItems")));
 			Assert.Equal(new[] { "The items were updated." }, Driving(() => Click(po, "c1UpdateItems")));

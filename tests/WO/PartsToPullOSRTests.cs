@@ -31,8 +31,8 @@ namespace WOTests
 			PurchaseOrderTests h = new PurchaseOrderTests(db);
 			RensaTra.mdiMain main = (RensaTra.mdiMain)Call(h, "Main");
 			RensaTra.PO.POMainScreen po = (RensaTra.PO.POMainScreen)Call(h, "NewPO", main, "K71 Props", true);
-			Driving(() => Click(po, "c1NewPart"), "HC-K71A", "Overhaul hub", "300", "50", ov.WorkOrderNumber, "1");
-			Driving(() => Click(po, "c1NewPart"), "HC-K71B", "Reseal", "80", "0", ov.WorkOrderNumber, "1");
+			Driving(() => Click(po, "c1NewPart"), "HC-K71A", "Overhaul hub", "300", "50", "300", "50", ov.WorkOrderNumber, "1");
+			Driving(() => Click(po, "c1NewPart"), "HC-K71B", "Reseal", "80", "0", "80", "0", ov.WorkOrderNumber, "1");
 			Driving(() => Click(po, "c1UpdateItems"));
 			Call(h, "SelectLine", po, 1);
 			Driving(() => Click(po, "c1CheckIn"));

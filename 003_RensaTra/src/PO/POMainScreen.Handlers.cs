@@ -149,6 +149,10 @@ namespace RensaTra.PO
 				if (labor[0] == -1) return;
 				double[] parts = ObreRa.MultiUse.EnterName.ShowScreen_Number("New Item", "Vendor parts", "0", true);
 				if (parts[0] == -1) return;
+				double[] billLabor = ObreRa.MultiUse.EnterName.ShowScreen_Number("New Item", "Labor to bill", labor[1].ToString(), true);
+				if (billLabor[0] == -1) return;
+				double[] billParts = ObreRa.MultiUse.EnterName.ShowScreen_Number("New Item", "Parts to bill", parts[1].ToString(), true);
+				if (billParts[0] == -1) return;
 				if (dtWO == null) Start_LoadDestinations(true);
 				DataTable orders = dtWO.Copy();
 				orders.Merge(dtRO);
@@ -157,7 +161,7 @@ namespace RensaTra.PO
 				if (wo == "Stock") wo = "";
 				double[] item = wo == "" ? new double[] { 0, 0 } : ObreRa.MultiUse.EnterName.ShowScreen_Number("New Item", "Item No. on " + wo, "1", true);
 				if (item[0] == -1) return;
-				EBisLib.Records.PO.Service.Service.AddItem(mySettings.dbString, loadedPOID, pn, work, labor[1], parts[1],
+				EBisLib.Records.PO.Service.Service.AddItem(mySettings.dbString, loadedPOID, pn, work, labor[1], parts[1], billLabor[1], billParts[1],
 					wo == "" ? "Stock" : dtRO.Select("work_order = '" + wo.Replace("'", "''") + "'").Length > 0 ? "Repair Order" : "Work Order", wo, (int)item[1]);
 			}
 			else
@@ -169,8 +173,24 @@ namespace RensaTra.PO
 				if (qty[0] == -1 || qty[1] <= 0) return;
 				double[] price = ObreRa.MultiUse.EnterName.ShowScreen_Number("New Part " + pn, "Price each", cost.ToString(), true);
 				if (price[0] == -1) return;
+				// the destination from the lists the P/O loads: Stock, a W/O or R/O and its item, an open OTC invoice, an aircraft's owner stock
+				if (dtWO == null) Start_LoadDestinations(true);
+				DataTable dests = new DataTable();
+				dests.Columns.Add("dest");
+				dests.Rows.Add("Stock");
+				foreach (DataRow r in dtWO.Rows) dests.Rows.Add("Work Order: " + r["work_order"]);
+				foreach (DataRow r in dtRO.Rows) dests.Rows.Add("Repair Order: " + r["work_order"]);
+				foreach (DataRow r in dtOTC.Rows) dests.Rows.Add("OTC Invoice: " + r["num"]);
+				if (dtReg != null)
+					foreach (DataRow r in dtReg.Rows) dests.Rows.Add("Stock (Owner): " + r["nnumber"]);
+				string dest = ObreRa.MultiUse.EnterName_FromDropDown.ShowScreen("New Part " + pn, "Destination", "Stock", true, dests, true).Trim();
+				if (dest == "") return;
+				string num = dest.IndexOf(": ") < 0 ? "" : dest.Substring(dest.IndexOf(": ") + 2);
+				if (num != "") dest = dest.Substring(0, dest.IndexOf(": "));
+				double[] item = dest == "Work Order" || dest == "Repair Order" ? ObreRa.MultiUse.EnterName.ShowScreen_Number("New Part " + pn, "Item No. on " + num, "1", true) : new double[] { 0, 0 };
+				if (item[0] == -1) return;
 				EBisLib.Records.PO.Parts.Parts.SimpleAddDestinationToPO(mySettings.dbString, mySettings.strUserName, mySettings.Parts_UseIndivInspect, myOv.LocationID,
-					loadedPOID, pn, descrip, qty[1], "Stock", "", 0, false, true, price[1], "", "", "", "");
+					loadedPOID, pn, descrip, qty[1], dest, num, (int)item[1], dest == "OTC Invoice", true, price[1], "", "", "", "");
 				addedAtLeastOnePart = true;
 			}
 			LoadList();

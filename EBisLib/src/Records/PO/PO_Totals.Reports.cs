@@ -60,7 +60,7 @@ namespace EBisLib.Records.PO
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@id", PO_ID);
 			DataSet ds = CalvaTia.Data.AccessSP.Manual_Query_DataSet(ConnectionString,
-				"SELECT s.id, s.part_number, s.old_sn, s.notes as work_description, s.destination, s.work_order, s.item_num, s.estimate_arrival, " +
+				"SELECT s.id, s.part_number, s.old_sn, s.notes as work_description, s.destination, s.work_order, s.item_num, (SELECT date_arrive FROM PO_Overview WHERE id = s.fid) as estimate_arrival, " +
 				"s.vendor_labor, s.vendor_parts FROM PO_Service s WHERE s.fid = @id ORDER BY s.id", cmd);
 			DataTable lines = ds.Tables[0];
 			lines.Columns.Add("work_description_withsn", typeof(string));

@@ -9,14 +9,14 @@ namespace EBisLib.Records.PO.Service
 	{
 		/// <summary>
 		/// The location's outstanding service lines by destination: all_dest (the group, e.g. "Work Order: 1234"),
-		/// all_dest2 (with the item), part_number, descrip, po, vendor, ship_method, date_ordered, estimate_arrival.
+		/// all_dest2 (with the item), part_number, descrip, po, vendor, ship_method, date_ordered, estimate_arrival (the P/O's date_arrive).
 		/// </summary>
 		public static DataView OutstandingService_ByDestination(string ConnectionString, string LocationID)
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
 			DataTable t = CalvaTia.Data.AccessSP.Manual_Query_DataSet(ConnectionString,
-				"SELECT s.destination, s.work_order, s.item_num, s.part_number, s.notes as descrip, o.po, o.vendor, o.ship_method, o.date_ordered, s.estimate_arrival " +
+				"SELECT s.destination, s.work_order, s.item_num, s.part_number, s.notes as descrip, o.po, o.vendor, o.ship_method, o.date_ordered, o.date_arrive as estimate_arrival " +
 				"FROM PO_Overview o JOIN PO_Service s ON s.fid = o.id WHERE o.loc_id = @loc_id AND o.is_service = 1 AND s.is_proc = 0 " +
 				"ORDER BY s.destination, s.work_order, s.item_num, o.po", cmd).Tables[0];
 			t.Columns.Add("all_dest", typeof(string));

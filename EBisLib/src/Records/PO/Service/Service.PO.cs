@@ -11,11 +11,11 @@ namespace EBisLib.Records.PO.Service
 	public partial class Service
 	{
 		/// <summary>
-		/// Adds a line (part or work, with the vendor's labor and parts prices) to service P/O ID_PO_Overview; returns its id. Its old
+		/// Adds a line (part or work, with the vendor's labor and parts prices and the labor and parts to bill) to service P/O ID_PO_Overview; returns its id. Its old
 		/// serial number is kept empty, not NULL, so that Update Items (PO_Service_UpdateItems, matching old_sn) adds it to its order once.
 		/// </summary>
 		public static long AddItem(string dbString, long ID_PO_Overview, string PartNumber, string Description, double VendorLabor, double VendorParts,
-			string Destination, string WorkOrder, int ItemNumber)
+			double Labor, double Parts, string Destination, string WorkOrder, int ItemNumber)
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@fid", ID_PO_Overview);
@@ -23,11 +23,13 @@ namespace EBisLib.Records.PO.Service
 			cmd.Parameters.AddWithValue("@notes", Description ?? "");
 			cmd.Parameters.AddWithValue("@vendor_labor", VendorLabor);
 			cmd.Parameters.AddWithValue("@vendor_parts", VendorParts);
+			cmd.Parameters.AddWithValue("@labor", Labor);
+			cmd.Parameters.AddWithValue("@parts", Parts);
 			cmd.Parameters.AddWithValue("@destination", Destination ?? "Stock");
 			cmd.Parameters.AddWithValue("@work_order", WorkOrder ?? "");
 			cmd.Parameters.AddWithValue("@item_num", ItemNumber);
-			return AccessSP.Manual_Query_Int64(dbString, "INSERT INTO PO_Service (fid, part_number, old_sn, notes, vendor_labor, vendor_parts, destination, work_order, item_num, is_proc) " +
-				"VALUES (@fid, @part_number, '', @notes, @vendor_labor, @vendor_parts, @destination, @work_order, @item_num, 0); SELECT SCOPE_IDENTITY()", cmd);
+			return AccessSP.Manual_Query_Int64(dbString, "INSERT INTO PO_Service (fid, part_number, old_sn, notes, vendor_labor, vendor_parts, labor, parts, destination, work_order, item_num, is_proc) " +
+				"VALUES (@fid, @part_number, '', @notes, @vendor_labor, @vendor_parts, @labor, @parts, @destination, @work_order, @item_num, 0); SELECT SCOPE_IDENTITY()", cmd);
 		}
 
 		/// <summary>The lines of a service P/O as the P/O screen lists them: id, part_number, descrip, vendor_labor, vendor_parts, extended, dest, received.</summary>

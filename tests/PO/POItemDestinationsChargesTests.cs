@@ -1,0 +1,94 @@
+// Issue 78: a parts P/O's New Part orders for a W/O item, an OTC invoice or an aircraft's owner stock (4); a service
+// P/O's New Item keeps the labor and parts to bill, which Update Items' outside repair bills (7); the P/O's Est. Arrival
+// Date prints on the service P/O printout and the Outstanding Service report (8). The P/O screen as PurchaseOrderTests drives it.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+using System.Windows.Forms;
+using StartupTests;
+using Xunit;
+
+namespace POTests
+{
+	[Collection("PO")]
+	public class POItemDestinationsChargesTests : IClassFixture<StartupDb>
+	{
+		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
+		private readonly StartupDb db;
+		public POItemDestinationsChargesTests(StartupDb db) { this.db = db; }
+
+		static object Call(object o, string method, params object[] args) { return typeof(PurchaseOrderTests).GetMethod(method, ANY).Invoke(o, args); }
+		static void Click(object o, string handler) { o.GetType().GetMethod(handler + "_Click", ANY).Invoke(o, new object[] { null, null }); }
+		static List<string> Driving(Action step, params string[] answers) { return (List<string>)Call(null, "Driving", step, new Queue<string>(answers), null, null); }
+
+		[Fact]
+		public void PartsPO_NewPart_ForAWOItem_AnOTCInvoice_AndOwnerStock_ArrivesInOwnerStock()
+		{
+			if (db.Count("SELECT count(*) FROM WO_Status WHERE status = 'In Work'") == 0) db.Exec("INSERT INTO WO_Status (status, status_type) VALUES ('In Work', 'Open')");
+			db.Exec("INSERT INTO WO_Overview (work_order, loc_id, status, is_ro, is_quote) VALUES ('W-7804', 'Main', 'In Work', 0, 0)");
+			db.Exec("INSERT INTO WO_Estimate (fid, item_num) SELECT id, 1 FROM WO_Overview WHERE work_order = 'W-7804'");
+			db.Exec("INSERT INTO OTC_Overview (num, cust_id, status, loc_id, company_name, is_invoice) VALUES (7804, 1, 'Open', 'Main', '', 1)");
+			db.Exec("INSERT INTO Aircraft (nnumber, make, model) VALUES ('N784AB', 'Cessna', '172')");
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost) VALUES ('AN6-12A', 'Bolt', 4)");
+			PurchaseOrderTests h = new PurchaseOrderTests(db);
+			RensaTra.mdiMain main = (RensaTra.mdiMain)Call(h, "Main");
+			main.mySettings.Parts_UseIndivInspect = true;
+			RensaTra.PO.POMainScreen po = (RensaTra.PO.POMainScreen)Call(h, "NewPO", main, "Dest Supply", false);
+			Driving(() => Click(po, "c1NewPart"), "AN6-10A", "2", "1.5", "Work Order: W-7804", "1");
+			Driving(() => Click(po, "c1NewPart"), "AN6-11A", "1", "2", "OTC Invoice: 7804");
+			Driving(() => Click(po, "c1NewPart"), "AN6-12A", "3", "4", "Stock (Owner): N784AB");
+
+			string fid = " FROM PO_Parts_Dest d, PO_Parts p WHERE d.fid = p.id AND p.fid = " + po.LoadedPOID + " AND ";
+			Assert.Equal(1, db.Count("SELECT count(*)" + fid + "p.part_number = 'AN6-10A' AND d.dest = 'Work Order' AND d.dest_num = 'W-7804' AND d.dest_item = 1"));
+			Assert.Equal(1, db.Count("SELECT count(*)" + fid + "p.part_number = 'AN6-11A' AND d.dest = 'OTC Invoice' AND d.dest_num = '7804'"));
+			Assert.Equal(1, db.Count("SELECT count(*)" + fid + "p.part_number = 'AN6-12A' AND d.dest = 'Stock (Owner)' AND d.dest_num = 'N784AB'"));
+
+			// Parts Arrived: the owner's 3 go to stock under the registration
+			Call(h, "SelectLine", po, 3);
+			Call(null, "Driving", (Action)(() => Click(po, "c1CheckIn")), null, null, Call(null, "Receive", 3.0));
+			Assert.Equal(3, db.Count("SELECT sum(qty) FROM MParts_Stock WHERE part_number = 'AN6-12A' AND cust_id = 'N784AB'"));
+			po.Close();
+			main.Dispose();
+		}
+
+		[Fact]
+		public void ServicePO_NewItem_ChargesToBill_UpdateItems_OutsideRepairBillsThem()
+		{
+			if (db.Count("SELECT count(*) FROM WO_Status WHERE status = 'In Work'") == 0) db.Exec("INSERT INTO WO_Status (status, status_type) VALUES ('In Work', 'Open')");
+			db.Exec("INSERT INTO WO_Overview (work_order, loc_id, status, is_ro, is_quote) VALUES ('W-7807', 'Main', 'In Work', 0, 0)");
+			db.Exec("INSERT INTO WO_Estimate (fid, item_num) SELECT id, 1 FROM WO_Overview WHERE work_order = 'W-7807'");
+			PurchaseOrderTests h = new PurchaseOrderTests(db);
+			RensaTra.mdiMain main = (RensaTra.mdiMain)Call(h, "Main");
+			RensaTra.PO.POMainScreen po = (RensaTra.PO.POMainScreen)Call(h, "NewPO", main, "Charge Props", true);
+			Driving(() => Click(po, "c1NewPart"), "HC-7807", "Overhaul hub", "150", "40", "220", "60", "W-7807", "1");
+			Assert.Equal(new[] { "The items were updated." }, Driving(() => Click(po, "c1UpdateItems")));
+
+			Assert.Equal(1, db.Count("SELECT count(*) FROM WO_OutsideRepair r, WO_Estimate e, WO_Overview o WHERE r.fid = e.id AND e.fid = o.id AND o.work_order = 'W-7807' " +
+				"AND r.labor_charge = 220 AND r.parts_charge = 60 AND r.labor_cost = 150 AND r.parts_cost = 40"));
+			po.Close();
+			main.Dispose();
+		}
+
+		[Fact]
+		public void ServicePO_EstArrivalDate_OnThePrintout_AndOutstandingServiceReport()
+		{
+			PurchaseOrderTests h = new PurchaseOrderTests(db);
+			RensaTra.mdiMain main = (RensaTra.mdiMain)Call(h, "Main");
+			RensaTra.PO.POMainScreen po = (RensaTra.PO.POMainScreen)Call(h, "NewPO", main, "Arrive Props", true);
+			Driving(() => Click(po, "c1NewPart"), "HC-7808", "Reseal", "80", "0", "80", "0", "Stock");
+			string arrive = new DateTime(2026, 4, 17).ToShortDateString();
+			((C1.Win.C1Input.C1DateEdit)po.GetType().GetField("c1EstArrival", ANY).GetValue(po)).Value = new DateTime(2026, 4, 17);
+
+			POPrintChoicesTests.Driving(() => Click(po, "c1Preview"), new Queue<string>(new[] { "Purchase Order" }), 0);
+			Assert.Contains(arrive, POPrintChoicesTests.TakePreview("Purchase Order"));
+			po.Close();
+
+			RensaTra.Admin.PO_Totals totals = new RensaTra.Admin.PO_Totals(main.mySettings);
+			POPrintChoicesTests.Driving(() => Click(totals, "c1Preview"), new Queue<string>(new[] { "Outstanding Service (By Destination)" }), 0);
+			Assert.Contains(arrive, POPrintChoicesTests.TakePreview("Outstanding Service (By Destination)"));
+			totals.Close();
+			totals.Dispose();
+			main.Dispose();
+		}
+	}
+}
