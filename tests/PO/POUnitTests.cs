@@ -18,7 +18,7 @@ namespace POTests
 			main.mySettings.glb_LocNow = "Main";
 			Driving(() => Click(main, "c1Create_PartsPO"), "Unit Supply");
 			RensaTra.PO.POMainScreen po = Field<RensaTra.PO.POMainScreen>(main, "myFrm_PO_Parts");
-			Driving(() => Click(po, "c1NewPart"), "UM-1", "2", "7");
+			Driving(() => Click(po, "c1NewPart"), "UM-1", "2", "7", "Stock");
 			long id = po.LoadedPOID;
 			po.Close();
 			main.Dispose();
