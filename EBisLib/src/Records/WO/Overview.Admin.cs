@@ -1,7 +1,7 @@
 /*
  * The totals of completed work and repair orders as the W/O totals printout (RendaFen.WO.Totals.GeneralTotals2)
  * reads them, and the dates their totals were exported (WO_Overview.totals_exported, .totals_exported_warr)
- * that the list of exported orders shows and clears; the billed totals a completed order stores for its customer (Customers_Totals_WORO).
+ * that the list of exported orders shows and clears; the billed totals a completed order stores for the customers it bills (Customers_Totals_WORO).
  */
 using System;
 using System.Data;
@@ -177,20 +177,29 @@ namespace EBisLib.Records.WO
 		}
 
 		/// <summary>
-		/// Stores the order's billed totals for its primary customer in Customers_Totals_WORO (the customer's Billing Summary reads
-		/// them), as processing a counter sale stores Customers_Totals_OTC: its invoice's labor, parts, shipping, charges, tax,
-		/// deposit and amount and the hours logged, on its completion date.
+		/// Stores the order's billed totals in Customers_Totals_WORO (the customer's Billing Summary reads them), as processing a counter
+		/// sale stores Customers_Totals_OTC: one row per customer invoiced on the order, each with its invoice's labor, parts, shipping,
+		/// charges, tax, deposit and amount as the Invoice button works it out (a single bill-to customer, no warranty company, is billed
+		/// the whole order; else each its items, the primary customer also the order's charges) and the hours logged on its items, on
+		/// the order's completion date.
 		/// </summary>
 		public void SaveTotals(int LocType)
 		{
 			string db = Get_ConnectionString;
-			DataRow v = new Reports.EstimateInvoice(db, strUserName, LocType).CalculateInvoice(PrimaryKey, PrimaryCustomer, "", Reports.InvoiceStyle.Customer,
-				false, false, true, false, false, false, false, false, false, true, false).Tables["Vert_Totals"].Rows[0];
+			DataTable names = Estimate.ListBillToNames(db, PrimaryKey);
+			bool all = names.Rows.Count == 1 && Estimate.ListWarrantyNames(db, PrimaryKey).Rows.Count == 0;
+			if (!all && names.Select(names.Columns[0].ColumnName + " = '" + PrimaryCustomer.Replace("'", "''") + "'").Length == 0) names.Rows.Add(PrimaryCustomer);
 			WOData.Exec(db, "DELETE FROM Customers_Totals_WORO WHERE wo_id = @id", "@id", PrimaryKey);
-			WOData.Exec(db, "INSERT INTO Customers_Totals_WORO (customer_name, wo_id, date_processed, total_labor, total_parts, total_shipping, total_addcharges, total_tax, total_deposit, total_amount, total_hours) " +
-				"VALUES (@name, @id, @date, @labor, @parts, @ship, @add, @tax, @deposit, @amount, (SELECT isnull(sum(total_hours),0) FROM WO_TechLogs WHERE wo_overview_id = @id))",
-				"@name", PrimaryCustomer, "@id", PrimaryKey, "@date", Date_Completed == "" ? (object)DBNull.Value : Convert.ToDateTime(Date_Completed), "@labor", v["labor"], "@parts", v["parts"],
-				"@ship", v["ship_total"], "@add", v["add_charges_total"], "@tax", v["tax"], "@deposit", v["deposit"], "@amount", v["amount_due_before_deposit"]);
+			foreach (DataRow n in names.Rows)
+			{
+				DataRow v = new Reports.EstimateInvoice(db, strUserName, LocType).CalculateInvoice(PrimaryKey, n[0].ToString(), "", Reports.InvoiceStyle.Customer,
+					false, false, all, false, false, false, false, false, false, true, false).Tables["Vert_Totals"].Rows[0];
+				WOData.Exec(db, "INSERT INTO Customers_Totals_WORO (customer_name, wo_id, date_processed, total_labor, total_parts, total_shipping, total_addcharges, total_tax, total_deposit, total_amount, total_hours) " +
+					"VALUES (@name, @id, @date, @labor, @parts, @ship, @add, @tax, @deposit, @amount, (SELECT isnull(sum(total_hours),0) FROM WO_TechLogs WHERE wo_overview_id = @id " +
+					"AND (@all = 1 OR wo_estimate_id IN (SELECT id FROM WO_Estimate WHERE fid = @id AND bill_to = @name))))",
+					"@name", n[0].ToString(), "@id", PrimaryKey, "@date", Date_Completed == "" ? (object)DBNull.Value : Convert.ToDateTime(Date_Completed), "@labor", v["labor"], "@parts", v["parts"],
+					"@ship", v["ship_total"], "@add", v["add_charges_total"], "@tax", v["tax"], "@deposit", v["deposit"], "@amount", v["amount_due_before_deposit"], "@all", all);
+			}
 		}
 
 		/// <summary>The orders of the location and company whose totals were exported: W/O or R/O, Non-Warranty, Warranty (dates).</summary>

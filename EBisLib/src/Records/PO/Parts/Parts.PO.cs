@@ -29,8 +29,8 @@ namespace EBisLib.Records.PO.Parts
 
 		/// <summary>
 		/// Adds Qty of a part for a destination ("Stock", "Stock (Owner)", "Work Order", "Repair Order",
-		/// "OTC Invoice") to P/O ID_PO_Overview: onto the P/O's line of that part when there is one
-		/// (its quantity rises), else onto a new line at Cost. Returns the line's id.
+		/// "OTC Invoice") to P/O ID_PO_Overview: onto the P/O's line of that part at Cost from the same
+		/// supplier location when there is one (its quantity rises), else onto a new line. Returns the line's id.
 		/// </summary>
 		public static long SimpleAddDestinationToPO(string dbString, string UserName, bool IsIndivInspection, string LocationID, long ID_PO_Overview,
 			string PartNumber, string Description, double Qty, string Destination, string DestinationNumber, int DestinationItem,
@@ -46,7 +46,8 @@ namespace EBisLib.Records.PO.Parts
 			cmd.Parameters.AddWithValue("@location_code", LocationCode ?? "");
 			cmd.Parameters.AddWithValue("@line_code", LineCode ?? "");
 			cmd.Parameters.AddWithValue("@manufacturer", Manufacturer ?? "");
-			long id = AccessSP.Manual_Query_Int64(dbString, "SELECT TOP 1 id FROM PO_Parts WHERE fid = @fid AND part_number = @part_number ORDER BY id", cmd);
+			long id = AccessSP.Manual_Query_Int64(dbString, "SELECT TOP 1 id FROM PO_Parts WHERE fid = @fid AND part_number = @part_number AND price = @price " +
+				"AND isnull(location_city,'') = @location_city AND isnull(location_code,'') = @location_code ORDER BY id", cmd);
 			if (id == 0)
 				id = AccessSP.Manual_Query_Int64(dbString, "INSERT INTO PO_Parts (fid, part_number, descrip, qty, price, location_city, location_code, line_code, manufacturer) " +
 					"VALUES (@fid, @part_number, @descrip, @qty, @price, @location_city, @location_code, @line_code, @manufacturer); SELECT SCOPE_IDENTITY()", cmd);
