@@ -143,7 +143,7 @@ namespace EBisLib.Records.Customers.Compliance
 
 		/// <summary>
 		/// Copies the rows of the aircraft From to the aircraft To (every column but id, f_id and the aircraft's own part data: serial,
-		/// install date and times, left empty), but for those of the same name (and engine) To has already, so that a second copy makes no duplicates.
+		/// install date and times and calendar time on part, left empty), but for those of the same name (and engine) To has already, so that a second copy makes no duplicates.
 		/// </summary>
 		private static void CopyItems(string dbString, string Table, long From, long To, string ExtraWhere)
 		{
@@ -152,7 +152,7 @@ namespace EBisLib.Records.Customers.Compliance
 			foreach (DataColumn c in cols.Columns)
 			{
 				if (Array.IndexOf(new string[] { "id", "f_id", "serial", "date_install", "time_at_install", "actt_at_install", "engtt_at_install", "cycles_at_install",
-					"cycles_ac_at_install", "cycles_eng_at_install" }, c.ColumnName) < 0)
+					"cycles_ac_at_install", "cycles_eng_at_install", "calendar_time_on_part" }, c.ColumnName) < 0)
 					list += ", " + c.ColumnName;
 			}
 			string same = "x.name = f.name" + (cols.Columns.Contains("engine_num") ? " AND x.engine_num = f.engine_num" : "");

@@ -153,14 +153,15 @@ namespace EBisLib.Records.Customers
 				"@l", r["airframe_lndgs"], "@tc", r["trb_eng1_tc"], "@wo", WO_ID);
 		}
 
-		/// <summary>One line of the aircraft's total time and its next annual, as the customer screen shows it.</summary>
+		/// <summary>One line of the aircraft's total time (a helicopter's from its helicopter maintenance row) and its next annual, as the customer screen shows it.</summary>
 		public static string QuickInfo(string dbString, string RegNumber)
 		{
 			Aircraft_Maintenance m = new Aircraft_Maintenance(dbString, "");
 			m.Load(RegNumber);
-			if (!m.DidFindRecord)
+			bool heli = Aircraft.TypeOfEngine_Enum(dbString, RegNumber) == MaintenanceType.Helicopter;
+			if (!m.DidFindRecord && !heli)
 				return "";
-			string s = "A/C TT: " + m.Get("ac_tt");
+			string s = "A/C TT: " + (heli ? Compliance.Inspection.CurrentTimes(dbString, RegNumber)[0].ToString("0.0") : m.Get("ac_tt"));
 			if (m.Get("next_annual") != "")
 				s += "   Next Annual: " + m.Get("next_annual");
 			return s;

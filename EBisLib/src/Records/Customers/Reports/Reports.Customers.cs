@@ -70,11 +70,12 @@ namespace EBisLib.Records.Customers.Reports
 			return s;
 		}
 
-		/// <summary>The e-mail addresses ("; " between them) of the active customers whose aircraft have that date within DaysAhead days.</summary>
+		/// <summary>The e-mail addresses ("; " between them) of the active customers whose aircraft have that date within DaysAhead days (a helicopter's registration expiry in Aircraft_Maint_Helicopter).</summary>
 		public static string UpcomingList_EmailAddresses(string ConnectionString, Upcoming_Type Type, int DaysAhead)
 		{
 			string col = DateColumn(Type);
-			string q = "SELECT DISTINCT c.email FROM Customers c, AC_Owner o" + (col == "" ? "" : ", Aircraft_Maint m") + " WHERE o.fid = c.id AND c.inactive = 0 AND isnull(c.email,'') <> ''";
+			string q = "SELECT DISTINCT c.email FROM Customers c, AC_Owner o" + (col == "" ? "" : Type == Upcoming_Type.Upcoming_Registrations ?
+				", (SELECT nnumber, is_wo, reg_expires FROM Aircraft_Maint UNION ALL SELECT nnumber, 0, reg_expires FROM Aircraft_Maint_Helicopter WHERE wo_id = 0) m" : ", Aircraft_Maint m") + " WHERE o.fid = c.id AND c.inactive = 0 AND isnull(c.email,'') <> ''";
 			if (col != "")
 				q += " AND m.nnumber = o.nnumber AND m.is_wo = 0 AND m." + col + " IS NOT NULL AND m." + col + " <= @limit";
 			return JoinEmails(WOData.Table(ConnectionString, q + " ORDER BY c.email", "@limit", DateTime.Today.AddDays(DaysAhead)));
@@ -111,8 +112,9 @@ namespace EBisLib.Records.Customers.Reports
 				double[] cur = Compliance.Inspection.CurrentTimes(ConnectionString, reg);
 				if (Settings.Next_Days > 0)
 				{
-					DataTable m = WOData.Table(ConnectionString, "SELECT TOP 1 next_annual, next_elt, next_corrosion, next_o2, next_far411, next_far413, reg_expires " +
-						"FROM Aircraft_Maint WHERE nnumber = @n AND is_wo = 0", "@n", reg);
+					DataTable m = WOData.Table(ConnectionString, "SELECT TOP 1 m.next_annual, m.next_elt, m.next_corrosion, m.next_o2, m.next_far411, m.next_far413, " +
+						(Aircraft.TypeOfEngine_Enum(ConnectionString, reg) == MaintenanceType.Helicopter ? "h.reg_expires FROM Aircraft_Maint_Helicopter h LEFT JOIN Aircraft_Maint m ON m.nnumber = h.nnumber AND m.is_wo = 0 WHERE h.nnumber = @n AND h.wo_id = 0" :
+						"m.reg_expires FROM Aircraft_Maint m WHERE m.nnumber = @n AND m.is_wo = 0"), "@n", reg);
 					string[] names = { "Annual", "ELT", "Corrosion", "O/2", "FAR 91.411", "FAR 91.413", "Registration" };
 					for (int i = 0; m.Rows.Count > 0 && i < names.Length; i++)
 					{
