@@ -196,18 +196,41 @@ namespace EBisLib.Records.WO
 				"CASE WHEN c.cycles > 0 THEN c.cycles - isnull(m.trb_eng1_tc,0) ELSE 0 END, CASE WHEN c.landings > 0 THEN c.landings - isnull(m.airframe_lndgs,0) ELSE 0 END, '' FROM Aircraft_Appliances c " +
 				"LEFT JOIN Aircraft_Maint m ON m.nnumber = c.nnumber AND m.is_wo = 0 WHERE c.nnumber = @n AND (c.date_due IS NOT NULL OR c.time_due > 0 OR c.cycles > 0 OR c.landings > 0)" + string.Format(notAdded, 12),
 				"@n", RegNumber ?? "", "@wo", WO_ID);
-			foreach (DataRow h in WOData.Table(dbString, "SELECT c.id, 13 as type, c.name, isnull(c.notes,'') as notes FROM Compliance_Heli_Insp c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n AND c.inactive = 0" + string.Format(notAdded, 13) +
-				" UNION ALL SELECT c.id, 14, c.name, isnull(c.notes,'') FROM Compliance_Heli_Airframe c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n AND c.inactive = 0" + string.Format(notAdded, 14) +
-				" UNION ALL SELECT c.id, 15, c.name, isnull(c.notes,'') FROM Compliance_Heli_Engine c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n AND c.inactive = 0" + string.Format(notAdded, 15),
-				"@n", RegNumber ?? "", "@wo", WO_ID).Rows)
+			foreach (DataRow h in UpcomingItems_Heli(dbString, RegNumber, WO_ID, notAdded).Rows)
+			{
+				int type = Convert.ToInt32(h["type"]);
+				t.Rows.Add(Convert.ToInt64(h["id"]) * 100L + type, h["id"], "0", RegNumber, UpcomingTypes[type], h["name"], h["due_date"], h["duein_tt"] == DBNull.Value ? 0.0 : h["duein_tt"],
+					h["duein_cycles"] == DBNull.Value ? 0.0 : h["duein_cycles"], 0.0, h["notes"]);
+			}
+			return t;
+		}
+
+		/// <summary>
+		/// The aircraft's active helicopter compliance items with a due, counted as their screens count it, but those Exclude leaves out ({0} in it
+		/// is the item's upcoming type; @n the registration, @wo WO_ID): id, type (13 inspection, 14 airframe, 15 engine), name, notes, due_date,
+		/// duein_tt, duein_cycles (DBNull for a due of a kind the item has not).
+		/// </summary>
+		public static DataTable UpcomingItems_Heli(string dbString, string RegNumber, long WO_ID, string Exclude)
+		{
+			DataTable t = WOData.Table(dbString, "SELECT c.id, 13 as type, c.name, isnull(c.notes,'') as notes FROM Compliance_Heli_Insp c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n AND c.inactive = 0" + string.Format(Exclude, 13) +
+				" UNION ALL SELECT c.id, 14, c.name, isnull(c.notes,'') FROM Compliance_Heli_Airframe c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n AND c.inactive = 0" + string.Format(Exclude, 14) +
+				" UNION ALL SELECT c.id, 15, c.name, isnull(c.notes,'') FROM Compliance_Heli_Engine c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n AND c.inactive = 0" + string.Format(Exclude, 15),
+				"@n", RegNumber ?? "", "@wo", WO_ID);
+			t.Columns.Add("due_date", typeof(DateTime));
+			t.Columns.Add("duein_tt", typeof(double));
+			t.Columns.Add("duein_cycles", typeof(double));
+			foreach (DataRow h in t.Select())
 			{
 				int id = Convert.ToInt32(h["id"]), type = Convert.ToInt32(h["type"]);
 				DataRow d = (type == 13 ? Customers.Compliance.Inspections_Heli.LoadRecord(dbString, id, "", 0, 0).Tables[0] : type == 14 ?
 					Customers.Compliance.Airframe_Heli.LoadRecord(dbString, id, "", 0, 0) : Customers.Compliance.Engine_Heli.LoadRecord(dbString, id, "", 0, 0)).Rows[0];
-				object tt = d[type == 15 ? "c_engtt_remain" : "c_actt_remain"], tc = d[type == 15 ? "c_engtc_remain" : "c_actc_remain"];
-				if (d["c_due_date"] != DBNull.Value || tt != DBNull.Value || tc != DBNull.Value)
-					t.Rows.Add(id * 100L + type, id, "0", RegNumber, UpcomingTypes[type], h["name"], d["c_due_date"], tt == DBNull.Value ? 0.0 : tt, tc == DBNull.Value ? 0.0 : tc, 0.0, h["notes"]);
+				h["due_date"] = d["c_due_date"];
+				h["duein_tt"] = d[type == 15 ? "c_engtt_remain" : "c_actt_remain"];
+				h["duein_cycles"] = d[type == 15 ? "c_engtc_remain" : "c_actc_remain"];
+				if (h["due_date"] == DBNull.Value && h["duein_tt"] == DBNull.Value && h["duein_cycles"] == DBNull.Value)
+					h.Delete();
 			}
+			t.AcceptChanges();
 			return t;
 		}
 		#endregion

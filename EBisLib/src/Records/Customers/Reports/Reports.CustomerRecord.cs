@@ -26,6 +26,9 @@ namespace EBisLib.Records.Customers.Reports
 				"SELECT TOP 1 eng_a AS eng1_cyl, a1 AS eng1_cyl_1, a2 AS eng1_cyl_2, a3 AS eng1_cyl_3, a4 AS eng1_cyl_4, a5 AS eng1_cyl_5, a6 AS eng1_cyl_6, " +
 				"eng_b AS eng2_cyl, b1 AS eng2_cyl_1, b2 AS eng2_cyl_2, b3 AS eng2_cyl_3, b4 AS eng2_cyl_4, b5 AS eng2_cyl_5, b6 AS eng2_cyl_6 " +
 				"FROM Aircraft_Compressions WHERE nnumber = @nnumber ORDER BY comp_date DESC", cmd);
+			// an aircraft whose Maintenance screen was never opened has no maintenance row yet: the record prints with its fields empty
+			if (ds.Tables[2].Rows.Count == 0)
+				ds.Tables[2].Rows.Add(ds.Tables[2].NewRow());
 			// the forms' fields that no table of the maintenance record keeps print blank
 			if (!IsHelicopter)
 				foreach (string c in NotKept)

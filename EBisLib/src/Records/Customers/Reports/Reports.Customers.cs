@@ -157,6 +157,17 @@ namespace EBisLib.Records.Customers.Reports
 						"AND isnull(c.inactive,0) = 0 AND c.cycles_use = 1 AND c.due_next_cycles <= @l", "@n", reg, "@l", (double)Settings.Next_Landings).Rows)
 						t.Rows.Add(new object[] { "4", reg, "Compliance: Airframe", r["name"], DBNull.Value, 0, 0, r["due_next_cycles"] });
 				}
+				// the active helicopter compliance items, due as their screens count it (as the W/O's Upcoming Maintenance takes them)
+				foreach (DataRow h in Estimate.UpcomingItems_Heli(ConnectionString, reg, 0, "").Rows)
+				{
+					string type = "Compliance (H): " + new string[] { "Inspection", "Airframe", "Engine" }[Convert.ToInt32(h["type"]) - 13];
+					if (Settings.Next_Days > 0 && h["due_date"] != DBNull.Value && Convert.ToDateTime(h["due_date"]) <= limit)
+						t.Rows.Add(new object[] { "1", reg, type, h["name"], h["due_date"], 0, 0, 0 });
+					if (Settings.Next_Hrs > 0 && h["duein_tt"] != DBNull.Value && Convert.ToDouble(h["duein_tt"]) <= Settings.Next_Hrs)
+						t.Rows.Add(new object[] { "2", reg, type, h["name"], DBNull.Value, h["duein_tt"], 0, 0 });
+					if (Settings.Next_Cycles > 0 && h["duein_cycles"] != DBNull.Value && Convert.ToDouble(h["duein_cycles"]) <= Settings.Next_Cycles)
+						t.Rows.Add(new object[] { "3", reg, type, h["name"], DBNull.Value, 0, h["duein_cycles"], 0 });
+				}
 			}
 			string sort = Settings.SortBy == "Reg. Number" ? "nnumber, type" : Settings.SortBy == "Item Type" ? "type, nnumber" : "sort_type, nnumber";
 			DataView v = new DataView(t, "", sort + ", due_date, duein_tt", DataViewRowState.CurrentRows);
