@@ -3,7 +3,7 @@
  * line-service item) from stock, edits the billing information (terms, discounts, tax) in
  * Fuel_BillInfo and a line's extra charges in Fuel_ExtraCharges, adds more fuel to a fuel line
  * (Fuel_EditInvoice_AddMoreFuel) or edits a part line's inspection information (Fuel_EditPartInspect),
- * previews the printed invoice and processes (closes) it.
+ * removes a line (giving back what it took), previews the printed invoice and processes (closes) it.
  */
 using System;
 using System.Data;
@@ -22,6 +22,7 @@ namespace RensaTra.Fuel
 		private System.Windows.Forms.Button cmdPreview;
 		private System.Windows.Forms.Button cmdEditLine;
 		private System.Windows.Forms.Button cmdProcess;
+		private System.Windows.Forms.Button cmdRemoveLine;
 		private Settings mySettings;
 		private EBisLib.Records.Fuel.Invoice.Overview myOv;
 
@@ -42,25 +43,27 @@ namespace RensaTra.Fuel
 			this.cmdPreview = new System.Windows.Forms.Button();
 			this.cmdEditLine = new System.Windows.Forms.Button();
 			this.cmdProcess = new System.Windows.Forms.Button();
+			this.cmdRemoveLine = new System.Windows.Forms.Button();
 			this.SuspendLayout();
 			this.lblHeader.Location = new System.Drawing.Point(8, 8);
-			this.lblHeader.Size = new System.Drawing.Size(576, 36);
+			this.lblHeader.Size = new System.Drawing.Size(668, 36);
 			this.c1List.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.c1List.AllowEditing = false;
 			this.c1List.Location = new System.Drawing.Point(8, 48);
 			this.c1List.Name = "c1List";
-			this.c1List.Size = new System.Drawing.Size(576, 230);
+			this.c1List.Size = new System.Drawing.Size(668, 230);
 			this.c1List.DoubleClick += new EventHandler(this.cmdEditLine_Click);
 			this.lblTotals.Anchor = AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
 			this.lblTotals.Location = new System.Drawing.Point(8, 284);
-			this.lblTotals.Size = new System.Drawing.Size(576, 20);
+			this.lblTotals.Size = new System.Drawing.Size(668, 20);
 			SetButton(this.cmdAddFuel, "cmdAddFuel", "&Add Item", 8, new EventHandler(this.cmdAddFuel_Click));
 			SetButton(this.cmdBillInfo, "cmdBillInfo", "&Billing Info", 100, new EventHandler(this.cmdBillInfo_Click));
 			SetButton(this.cmdCharges, "cmdCharges", "Extra &Charges", 192, new EventHandler(this.cmdCharges_Click));
 			SetButton(this.cmdPreview, "cmdPreview", "Pre&view", 284, new EventHandler(this.cmdPreview_Click));
 			SetButton(this.cmdEditLine, "cmdEditLine", "&Edit Line", 392, new EventHandler(this.cmdEditLine_Click));
-			SetButton(this.cmdProcess, "cmdProcess", "&Process", 500, new EventHandler(this.cmdProcess_Click));
-			this.ClientSize = new System.Drawing.Size(592, 342);
+			SetButton(this.cmdProcess, "cmdProcess", "&Process", 592, new EventHandler(this.cmdProcess_Click));
+			SetButton(this.cmdRemoveLine, "cmdRemoveLine", "&Remove Line", 500, new EventHandler(this.cmdRemoveLine_Click));
+			this.ClientSize = new System.Drawing.Size(684, 342);
 			this.Controls.Add(this.lblHeader);
 			this.Controls.Add(this.c1List);
 			this.Controls.Add(this.lblTotals);
@@ -126,6 +129,7 @@ namespace RensaTra.Fuel
 			bool open = myOv.IsInvoiceOpen && myOv.Security_CanEdit;
 			cmdAddFuel.Enabled = open;
 			cmdProcess.Enabled = open;
+			cmdRemoveLine.Enabled = open;
 		}
 
 		/// <summary>Puts Qty of the named item on the invoice; "Success" or why not.</summary>
@@ -195,6 +199,16 @@ namespace RensaTra.Fuel
 			frm.Dispose();
 			if (itm.LineType == 10)
 				itm.SaveInfo();
+			RefreshInvoice();
+		}
+
+		private void cmdRemoveLine_Click(object sender, System.EventArgs e)
+		{
+			if (c1List.RowSel < 1 || MessageBox.Show(this, "Remove the line " + c1List[c1List.RowSel, "Item"] + "?", "Remove Line?", MessageBoxButtons.YesNo,
+				MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.Yes)
+				return;
+			EBisLib.Records.Fuel.Invoice.Item.Remove_Line(mySettings.dbString, myOv.LocationID, Convert.ToInt64(c1List[c1List.RowSel, "id"]),
+				LanraRel.Config.Users.GetID(mySettings.dbString, mySettings.strUserName));
 			RefreshInvoice();
 		}
 

@@ -2541,7 +2541,8 @@ CREATE TABLE Fuel_Invoice_Items (
     inspect_invoice varchar(50) NULL,
     inspect_po varchar(50) NULL,
     inspect_approved varchar(50) NULL,
-    inspect_initials varchar(50) NULL
+    inspect_initials varchar(50) NULL,
+    serial varchar(255) NULL
 );
 
 CREATE TABLE Fuel_Invoice_Costs (

@@ -202,7 +202,7 @@ namespace EBisLib.Records.OTC
 		/// <summary>
 		/// Moves the quantity shipped of each line (a kit's own line aside) at processing: an invoice takes it out of
 		/// the location's stock, oldest stock rows first, the rest of a short stock from its last row, and counts it in
-		/// the part's usage; a return puts it back into the last row, or a new one.
+		/// the part's usage; a return puts it back into the last row, or a new one, and takes it out of the part's usage.
 		/// </summary>
 		public void MoveStock()
 		{
@@ -224,6 +224,7 @@ namespace EBisLib.Records.OTC
 				{
 					AccessSP.Manual_Query(db, rows.Rows.Count == 0 ? "INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty, cost, inspect_date) VALUES (@pn, @loc, 'Stock', @qty, @cost, getdate())"
 						: "UPDATE MParts_Stock SET qty = qty + @qty WHERE id = @sid", c);
+					EBisLib.Records.MasterParts.Usage.AddUsage(db, LocationID, l["part_number"].ToString(), -left, strUserName, "OTC " + OTCNumber);
 					continue;
 				}
 				for (int i = 0; i < rows.Rows.Count && left > 0; i++)

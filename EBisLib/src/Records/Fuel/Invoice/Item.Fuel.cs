@@ -1,6 +1,7 @@
 /*
  * One line of a fuel invoice (Fuel_Invoice_Items): the item it sells (fid_item), its inspection data
- * when it is a part, the fuel it took from stock (Fuel_Invoice_Costs: lot, qty, cost, date) and its extra charges (Fuel_Invoice_Items_Taxes).
+ * when it is a part (a serialized part's pieces sold in serial), the fuel it took from stock (Fuel_Invoice_Costs: lot, qty, cost, date), the pre-paid
+ * fuel it drew on (Fuel_Prepaid_Log, by the invoice's number) and its extra charges (Fuel_Invoice_Items_Taxes).
  */
 using System;
 using System.Data;
@@ -58,7 +59,8 @@ namespace EBisLib.Records.Fuel.Invoice
 
 		/// <summary>
 		/// Puts Qty of the item on the invoice (on line ExistingLineID when it is not 0, else a new line at the
-		/// item's retail, a fuel line with the location's extra taxes on fuel as its extra charges), takes it from the item's oldest lots, and keeps the end meter readings; a master part
+		/// item's retail, a fuel line with the location's extra taxes on fuel as its extra charges), takes it from the item's oldest lots, draws fuel on the
+		/// aircraft's pre-paid fuel (DrawPrepaid), and keeps the end meter readings; a master part
 		/// goes on as a part line (Add_PartItem). Fails when the item is unknown or its stock is short.
 		/// </summary>
 		public static AddItem_Result Add_FuelItem(string dbString, string LocationID, long InvoiceID, string ItemName, double Qty, long UserID,
@@ -69,7 +71,7 @@ namespace EBisLib.Records.Fuel.Invoice
 			{
 				FuelItem_Info part = Items.Get_ItemInfo(dbString, ItemName, LocationID, false);
 				if (part.Type == 10 && part.ItemID != 0 && part.Name == ItemName && ExistingLineID == 0)
-					return Add_PartItem(dbString, LocationID, InvoiceID, part, Qty);
+					return Add_PartItem(dbString, LocationID, InvoiceID, part, Qty, Fuel_Inventory.UserName(dbString, UserID));
 				SqlCommand cmd = new SqlCommand();
 				cmd.Parameters.AddWithValue("@name", ItemName ?? "");
 				cmd.Parameters.AddWithValue("@loc", LocationID ?? "");
@@ -144,6 +146,9 @@ namespace EBisLib.Records.Fuel.Invoice
 					Fuel_Inventory.Log(dbString, itemID, Convert.ToInt64(lot["id"]), "Invoice", "", "", invoice, -take, Convert.ToDouble(lot["cost"]), 0, 0, user);
 				}
 
+				if (!IsDefuel && Convert.ToInt32(item["type"]) == 1)
+					DrawPrepaid(dbString, InvoiceID, Qty);
+
 				if (EndMeter1 != 0 || EndMeter2 != 0)
 				{
 					cmd = new SqlCommand();
@@ -164,10 +169,10 @@ namespace EBisLib.Records.Fuel.Invoice
 
 		/// <summary>
 		/// Puts Qty of a master part (an item whose name is a part number, procedure Fuel_Items021) on the invoice as a
-		/// part line (type 10) at its general retail, taken from the location's stock rows, oldest first. Fails when
-		/// the stock is short.
+		/// part line (type 10) at its general retail, taken from the location's stock rows (a serialized part's pieces, kept
+		/// on the line by serial), oldest first, and counted in the part's usage. Fails when the stock is short.
 		/// </summary>
-		private static AddItem_Result Add_PartItem(string dbString, string LocationID, long InvoiceID, FuelItem_Info Part, double Qty)
+		private static AddItem_Result Add_PartItem(string dbString, string LocationID, long InvoiceID, FuelItem_Info Part, double Qty, string UserName)
 		{
 			AddItem_Result res = new AddItem_Result();
 			if (Qty <= 0 || Qty > Part.QtyInStock)
@@ -197,8 +202,103 @@ namespace EBisLib.Records.Fuel.Invoice
 				c.Parameters.AddWithValue("@qty", take);
 				AccessSP.Manual_Query(dbString, "UPDATE MParts_Stock SET qty = qty - @qty WHERE id = @id", c);
 			}
+			if (AccessSP.Manual_Query_Int(dbString, "SELECT count(*) FROM MParts WHERE id = @fid_item AND class = 'Serialized'", cmd) > 0)
+			{
+				string serials = "";
+				foreach (DataRow r in AccessSP.Manual_Query_DataSet(dbString, "SELECT id, serial FROM MParts_Serial WHERE part_number = @pn AND loc_id = @loc AND (cust_id = 'STOCK' or cust_id = '') ORDER BY id", cmd).Tables[0].Rows)
+				{
+					if (left <= 0)
+						break;
+					left--;
+					EBisLib.Records.MasterParts.Stock_SN.DeleteSerial(dbString, Convert.ToInt64(r["id"]));
+					serials += (serials == "" ? "" : ", ") + r["serial"];
+				}
+				cmd.Parameters.AddWithValue("@id", res.ItemID);
+				cmd.Parameters.AddWithValue("@serial", serials);
+				AccessSP.Manual_Query(dbString, "UPDATE Fuel_Invoice_Items SET serial = @serial WHERE id = @id", cmd);
+			}
+			EBisLib.Records.MasterParts.Usage.AddUsage(dbString, LocationID, Part.Name, Qty, UserName, "Line Services " + AccessSP.Manual_Query_Int(dbString, "SELECT num FROM Fuel_Invoice WHERE id = @fid", cmd));
 			res.Message = "Success";
 			return res;
+		}
+
+		/// <summary>
+		/// Takes Qty gallons (gives them back when Qty is below 0) of the pre-paid fuel of the invoice's aircraft: taken oldest
+		/// first from what is left and logged with the invoice's number, given back from the invoice's newest log first; the
+		/// invoice's pre-paid credit (prepaid_amount) moves by their value at the pre-paid rate.
+		/// </summary>
+		private static void DrawPrepaid(string dbString, long InvoiceID, double Qty)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@inv", InvoiceID);
+			string num = AccessSP.Manual_Query_Int(dbString, "SELECT num FROM Fuel_Invoice WHERE id = @inv", cmd).ToString();
+			cmd.Parameters.AddWithValue("@num", num);
+			DataTable paid = AccessSP.Manual_Query_DataSet(dbString, Qty > 0
+				? "SELECT p.id, p.qty - p.qty_used as qty, p.rate, 0 as log_id FROM Fuel_Prepaid p, Aircraft a, Fuel_Invoice f WHERE f.id = @inv AND a.nnumber = f.nnumber AND p.fid = a.id AND p.qty - p.qty_used > 0 ORDER BY p.date_paid, p.id"
+				: "SELECT p.id, l.qty, p.rate, l.id as log_id FROM Fuel_Prepaid p, Fuel_Prepaid_Log l WHERE l.fid = p.id AND l.invoice_num = @num ORDER BY l.id DESC", cmd).Tables[0];
+			double left = Math.Abs(Qty);
+			foreach (DataRow p in paid.Rows)
+			{
+				if (left <= 0)
+					break;
+				double take = Math.Min(left, Convert.ToDouble(p["qty"])) * Math.Sign(Qty);
+				left -= Math.Abs(take);
+				SqlCommand c = new SqlCommand();
+				c.Parameters.AddWithValue("@id", p["id"]);
+				c.Parameters.AddWithValue("@log", p["log_id"]);
+				c.Parameters.AddWithValue("@qty", take);
+				c.Parameters.AddWithValue("@amount", take * Convert.ToDouble(p["rate"]));
+				c.Parameters.AddWithValue("@inv", InvoiceID);
+				c.Parameters.AddWithValue("@num", num);
+				c.Parameters.AddWithValue("@date", DateTime.Now);
+				AccessSP.Manual_Query(dbString, "UPDATE Fuel_Prepaid SET qty_used = qty_used + @qty WHERE id = @id", c);
+				AccessSP.Manual_Query(dbString, "UPDATE Fuel_Invoice SET prepaid_amount = prepaid_amount + @amount WHERE id = @inv", c);
+				AccessSP.Manual_Query(dbString, Qty > 0 ? "INSERT INTO Fuel_Prepaid_Log (fid, date_logged, qty, invoice_num) VALUES (@id, @date, @qty, @num)"
+					: "UPDATE Fuel_Prepaid_Log SET qty = qty + @qty WHERE id = @log", c);
+				AccessSP.Manual_Query(dbString, "DELETE FROM Fuel_Prepaid_Log WHERE id = @log AND qty <= 0", c);
+			}
+		}
+
+		/// <summary>
+		/// Takes the line off its invoice and gives back what it took: a line's fuel to its lots and the pre-paid fuel it drew on,
+		/// a part line's quantity to the location's stock (a serialized part's pieces by their serial numbers) and out of the part's usage.
+		/// </summary>
+		public static void Remove_Line(string dbString, string LocationID, long LineID, long UserID)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@id", LineID);
+			DataTable t = AccessSP.Manual_Query_DataSet(dbString, "SELECT i.fid, i.fid_item, i.name, i.type, i.qty, i.retail, isnull(i.serial,'') as serial, f.num, "
+				+ "isnull((SELECT TOP 1 m.general_cost FROM MParts m WHERE m.id = i.fid_item),0) as cost FROM Fuel_Invoice_Items i, Fuel_Invoice f WHERE i.id = @id AND f.id = i.fid", cmd).Tables[0];
+			if (t.Rows.Count == 0)
+				return;
+			DataRow l = t.Rows[0];
+			string user = Fuel_Inventory.UserName(dbString, UserID);
+			string pn = l["name"].ToString();
+			double qty = Convert.ToDouble(l["qty"]);
+			if (Convert.ToInt32(l["type"]) == 1)
+				DrawPrepaid(dbString, Convert.ToInt64(l["fid"]), -qty);
+			else if (Convert.ToInt32(l["type"]) == 10)
+			{
+				EBisLib.Records.MasterParts.Usage.AddUsage(dbString, LocationID, pn, -qty, user, "Line Services " + l["num"]);
+				if (l["serial"].ToString() != "")
+				{
+					foreach (string sn in l["serial"].ToString().Split(new string[] { ", " }, StringSplitOptions.RemoveEmptyEntries))
+						EBisLib.Records.MasterParts.Stock_SN.AddSerial(dbString, LocationID, pn, sn, "", Convert.ToDouble(l["cost"]), Convert.ToDouble(l["retail"]));
+				}
+				else
+					EBisLib.Records.MasterParts.StockInfo.AddStock_NonSN(dbString, LocationID, pn, qty, Convert.ToDouble(l["cost"]));
+			}
+			foreach (DataRow c in AccessSP.Manual_Query_DataSet(dbString, "SELECT fid_invent, qty, cost FROM Fuel_Invoice_Costs WHERE fid = @id", cmd).Tables[0].Rows)
+			{
+				SqlCommand u = new SqlCommand();
+				u.Parameters.AddWithValue("@lot", c["fid_invent"]);
+				u.Parameters.AddWithValue("@qty", c["qty"]);
+				AccessSP.Manual_Query(dbString, "UPDATE Fuel_Invent SET qty = qty + @qty WHERE id = @lot", u);
+				Fuel_Inventory.Log(dbString, Convert.ToInt64(l["fid_item"]), Convert.ToInt64(c["fid_invent"]), "Invoice", "", "", l["fid"].ToString(), Convert.ToDouble(c["qty"]), Convert.ToDouble(c["cost"]), 0, 0, user);
+			}
+			AccessSP.Manual_Query(dbString, "DELETE FROM Fuel_Invoice_Costs WHERE fid = @id", cmd);
+			AccessSP.Manual_Query(dbString, "DELETE FROM Fuel_Invoice_Items_Taxes WHERE fid = @id", cmd);
+			AccessSP.Manual_Query(dbString, "DELETE FROM Fuel_Invoice_Items WHERE id = @id", cmd);
 		}
 	}
 }
