@@ -22,7 +22,7 @@ namespace WOTests
 				RensaTra.WO.MainWO wo = OpenOrder("K44-BS", "N44KA", out ov);
 				try
 				{
-					db.Exec("UPDATE WO_Overview SET primary_customer = 'K44 Air' WHERE id = @id", "@id", ov.PrimaryKey);
+					db.Exec("UPDATE WO_Overview SET primary_customer = 'K44 Air' WHERE id = @id; UPDATE WO_Estimate SET bill_to = 'K44 Air' WHERE fid = @id", "@id", ov.PrimaryKey);
 					wo.LoadWorkOrder(ov.PrimaryKey, 0);
 					// the item billed at a flat rate typed on the screen, not saved yet when the order is completed
 					Get<ComboBox>(wo, "cmbBillingMethod").Text = "Flat Rate";
