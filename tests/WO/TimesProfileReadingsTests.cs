@@ -24,6 +24,7 @@ namespace WOTests
 			db.Exec("INSERT INTO Aircraft (nnumber, make, model, eng_type, times_profile) VALUES ('N72BZ', 'Piper', 'PA-28', 'Single', 'Blank Zero Profile')");
 			Overview ov = new Overview(db.dbString, "admin");
 			ov.AddNew("K-PROFILE", "Prop Shop", false, false, "N72BZ", "Blue Sky Air", "", "");
+			db.Exec("UPDATE WO_Overview SET ac_times_profile = 'Blank Zero Profile' WHERE id = @wo", "@wo", ov.PrimaryKey); // issue 76: the order's profile
 			Estimate e = new Estimate(db.dbString, "admin");
 			e.AddNewItem(ov.PrimaryKey);
 			e.Discrepancy = "Oil leak"; e.CorrectiveAction = "Replaced gasket"; e.Item_Status = "Open";

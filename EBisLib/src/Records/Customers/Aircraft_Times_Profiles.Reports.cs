@@ -6,7 +6,7 @@ namespace EBisLib.Records.Customers
 {
 	/// <summary>
 	/// Times profiles: which of the times recorded for a work order (Aircraft_Maint) a report prints for an aircraft.
-	/// An aircraft names its profile (Aircraft.times_profile); the profile's readings (AC_Times_Profiles_Items) say
+	/// An order names its profile (WO_Overview.ac_times_profile, chosen in W/O Options); the profile's readings (AC_Times_Profiles_Items) say
 	/// what each is called, which Aircraft_Maint column holds it and on which reports it prints (names separated by "|").
 	/// </summary>
 	public partial class Aircraft_Times_Profiles
@@ -19,8 +19,8 @@ namespace EBisLib.Records.Customers
 		/// <summary>"Name: value" of each reading the profile prints on the report (a blank one only when the profile shows blanks, a 0 only when it shows zeros), separated by ", " (or "&lt;br&gt;" for HTML); "" when none.</summary>
 		public static string GetReadingsForReport(string ConnectionString, string ReportName, long WO_ID, bool AsHtml)
 		{
-			return Readings(ConnectionString, "SELECT i.reading_name, i.maint_column, i.reports, p.show_blanks, p.show_zeros FROM AC_Times_Profiles_Items i, Aircraft a, WO_Overview o, AC_Times_Profiles p " +
-				"WHERE o.id = @wo_id AND a.nnumber = o.nnumber AND i.profile = a.times_profile AND p.profile_name = i.profile ORDER BY i.id;", "", ReportName, WO_ID, AsHtml);
+			return Readings(ConnectionString, "SELECT i.reading_name, i.maint_column, i.reports, p.show_blanks, p.show_zeros FROM AC_Times_Profiles_Items i, WO_Overview o, AC_Times_Profiles p " +
+				"WHERE o.id = @wo_id AND i.profile = o.ac_times_profile AND p.profile_name = i.profile ORDER BY i.id;", "", ReportName, WO_ID, AsHtml);
 		}
 
 		/// <summary>"Name: value" of every reading of the profile the order's estimate and invoice show (W/O Options; blanks and zeros as the profile says), separated by ", "; "" when none.</summary>

@@ -10,12 +10,14 @@ namespace EBisLib.Records.WO.Reports
 {
 	public partial class Reports
 	{
-		/// <summary>The parts given to technicians between two dates: work_order, item_num, part_number, descrip, pull_given_to, pull_given_by, pull_given_date.</summary>
+		/// <summary>The parts and outside repairs given to technicians between two dates: work_order, item_num, part_number, descrip, pull_given_to, pull_given_by, pull_given_date.</summary>
 		public static DataTable PartsPullTicket_ForTechnicians(string dbString, string LocationID, string DateFrom, string DateTo)
 		{
 			return WOData.Table(dbString,
 				"SELECT o.work_order, e.item_num, p.part_number, p.descrip, p.pull_given_to, p.pull_given_by, p.pull_given_date FROM WO_Parts p JOIN WO_Estimate e ON e.id = p.fid JOIN WO_Overview o ON o.id = e.fid " +
-				"WHERE o.loc_id = @loc AND p.pull_given_date >= @from AND p.pull_given_date < @to ORDER BY p.pull_given_to, p.pull_given_date",
+				"WHERE o.loc_id = @loc AND p.pull_given_date >= @from AND p.pull_given_date < @to " +
+				"UNION ALL SELECT o.work_order, e.item_num, r.part_number, r.descrip, r.pull_given_to, r.pull_given_by, r.pull_given_date FROM WO_OutsideRepair r JOIN WO_Estimate e ON e.id = r.fid JOIN WO_Overview o ON o.id = e.fid " +
+				"WHERE o.loc_id = @loc AND r.pull_given_date >= @from AND r.pull_given_date < @to ORDER BY 5, 7",
 				"@loc", LocationID, "@from", Convert.ToDateTime(DateFrom).Date, "@to", Convert.ToDateTime(DateTo).Date.AddDays(1));
 		}
 
