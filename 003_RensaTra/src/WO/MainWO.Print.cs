@@ -67,7 +67,7 @@ namespace RensaTra.WO
 			EBisLib.Reports.EBisReportInfo info = OrderReportInfo();
 			info.ReportName = ds.Tables["Vert_Totals"].Rows[0]["report_name"].ToString();
 			// a quote's estimate prints on the estimate form, which the location's "Customer Estimate" options shape
-			DataDynamics.ActiveReports.ActiveReport rpt = myOv.Is_Quote ? (DataDynamics.ActiveReports.ActiveReport)new RendaFen.WO.Estimate(info, ds, false, mySettings.UseGrayOnPrintouts, myOv.Default_CurrencyLCID, false, false, false, false)
+			DataDynamics.ActiveReports.ActiveReport rpt = myOv.Is_Quote ? (DataDynamics.ActiveReports.ActiveReport)new RendaFen.WO.Estimate(info, ds, false, mySettings.UseGrayOnPrintouts, Convert.ToInt32(ds.Tables["Vert_Totals"].Rows[0]["currency_lcid"]), false, false, false, false)
 				: new RendaFen.WO.Invoice(info, ds, mySettings.UseGrayOnPrintouts, myOv.Default_CurrencyLCID, false, false, false, false, false, false, false);
 			SetCursorWait(false);
 			if (!PrintDirectly) { RensaTra.Reports.ShowReport.Show(rpt, this, info.ReportName); }

@@ -1216,7 +1216,8 @@ CREATE TABLE OTC_Parts (
     show_net bit NOT NULL DEFAULT 0,
     serial varchar(50) NULL,
     condition varchar(50) NULL,
-    taxable bit NOT NULL DEFAULT 0
+    taxable bit NOT NULL DEFAULT 0,
+    po_qty float NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Options (

@@ -200,7 +200,7 @@ namespace EBisLib.Records.OTC
 		}
 
 		/// <summary>
-		/// Moves the quantity shipped of each line (a kit's own line aside) at processing: an invoice takes it out of
+		/// Moves the quantity shipped of each line (a kit's own line and what P/Os brought in for the line aside) at processing: an invoice takes it out of
 		/// the location's stock, oldest stock rows first, the rest of a short stock from its last row, and counts it in
 		/// the part's usage; a return puts it back into the last row, or a new one.
 		/// </summary>
@@ -209,7 +209,7 @@ namespace EBisLib.Records.OTC
 			string db = Get_ConnectionString;
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@id", PrimaryKey);
-			DataTable lines = AccessSP.Manual_Query_DataSet(db, "SELECT part_number, qty_ship, cost_ea FROM OTC_Parts WHERE fid = @id AND kit_is = 0 AND qty_ship > 0 ORDER BY id", cmd).Tables[0];
+			DataTable lines = AccessSP.Manual_Query_DataSet(db, "SELECT part_number, qty_ship - po_qty as qty_ship, cost_ea FROM OTC_Parts WHERE fid = @id AND kit_is = 0 AND qty_ship - po_qty > 0 ORDER BY id", cmd).Tables[0];
 			foreach (DataRow l in lines.Rows)
 			{
 				double left = Convert.ToDouble(l["qty_ship"]);

@@ -169,7 +169,7 @@ namespace EBisLib.Records.WO
 
 		/// <summary>
 		/// The maintenance coming due on the aircraft that neither the order nor another open (not completed) W/O of the
-		/// registration has an item for yet: its compliance items, the dates of its current Aircraft_Maint row, its recurring
+		/// registration has an item for yet: its active compliance items, the dates of its current Aircraft_Maint row, its recurring
 		/// A/D's and appliances with a due (times to go from its current times, as the upcoming reports count them) and its active
 		/// helicopter compliance items with a due: row_key (unique over the tables, the screen's key: the record's id times
 		/// a hundred plus its type), id (the record's), is_selected ("0"), reg_number, type, info, due_date, duein_tt, duein_cycles,
@@ -186,9 +186,9 @@ namespace EBisLib.Records.WO
 					"FROM Aircraft_Maint c WHERE c.nnumber = @n AND c.is_wo = 0 AND c." + dates[i] + " IS NOT NULL" + string.Format(notAdded, i + 4);
 			DataTable t = WOData.Table(dbString,
 				"SELECT c.id * 100 + 1 as row_key, c.id, '0' as is_selected, a.nnumber as reg_number, 'Compliance: Inspection' as type, c.name as info, c.due_next_date as due_date, " +
-				"c.due_next_hrs as duein_tt, 0.0 as duein_cycles, 0.0 as duein_landings, isnull(c.notes,'') as notes FROM Compliance_Insp c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 1) +
-				" UNION ALL SELECT c.id * 100 + 2, c.id, '0', a.nnumber, 'Compliance: Airframe', c.name, NULL, c.due_next_hrs, 0.0, 0.0, isnull(c.notes,'') FROM Compliance_Airframe c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 2) +
-				" UNION ALL SELECT c.id * 100 + 3, c.id, '0', a.nnumber, 'Compliance: Engine', c.name, NULL, c.due_next_hrs, c.due_next_cycles, 0.0, isnull(c.notes,'') FROM Compliance_Engine c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n" + string.Format(notAdded, 3) + maint +
+				"c.due_next_hrs as duein_tt, 0.0 as duein_cycles, 0.0 as duein_landings, isnull(c.notes,'') as notes FROM Compliance_Insp c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n AND isnull(c.inactive,0) = 0" + string.Format(notAdded, 1) +
+				" UNION ALL SELECT c.id * 100 + 2, c.id, '0', a.nnumber, 'Compliance: Airframe', c.name, NULL, c.due_next_hrs, 0.0, 0.0, isnull(c.notes,'') FROM Compliance_Airframe c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n AND isnull(c.inactive,0) = 0" + string.Format(notAdded, 2) +
+				" UNION ALL SELECT c.id * 100 + 3, c.id, '0', a.nnumber, 'Compliance: Engine', c.name, NULL, c.due_next_hrs, c.due_next_cycles, 0.0, isnull(c.notes,'') FROM Compliance_Engine c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n AND isnull(c.inactive,0) = 0" + string.Format(notAdded, 3) + maint +
 				" UNION ALL SELECT c.id * 100 + 11, c.id, '0', c.nnumber, 'AD', isnull(c.ad_num,'') + ' ' + isnull(c.name,''), c.reoccur_date, CASE WHEN c.reoccur_time > 0 THEN c.reoccur_time - isnull(m.ac_tt,0) ELSE 0 END, " +
 				"CASE WHEN c.cycles > 0 THEN c.cycles - isnull(m.trb_eng1_tc,0) ELSE 0 END, CASE WHEN c.landings > 0 THEN c.landings - isnull(m.airframe_lndgs,0) ELSE 0 END, '' FROM Aircraft_ADs c " +
 				"LEFT JOIN Aircraft_Maint m ON m.nnumber = c.nnumber AND m.is_wo = 0 WHERE c.nnumber = @n AND c.is_recurring = 1 AND (c.reoccur_date IS NOT NULL OR c.reoccur_time > 0 OR c.cycles > 0 OR c.landings > 0)" + string.Format(notAdded, 11) +

@@ -230,11 +230,12 @@ namespace EBisLib.Records.WO
 			WOData.Exec(dbString, "UPDATE MParts SET descrip = @d WHERE part_number = @pn", "@d", Description, "@pn", PartNumber);
 		}
 
-		/// <summary>The open purchase orders of the part at the location: po, vendor, qty, date.</summary>
+		/// <summary>The part's lines of open purchase orders at the location with a quantity still to come: po, vendor, qty (ordered less received), date.</summary>
 		public static DataTable ListOpenPOsForPart(string dbString, string LocationID, string PartNumber)
 		{
+			string received = "isnull((SELECT sum(d.qty_assign) FROM PO_Parts_Dest d WHERE d.fid = p.id),0)";
 			return WOData.Table(dbString,
-				"SELECT o.po, o.vendor, p.qty, o.date_ordered FROM PO_Parts p JOIN PO_Overview o ON o.id = p.fid WHERE p.part_number = @pn AND o.loc_id = @loc AND isnull(o.status,'') NOT IN ('Completed', 'Received', 'Void') ORDER BY o.id",
+				"SELECT o.po, o.vendor, p.qty - " + received + " as qty, o.date_ordered FROM PO_Parts p JOIN PO_Overview o ON o.id = p.fid WHERE p.part_number = @pn AND o.loc_id = @loc AND isnull(o.status,'') NOT IN ('Completed', 'Received', 'Void') AND p.qty > " + received + " ORDER BY o.id",
 				"@pn", PartNumber, "@loc", LocationID);
 		}
 		#endregion

@@ -150,8 +150,16 @@ namespace EBisLib.Records.PO.Parts
 				if (otcID == 0)
 					throw new ApplicationException("The OTC Invoice number '" + Destination_Number + "' does not exist.");
 				cmd.Parameters.AddWithValue("@fid", otcID);
-				AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO OTC_Parts (fid, part_number, descrip, qty_ship, cost_ea, your_price, general_retail, inspect_vendor, inspect_po, po_num, lot, serial, condition) " +
-					"VALUES (@fid, @part_number, @descrip, @qty, @cost, @retail, @retail, @vendor, @po, @po, @lot, @serial, @condition)", cmd);
+				// the invoice's line waiting for the part ships what comes in (a new line when none waits); it never goes into
+				// stock, so it is kept as the line's quantity from P/Os (po_qty), which processing takes from no stock
+				long lineID = AccessSP.Manual_Query_Int64(Get_ConnectionString, "SELECT TOP 1 id FROM OTC_Parts WHERE fid = @fid AND part_number = @part_number AND kit_part_is = 0 AND qty_ship < qty_need ORDER BY id", cmd);
+				cmd.Parameters.AddWithValue("@id", lineID);
+				if (lineID != 0)
+					AccessSP.Manual_Query(Get_ConnectionString, "UPDATE OTC_Parts SET qty_ship = qty_ship + @qty, po_qty = po_qty + @qty, cost_ea = @cost, inspect_vendor = @vendor, inspect_po = @po, po_num = @po, " +
+						"lot = @lot, serial = @serial, condition = @condition WHERE id = @id", cmd);
+				else
+					AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO OTC_Parts (fid, part_number, descrip, qty_ship, po_qty, cost_ea, your_price, general_retail, inspect_vendor, inspect_po, po_num, lot, serial, condition) " +
+						"VALUES (@fid, @part_number, @descrip, @qty, @qty, @cost, @retail, @retail, @vendor, @po, @po, @lot, @serial, @condition)", cmd);
 			}
 			else
 				throw new ApplicationException("The destination '" + type + "' is not one parts can be received into.");
