@@ -13,7 +13,7 @@ namespace OTCTests
 
 		public OtcPartArrivedOnPOTests(StartupDb db) { this.db = db; }
 
-		// 5 in stock; the invoice's taxable line of 3 ships none (short), its 3 are ordered on a P/O as the P/O Info screen orders
+		// 5 in stock; the invoice's taxable line of 3 is edited to ship none (short), its 3 are ordered on a P/O as the P/O Info screen orders
 		// them, arrive, and the invoice is processed: one line, 3 shipped and taxed, the stock still 5
 		[Fact]
 		public void PartArrivedForAnInvoice_ShipsOnItsLine_AndProcessingLeavesTheStock()
@@ -29,7 +29,10 @@ namespace OTCTests
 			RensaTra.OTC.OTCMainScreen inv = Field<RensaTra.OTC.OTCMainScreen>(main, "frmOTC_Invoice");
 			Answering(() => Click(inv, "c1New"), "K78-GSK", "3");
 			long id = inv.LoadedID;
-			db.Exec("UPDATE OTC_Parts SET qty_ship = 0 WHERE fid = " + id); // short: no screen ships less than the quantity
+			// short: the line edited to ship none now
+			Field<C1.Win.C1FlexGrid.C1FlexGrid>(inv, "c1List").Select(1, 1);
+			Answering(() => inv.GetType().GetMethod("LoadEditFromList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(inv, null), "3", "0", "9");
+			Assert.Equal(1, db.Count("SELECT COUNT(*) FROM OTC_Parts WHERE fid = " + id + " AND qty_need = 3 AND qty_ship = 0"));
 			string num = db.Count("SELECT num FROM OTC_Overview WHERE id = " + id).ToString();
 			db.Exec("INSERT INTO PO_Overview (loc_id, company_name, status, vendor, po, date_ordered) VALUES ('K78-OTC', 'Prop Shop', 'Ordered', 'Aero Supply', '7805', getdate())");
 			long po = db.Count("SELECT id FROM PO_Overview WHERE po = '7805'");

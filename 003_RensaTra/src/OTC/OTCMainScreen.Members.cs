@@ -318,7 +318,7 @@ namespace RensaTra.OTC
 				MessageBox.Show(this, alert, "Alert Notes - " + pn, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 
-		/// <summary>Edits the quantities and price of the selected line; a quantity of zero removes it.</summary>
+		/// <summary>Edits the quantities (an invoice's Qty Need and Qty Ship) and price of the selected line; a quantity of zero removes it.</summary>
 		private void LoadEditFromList()
 		{
 			if (c1List.Row < 1 || c1List.Rows.Count < 2) return;
@@ -332,9 +332,16 @@ namespace RensaTra.OTC
 				this.LoadPartsList();
 				return;
 			}
+			// an invoice's line ships its quantity unless fewer are shipped now (the rest is back-ordered, Qty Need / Qty Ship)
+			double[] ship = new double[] { 0, qty[1] };
+			if (myOv.IsInvoice && !myOv.IsReturn)
+			{
+				ship = ObreRa.MultiUse.EnterName.ShowScreen_Number("Qty Ship", "Quantity of " + pn + " shipped now", qty[1].ToString(), true);
+				if (ship[0] == -1) return;
+			}
 			double[] price = ObreRa.MultiUse.EnterName.ShowScreen_Number("Price", "Price each of " + pn, c1List[c1List.Row, "price_ea"].ToString(), true);
 			if (price[0] == -1) return;
-			Parts.UpdateLine(mySettings.dbString, id, qty[1], qty[1], price[1]);
+			Parts.UpdateLine(mySettings.dbString, id, qty[1], ship[1], price[1]);
 			this.LoadPartsList();
 		}
 
