@@ -13,8 +13,8 @@ namespace OTCTests
 
 		public OtcPartArrivedOnPOTests(StartupDb db) { this.db = db; }
 
-		// 5 in stock; the invoice's taxable line of 3 is edited to ship none (short), its 3 are ordered on a P/O as the P/O Info screen orders
-		// them, arrive, and the invoice is processed: one line, 3 shipped and taxed, the stock still 5
+		// 5 in stock; the invoice's taxable line of 3 is edited to ship none (short), its 3 are ordered from P/O Info onto the
+		// open parts P/O, arrive, and the invoice is processed: one line, 3 shipped and taxed, the stock still 5
 		[Fact]
 		public void PartArrivedForAnInvoice_ShipsOnItsLine_AndProcessingLeavesTheStock()
 		{
@@ -33,10 +33,15 @@ namespace OTCTests
 			Field<C1.Win.C1FlexGrid.C1FlexGrid>(inv, "c1List").Select(1, 1);
 			Answering(() => inv.GetType().GetMethod("LoadEditFromList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(inv, null), "3", "0", "9");
 			Assert.Equal(1, db.Count("SELECT COUNT(*) FROM OTC_Parts WHERE fid = " + id + " AND qty_need = 3 AND qty_ship = 0"));
-			string num = db.Count("SELECT num FROM OTC_Overview WHERE id = " + id).ToString();
 			db.Exec("INSERT INTO PO_Overview (loc_id, company_name, status, vendor, po, date_ordered) VALUES ('K78-OTC', 'Prop Shop', 'Ordered', 'Aero Supply', '7805', getdate())");
 			long po = db.Count("SELECT id FROM PO_Overview WHERE po = '7805'");
-			EBisLib.Records.PO.Parts.Parts.SimpleAddDestinationToPO(db.dbString, "admin", false, "K78-OTC", po, "K78-GSK", 3, EBisLib.Records.PO.Parts.DestinationType.OTCInvoice, num, 0, false);
+			// ordered from P/O Info (Options > Show Outstanding Parts) onto the parts P/O open on the main window
+			main.OpenPO(po, false);
+			Click(inv, "c1OutstandParts");
+			RensaTra.OTC.POInfo info0 = Field<RensaTra.OTC.POInfo>(inv, "myPOInfo");
+			Answering(() => Click(info0, "cmdPO_Screen"), "3");
+			info0.Close();
+			Assert.Equal(1, db.Count("SELECT COUNT(*) FROM PO_Parts_Dest d, PO_Parts p WHERE d.fid = p.id AND p.fid = " + po + " AND d.dest = 'OTC Invoice' AND d.qty = 3"));
 
 			// Parts Arrived: the 3 into the invoice's destination
 			EBisLib.Records.PO.Parts.Destinations dest = new EBisLib.Records.PO.Parts.Destinations(db.dbString, "admin");

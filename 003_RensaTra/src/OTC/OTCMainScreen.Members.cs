@@ -559,6 +559,13 @@ namespace RensaTra.OTC
 				myPOInfo.MdiParent = this.MdiParent;
 				myPOInfo.Show();
 			}
+			// the parts P/O open on the main window takes the parts that Add Selected Part to P/O orders
+			foreach (Form f in this.MdiParent == null ? new Form[0] : this.MdiParent.MdiChildren)
+			{
+				RensaTra.PO.POMainScreen po = f as RensaTra.PO.POMainScreen;
+				if (po != null && po.LoadedPOID != 0 && !po.IsService)
+					myPOInfo.SetOpenPONum(po.LoadedPOID, EBisLib.Records.PO.PO_Overview.GetPONumber_FromPOID(mySettings.dbString, po.LoadedPOID), myOv.LocationID);
+			}
 			myPOInfo.Select();
 		}
 

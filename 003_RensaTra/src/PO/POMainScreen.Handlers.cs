@@ -17,6 +17,7 @@ namespace RensaTra.PO
 
 		/// <summary>The P/O on the screen (0: none).</summary>
 		public long LoadedPOID { get { return loadedPOID; } }
+		public bool IsService { get { return bIsService; } }
 
 		/// <summary>Saves the P/O on the screen, then loads P/O ID into it.</summary>
 		public void LoadPO(long ID)
