@@ -12,7 +12,7 @@ using Xunit;
 namespace POTests
 {
 	[Collection("PO")]
-	public class PurchaseOrderTests : IClassFixture<StartupDb>
+	public partial class PurchaseOrderTests : IClassFixture<StartupDb>
 	{
 		const BindingFlags ANY = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
 		private readonly StartupDb db;

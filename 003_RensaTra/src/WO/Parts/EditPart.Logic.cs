@@ -127,7 +127,7 @@ namespace RensaTra.WO.Parts
 			txtLocation.Text = mp.Rows.Count > 0 ? mp.Rows[0]["general_location"].ToString() : "";
 			txtSuperseded.Text = mp.Rows.Count > 0 ? mp.Rows[0]["superseded_by"].ToString() : "";
 			cmdUseSuperseded.Enabled = txtSuperseded.Text != "";
-			txtQtyStock.Text = EBisLib.Records.WO.Parts.QtyInStock(mySettings.dbString, myOv.LocationID, myPart.PartNumber).ToString();
+			txtQtyStock.Text = EBisLib.Records.WO.Parts.QtyInStock(mySettings.dbString, myOv.LocationID, myPart.PartNumber, myOv.PrimaryCustomer, myOv.RegNumber).ToString();
 			c1POsForPart.DataSource = EBisLib.Records.WO.Parts.ListOpenPOsForPart(mySettings.dbString, myOv.LocationID, myPart.PartNumber);
 
 			inspectionInfo1.DateReceived = myPart.Inspect_Date;
@@ -304,7 +304,7 @@ namespace RensaTra.WO.Parts
 			}
 			else
 			{
-				double inStock = EBisLib.Records.WO.Parts.QtyInStock(mySettings.dbString, myOv.LocationID, myPart.PartNumber);
+				double inStock = EBisLib.Records.WO.Parts.QtyInStock(mySettings.dbString, myOv.LocationID, myPart.PartNumber, myOv.PrimaryCustomer, myOv.RegNumber);
 				if (inStock < qty)
 				{
 					RensaTra.MultiUse.Stock.DeductingOptions opt = RensaTra.MultiUse.Stock.DeductOptions.ShowScreen();
@@ -315,7 +315,7 @@ namespace RensaTra.WO.Parts
 						myPart.QtyUsed = myPart.QtyUsed + qty - Math.Max(inStock, 0);
 					qty = Math.Max(inStock, 0);
 				}
-				if (qty > 0 && myPart.DeductFromStock(myOv.LocationID, qty))
+				if (qty > 0 && myPart.DeductFromStock(myOv.LocationID, qty, myOv.PrimaryCustomer, myOv.RegNumber))
 					EBisLib.Records.MasterParts.Usage.AddUsage(mySettings.dbString, myOv.LocationID, myPart.PartNumber, qty, mySettings.strUserName, myOv.Wording_WO_or_RO_Abbrev + " " + myOv.WorkOrderNumber);
 			}
 			if (myPart.QtyUsed < myPart.QtyNeeded)

@@ -74,7 +74,10 @@ namespace EBisLib.Records.MasterParts
 
 	public partial class StockInfo
 	{
-		/// <summary>Adds stock of a part to the location: a new stock row of the shop (customer 'Stock') with its qty and cost.</summary>
+		/// <summary>
+		/// Adds stock of a part to the location's shop stock (customer 'Stock') with its qty and cost: into the location's
+		/// shop row when its parts are not individually inspected (as P/O receiving does), else a new stock row.
+		/// </summary>
 		public static void AddStock_NonSN(string dbString, string LocationID, string PartNumber, double Qty, double Cost)
 		{
 			SqlCommand cmd = new SqlCommand();
@@ -82,15 +85,21 @@ namespace EBisLib.Records.MasterParts
 			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
 			cmd.Parameters.AddWithValue("@qty", Qty);
 			cmd.Parameters.AddWithValue("@cost", Cost);
-			AccessSP.Manual_Query(dbString, "INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty, cost, inspect_date) VALUES (@part_number, @loc_id, 'Stock', @qty, @cost, getdate())", cmd);
+			long id = ShopRow(dbString, LocationID, PartNumber);
+			cmd.Parameters.AddWithValue("@id", id);
+			if (id != 0)
+				AccessSP.Manual_Query(dbString, "UPDATE MParts_Stock SET qty = qty + @qty, cost = @cost, inspect_date = getdate() WHERE id = @id", cmd);
+			else
+				AccessSP.Manual_Query(dbString, "INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty, cost, inspect_date) VALUES (@part_number, @loc_id, 'Stock', @qty, @cost, getdate())", cmd);
 			cmd.Dispose();
 			EBisLib.Security.Security_Base.LogToIntegrationTable(dbString, "mparts_stock", "", PartNumber, Qty.ToString(), Cost.ToString(), "", "", 1, LocationID, "", false);
 		}
 
 		/// <summary>
 		/// Sends Qty of the shop's stock of a part from one location to another: taken from the sending location's stock
-		/// rows, oldest first (the rest of a short stock from its last row), each part taken a new stock row at the other
-		/// (at the part's cost) with its lot and shelf life, and the transfer logged in MParts_Transfer with its reason and user.
+		/// rows, oldest first (the rest of a short stock from its last row), each part taken added to the other's shop row
+		/// when its parts are not individually inspected, else a new stock row there (at the part's cost) with its lot and
+		/// shelf life, and the transfer logged in MParts_Transfer with its reason and user.
 		/// </summary>
 		public static void TransferStock(string dbString, string PartNumber, string FromLocationID, string ToLocationID, double Qty, double Cost, string Reason, string UserName)
 		{
@@ -104,6 +113,7 @@ namespace EBisLib.Records.MasterParts
 			c.Parameters.AddWithValue("@sid", 0);
 			c.Parameters.AddWithValue("@lot", "");
 			c.Parameters.AddWithValue("@shelf_life", "");
+			c.Parameters.AddWithValue("@tid", 0L);
 			double left = Qty;
 			for (int i = 0; i < rows.Rows.Count && left > 0; i++)
 			{
@@ -114,8 +124,10 @@ namespace EBisLib.Records.MasterParts
 				c.Parameters["@sid"].Value = Convert.ToInt64(r["id"]);
 				c.Parameters["@lot"].Value = r["lot"];
 				c.Parameters["@shelf_life"].Value = r["shelf_life"];
-				AccessSP.Manual_Query(dbString, "UPDATE MParts_Stock SET qty = qty - @qty WHERE id = @sid; "
-					+ "INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty, cost, inspect_date, lot, shelf_life) VALUES (@pn, @to_loc, 'Stock', @qty, @cost, getdate(), @lot, @shelf_life)", c);
+				long tid = ShopRow(dbString, ToLocationID, PartNumber);
+				c.Parameters["@tid"].Value = tid;
+				AccessSP.Manual_Query(dbString, "UPDATE MParts_Stock SET qty = qty - @qty WHERE id = @sid; " + (tid != 0
+					? "UPDATE MParts_Stock SET qty = qty + @qty WHERE id = @tid" : "INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty, cost, inspect_date, lot, shelf_life) VALUES (@pn, @to_loc, 'Stock', @qty, @cost, getdate(), @lot, @shelf_life)"), c);
 				EBisLib.Security.Security_Base.LogToIntegrationTable(dbString, "mparts_stock", r["id"].ToString(), PartNumber, r["qty"].ToString(), (Convert.ToDouble(r["qty"]) - take).ToString(), "0", "0", 3, FromLocationID, "", false);
 				EBisLib.Security.Security_Base.LogToIntegrationTable(dbString, "mparts_stock", "", PartNumber, take.ToString(), Cost.ToString(), "", "", 1, ToLocationID, "", false);
 				left -= take;
@@ -130,6 +142,21 @@ namespace EBisLib.Records.MasterParts
 			cmd.Parameters.AddWithValue("@username", UserName ?? "");
 			AccessSP.Manual_Query(dbString, "INSERT INTO MParts_Transfer (part_number, from_loc, to_loc, qty, reason, username, date_log) VALUES (@part_number, @from_loc, @to_loc, @qty, @reason, @username, getdate())", cmd);
 			cmd.Dispose();
+		}
+
+		/// <summary>
+		/// The location's shop stock row of the part that stock is added into when the location's parts are not individually
+		/// inspected (Options.parts_indiv_inspect), as P/O receiving does; else 0 (a new row).
+		/// </summary>
+		static long ShopRow(string dbString, string LocationID, string PartNumber)
+		{
+			SqlCommand cmd = new SqlCommand();
+			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
+			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
+			long id = AccessSP.Manual_Query_Boolean(dbString, "SELECT TOP 1 parts_indiv_inspect FROM Options WHERE loc_id = @loc_id", cmd) ? 0
+				: AccessSP.Manual_Query_Int64(dbString, "SELECT TOP 1 id FROM MParts_Stock WHERE part_number = @part_number AND loc_id = @loc_id AND cust_id = 'Stock' ORDER BY id", cmd);
+			cmd.Dispose();
+			return id;
 		}
 
 		/// <summary>Marks the part's quantity at the location as counted and right today (MParts_PerLoc.qty_ok_date).</summary>

@@ -92,24 +92,29 @@ namespace EBisLib.Records.WO
 		}
 
 		#region Stock
-		/// <summary>The quantity of the part in stock at the location (a serialized piece, MParts_Serial, is one).</summary>
-		public static double QtyInStock(string dbString, string LocationID, string PartNumber)
+		/// <summary>
+		/// The quantity of the part in stock at the location (a serialized piece, MParts_Serial, is one) that belongs to the
+		/// shop, to CustomerName or to the aircraft RegNumber (an owner's stock is kept under its registration).
+		/// </summary>
+		public static double QtyInStock(string dbString, string LocationID, string PartNumber, string CustomerName = "", string RegNumber = "")
 		{
-			return WOData.Dbl(dbString, "SELECT (SELECT isnull(sum(qty),0) FROM MParts_Stock WHERE part_number = @pn AND loc_id = @loc) + " +
-				"(SELECT count(*) FROM MParts_Serial WHERE part_number = @pn AND loc_id = @loc)", "@pn", PartNumber, "@loc", LocationID);
+			return WOData.Dbl(dbString, "SELECT (SELECT isnull(sum(qty),0) FROM MParts_Stock WHERE part_number = @pn AND loc_id = @loc AND " + OwnStock + ") + " +
+				"(SELECT count(*) FROM MParts_Serial WHERE part_number = @pn AND loc_id = @loc AND " + OwnStock + ")", "@pn", PartNumber, "@loc", LocationID, "@cust", CustomerName ?? "", "@reg", RegNumber ?? "");
 		}
 
+		const string OwnStock = "(isnull(cust_id,'') IN ('', 'Stock') OR cust_id = @cust OR cust_id = @reg)";
+
 		/// <summary>
-		/// Takes Qty of the part out of the location's stock (oldest stock rows first) and adds it to the quantity used;
-		/// returns false, taking nothing, when the stock holds less.
+		/// Takes Qty of the part out of the location's stock of the shop, CustomerName and RegNumber (oldest stock rows first)
+		/// and adds it to the quantity used; returns false, taking nothing, when the stock holds less.
 		/// </summary>
-		public bool DeductFromStock(string LocationID, double Qty)
+		public bool DeductFromStock(string LocationID, double Qty, string CustomerName = "", string RegNumber = "")
 		{
 			string db = Get_ConnectionString;
-			if (Qty <= 0 || QtyInStock(db, LocationID, PartNumber) < Qty)
+			if (Qty <= 0 || QtyInStock(db, LocationID, PartNumber, CustomerName, RegNumber) < Qty)
 				return false;
 			double left = Qty;
-			DataTable rows = WOData.Table(db, "SELECT id, qty FROM MParts_Stock WHERE part_number = @pn AND loc_id = @loc AND qty > 0 ORDER BY id", "@pn", PartNumber, "@loc", LocationID);
+			DataTable rows = WOData.Table(db, "SELECT id, qty FROM MParts_Stock WHERE part_number = @pn AND loc_id = @loc AND qty > 0 AND " + OwnStock + " ORDER BY id", "@pn", PartNumber, "@loc", LocationID, "@cust", CustomerName ?? "", "@reg", RegNumber ?? "");
 			foreach (DataRow r in rows.Rows)
 			{
 				double take = Math.Min(left, Convert.ToDouble(r["qty"]));

@@ -111,14 +111,14 @@ namespace EBisLib.Records.PO.Parts
 					AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO MParts_Serial (part_number, loc_id, cust_id, serial, cost, condition, price) " +
 						"VALUES (@part_number, @loc_id, @cust_id, @serial, @cost, @condition, @retail)", cmd);
 				long stockID = 0;
-				if (!info.IsIndivInspection)
+				if (!info.IsSerialized && !info.IsIndivInspection)
 					stockID = AccessSP.Manual_Query_Int64(Get_ConnectionString, "SELECT TOP 1 id FROM MParts_Stock WHERE part_number = @part_number AND loc_id = @loc_id AND cust_id = @cust_id ORDER BY id", cmd);
 				if (stockID != 0)
 				{
 					cmd.Parameters.AddWithValue("@id", stockID);
 					AccessSP.Manual_Query(Get_ConnectionString, "UPDATE MParts_Stock SET qty = qty + @qty, cost = @cost, inspect_date = getdate(), inspect_vendor = @vendor, inspect_po = @po WHERE id = @id", cmd);
 				}
-				else
+				else if (!info.IsSerialized)
 					AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty, cost, retail, condition, inspect_date, inspect_vendor, inspect_po, location, shelf_life, lot) " +
 						"VALUES (@part_number, @loc_id, @cust_id, @qty, @cost, @retail, @condition, getdate(), @vendor, @po, @location, @shelf_life, @lot)", cmd);
 				EBisLib.Security.Security_Base.LogToIntegrationTable(Get_ConnectionString, info.IsSerialized ? "mparts_serial" : "mparts_stock", info.IsSerialized ? info.SerialNumber : stockID.ToString(), info.PartNumber, Qty.ToString(), (info.Cost + info.Shipping_Ea).ToString(), "", "", 1, info.LocationID, info.CompanyName, false);

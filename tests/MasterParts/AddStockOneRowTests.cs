@@ -1,0 +1,32 @@
+// Issue 79 item 4: without individual inspection Master Parts' Add Stock adds into the location's shop stock row
+// (as P/O receiving does), so line services, which reads that one row, can sell all of it.
+using System.Windows.Forms;
+using Xunit;
+
+namespace MasterPartsTests
+{
+	public partial class MasterPartsTests
+	{
+		[Fact]
+		public void MasterParts_AddStockTwice_LineServicesSellsMoreThanTheFirst()
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			try
+			{
+				Form mp = OpenMasterParts(main);
+				NewPart(mp, "OR-PLUG-79", "", 4, "2", "3");
+				db.Exec("INSERT INTO Fuel_Invoice (num, loc_id, status, date_created) VALUES (7904, 'L1', 'Open', GETDATE())");
+				RensaTra.Fuel.Fuel_Main inv = new RensaTra.Fuel.Fuel_Main(main.mySettings);
+				inv.LoadInvoice(db.Count("SELECT id FROM Fuel_Invoice WHERE num = 7904"));
+
+				Assert.Equal("Success", inv.AddItem("OR-PLUG-79", 4));
+				Assert.Equal(1, db.Count("SELECT COUNT(*) FROM MParts_Stock WHERE part_number = 'OR-PLUG-79' AND loc_id = 'L1' AND qty = 1"));
+				inv.Close();
+			}
+			finally
+			{
+				main.Dispose();
+			}
+		}
+	}
+}
