@@ -39,7 +39,9 @@ namespace OTCTests
 			main.OpenPO(po, false);
 			Click(inv, "c1OutstandParts");
 			RensaTra.OTC.POInfo info0 = Field<RensaTra.OTC.POInfo>(inv, "myPOInfo");
-			Answering(() => Click(info0, "cmdPO_Screen"), "3");
+			info0.LoadList(); // as its Load does (the main window is not shown here)
+			Field<C1.Win.C1FlexGrid.C1FlexGrid>(info0, "c1List").Select(1, 1);
+			Assert.Empty(Answering(() => Click(info0, "cmdPO_Screen"), "3"));
 			info0.Close();
 			Assert.Equal(1, db.Count("SELECT COUNT(*) FROM PO_Parts_Dest d, PO_Parts p WHERE d.fid = p.id AND p.fid = " + po + " AND d.dest = 'OTC Invoice' AND d.qty = 3"));
 
