@@ -556,17 +556,34 @@ namespace RensaTra.OTC
 			{
 				myPOInfo = new POInfo(mySettings, myOv.PrimaryKey, myOv.OTCNumber, myOv.LocationID);
 				myPOInfo.Closed += new EventHandler(myPOInfo_Closed);
+				myPOInfo.Refresh_POIfOpen += new RefreshPOIfOpen(RefreshOpenPartsPO);
 				myPOInfo.MdiParent = this.MdiParent;
 				myPOInfo.Show();
 			}
 			// the parts P/O open on the main window takes the parts that Add Selected Part to P/O orders
+			RensaTra.PO.POMainScreen po = OpenPartsPO();
+			if (po != null)
+				myPOInfo.SetOpenPONum(po.LoadedPOID, EBisLib.Records.PO.PO_Overview.GetPONumber_FromPOID(mySettings.dbString, po.LoadedPOID), myOv.LocationID);
+			myPOInfo.Select();
+		}
+
+		/// <summary>The parts P/O screen open on the main window with a P/O on it, or null.</summary>
+		private RensaTra.PO.POMainScreen OpenPartsPO()
+		{
 			foreach (Form f in this.MdiParent == null ? new Form[0] : this.MdiParent.MdiChildren)
 			{
 				RensaTra.PO.POMainScreen po = f as RensaTra.PO.POMainScreen;
 				if (po != null && po.LoadedPOID != 0 && !po.IsService)
-					myPOInfo.SetOpenPONum(po.LoadedPOID, EBisLib.Records.PO.PO_Overview.GetPONumber_FromPOID(mySettings.dbString, po.LoadedPOID), myOv.LocationID);
+					return po;
 			}
-			myPOInfo.Select();
+			return null;
+		}
+
+		private void RefreshOpenPartsPO()
+		{
+			RensaTra.PO.POMainScreen po = OpenPartsPO();
+			if (po != null)
+				po.LoadPO(po.LoadedPOID);
 		}
 
 		private void myPOInfo_Closed(object sender, EventArgs e)
