@@ -25,10 +25,7 @@ namespace MasterPartsTests
 			RensaTra.mdiMain main = new RensaTra.mdiMain();
 			try
 			{
-				EBisLib.Records.DCG parts = new EBisLib.Records.DCG(db.dbString, "MParts", "part_number");
-				parts.Load();
-				typeof(RensaTra.mdiMain).GetField("myDCG_Parts", ANY).SetValue(main, parts);
-				Form mp = OpenFromMenu(main, "c1MasterParts_Click", "myFrm_MParts");
+				Form mp = OpenMasterParts(main);
 				main.mySettings.MainCompany = "Prop Shop";
 				NewPart(mp, "LSU-79", "", 3, "10");
 				Assert.Equal("Success", LineServicesInvoice(main, 7921).AddItem("LSU-79", 2));
@@ -62,10 +59,7 @@ namespace MasterPartsTests
 			RensaTra.mdiMain main = new RensaTra.mdiMain();
 			try
 			{
-				EBisLib.Records.DCG parts = new EBisLib.Records.DCG(db.dbString, "MParts", "part_number");
-				parts.Load();
-				typeof(RensaTra.mdiMain).GetField("myDCG_Parts", ANY).SetValue(main, parts);
-				Form mp = OpenFromMenu(main, "c1MasterParts_Click", "myFrm_MParts");
+				Form mp = OpenMasterParts(main);
 				NewPart(mp, "LSS-79", "Serialized", 40, "S1-79", "S2-79");
 				RensaTra.Fuel.Fuel_Main inv = LineServicesInvoice(main, 7931);
 				Assert.Equal("Success", inv.AddItem("LSS-79", 1));
