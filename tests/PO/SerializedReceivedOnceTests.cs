@@ -15,7 +15,7 @@ namespace POTests
 			db.Exec("INSERT INTO MParts (part_number, descrip, class, general_cost) VALUES ('SN-MAG-78', 'Magneto', 'Serialized', 300)");
 			RensaTra.mdiMain main = Main();
 			RensaTra.PO.POMainScreen po = NewPO(main, "Mag Supply", false);
-			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "SN-MAG-78", "1", "300" }), null, null);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "SN-MAG-78", "1", "300", "Stock" }), null, null);
 			SelectLine(po, 1);
 			// Parts Arrived: no labels, one piece received into stock, its serial typed once the prompt has loaded
 			HashSet<Form> done = new HashSet<Form>();
