@@ -354,6 +354,7 @@ namespace RensaTra
 				frm.Closed += new System.EventHandler(myFrm_PO_Closed);
 				frm.Load_Vendor += new RensaTra.PO.LoadVendor(PO_LoadVendor);
 				frm.Changed_Status += new RensaTra.PO.ChangedStatus(PO_ChangedStatus);
+				frm.Refresh_OTCInvoicePartsList += new GeneralDelegate(PO_RefreshOTCInvoicePartsList);
 				frm.MdiParent = this;
 				if (IsService)
 				{
@@ -387,12 +388,23 @@ namespace RensaTra
 		}
 
 		//--------------------------------------
+		/// <summary>Parts received on the P/O: the open OTC invoice lists its lines anew (a line waiting for the part ships it).</summary>
+		private void PO_RefreshOTCInvoicePartsList()
+		{
+			if (frmOTC_Invoice != null)
+			{
+				frmOTC_Invoice.LoadPartsList();
+			}
+		}
+
+		//--------------------------------------
 		private void myFrm_PO_Closed(object sender, EventArgs e)
 		{
 			RensaTra.PO.POMainScreen frm = (RensaTra.PO.POMainScreen)sender;
 			frm.Closed -= new System.EventHandler(myFrm_PO_Closed);
 			frm.Load_Vendor -= new RensaTra.PO.LoadVendor(PO_LoadVendor);
 			frm.Changed_Status -= new RensaTra.PO.ChangedStatus(PO_ChangedStatus);
+			frm.Refresh_OTCInvoicePartsList -= new GeneralDelegate(PO_RefreshOTCInvoicePartsList);
 			if (frm == myFrm_PO_Parts)
 			{
 				myFrm_PO_Parts = null;

@@ -270,6 +270,7 @@ namespace RensaTra.PO
 		{
 			LoadList();
 			if (Added_PartToDestination != null) Added_PartToDestination();
+			if (Refresh_OTCInvoicePartsList != null) Refresh_OTCInvoicePartsList();
 		}
 		#endregion
 
