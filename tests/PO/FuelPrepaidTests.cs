@@ -24,21 +24,6 @@ namespace POTests
 		static T Field<T>(object o, string name) { return (T)o.GetType().GetField(name, ANY).GetValue(o); }
 		static void Click(object o, string handler) { o.GetType().GetMethod(handler, ANY).Invoke(o, new object[] { null, EventArgs.Empty }); }
 
-		// Runs the command while a timer answers its message boxes Yes.
-		static void AnsweringYes(Action command)
-		{
-			Timer t = new Timer();
-			t.Interval = 50;
-			t.Tick += delegate
-			{
-				Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible && o.GetType().Name == "MessageBoxForm" && o.DialogResult == DialogResult.None);
-				if (f != null) f.DialogResult = DialogResult.Yes;
-			};
-			t.Start();
-			try { command(); }
-			finally { t.Stop(); t.Dispose(); }
-		}
-
 		[Fact]
 		public void LineServicesInvoice_FuelDrawsOnThePrepaidFuel_LoggedAndCredited_RemovingTheLineGivesItBack()
 		{
@@ -81,7 +66,7 @@ namespace POTests
 
 			// removing the second invoice's fuel line gives its 40 gallons back
 			Field<C1.Win.C1FlexGrid.C1FlexGrid>(inv, "c1List").Select(1, 1);
-			AnsweringYes(() => Click(inv, "cmdRemoveLine_Click"));
+			WOTests.WOScreenFormsTests.RunAnswering(() => Click(inv, "cmdRemoveLine_Click"), WOTests.WOScreenFormsTests.Answer(DialogResult.Yes));
 			Assert.Equal(0, db.Count("SELECT count(*) FROM Fuel_Invoice_Items WHERE fid = " + inv.LoadedID));
 			Assert.Equal(440, db.Count("SELECT sum(qty) FROM Fuel_Invent WHERE fid = (SELECT id FROM Fuel_Items WHERE name = 'Jet79')"));
 			Assert.Equal(0, db.Count("SELECT prepaid_amount FROM Fuel_Invoice WHERE num = 7902"));
