@@ -90,5 +90,28 @@ namespace POTests
 			totals.Dispose();
 			main.Dispose();
 		}
+
+		// Issue 84.2: the Outstanding Service report prints each W/O item's lines under that item's own header
+		[Fact]
+		public void ServicePO_TwoItemsOfOneWO_OutstandingServiceReport_EachUnderItsItem()
+		{
+			if (db.Count("SELECT count(*) FROM WO_Status WHERE status = 'In Work'") == 0) db.Exec("INSERT INTO WO_Status (status, status_type) VALUES ('In Work', 'Open')");
+			db.Exec("INSERT INTO WO_Overview (work_order, loc_id, status, is_ro, is_quote) VALUES ('W-8402', 'Main', 'In Work', 0, 0)");
+			db.Exec("INSERT INTO WO_Estimate (fid, item_num) SELECT id, 2 FROM WO_Overview WHERE work_order = 'W-8402' UNION ALL SELECT id, 3 FROM WO_Overview WHERE work_order = 'W-8402'");
+			PurchaseOrderTests h = new PurchaseOrderTests(db);
+			RensaTra.mdiMain main = (RensaTra.mdiMain)Call(h, "Main");
+			RensaTra.PO.POMainScreen po = (RensaTra.PO.POMainScreen)Call(h, "NewPO", main, "Item Props", true);
+			Driving(() => Click(po, "c1NewPart"), "HC-8402", "Overhaul hub", "100", "0", "100", "0", "W-8402", "2");
+			Driving(() => Click(po, "c1NewPart"), "HC-8403", "Overhaul blade", "100", "0", "100", "0", "W-8402", "3");
+			po.Close();
+
+			RensaTra.Admin.PO_Totals totals = new RensaTra.Admin.PO_Totals(main.mySettings);
+			POPrintChoicesTests.Driving(() => Click(totals, "c1Preview"), new Queue<string>(new[] { "Outstanding Service (By Destination)" }), 0);
+			List<string> text = POPrintChoicesTests.TakePreview("Outstanding Service (By Destination)");
+			Assert.Equal(new[] { "Work Order: W-8402, Item 2", "HC-8402", "Work Order: W-8402, Item 3", "HC-8403" }, text.FindAll(t => t.Contains("W-8402") || t.StartsWith("HC-840")));
+			totals.Close();
+			totals.Dispose();
+			main.Dispose();
+		}
 	}
 }

@@ -8,8 +8,8 @@ namespace EBisLib.Records.PO.Service
 	public partial class Reports
 	{
 		/// <summary>
-		/// The location's outstanding service lines by destination: all_dest (the group, e.g. "Work Order: 1234"),
-		/// all_dest2 (with the item), part_number, descrip, po, vendor, ship_method, date_ordered, estimate_arrival (the P/O's date_arrive).
+		/// The location's outstanding service lines by destination: all_dest (the group, a W/O's item, e.g. "Work Order: 1234, Item 2"),
+		/// all_dest2 (the same, printed), part_number, descrip, po, vendor, ship_method, date_ordered, estimate_arrival (the P/O's date_arrive).
 		/// </summary>
 		public static DataView OutstandingService_ByDestination(string ConnectionString, string LocationID)
 		{
@@ -23,7 +23,7 @@ namespace EBisLib.Records.PO.Service
 			t.Columns.Add("all_dest2", typeof(string));
 			foreach (DataRow r in t.Rows)
 			{
-				r["all_dest"] = EBisLib.Records.PO.Parts.Parts.MakeFullDestinationWording(r["destination"].ToString(), r["work_order"].ToString());
+				r["all_dest"] = EBisLib.Records.PO.Parts.Parts.MakeFullDestinationWording(r["destination"].ToString(), r["work_order"].ToString(), Convert.ToInt32(r["item_num"]));
 				r["all_dest2"] = EBisLib.Records.PO.Parts.Parts.MakeFullDestinationWording(r["destination"].ToString(), r["work_order"].ToString(), Convert.ToInt32(r["item_num"]));
 			}
 			return t.DefaultView;
