@@ -355,6 +355,9 @@ namespace RensaTra
 				frm.Load_Vendor += new RensaTra.PO.LoadVendor(PO_LoadVendor);
 				frm.Changed_Status += new RensaTra.PO.ChangedStatus(PO_ChangedStatus);
 				frm.Refresh_OTCInvoicePartsList += new GeneralDelegate(PO_RefreshOTCInvoicePartsList);
+				frm.WOParts_SaveIfOpen += new GeneralDelegate(WOPartScreen_SaveIfOpen);
+				frm.WOParts_RefreshIfOpen += new GeneralDelegate(WOPartScreen_RefreshIfOpen);
+				frm.Refresh_PartsOnWO += new RensaTra.PO.RefreshPartsOnWO(PO_RefreshPartsOnWO);
 				frm.MdiParent = this;
 				if (IsService)
 				{
@@ -398,6 +401,16 @@ namespace RensaTra
 		}
 
 		//--------------------------------------
+		/// <summary>Parts received on the P/O for a W/O: the W/O, when it is the one open, lists its parts anew.</summary>
+		private void PO_RefreshPartsOnWO(long WO_Overview_ID)
+		{
+			if (myWO_Main != null && myWO_Main.WO_Overview_ID == WO_Overview_ID)
+			{
+				myWO_Main.LoadItemLists();
+			}
+		}
+
+		//--------------------------------------
 		private void myFrm_PO_Closed(object sender, EventArgs e)
 		{
 			RensaTra.PO.POMainScreen frm = (RensaTra.PO.POMainScreen)sender;
@@ -405,6 +418,9 @@ namespace RensaTra
 			frm.Load_Vendor -= new RensaTra.PO.LoadVendor(PO_LoadVendor);
 			frm.Changed_Status -= new RensaTra.PO.ChangedStatus(PO_ChangedStatus);
 			frm.Refresh_OTCInvoicePartsList -= new GeneralDelegate(PO_RefreshOTCInvoicePartsList);
+			frm.WOParts_SaveIfOpen -= new GeneralDelegate(WOPartScreen_SaveIfOpen);
+			frm.WOParts_RefreshIfOpen -= new GeneralDelegate(WOPartScreen_RefreshIfOpen);
+			frm.Refresh_PartsOnWO -= new RensaTra.PO.RefreshPartsOnWO(PO_RefreshPartsOnWO);
 			if (frm == myFrm_PO_Parts)
 			{
 				myFrm_PO_Parts = null;

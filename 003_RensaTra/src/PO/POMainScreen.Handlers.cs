@@ -247,8 +247,10 @@ namespace RensaTra.PO
 				s.Cost = part.Price;
 				s.Retail = 0;
 				s.PrintLabels = AskArrivedLabelStock();
+				if (WOParts_SaveIfOpen != null) WOParts_SaveIfOpen();
 				PartialShipment frm = new PartialShipment(mySettings, s, myOv, part, myLastCurrency, strDefaultCurrencyName);
 				frm.Added_PartToDestination += new AddedPartToDestination(PartsAddedToDestination);
+				frm.Refresh_PartsOnWO += delegate(long WO_Overview_ID) { if (Refresh_PartsOnWO != null) Refresh_PartsOnWO(WO_Overview_ID); };
 				frm.Print_SingleLabel += new EBisLib.Records.PO.Parts.PrintSingleLabel(PrintArrivedPartLabel);
 				frm.ShowDialog(this);
 				frm.Added_PartToDestination -= new AddedPartToDestination(PartsAddedToDestination);
@@ -271,6 +273,7 @@ namespace RensaTra.PO
 			LoadList();
 			if (Added_PartToDestination != null) Added_PartToDestination();
 			if (Refresh_OTCInvoicePartsList != null) Refresh_OTCInvoicePartsList();
+			if (WOParts_RefreshIfOpen != null) WOParts_RefreshIfOpen();
 		}
 		#endregion
 

@@ -307,7 +307,7 @@ namespace RensaTra.WO
 			cmbReports.EndUpdate();
 		}
 
-		private void LoadItemLists()
+		public void LoadItemLists()
 		{
 			long id = myEst.PrimaryKey;
 			SetGrid(c1Labor, EBisLib.Records.WO.Service.ListForItem(mySettings.dbString, id), new string[] { "", "Technician", "Hours", "Rate", "Amount", "Timer Started" });

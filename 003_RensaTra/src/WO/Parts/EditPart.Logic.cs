@@ -355,6 +355,7 @@ namespace RensaTra.WO.Parts
 			SetField(delegate { myPart.RequestStatus = "Ordered"; });
 			cmbRequestStatus.Text = "Ordered";
 			SavePart();
+			RefreshPart();
 			if (Refresh_PartsList != null) Refresh_PartsList();
 			MessageBox.Show(this, qty + " of part " + myPart.PartNumber + " is on the open P/O of " + vendor + ".");
 		}
