@@ -68,7 +68,7 @@ namespace WOTests
 			return f => { Get<C1.Win.C1List.C1Combo>(f, combo).Text = text; Get<Button>(f, button).PerformClick(); return true; };
 		}
 		// the open-file dialog: the file typed as its name, then Open
-		static Func<Form, bool> PickFile(string FullPath)
+		internal static Func<Form, bool> PickFile(string FullPath)
 		{
 			return f =>
 			{

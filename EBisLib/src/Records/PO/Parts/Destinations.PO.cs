@@ -140,8 +140,8 @@ namespace EBisLib.Records.PO.Parts
 				{
 					// taxable as the order's parts are, as a part added on the W/O screen
 					cmd.Parameters.AddWithValue("@taxable", AccessSP.Manual_Query_Int64(Get_ConnectionString, "SELECT count(*) FROM WO_Overview o JOIN WO_Estimate e ON e.fid = o.id WHERE e.id = @fid AND o.tax_parts = 1", cmd) > 0);
-					AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO WO_Parts (fid, part_number, descrip, qty_used, cost, retail_price, retail_price_afterdiscount, condition, inspect_vendor, inspect_po, inspect_invoice, new_sn, pull_po_number, pull_po_qty, taxable) " +
-					"VALUES (@fid, @part_number, @descrip, @qty, @cost, @retail, @retail, @condition, @vendor, @po, @invoice, @serial, @po, @qty, @taxable)", cmd);
+					AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO WO_Parts (fid, part_number, descrip, qty_needed, qty_used, cost, retail_price, retail_price_afterdiscount, condition, inspect_vendor, inspect_po, inspect_invoice, new_sn, pull_po_number, pull_po_qty, taxable) " +
+					"VALUES (@fid, @part_number, @descrip, @qty, @qty, @cost, @retail, @retail, @condition, @vendor, @po, @invoice, @serial, @po, @qty, @taxable)", cmd);
 				}
 			}
 			else if (type == "OTC Invoice")
@@ -158,8 +158,8 @@ namespace EBisLib.Records.PO.Parts
 					AccessSP.Manual_Query(Get_ConnectionString, "UPDATE OTC_Parts SET qty_ship = qty_ship + @qty, po_qty = po_qty + @qty, cost_ea = @cost, inspect_vendor = @vendor, inspect_po = @po, po_num = @po, " +
 						"lot = @lot, serial = @serial, condition = @condition WHERE id = @id", cmd);
 				else
-					AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO OTC_Parts (fid, part_number, descrip, qty_ship, po_qty, cost_ea, your_price, general_retail, inspect_vendor, inspect_po, po_num, lot, serial, condition) " +
-						"VALUES (@fid, @part_number, @descrip, @qty, @qty, @cost, @retail, @retail, @vendor, @po, @po, @lot, @serial, @condition)", cmd);
+					AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO OTC_Parts (fid, part_number, descrip, qty_need, qty_ship, po_qty, cost_ea, your_price, general_retail, inspect_vendor, inspect_po, po_num, lot, serial, condition) " +
+						"VALUES (@fid, @part_number, @descrip, @qty, @qty, @qty, @cost, @retail, @retail, @vendor, @po, @po, @lot, @serial, @condition)", cmd);
 			}
 			else
 				throw new ApplicationException("The destination '" + type + "' is not one parts can be received into.");
