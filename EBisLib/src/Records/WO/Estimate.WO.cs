@@ -171,7 +171,8 @@ namespace EBisLib.Records.WO
 		/// The maintenance coming due on the aircraft that neither the order nor another open (not completed) W/O of the
 		/// registration has an item for yet: its active compliance items, the dates of its current Aircraft_Maint row (a helicopter's
 		/// registration expiry from its current Aircraft_Maint_Helicopter row), its recurring
-		/// A/D's and appliances with a due (times to go from its current times, as the upcoming reports count them) and its active
+		/// A/D's and appliances with a due (times to go from its current times, as the upcoming reports count them; a helicopter's time,
+		/// cycles and landings from its current Aircraft_Maint_Helicopter row) and its active
 		/// helicopter compliance items with a due: row_key (unique over the tables, the screen's key: the record's id times
 		/// a hundred plus its type), id (the record's), is_selected ("0"), reg_number, type, info, due_date, duein_tt, duein_cycles,
 		/// duein_landings, notes.
@@ -182,6 +183,7 @@ namespace EBisLib.Records.WO
 				"AND e.from_upcoming_type = {0} AND e.from_upcoming_id = c.id)";
 			string maint = "";
 			bool heli = Customers.Aircraft.TypeOfEngine_Enum(dbString, RegNumber) == Customers.MaintenanceType.Helicopter;
+			double[] cur = Customers.Compliance.Inspection.CurrentTimes(dbString, RegNumber);
 			string[] dates = { "next_annual", "reg_expires", "next_elt", "next_corrosion", "next_o2", "next_far411", "next_far413" };
 			for (int i = 0; i < dates.Length; i++)
 				maint += " UNION ALL SELECT c.id * 100 + " + (i + 4) + ", c.id, '0', c.nnumber, '" + UpcomingTypes[i + 4] + "', '" + UpcomingTypes[i + 4] + " due', c." + dates[i] + ", 0.0, 0.0, 0.0, '' " +
@@ -192,12 +194,10 @@ namespace EBisLib.Records.WO
 				" UNION ALL SELECT c.id * 100 + 2, c.id, '0', a.nnumber, 'Compliance: Airframe', c.name, NULL, c.due_next_hrs, 0.0, 0.0, isnull(c.notes,'') FROM Compliance_Airframe c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n AND isnull(c.inactive,0) = 0" + string.Format(notAdded, 2) +
 				" UNION ALL SELECT c.id * 100 + 3, c.id, '0', a.nnumber, 'Compliance: Engine', c.name, NULL, c.due_next_hrs, c.due_next_cycles, 0.0, isnull(c.notes,'') FROM Compliance_Engine c JOIN Aircraft a ON a.id = c.f_id WHERE a.nnumber = @n AND isnull(c.inactive,0) = 0" + string.Format(notAdded, 3) + maint +
 				" UNION ALL SELECT c.id * 100 + 11, c.id, '0', c.nnumber, 'AD', isnull(c.ad_num,'') + ' ' + isnull(c.name,''), c.reoccur_date, CASE WHEN c.reoccur_time > 0 THEN c.reoccur_time - @tt ELSE 0 END, " +
-				"CASE WHEN c.cycles > 0 THEN c.cycles - isnull(m.trb_eng1_tc,0) ELSE 0 END, CASE WHEN c.landings > 0 THEN c.landings - isnull(m.airframe_lndgs,0) ELSE 0 END, '' FROM Aircraft_ADs c " +
-				"LEFT JOIN Aircraft_Maint m ON m.nnumber = c.nnumber AND m.is_wo = 0 WHERE c.nnumber = @n AND c.is_recurring = 1 AND (c.reoccur_date IS NOT NULL OR c.reoccur_time > 0 OR c.cycles > 0 OR c.landings > 0)" + string.Format(notAdded, 11) +
+				"CASE WHEN c.cycles > 0 THEN c.cycles - @tc ELSE 0 END, CASE WHEN c.landings > 0 THEN c.landings - @l ELSE 0 END, '' FROM Aircraft_ADs c WHERE c.nnumber = @n AND c.is_recurring = 1 AND (c.reoccur_date IS NOT NULL OR c.reoccur_time > 0 OR c.cycles > 0 OR c.landings > 0)" + string.Format(notAdded, 11) +
 				" UNION ALL SELECT c.id * 100 + 12, c.id, '0', c.nnumber, 'Appliance/Equipment', c.name, c.date_due, CASE WHEN c.time_due > 0 THEN c.time_due - @tt ELSE 0 END, " +
-				"CASE WHEN c.cycles > 0 THEN c.cycles - isnull(m.trb_eng1_tc,0) ELSE 0 END, CASE WHEN c.landings > 0 THEN c.landings - isnull(m.airframe_lndgs,0) ELSE 0 END, '' FROM Aircraft_Appliances c " +
-				"LEFT JOIN Aircraft_Maint m ON m.nnumber = c.nnumber AND m.is_wo = 0 WHERE c.nnumber = @n AND (c.date_due IS NOT NULL OR c.time_due > 0 OR c.cycles > 0 OR c.landings > 0)" + string.Format(notAdded, 12),
-				"@n", RegNumber ?? "", "@wo", WO_ID, "@tt", Customers.Compliance.Inspection.CurrentTimes(dbString, RegNumber)[0]);
+				"CASE WHEN c.cycles > 0 THEN c.cycles - @tc ELSE 0 END, CASE WHEN c.landings > 0 THEN c.landings - @l ELSE 0 END, '' FROM Aircraft_Appliances c WHERE c.nnumber = @n AND (c.date_due IS NOT NULL OR c.time_due > 0 OR c.cycles > 0 OR c.landings > 0)" + string.Format(notAdded, 12),
+				"@n", RegNumber ?? "", "@wo", WO_ID, "@tt", cur[0], "@tc", cur[4], "@l", cur[3]);
 			foreach (DataRow h in UpcomingItems_Heli(dbString, RegNumber, WO_ID, notAdded).Rows)
 			{
 				int type = Convert.ToInt32(h["type"]);
