@@ -331,7 +331,7 @@ namespace RensaTra
 			mySettings.UsingCompany_ForReports = mySettings.MainCompany;
 		}
 
-		/// <summary>The option settings of OPTION_SETTINGS from the location's options, else from Options_All; the default currency of Config > Currencies.</summary>
+		/// <summary>The option settings of OPTION_SETTINGS from the location's options, else from Options_All; individual inspection from the location's parts_indiv_inspect; the default currency of Config > Currencies.</summary>
 		private void LoadOptionSettings()
 		{
 			DataRow loc = Options.Start_Row(mySettings.dbString, mySettings.glb_LocNow);
@@ -354,6 +354,7 @@ namespace RensaTra
 					f.SetValue(mySettings, Convert.ChangeType(value, f.FieldType));
 				}
 			}
+			mySettings.Parts_UseIndivInspect = Options.IsIndividualInspection(mySettings.dbString, mySettings.glb_LocNow);
 			mySettings.DefaultLCID = LanraRel.Config.Currency_Default.GetDefault_LCID(mySettings.dbString);
 		}
 

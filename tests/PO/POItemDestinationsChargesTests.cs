@@ -32,7 +32,9 @@ namespace POTests
 			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost) VALUES ('AN6-12A', 'Bolt', 4)");
 			PurchaseOrderTests h = new PurchaseOrderTests(db);
 			RensaTra.mdiMain main = (RensaTra.mdiMain)Call(h, "Main");
-			main.mySettings.Parts_UseIndivInspect = true;
+			// individual inspection on at the location (no screen sets it), read as login reads it
+			db.Exec("UPDATE Options SET parts_indiv_inspect = 1 WHERE loc_id = 'Main'; IF @@ROWCOUNT = 0 INSERT INTO Options (loc_id, parts_indiv_inspect) VALUES ('Main', 1)");
+			main.GetType().GetMethod("LoadOptionSettings", ANY).Invoke(main, null);
 			RensaTra.PO.POMainScreen po = (RensaTra.PO.POMainScreen)Call(h, "NewPO", main, "Dest Supply", false);
 			Driving(() => Click(po, "c1NewPart"), "AN6-10A", "2", "1.5", "Work Order: W-7804", "1");
 			Driving(() => Click(po, "c1NewPart"), "AN6-11A", "1", "2", "OTC Invoice: 7804");

@@ -28,5 +28,25 @@ namespace WOTests
 			}
 			finally { wo.Close(); wo.Dispose(); }
 		}
+
+		// Issue 82 item 2: the part deleted, its parts put back, returns what it took of the owner's stock to the owner's stock.
+		[Fact]
+		public void DeletePart_PutBack_ReturnsTheOwnersStockToTheOwner()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip, class, general_cost, general_retail) VALUES ('K-FLT-82', 'Oil filter', 'Standard', 8, 14)");
+			db.Exec("INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty) VALUES ('K-FLT-82', 'K-OWN82', 'N82KC', 3), ('K-FLT-82', 'K-OWN82', 'Stock', 1)");
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-OWN82", "N82KC", out ov);
+			try
+			{
+				Call(wo, "OpenPartScreen", new Parts(db.dbString, "admin").AddNew(ItemID(wo), "K-FLT-82", "", 2), false);
+				Form part = Get<Form>(wo, "myFrm_EditPart");
+				Click(part, "c1DeductStock_Click");
+				RunAnswering(() => Get<C1.Win.C1Command.C1Command>(part, "c1DeletePart").PerformClick(), Answer(DialogResult.Yes));
+				Assert.Equal(3L, db.Exec("SELECT sum(qty) FROM MParts_Stock WHERE part_number = 'K-FLT-82' AND cust_id = 'N82KC'"));
+				Assert.Equal(1L, db.Exec("SELECT sum(qty) FROM MParts_Stock WHERE part_number = 'K-FLT-82' AND cust_id = 'Stock'"));
+			}
+			finally { wo.Close(); wo.Dispose(); }
+		}
 	}
 }

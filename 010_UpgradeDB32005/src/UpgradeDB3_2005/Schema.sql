@@ -1924,7 +1924,8 @@ CREATE TABLE WO_Parts (
     request_status varchar(50) NULL,
     pull_given_to varchar(50) NULL,
     pull_given_by varchar(50) NULL,
-    pull_given_date datetime NULL
+    pull_given_date datetime NULL,
+    stock_cust_id varchar(50) NULL
 );
 
 CREATE TABLE WO_RO_Info (

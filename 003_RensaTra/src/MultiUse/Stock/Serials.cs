@@ -216,6 +216,7 @@ namespace RensaTra.MultiUse.Stock
 				snInfo.Condition = c1List.GetData(c1List.RowSel, "Condition").ToString();
 				snInfo.SerialNumber = c1List.GetData(c1List.RowSel, "Serial Number").ToString();
 				snInfo.PartNumber = strPartNumber;
+				snInfo.CustomerID = c1List.GetData(c1List.RowSel, "cust_id").ToString();
 
 				// snInfo already holds this row's values, so after this message a later Close
 				// returns that row's id and Condition with an empty SerialNumber.

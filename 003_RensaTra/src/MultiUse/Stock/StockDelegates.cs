@@ -33,6 +33,7 @@ namespace RensaTra.MultiUse.Stock
         public string SerialNumber;
         public string Condition;
         public string PartNumber;
+        public string CustomerID;
     }
     public struct AddingPartInfo
     {

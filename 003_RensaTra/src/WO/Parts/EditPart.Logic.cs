@@ -297,6 +297,7 @@ namespace RensaTra.WO.Parts
 						break;
 					EBisLib.Records.MasterParts.Stock_SN.DeleteSerial(mySettings.dbString, sn.id);
 					myPart.SerialNumber_New = myPart.SerialNumber_New == "" ? sn.SerialNumber : myPart.SerialNumber_New + ", " + sn.SerialNumber;
+					if (sn.CustomerID != "" && sn.CustomerID != "Stock") myPart.StockCustomer = sn.CustomerID;
 					myPart.QtyUsed = myPart.QtyUsed + 1;
 					EBisLib.Records.MasterParts.Usage.AddUsage(mySettings.dbString, myOv.LocationID, myPart.PartNumber, 1, mySettings.strUserName, myOv.Wording_WO_or_RO_Abbrev + " " + myOv.WorkOrderNumber);
 					myPart.Pull_StockQty = myPart.Pull_StockQty + 1;

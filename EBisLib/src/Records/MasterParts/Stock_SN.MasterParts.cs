@@ -33,8 +33,8 @@ namespace EBisLib.Records.MasterParts
 			return AccessSP.Manual_Query_Int(ConnectionString, "SELECT COUNT(*) FROM MParts_Serial WHERE part_number = @pn AND serial = @sn", cmd) > 0;
 		}
 
-		/// <summary>Adds a piece of the part with its serial number to the shop's stock at the location.</summary>
-		public static void AddSerial(string ConnectionString, string LocationID, string PartNumber, string SerialNumber, string Condition, double Cost, double Price)
+		/// <summary>Adds a piece of the part with its serial number to the shop's stock (or CustomerID's, an owner's) at the location.</summary>
+		public static void AddSerial(string ConnectionString, string LocationID, string PartNumber, string SerialNumber, string Condition, double Cost, double Price, string CustomerID = "Stock")
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@pn", PartNumber ?? "");
@@ -43,8 +43,9 @@ namespace EBisLib.Records.MasterParts
 			cmd.Parameters.AddWithValue("@condition", Condition ?? "");
 			cmd.Parameters.AddWithValue("@cost", Cost);
 			cmd.Parameters.AddWithValue("@price", Price);
+			cmd.Parameters.AddWithValue("@cust", CustomerID);
 			AccessSP.Manual_Query(ConnectionString, "INSERT INTO MParts_Serial (part_number, loc_id, cust_id, serial, cost, condition, price) " +
-				"VALUES (@pn, @loc, 'Stock', @sn, @cost, @condition, @price)", cmd);
+				"VALUES (@pn, @loc, @cust, @sn, @cost, @condition, @price)", cmd);
 			cmd.Dispose();
 			EBisLib.Security.Security_Base.LogToIntegrationTable(ConnectionString, "mparts_serial", SerialNumber, PartNumber, Cost.ToString(), "", "", "", 1, LocationID, "", false);
 		}

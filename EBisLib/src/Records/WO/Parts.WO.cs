@@ -106,7 +106,7 @@ namespace EBisLib.Records.WO
 
 		/// <summary>
 		/// Takes Qty of the part out of the location's stock of the shop, CustomerName and RegNumber (oldest stock rows first)
-		/// and adds it to the quantity used; returns false, taking nothing, when the stock holds less.
+		/// and adds it to the quantity used, an owner's stock taken kept as the part's StockCustomer; returns false, taking nothing, when the stock holds less.
 		/// </summary>
 		public bool DeductFromStock(string LocationID, double Qty, string CustomerName = "", string RegNumber = "")
 		{
@@ -114,13 +114,14 @@ namespace EBisLib.Records.WO
 			if (Qty <= 0 || QtyInStock(db, LocationID, PartNumber, CustomerName, RegNumber) < Qty)
 				return false;
 			double left = Qty;
-			DataTable rows = WOData.Table(db, "SELECT id, qty FROM MParts_Stock WHERE part_number = @pn AND loc_id = @loc AND qty > 0 AND " + OwnStock + " ORDER BY id", "@pn", PartNumber, "@loc", LocationID, "@cust", CustomerName ?? "", "@reg", RegNumber ?? "");
+			DataTable rows = WOData.Table(db, "SELECT id, qty, isnull(cust_id,'') as cust_id FROM MParts_Stock WHERE part_number = @pn AND loc_id = @loc AND qty > 0 AND " + OwnStock + " ORDER BY id", "@pn", PartNumber, "@loc", LocationID, "@cust", CustomerName ?? "", "@reg", RegNumber ?? "");
 			foreach (DataRow r in rows.Rows)
 			{
 				double take = Math.Min(left, Convert.ToDouble(r["qty"]));
 				WOData.Exec(db, "UPDATE MParts_Stock SET qty = qty - @take WHERE id = @id", "@take", take, "@id", Convert.ToInt64(r["id"]));
 				EBisLib.Security.Security_Base.LogToIntegrationTable(db, "mparts_stock", r["id"].ToString(), PartNumber, r["qty"].ToString(), (Convert.ToDouble(r["qty"]) - take).ToString(), "0", "0", 3, LocationID, "", false);
 				left -= take;
+				if (r["cust_id"].ToString() != "" && r["cust_id"].ToString() != "Stock") StockCustomer = r["cust_id"].ToString();
 				if (left <= 0) break;
 			}
 			QtyUsed = QtyUsed + Qty;
@@ -133,17 +134,17 @@ namespace EBisLib.Records.WO
 
 		/// <summary>
 		/// The part lines of an item (WO_Estimate_ID) or the one line (WO_Parts_ID) whose parts were taken (qty_used): part_number,
-		/// qty_used, cost, retail_price, new_sn (the serial numbers taken), class (the master part's).
+		/// qty_used, cost, retail_price, new_sn (the serial numbers taken), class (the master part's), stock_cust_id (the owner whose stock they were taken from, else 'Stock').
 		/// </summary>
 		public static DataTable ListUsed(string dbString, long WO_Estimate_ID, long WO_Parts_ID)
 		{
-			return WOData.Table(dbString, "SELECT p.part_number, p.qty_used, p.cost, p.retail_price, isnull(p.new_sn,'') as new_sn, isnull(m.class,'') as class FROM WO_Parts p LEFT JOIN MParts m ON m.part_number = p.part_number " +
+			return WOData.Table(dbString, "SELECT p.part_number, p.qty_used, p.cost, p.retail_price, isnull(p.new_sn,'') as new_sn, isnull(m.class,'') as class, isnull(p.stock_cust_id,'Stock') as stock_cust_id FROM WO_Parts p LEFT JOIN MParts m ON m.part_number = p.part_number " +
 				"WHERE (p.fid = @fid OR p.id = @id) AND p.qty_used > 0 ORDER BY p.id", "@fid", WO_Estimate_ID, "@id", WO_Parts_ID);
 		}
 
 		/// <summary>
-		/// Puts what those lines took back into the location's stock: a serialized part's pieces by their serial numbers, any
-		/// other part's quantity as a stock row at the line's cost; the part's usage falls by it (TypeInfo names the order).
+		/// Puts what those lines took back into the location's stock they were taken from (the shop's or the owner's): a serialized
+		/// part's pieces by their serial numbers, any other part's quantity as a stock row at the line's cost; the part's usage falls by it (TypeInfo names the order).
 		/// </summary>
 		public static void ReaddToStock(string dbString, string LocationID, long WO_Estimate_ID, long WO_Parts_ID, string UserName, string TypeInfo)
 		{
@@ -153,10 +154,10 @@ namespace EBisLib.Records.WO
 				if (r["class"].ToString() == "Serialized")
 				{
 					foreach (string sn in r["new_sn"].ToString().Split(new string[] { ", " }, StringSplitOptions.RemoveEmptyEntries))
-						EBisLib.Records.MasterParts.Stock_SN.AddSerial(dbString, LocationID, r["part_number"].ToString(), sn, "", Convert.ToDouble(r["cost"]), Convert.ToDouble(r["retail_price"]));
+						EBisLib.Records.MasterParts.Stock_SN.AddSerial(dbString, LocationID, r["part_number"].ToString(), sn, "", Convert.ToDouble(r["cost"]), Convert.ToDouble(r["retail_price"]), r["stock_cust_id"].ToString());
 				}
 				else
-					EBisLib.Records.MasterParts.StockInfo.AddStock_NonSN(dbString, LocationID, r["part_number"].ToString(), Convert.ToDouble(r["qty_used"]), Convert.ToDouble(r["cost"]));
+					EBisLib.Records.MasterParts.StockInfo.AddStock_NonSN(dbString, LocationID, r["part_number"].ToString(), Convert.ToDouble(r["qty_used"]), Convert.ToDouble(r["cost"]), r["stock_cust_id"].ToString());
 			}
 		}
 		#endregion
@@ -264,6 +265,8 @@ namespace EBisLib.Records.WO
 		public double ShipOut { get { return Double_Read("ship_out"); } set { Double_Write("ship_out", value); } }
 		public string Condition { get { return String_Read("condition"); } set { String_Write("condition", value, 50); } }
 		public string SerialNumber_New { get { return String_Read("new_sn"); } set { String_Write("new_sn", value, 50); } }
+		/// <summary>The owner whose stock the part was taken from (empty: the shop's stock).</summary>
+		public string StockCustomer { get { return String_Read("stock_cust_id"); } set { String_Write("stock_cust_id", value, 50); } }
 		public string SerialNumber_Old { get { return String_Read("old_sn"); } set { String_Write("old_sn", value, 50); } }
 		public string Date_Needed { get { return Date_Read("date_needed"); } set { Date_Write("date_needed", value); } }
 		public bool IsLoaner { get { return Bool_Read("is_loaner"); } set { Bool_Write("is_loaner", value); } }
