@@ -60,6 +60,48 @@ namespace MasterPartsTests
 			}
 		}
 
+		// Issue 82 item 3: a serialized part's stock on the printouts is its pieces. One of three serials deducted on a W/O
+		// leaves two: the W/O's All Parts Needed (In Stock) lists the two still needed, Parts Usage prints the two in stock.
+		[Fact]
+		public void MasterParts_SerializedPartsPiecesInStock_OnAllPartsNeededAndPartsUsage()
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			RensaTra.WO.MainWO wo = null;
+			try
+			{
+				EBisLib.Records.DCG parts = new EBisLib.Records.DCG(db.dbString, "MParts", "part_number");
+				parts.Load();
+				typeof(RensaTra.mdiMain).GetField("myDCG_Parts", ANY).SetValue(main, parts);
+				Form mp = OpenFromMenu(main, "c1MasterParts_Click", "myFrm_MParts");
+				NewPart(mp, "SU-82", "Serialized", 300, "SU-A", "SU-B", "SU-C");
+				EBisLib.Records.WO.Overview ov = new EBisLib.Records.WO.Overview(db.dbString, "admin");
+				ov.AddNew("L1", "Prop Shop", false, false, "N82SU", "Blue Sky Air", "", "");
+				EBisLib.Records.WO.Estimate e = new EBisLib.Records.WO.Estimate(db.dbString, "admin");
+				e.AddNewItem(ov.PrimaryKey);
+				e.Discrepancy = "Magneto timing"; e.OwnerAuthorization = "Yes";
+				e.SaveInfo();
+				long partID = new EBisLib.Records.WO.Parts(db.dbString, "admin").AddNew(e.PrimaryKey, "SU-82", "", 3);
+				wo = new RensaTra.WO.MainWO(main.mySettings, ov.PrimaryKey, 0);
+				wo.Show();
+				WOTests.WOScreenFormsTests.Call(wo, "OpenPartScreen", partID, false);
+				RunAnswering(() => Click(Get<Form>(wo, "myFrm_EditPart"), "c1DeductStock_Click"),
+					f => { Get<C1.Win.C1FlexGrid.C1FlexGrid>(f, "c1List").Select(1, 1); WOTests.WOScreenFormsTests.Call(f, "SelectAndClose"); return true; }, f => { f.Close(); return true; });
+				Assert.Equal(2, db.Count("SELECT COUNT(*) FROM MParts_Serial WHERE part_number = 'SU-82'"));
+
+				Get<ComboBox>(wo, "cmbReports").SelectedItem = "All Parts Needed (In Stock)";
+				Assert.Empty(RunAnswering(() => Get<Button>(wo, "cmdPreview").PerformClick(), f => { f.DialogResult = DialogResult.OK; return true; }));
+				Assert.Contains("SU-82", TakePreview()[1]);
+				Assert.Empty(RunAnswering(() => Click(mp, "Preview_Click"), ChooseReport("Parts Usage (Detailed)"), Today()));
+				string[] printed = TakePreview()[1].Split('\n');
+				Assert.Equal("2", printed[Array.IndexOf(printed, "Total Qty Stk", Array.IndexOf(printed, "SU-82")) + 1]);
+			}
+			finally
+			{
+				if (wo != null) { wo.Close(); wo.Dispose(); }
+				main.Dispose();
+			}
+		}
+
 		// Add beside the Lost Sales counter records a lost sale of the part shown at the location, and the counter shows it.
 		[Fact]
 		public void MasterParts_LostSaleAdd_CountedForThePart()

@@ -101,7 +101,8 @@ namespace EBisLib.Records.MasterParts.Reports
 			cmd.Parameters.AddWithValue("@end", Convert.ToDateTime(EndDate).Date.AddDays(1));
 			return CalvaTia.Data.AccessSP.Manual_Query_DataSet(ConnectionString,
 				"SELECT u.part_number, isnull(m.descrip,'') as descrip, isnull(m.supplier,'') as supplier, "
-				+ "isnull((SELECT SUM(s.qty) FROM MParts_Stock s WHERE s.part_number = u.part_number AND s.loc_id = @loc_id AND s.cust_id = 'Stock'),0) as qty, "
+				+ "isnull((SELECT SUM(s.qty) FROM MParts_Stock s WHERE s.part_number = u.part_number AND s.loc_id = @loc_id AND s.cust_id = 'Stock'),0) "
+				+ "+ (SELECT COUNT(*) FROM MParts_Serial r WHERE r.part_number = u.part_number AND r.loc_id = @loc_id AND r.cust_id = 'Stock') as qty, "
 				+ "isnull(m.general_cost,0) as general_cost, isnull(m.general_retail,0) as general_retail, "
 				+ "isnull((SELECT TOP 1 p.min_level FROM MParts_PerLoc p WHERE p.part_number = u.part_number AND p.loc_id = @loc_id),0) as min_level, "
 				+ "isnull(u.username,'') as username, u.qty as qty_used, isnull(u.type_info,'') as type_info, u.date_log "

@@ -220,7 +220,8 @@ namespace EBisLib.Records.WO.Reports
 		#region Parts
 		private const string PartCols =
 			"SELECT e.item_num, p.part_number, p.descrip, p.qty_needed, p.qty_used, p.qty_needed - p.qty_used as qty_remain, p.retail_price_afterdiscount as price_each, p.request_status, " +
-			"isnull((SELECT sum(s.qty) FROM MParts_Stock s WHERE s.part_number = p.part_number AND s.loc_id = o.loc_id),0) as stock_qty " +
+			"isnull((SELECT sum(s.qty) FROM MParts_Stock s WHERE s.part_number = p.part_number AND s.loc_id = o.loc_id),0) " +
+			"+ (SELECT count(*) FROM MParts_Serial r WHERE r.part_number = p.part_number AND r.loc_id = o.loc_id) as stock_qty " +
 			"FROM WO_Parts p JOIN WO_Estimate e ON e.id = p.fid JOIN WO_Overview o ON o.id = e.fid WHERE o.id = @wo ";
 
 		/// <summary>The parts of the order: item_num, part_number, descrip, qty_needed, qty_used, qty_remain, price_each, request_status, stock_qty.</summary>
