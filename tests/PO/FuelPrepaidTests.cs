@@ -77,5 +77,59 @@ namespace POTests
 			inv.Dispose();
 			main.Dispose();
 		}
+
+		// An open invoice at Ramp<tag> for aircraft N<tag> with Prepaid gallons of pre-paid fuel at 5.00, shown on the line services screen.
+		RensaTra.Fuel.Fuel_Main PrepaidInvoice(string tag, int num, int Prepaid)
+		{
+			db.Exec("INSERT INTO Fuel_Items (name, loc_id, type, cost, retail, taxable) VALUES ('Jet" + tag + "', 'Ramp" + tag + "', 1, 3, 6, 0)");
+			db.Exec("INSERT INTO Fuel_Invent (fid, qty, cost, date_added) SELECT id, 500, 3, '2026-01-02' FROM Fuel_Items WHERE name = 'Jet" + tag + "'");
+			db.Exec("INSERT INTO Aircraft (nnumber) VALUES ('N" + tag + "')");
+			db.Exec("INSERT INTO Fuel_Prepaid (fid, qty, qty_used, rate, date_paid, username) SELECT id, " + Prepaid + ", 0, 5, '2026-03-01', 'admin' FROM Aircraft WHERE nnumber = 'N" + tag + "'");
+			db.Exec("INSERT INTO Fuel_Invoice (num, loc_id, status, nnumber, date_created) VALUES (" + num + ", 'Ramp" + tag + "', 'Open', 'N" + tag + "', GETDATE())");
+			RensaTra.Settings s = new RensaTra.Settings();
+			s.dbString = db.dbString;
+			s.strUserName = "admin";
+			s.glb_LocNow = "Ramp" + tag;
+			RensaTra.Fuel.Fuel_Main inv = new RensaTra.Fuel.Fuel_Main(s);
+			inv.LoadInvoice(db.Count("SELECT id FROM Fuel_Invoice WHERE num = " + num));
+			return inv;
+		}
+
+		// Issue 83.2: Billing Info, after a fuel line drew on the pre-paid fuel, saves the Acct Inv # typed.
+		[Fact]
+		public void LineServicesInvoice_BillingInfoAfterAFuelLineDrewPrepaidFuel_SavesTheAcctInvNumber()
+		{
+			RensaTra.Fuel.Fuel_Main inv = PrepaidInvoice("83B", 8302, 100);
+			Assert.Equal("Success", inv.AddItem("Jet83B", 40));
+			string error = "";
+			WOTests.WOScreenFormsTests.RunAnswering(() => Click(inv, "cmdBillInfo_Click"), f =>
+			{
+				Field<TextBox>(f, "txt_AccountingInvoice").Text = "ACC-77";
+				try { f.Close(); } catch (Exception ex) { error = ex.Message; f.Dispose(); }
+				return true;
+			});
+			Assert.Equal("", error);
+			Assert.Equal(1, db.Count("SELECT count(*) FROM Fuel_Invoice WHERE num = 8302 AND accounting_invoice_number = 'ACC-77'"));
+			inv.Dispose();
+		}
+
+		// Issue 83.3: removing a fuel line that drew none of the pre-paid fuel leaves the other line's draw and the invoice's credit.
+		[Fact]
+		public void LineServicesInvoice_RemovingAFuelLineThatDrewNoPrepaidFuel_LeavesThePrepaidCredit()
+		{
+			RensaTra.Fuel.Fuel_Main inv = PrepaidInvoice("83C", 8303, 30);
+			Assert.Equal("Success", inv.AddItem("Jet83C", 40));
+			Assert.Equal("Success", inv.AddItem("Jet83C", 20));
+			C1.Win.C1FlexGrid.C1FlexGrid list = Field<C1.Win.C1FlexGrid.C1FlexGrid>(inv, "c1List");
+			list.Select(list.FindRow("20", 1, 3, false), 1);
+			WOTests.WOScreenFormsTests.RunAnswering(() => Click(inv, "cmdRemoveLine_Click"), WOTests.WOScreenFormsTests.Answer(DialogResult.Yes));
+			Assert.Equal(1, list.Rows.Count - 1);
+			// the first line still holds the 30 pre-paid gallons: 30 x 5.00 credited
+			RendaFen.Fuel.Invoice_Fuel printout = new RendaFen.Fuel.Invoice_Fuel(RensaTra.Reports.SetEBisReportInfo.SetGeneralInfo(Field<RensaTra.Settings>(inv, "mySettings"), "Line Services Invoice"),
+				(int)inv.LoadedID, false, Field<RensaTra.Settings>(inv, "mySettings").DefaultLCID, "8303", false);
+			printout.Run();
+			Assert.Equal(150d.ToString("c"), Field<DataDynamics.ActiveReports.TextBox>(printout, "txtTotal_Credit").Text);
+			inv.Dispose();
+		}
 	}
 }

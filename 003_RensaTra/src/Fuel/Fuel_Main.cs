@@ -137,7 +137,7 @@ namespace RensaTra.Fuel
 		{
 			EBisLib.Records.Fuel.Invoice.AddItem_Result res = EBisLib.Records.Fuel.Invoice.Item.Add_FuelItem(mySettings.dbString, myOv.LocationID, myOv.PrimaryKey,
 				ItemName, Qty, LanraRel.Config.Users.GetID(mySettings.dbString, mySettings.strUserName), 0, 0, 0, 0, false, "", 0);
-			RefreshInvoice();
+			LoadInvoice(myOv.PrimaryKey);
 			return res.Message;
 		}
 
@@ -199,7 +199,7 @@ namespace RensaTra.Fuel
 			frm.Dispose();
 			if (itm.LineType == 10)
 				itm.SaveInfo();
-			RefreshInvoice();
+			LoadInvoice(myOv.PrimaryKey);
 		}
 
 		private void cmdRemoveLine_Click(object sender, System.EventArgs e)
@@ -209,7 +209,7 @@ namespace RensaTra.Fuel
 				return;
 			EBisLib.Records.Fuel.Invoice.Item.Remove_Line(mySettings.dbString, myOv.LocationID, Convert.ToInt64(c1List[c1List.RowSel, "id"]),
 				LanraRel.Config.Users.GetID(mySettings.dbString, mySettings.strUserName));
-			RefreshInvoice();
+			LoadInvoice(myOv.PrimaryKey);
 		}
 
 		private void cmdPreview_Click(object sender, System.EventArgs e)

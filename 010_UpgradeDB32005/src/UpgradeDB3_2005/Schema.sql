@@ -3179,7 +3179,8 @@ CREATE TABLE Fuel_Prepaid_Log (
     fid bigint NOT NULL DEFAULT 0,
     date_logged datetime NULL,
     qty float NOT NULL DEFAULT 0,
-    invoice_num varchar(50) NULL
+    invoice_num varchar(50) NULL,
+    fid_line bigint NOT NULL DEFAULT 0
 );
 
 CREATE TABLE AC_Pics (

@@ -1,7 +1,7 @@
 /*
  * One line of a fuel invoice (Fuel_Invoice_Items): the item it sells (fid_item), its inspection data
  * when it is a part (a serialized part's pieces sold in serial), the fuel it took from stock (Fuel_Invoice_Costs: lot, qty, cost, date), the pre-paid
- * fuel it drew on (Fuel_Prepaid_Log, by the invoice's number) and its extra charges (Fuel_Invoice_Items_Taxes).
+ * fuel it drew on (Fuel_Prepaid_Log, by the invoice's number and the line's id) and its extra charges (Fuel_Invoice_Items_Taxes).
  */
 using System;
 using System.Data;
@@ -147,7 +147,7 @@ namespace EBisLib.Records.Fuel.Invoice
 				}
 
 				if (!IsDefuel && Convert.ToInt32(item["type"]) == 1)
-					DrawPrepaid(dbString, InvoiceID, Qty);
+					DrawPrepaid(dbString, InvoiceID, lineID, Qty);
 
 				if (EndMeter1 != 0 || EndMeter2 != 0)
 				{
@@ -223,19 +223,20 @@ namespace EBisLib.Records.Fuel.Invoice
 		}
 
 		/// <summary>
-		/// Takes Qty gallons (gives them back when Qty is below 0) of the pre-paid fuel of the invoice's aircraft: taken oldest
-		/// first from what is left and logged with the invoice's number, given back from the invoice's newest log first; the
+		/// Takes Qty gallons (gives them back when Qty is below 0) of the pre-paid fuel of the invoice's aircraft for the line: taken oldest
+		/// first from what is left and logged with the invoice's number and the line, given back from the line's newest log first; the
 		/// invoice's pre-paid credit (prepaid_amount) moves by their value at the pre-paid rate.
 		/// </summary>
-		private static void DrawPrepaid(string dbString, long InvoiceID, double Qty)
+		private static void DrawPrepaid(string dbString, long InvoiceID, long LineID, double Qty)
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@inv", InvoiceID);
 			string num = AccessSP.Manual_Query_Int(dbString, "SELECT num FROM Fuel_Invoice WHERE id = @inv", cmd).ToString();
 			cmd.Parameters.AddWithValue("@num", num);
+			cmd.Parameters.AddWithValue("@line", LineID);
 			DataTable paid = AccessSP.Manual_Query_DataSet(dbString, Qty > 0
 				? "SELECT p.id, p.qty - p.qty_used as qty, p.rate, 0 as log_id FROM Fuel_Prepaid p, Aircraft a, Fuel_Invoice f WHERE f.id = @inv AND a.nnumber = f.nnumber AND p.fid = a.id AND p.qty - p.qty_used > 0 ORDER BY p.date_paid, p.id"
-				: "SELECT p.id, l.qty, p.rate, l.id as log_id FROM Fuel_Prepaid p, Fuel_Prepaid_Log l WHERE l.fid = p.id AND l.invoice_num = @num ORDER BY l.id DESC", cmd).Tables[0];
+				: "SELECT p.id, l.qty, p.rate, l.id as log_id FROM Fuel_Prepaid p, Fuel_Prepaid_Log l WHERE l.fid = p.id AND l.fid_line = @line ORDER BY l.id DESC", cmd).Tables[0];
 			double left = Math.Abs(Qty);
 			foreach (DataRow p in paid.Rows)
 			{
@@ -250,10 +251,11 @@ namespace EBisLib.Records.Fuel.Invoice
 				c.Parameters.AddWithValue("@amount", take * Convert.ToDouble(p["rate"]));
 				c.Parameters.AddWithValue("@inv", InvoiceID);
 				c.Parameters.AddWithValue("@num", num);
+				c.Parameters.AddWithValue("@line", LineID);
 				c.Parameters.AddWithValue("@date", DateTime.Now);
 				AccessSP.Manual_Query(dbString, "UPDATE Fuel_Prepaid SET qty_used = qty_used + @qty WHERE id = @id", c);
 				AccessSP.Manual_Query(dbString, "UPDATE Fuel_Invoice SET prepaid_amount = prepaid_amount + @amount WHERE id = @inv", c);
-				AccessSP.Manual_Query(dbString, Qty > 0 ? "INSERT INTO Fuel_Prepaid_Log (fid, date_logged, qty, invoice_num) VALUES (@id, @date, @qty, @num)"
+				AccessSP.Manual_Query(dbString, Qty > 0 ? "INSERT INTO Fuel_Prepaid_Log (fid, date_logged, qty, invoice_num, fid_line) VALUES (@id, @date, @qty, @num, @line)"
 					: "UPDATE Fuel_Prepaid_Log SET qty = qty + @qty WHERE id = @log", c);
 				AccessSP.Manual_Query(dbString, "DELETE FROM Fuel_Prepaid_Log WHERE id = @log AND qty <= 0", c);
 			}
@@ -276,7 +278,7 @@ namespace EBisLib.Records.Fuel.Invoice
 			string pn = l["name"].ToString();
 			double qty = Convert.ToDouble(l["qty"]);
 			if (Convert.ToInt32(l["type"]) == 1)
-				DrawPrepaid(dbString, Convert.ToInt64(l["fid"]), -qty);
+				DrawPrepaid(dbString, Convert.ToInt64(l["fid"]), LineID, -qty);
 			else if (Convert.ToInt32(l["type"]) == 10)
 			{
 				EBisLib.Records.MasterParts.Usage.AddUsage(dbString, LocationID, pn, -qty, user, "Line Services " + l["num"]);
