@@ -47,6 +47,7 @@ namespace POTests
 			Assert.Equal(2, Convert.ToDouble(Field<C1.Win.C1Input.C1NumericEdit>(part, "c1QtyUsed").Value));
 			Assert.Equal(1, db.Count("SELECT count(*) FROM WO_Parts WHERE part_number = 'K83-BRK1' AND qty_used = 2 AND ship_out = 5 AND request_status = 'Issued'"));
 			Assert.Empty(Driving(() => { po.Close(); part.Close(); }, null, null, null));
+			Field<Form>(main, "myWO_Main").Close();
 			main.Dispose();
 		}
 
@@ -64,6 +65,7 @@ namespace POTests
 			Assert.Equal(2, parts.Rows.Count);
 			Assert.Equal("K83-BRK2", parts[1, "part_number"].ToString());
 			po.Close();
+			wo.Close();
 			main.Dispose();
 		}
 
@@ -75,6 +77,7 @@ namespace POTests
 			C1.Win.C1FlexGrid.C1FlexGrid pos = Field<C1.Win.C1FlexGrid.C1FlexGrid>(part, "c1POsForPart");
 			Assert.Equal(2, pos.Rows.Count);
 			Assert.Equal("K83 Rotors", pos[1, "vendor"].ToString());
+			Driving(() => { part.Close(); Field<Form>(main, "myWO_Main").Close(); }, null, null, null);
 			main.Dispose();
 		}
 	}
