@@ -24,7 +24,7 @@ namespace EBisLib.Records.PO.Service
 			foreach (DataRow r in t.Rows)
 			{
 				r["all_dest"] = EBisLib.Records.PO.Parts.Parts.MakeFullDestinationWording(r["destination"].ToString(), r["work_order"].ToString(), Convert.ToInt32(r["item_num"]));
-				r["all_dest2"] = EBisLib.Records.PO.Parts.Parts.MakeFullDestinationWording(r["destination"].ToString(), r["work_order"].ToString(), Convert.ToInt32(r["item_num"]));
+				r["all_dest2"] = r["all_dest"];
 			}
 			return t.DefaultView;
 		}
