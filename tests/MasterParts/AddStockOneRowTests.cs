@@ -1,5 +1,6 @@
 // Issue 79 item 4: without individual inspection Master Parts' Add Stock adds into the location's shop stock row
-// (as P/O receiving does), so line services, which reads that one row, can sell all of it.
+// (as P/O receiving does), so line services, which reads that one row, can sell all of it. Issue 88 item 4: with individual
+// inspection each Add Stock is a row of its own, and line services counts them all.
 using System.Windows.Forms;
 using Xunit;
 
@@ -25,6 +26,30 @@ namespace MasterPartsTests
 			}
 			finally
 			{
+				main.Dispose();
+			}
+		}
+
+		[Fact]
+		public void IndivInspect_AddStockTwice_LineServicesSellsMoreThanTheFirstRow()
+		{
+			// individual inspection on at the location (no screen sets it), read as login reads it
+			db.Exec("UPDATE Options SET parts_indiv_inspect = 1 WHERE loc_id = 'L1'; IF @@ROWCOUNT = 0 INSERT INTO Options (loc_id, parts_indiv_inspect) VALUES ('L1', 1)");
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			try
+			{
+				Form mp = OpenMasterParts(main);
+				main.GetType().GetMethod("LoadOptionSettings", ANY).Invoke(main, null);
+				NewPart(mp, "IND-PLUG-88", "", 4, "2", "3");
+				Assert.Equal(2, db.Count("SELECT COUNT(*) FROM MParts_Stock WHERE part_number = 'IND-PLUG-88' AND loc_id = 'L1'"));
+				RensaTra.Fuel.Fuel_Main inv = LineServicesInvoice(main, 8804);
+				Assert.Equal("Success", inv.AddItem("IND-PLUG-88", 4));
+				Assert.Equal(1, db.Count("SELECT SUM(qty) FROM MParts_Stock WHERE part_number = 'IND-PLUG-88' AND loc_id = 'L1'"));
+				inv.Close();
+			}
+			finally
+			{
+				db.Exec("UPDATE Options SET parts_indiv_inspect = 0 WHERE loc_id = 'L1'");
 				main.Dispose();
 			}
 		}

@@ -69,7 +69,7 @@ namespace EBisLib.Records.Fuel.Invoice
 			AddItem_Result res = new AddItem_Result();
 			try
 			{
-				FuelItem_Info part = Items.Get_ItemInfo(dbString, ItemName, LocationID, false);
+				FuelItem_Info part = Items.Get_ItemInfo(dbString, ItemName, LocationID, LanraRel.Config.Options.IsIndividualInspection(dbString, LocationID));
 				if (part.Type == 10 && part.ItemID != 0 && part.Name == ItemName && ExistingLineID == 0)
 					return Add_PartItem(dbString, LocationID, InvoiceID, part, Qty, Fuel_Inventory.UserName(dbString, UserID));
 				SqlCommand cmd = new SqlCommand();
