@@ -65,12 +65,13 @@ namespace CustomersTests
 			Assert.Equal("Reg. Expires 0,Appliance/Equipment 20", offered);
 		}
 
-		// Issue 84, 1: its A/D's and appliances due by cycles or landings count from that row too (engine #1 TCSN, ACTC), not the whole limit.
+		// Issue 84, 1: its A/D's and appliances due by cycles or landings count from that row too (engine #1 TCSN), not the whole limit;
+		// issue 89, 1: its landings are XTUBE LNDGS, not ACTC (its total cycles).
 		[Fact]
 		public void Helicopter_ADByCycles_ApplianceByLandings_DueInFromItsHelicopterMaintenanceRow()
 		{
 			db.Exec("INSERT INTO Aircraft (nnumber, make, model, eng_type) VALUES ('N84HA', 'Bell', '206B', 'Helicopter')");
-			db.Exec("INSERT INTO Aircraft_Maint_Helicopter (nnumber, wo_id, actt, actc, eng1_tcsn) VALUES ('N84HA', 0, 812.5, 900, 1200)");
+			db.Exec("INSERT INTO Aircraft_Maint_Helicopter (nnumber, wo_id, actt, actc, xtube_landings, eng1_tcsn) VALUES ('N84HA', 0, 812.5, 900, 950, 1200)");
 			db.Exec("INSERT INTO Aircraft_ADs (nnumber, ad_num, name, is_recurring, cycles) VALUES ('N84HA', '2026-84-01', 'Fuel nozzle', 1, 1500)");
 			db.Exec("INSERT INTO Aircraft_Appliances (nnumber, name, landings) VALUES ('N84HA', 'Skid shoes', 1000)");
 			RensaTra.Settings s = new RensaTra.Settings();
@@ -82,7 +83,7 @@ namespace CustomersTests
 			RunAnswering(() => Get<Button>(wo, "cmdUpcoming").PerformClick(), f => Press("cmdAddAll")(f) && Press("button2")(f), Answer(DialogResult.Yes), Answer(DialogResult.OK));
 			wo.Close();
 			wo.Dispose();
-			Assert.Equal("AD: 2026-84-01 Fuel nozzle. (Due Info - Cycles Due (In): 300.00)|Appliance/Equipment: Skid shoes. (Due Info - Landings Due (In): 100.00)",
+			Assert.Equal("AD: 2026-84-01 Fuel nozzle. (Due Info - Cycles Due (In): 300.00)|Appliance/Equipment: Skid shoes. (Due Info - Landings Due (In): 50.00)",
 				string.Join("|", Estimate.ListItems(db.dbString, ov.PrimaryKey).Rows.Cast<DataRow>().Select(r => r["discrep"].ToString())));
 		}
 	}

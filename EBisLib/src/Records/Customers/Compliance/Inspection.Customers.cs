@@ -23,12 +23,12 @@ namespace EBisLib.Records.Customers.Compliance
 
 		/// <summary>
 		/// The aircraft's current readings: [0] total time, [1] tach, [2] tach correction, [3] landings, [4] engine cycles (a helicopter's
-		/// from its current Aircraft_Maint_Helicopter row: actt, hobbs, correction, actc, eng1_tcsn).
+		/// from its current Aircraft_Maint_Helicopter row: actt, hobbs, correction, xtube_landings, eng1_tcsn).
 		/// </summary>
 		public static double[] CurrentTimes(string dbString, string RegNumber)
 		{
 			DataTable t = WOData.Table(dbString, Aircraft.TypeOfEngine_Enum(dbString, RegNumber) == MaintenanceType.Helicopter ?
-				"SELECT TOP 1 actt, hobbs, correction, actc, eng1_tcsn FROM Aircraft_Maint_Helicopter WHERE nnumber = @n AND wo_id = 0" :
+				"SELECT TOP 1 actt, hobbs, correction, xtube_landings, eng1_tcsn FROM Aircraft_Maint_Helicopter WHERE nnumber = @n AND wo_id = 0" :
 				"SELECT TOP 1 ac_tt, CASE WHEN ac_use_hobbs = 1 THEN ac_hobbs ELSE ac_tach END as tach, ac_tach_corr, airframe_lndgs, trb_eng1_tc " +
 				"FROM Aircraft_Maint WHERE nnumber = @n AND is_wo = 0", "@n", RegNumber ?? "");
 			double[] d = new double[5];
