@@ -137,5 +137,33 @@ namespace POTests
 			main.Dispose();
 		}
 
+		// Issue 89.3: Outstanding Parts (By Part Number) costs each destination's quantity at its line's price; Qty in Stock counts an owner's stock too
+		[Fact]
+		public void PartsPO_LineForTwoDestinations_OutstandingParts_CostsEachDestination_CountsOwnerStock()
+		{
+			if (db.Count("SELECT count(*) FROM WO_Status WHERE status = 'In Work'") == 0) db.Exec("INSERT INTO WO_Status (status, status_type) VALUES ('In Work', 'Open')");
+			db.Exec("INSERT INTO WO_Overview (work_order, loc_id, status, is_ro, is_quote) VALUES ('W-8903', 'Main', 'In Work', 0, 0)");
+			db.Exec("INSERT INTO WO_Estimate (fid, item_num) SELECT id, 2 FROM WO_Overview WHERE work_order = 'W-8903'");
+			db.Exec("INSERT INTO OTC_Overview (num, cust_id, status, loc_id, company_name, is_invoice) VALUES (8903, 1, 'Open', 'Main', '', 1)");
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost) VALUES ('AN4-8903', 'Bolt', 15)");
+			db.Exec("INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty) VALUES ('AN4-8903', 'Main', 'N893AB', 7)");
+			PurchaseOrderTests h = new PurchaseOrderTests(db);
+			RensaTra.mdiMain main = (RensaTra.mdiMain)Call(h, "Main");
+			RensaTra.PO.POMainScreen po = (RensaTra.PO.POMainScreen)Call(h, "NewPO", main, "Line Supply", false);
+			Driving(() => Click(po, "c1NewPart"), "AN4-8903", "2", "15", "Work Order: W-8903", "2");
+			Driving(() => Click(po, "c1NewPart"), "AN4-8903", "3", "15", "OTC Invoice: 8903");
+			((ComboBox)po.GetType().GetField("cmbStatus", ANY).GetValue(po)).SelectedItem = "Ordered";
+			po.Close();
+
+			RensaTra.Admin.PO_Totals totals = new RensaTra.Admin.PO_Totals(main.mySettings);
+			POPrintChoicesTests.Driving(() => Click(totals, "c1Preview"), new Queue<string>(new[] { "Outstanding Parts (By Part Number)" }), 0);
+			List<string> text = POPrintChoicesTests.TakePreview("Outstanding Parts (By Part Number)");
+			Assert.Equal("7", text[text.IndexOf("Qty in Stock", text.IndexOf("AN4-8903")) + 1]);
+			Assert.Equal(30.0.ToString("n"), text[text.IndexOf("Work Order: W-8903, Item 2") + 3]);
+			Assert.Equal(45.0.ToString("n"), text[text.IndexOf("OTC Invoice: 8903") + 3]);
+			totals.Close();
+			totals.Dispose();
+			main.Dispose();
+		}
 	}
 }

@@ -8,11 +8,11 @@ namespace EBisLib.Records.PO.Parts
 	public partial class Reports
 	{
 		private const string Outstanding_Select =
-			"SELECT o.po, o.vendor, o.ship_method, o.date_ordered, o.date_arrive, p.part_number, p.descrip, p.notes, p.qty * p.price as total_cost, " +
+			"SELECT o.po, o.vendor, o.ship_method, o.date_ordered, o.date_arrive, p.part_number, p.descrip, p.notes, d.qty * p.price as total_cost, " +
 			"d.dest, d.dest_num, d.dest_item, d.qty - d.qty_assign as dest_qty_to_assign, isnull(v.phone,'') as phone, isnull(m.class,'') as class, " +
 			"isnull((SELECT TOP 1 w.nnumber FROM WO_Overview w WHERE w.work_order = d.dest_num AND d.dest IN ('Work Order','Repair Order')),'') as nnumber, " +
-			"isnull((SELECT sum(s.qty) FROM MParts_Stock s WHERE s.part_number = p.part_number AND s.loc_id = o.loc_id AND s.cust_id = 'Stock'),0) " +
-			"+ (SELECT count(*) FROM MParts_Serial r WHERE r.part_number = p.part_number AND r.loc_id = o.loc_id AND r.cust_id = 'Stock') as stock_qty " +
+			"isnull((SELECT sum(s.qty) FROM MParts_Stock s WHERE s.part_number = p.part_number AND s.loc_id = o.loc_id),0) " +
+			"+ (SELECT count(*) FROM MParts_Serial r WHERE r.part_number = p.part_number AND r.loc_id = o.loc_id) as stock_qty " +
 			"FROM PO_Overview o JOIN PO_Parts p ON p.fid = o.id JOIN PO_Parts_Dest d ON d.fid = p.id LEFT JOIN Vendors v ON v.vendor = o.vendor " +
 			"LEFT JOIN MParts m ON m.part_number = p.part_number " +
 			"WHERE o.loc_id = @loc_id AND o.is_service = 0 AND o.status = 'Ordered' AND d.processed = 0 AND d.qty > d.qty_assign ";
