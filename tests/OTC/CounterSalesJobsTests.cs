@@ -214,6 +214,76 @@ namespace OTCTests
 			main.Dispose();
 		}
 
+		RensaTra.OTC.OTCMainScreen Invoice(string Location, string Customer, int OTCID, string PartNumber, string Qty, out RensaTra.mdiMain main)
+		{
+			db.Exec("INSERT INTO Customers (name, city, inactive) VALUES ('" + Customer + "', '" + Location + "', 0)");
+			db.Exec("INSERT INTO Customers_OTCInfo (fid, cust_id) VALUES (" + db.Count("SELECT id FROM Customers WHERE name = '" + Customer + "'") + ", " + OTCID + ")");
+			RensaTra.mdiMain m = main = Main(Location);
+			Answering(() => Click(m, "c1NewOTCInvoice"), Customer);
+			RensaTra.OTC.OTCMainScreen inv = Field<RensaTra.OTC.OTCMainScreen>(main, "frmOTC_Invoice");
+			Answering(() => Click(inv, "c1New"), PartNumber, Qty);
+			return inv;
+		}
+
+		// issue 88.1: an invoice's parts are out of stock and in usage once while it is Processed
+		[Fact]
+		public void Invoice_ProcessedAgain_TakesItsPartsOnce_VoidGivesThemBack()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES ('OIL-W100', 'Oil', 5, 9)");
+			db.Exec("INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty) VALUES ('OIL-W100', 'Newton', 'Stock', 6)");
+			RensaTra.OTC.OTCMainScreen inv = Invoice("Newton", "Cottonwood Air", 8401, "OIL-W100", "2", out RensaTra.mdiMain main);
+			ComboBox status = Field<ComboBox>(inv, "cmbStatus");
+			status.SelectedItem = "Processed";
+			status.SelectedItem = "Open";
+			status.SelectedItem = "Processed";
+			Assert.Equal(4, db.Count("SELECT qty FROM MParts_Stock WHERE part_number = 'OIL-W100'"));
+			Assert.Equal(2, db.Count("SELECT SUM(qty) FROM MParts_Usage WHERE part_number = 'OIL-W100'"));
+			status.SelectedItem = "Void";
+			Assert.Equal(6, db.Count("SELECT qty FROM MParts_Stock WHERE part_number = 'OIL-W100'"));
+			Assert.Equal(0, db.Count("SELECT SUM(qty) FROM MParts_Usage WHERE part_number = 'OIL-W100'"));
+			inv.Close();
+			main.Dispose();
+		}
+
+		// issue 88.2: a serialized part's oldest piece leaves stock with its serial on the line (packing slip); its return puts it back
+		[Fact]
+		public void SerializedPart_Sold_TakesItsOldestPiece_PrintsItsSerial_ReturnPutsItBack()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail, class) VALUES ('MAG-4370', 'Magneto', 500, 900, 'Serialized')");
+			db.Exec("INSERT INTO MParts_Serial (part_number, loc_id, cust_id, serial, cost) VALUES ('MAG-4370', 'Hesston', 'Stock', 'SN-A1', 500), ('MAG-4370', 'Hesston', 'Stock', 'SN-B2', 500)");
+			RensaTra.OTC.OTCMainScreen inv = Invoice("Hesston", "Harvest Air", 8402, "MAG-4370", "1", out RensaTra.mdiMain main);
+			Field<ComboBox>(inv, "cmbStatus").SelectedItem = "Processed";
+			Assert.Equal(0, db.Count("SELECT COUNT(*) FROM MParts_Serial WHERE serial = 'SN-A1'"));
+			Assert.Equal(1, db.Count("SELECT SUM(qty) FROM MParts_Usage WHERE part_number = 'MAG-4370'"));
+			Call(inv, "PrintOut", true, true);
+			Assert.Contains(PreviewText(), t => t.Contains("Serial: SN-A1"));
+
+			Answering(() => Click(inv, "c1Returns"));
+			C1.Win.C1FlexGrid.C1FlexGrid list = Field<C1.Win.C1FlexGrid.C1FlexGrid>(inv, "c1List");
+			list.Row = list.FindRow("MAG-4370", 1, list.Cols["part_number"].Index, false);
+			Answering(() => Call(inv, "LoadEditFromList"), "1", "-900");
+			Field<ComboBox>(inv, "cmbStatus").SelectedItem = "Processed";
+			Assert.Equal(1, db.Count("SELECT COUNT(*) FROM MParts_Serial WHERE serial = 'SN-A1' AND loc_id = 'Hesston' AND cust_id = 'Stock'"));
+			Assert.Equal(0, db.Count("SELECT SUM(qty) FROM MParts_Usage WHERE part_number = 'MAG-4370'"));
+			inv.Close();
+			main.Dispose();
+		}
+
+		// issue 88.3: with individual inspection (a shop row per receipt) an invoice takes the shop's rows, not an owner's
+		[Fact]
+		public void IndividualInspection_Invoice_TakesTheShopsStock_NotAnOwners()
+		{
+			db.Exec("INSERT INTO Options (loc_id, parts_indiv_inspect) VALUES ('Hays', 1)");
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES ('BRK-66', 'Brake disc', 40, 70)");
+			db.Exec("INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty) VALUES ('BRK-66', 'Hays', 'N456CD', 5), ('BRK-66', 'Hays', 'Stock', 1), ('BRK-66', 'Hays', 'Stock', 2)");
+			RensaTra.OTC.OTCMainScreen inv = Invoice("Hays", "High Plains Air", 8403, "BRK-66", "3", out RensaTra.mdiMain main);
+			Field<ComboBox>(inv, "cmbStatus").SelectedItem = "Processed";
+			Assert.Equal(5, db.Count("SELECT qty FROM MParts_Stock WHERE part_number = 'BRK-66' AND cust_id = 'N456CD'"));
+			Assert.Equal(0, db.Count("SELECT SUM(qty) FROM MParts_Stock WHERE part_number = 'BRK-66' AND cust_id = 'Stock'"));
+			inv.Close();
+			main.Dispose();
+		}
+
 		// OTC > Customer Review Mode (on from the start with the user's "Default to Customer Review Mode") hides the
 		// invoice's profit command, and it stays hidden when the invoice is shown again; clicked again it shows it.
 		[Fact]

@@ -203,6 +203,7 @@ namespace RensaTra.OTC
 		/// <summary>
 		/// Writes the status chosen. Processing an invoice dates it (asking for the date when the location
 		/// says so), stores its totals and moves its parts out of stock (a return's back in); the screen then locks.
+		/// Taking an invoice out of Processed moves its parts back.
 		/// An invoice that would take the customer over its max outstanding amount is not processed.
 		/// </summary>
 		private void StatusChanged()
@@ -233,6 +234,7 @@ namespace RensaTra.OTC
 				}
 				myOv.DateProcessed = d;
 			}
+			string was = myOv.Status;
 			myOv.Status = cmbStatus.Text;
 			this.SaveInfo();
 			myOv.SaveTotals();
@@ -240,8 +242,8 @@ namespace RensaTra.OTC
 			{
 				EBisLib.Security.Security_Base.LogToIntegrationTable(mySettings.dbString, "otc_overview", myOv.PrimaryKey.ToString(), myOv.Status, myOv.OTCNumber, "", "", "", 3, myOv.LocationID, myOv.CompanyName, false);
 			}
-			if (myOv.IsInvoice && myOv.Status == "Processed")
-				myOv.MoveStock();
+			if (myOv.IsInvoice && (myOv.Status == "Processed") != (was == "Processed"))
+				myOv.MoveStock(was == "Processed");
 			this.SetAccessBasedonStatus();
 			if (Updated_OTCStatus != null)
 				Updated_OTCStatus(myOv.Status);

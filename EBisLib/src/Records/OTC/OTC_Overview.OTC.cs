@@ -194,22 +194,27 @@ namespace EBisLib.Records.OTC
 			AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO OTC_UsageTax (otc_id, aog, drop_ship, hazardous, misc_charges, parts, shipping_in, shipping_out, max_amount, min_amount, tax_percentage) "
 				+ "SELECT @to, aog, drop_ship, hazardous, misc_charges, parts, shipping_in, shipping_out, max_amount, min_amount, tax_percentage FROM OTC_UsageTax WHERE otc_id = @from", cmd);
 			OTC_UsageTax.CreateForInvoice(Get_ConnectionString, r.PrimaryKey, LocationID);
-			AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO OTC_Parts (fid, part_number, descrip, qty_need, qty_ship, cost_ea, your_price, general_retail, unit_measure, taxable) "
-				+ "SELECT @to, part_number, descrip, qty_ship, 0, -cost_ea, -your_price, general_retail, unit_measure, taxable FROM OTC_Parts WHERE fid = @from AND kit_part_is = 0 ORDER BY id", cmd);
+			AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO OTC_Parts (fid, part_number, descrip, qty_need, qty_ship, cost_ea, your_price, general_retail, unit_measure, taxable, serial) "
+				+ "SELECT @to, part_number, descrip, qty_ship, 0, -cost_ea, -your_price, general_retail, unit_measure, taxable, serial FROM OTC_Parts WHERE fid = @from AND kit_part_is = 0 ORDER BY id", cmd);
 			return r.PrimaryKey;
 		}
 
 		/// <summary>
-		/// Moves the quantity shipped of each line (a kit's own line and what P/Os brought in for the line aside) at processing: an invoice takes it out of
-		/// the location's stock, oldest stock rows first, the rest of a short stock from its last row, and counts it in
+		/// Moves the quantity shipped of each line (a kit's own line and what P/Os brought in for the line aside) when the invoice
+		/// is processed, and back when it leaves Processed (Back): an invoice takes it out of the shop's stock at the location
+		/// (cust_id 'Stock' or empty), oldest stock rows first, the rest of a short stock from its last row, and counts it in
 		/// the part's usage; a return puts it back into the last row, or a new one, and takes it out of the part's usage.
+		/// A serialized part's pieces are taken oldest first (the line's own serials first), their serials written on the
+		/// line, and put back by the line's serials.
 		/// </summary>
-		public void MoveStock()
+		public void MoveStock(bool Back = false)
 		{
 			string db = Get_ConnectionString;
+			bool putBack = IsReturn != Back;
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@id", PrimaryKey);
-			DataTable lines = AccessSP.Manual_Query_DataSet(db, "SELECT part_number, qty_ship - po_qty as qty_ship, cost_ea FROM OTC_Parts WHERE fid = @id AND kit_is = 0 AND qty_ship - po_qty > 0 ORDER BY id", cmd).Tables[0];
+			DataTable lines = AccessSP.Manual_Query_DataSet(db, "SELECT id, part_number, qty_ship - po_qty as qty_ship, cost_ea, your_price, isnull(serial,'') as serial, "
+				+ "(SELECT count(*) FROM MParts m WHERE m.part_number = OTC_Parts.part_number AND m.class = 'Serialized') as sn FROM OTC_Parts WHERE fid = @id AND kit_is = 0 AND qty_ship - po_qty > 0 ORDER BY id", cmd).Tables[0];
 			foreach (DataRow l in lines.Rows)
 			{
 				double left = Convert.ToDouble(l["qty_ship"]);
@@ -217,10 +222,35 @@ namespace EBisLib.Records.OTC
 				c.Parameters.AddWithValue("@pn", l["part_number"].ToString());
 				c.Parameters.AddWithValue("@loc", LocationID ?? "");
 				c.Parameters.AddWithValue("@cost", Math.Abs(Convert.ToDouble(l["cost_ea"])));
-				DataTable rows = AccessSP.Manual_Query_DataSet(db, "SELECT id, qty FROM MParts_Stock WHERE part_number = @pn AND loc_id = @loc ORDER BY id", c).Tables[0];
-				c.Parameters.AddWithValue("@qty", IsReturn ? left : 0);
+				if (Convert.ToInt32(l["sn"]) > 0)
+				{
+					string[] sns = l["serial"].ToString().Split(new string[] { ", " }, StringSplitOptions.RemoveEmptyEntries);
+					for (int i = 0; putBack && i < sns.Length && left > 0; i++, left--)
+						EBisLib.Records.MasterParts.Stock_SN.AddSerial(db, LocationID, l["part_number"].ToString(), sns[i], "", Math.Abs(Convert.ToDouble(l["cost_ea"])), Math.Abs(Convert.ToDouble(l["your_price"])));
+					if (!putBack)
+					{
+						string serials = "";
+						c.Parameters.AddWithValue("@sns", ", " + l["serial"] + ", ");
+						foreach (DataRow r in AccessSP.Manual_Query_DataSet(db, "SELECT id, serial FROM MParts_Serial WHERE part_number = @pn AND loc_id = @loc AND (cust_id = 'Stock' or cust_id = '') "
+							+ "ORDER BY CASE WHEN CHARINDEX(', ' + serial + ', ', @sns) > 0 THEN 0 ELSE 1 END, id", c).Tables[0].Rows)
+						{
+							if (left <= 0)
+								break;
+							left--;
+							EBisLib.Records.MasterParts.Stock_SN.DeleteSerial(db, Convert.ToInt64(r["id"]));
+							serials += (serials == "" ? "" : ", ") + r["serial"];
+						}
+						c.Parameters.AddWithValue("@lid", l["id"]);
+						c.Parameters.AddWithValue("@serial", serials);
+						AccessSP.Manual_Query(db, "UPDATE OTC_Parts SET serial = @serial WHERE id = @lid", c);
+					}
+					EBisLib.Records.MasterParts.Usage.AddUsage(db, LocationID, l["part_number"].ToString(), (putBack ? -1 : 1) * (Convert.ToDouble(l["qty_ship"]) - left), strUserName, "OTC " + OTCNumber);
+					continue;
+				}
+				DataTable rows = AccessSP.Manual_Query_DataSet(db, "SELECT id, qty FROM MParts_Stock WHERE part_number = @pn AND loc_id = @loc AND (cust_id = 'Stock' or cust_id = '') ORDER BY id", c).Tables[0];
+				c.Parameters.AddWithValue("@qty", putBack ? left : 0);
 				c.Parameters.AddWithValue("@sid", rows.Rows.Count == 0 ? 0 : Convert.ToInt64(rows.Rows[rows.Rows.Count - 1]["id"]));
-				if (IsReturn)
+				if (putBack)
 				{
 					AccessSP.Manual_Query(db, rows.Rows.Count == 0 ? "INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty, cost, inspect_date) VALUES (@pn, @loc, 'Stock', @qty, @cost, getdate())"
 						: "UPDATE MParts_Stock SET qty = qty + @qty WHERE id = @sid", c);
