@@ -1,23 +1,20 @@
 // Issue 78 item 1: a serialized part received on a parts P/O (Parts Arrived, its serial asked) is kept as its serial
-// row alone, not also as a stock row, so it is counted once.
+// row alone, not also as a stock row, so it is counted once. Issue 87 item 3: two serials received in two shipments onto
+// one W/O line both stay on it, and Delete Part puts both pieces back.
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
+using static WOTests.WOScreenFormsTests; // RunAnswering, Answer
+
 namespace POTests
 {
 	public partial class PurchaseOrderTests
 	{
-		[Fact]
-		public void PartsPO_SerializedPartReceived_KeptAsItsSerialAlone()
+		// Parts Arrived on the selected line: no labels, one piece received, its serial typed once the prompt has loaded
+		static void ArriveSerial(RensaTra.PO.POMainScreen po, string Serial)
 		{
-			db.Exec("INSERT INTO MParts (part_number, descrip, class, general_cost) VALUES ('SN-MAG-78', 'Magneto', 'Serialized', 300)");
-			RensaTra.mdiMain main = Main();
-			RensaTra.PO.POMainScreen po = NewPO(main, "Mag Supply", false);
-			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "SN-MAG-78", "1", "300", "Stock" }), null, null);
-			SelectLine(po, 1);
-			// Parts Arrived: no labels, one piece received into stock, its serial typed once the prompt has loaded
 			HashSet<Form> done = new HashSet<Form>();
 			Timer t = new Timer();
 			t.Interval = 50;
@@ -28,16 +25,54 @@ namespace POTests
 				done.Add(f);
 				string name = f.GetType().Name;
 				if (name == "PartialShipment") f.BeginInvoke((MethodInvoker)delegate { if (Receive(1)(f)) f.Close(); });
-				else if (name == "EnterName") f.BeginInvoke((MethodInvoker)delegate { Field<TextBox>(f, "txtInfo").Text = "M78-001"; Click(f, "cmdAdd"); });
+				else if (name == "EnterName") f.BeginInvoke((MethodInvoker)delegate { Field<TextBox>(f, "txtInfo").Text = Serial; Click(f, "cmdAdd"); });
 				else f.BeginInvoke((MethodInvoker)delegate { f.Close(); });
 			};
 			t.Start();
 			try { Click(po, "c1CheckIn"); }
 			finally { t.Stop(); t.Dispose(); }
+		}
+
+		[Fact]
+		public void PartsPO_SerializedPartReceived_KeptAsItsSerialAlone()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip, class, general_cost) VALUES ('SN-MAG-78', 'Magneto', 'Serialized', 300)");
+			RensaTra.mdiMain main = Main();
+			RensaTra.PO.POMainScreen po = NewPO(main, "Mag Supply", false);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "SN-MAG-78", "1", "300", "Stock" }), null, null);
+			SelectLine(po, 1);
+			ArriveSerial(po, "M78-001");
 
 			Assert.Equal(1, db.Count("SELECT count(*) FROM MParts_Serial WHERE part_number = 'SN-MAG-78' AND loc_id = 'Main' AND serial = 'M78-001'"));
 			Assert.Equal(0, db.Count("SELECT isnull(sum(qty),0) FROM MParts_Stock WHERE part_number = 'SN-MAG-78'"));
 			po.Close();
+			main.Dispose();
+		}
+
+		[Fact]
+		public void PartsPO_TwoSerialsArrivedOnOneWOLine_BothKept_DeletePartPutsBothBack()
+		{
+			if (db.Count("SELECT count(*) FROM WO_Status WHERE status = 'In Work'") == 0) db.Exec("INSERT INTO WO_Status (status, status_type) VALUES ('In Work', 'Open')");
+			db.Exec("INSERT INTO MParts (part_number, descrip, class, general_cost) VALUES ('SN-ALT-87', 'Alternator', 'Serialized', 200)");
+			db.Exec("INSERT INTO WO_Overview (work_order, loc_id, status, is_ro, is_quote) VALUES ('W-8731', 'Main', 'In Work', 0, 0)");
+			db.Exec("INSERT INTO WO_Estimate (fid, item_num) SELECT id, 1 FROM WO_Overview WHERE work_order = 'W-8731'");
+			db.Exec("INSERT INTO WO_Parts (fid, part_number, qty_needed, qty_used, request_status) SELECT e.id, 'SN-ALT-87', 2, 0, 'Ordered' FROM WO_Estimate e JOIN WO_Overview o ON o.id = e.fid WHERE o.work_order = 'W-8731'");
+			RensaTra.mdiMain main = Main();
+			RensaTra.PO.POMainScreen po = NewPO(main, "Alt Supply", false);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "SN-ALT-87", "2", "200", "Work Order: W-8731", "1" }), null, null);
+			SelectLine(po, 1);
+			ArriveSerial(po, "A87-1");
+			ArriveSerial(po, "A87-2");
+			po.Close();
+
+			RensaTra.WO.MainWO wo = new RensaTra.WO.MainWO(main.mySettings, db.Count("SELECT id FROM WO_Overview WHERE work_order = 'W-8731'"), 0);
+			wo.Show();
+			wo.GetType().GetMethod("OpenPartScreen", ANY).Invoke(wo, new object[] { (long)db.Count("SELECT p.id FROM WO_Parts p WHERE p.part_number = 'SN-ALT-87'"), false });
+			Form part = Field<Form>(wo, "myFrm_EditPart");
+			Assert.Equal("A87-1, A87-2", Field<TextBox>(part, "txtSerial_New").Text);
+			RunAnswering(() => Field<C1.Win.C1Command.C1Command>(part, "c1DeletePart").PerformClick(), Answer(DialogResult.Yes));
+			Assert.Equal(2, db.Count("SELECT count(*) FROM MParts_Serial WHERE part_number = 'SN-ALT-87' AND serial IN ('A87-1', 'A87-2')"));
+			wo.Close();
 			main.Dispose();
 		}
 	}

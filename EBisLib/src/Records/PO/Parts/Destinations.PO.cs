@@ -135,7 +135,7 @@ namespace EBisLib.Records.PO.Parts
 				cmd.Parameters.AddWithValue("@id", orderedID);
 				if (orderedID != 0)
 					AccessSP.Manual_Query(Get_ConnectionString, "UPDATE WO_Parts SET qty_used = qty_used + @qty, cost = @cost, condition = @condition, inspect_vendor = @vendor, inspect_po = @po, inspect_invoice = @invoice, " +
-						"new_sn = @serial, pull_po_number = @po, pull_po_qty = isnull(pull_po_qty, 0) + @qty, request_status = CASE WHEN qty_used + @qty >= qty_needed THEN 'Issued' ELSE 'Ordered' END WHERE id = @id", cmd);
+						"new_sn = CASE WHEN isnull(new_sn, '') = '' THEN @serial WHEN @serial = '' THEN new_sn ELSE new_sn + ', ' + @serial END, pull_po_number = @po, pull_po_qty = isnull(pull_po_qty, 0) + @qty, request_status = CASE WHEN qty_used + @qty >= qty_needed THEN 'Issued' ELSE 'Ordered' END WHERE id = @id", cmd);
 				else
 				{
 					// taxable as the order's parts are, as a part added on the W/O screen
