@@ -1,7 +1,7 @@
 // Issue 42 on the W/O screen: the item's picture and file renamed in the item's folder of the files location
 // (ViewPicture's Change File Name, ViewFileCaption's Change Name); a part line and an item whose parts were taken
 // from stock deleted with the parts put back into the order's location's stock. Issue 49: their usage falls by what is put
-// back; an R/O's usage names the R/O.
+// back; an R/O's usage names the R/O. Issue 88 item 5: what is put back keeps the cost (a piece its price and condition) it had in stock.
 using System;
 using System.IO;
 using System.Linq;
@@ -65,6 +65,35 @@ namespace WOTests
 					Assert.Equal(200, Parts.QtyInStock(db.dbString, "K-DEL", "K-PLUG-9"));
 				}
 				Assert.Equal(0L, db.Exec("SELECT count(*) FROM WO_Parts p JOIN WO_Estimate e ON e.id = p.fid WHERE e.fid = @id", "@id", ov.PrimaryKey));
+			}
+			finally { wo.Close(); wo.Dispose(); }
+		}
+
+		// Issue 88 item 5: a part (its master part has no cost) received at 10.00 and a piece at 100.00, taken on a W/O and deleted with
+		// the parts put back, without and with individual inspection: the stock rows keep 10.00, the piece its cost, price and condition.
+		[Fact]
+		public void DeletePart_PutBack_KeepsTheCostItHadInStock()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip, class, general_cost, general_retail) VALUES ('K88-FLT', 'Oil filter', 'Standard', 0, 14), ('K88-MAG', 'Magneto', 'Serialized', 0, 500)");
+			db.Exec("INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty, cost) VALUES ('K88-FLT', 'K88-PB', 'Stock', 5, 10)");
+			EBisLib.Records.MasterParts.Stock_SN.AddSerial(db.dbString, "K88-PB", "K88-MAG", "M-88", "Overhauled", 100, 450);
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K88-PB", "N88KA", out ov);
+			try
+			{
+				foreach (int indiv in new[] { 0, 1 })
+				{
+					db.Exec("DELETE FROM Options WHERE loc_id = 'K88-PB'; INSERT INTO Options (loc_id, parts_indiv_inspect) VALUES ('K88-PB', @i)", "@i", indiv);
+					foreach (string pn in new[] { "K88-FLT", "K88-MAG" })
+					{
+						Call(wo, "OpenPartScreen", new Parts(db.dbString, "admin").AddNew(ItemID(wo), pn, "", 1), false);
+						Form part = Get<Form>(wo, "myFrm_EditPart");
+						RunAnswering(() => Click(part, "c1DeductStock_Click"), PickFirstSerial());
+						RunAnswering(() => Get<C1.Win.C1Command.C1Command>(part, "c1DeletePart").PerformClick(), Answer(DialogResult.Yes));
+					}
+				}
+				Assert.Equal(5L, db.Exec("SELECT sum(qty) FROM MParts_Stock WHERE part_number = 'K88-FLT' AND cost = 10"));
+				Assert.Equal(1L, db.Exec("SELECT count(*) FROM MParts_Serial WHERE serial = 'M-88' AND cost = 100 AND price = 450 AND condition = 'Overhauled'"));
 			}
 			finally { wo.Close(); wo.Dispose(); }
 		}

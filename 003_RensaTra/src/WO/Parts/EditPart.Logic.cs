@@ -295,6 +295,7 @@ namespace RensaTra.WO.Parts
 					RensaTra.MultiUse.Stock.ReturnSerialInfo sn = RensaTra.MultiUse.Stock.Serials.ShowScreen(mySettings, myPart.PartNumber, myOv.LocationID, myOv.PrimaryCustomer, myOv.RegNumber);
 					if (sn.SerialNumber == "")
 						break;
+					myPart.KeepStockPiece(sn.id);
 					EBisLib.Records.MasterParts.Stock_SN.DeleteSerial(mySettings.dbString, sn.id);
 					myPart.SerialNumber_New = myPart.SerialNumber_New == "" ? sn.SerialNumber : myPart.SerialNumber_New + ", " + sn.SerialNumber;
 					if (sn.CustomerID != "" && sn.CustomerID != "Stock") myPart.StockCustomer = sn.CustomerID;

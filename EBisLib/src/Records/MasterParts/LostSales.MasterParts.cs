@@ -77,9 +77,9 @@ namespace EBisLib.Records.MasterParts
 		/// <summary>
 		/// Adds stock of a part to the location's shop stock (customer 'Stock') with its qty and cost: into the location's
 		/// shop row when its parts are not individually inspected (as P/O receiving does), else a new stock row; an owner's
-		/// stock (CustomerID) as a new stock row.
+		/// stock (CustomerID) as a new stock row. Stock put back (PutBack) leaves the shop row's cost as it is.
 		/// </summary>
-		public static void AddStock_NonSN(string dbString, string LocationID, string PartNumber, double Qty, double Cost, string CustomerID = "Stock")
+		public static void AddStock_NonSN(string dbString, string LocationID, string PartNumber, double Qty, double Cost, string CustomerID = "Stock", bool PutBack = false)
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
@@ -90,7 +90,7 @@ namespace EBisLib.Records.MasterParts
 			long id = CustomerID == "Stock" ? ShopRow(dbString, LocationID, PartNumber) : 0;
 			cmd.Parameters.AddWithValue("@id", id);
 			if (id != 0)
-				AccessSP.Manual_Query(dbString, "UPDATE MParts_Stock SET qty = qty + @qty, cost = @cost, inspect_date = getdate() WHERE id = @id", cmd);
+				AccessSP.Manual_Query(dbString, "UPDATE MParts_Stock SET qty = qty + @qty" + (PutBack ? "" : ", cost = @cost") + ", inspect_date = getdate() WHERE id = @id", cmd);
 			else
 				AccessSP.Manual_Query(dbString, "INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty, cost, inspect_date) VALUES (@part_number, @loc_id, @cust, @qty, @cost, getdate())", cmd);
 			cmd.Dispose();

@@ -106,7 +106,8 @@ namespace EBisLib.Records.WO
 
 		/// <summary>
 		/// Takes Qty of the part out of the location's stock of the shop, CustomerName and RegNumber (oldest stock rows first)
-		/// and adds it to the quantity used, an owner's stock taken kept as the part's StockCustomer; returns false, taking nothing, when the stock holds less.
+		/// and adds it to the quantity used at the stock rows' cost (the part's cost is what its used quantity cost), an owner's
+		/// stock taken kept as the part's StockCustomer; returns false, taking nothing, when the stock holds less.
 		/// </summary>
 		public bool DeductFromStock(string LocationID, double Qty, string CustomerName = "", string RegNumber = "")
 		{
@@ -114,16 +115,19 @@ namespace EBisLib.Records.WO
 			if (Qty <= 0 || QtyInStock(db, LocationID, PartNumber, CustomerName, RegNumber) < Qty)
 				return false;
 			double left = Qty;
-			DataTable rows = WOData.Table(db, "SELECT id, qty, isnull(cust_id,'') as cust_id FROM MParts_Stock WHERE part_number = @pn AND loc_id = @loc AND qty > 0 AND " + OwnStock + " ORDER BY id", "@pn", PartNumber, "@loc", LocationID, "@cust", CustomerName ?? "", "@reg", RegNumber ?? "");
+			double taken = 0;
+			DataTable rows = WOData.Table(db, "SELECT id, qty, cost, isnull(cust_id,'') as cust_id FROM MParts_Stock WHERE part_number = @pn AND loc_id = @loc AND qty > 0 AND " + OwnStock + " ORDER BY id", "@pn", PartNumber, "@loc", LocationID, "@cust", CustomerName ?? "", "@reg", RegNumber ?? "");
 			foreach (DataRow r in rows.Rows)
 			{
 				double take = Math.Min(left, Convert.ToDouble(r["qty"]));
 				WOData.Exec(db, "UPDATE MParts_Stock SET qty = qty - @take WHERE id = @id", "@take", take, "@id", Convert.ToInt64(r["id"]));
 				EBisLib.Security.Security_Base.LogToIntegrationTable(db, "mparts_stock", r["id"].ToString(), PartNumber, r["qty"].ToString(), (Convert.ToDouble(r["qty"]) - take).ToString(), "0", "0", 3, LocationID, "", false);
 				left -= take;
+				taken += take * Convert.ToDouble(r["cost"]);
 				if (r["cust_id"].ToString() != "" && r["cust_id"].ToString() != "Stock") StockCustomer = r["cust_id"].ToString();
 				if (left <= 0) break;
 			}
+			Cost = (Cost * QtyUsed + taken) / (QtyUsed + Qty);
 			QtyUsed = QtyUsed + Qty;
 			dt.Rows[0]["from_stock"] = true;
 			// the issued quantity waits to be pulled from stock and given to a technician (Assign Parts to Technician)
@@ -133,18 +137,34 @@ namespace EBisLib.Records.WO
 		}
 
 		/// <summary>
+		/// The serialized piece SerialID (MParts_Serial), taken from stock for one more of the part: the part's cost and its
+		/// stock price (original_retail) become what its used pieces cost and were priced at, and it keeps the piece's condition.
+		/// </summary>
+		public void KeepStockPiece(long SerialID)
+		{
+			DataRow p = WOData.Table(Get_ConnectionString, "SELECT cost, price, isnull(condition,'') as condition FROM MParts_Serial WHERE id = @id", "@id", SerialID).Rows[0];
+			Cost = (Cost * QtyUsed + Convert.ToDouble(p["cost"])) / (QtyUsed + 1);
+			dt.Rows[0]["original_retail"] = (Double_Read("original_retail") * QtyUsed + Convert.ToDouble(p["price"])) / (QtyUsed + 1);
+			Condition = p["condition"].ToString();
+			dt.Rows[0]["from_stock"] = true;
+		}
+
+		/// <summary>
 		/// The part lines of an item (WO_Estimate_ID) or the one line (WO_Parts_ID) whose parts were taken (qty_used): part_number,
-		/// qty_used, cost, retail_price, new_sn (the serial numbers taken), class (the master part's), stock_cust_id (the owner whose stock they were taken from, else 'Stock').
+		/// qty_used, cost, retail_price, new_sn (the serial numbers taken), class (the master part's), stock_cust_id (the owner whose stock they were taken from, else 'Stock'),
+		/// condition, stock_price (the stock price of the pieces taken from stock, else the retail price).
 		/// </summary>
 		public static DataTable ListUsed(string dbString, long WO_Estimate_ID, long WO_Parts_ID)
 		{
-			return WOData.Table(dbString, "SELECT p.part_number, p.qty_used, p.cost, p.retail_price, isnull(p.new_sn,'') as new_sn, isnull(m.class,'') as class, isnull(p.stock_cust_id,'Stock') as stock_cust_id FROM WO_Parts p LEFT JOIN MParts m ON m.part_number = p.part_number " +
+			return WOData.Table(dbString, "SELECT p.part_number, p.qty_used, p.cost, p.retail_price, isnull(p.new_sn,'') as new_sn, isnull(p.condition,'') as condition, " +
+				"CASE WHEN p.from_stock = 1 THEN p.original_retail ELSE p.retail_price END as stock_price, isnull(m.class,'') as class, isnull(p.stock_cust_id,'Stock') as stock_cust_id FROM WO_Parts p LEFT JOIN MParts m ON m.part_number = p.part_number " +
 				"WHERE (p.fid = @fid OR p.id = @id) AND p.qty_used > 0 ORDER BY p.id", "@fid", WO_Estimate_ID, "@id", WO_Parts_ID);
 		}
 
 		/// <summary>
 		/// Puts what those lines took back into the location's stock they were taken from (the shop's or the owner's): a serialized
-		/// part's pieces by their serial numbers, any other part's quantity as a stock row at the line's cost; the part's usage falls by it (TypeInfo names the order).
+		/// part's pieces by their serial numbers at the line's cost, condition and stock price, any other part's quantity at the line's cost (into
+		/// the shop's row, whose cost stays, when the location's parts are not individually inspected); the part's usage falls by it (TypeInfo names the order).
 		/// </summary>
 		public static void ReaddToStock(string dbString, string LocationID, long WO_Estimate_ID, long WO_Parts_ID, string UserName, string TypeInfo)
 		{
@@ -154,10 +174,10 @@ namespace EBisLib.Records.WO
 				if (r["class"].ToString() == "Serialized")
 				{
 					foreach (string sn in r["new_sn"].ToString().Split(new string[] { ", " }, StringSplitOptions.RemoveEmptyEntries))
-						EBisLib.Records.MasterParts.Stock_SN.AddSerial(dbString, LocationID, r["part_number"].ToString(), sn, "", Convert.ToDouble(r["cost"]), Convert.ToDouble(r["retail_price"]), r["stock_cust_id"].ToString());
+						EBisLib.Records.MasterParts.Stock_SN.AddSerial(dbString, LocationID, r["part_number"].ToString(), sn, r["condition"].ToString(), Convert.ToDouble(r["cost"]), Convert.ToDouble(r["stock_price"]), r["stock_cust_id"].ToString());
 				}
 				else
-					EBisLib.Records.MasterParts.StockInfo.AddStock_NonSN(dbString, LocationID, r["part_number"].ToString(), Convert.ToDouble(r["qty_used"]), Convert.ToDouble(r["cost"]), r["stock_cust_id"].ToString());
+					EBisLib.Records.MasterParts.StockInfo.AddStock_NonSN(dbString, LocationID, r["part_number"].ToString(), Convert.ToDouble(r["qty_used"]), Convert.ToDouble(r["cost"]), r["stock_cust_id"].ToString(), true);
 			}
 		}
 		#endregion
