@@ -201,12 +201,12 @@ namespace RensaTra.PO
 				MessageBox.Show(this, alert, "Alert Notes - " + pn, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 		}
 
-		/// <summary>The master part's description, cost and class (no row when it is not a master part).</summary>
+		/// <summary>The master part's description, cost, class and retail (no row when it is not a master part).</summary>
 		private DataTable MasterPart(string PartNumber)
 		{
 			System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand();
 			cmd.Parameters.AddWithValue("@pn", PartNumber ?? "");
-			return CalvaTia.Data.AccessSP.Manual_Query_DataSet(mySettings.dbString, "SELECT TOP 1 isnull(descrip,'') as descrip, general_cost, isnull(class,'') as class FROM MParts WHERE part_number = @pn", cmd).Tables[0];
+			return CalvaTia.Data.AccessSP.Manual_Query_DataSet(mySettings.dbString, "SELECT TOP 1 isnull(descrip,'') as descrip, general_cost, isnull(class,'') as class, isnull(general_retail,0) as general_retail FROM MParts WHERE part_number = @pn", cmd).Tables[0];
 		}
 
 		private void c1Delete_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
@@ -245,7 +245,7 @@ namespace RensaTra.PO
 				s.PartClass = mp.Rows.Count > 0 ? mp.Rows[0]["class"].ToString() : "";
 				s.Condition = "";
 				s.Cost = part.Price;
-				s.Retail = 0;
+				s.Retail = mp.Rows.Count > 0 ? Convert.ToDouble(mp.Rows[0]["general_retail"]) : 0;
 				s.PrintLabels = AskArrivedLabelStock();
 				if (WOParts_SaveIfOpen != null) WOParts_SaveIfOpen();
 				PartialShipment frm = new PartialShipment(mySettings, s, myOv, part, myLastCurrency, strDefaultCurrencyName);

@@ -57,13 +57,13 @@ namespace EBisLib.Records.WO
 
 	public partial class Parts
 	{
-		/// <summary>The item's line that still needs the part (quantity needed, none used yet); 0 when there is none.</summary>
+		/// <summary>The item's line that still needs the part (less used than needed); 0 when there is none.</summary>
 		public static long GetID_QtyNeededRecord_ForAdd(string dbString, long WO_Estimate_ID, string PartNumber)
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@fid", WO_Estimate_ID);
 			cmd.Parameters.AddWithValue("@part_number", PartNumber ?? "");
-			return AccessSP.Manual_Query_Int64(dbString, "SELECT TOP 1 id FROM WO_Parts WHERE fid = @fid AND part_number = @part_number AND qty_needed > 0 AND qty_used = 0 ORDER BY id", cmd);
+			return AccessSP.Manual_Query_Int64(dbString, "SELECT TOP 1 id FROM WO_Parts WHERE fid = @fid AND part_number = @part_number AND qty_used < qty_needed ORDER BY id", cmd);
 		}
 
 		/// <summary>The retail price of a work order part line.</summary>

@@ -130,8 +130,8 @@ namespace EBisLib.Records.PO.Parts
 				if (estimateID == 0)
 					throw new ApplicationException("The " + type + " item '" + FullDestinationInfo + "' does not exist.");
 				cmd.Parameters.AddWithValue("@fid", estimateID);
-				// the item's part ordered for it (its requisition) is issued what comes in; otherwise the part is added to the item
-				long orderedID = AccessSP.Manual_Query_Int64(Get_ConnectionString, "SELECT TOP 1 id FROM WO_Parts WHERE fid = @fid AND part_number = @part_number AND request_status = 'Ordered' AND qty_used < qty_needed ORDER BY id", cmd);
+				// the item's line still needing the part (the one the check-in found) is issued what comes in; otherwise the part is added to the item, issued
+				long orderedID = EBisLib.Records.WO.Parts.GetID_QtyNeededRecord_ForAdd(Get_ConnectionString, estimateID, info.PartNumber);
 				cmd.Parameters.AddWithValue("@id", orderedID);
 				if (orderedID != 0)
 					AccessSP.Manual_Query(Get_ConnectionString, "UPDATE WO_Parts SET qty_used = qty_used + @qty, cost = @cost, condition = @condition, inspect_vendor = @vendor, inspect_po = @po, inspect_invoice = @invoice, " +
@@ -140,8 +140,8 @@ namespace EBisLib.Records.PO.Parts
 				{
 					// taxable as the order's parts are, as a part added on the W/O screen
 					cmd.Parameters.AddWithValue("@taxable", AccessSP.Manual_Query_Int64(Get_ConnectionString, "SELECT count(*) FROM WO_Overview o JOIN WO_Estimate e ON e.fid = o.id WHERE e.id = @fid AND o.tax_parts = 1", cmd) > 0);
-					AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO WO_Parts (fid, part_number, descrip, qty_needed, qty_used, cost, retail_price, retail_price_afterdiscount, condition, inspect_vendor, inspect_po, inspect_invoice, new_sn, pull_po_number, pull_po_qty, taxable) " +
-					"VALUES (@fid, @part_number, @descrip, @qty, @qty, @cost, @retail, @retail, @condition, @vendor, @po, @invoice, @serial, @po, @qty, @taxable)", cmd);
+					AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO WO_Parts (fid, part_number, descrip, qty_needed, qty_used, cost, retail_price, retail_price_afterdiscount, condition, inspect_vendor, inspect_po, inspect_invoice, new_sn, pull_po_number, pull_po_qty, taxable, request_status) " +
+					"VALUES (@fid, @part_number, @descrip, @qty, @qty, @cost, @retail, @retail, @condition, @vendor, @po, @invoice, @serial, @po, @qty, @taxable, 'Issued')", cmd);
 				}
 			}
 			else if (type == "OTC Invoice")
