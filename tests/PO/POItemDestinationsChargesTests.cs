@@ -93,12 +93,12 @@ namespace POTests
 			main.Dispose();
 		}
 
-		// Issue 84.2: the Outstanding Service report prints each W/O item's lines under that item's own header
+		// Issue 84.2: the Outstanding Service report prints each W/O item's lines under that item's own header, the W/O's registration after it (issue 89.2)
 		[Fact]
 		public void ServicePO_TwoItemsOfOneWO_OutstandingServiceReport_EachUnderItsItem()
 		{
 			if (db.Count("SELECT count(*) FROM WO_Status WHERE status = 'In Work'") == 0) db.Exec("INSERT INTO WO_Status (status, status_type) VALUES ('In Work', 'Open')");
-			db.Exec("INSERT INTO WO_Overview (work_order, loc_id, status, is_ro, is_quote) VALUES ('W-8402', 'Main', 'In Work', 0, 0)");
+			db.Exec("INSERT INTO WO_Overview (work_order, loc_id, status, is_ro, is_quote, nnumber) VALUES ('W-8402', 'Main', 'In Work', 0, 0, 'N842AB')");
 			db.Exec("INSERT INTO WO_Estimate (fid, item_num) SELECT id, 2 FROM WO_Overview WHERE work_order = 'W-8402' UNION ALL SELECT id, 3 FROM WO_Overview WHERE work_order = 'W-8402'");
 			PurchaseOrderTests h = new PurchaseOrderTests(db);
 			RensaTra.mdiMain main = (RensaTra.mdiMain)Call(h, "Main");
@@ -110,28 +110,7 @@ namespace POTests
 			RensaTra.Admin.PO_Totals totals = new RensaTra.Admin.PO_Totals(main.mySettings);
 			POPrintChoicesTests.Driving(() => Click(totals, "c1Preview"), new Queue<string>(new[] { "Outstanding Service (By Destination)" }), 0);
 			List<string> text = POPrintChoicesTests.TakePreview("Outstanding Service (By Destination)");
-			Assert.Equal(new[] { "Work Order: W-8402, Item 2", "HC-8402", "Work Order: W-8402, Item 3", "HC-8403" }, text.FindAll(t => t.Contains("W-8402") || t.StartsWith("HC-840")));
-			totals.Close();
-			totals.Dispose();
-			main.Dispose();
-		}
-
-		// Issue 89.2: the Outstanding Service report's header names the W/O's aircraft after its item
-		[Fact]
-		public void ServicePO_WOItemOfAnAircraft_OutstandingServiceHeader_NamesTheRegistration()
-		{
-			if (db.Count("SELECT count(*) FROM WO_Status WHERE status = 'In Work'") == 0) db.Exec("INSERT INTO WO_Status (status, status_type) VALUES ('In Work', 'Open')");
-			db.Exec("INSERT INTO WO_Overview (work_order, loc_id, status, is_ro, is_quote, nnumber) VALUES ('W-8902', 'Main', 'In Work', 0, 0, 'N892AB')");
-			db.Exec("INSERT INTO WO_Estimate (fid, item_num) SELECT id, 2 FROM WO_Overview WHERE work_order = 'W-8902'");
-			PurchaseOrderTests h = new PurchaseOrderTests(db);
-			RensaTra.mdiMain main = (RensaTra.mdiMain)Call(h, "Main");
-			RensaTra.PO.POMainScreen po = (RensaTra.PO.POMainScreen)Call(h, "NewPO", main, "Reg Props", true);
-			Driving(() => Click(po, "c1NewPart"), "HC-8902", "Overhaul hub", "100", "0", "100", "0", "W-8902", "2");
-			po.Close();
-
-			RensaTra.Admin.PO_Totals totals = new RensaTra.Admin.PO_Totals(main.mySettings);
-			POPrintChoicesTests.Driving(() => Click(totals, "c1Preview"), new Queue<string>(new[] { "Outstanding Service (By Destination)" }), 0);
-			Assert.Contains("Work Order: W-8902, Item 2 (N892AB)", POPrintChoicesTests.TakePreview("Outstanding Service (By Destination)"));
+			Assert.Equal(new[] { "Work Order: W-8402, Item 2 (N842AB)", "HC-8402", "Work Order: W-8402, Item 3 (N842AB)", "HC-8403" }, text.FindAll(t => t.Contains("W-8402") || t.StartsWith("HC-840")));
 			totals.Close();
 			totals.Dispose();
 			main.Dispose();

@@ -63,7 +63,7 @@ namespace POTests
 			Driving(() => Click(po, "c1CheckIn"), null, null, Receive(2));
 			C1.Win.C1FlexGrid.C1FlexGrid parts = Field<C1.Win.C1FlexGrid.C1FlexGrid>(wo, "c1Parts");
 			Assert.Equal(2, parts.Rows.Count);
-			Assert.Equal("K83-BRK2", parts[1, "part_number"].ToString());
+			Assert.Equal("K83-BRK2 at 65 Issued", parts[1, "part_number"] + " at " + parts[1, "price_each"] + " " + parts[1, "request_status"]); // issue 87.1: the master retail
 			po.Close();
 			wo.Close();
 			main.Dispose();

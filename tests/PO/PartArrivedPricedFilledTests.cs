@@ -1,5 +1,5 @@
-// Issue 87 items 1 and 2: a part arrived on a parts P/O with no line waiting goes on a new W/O line (issued) and a new OTC
-// line at the master part's retail; a part added on the W/O (Requested) and ordered on the P/O's New Part is that line filled.
+// Issue 87 items 1 and 2: a part arrived on a parts P/O with no line waiting goes on a new OTC line at the master part's
+// retail (a new W/O line: POReceipt_ForTheOpenWO_ListsThePartOnIt); a part added on the W/O (Requested) and ordered on the P/O's New Part is that line filled.
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Xunit;
@@ -12,21 +12,14 @@ namespace POTests
 		public void PartsPO_PartArrived_NoLineWaiting_PricedAtTheMasterRetail()
 		{
 			db.Exec("INSERT INTO OTC_Overview (num, cust_id, status, loc_id, company_name, is_invoice) VALUES (8701, 1, 'Open', 'Main', '', 1)");
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES ('K87-DSC1', 'Brake disc', 40, 65)");
 			RensaTra.mdiMain main = Main();
-			EBisLib.Records.WO.Overview ov;
-			RensaTra.WO.MainWO wo = OpenWO(main, "K87-DSC1", out ov);
 			RensaTra.PO.POMainScreen po = NewPO(main, "K87 Discs", false);
-			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "K87-DSC1", "2", "40", "Work Order: " + ov.WorkOrderNumber, "1" }), null, null);
-			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "K87-DSC1", "3", "40", "OTC Invoice: 8701" }), null, null); // the line's second destination
-			SelectLine(po, 1);
-			Driving(() => Click(po, "c1CheckIn"), null, null, Receive(2));
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "K87-DSC1", "3", "40", "OTC Invoice: 8701" }), null, null);
 			SelectLine(po, 1);
 			Driving(() => Click(po, "c1CheckIn"), null, new Queue<DialogResult>(new[] { DialogResult.Yes }), Receive(3));
-			C1.Win.C1FlexGrid.C1FlexGrid parts = Field<C1.Win.C1FlexGrid.C1FlexGrid>(wo, "c1Parts");
-			Assert.Equal("used 2 at 65 Issued", "used " + parts[1, "qty_used"] + " at " + parts[1, "price_each"] + " " + parts[1, "request_status"]);
 			Assert.Equal(195, db.Count("SELECT sum(p.qty_ship * p.your_price) FROM OTC_Parts p JOIN OTC_Overview o ON o.id = p.fid WHERE o.num = 8701"));
 			po.Close();
-			wo.Close();
 			main.Dispose();
 		}
 
