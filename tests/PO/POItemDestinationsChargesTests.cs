@@ -144,5 +144,35 @@ namespace POTests
 			totals.Dispose();
 			main.Dispose();
 		}
+
+		// Issue 92.5: the outstanding reports list the lines still to come of every P/O neither Void nor Completed (a new one is Open), a service line under its master part's description
+		[Fact]
+		public void OpenAndVoidPOs_OutstandingPartsAndService_ListTheOpenOne_UnderTheMasterDescription()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip) VALUES ('HC-9205', 'Propeller hub')");
+			PurchaseOrderTests h = new PurchaseOrderTests(db);
+			RensaTra.mdiMain main = (RensaTra.mdiMain)Call(h, "Main");
+			foreach (string status in new[] { "Open", "Void" })
+			{
+				RensaTra.PO.POMainScreen po = (RensaTra.PO.POMainScreen)Call(h, "NewPO", main, status + " Supply", false);
+				Driving(() => Click(po, "c1NewPart"), "AN-9205-" + status, "2", "3", "Stock");
+				((ComboBox)po.GetType().GetField("cmbStatus", ANY).GetValue(po)).SelectedItem = status;
+				po.Close();
+				po = (RensaTra.PO.POMainScreen)Call(h, "NewPO", main, status + " Props", true);
+				Driving(() => Click(po, "c1NewPart"), status == "Open" ? "HC-9205" : "HC-9206", "Reseal", "80", "0", "80", "0", "Stock");
+				((ComboBox)po.GetType().GetField("cmbStatus", ANY).GetValue(po)).SelectedItem = status;
+				po.Close();
+			}
+
+			RensaTra.Admin.PO_Totals totals = new RensaTra.Admin.PO_Totals(main.mySettings);
+			POPrintChoicesTests.Driving(() => Click(totals, "c1Preview"), new Queue<string>(new[] { "Outstanding Parts (By Part Number)" }), 0);
+			Assert.Equal(new[] { "AN-9205-Open" }, POPrintChoicesTests.TakePreview("Outstanding Parts (By Part Number)").FindAll(t => t.StartsWith("AN-9205")));
+			POPrintChoicesTests.Driving(() => Click(totals, "c1Preview"), new Queue<string>(new[] { "Outstanding Service (By Destination)" }), 0);
+			List<string> text = POPrintChoicesTests.TakePreview("Outstanding Service (By Destination)");
+			Assert.Equal(new[] { "HC-9205", "Propeller hub" }, text.FindAll(t => t.StartsWith("HC-920") || t == "Propeller hub"));
+			totals.Close();
+			totals.Dispose();
+			main.Dispose();
+		}
 	}
 }

@@ -4,7 +4,7 @@ using System.Data.SqlClient;
 
 namespace EBisLib.Records.PO.Parts
 {
-	/// <summary>Reports on parts still to arrive: the destinations (PO_Parts_Dest) of ordered P/O lines not yet received.</summary>
+	/// <summary>Reports on parts still to arrive: the destinations (PO_Parts_Dest) not yet received of the lines of P/Os neither Void nor Completed.</summary>
 	public partial class Reports
 	{
 		private const string Outstanding_Select =
@@ -15,7 +15,7 @@ namespace EBisLib.Records.PO.Parts
 			"+ (SELECT count(*) FROM MParts_Serial r WHERE r.part_number = p.part_number AND r.loc_id = o.loc_id) as stock_qty " +
 			"FROM PO_Overview o JOIN PO_Parts p ON p.fid = o.id JOIN PO_Parts_Dest d ON d.fid = p.id LEFT JOIN Vendors v ON v.vendor = o.vendor " +
 			"LEFT JOIN MParts m ON m.part_number = p.part_number " +
-			"WHERE o.loc_id = @loc_id AND o.is_service = 0 AND o.status = 'Ordered' AND d.processed = 0 AND d.qty > d.qty_assign ";
+			"WHERE o.loc_id = @loc_id AND o.is_service = 0 AND o.status <> 'Void' AND o.status <> 'Completed' AND d.processed = 0 AND d.qty > d.qty_assign ";
 
 		private static DataView Outstanding(string ConnectionString, string LocationID, string OrderBy)
 		{
