@@ -1,5 +1,6 @@
 // Issue 79.2, 79.3: parts sold on line services and returned on a counter sale in the part's usage; a serialized part
-// sold on line services takes its pieces, and removing the line puts them back.
+// sold on line services takes its pieces, and removing the line puts them back. Issue 93.2: a part line removed puts its
+// quantity back into the shop row at the row's cost.
 using System;
 using System.Windows.Forms;
 using Xunit;
@@ -71,6 +72,30 @@ namespace MasterPartsTests
 				Assert.Equal(2, db.Count("SELECT count(*) FROM MParts_Serial WHERE part_number = 'LSS-79' AND loc_id = 'L1' AND serial IN ('S1-79', 'S2-79')"));
 				((RensaTra.MasterParts.MasterParts)mp).ManuallyGotoPart("LSS-79");
 				Assert.Equal("0.00", Get<TextBox>(mp, "txtUsage").Text);
+				inv.Dispose();
+			}
+			finally
+			{
+				main.Dispose();
+			}
+		}
+
+		// A shop row of 6 at 10.00 of a part at general cost 7.00: a line of 2 leaves 4; Remove Line makes it 6 at 10.00 again.
+		[Fact]
+		public void LineServices_RemoveLine_ShopRowKeepsItsCost()
+		{
+			RensaTra.mdiMain main = new RensaTra.mdiMain();
+			try
+			{
+				Form mp = OpenMasterParts(main);
+				NewPart(mp, "LSC-93", "", 7);
+				db.Exec("INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty, cost) VALUES ('LSC-93', 'L1', 'Stock', 6, 10)");
+				RensaTra.Fuel.Fuel_Main inv = LineServicesInvoice(main, 9321);
+				Assert.Equal("Success", inv.AddItem("LSC-93", 2));
+				Assert.Equal(4, db.Count("SELECT qty FROM MParts_Stock WHERE part_number = 'LSC-93' AND cost = 10"));
+				Get<C1.Win.C1FlexGrid.C1FlexGrid>(inv, "c1List").Select(1, 1);
+				RunAnswering(() => Click(inv, "cmdRemoveLine_Click"), f => { f.DialogResult = DialogResult.Yes; return true; });
+				Assert.Equal(10, db.Count("SELECT cost FROM MParts_Stock WHERE part_number = 'LSC-93' AND qty = 6"));
 				inv.Dispose();
 			}
 			finally

@@ -263,7 +263,7 @@ namespace EBisLib.Records.Fuel.Invoice
 
 		/// <summary>
 		/// Takes the line off its invoice and gives back what it took: a line's fuel to its lots and the pre-paid fuel it drew on,
-		/// a part line's quantity to the location's stock (a serialized part's pieces by their serial numbers) and out of the part's usage.
+		/// a part line's quantity to the location's stock (into the shop row, whose cost stays; a serialized part's pieces by their serial numbers) and out of the part's usage.
 		/// </summary>
 		public static void Remove_Line(string dbString, string LocationID, long LineID, long UserID)
 		{
@@ -288,7 +288,7 @@ namespace EBisLib.Records.Fuel.Invoice
 						EBisLib.Records.MasterParts.Stock_SN.AddSerial(dbString, LocationID, pn, sn, "", Convert.ToDouble(l["cost"]), Convert.ToDouble(l["retail"]));
 				}
 				else
-					EBisLib.Records.MasterParts.StockInfo.AddStock_NonSN(dbString, LocationID, pn, qty, Convert.ToDouble(l["cost"]));
+					EBisLib.Records.MasterParts.StockInfo.AddStock_NonSN(dbString, LocationID, pn, qty, Convert.ToDouble(l["cost"]), "Stock", true);
 			}
 			foreach (DataRow c in AccessSP.Manual_Query_DataSet(dbString, "SELECT fid_invent, qty, cost FROM Fuel_Invoice_Costs WHERE fid = @id", cmd).Tables[0].Rows)
 			{
