@@ -2,6 +2,7 @@
 // (ViewPicture's Change File Name, ViewFileCaption's Change Name); a part line and an item whose parts were taken
 // from stock deleted with the parts put back into the order's location's stock. Issue 49: their usage falls by what is put
 // back; an R/O's usage names the R/O. Issue 88 item 5: what is put back keeps the cost (a piece its price and condition) it had in stock.
+// Issue 93 item 3: the usage falls only by what the line counted (none for the parts a P/O brought).
 using System;
 using System.IO;
 using System.Linq;
@@ -124,6 +125,39 @@ namespace WOTests
 				Assert.Equal(0, EBisLib.Records.MasterParts.Usage.GetUsage(db.dbString, "K49-NUT", "K49-RO"));
 				Assert.Equal(20, Parts.QtyInStock(db.dbString, "K49-RO", "K49-NUT"));
 				Assert.All(EBisLib.Records.MasterParts.Usage.ListUsage(db.dbString, "K49-NUT", "K49-RO").Rows.Cast<System.Data.DataRow>(), r => Assert.Equal("R/O " + ov.WorkOrderNumber, r["type_info"]));
+			}
+			finally { wo.Close(); wo.Dispose(); }
+		}
+
+		// Issue 93 item 3: 2 of a part received on a P/O onto a line (and given to a technician), 3 taken from stock onto another;
+		// the P/O's line deleted with the parts put back, then the other: usage stays 3, then 0; the stock is 5.
+		[Fact]
+		public void DeletePart_PutBack_OfPartsAPOBrought_TakesNoUsage()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip, class, general_cost, general_retail) VALUES ('K93-GSK', 'Gasket', 'Standard', 5, 9)");
+			db.Exec("INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty, cost) VALUES ('K93-GSK', 'K93-PB', 'Stock', 3, 5)");
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K93-PB", "N93KA", out ov);
+			try
+			{
+				long poLine = new Parts(db.dbString, "admin").AddNew(ItemID(wo), "K93-GSK", "", 2);
+				EBisLib.Records.PO.Parts.Destinations dest = new EBisLib.Records.PO.Parts.Destinations(db.dbString, "admin");
+				dest.Load(db.Exec("INSERT INTO PO_Parts_Dest (qty, dest, dest_num, dest_item) VALUES (2, 'Work Order', @num, 1)", "@num", ov.WorkOrderNumber));
+				EBisLib.Records.PO.Parts.DestinationInfo info = new EBisLib.Records.PO.Parts.DestinationInfo();
+				EBisLib.Records.PO.Parts.ClearDestinationInfo.Clear(ref info);
+				info.PartNumber = "K93-GSK"; info.LocationID = "K93-PB"; info.CompanyName = "Prop Shop"; info.PONumber = "9301"; info.Cost = 5;
+				dest.AddtoDestination(info, 2);
+				Parts.PullInfo_Clear_PO(db.dbString, poLine, "admin", "tech1");
+				long stockLine = new Parts(db.dbString, "admin").AddNew(ItemID(wo), "K93-GSK", "", 3);
+				Call(wo, "OpenPartScreen", stockLine, false);
+				Click(Get<Form>(wo, "myFrm_EditPart"), "c1DeductStock_Click");
+				foreach (long line in new[] { poLine, stockLine })
+				{
+					Call(wo, "OpenPartScreen", line, false);
+					RunAnswering(() => Get<C1.Win.C1Command.C1Command>(Get<Form>(wo, "myFrm_EditPart"), "c1DeletePart").PerformClick(), Answer(DialogResult.Yes));
+					Assert.Equal(line == poLine ? 3 : 0, EBisLib.Records.MasterParts.Usage.GetUsage(db.dbString, "K93-GSK", "K93-PB"));
+				}
+				Assert.Equal(5, Parts.QtyInStock(db.dbString, "K93-PB", "K93-GSK"));
 			}
 			finally { wo.Close(); wo.Dispose(); }
 		}

@@ -152,25 +152,31 @@ namespace EBisLib.Records.WO
 		/// <summary>
 		/// The part lines of an item (WO_Estimate_ID) or the one line (WO_Parts_ID) whose parts were taken (qty_used): part_number,
 		/// qty_used, cost, retail_price, new_sn (the serial numbers taken), class (the master part's), stock_cust_id (the owner whose stock they were taken from, else 'Stock'),
-		/// condition, stock_price (the stock price of the pieces taken from stock, else the retail price).
+		/// condition, stock_price (the stock price of the pieces taken from stock, else the retail price), qty_counted (what was taken from stock and
+		/// so counted in the part's usage: none on a line no stock was taken for, e.g. one a P/O brought the parts to, less what P/Os brought and is still to pull).
 		/// </summary>
 		public static DataTable ListUsed(string dbString, long WO_Estimate_ID, long WO_Parts_ID)
 		{
 			return WOData.Table(dbString, "SELECT p.part_number, p.qty_used, p.cost, p.retail_price, isnull(p.new_sn,'') as new_sn, isnull(p.condition,'') as condition, " +
-				"CASE WHEN p.from_stock = 1 THEN p.original_retail ELSE p.retail_price END as stock_price, isnull(m.class,'') as class, isnull(p.stock_cust_id,'Stock') as stock_cust_id FROM WO_Parts p LEFT JOIN MParts m ON m.part_number = p.part_number " +
+				"CASE WHEN p.from_stock = 1 THEN p.original_retail ELSE p.retail_price END as stock_price, isnull(m.class,'') as class, isnull(p.stock_cust_id,'Stock') as stock_cust_id, " +
+				"CASE WHEN p.from_stock = 1 THEN p.qty_used - p.pull_po_qty ELSE 0 END as qty_counted FROM WO_Parts p LEFT JOIN MParts m ON m.part_number = p.part_number " +
 				"WHERE (p.fid = @fid OR p.id = @id) AND p.qty_used > 0 ORDER BY p.id", "@fid", WO_Estimate_ID, "@id", WO_Parts_ID);
 		}
 
 		/// <summary>
 		/// Puts what those lines took back into the location's stock they were taken from (the shop's or the owner's): a serialized
 		/// part's pieces by their serial numbers at the line's cost, condition and stock price, any other part's quantity at the line's cost (into
-		/// the shop's row, whose cost stays, when the location's parts are not individually inspected); the part's usage falls by it (TypeInfo names the order).
+		/// the shop's row, whose cost stays, when the location's parts are not individually inspected); the part's usage falls by what the line counted in it,
+		/// no more than the order (TypeInfo names it) counted of the part.
 		/// </summary>
 		public static void ReaddToStock(string dbString, string LocationID, long WO_Estimate_ID, long WO_Parts_ID, string UserName, string TypeInfo)
 		{
 			foreach (DataRow r in ListUsed(dbString, WO_Estimate_ID, WO_Parts_ID).Rows)
 			{
-				EBisLib.Records.MasterParts.Usage.AddUsage(dbString, LocationID, r["part_number"].ToString(), -Convert.ToDouble(r["qty_used"]), UserName, TypeInfo);
+				double counted = Math.Min(Convert.ToDouble(r["qty_counted"]), WOData.Dbl(dbString, "SELECT isnull(SUM(qty),0) FROM MParts_Usage WHERE loc_id = @loc AND part_number = @pn AND type_info = @type",
+					"@loc", LocationID ?? "", "@pn", r["part_number"].ToString(), "@type", TypeInfo ?? ""));
+				if (counted > 0)
+					EBisLib.Records.MasterParts.Usage.AddUsage(dbString, LocationID, r["part_number"].ToString(), -counted, UserName, TypeInfo);
 				if (r["class"].ToString() == "Serialized")
 				{
 					foreach (string sn in r["new_sn"].ToString().Split(new string[] { ", " }, StringSplitOptions.RemoveEmptyEntries))
