@@ -284,6 +284,41 @@ namespace OTCTests
 			main.Dispose();
 		}
 
+		// issue 92.4: processing writes the piece it takes from stock before the serial a P/O brought (packing slip); Open puts back only the piece
+		[Fact]
+		public void SerializedLine_WithAPOSerial_Processed_PrintsBothSerials_OpenPutsBackOnlyTheStockPiece()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail, class) VALUES ('GOV-880', 'Governor', 800, 1200, 'Serialized')");
+			db.Exec("INSERT INTO MParts_Serial (part_number, loc_id, cust_id, serial, cost) VALUES ('GOV-880', 'Ellsworth', 'Stock', 'SN-G1', 800)");
+			RensaTra.OTC.OTCMainScreen inv = Invoice("Ellsworth", "Kanopolis Air", 8404, "GOV-880", "3", out RensaTra.mdiMain main);
+			db.Exec("UPDATE OTC_Parts SET po_qty = 1, serial = 'SN-P9' WHERE part_number = 'GOV-880'"); // one piece received on a P/O, one short
+			ComboBox status = Field<ComboBox>(inv, "cmbStatus");
+			status.SelectedItem = "Processed";
+			Call(inv, "PrintOut", true, true);
+			Assert.Contains(PreviewText(), t => t.Contains("Serial: SN-G1, SN-P9"));
+			status.SelectedItem = "Open";
+			Assert.Equal(1, db.Count("SELECT COUNT(*) FROM MParts_Serial WHERE part_number = 'GOV-880' AND serial = 'SN-G1'"));
+			Assert.Equal(0, db.Count("SELECT COUNT(*) FROM MParts_Serial WHERE part_number = 'GOV-880' AND serial = 'SN-P9'"));
+			inv.Close();
+			main.Dispose();
+		}
+
+		// issue 93.1: a part with no shop stock row (an owner's only) is taken from no stock, and Open gives none back
+		[Fact]
+		public void Invoice_OfAPartWithNoShopRow_ProcessedThenOpen_MakesNoStock()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES ('TIR-500', 'Tire', 60, 90)");
+			db.Exec("INSERT INTO MParts_Stock (part_number, loc_id, cust_id, qty) VALUES ('TIR-500', 'Russell', 'N789EF', 4)");
+			RensaTra.OTC.OTCMainScreen inv = Invoice("Russell", "Bluestem Air", 8405, "TIR-500", "3", out RensaTra.mdiMain main);
+			ComboBox status = Field<ComboBox>(inv, "cmbStatus");
+			status.SelectedItem = "Processed";
+			status.SelectedItem = "Open";
+			Assert.Equal(0, db.Count("SELECT COUNT(*) FROM MParts_Stock WHERE part_number = 'TIR-500' AND cust_id = 'Stock'"));
+			Assert.Equal(0, db.Count("SELECT COUNT(*) FROM MParts_Usage WHERE part_number = 'TIR-500'"));
+			inv.Close();
+			main.Dispose();
+		}
+
 		// OTC > Customer Review Mode (on from the start with the user's "Default to Customer Review Mode") hides the
 		// invoice's profit command, and it stays hidden when the invoice is shown again; clicked again it shows it.
 		[Fact]

@@ -1217,7 +1217,8 @@ CREATE TABLE OTC_Parts (
     serial varchar(50) NULL,
     condition varchar(50) NULL,
     taxable bit NOT NULL DEFAULT 0,
-    po_qty float NOT NULL DEFAULT 0
+    po_qty float NOT NULL DEFAULT 0,
+    stock_qty float NOT NULL DEFAULT 0
 );
 
 CREATE TABLE Options (

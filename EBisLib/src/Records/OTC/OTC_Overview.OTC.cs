@@ -202,10 +202,11 @@ namespace EBisLib.Records.OTC
 		/// <summary>
 		/// Moves the quantity shipped of each line (a kit's own line and what P/Os brought in for the line aside) when the invoice
 		/// is processed, and back when it leaves Processed (Back): an invoice takes it out of the shop's stock at the location
-		/// (cust_id 'Stock' or empty), oldest stock rows first, the rest of a short stock from its last row, and counts it in
-		/// the part's usage; a return puts it back into the last row, or a new one, and takes it out of the part's usage.
+		/// (cust_id 'Stock' or empty), oldest stock rows first, the rest of a short stock from its last row (nothing when the
+		/// location has no shop row), counts it in the part's usage and keeps what it took in the line's stock_qty, all that
+		/// leaving Processed gives back; a return puts it back into the last row, or a new one, and takes it out of the part's usage.
 		/// A serialized part's pieces are taken oldest first (the line's own serials first), their serials written on the
-		/// line, and put back by the line's serials.
+		/// line before the serials the P/Os brought, and put back by the line's first serials.
 		/// </summary>
 		public void MoveStock(bool Back = false)
 		{
@@ -213,11 +214,12 @@ namespace EBisLib.Records.OTC
 			bool putBack = IsReturn != Back;
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@id", PrimaryKey);
-			DataTable lines = AccessSP.Manual_Query_DataSet(db, "SELECT id, part_number, qty_ship - po_qty as qty_ship, cost_ea, your_price, isnull(serial,'') as serial, "
+			DataTable lines = AccessSP.Manual_Query_DataSet(db, "SELECT id, part_number, qty_ship - po_qty as qty_ship, po_qty, stock_qty, cost_ea, your_price, isnull(serial,'') as serial, "
 				+ "(SELECT count(*) FROM MParts m WHERE m.part_number = OTC_Parts.part_number AND m.class = 'Serialized') as sn FROM OTC_Parts WHERE fid = @id AND kit_is = 0 AND qty_ship - po_qty > 0 ORDER BY id", cmd).Tables[0];
 			foreach (DataRow l in lines.Rows)
 			{
-				double left = Convert.ToDouble(l["qty_ship"]);
+				double qty = putBack && Back ? Convert.ToDouble(l["stock_qty"]) : Convert.ToDouble(l["qty_ship"]), left = qty;
+				if (qty <= 0) continue;
 				SqlCommand c = new SqlCommand();
 				c.Parameters.AddWithValue("@pn", l["part_number"].ToString());
 				c.Parameters.AddWithValue("@loc", LocationID ?? "");
@@ -241,10 +243,15 @@ namespace EBisLib.Records.OTC
 							serials += (serials == "" ? "" : ", ") + r["serial"];
 						}
 						c.Parameters.AddWithValue("@lid", l["id"]);
+						// the serials the P/Os brought (the line's last ones not taken, as many as po_qty) stay after the pieces taken
+						string[] po = Array.FindAll(sns, s => !(", " + serials + ", ").Contains(", " + s + ", "));
+						for (int i = Math.Max(0, po.Length - Convert.ToInt32(l["po_qty"])); i < po.Length; i++)
+							serials += (serials == "" ? "" : ", ") + po[i];
+						c.Parameters.AddWithValue("@took", qty - left);
 						c.Parameters.AddWithValue("@serial", serials);
-						AccessSP.Manual_Query(db, "UPDATE OTC_Parts SET serial = @serial WHERE id = @lid", c);
+						AccessSP.Manual_Query(db, "UPDATE OTC_Parts SET serial = @serial, stock_qty = @took WHERE id = @lid", c);
 					}
-					EBisLib.Records.MasterParts.Usage.AddUsage(db, LocationID, l["part_number"].ToString(), (putBack ? -1 : 1) * (Convert.ToDouble(l["qty_ship"]) - left), strUserName, "OTC " + OTCNumber);
+					EBisLib.Records.MasterParts.Usage.AddUsage(db, LocationID, l["part_number"].ToString(), (putBack ? -1 : 1) * (qty - left), strUserName, "OTC " + OTCNumber);
 					continue;
 				}
 				DataTable rows = AccessSP.Manual_Query_DataSet(db, "SELECT id, qty FROM MParts_Stock WHERE part_number = @pn AND loc_id = @loc AND (cust_id = 'Stock' or cust_id = '') ORDER BY id", c).Tables[0];
@@ -267,8 +274,11 @@ namespace EBisLib.Records.OTC
 					EBisLib.Security.Security_Base.LogToIntegrationTable(db, "mparts_stock", rows.Rows[i]["id"].ToString(), l["part_number"].ToString(), rows.Rows[i]["qty"].ToString(), (Convert.ToDouble(rows.Rows[i]["qty"]) - take).ToString(), "0", "0", 3, LocationID, "", false);
 					left -= take;
 				}
-				if (left < Convert.ToDouble(l["qty_ship"]))
-					EBisLib.Records.MasterParts.Usage.AddUsage(db, LocationID, l["part_number"].ToString(), Convert.ToDouble(l["qty_ship"]) - left, strUserName, "OTC " + OTCNumber);
+				c.Parameters.AddWithValue("@lid", l["id"]);
+				c.Parameters.AddWithValue("@took", qty - left);
+				AccessSP.Manual_Query(db, "UPDATE OTC_Parts SET stock_qty = @took WHERE id = @lid", c);
+				if (left < qty)
+					EBisLib.Records.MasterParts.Usage.AddUsage(db, LocationID, l["part_number"].ToString(), qty - left, strUserName, "OTC " + OTCNumber);
 			}
 		}
 
