@@ -1,6 +1,6 @@
 // Issue 78 item 1: a serialized part received on a parts P/O (Parts Arrived, its serial asked) is kept as its serial
 // row alone, not also as a stock row, so it is counted once. Issue 87 item 3: two serials received in two shipments onto
-// one W/O line both stay on it, and Delete Part puts both pieces back.
+// one W/O line both stay on it, and Delete Part puts both pieces back. Issue 92 item 4: so do two onto one OTC line.
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -73,6 +73,23 @@ namespace POTests
 			RunAnswering(() => Field<C1.Win.C1Command.C1Command>(part, "c1DeletePart").PerformClick(), Answer(DialogResult.Yes));
 			Assert.Equal(2, db.Count("SELECT count(*) FROM MParts_Serial WHERE part_number = 'SN-ALT-87' AND serial IN ('A87-1', 'A87-2')"));
 			wo.Close();
+			main.Dispose();
+		}
+
+		[Fact]
+		public void PartsPO_TwoSerialsArrivedOnOneOTCLine_BothKept()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip, class, general_cost) VALUES ('SN-STR-92', 'Starter', 'Serialized', 200)");
+			db.Exec("INSERT INTO OTC_Overview (num, cust_id, status, loc_id, company_name, is_invoice) VALUES (9204, 1, 'Open', 'Main', '', 1)");
+			db.Exec("INSERT INTO OTC_Parts (fid, part_number, qty_need, qty_ship, your_price) SELECT id, 'SN-STR-92', 2, 0, 0 FROM OTC_Overview WHERE num = 9204");
+			RensaTra.mdiMain main = Main();
+			RensaTra.PO.POMainScreen po = NewPO(main, "Starter Supply", false);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "SN-STR-92", "2", "200", "OTC Invoice: 9204" }), null, null);
+			SelectLine(po, 1);
+			ArriveSerial(po, "S92-1");
+			ArriveSerial(po, "S92-2");
+			Assert.Equal(1, db.Count("SELECT count(*) FROM OTC_Parts WHERE part_number = 'SN-STR-92' AND qty_ship = 2 AND serial = 'S92-1, S92-2'"));
+			po.Close();
 			main.Dispose();
 		}
 	}

@@ -130,11 +130,14 @@ namespace EBisLib.Records.PO.Parts
 				if (estimateID == 0)
 					throw new ApplicationException("The " + type + " item '" + FullDestinationInfo + "' does not exist.");
 				cmd.Parameters.AddWithValue("@fid", estimateID);
-				// the item's line still needing the part (the one the check-in found) is issued what comes in; otherwise the part is added to the item, issued
+				// the item's line still needing the part (the one the check-in found) is issued what comes in, at the price chosen at
+				// check-in (after the line's discount, as the W/O screen writes it) and costing the average over its used quantity;
+				// otherwise the part is added to the item, issued
 				long orderedID = EBisLib.Records.WO.Parts.GetID_QtyNeededRecord_ForAdd(Get_ConnectionString, estimateID, info.PartNumber);
 				cmd.Parameters.AddWithValue("@id", orderedID);
 				if (orderedID != 0)
-					AccessSP.Manual_Query(Get_ConnectionString, "UPDATE WO_Parts SET qty_used = qty_used + @qty, cost = @cost, condition = @condition, inspect_vendor = @vendor, inspect_po = @po, inspect_invoice = @invoice, " +
+					AccessSP.Manual_Query(Get_ConnectionString, "UPDATE WO_Parts SET qty_used = qty_used + @qty, cost = (isnull(cost, 0) * qty_used + @cost * @qty) / (qty_used + @qty), " +
+						"retail_price = @retail, retail_price_afterdiscount = CASE WHEN discount_use = 1 THEN round(@retail * (1 - discount), 2) ELSE @retail END, condition = @condition, inspect_vendor = @vendor, inspect_po = @po, inspect_invoice = @invoice, " +
 						"new_sn = CASE WHEN isnull(new_sn, '') = '' THEN @serial WHEN @serial = '' THEN new_sn ELSE new_sn + ', ' + @serial END, pull_po_number = @po, pull_po_qty = isnull(pull_po_qty, 0) + @qty, request_status = CASE WHEN qty_used + @qty >= qty_needed THEN 'Issued' ELSE 'Ordered' END WHERE id = @id", cmd);
 				else
 				{
@@ -150,16 +153,20 @@ namespace EBisLib.Records.PO.Parts
 				if (otcID == 0)
 					throw new ApplicationException("The OTC Invoice number '" + Destination_Number + "' does not exist.");
 				cmd.Parameters.AddWithValue("@fid", otcID);
-				// the invoice's line waiting for the part ships what comes in (a new line when none waits); it never goes into
-				// stock, so it is kept as the line's quantity from P/Os (po_qty), which processing takes from no stock
+				// the invoice's line waiting for the part ships what comes in at the price chosen at check-in, each serial kept (a new
+				// line, taxable as the customer is, when none waits); it never goes into stock, so it is kept as the line's quantity
+				// from P/Os (po_qty), which processing takes from no stock
 				long lineID = AccessSP.Manual_Query_Int64(Get_ConnectionString, "SELECT TOP 1 id FROM OTC_Parts WHERE fid = @fid AND part_number = @part_number AND kit_part_is = 0 AND qty_ship < qty_need ORDER BY id", cmd);
 				cmd.Parameters.AddWithValue("@id", lineID);
 				if (lineID != 0)
-					AccessSP.Manual_Query(Get_ConnectionString, "UPDATE OTC_Parts SET qty_ship = qty_ship + @qty, po_qty = po_qty + @qty, cost_ea = @cost, inspect_vendor = @vendor, inspect_po = @po, po_num = @po, " +
-						"lot = @lot, serial = @serial, condition = @condition WHERE id = @id", cmd);
+					AccessSP.Manual_Query(Get_ConnectionString, "UPDATE OTC_Parts SET qty_ship = qty_ship + @qty, po_qty = po_qty + @qty, cost_ea = @cost, your_price = @retail, inspect_vendor = @vendor, inspect_po = @po, po_num = @po, " +
+						"lot = @lot, serial = CASE WHEN isnull(serial, '') = '' THEN @serial WHEN @serial = '' THEN serial ELSE serial + ', ' + @serial END, condition = @condition WHERE id = @id", cmd);
 				else
-					AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO OTC_Parts (fid, part_number, descrip, qty_need, qty_ship, po_qty, cost_ea, your_price, general_retail, inspect_vendor, inspect_po, po_num, lot, serial, condition) " +
-						"VALUES (@fid, @part_number, @descrip, @qty, @qty, @qty, @cost, @retail, @retail, @vendor, @po, @po, @lot, @serial, @condition)", cmd);
+				{
+					cmd.Parameters.AddWithValue("@taxable", AccessSP.Manual_Query_Int64(Get_ConnectionString, "SELECT count(*) FROM OTC_Overview o, Customers_OTCInfo i, Customers c WHERE o.id = @fid AND i.cust_id = o.cust_id AND c.id = i.fid AND c.taxable = 1", cmd) > 0);
+					AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO OTC_Parts (fid, part_number, descrip, qty_need, qty_ship, po_qty, cost_ea, your_price, general_retail, inspect_vendor, inspect_po, po_num, lot, serial, condition, taxable) " +
+						"VALUES (@fid, @part_number, @descrip, @qty, @qty, @qty, @cost, @retail, @retail, @vendor, @po, @po, @lot, @serial, @condition, @taxable)", cmd);
+				}
 			}
 			else
 				throw new ApplicationException("The destination '" + type + "' is not one parts can be received into.");
