@@ -1,7 +1,7 @@
 // Issue 87 items 1 and 2: a part arrived on a parts P/O with no line waiting goes on a new OTC line at the master part's
 // retail (a new W/O line: POReceipt_ForTheOpenWO_ListsThePartOnIt); a part added on the W/O (Requested) and ordered on the P/O's New Part is that line filled.
 // Issue 92 items 1-3: the waiting W/O and OTC lines take the price chosen at check-in, the W/O line's cost stays the average
-// over its used quantity, and a new OTC line is taxable as the customer is.
+// over its used quantity, and a new OTC line is taxable as the customer is (the issue-87 OTC test).
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Xunit;
@@ -10,10 +10,16 @@ namespace POTests
 {
 	public partial class PurchaseOrderTests
 	{
+		// a taxed customer's invoice, taxed 10 % on its taxable lines; 3 arrive at the master retail 65.00 with no line waiting;
+		// processed: 195.00 + 19.50 tax (issue 92.3)
 		[Fact]
-		public void PartsPO_PartArrived_NoLineWaiting_PricedAtTheMasterRetail()
+		public void PartsPO_PartArrived_NoLineWaiting_PricedAtTheMasterRetail_TaxedAsTheCustomer()
 		{
-			db.Exec("INSERT INTO OTC_Overview (num, cust_id, status, loc_id, company_name, is_invoice) VALUES (8701, 1, 'Open', 'Main', '', 1)");
+			db.Exec("INSERT INTO Customers (name, city, inactive, taxable) VALUES ('K87 Wings', 'Salina', 0, 1)");
+			db.Exec("INSERT INTO Customers_OTCInfo (fid, cust_id) VALUES (" + db.Count("SELECT id FROM Customers WHERE name = 'K87 Wings'") + ", 8701)");
+			db.Exec("INSERT INTO OTC_Overview (num, cust_id, status, loc_id, company_name, is_invoice) VALUES (8701, 8701, 'Open', 'Main', '', 1)");
+			long id = db.Count("SELECT id FROM OTC_Overview WHERE num = 8701");
+			db.Exec("INSERT INTO OTC_UsageTax (otc_id, parts, tax_percentage) VALUES (" + id + ", 0, 0.1)");
 			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES ('K87-DSC1', 'Brake disc', 40, 65)");
 			RensaTra.mdiMain main = Main();
 			RensaTra.PO.POMainScreen po = NewPO(main, "K87 Discs", false);
@@ -22,6 +28,11 @@ namespace POTests
 			Driving(() => Click(po, "c1CheckIn"), null, new Queue<DialogResult>(new[] { DialogResult.Yes }), Receive(3));
 			Assert.Equal(195, db.Count("SELECT sum(p.qty_ship * p.your_price) FROM OTC_Parts p JOIN OTC_Overview o ON o.id = p.fid WHERE o.num = 8701"));
 			po.Close();
+			main.GetType().GetMethod("OpenOTCInvoice", ANY).Invoke(main, new object[] { id });
+			RensaTra.OTC.OTCMainScreen inv = Field<RensaTra.OTC.OTCMainScreen>(main, "frmOTC_Invoice");
+			Field<ComboBox>(inv, "cmbStatus").SelectedItem = "Processed";
+			Assert.Equal(1, db.Count("SELECT COUNT(*) FROM Customers_Totals_OTC WHERE otc_id = " + id + " AND total_parts = 195 AND ROUND(total_tax,2) = 19.5 AND ROUND(total_amount,2) = 214.5"));
+			inv.Close();
 			main.Dispose();
 		}
 
@@ -35,64 +46,27 @@ namespace POTests
 				+ Used + ", " + Cost + ", " + Retail + ", " + Retail + ", 'Ordered' FROM WO_Estimate e JOIN WO_Overview o ON o.id = e.fid WHERE o.work_order = '" + Wo + "'");
 		}
 
+		// the W/O line has 2 used at 10.00; 2 more arrive at 20.00: it costs their average, 15.00 (issue 92.2)
 		[Fact]
-		public void PartsPO_PartArrivedOnWaitingLines_WOPriceRefused_TakesTheMasterRetail()
+		public void PartsPO_PartArrivedOnWaitingLines_WOPriceRefused_TakesTheMasterRetail_CostsTheAverage()
 		{
 			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES ('K92-PAD1', 'Brake pad', 20, 30), ('K92-PAD2', 'Brake pad', 20, 30)");
-			WaitingWOLine("W-9201", "K92-PAD1", 0, 0, 25);
+			WaitingWOLine("W-9201", "K92-PAD1", 2, 10, 25);
 			db.Exec("INSERT INTO OTC_Overview (num, cust_id, status, loc_id, company_name, is_invoice) VALUES (9201, 1, 'Open', 'Main', '', 1)");
-			db.Exec("INSERT INTO OTC_Parts (fid, part_number, qty_need, qty_ship, your_price) SELECT id, 'K92-PAD2', 4, 0, 25 FROM OTC_Overview WHERE num = 9201");
+			db.Exec("INSERT INTO OTC_Parts (fid, part_number, qty_need, qty_ship, your_price) SELECT id, 'K92-PAD2', 2, 0, 25 FROM OTC_Overview WHERE num = 9201");
 			RensaTra.mdiMain main = Main();
 			RensaTra.PO.POMainScreen po = NewPO(main, "K92 Pads", false);
-			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "K92-PAD1", "4", "20", "Work Order: W-9201", "1" }), null, null);
-			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "K92-PAD2", "4", "20", "OTC Invoice: 9201" }), null, null);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "K92-PAD1", "2", "20", "Work Order: W-9201", "1" }), null, null);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "K92-PAD2", "2", "20", "OTC Invoice: 9201" }), null, null);
 			for (int row = 1; row <= 2; row++)
 			{
 				SelectLine(po, row);
-				Driving(() => Click(po, "c1CheckIn"), null, new Queue<DialogResult>(new[] { DialogResult.No }), Receive(4));
+				Driving(() => Click(po, "c1CheckIn"), null, new Queue<DialogResult>(new[] { DialogResult.No }), Receive(2));
 			}
 			Assert.Equal(1, db.Count("SELECT count(*) FROM WO_Parts WHERE part_number = 'K92-PAD1' AND qty_used = 4 AND retail_price = 30 AND retail_price_afterdiscount = 30"));
-			Assert.Equal(1, db.Count("SELECT count(*) FROM OTC_Parts WHERE part_number = 'K92-PAD2' AND qty_ship = 4 AND your_price = 30"));
+			Assert.Equal(1, db.Count("SELECT count(*) FROM WO_Parts WHERE part_number = 'K92-PAD1' AND cost = 15"));
+			Assert.Equal(1, db.Count("SELECT count(*) FROM OTC_Parts WHERE part_number = 'K92-PAD2' AND qty_ship = 2 AND your_price = 30"));
 			po.Close();
-			main.Dispose();
-		}
-
-		[Fact]
-		public void PartsPO_PartArrivedOnAWOLineWithPartsUsed_CostsTheAverage()
-		{
-			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES ('K92-PAD3', 'Brake pad', 15, 30)");
-			WaitingWOLine("W-9202", "K92-PAD3", 2, 10, 30);
-			RensaTra.mdiMain main = Main();
-			RensaTra.PO.POMainScreen po = NewPO(main, "K92 Linings", false);
-			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "K92-PAD3", "2", "15", "Work Order: W-9202", "1" }), null, null);
-			SelectLine(po, 1);
-			Driving(() => Click(po, "c1CheckIn"), null, null, Receive(2));
-			Assert.Equal(1, db.Count("SELECT count(*) FROM WO_Parts WHERE part_number = 'K92-PAD3' AND qty_used = 4 AND cost = 12.5"));
-			po.Close();
-			main.Dispose();
-		}
-
-		// a taxed customer's invoice, taxed 10 % on its taxable lines; 3 arrive at 30.00 with no line waiting; processed: 90.00 + 9.00 tax
-		[Fact]
-		public void PartsPO_PartArrivedForATaxedCustomersInvoice_NoLineWaiting_IsTaxed()
-		{
-			db.Exec("INSERT INTO Customers (name, city, inactive, taxable) VALUES ('K92 Wings', 'Salina', 0, 1)");
-			db.Exec("INSERT INTO Customers_OTCInfo (fid, cust_id) VALUES (" + db.Count("SELECT id FROM Customers WHERE name = 'K92 Wings'") + ", 9203)");
-			db.Exec("INSERT INTO OTC_Overview (num, cust_id, status, loc_id, company_name, is_invoice) VALUES (9203, 9203, 'Open', 'Main', '', 1)");
-			long id = db.Count("SELECT id FROM OTC_Overview WHERE num = 9203");
-			db.Exec("INSERT INTO OTC_UsageTax (otc_id, parts, tax_percentage) VALUES (" + id + ", 0, 0.1)");
-			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES ('K92-PAD4', 'Brake pad', 20, 30)");
-			RensaTra.mdiMain main = Main();
-			RensaTra.PO.POMainScreen po = NewPO(main, "K92 Shoes", false);
-			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "K92-PAD4", "3", "20", "OTC Invoice: 9203" }), null, null);
-			SelectLine(po, 1);
-			Driving(() => Click(po, "c1CheckIn"), null, new Queue<DialogResult>(new[] { DialogResult.Yes }), Receive(3));
-			po.Close();
-			main.GetType().GetMethod("OpenOTCInvoice", ANY).Invoke(main, new object[] { id });
-			RensaTra.OTC.OTCMainScreen inv = Field<RensaTra.OTC.OTCMainScreen>(main, "frmOTC_Invoice");
-			Field<ComboBox>(inv, "cmbStatus").SelectedItem = "Processed";
-			Assert.Equal(1, db.Count("SELECT COUNT(*) FROM Customers_Totals_OTC WHERE otc_id = " + id + " AND total_parts = 90 AND ROUND(total_tax,2) = 9 AND ROUND(total_amount,2) = 99"));
-			inv.Close();
 			main.Dispose();
 		}
 
