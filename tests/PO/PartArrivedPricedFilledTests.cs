@@ -36,37 +36,31 @@ namespace POTests
 			main.Dispose();
 		}
 
-		// W/O Wo's item 1 with a line of Part needing 4 (2 of them used at Cost), priced at Retail
-		void WaitingWOLine(string Wo, string Part, double Used, double Cost, double Retail)
-		{
-			if (db.Count("SELECT count(*) FROM WO_Status WHERE status = 'In Work'") == 0) db.Exec("INSERT INTO WO_Status (status, status_type) VALUES ('In Work', 'Open')");
-			db.Exec("INSERT INTO WO_Overview (work_order, loc_id, status, is_ro, is_quote) VALUES ('" + Wo + "', 'Main', 'In Work', 0, 0)");
-			db.Exec("INSERT INTO WO_Estimate (fid, item_num) SELECT id, 1 FROM WO_Overview WHERE work_order = '" + Wo + "'");
-			db.Exec("INSERT INTO WO_Parts (fid, part_number, qty_needed, qty_used, cost, retail_price, retail_price_afterdiscount, request_status) SELECT e.id, '" + Part + "', 4, "
-				+ Used + ", " + Cost + ", " + Retail + ", " + Retail + ", 'Ordered' FROM WO_Estimate e JOIN WO_Overview o ON o.id = e.fid WHERE o.work_order = '" + Wo + "'");
-		}
-
 		// the W/O line has 2 used at 10.00; 2 more arrive at 20.00: it costs their average, 15.00 (issue 92.2)
 		[Fact]
 		public void PartsPO_PartArrivedOnWaitingLines_WOPriceRefused_TakesTheMasterRetail_CostsTheAverage()
 		{
-			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES ('K92-PAD1', 'Brake pad', 20, 30), ('K92-PAD2', 'Brake pad', 20, 30)");
-			WaitingWOLine("W-9201", "K92-PAD1", 2, 10, 25);
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost, general_retail) VALUES ('K92-PAD2', 'Brake pad', 20, 65)");
 			db.Exec("INSERT INTO OTC_Overview (num, cust_id, status, loc_id, company_name, is_invoice) VALUES (9201, 1, 'Open', 'Main', '', 1)");
 			db.Exec("INSERT INTO OTC_Parts (fid, part_number, qty_need, qty_ship, your_price) SELECT id, 'K92-PAD2', 2, 0, 25 FROM OTC_Overview WHERE num = 9201");
 			RensaTra.mdiMain main = Main();
+			EBisLib.Records.WO.Overview ov;
+			RensaTra.WO.MainWO wo = OpenWO(main, "K92-PAD1", out ov);
+			new EBisLib.Records.WO.Parts(db.dbString, "admin").AddNew(Field<EBisLib.Records.WO.Estimate>(wo, "myEst").PrimaryKey, "K92-PAD1", "", 4);
+			db.Exec("UPDATE WO_Parts SET qty_used = 2, cost = 10, retail_price = 25, retail_price_afterdiscount = 25 WHERE part_number = 'K92-PAD1'");
 			RensaTra.PO.POMainScreen po = NewPO(main, "K92 Pads", false);
-			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "K92-PAD1", "2", "20", "Work Order: W-9201", "1" }), null, null);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "K92-PAD1", "2", "20", "Work Order: " + ov.WorkOrderNumber, "1" }), null, null);
 			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "K92-PAD2", "2", "20", "OTC Invoice: 9201" }), null, null);
 			for (int row = 1; row <= 2; row++)
 			{
 				SelectLine(po, row);
 				Driving(() => Click(po, "c1CheckIn"), null, new Queue<DialogResult>(new[] { DialogResult.No }), Receive(2));
 			}
-			Assert.Equal(1, db.Count("SELECT count(*) FROM WO_Parts WHERE part_number = 'K92-PAD1' AND qty_used = 4 AND retail_price = 30 AND retail_price_afterdiscount = 30"));
+			Assert.Equal(1, db.Count("SELECT count(*) FROM WO_Parts WHERE part_number = 'K92-PAD1' AND qty_used = 4 AND retail_price = 65 AND retail_price_afterdiscount = 65"));
 			Assert.Equal(1, db.Count("SELECT count(*) FROM WO_Parts WHERE part_number = 'K92-PAD1' AND cost = 15"));
-			Assert.Equal(1, db.Count("SELECT count(*) FROM OTC_Parts WHERE part_number = 'K92-PAD2' AND qty_ship = 2 AND your_price = 30"));
+			Assert.Equal(1, db.Count("SELECT count(*) FROM OTC_Parts WHERE part_number = 'K92-PAD2' AND qty_ship = 2 AND your_price = 65"));
 			po.Close();
+			wo.Close();
 			main.Dispose();
 		}
 

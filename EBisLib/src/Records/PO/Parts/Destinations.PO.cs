@@ -162,11 +162,9 @@ namespace EBisLib.Records.PO.Parts
 					AccessSP.Manual_Query(Get_ConnectionString, "UPDATE OTC_Parts SET qty_ship = qty_ship + @qty, po_qty = po_qty + @qty, cost_ea = @cost, your_price = @retail, inspect_vendor = @vendor, inspect_po = @po, po_num = @po, " +
 						"lot = @lot, serial = CASE WHEN isnull(serial, '') = '' THEN @serial WHEN @serial = '' THEN serial ELSE serial + ', ' + @serial END, condition = @condition WHERE id = @id", cmd);
 				else
-				{
-					cmd.Parameters.AddWithValue("@taxable", AccessSP.Manual_Query_Int64(Get_ConnectionString, "SELECT count(*) FROM OTC_Overview o, Customers_OTCInfo i, Customers c WHERE o.id = @fid AND i.cust_id = o.cust_id AND c.id = i.fid AND c.taxable = 1", cmd) > 0);
 					AccessSP.Manual_Query(Get_ConnectionString, "INSERT INTO OTC_Parts (fid, part_number, descrip, qty_need, qty_ship, po_qty, cost_ea, your_price, general_retail, inspect_vendor, inspect_po, po_num, lot, serial, condition, taxable) " +
-						"VALUES (@fid, @part_number, @descrip, @qty, @qty, @qty, @cost, @retail, @retail, @vendor, @po, @po, @lot, @serial, @condition, @taxable)", cmd);
-				}
+						"VALUES (@fid, @part_number, @descrip, @qty, @qty, @qty, @cost, @retail, @retail, @vendor, @po, @po, @lot, @serial, @condition, " +
+						"isnull((SELECT TOP 1 c.taxable FROM OTC_Overview o, Customers_OTCInfo i, Customers c WHERE o.id = @fid AND i.cust_id = o.cust_id AND c.id = i.fid),0))", cmd);
 			}
 			else
 				throw new ApplicationException("The destination '" + type + "' is not one parts can be received into.");
