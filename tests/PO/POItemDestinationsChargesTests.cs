@@ -174,5 +174,26 @@ namespace POTests
 			totals.Dispose();
 			main.Dispose();
 		}
+
+		// Issue 96.2: Outstanding Parts' Total Cost is the cost of what is still out: 2 of 4 at 12.34 received leave 24.68
+		[Fact]
+		public void PartlyReceivedLine_OutstandingPartsByPartNumber_CostsWhatIsStillOut()
+		{
+			PurchaseOrderTests h = new PurchaseOrderTests(db);
+			RensaTra.mdiMain main = (RensaTra.mdiMain)Call(h, "Main");
+			RensaTra.PO.POMainScreen po = (RensaTra.PO.POMainScreen)Call(h, "NewPO", main, "Half Supply", false);
+			Driving(() => Click(po, "c1NewPart"), "AN-9602", "4", "12.34", "Stock");
+			Call(h, "SelectLine", po, 1);
+			Call(null, "Driving", (Action)(() => Click(po, "c1CheckIn")), null, null, Call(null, "Receive", 2.0));
+			po.Close();
+
+			RensaTra.Admin.PO_Totals totals = new RensaTra.Admin.PO_Totals(main.mySettings);
+			POPrintChoicesTests.Driving(() => Click(totals, "c1Preview"), new Queue<string>(new[] { "Outstanding Parts (By Part Number)" }), 0);
+			List<string> text = POPrintChoicesTests.TakePreview("Outstanding Parts (By Part Number)");
+			Assert.Contains("24.68", text);
+			Assert.DoesNotContain("49.36", text);
+			totals.Dispose();
+			main.Dispose();
+		}
 	}
 }

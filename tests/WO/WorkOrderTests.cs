@@ -156,6 +156,14 @@ namespace WOTests
 			Assert.Equal("Q1001", quote.Quote_Number);
 		}
 
+		// Issue 96.1: the W/O and R/O numbers of a location are one series, so a service line or a report header finds its own order by the number.
+		[Fact]
+		public void NewWO_ThenNewRO_TakeTheNextNumberOfOneSeries()
+		{
+			Assert.Equal("1001", NewOrder("K-SERIES", false, false, "N96KA").WorkOrderNumber);
+			Assert.Equal("1002", NewOrder("K-SERIES", true, false, "").WorkOrderNumber);
+		}
+
 		[Fact]
 		public void GotoWorkOrders_FindsOpenOrderByRegistration()
 		{

@@ -1,6 +1,6 @@
 /*
  * The numbers of new work and repair orders: the next number after the highest one at the location
- * (work orders and repair orders each count on their own, quotes carry a "Q" in front), or a number
+ * (work orders and repair orders count as one series, quotes carry a "Q" in front), or a number
  * the user types when the location's options ask for custom numbers (Options.use_custom_numbers).
  */
 using System;
@@ -19,14 +19,13 @@ namespace LanraRel.Config
 			return AccessSP.Manual_Query_Boolean(ConnectionString, "SELECT TOP 1 use_custom_numbers FROM Options WHERE loc_id = @loc_id", cmd);
 		}
 
-		/// <summary>The next free number of the kind at the location (the first is 1001).</summary>
+		/// <summary>The next free number at the location, after the highest W/O or R/O (the first is 1001).</summary>
 		public static string GetNextNumber(string ConnectionString, string CompanyName, string LocationID, bool IsRepairOrder, bool IsQuote)
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@loc_id", LocationID ?? "");
-			cmd.Parameters.AddWithValue("@is_ro", IsRepairOrder);
 			DataTable t = AccessSP.Manual_Query_DataSet(ConnectionString,
-				"SELECT work_order FROM WO_Overview WHERE loc_id = @loc_id AND is_ro = @is_ro UNION SELECT quote_number FROM WO_Overview WHERE loc_id = @loc_id AND is_ro = @is_ro AND quote_number IS NOT NULL", cmd).Tables[0];
+				"SELECT work_order FROM WO_Overview WHERE loc_id = @loc_id UNION SELECT quote_number FROM WO_Overview WHERE loc_id = @loc_id AND quote_number IS NOT NULL", cmd).Tables[0];
 			long max = 1000;
 			foreach (DataRow r in t.Rows)
 			{

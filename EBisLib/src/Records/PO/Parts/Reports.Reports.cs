@@ -8,7 +8,7 @@ namespace EBisLib.Records.PO.Parts
 	public partial class Reports
 	{
 		private const string Outstanding_Select =
-			"SELECT o.po, o.vendor, o.ship_method, o.date_ordered, o.date_arrive, p.part_number, p.descrip, p.notes, d.qty * p.price as total_cost, " +
+			"SELECT o.po, o.vendor, o.ship_method, o.date_ordered, o.date_arrive, p.part_number, p.descrip, p.notes, (d.qty - d.qty_assign) * p.price as total_cost, " +
 			"d.dest, d.dest_num, d.dest_item, d.qty - d.qty_assign as dest_qty_to_assign, isnull(v.phone,'') as phone, isnull(m.class,'') as class, " +
 			"isnull((SELECT TOP 1 w.nnumber FROM WO_Overview w WHERE w.work_order = d.dest_num AND d.dest IN ('Work Order','Repair Order')),'') as nnumber, " +
 			"isnull((SELECT sum(s.qty) FROM MParts_Stock s WHERE s.part_number = p.part_number AND s.loc_id = o.loc_id),0) " +
