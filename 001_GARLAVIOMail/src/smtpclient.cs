@@ -147,7 +147,7 @@ namespace GARLAVIO.Mail
 
 		public void Close()
 		{
-			if (isConnected())
+			if (tcpSocket != null)
 			{
 				tcpSocket.Close();
 			}
@@ -165,6 +165,7 @@ namespace GARLAVIO.Mail
 
 		public void Connect(string server, int port)
 		{
+			Close();
 			if (IsIPAddress(server))
 			{
 				IPAddress hostadd = IPAddress.Parse(server);
@@ -176,7 +177,15 @@ namespace GARLAVIO.Mail
 				tcpSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, _recTimeout * 1000);
 
 				//connect to the host    
-				tcpSocket.Connect(EPhost);
+				try
+				{
+					tcpSocket.Connect(EPhost);
+				}
+				catch
+				{
+					tcpSocket.Close();
+					throw;
+				}
 			}
 			else
 			{
@@ -189,7 +198,15 @@ namespace GARLAVIO.Mail
 				tcpSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReceiveTimeout, _recTimeout * 1000);
 
 				//connect to the host    
-				tcpSocket.Connect(EPhost);
+				try
+				{
+					tcpSocket.Connect(EPhost);
+				}
+				catch
+				{
+					tcpSocket.Close();
+					throw;
+				}
 			}
 		}
 
@@ -227,7 +244,7 @@ namespace GARLAVIO.Mail
 			}
 
 			ASCIIEncoding RecEncoder = new ASCIIEncoding() ;
-			Buffer = RecEncoder.GetString(RecData);
+			Buffer = RecEncoder.GetString(RecData, 0, bytes);
 			if (_enableLogging && LogFilename != null)
 			{
 				srw.Write(Buffer);
@@ -294,7 +311,12 @@ namespace GARLAVIO.Mail
 			{
 				_logFilename = value;
 				mailFileout = new FileInfo(_logFilename);
+				if (srw != null)
+				{
+					srw.Close();
+				}
 				srw = mailFileout.AppendText();
+				srw.AutoFlush = true;
 			}
 		}
 	}
