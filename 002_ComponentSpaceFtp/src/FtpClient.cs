@@ -435,7 +435,7 @@ namespace ComponentSpace.Ftp
 						throw new FtpException("User name error." + Environment.NewLine + ftpCommandReply.ToString(), ftpCommandReply);
 				}
 
-				if (password != null)
+				if (password != null && (userName == null || !ftpCommandReply.IsPositiveCompletionReply()))
 				{
 					PasswordCommand ftpPasswordCommand = new PasswordCommand();
 					ftpPasswordCommand.Password = password;
