@@ -520,6 +520,7 @@ namespace ComponentSpace.Ftp
       //
       public IAsyncResult BeginConnect()
       {
+			ftpClient.RemoteFile.TransferMode = transferMode;
 			return ftpClient.BeginConnect(serverAddress, port, userName, password);
       }
 
@@ -536,6 +537,7 @@ namespace ComponentSpace.Ftp
 		//
       public IAsyncResult BeginConnect(Object stateObject)
       {
+			ftpClient.RemoteFile.TransferMode = transferMode;
 			return ftpClient.BeginConnect(serverAddress, port, userName, password, stateObject);
       }
 
@@ -555,6 +557,7 @@ namespace ComponentSpace.Ftp
       //
       public IAsyncResult BeginConnect(Object stateObject, AsyncCallback asyncCallback)
       {
+			ftpClient.RemoteFile.TransferMode = transferMode;
 			return ftpClient.BeginConnect(serverAddress, port, userName, password, stateObject, asyncCallback);
       }
 
@@ -987,6 +990,7 @@ namespace ComponentSpace.Ftp
 				
 				ftpClient.Dispose();
          }
+         base.Dispose(disposing);
       }
 
       #endregion
