@@ -33,6 +33,7 @@ namespace ComponentSpace.Ftp
 		private int sendTimeout = defaultSendTimeout;
 		private int receiveTimeout = defaultReceiveTimeout;
 		private FtpTcpClient tcpClient;
+		private StreamReader streamReader;
 		private DataConnectionType lastDataConnectionType = DataConnectionType.Auto;
 
 		#region Events
@@ -216,6 +217,10 @@ namespace ComponentSpace.Ftp
 			}
 			catch (Exception exception)
 			{
+				if (tcpClient != null)
+				{
+					tcpClient.Close();
+				}
 				tcpClient = null;
 				throw new FtpException( exception.Message, exception );
 			}
@@ -246,6 +251,7 @@ namespace ComponentSpace.Ftp
 			}
 
 			tcpClient = null;
+			streamReader = null;
 		}
 
 		//
@@ -326,7 +332,10 @@ namespace ComponentSpace.Ftp
 
 			try
 			{
-				StreamReader streamReader = new StreamReader( tcpClient.GetStream(), System.Text.Encoding.ASCII );
+				if (streamReader == null)
+				{
+					streamReader = new StreamReader( tcpClient.GetStream(), System.Text.Encoding.ASCII );
+				}
 
 				string replyString = streamReader.ReadLine();
 
