@@ -239,7 +239,7 @@ namespace ComponentSpace.Ftp
 			{
 				if( tcpClient != null )
 				{
-					if (tcpClient.GetStream() != null)
+					if (tcpClient.Connected && tcpClient.GetStream() != null)
 					{
 						tcpClient.GetStream().Close();
 					}

@@ -160,6 +160,11 @@ namespace ComponentSpace.Ftp
 			}
 			catch (Exception exception)
 			{
+				if (tcpClient != null)
+				{
+					tcpClient.Close();
+				}
+
 				tcpClient = null;
 
 				throw new FtpException(exception.Message, exception);
@@ -220,7 +225,7 @@ namespace ComponentSpace.Ftp
 
 				if (tcpClient != null)
 				{
-					if (tcpClient.GetStream() != null)
+					if (tcpClient.Connected && tcpClient.GetStream() != null)
 					{
 						tcpClient.GetStream().Close();
 					}
