@@ -218,8 +218,12 @@ namespace ComponentSpace.Ftp
 
 				return (list != null && list.Length > 0);
 			}
-			catch (Exception)
+			catch (FtpException exception)
 			{
+				// A lost connection or a timeout (a wrapped exception) is no answer, so it is passed on.
+				if (exception.InnerException != null)
+					throw;
+
 				return false;
 			}
 		}

@@ -573,8 +573,12 @@ namespace ComponentSpace.Ftp
 				// Return the correct answer.
 				return( (listResult != null) && (listResult.Length > 0) );
 			}
-			catch(Exception)
+			catch(FtpException exception)
 			{
+				// A lost connection or a timeout (a wrapped exception) is no answer, so it is passed on.
+				if(exception.InnerException != null)
+					throw;
+
 				return false;
 			}
 		}
