@@ -461,6 +461,7 @@ namespace ComponentSpace.Ftp
 		{
 			using(Stream destinationData = OpenFileStream(destinationPathName, false))
 			{
+				destinationData.SetLength(0);
 				Download(sourcePathName, destinationData, true);
 			}
 		}
@@ -1350,7 +1351,10 @@ namespace ComponentSpace.Ftp
 		{
 			DownloadCallback downloadCallback = new DownloadCallback(Download);
 
-			return downloadCallback.BeginInvoke(sourcePathName, OpenFileStream(destinationPathName, false), true, asyncCallback, stateObject);
+			Stream destinationData = OpenFileStream(destinationPathName, false);
+			destinationData.SetLength(0);
+
+			return downloadCallback.BeginInvoke(sourcePathName, destinationData, true, asyncCallback, stateObject);
 		}
 
 		/// <summary>

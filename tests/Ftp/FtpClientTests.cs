@@ -76,6 +76,27 @@ namespace Tests.Ftp
 		}
 
 		[Fact]
+		public void DownloadOverALongerLocalFileLeavesJustTheServerFile()
+		{
+			string name = "d" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
+			byte[] data = Encoding.ASCII.GetBytes("part list v2\r\n");
+			string local = Path.GetTempFileName();
+			File.WriteAllBytes(local, data);
+
+			using (FtpClient ftp = Connect())
+			{
+				ftp.RemoteFile.TransferMode = TransferMode.Binary;
+				ftp.RemoteFile.Upload(local, name);
+				File.WriteAllBytes(local, Encoding.ASCII.GetBytes("part list v1, an older and longer copy\r\n"));
+				ftp.RemoteFile.Download(name, local);
+				ftp.RemoteFile.Delete(name);
+				ftp.Disconnect();
+			}
+			Assert.Equal(data, File.ReadAllBytes(local));
+			File.Delete(local);
+		}
+
+		[Fact]
 		public void RefusedCommandThrowsWithServerReply()
 		{
 			using (FtpClient ftp = Connect())
