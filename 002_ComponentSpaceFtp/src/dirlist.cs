@@ -176,12 +176,14 @@ namespace ComponentSpace.Ftp
 		/// <returns>true if the specified line is of a Unix format directory list item; otherwise, false.</returns>
 		public static bool IsUnixDirectoryList(string listLine)
 		{
-			// Counts whitespace-separated tokens, and eight or more counts as Unix. Leading
-			// whitespace adds an empty first token, because Regex.Split keeps it.
+			// Counts whitespace-separated tokens, and eight or more counts as Unix unless the first
+			// token starts with a digit, as an MS-DOS date does. Leading whitespace adds an empty
+			// first token, because Regex.Split keeps it.
 			Regex	whitespaceRegex = new Regex(@"\s+");
 			string[] whitespaceDelimitedItems = whitespaceRegex.Split(listLine);
 
-			return whitespaceDelimitedItems.Length >= unixLineItemCount;
+			return whitespaceDelimitedItems.Length >= unixLineItemCount &&
+				   !StartsWithDigit(whitespaceDelimitedItems[0]);
 		}
 
 		/// <summary>
@@ -194,10 +196,11 @@ namespace ComponentSpace.Ftp
 			Regex	whitespaceRegex = new Regex(@"\s+");
 			string[] whitespaceDelimitedItems = whitespaceRegex.Split(listLine);
 
-			// Four to seven tokens count as MS-DOS. The upper bound keeps the two tests exclusive,
-			// so no line passes both.
+			// Four to seven tokens count as MS-DOS, as do more when the first token starts with a
+			// digit. The two tests stay exclusive, so no line passes both.
 			return whitespaceDelimitedItems.Length >= msdosLineItemCount &&
-				   whitespaceDelimitedItems.Length < unixLineItemCount;
+				   (whitespaceDelimitedItems.Length < unixLineItemCount ||
+				    StartsWithDigit(whitespaceDelimitedItems[0]));
 		}
 
 		/// <summary>
@@ -330,7 +333,7 @@ namespace ComponentSpace.Ftp
 			string	time = whitespaceDelimitedItems[i++];
 			// The third token is either the directory marker or the file size. It is lowercased
 			// first, so the marker matches in any case.
-			bool	isDirectory = whitespaceDelimitedItems[i].ToLower() == msdosDirectoryIndicator;
+			bool	isDirectory = whitespaceDelimitedItems[i].ToLower(System.Globalization.CultureInfo.InvariantCulture) == msdosDirectoryIndicator;
 
 			int		size = 0;
 
@@ -423,7 +426,7 @@ namespace ComponentSpace.Ftp
 
 			for (int i=0; i<listLines.Length; i++)
 			{
-				// Lines outside the four-to-seven token range are skipped rather than reported.
+				// Lines that fail the MS-DOS test are skipped rather than reported.
 				if (DirectoryListParser.IsMSDOSDirectoryList(listLines[i]))
 				{
 					directoryList.Add(ParseMSDOSDirectoryListItem(listLines[i]));
@@ -478,6 +481,14 @@ namespace ComponentSpace.Ftp
 
 				throw new FtpException(errorString.ToString());
 			}
+		}
+
+		#endregion
+		#region Private Methods
+
+		private static bool StartsWithDigit(string token)
+		{
+			return token.Length > 0 && Char.IsDigit(token[0]);
 		}
 
 		#endregion
