@@ -197,7 +197,7 @@ namespace ComponentSpace.Ftp
 		internal const string	makeDirectoryCommandType = "MKD"; 
 		internal const string	modeCommandType = "MODE"; 
 		internal const string	nameListCommandType = "NLST"; 
-		internal const string	noopCommandType = "SYST"; 
+		internal const string	noopCommandType = "NOOP"; 
 		internal const string	passiveCommandType = "PASV"; 
 		internal const string	passwordCommandType = "PASS"; 
 		internal const string	portCommandType = "PORT"; 
