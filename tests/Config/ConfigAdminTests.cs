@@ -147,6 +147,39 @@ namespace ConfigTests
 			main.Dispose();
 		}
 
+		// Moving a per-location master part moves its history from the source location only; the same part's
+		// history at another location stays there.
+		[Fact]
+		public void MoveRecords_PerLocationPart_MovesOnlyTheSourceLocationsHistory()
+		{
+			db.Exec("INSERT INTO MParts_PerLoc (part_number, loc_id) VALUES ('MV-100', 'Shop A')");
+			db.Exec("INSERT INTO MParts_PerLoc (part_number, loc_id) VALUES ('MV-100', 'Shop C')");
+			db.Exec("INSERT INTO MParts_History (part_number, loc_id) VALUES ('MV-100', 'Shop A')");
+			db.Exec("INSERT INTO MParts_History (part_number, loc_id) VALUES ('MV-100', 'Shop C')");
+			RensaTra.mdiMain main = LogIn("admin");
+			Click(main, "c1ShowAdmin");
+			RensaTra.Admin.AdminMain admin = Get<RensaTra.Admin.AdminMain>(main, "myFrm_Admin");
+			Answering(() => Click(admin, "cmdAddLocation"), "Hangar 6");
+			RensaTra.Admin.MLoc_Manager move = new RensaTra.Admin.MLoc_Manager(main.mySettings);
+			Assert.Empty(Answering(() => move.Show()));
+
+			Get<ComboBox>(move, "cmbType").Text = "Master Parts - Per Location";
+			Get<ComboBox>(move, "cmbLocation").Text = "Shop A";
+			Click(move, "cmdLoad");
+			move.c1List1.RowSel = move.c1List1.FindRow("MV-100", 1, 1, false);
+			typeof(RensaTra.Admin.MLoc_Manager).GetMethod("c1List1_DoubleClick", ANY).Invoke(move, new object[] { null, null });
+			Get<ComboBox>(move, "cmbNewLocation").Text = "Hangar 6";
+			Assert.Equal(new[] { "The selected items have been moved." }, Answering(() => Click(move, "cmdMove")));
+			Assert.Equal(1, db.Count("SELECT count(*) FROM MParts_History WHERE part_number = 'MV-100' AND loc_id = 'Hangar 6'"));
+			Assert.Equal(1, db.Count("SELECT count(*) FROM MParts_History WHERE part_number = 'MV-100' AND loc_id = 'Shop C'"));
+			// Shop A now lists no part, only the header row: a double-click there adds nothing.
+			Assert.Equal(1, move.c1List1.Rows.Count);
+			typeof(RensaTra.Admin.MLoc_Manager).GetMethod("c1List1_DoubleClick", ANY).Invoke(move, new object[] { null, null });
+			Assert.Equal(1, move.c1List2.Rows.Count);
+			move.Dispose();
+			main.Dispose();
+		}
+
 		[Fact]
 		public void DiscountLevels_ALevelAddedForASupplier_IsKeptForThatSupplierOnly()
 		{

@@ -503,7 +503,7 @@ namespace RensaTra.Admin
 		#region Add/Remove From Lists
 		private void AddToRightList()
 		{
-			if (c1List1.Rows.Count > 0)
+			if (c1List1.Rows.Count > 1 && c1List1.RowSel > 0)
 			{
 				// Reads the hidden id in column 0 of the selected row. AddToList uses the id only
 				// for the duplicate check and copies the row itself from the selection.
@@ -1357,13 +1357,14 @@ namespace RensaTra.Admin
 			// Added with an empty value so the parameter exists; the loop sets the real part
 			// number for each row.
 			myCommand.Parameters.Add("@part_number", "");
+			myCommand.Parameters.Add("@old_loc_id", cmbLocation.Text == "(no location)" ? "" : cmbLocation.Text);
 			// The DELETE line removes the same part number from the new location,
 			//   otherwise posting will fail.
-			string SQL = "DELETE FROM MParts_PerLoc WHERE part_number = @part_number AND loc_id = @loc_id; UPDATE MParts_PerLoc SET loc_id = @loc_id WHERE id = @id; UPDATE MParts_History SET loc_id = @loc_id WHERE part_number = @part_number;UPDATE MParts_LostSales SET loc_id = @loc_id WHERE part_number = @part_number;UPDATE MParts_Usage SET loc_id = @loc_id WHERE part_number = @part_number;";
+			string SQL = "DELETE FROM MParts_PerLoc WHERE part_number = @part_number AND loc_id = @loc_id; UPDATE MParts_PerLoc SET loc_id = @loc_id WHERE id = @id; UPDATE MParts_History SET loc_id = @loc_id WHERE part_number = @part_number AND loc_id = @old_loc_id;UPDATE MParts_LostSales SET loc_id = @loc_id WHERE part_number = @part_number AND loc_id = @old_loc_id;UPDATE MParts_Usage SET loc_id = @loc_id WHERE part_number = @part_number AND loc_id = @old_loc_id;";
 			// The DELETE must come before the first UPDATE; run afterwards, it would remove the
 			// moved row itself, which then carries the new loc_id and the same part number. The
-			// History, LostSales and Usage updates match on part_number alone, so they set loc_id
-			// on that part's rows whatever location those rows held.
+			// History, LostSales and Usage updates match on part_number and the source loc_id, so
+			// only that part's rows at the source location are moved.
 			for (int i = 1; i < c1List2.Rows.Count; i++)
 			{
 				myCommand.Parameters["@id"].Value = Convert.ToInt64(c1List2[i,0]);
