@@ -200,7 +200,7 @@ namespace RensaTra.Admin
 			//adjust width of columns
 			sheet.Columns[0].Width = Convert.ToInt32(2280);
 			sheet.Columns[1].Width = Convert.ToInt32(2674.8);
-			for (int ind = 2 + offsetrows; ind < (24 + offsetrows); ind++)
+			for (int ind = 2; ind < 24; ind++)
 			{
 				sheet.Columns[ind].Width = Convert.ToInt32(1260);
 			}
