@@ -903,7 +903,7 @@ namespace RensaTra.Admin
         /// <param name="DialogTitle"></param>
         private void StartExport(OTCExportType type, string DialogTitle)
         {
-            // The wait cursor stays on for the whole query and export, and is reset after the try
+            // The wait cursor stays on for the whole query and export, and is reset in the finally
             // block.
             SetCursorWait(true);
 
@@ -936,8 +936,10 @@ namespace RensaTra.Admin
                 // with the message and stack trace.
                 RensaTra.Errors.ShowErrorMessage.ShowProperMessage(err.Message, "400", err.StackTrace);
             }
-
-            SetCursorWait(false);
+            finally
+            {
+                SetCursorWait(false);
+            }
         }
 
         private void c1Preview_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
@@ -985,12 +987,14 @@ namespace RensaTra.Admin
             try
             {
                 // When no handler is attached, the event field is null and invoking it throws
-                // NullReferenceException. The catch turns that into a silent no-op, but it also
-                // hides any NullReferenceException raised inside a handler.
+                // NullReferenceException. The catch turns that into a silent no-op, and rethrows
+                // any NullReferenceException raised inside an attached handler.
                 Load_OTCTrends();
             }
             catch (System.NullReferenceException)
             {
+                if (Load_OTCTrends != null)
+                    throw;
             }
         }
 
@@ -1064,8 +1068,8 @@ namespace RensaTra.Admin
                     myProgress.Close();
                     myProgress.Dispose(); 
                     myProgress = null;
-                    return;
                 }
+                return;
             }
 
             //Create a form for download

@@ -907,11 +907,14 @@ namespace RensaTra.Admin
 			}
 			catch(System.ApplicationException ex)
 			{
-				// Only ApplicationException is caught here; it is shown with code "500". In that
-				// case the cursor is still reset after the catch.
+				// Only ApplicationException is caught here; it is shown with code "500". The
+				// cursor is reset in the finally whatever is thrown.
 				RensaTra.Errors.ShowErrorMessage.ShowProperMessage(ex.Message,"500", ex.StackTrace);
 			}				
-			SetCursorWait(false);
+			finally
+			{
+				SetCursorWait(false);
+			}
 		}
 
 		/// <summary>
