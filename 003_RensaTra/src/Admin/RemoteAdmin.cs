@@ -380,6 +380,11 @@ namespace RensaTra.Admin
 					CalvaTia.Com.Send.SendToMulipleHosts(dtHost, strMessage);
 					
 
+					// Stop any countdown already running so only one timer sends the shutdown.
+					if (timerStarted == true)
+					{
+						myTimer.Stop();
+					}
 					//Start timer
 					myTimer = new System.Timers.Timer();  
 					// Raises Elapsed on the form's UI thread, which lets TimerElapsed set the
