@@ -40,8 +40,10 @@ namespace RensaTra
 				catch(NullReferenceException exerr)
 				{
 				}
-
-				conn.Close();
+				finally
+				{
+					conn.Close();
+				}
 			} 
 			catch(Exception ex)
 			{
@@ -72,8 +74,10 @@ namespace RensaTra
 				catch(NullReferenceException exerr)
 				{
 				}
-
-				conn.Close();
+				finally
+				{
+					conn.Close();
+				}
 			} 
 			catch(Exception ex)
 			{
