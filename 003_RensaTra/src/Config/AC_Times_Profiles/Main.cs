@@ -562,7 +562,7 @@ namespace RensaTra.Config.AC_Times_Profiles
 				{
 					// Clamps a row past the end, e.g. _onListRow 5 with 3 rows becomes 2; an empty
 					// grid gives -1 and no selection.
-					if((int)c1List.Rows.Count < _onListRow)
+					if((int)c1List.Rows.Count <= _onListRow)
 						_onListRow = c1List.Rows.Count - 1;
 
 					if(_onListRow != -1)
@@ -601,11 +601,11 @@ namespace RensaTra.Config.AC_Times_Profiles
 
 		private void SaveRecord(int navDirection, string gotoProfileName)
 		{
+			// Reset on every call so the flag reflects only this attempt.
+			_lastSave_Error = false;
 			// Nothing is sent when no field has changed since the last load.
 			if(_isDirty)
 			{
-				// Reset before each save so the flag reflects only this attempt.
-				_lastSave_Error = false;
 				DataSet dsT = Aircraft_Times_Profiles.Profile_Save(mySettings.dbString,
 					_loadedID, txtName.Text, chkBlank.Checked, chkZero.Checked, chkHelicopter.Checked,
 					navDirection, gotoProfileName);
