@@ -792,15 +792,15 @@ TCP/IP should be selected for most setups.");
 			// from the link rather than from Save.
 			this.myConfig.SaveInfo();
 
-			// This relative path resolves against the process's current directory, not StartupPath
-			// as in the constructor. A missing file or a missing Settings table or column leaves
-			// strTemp empty, which leads to the prompt below.
-			if (File.Exists(@"app_launch.xml"))
+			// This path is built from StartupPath, as in the constructor. A missing file or a
+			// missing Settings table or column leaves strTemp empty, which leads to the prompt
+			// below.
+			if (File.Exists(Application.StartupPath + @"\app_launch.xml"))
 			{
 				try
 				{
 					System.Data.DataSet ds = new DataSet();
-					ds.ReadXml(@"app_launch.xml");
+					ds.ReadXml(Application.StartupPath + @"\app_launch.xml");
 					strTemp=ds.Tables["Settings"].Rows[0]["server_path"].ToString();
 
 					ds.Dispose();
