@@ -196,8 +196,12 @@ namespace RensaTra.Config
 
   private void c1FlexGrid1_AfterEdit(object sender, C1.Win.C1FlexGrid.RowColEventArgs e)
   {
-   // Turns the typed percentage back into a fraction, so entering 7.5 stores 0.075.
-   c1FlexGrid1[e.Row, e.Col] = (Convert.ToDouble(c1FlexGrid1[e.Row, e.Col]) / 100);
+   try
+   {
+    // Turns the typed percentage back into a fraction, so entering 7.5 stores 0.075.
+    c1FlexGrid1[e.Row, e.Col] = (Convert.ToDouble(c1FlexGrid1[e.Row, e.Col]) / 100);
+   }
+   catch (Exception ) {}
    mflgEditing = false;
   }
 
