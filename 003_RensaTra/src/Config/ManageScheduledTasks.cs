@@ -38,6 +38,7 @@ namespace RensaTra.Config
 						}
 					}
 				}
+				ts.Dispose();
 				return found;
 			} catch(System.Exception) {
 				return false;
@@ -49,11 +50,13 @@ namespace RensaTra.Config
 
 			//create a new task putting the time into the system
 			ScheduledTasks st = new ScheduledTasks();
+			Task t = null;
+			try {
 			string TheTaskName="Obbero Auto Order";
 			if(LocationID != "") {
 				TheTaskName = TheTaskName + " (" + LocationID + ")";
 			}
-			Task t = st.CreateTask(TheTaskName);
+			t = st.CreateTask(TheTaskName);
 			//set the base information about the task
 			t.WorkingDirectory = StartupPath;
 			t.ApplicationName = "RensaTra.exe";
@@ -74,9 +77,13 @@ namespace RensaTra.Config
 			t.Triggers.Add(new TaskScheduler.DailyTrigger(h, m));
 			//save the item
 			t.Save();
-			t.Close();
-			st.Dispose();
 			return true;
+			} finally {
+				if(t != null) {
+					t.Close();
+				}
+				st.Dispose();
+			}
 		}
 	}
 }
