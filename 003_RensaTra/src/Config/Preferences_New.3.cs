@@ -482,7 +482,7 @@ namespace RensaTra.Config
 				}
 				else
 				{
-					myRpt.logoPrefs = LanraRel.Config.CompanyLogo.GetLogoInfo ( mySettings.dbString, mySettings.UsingCompany_ForReports, mySettings.glb_LocNow );				
+					myRpt.logoPrefs = LanraRel.Config.CompanyLogo.GetLogoInfo ( mySettings.dbString, mySettings.UsingCompany, mySettings.glb_LocNow );				
 				}
 
 				if ( myRpt.logoPrefs.logoType == LanraRel.Config.Logo_Type.Company_Network)
