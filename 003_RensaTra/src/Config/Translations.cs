@@ -740,7 +740,7 @@ namespace RensaTra.Config
 					txtFrom.Text="";
 					txtTo.Text="";
 					if (txtTo.Text == "")
-						txtTo.Focus();
+						txtFrom.Focus();
 					else
 						txtFrom.Focus();
 				}
@@ -775,6 +775,7 @@ namespace RensaTra.Config
 			lblMain2.Enabled=Enable;
 			c1List.Enabled=Enable;
 			cmdDisclaimers.Enabled=Enable;
+			cmdDefaults.Enabled=Enable;
 		}
 
 		/// <summary>
@@ -1012,6 +1013,9 @@ namespace RensaTra.Config
 			myLast.Save(c1List, 0, ObreRa.Controls.ListVarType.Long);
 			//save item
 			AddItem(false);
+			//stay on this item if it was not saved (a saved item leaves both boxes empty)
+			if (txtFrom.Text != "" || txtTo.Text != "")
+				return;
 			//seek next/prev row
 			ObreRa.Controls.NavigateUpDown.ReturnID(c1List, MoveNext);
 			//load next/prev item
