@@ -184,6 +184,10 @@ namespace RensaTra.Controls
                     {
                         grid.Cols[2].Width = grid.Cols[2].Width + (DesiredGridWidth - UsedWidth) - 20;
                     }
+                    else if (resize0 && !resize1)
+                    {
+                        grid.Cols[0].Width = grid.Cols[0].Width + (DesiredGridWidth - UsedWidth) - 20;
+                    }
                     else
                     {
                         grid.Cols[1].Width = grid.Cols[1].Width + (DesiredGridWidth - UsedWidth) - 20;
