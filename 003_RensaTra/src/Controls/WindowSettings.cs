@@ -36,6 +36,7 @@ namespace RensaTra.Controls
 					//get the saved windows positions
 					string sqlstr = "SELECT t1." + strfieldnames + "l, t1." + strfieldnames + "t FROM Users_Windows as t1, Users as t2 WHERE t2.username = @username AND t1.related_id = t2.id";
 					SqlConnection conn=new SqlConnection(ConnectionString);
+					try{
 					conn.Open();
 					SqlCommand custcmd=new SqlCommand(sqlstr, conn);
 					custcmd.Parameters.AddWithValue("@username", (object)UserName ?? DBNull.Value);
@@ -50,6 +51,7 @@ namespace RensaTra.Controls
 					conn.Close();conn.Dispose();conn=null;
 					custcmd.Dispose();custcmd=null;
 					custreader.Close();custreader=null;
+					}finally{if (conn!=null) {conn.Dispose();}}
 				}else{ret[0]=0;ret[1]=0;}
 				//now make sure we have valid numbers to work with
 				if (ret[0]<0) {ret[0]=0;}
@@ -68,6 +70,7 @@ namespace RensaTra.Controls
 					//get the saved windows positions
 					string sqlstr = "SELECT t1." + strfieldnames + "l, t1." + strfieldnames + "t, t1." + strfieldnames + "w, t1." + strfieldnames + "h FROM Users_Windows as t1, Users as t2 WHERE t2.username = @username AND t1.related_id = t2.id";
 					SqlConnection conn=new SqlConnection(ConnectionString);
+					try{
 					conn.Open();
 					SqlCommand custcmd=new SqlCommand(sqlstr, conn);
 					custcmd.Parameters.AddWithValue("@username", (object)UserName ?? DBNull.Value);
@@ -84,6 +87,7 @@ namespace RensaTra.Controls
 					conn.Close();conn.Dispose();conn=null;
 					custcmd.Dispose();custcmd=null;
 					custreader.Close();custreader=null;
+					}finally{if (conn!=null) {conn.Dispose();}}
 				}else{ret[0]=0;ret[1]=0;ret[2]=0;ret[3]=0;}
 				//now make sure we have valid numbers to work with
 				if (ret[0]<0) {ret[0]=0;}
@@ -96,6 +100,7 @@ namespace RensaTra.Controls
 		//to be caled if unable to retrieve settings for window so can store them again
 		public static void DeleteWindowsRecord(string ConnectionString, string UserName){
 			SqlConnection conn=new SqlConnection(ConnectionString);
+			try{
 			conn.Open();
 			SqlCommand addcmd=new SqlCommand("DELETE FROM Users_Windows WHERE Users_Windows.id IN (SELECT t1.id FROM Users_Windows as t1, Users as t2 WHERE t2.username = @username AND t1.related_id = t2.id)", conn);
 			addcmd.Parameters.AddWithValue("@username", (object)UserName ?? DBNull.Value);
@@ -103,6 +108,7 @@ namespace RensaTra.Controls
 			conn.Close();
 			conn.Dispose();conn=null;
 			addcmd.Dispose();addcmd=null;
+			}finally{if (conn!=null) {conn.Dispose();}}
 		}
 		//to be called if unable to retrieve settings and the user doesn't have a custom record or if DeleteWindowsRecord is called
 		private static void AddWindowsRecord(SqlConnection conn, string UserName){
@@ -165,12 +171,14 @@ namespace RensaTra.Controls
 				string sqlstr = "UPDATE Users_Windows SET " + strfieldnames + "l = " + left.ToString() + ", " + strfieldnames + "t = " + top.ToString() + " WHERE Users_Windows.id = (SELECT t1.id FROM Users_Windows as t1, Users as t2 WHERE t2.username = @username AND t1.related_id = t2.id)";
 				try{
 					SqlConnection conn=new SqlConnection(ConnectionString);
+					try{
 					conn.Open();
 					SqlCommand Updatecmd=new SqlCommand(sqlstr, conn);
 					Updatecmd.Parameters.AddWithValue("@username", (object)UserName ?? DBNull.Value);
 					Updatecmd.ExecuteNonQuery();
 					Updatecmd.Dispose();Updatecmd=null;
 					conn.Close();conn.Dispose();conn=null;
+					}finally{if (conn!=null) {conn.Dispose();}}
 				}catch(System.Exception){}
 			}
 		}
@@ -182,12 +190,14 @@ namespace RensaTra.Controls
 						"SET " + strfieldnames + "l = " + left.ToString() + ", " + strfieldnames + "t = " + top.ToString() +", " + strfieldnames + "w = " + width.ToString() +", " + strfieldnames + "h = " + height.ToString() +" " +
 						"WHERE Users_Windows.id = (SELECT t1.id FROM Users_Windows as t1, Users as t2 WHERE t2.username = @username AND t1.related_id = t2.id)";
 					SqlConnection conn=new SqlConnection(ConnectionString);
+					try{
 					conn.Open();
 					SqlCommand Updatecmd=new SqlCommand(sqlstr, conn);
 					Updatecmd.Parameters.AddWithValue("@username", (object)UserName ?? DBNull.Value);
 					Updatecmd.ExecuteNonQuery();
 					Updatecmd.Dispose();Updatecmd=null;
 					conn.Close();conn.Dispose();conn=null;
+					}finally{if (conn!=null) {conn.Dispose();}}
 				}
 			}catch(System.Exception){}
 		}
