@@ -158,8 +158,19 @@ namespace RensaTra.Cores
 				// Same call as the work-order line; only the final argument differs (true here),
 				// and its result is what the Repair Order choice binds.
 				dtRO=EBisLib.Records.WO.Overview.List_Open_JustNumbers(mySettings.dbString, mySettings.glb_LocNow, mySettings.UsingCompany, true);
-				c1cmb_Customer.DataSource=EBisLib.Records.Customers.Customer.ListAllCustomerNames(mySettings.dbString);
-				c1cmb_vendor.DataSource=EBisLib.Records.Vendors.Vendor.ListAll_JustVendors(mySettings.dbString).Tables[0];
+				object customers=EBisLib.Records.Customers.Customer.ListAllCustomerNames(mySettings.dbString);
+				object vendors=EBisLib.Records.Vendors.Vendor.ListAll_JustVendors(mySettings.dbString).Tables[0];
+				this.Invoke(new MethodInvoker(delegate()
+				{
+					c1cmb_Customer.DataSource=customers;
+					c1cmb_vendor.DataSource=vendors;
+					if(c1cmb_Number.DataSource==null)
+					{
+						if(cmbDest.Text=="OTC Invoice") {c1cmb_Number.DataSource=dtOTC;}
+						else if(cmbDest.Text=="Work Order") {c1cmb_Number.DataSource=dtWO;}
+						else if(cmbDest.Text=="Repair Order") {c1cmb_Number.DataSource=dtRO;}
+					}
+				}));
 			}
 			catch(System.Exception e)
 			{
