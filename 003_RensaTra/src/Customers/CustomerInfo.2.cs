@@ -262,6 +262,7 @@ namespace RensaTra.Customers
 					}
 					catch (System.Exception exc)
 					{
+						MessageBox.Show("The following error occurred when trying to open the repair order.\r\n\r\n" + exc.Message);
 					}
 				}
 			}
@@ -356,6 +357,7 @@ namespace RensaTra.Customers
 			}
 			catch (System.Exception ex)
 			{
+				MessageBox.Show("The following error occurred when trying to start the link.\r\n\r\n" + ex.Message);
 			}
 		}
 
@@ -414,7 +416,7 @@ namespace RensaTra.Customers
 				}
 
 				string l_path = "";
-				l_path = mySettings.EBisShared_Override_AC + myACRec.AircraftMake + "_" + myACRec.AircraftModel + "_" + myACRec.Serial;
+				l_path = myACRec.AircraftMake + "_" + myACRec.AircraftModel + "_" + myACRec.Serial;
 				l_path = l_path.Replace(":", "");
 				l_path = l_path.Replace("\"", "");
 				l_path = l_path.Replace("/", "");
@@ -423,6 +425,7 @@ namespace RensaTra.Customers
 				l_path = l_path.Replace(">", "");
 				l_path = l_path.Replace("<", "");
 				l_path = l_path.Replace(" ", "");
+				l_path = mySettings.EBisShared_Override_AC + l_path;
 				try
 				{
 					bool flgPathExists = Directory.Exists(l_path);
@@ -564,6 +567,7 @@ namespace RensaTra.Customers
 			l_f.Text = "Amount Spent By Year (OTC)";
 			l_f.StartPosition = FormStartPosition.CenterScreen;
 			l_f.ShowDialog();
+			l_f.Dispose();
 		}
 		private void lblTotalSpentAC_Click(object sender, System.EventArgs e)
 		{
@@ -600,6 +604,7 @@ namespace RensaTra.Customers
 			l_f.Text = "Amount Spent By Year (W/O & R/Os)";
 			l_f.StartPosition = FormStartPosition.CenterScreen;
 			l_f.ShowDialog();
+			l_f.Dispose();
 		}
 
 		private void c1TranslateTo_SelectedValueChanged(object sender, System.EventArgs e)
