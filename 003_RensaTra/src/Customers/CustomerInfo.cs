@@ -470,8 +470,10 @@ namespace RensaTra.Customers
 					{
 						customFields2.SaveInfo();
 					}
-					catch (Exception)
-					{}
+					catch (Exception cfErr)
+					{
+						RensaTra.Errors.ShowErrorMessage.ShowProperMessage(cfErr.Message, "1,204", cfErr.StackTrace);
+					}
 
 					//update list if needed
 					if (DataSaved)
