@@ -191,11 +191,13 @@ namespace RensaTra.Customers
 		{
 			try
 			{
-				Process p = new Process();
-				// The address text is appended after "bcc=" as it stands. Starting a mailto: URL
-				// hands it to the default mail program through the shell.
-				p.StartInfo.FileName = "mailto:?bcc=" + txtInfo.Text;
-				p.Start();
+				using (Process p = new Process())
+				{
+					// The address text is appended after "bcc=" as it stands. Starting a mailto: URL
+					// hands it to the default mail program through the shell.
+					p.StartInfo.FileName = "mailto:?bcc=" + txtInfo.Text;
+					p.Start();
+				}
 			}
 			catch (Exception ex)
 			{
