@@ -25,8 +25,8 @@ namespace RensaTra.Customize.Reports
 		private C1.Win.C1FlexGrid.C1FlexGrid c1List1;
 		private static string dbString;
 		/// <summary>
-		/// Static and shared by all instances. ShowOpenItem does not reset it, so it changes only
-		/// on a double-click or Cancel.
+		/// Static and shared by all instances. ShowOpenItem clears it before showing the dialog,
+		/// and it is set only on a double-click.
 		/// </summary>
 		private static string onID;
 		private System.Windows.Forms.Button cmdDelete;
@@ -153,6 +153,7 @@ namespace RensaTra.Customize.Reports
 		public static string ShowOpenItem(string ConnectionString) {
 			Open_Custom_Report frm = new Open_Custom_Report();
 			dbString = ConnectionString;
+			onID = "";
 			frm.c1List1.DataSource = EBisLib.Customize.Reports.ListAllReports.ReturnDataSet_List(ConnectionString).Tables[0];
 			// With no fixed column, grid column 0 is the table's first field, which is hidden.
 			// Column 1 gets half the grid width minus 5: for the 320-pixel grid that is 155
