@@ -164,9 +164,9 @@ namespace RensaTra.Fuel
 
 			#region " security "
 
-			if (RegInfo.ID_Invoice == 0 && RegInfo.FAA_ID == 0)
+			if (RegInfo.ID_Invoice == 0)
 			{
-				//	if no invoice and no FAA record found, and security says no, then tell them what's wrong
+				//	if no invoice found, and security says no, then tell them what's wrong
 				if (! bSec[1])
 				{
 					MessageBox.Show("This user does not have access to edit Line Services invoices, which is required to create an invoice.");
