@@ -387,7 +387,7 @@ namespace RensaTra.Fuel
 
 				//Edit this record
 				OldValue = Convert.ToDouble(c1Flex[c1Flex.RowSel, c1Flex.ColSel]);
-				string sFormat = "n";
+				string sFormat = "R";
 				if (mySettings.Use4DecimalsForFuel == true)
 				{
 					// The prompt opens with the old cost at the grid's precision, so six decimals
