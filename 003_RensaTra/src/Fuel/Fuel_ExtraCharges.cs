@@ -467,7 +467,7 @@ namespace RensaTra.Fuel
             {
                 // Column 0 holds the record ID. If reading it fails, the exception is swallowed
                 // and iLastItemID stays 0, so no row is reselected.
-                if (c1List.RowSel > 0)
+                if (c1List.RowSel >= 0)
                     iLastItemID = Convert.ToInt32(c1List[c1List.RowSel, 0]);
             }
             catch(Exception) {}
@@ -482,7 +482,7 @@ namespace RensaTra.Fuel
                 // Looks up the saved ID in column 0. If the charge has gone, the result fails the
                 // check below and the selection is left as the rebind set it.
                 int iRow = c1List.FindRow(iLastItemID, 0, 0, false);
-                if (iRow > 0)
+                if (iRow >= 0)
                 {
                     c1List.RowSel = iRow;
                     c1List.Row = iRow;
@@ -738,19 +738,19 @@ namespace RensaTra.Fuel
         {
             // Skipped during loading, since the control is being set from myTax and would
             // otherwise write the same value straight back.
-            if (!mflgLoading)
+            if (!mflgLoading && !(c1Tax_Percent.Value is System.DBNull))
                 myTax.Rate = Convert.ToDouble(c1Tax_Percent.Value);
         }
 
         private void c1Tax_Min_ValueChanged(object sender, System.EventArgs e)
         {
-            if (!mflgLoading)
+            if (!mflgLoading && !(c1Tax_Min.Value is System.DBNull))
                 myTax.Min_Amount = Convert.ToDouble(c1Tax_Min.Value);
         }
 
         private void c1Tax_Max_ValueChanged(object sender, System.EventArgs e)
         {
-            if (!mflgLoading)
+            if (!mflgLoading && !(c1Tax_Max.Value is System.DBNull))
                 myTax.Max_Amount = Convert.ToDouble(c1Tax_Max.Value);
         }
 
