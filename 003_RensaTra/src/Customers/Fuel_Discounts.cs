@@ -673,10 +673,10 @@ namespace RensaTra.Customers
             c1List.Cols[4].Width = 60;
             c1List.Cols[5].Format = "n";
             c1List.Cols[5].Width = 65;
-            // "c6" shows currency with six decimal places, and "c" uses the culture's default
+            // "c4" shows currency with four decimal places, and "c" uses the culture's default
             // currency digits.
             if (mySettings.Use4DecimalsForFuel)
-                c1List.Cols[6].Format = "c6";
+                c1List.Cols[6].Format = "c4";
             else
                 c1List.Cols[6].Format = "c";
             c1List.Cols[6].Width = 60;
@@ -710,7 +710,7 @@ namespace RensaTra.Customers
             c1Log.Cols[2].Width = 120;
             c1Log.Cols[3].Caption = "Retail Ea.";
             if (mySettings.Use4DecimalsForFuel)
-                c1Log.Cols[3].Format = "c6";
+                c1Log.Cols[3].Format = "c4";
             else
                 c1Log.Cols[3].Format = "c";
             c1Log.Cols[3].Width = 60;

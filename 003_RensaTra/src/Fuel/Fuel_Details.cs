@@ -271,9 +271,9 @@ namespace RensaTra.Fuel
 			c1Flex.Cols[3].Caption = "Cost/Gall";
 			if (mySettings.Use4DecimalsForFuel == true)
 			{
-				// When set, costs show six decimal places; otherwise the default currency format
+				// When set, costs show four decimal places; otherwise the default currency format
 				// is used.
-				c1Flex.Cols[3].Format = "c6";
+				c1Flex.Cols[3].Format = "c4";
 			}
 			else
 			{
@@ -293,7 +293,7 @@ namespace RensaTra.Fuel
 			txtQty.Text = mValue[0].ToString("n2");
 			if (mySettings.Use4DecimalsForFuel == true)
 			{
-				txtCost.Text = mValue[1].ToString("c6");
+				txtCost.Text = mValue[1].ToString("c4");
 			}
 			else
 			{
@@ -322,7 +322,7 @@ namespace RensaTra.Fuel
 			c1Flex.Cols[3].Caption = "Cost/Gall";
 			if (mySettings.Use4DecimalsForFuel == true)
 			{
-				c1Flex.Cols[3].Format = "c6";
+				c1Flex.Cols[3].Format = "c4";
 			}
 			else
 			{
@@ -336,7 +336,7 @@ namespace RensaTra.Fuel
 			// Uses the same precision rule as the grid's cost column.
 			if (mySettings.Use4DecimalsForFuel == true)
 			{
-				txtCost.Text = cost.ToString("c6");
+				txtCost.Text = cost.ToString("c4");
 			}
 			else
 			{

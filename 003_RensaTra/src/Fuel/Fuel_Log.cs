@@ -181,10 +181,10 @@ namespace RensaTra.Fuel {
 			c1Flex.Cols[7].Width = 70;
 			c1Flex.Cols[8].Width = 5;
 
-			// With "c6", a cost of 2.5 shows as 2.500000 with the culture's currency symbol; "c"
+			// With "c4", a cost of 2.5 shows as 2.5000 with the culture's currency symbol; "c"
 			// uses the culture's default currency decimals.
 			if (mySettings.Use4DecimalsForFuel == true) {
-				c1Flex.Cols[6].Format = "c6";
+				c1Flex.Cols[6].Format = "c4";
 			} else {
 				c1Flex.Cols[6].Format = "c";
 			}

@@ -90,7 +90,7 @@ namespace EBisLib.Records.Fuel
 				return "";
 			DataRow r = t.Rows[0];
 			string type = r["trans_type"].ToString();
-			string fmt = type == "Direct Cost Edit" ? (Use4Decimals ? "c6" : "c") : "n";
+			string fmt = type == "Direct Cost Edit" ? (Use4Decimals ? "c4" : "c") : "n";
 			string what = type == "Direct Cost Edit" ? "Cost/Gall" : type == "Direct Qty Edit" ? "Qty" : "";
 			if (what == "")
 				return "";
