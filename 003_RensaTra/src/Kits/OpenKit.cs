@@ -278,8 +278,8 @@ namespace RensaTra.Kits
         /// <summary>
         /// Acts only on non-empty combo text that FindString can locate in the bound list. Unknown
         /// text keeps the dialog open and selects the text so it can be retyped. A found kit raises
-        /// the open event with the typed text and then always closes the form. A labor handler's
-        /// exception is shown to the user, while a parts handler's exception is dropped.
+        /// the open event with the typed text and then always closes the form. A handler's
+        /// exception is shown to the user.
         /// </summary>
         private void StartOpenKit()
         {
@@ -319,8 +319,9 @@ namespace RensaTra.Kits
                         {
                             Parts_Kit_Open(c1List.Text);
                         }
-                        catch (Exception)
+                        catch (Exception error)
                         {
+                            MessageBox.Show(error.Message);
                         }
                     }
 
@@ -354,8 +355,9 @@ namespace RensaTra.Kits
                         {
                             Labor_Kit_Create(sKitName);
                         }
-                        catch (Exception)
+                        catch (Exception error)
                         {
+                            MessageBox.Show(error.Message);
                         }
                         this.Close();
                     }
@@ -377,8 +379,9 @@ namespace RensaTra.Kits
                         {
                             Parts_Kit_Create(sKitName);
                         }
-                        catch (Exception)
+                        catch (Exception error)
                         {
+                            MessageBox.Show(error.Message);
                         }
                         this.Close();
                     }
@@ -528,8 +531,9 @@ namespace RensaTra.Kits
             {
                 Parts_Kit_OpenAnalyzer();
             }
-            catch (Exception)
+            catch (Exception error)
             {
+                MessageBox.Show(error.Message);
             }
             this.Close();
         }
