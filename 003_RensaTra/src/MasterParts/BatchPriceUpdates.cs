@@ -68,8 +68,8 @@ namespace RensaTra.MasterParts
 		/// </summary>
 		private ObreRa.MultiUse.List myList;
 		/// <summary>
-		/// Part numbers the user marked as excluded. Only the preview's Cancel button clears it, so
-		/// entries stay in place after an update.
+		/// Part numbers the user marked as excluded. It is cleared whenever the preview closes, so
+		/// each preview starts with no exclusions.
 		/// </summary>
 		private ArrayList aList = new ArrayList();
         #endregion
@@ -410,9 +410,9 @@ namespace RensaTra.MasterParts
 			string strDiscountCode = this.txtDiscountCode.Text;
 			string strThousand = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator;
 			// The placeholders are replaced by literal text, not bound as parameters. The
-			// culture's group separator is stripped from the number text before it is inserted.
-			sSQL = sSQL.Replace("@cost", dCost.ToString().Replace(strThousand,""));
-			sSQL = sSQL.Replace("@retail", dRetail.ToString().Replace(strThousand,""));		
+			// number text is written in the invariant culture before it is inserted.
+			sSQL = sSQL.Replace("@cost", dCost.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			sSQL = sSQL.Replace("@retail", dRetail.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			// Single quotes are doubled so the value remains one quoted SQL string literal.
 			// @discount_code is replaced even when no filter uses it, which has no effect.
 			sSQL = sSQL.Replace("@discount_code", "'" + strDiscountCode.Replace("'", "''") + "'");
@@ -474,7 +474,9 @@ namespace RensaTra.MasterParts
 			// This call blocks until the preview closes. The Update and Cancel handlers run inside
 			// it, so myList is still set while they work.
 			myList.ShowDialog();
+			myList.Dispose();
 			myList = null;
+			aList.Clear();
 		}
 
 		/// <summary>
@@ -612,8 +614,8 @@ namespace RensaTra.MasterParts
 
 			string sDiscountCode = this.txtDiscountCode.Text;
 			string strThousand = System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator;
-			sSQL = sSQL.Replace("@cost", dCost.ToString().Replace(strThousand,""));
-			sSQL = sSQL.Replace("@retail", dRetail.ToString().Replace(strThousand,""));		
+			sSQL = sSQL.Replace("@cost", dCost.ToString(System.Globalization.CultureInfo.InvariantCulture));
+			sSQL = sSQL.Replace("@retail", dRetail.ToString(System.Globalization.CultureInfo.InvariantCulture));
 			sSQL = sSQL.Replace("@discount_code", "'" + sDiscountCode.Replace("'", "''") + "'");
 			sSQL = sSQL.Replace("@supplier", "'" + this.cmbSupplier.Text.Replace("'", "''") + "'");
 
