@@ -569,9 +569,21 @@ namespace RensaTra.MasterParts
 
             // Runs on the UI thread and blocks it; the Refresh in LongStatus_Show lets the status
             // window paint before this call.
-            System.Data.DataTable dt = CalvaTia.Data.AccessSP.Table_SP(mySettings.dbString, "PART_HISTORY", c);
-            c.Dispose();
-            c = null;
+            System.Data.DataTable dt;
+            try
+            {
+                dt = CalvaTia.Data.AccessSP.Table_SP(mySettings.dbString, "PART_HISTORY", c);
+            }
+            catch
+            {
+                LongStatus_Hide();
+                throw;
+            }
+            finally
+            {
+                c.Dispose();
+                c = null;
+            }
 
             if (dt.Rows.Count == 0)
             {
