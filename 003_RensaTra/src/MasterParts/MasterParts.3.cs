@@ -391,7 +391,7 @@ namespace RensaTra.MasterParts
             {
                 if (!AlreadyLoaded)
                 {
-                    if (myGeneral_Coll.PKeyValue == 0) { NoRecordsLeft(); return; }
+                    if (myGeneral_Coll.PKeyValue == 0) { NoRecordsLeft(); mflgLoading = false; return; }
                     myGeneral.Load(myGeneral_Coll.FieldValue);
                 }
 
