@@ -351,6 +351,8 @@ namespace RensaTra.MasterParts {
             // being marked as a background thread.
             thrOtherLists = new Thread(new ThreadStart(this.ActualGetOtherLists));
             thrOtherLists.Name = "GetPartsLists";
+            // The form's handle is created here so the thread can pass the lists back to this one.
+            IntPtr hwnd = this.Handle;
             thrOtherLists.Start();
         }
 
@@ -358,13 +360,21 @@ namespace RensaTra.MasterParts {
         {
             try
             {
-                // The lists are set one after another, so an exception leaves the earlier lists
-                // filled and the later ones without data.
-                c1cmb_Type.DataSource = EBisLib.Records.VariousLists.ListTypeofParts(mySettings.dbString);
-                c1Cmb_Supplier.DataSource = EBisLib.Records.VariousLists.ListSuppliers(mySettings.dbString);
-                c1Cmb_UnitMeasure.DataSource = EBisLib.Records.VariousLists.ListUnitOfMeasurements(mySettings.dbString);
-                c1ReorderVendor.DataSource = EBisLib.Records.Vendors.Vendor.ListAll_JustVendors(mySettings.dbString).Tables[0];
-                cmbWeightUnit.DataSource = EBisLib.Records.VariousLists.ListWeightUnits(mySettings.dbString);
+                // The lists are fetched one after another and then handed together to the form's
+                // thread (without waiting for it), so an exception while fetching leaves all of them without data.
+                object types = EBisLib.Records.VariousLists.ListTypeofParts(mySettings.dbString);
+                object suppliers = EBisLib.Records.VariousLists.ListSuppliers(mySettings.dbString);
+                object units = EBisLib.Records.VariousLists.ListUnitOfMeasurements(mySettings.dbString);
+                object vendors = EBisLib.Records.Vendors.Vendor.ListAll_JustVendors(mySettings.dbString).Tables[0];
+                object weights = EBisLib.Records.VariousLists.ListWeightUnits(mySettings.dbString);
+                this.BeginInvoke((MethodInvoker)delegate
+                {
+                    c1cmb_Type.DataSource = types;
+                    c1Cmb_Supplier.DataSource = suppliers;
+                    c1Cmb_UnitMeasure.DataSource = units;
+                    c1ReorderVendor.DataSource = vendors;
+                    cmbWeightUnit.DataSource = weights;
+                });
 
 
             }
