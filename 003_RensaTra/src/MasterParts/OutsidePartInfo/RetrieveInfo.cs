@@ -169,6 +169,7 @@ namespace RensaTra.MasterParts.OutsidePartInfo {
 		/// myBatch_Retrieving_Info.
 		/// </summary>
 		private void myBatch_Finished() {
+			if (this.InvokeRequired) { this.Invoke(new EBisLib.GeneralDelegate(myBatch_Finished)); return; }
 			UpdateList();
 			status_Progress.Text = "";
 			this.Cursor = Cursors.Default;
@@ -180,8 +181,10 @@ namespace RensaTra.MasterParts.OutsidePartInfo {
 		}
 
 		private void StartLoad() {
-			this.Cursor = Cursors.WaitCursor;
-			this.Text = "Part Number: " + strPart + " - Part Stock Information From Outside Vendors";
+			this.Invoke((MethodInvoker)delegate {
+				this.Cursor = Cursors.WaitCursor;
+				this.Text = "Part Number: " + strPart + " - Part Stock Information From Outside Vendors";
+			});
 			myBatch.GetAllInfo(strPart);
 		}
 		
@@ -227,6 +230,7 @@ namespace RensaTra.MasterParts.OutsidePartInfo {
 		/// rows.
 		/// </summary>
 		private void myBatch_Update_List() {
+			if (this.InvokeRequired) { this.Invoke(new EBisLib.GeneralDelegate(myBatch_Update_List)); return; }
 			UpdateList();
   	}
 
@@ -249,6 +253,7 @@ namespace RensaTra.MasterParts.OutsidePartInfo {
 		/// val is the vendor now being queried; the text stays until Finished clears it.
 		/// </summary>
 		private void myBatch_Retrieving_Info(string val) {	
+			if (this.InvokeRequired) { this.Invoke(new EBisLib.GeneralDelegate_String(myBatch_Retrieving_Info), new object[] { val }); return; }
 			status_Progress.Text = "Retrieving Information from: " + val;
 		}
  	}
