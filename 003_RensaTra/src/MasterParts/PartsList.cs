@@ -134,7 +134,7 @@ namespace RensaTra.MasterParts
             mySupp.Start_Search += new EBisLib.GeneralDelegate(PartsList_StartSearching);
             mySupp.Done_WithSearch += new EBisLib.Records.MasterParts.PartsLists.DoneWithSearch(PartsList_DoneSearching);
 
-            // This handler writes to the status bar directly, without Invoke.
+            // This handler moves itself to the UI thread through Invoke before writing to the status bar.
             mySupp.ReadingInFile += new EBisLib.GeneralDelegate(mySupp_ReadingInFile);
 		}
 
@@ -801,6 +801,7 @@ namespace RensaTra.MasterParts
                 }
 				else // mystery error
 				{
+                    PartsList_DoneSearching();
                     ClearInfo.Clear_PartListInfo(ref info);
                     SetInfo(info);
                     ShowErrorMessage.ShowProperMessage(ae.Message, "2700", ae.StackTrace);
@@ -872,6 +873,7 @@ namespace RensaTra.MasterParts
 				if(this.thrCompPartsList.IsAlive)
 				{
 					this.thrCompPartsList.Abort();
+					this.thrCompPartsList.Join();
 				}
 			}
 			catch{}
@@ -916,6 +918,11 @@ namespace RensaTra.MasterParts
 
         private void mySupp_ReadingInFile()
         {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new GeneralDelegate(mySupp_ReadingInFile));
+                return;
+            }
             status_Progress.Text = "Initializing Parts File";
             statusBar1.Refresh();
         }
@@ -974,14 +981,14 @@ namespace RensaTra.MasterParts
         private void AddIndividualPart()
         {
             // Nothing is raised when there is no part number. If no handler is attached, the
-            // NullReferenceException is swallowed and the click does nothing.
+            // click does nothing.
             if (info.PartNumber != "")
             {
-                try
+                AddPartRecordFromSupplierList handler = this.Add_PartRecord_Supplier;
+                if (handler != null)
                 {
-                    this.Add_PartRecord_Supplier(info);
+                    handler(info);
                 }
-                catch (System.NullReferenceException) { }
             }
         }
 
