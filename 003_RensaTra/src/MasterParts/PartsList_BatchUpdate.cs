@@ -571,12 +571,13 @@ namespace RensaTra.MasterParts
 
 		private void chkOnlyRetail_CheckedChanged(object sender, System.EventArgs e)
 		{
-			// Unlike the other handlers, this one does not test Checked, so any toggle of Only
-			// Retail, including unchecking it, clears No Cost/Retail.
-			if (!mflgLoading)
+			// Updating only retails still updates prices, so checking it clears No Cost/Retail
+			// and supplier-only.
+			if (!mflgLoading && this.chkOnlyRetail.Checked)
 			{
 				mflgLoading = true;
 				this.chkNoCostRetail.Checked = false;
+				this.chkOnlyUpdateSupplier.Checked = false;
 				mflgLoading = false;
 			}
 		}
