@@ -72,7 +72,8 @@ namespace MasterPartsTests
 		}
 
 		// Transfer Inventory: stock of the part shown is sent to a second location (qty, reason), taken from the stock
-		// rows with their lot and shelf life, and the transfer report prints it; more than is in stock is refused.
+		// rows with their lot and shelf life, and the transfer report prints it (not when its options are closed with the
+		// window's close button); more than is in stock is refused.
 		[Fact]
 		public void MasterParts_TransferInventory_SendsStockToASecondLocation_PrintsIt()
 		{
@@ -97,6 +98,8 @@ namespace MasterPartsTests
 				Assert.Equal(2, db.Count("SELECT SUM(qty) FROM MParts_Stock WHERE part_number = 'TR-1' AND loc_id = 'L2' AND lot = 'LOT-5' AND shelf_life = '12/2027'"));
 				Assert.Equal("3.00", Get<TextBox>(mp, "txtStock").Text);
 
+				RunAnswering(() => Click(mp, "c1Transfer_Click"), ChooseReport("Transfer Inventory Report"), f => { f.Close(); return true; });
+				Assert.Null(TakePreview());
 				RunAnswering(() => Click(mp, "c1Transfer_Click"), ChooseReport("Transfer Inventory Report"), f => { Get<Button>(f, "cmdContinue").PerformClick(); return true; });
 				string[] report = TakePreview();
 				Assert.Equal("Transfer Inventory Report", report[0]);

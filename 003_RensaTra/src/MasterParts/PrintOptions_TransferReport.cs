@@ -23,10 +23,10 @@ namespace RensaTra.MasterParts
 		private System.Windows.Forms.Button cmdContinue;
 		private System.Windows.Forms.Button cmdCancel;
 		/// <summary>
-		/// Starts true and is cleared only by cmdCancel_Click; ShowScreen reads it after the dialog
+		/// Starts false and is set only by Continue once the dates pass; ShowScreen reads it after the dialog
 		/// closes.
 		/// </summary>
-		private bool bContinue=true;
+		private bool bContinue=false;
 
 		public PrintOptions_TransferReport()
 		{
@@ -70,6 +70,7 @@ namespace RensaTra.MasterParts
 			else
 			{
 				st.UseRange=f.chkUseDateRange.Checked;
+				st.SortBy_SendTo=f.chkSentTo.Checked;
 				if(f.chkUseDateRange.Checked)
 				{
 					if(!f.c1DateTo.ValueIsDbNull)
@@ -85,7 +86,6 @@ namespace RensaTra.MasterParts
 						st.EndDate="";
 					}
 
-					st.SortBy_SendTo=f.chkSentTo.Checked;
 					if(!f.c1DateFrom.ValueIsDbNull)
 					{
 						st.StartDate=Convert.ToDateTime(f.c1DateFrom.Value.ToString()).ToShortDateString();
@@ -259,6 +259,7 @@ namespace RensaTra.MasterParts
                     return;
                 }
             }
+            this.bContinue = true;
             this.Close();
         }
 	}
