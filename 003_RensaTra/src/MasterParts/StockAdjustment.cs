@@ -614,7 +614,7 @@ namespace RensaTra.MasterParts
                     if (txtPart_End.Text == "") {
                         txtPart_End.Text = txtPart_Start.Text;
                     }
-                    SQLStrPart = "[Part Number] >= '" + txtPart_Start.Text.Replace("'", "''") + "%'";
+                    SQLStrPart = "[Part Number] >= '" + txtPart_Start.Text.Replace("'", "''") + "'";
                     SQLStrPart = SQLStrPart + " AND [Part Number] <= '" + txtPart_End.Text.Replace("'", "''") + "zzzzzzzzzzzzzzzzzzzzzzzzzzz%'";
                 }
 
