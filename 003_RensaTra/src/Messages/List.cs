@@ -74,7 +74,7 @@ namespace RensaTra.Messages
 
         /// <summary>
         /// Message IDs captured by RefreshList; LoadMessages reselects these rows after rebinding.
-        /// Other callers of LoadMessages reuse whatever was last captured.
+        /// They are used by the next load only and then cleared.
         /// </summary>
         private long[] selectedIDs = null;
 
@@ -274,8 +274,8 @@ namespace RensaTra.Messages
         }
 
         /// <summary>
-        /// Switches the order filter and reloads; the selection is not captured here, so the
-        /// previously stored selectedIDs is used.
+        /// Switches the order filter and reloads; the selection is not captured here, so only the
+        /// current row is kept.
         /// </summary>
         public void RefreshList(long WO_OverviewID, bool ShowMessagesForAllUsers)
         {
@@ -424,6 +424,7 @@ namespace RensaTra.Messages
             catch (System.Exception)
             {
             }
+            selectedIDs = null;
             #endregion
             this.c1List.Redraw = true;
             if (Num_NewMessages != null)
@@ -444,6 +445,11 @@ namespace RensaTra.Messages
             RensaTra.Controls.WindowSettings.SetWindowSettings(mySettings.dbString, mySettings.strUserName, window_name, this.Left, this.Top);
             try
             {
+                if (myRefreshTimer != null)
+                {
+                    myRefreshTimer.Stop();
+                    myRefreshTimer.Dispose();
+                }
                 thrRefresh.Abort();
             }
             catch (Exception)
