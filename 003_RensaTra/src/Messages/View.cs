@@ -164,8 +164,7 @@ namespace RensaTra.Messages
 			//if we don't use the messenger then hide the reply button
 			if(mySettings.UseMessenger == false)
 			{
-				// LoadMessage makes the button visible again on every load, so this hiding only
-				// lasts until a message is shown.
+				// LoadMessage keeps the button hidden on every load while the messenger is off.
 				cmdReply.Visible = false;
 			}
 
@@ -492,7 +491,7 @@ namespace RensaTra.Messages
 		public void LoadMessage(long ID, string username_Override, bool ShowWhoMessageIsTo)
 		{
 			// Reset on each load; SetCustomButton hides it again for events 25 and 101.
-			cmdReply.Visible = true;
+			cmdReply.Visible = mySettings.UseMessenger;
 			//load message
 			msg = myMsg.View_Message(ID);
 			username_override = username_Override;
@@ -623,7 +622,7 @@ namespace RensaTra.Messages
 				case 26:	// for any from Parts -> purchase orders
 					// Stock request navigation likewise needs both view and edit rights on Master
 					// Parts.
-					cmdReply.Visible = true;
+					cmdReply.Visible = mySettings.UseMessenger;
 					cmdCustom.Text = "Go to";
 					cmdCustom.Visible = true;
 					bCanViewStkRequests = false;
@@ -939,7 +938,7 @@ namespace RensaTra.Messages
 			}
 			else
 			{
-				myReport.logoPrefs = LanraRel.Config.CompanyLogo.GetLogoInfo(mySettings.dbString, mySettings.UsingCompany_ForReports, mySettings.glb_LocNow);
+				myReport.logoPrefs = LanraRel.Config.CompanyLogo.GetLogoInfo(mySettings.dbString, mySettings.UsingCompany, mySettings.glb_LocNow);
 			}
 			//set the header type enum
 			if(myReport.logoPrefs.logoType == Logo_Type.Square_Logo)
