@@ -62,6 +62,7 @@ namespace RensaTra.Modes.AutoUpdate
 			// The timer must exist before GetConnectionInformation runs, because that method
 			// changes its Interval.
 			myTimer = new System.Timers.Timer(1000);
+			myTimer.SynchronizingObject = this;
 			myTimer.Elapsed += new System.Timers.ElapsedEventHandler(myTimer_Elapsed);
 			
 			lbl1.Text = "Initializing...";
@@ -83,6 +84,10 @@ namespace RensaTra.Modes.AutoUpdate
 				if (components != null) 
 				{
 					components.Dispose();
+				}
+				if (myTimer != null)
+				{
+					myTimer.Dispose();
 				}
 			}
 			base.Dispose( disposing );
@@ -180,7 +185,7 @@ namespace RensaTra.Modes.AutoUpdate
 
 		private void myTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
 		{
-			if (bClose) { Close(); return; }
+			if (bClose) { myTimer.Stop(); Close(); return; }
 			count--;
 			if (count == 0)
 			{
@@ -318,7 +323,7 @@ namespace RensaTra.Modes.AutoUpdate
 			{
 				try
 				{
-					rsMode.Write_LogFile(rsMode.Parts_LogFileName, "Parts file: '" + rsMode.Parts_FullPath + "' was not imported due to the following reason: " + sysEX.Message);
+					rsMode.Write_LogFile(rsMode.Parts_LogFileName, "Parts file: '" + ((strFileName != "") ? strFileName : rsMode.Parts_FullPath) + "' was not imported due to the following reason: " + sysEX.Message);
 				}
 				catch (System.Exception sysEX2)
 				{
