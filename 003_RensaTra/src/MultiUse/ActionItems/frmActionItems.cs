@@ -824,7 +824,7 @@ namespace RensaTra.MultiUse.ActionItems
 				{
 					myInfo.logoPrefs = LanraRel.Config.CompanyLogo.GetLogoInfo( mySettings.dbString, mySettings.UsingCompany_ForReports, mySettings.glb_LocNow );
 				}
-				else myInfo.logoPrefs = LanraRel.Config.CompanyLogo.GetLogoInfo( mySettings.dbString, mySettings.UsingCompany_ForReports, mySettings.glb_LocNow );
+				else myInfo.logoPrefs = LanraRel.Config.CompanyLogo.GetLogoInfo( mySettings.dbString, mySettings.UsingCompany, mySettings.glb_LocNow );
 
 				// The page header follows the logo type; any type other than Square, Long or No logo
 				// falls back to the last header choice.
