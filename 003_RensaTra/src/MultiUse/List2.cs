@@ -103,6 +103,7 @@ namespace RensaTra.MultiUse
         {
             this.cmdCustom1.Visible = false;
             this.cmdCustom2.Visible = false;
+            this.cmdCustom3.Visible = false;
 
             this.cmdFind.Visible = false;
             this.cmdNew.Visible = false;
@@ -588,12 +589,17 @@ namespace RensaTra.MultiUse
         /// </summary>
         public void SortAfterReload()
         {
+            if (lastSortColumn < 0)
+            {
+                return;
+            }
             c1List.Sort(lastSortFlag, lastSortColumn);
         }
 
         public void StartLoadTimer(string StatusToDisplay)
         {
             strStatusToDisplay = StatusToDisplay;
+            this.status_Progress.Text = strStatusToDisplay;
             // The helper thread only creates and starts the timer. System.Timers.Timer raises
             // Elapsed on pool threads, so the ticks do not depend on this thread.
             thr = new System.Threading.Thread(new System.Threading.ThreadStart(this.ActualStartLoadTimer));
@@ -615,10 +621,13 @@ namespace RensaTra.MultiUse
         {
             if (DoneLoading)
             {
-                myTimer.Stop();
+                ((System.Timers.Timer)sender).Stop();
                 myTimer = null;
-                thr.Abort();
-                thr = null;
+                if (thr != null)
+                {
+                    thr.Abort();
+                    thr = null;
+                }
                 return;
             }
             AddToProgressBar_Threadsafe();

@@ -603,11 +603,15 @@ namespace ObreRa.MultiUse {
 		}
 	
 		public void SortAfterReload() {
+			if(lastSortColumn < 0) {
+				return;
+			}
 			c1List.Sort(lastSortFlag, lastSortColumn);
 		}
 	
 		public void StartLoadTimer(string StatusToDisplay) {
 			strStatusToDisplay = StatusToDisplay;
+			status_Progress.Text = strStatusToDisplay;
 			thr = new System.Threading.Thread(new System.Threading.ThreadStart(ActualStartLoadTimer));
 			thr.Name = "Status Load";
 			thr.Start();
@@ -623,10 +627,12 @@ namespace ObreRa.MultiUse {
 	
 		private void myTimer_Elapsed(object sender, System.Timers.ElapsedEventArgs e) {
 			if(DoneLoading) {
-				myTimer.Stop();
+				((System.Timers.Timer)sender).Stop();
 				myTimer = null;
-				thr.Abort();
-				thr = null;
+				if(thr != null) {
+					thr.Abort();
+					thr = null;
+				}
 			} else {
 				GeneralDelegate DynInvoke = new GeneralDelegate(AddToStatusBar);
 				this.Invoke(DynInvoke);
