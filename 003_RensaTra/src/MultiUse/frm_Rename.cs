@@ -290,6 +290,7 @@ namespace RensaTra.MultiUse
 			frmRename.Text = FormTitle;
 			frmRename.groupBox1.Text = "Rename";
 			bCheckIfExist = false;
+			enumSection = EBisLib.Records.EBis_Sections.Vendors;
 			frmRename.lblOld.Text = LabelOld;
 			frmRename.lblNew.Text = LabelNew;
 
