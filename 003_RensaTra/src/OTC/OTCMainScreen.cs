@@ -316,7 +316,7 @@ namespace RensaTra.OTC
                         }
                         catch (Exception ex)
                         {
-                            MessageBox.Show(ex.InnerException.Message, "ERROR: INVOKE024");
+                            MessageBox.Show((ex.InnerException ?? ex).Message, "ERROR: INVOKE024");
                         }
                     }
                 }
