@@ -423,6 +423,8 @@ namespace RensaTra.OTC
 					}
 					catch(Exception se)
 					{
+						// return the cursor to normal
+						SetCursorWait(false);
 						Errors.ShowErrorMessage.ShowProperMessage(se.Message, "3600", se.StackTrace);
 					}
 				}
