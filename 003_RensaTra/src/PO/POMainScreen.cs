@@ -491,6 +491,7 @@ namespace RensaTra.PO
 			}
 			catch (Exception)
 			{
+				dtReg = new DataTable ();
 			}
 
 			// Clears the progress text set at the start.
