@@ -609,7 +609,7 @@ namespace RensaTra.PO.Part
                             {
                                 SetCursorWait(true);
                                 EBisLib.Records.PO.Parts.Parts.ShippingReview_UpdatePartCost(mySettings.dbString, EntryName, EntryID, ID, dReturn[1]);
-                                if (chkUpdateShipping.Checked && Refresh_POList != null)
+                                if (Refresh_POList != null)
                                 {
                                     Refresh_POList.Invoke();
                                 }
