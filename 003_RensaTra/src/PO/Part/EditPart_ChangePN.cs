@@ -208,6 +208,7 @@ namespace RensaTra.PO.Part
                 strArray[0] = pn.txtNew.Text;
                 strArray[1] = pn.chkUpdate.Checked ? "update" : "";
             }
+            pn.Dispose();
             return strArray;
         }
     }
