@@ -18,7 +18,8 @@ namespace RensaTra
 
 			try 
 			{
-				SqlConnection conn = new SqlConnection(ConnectionString);
+				using (SqlConnection conn = new SqlConnection(ConnectionString))
+				{
 				conn.Open();
 
 				SqlCommand Cmd = new SqlCommand();
@@ -39,6 +40,7 @@ namespace RensaTra
 				iPort = Convert.ToInt32(Cmd.Parameters["@port"].Value);
 
 				conn.Close();
+				}
 			} 
 			catch(Exception ex)
 			{
