@@ -251,7 +251,7 @@ namespace RensaTra.Reports
             if (bDisablePrint)
             {
                 RemoveToolBar("&Print...");
-                RemoveToolBar("&Export PDF...");
+                RemoveToolBar("&Export PDF");
                 RemoveToolBar("Print to Fax");
             }
 
@@ -284,7 +284,7 @@ namespace RensaTra.Reports
                 e.Handled = true;
                 this.GotoFirstPage();
             }
-            else if (e.Alt && e.KeyCode.ToString() == "E")
+            else if (e.Alt && e.KeyCode.ToString() == "E" && this.bDisablePrint == false)
             {
                 e.Handled = true;
                 this.StartPDFExport();
@@ -430,7 +430,7 @@ namespace RensaTra.Reports
             int p = this.arViewer.ReportViewer.CurrentPage;
             p--;
 
-            if (p < 0)
+            if (p < 1)
                 this.GotoFirstPage();
             else
 			    this.arViewer.ReportViewer.CurrentPage = p;
