@@ -55,7 +55,7 @@ namespace RensaTra.Reports
 						continue;
 					}
 
-				if(excludeList.IndexOf(aList[i].ToString() + "|") == -1)
+				if(("|" + excludeList).IndexOf("|" + aList[i].ToString() + "|") == -1)
 					tempList.Add(aList[i].ToString());
 
 			}
