@@ -72,7 +72,15 @@ namespace RensaTra.Reports
 					MessageBox.Show("The printer you have selected does not support the custom paper size that needs to be used.\r\n\r\nPlease try a different printer and/or paper size and try again.");
 				}
 				else
+				{
+					try
+					{
+						if(frm!=null)
+							frm.Close();
+					}
+					catch(System.Exception closeExc){};
 					throw new System.ApplicationException(excp.Message, excp.InnerException);
+				}
 
 				try
 				{
@@ -141,7 +149,15 @@ namespace RensaTra.Reports
 					MessageBox.Show("The printer you have selected does not support the custom paper size that needs to be used.\r\n\r\nPlease try a different printer and/or paper size and try again.");
 				}
 				else
+				{
+					try
+					{
+						if(frm!=null)
+							frm.Close();
+					}
+					catch(System.Exception closeExc){};
 					throw new System.ApplicationException(excp.Message, excp.InnerException);
+				}
 
 				try
 				{
@@ -157,12 +173,11 @@ namespace RensaTra.Reports
 			}
 		}
 
-		private static Thread thrLoadReport = null;
-		
 		public static void Show(DataDynamics.ActiveReports.ActiveReport rpt, Form form, string PreviewCaption, bool DisablePrintButton, bool SeparateThread)
 		{
 			PreviewCaption = PreviewCaption.Replace("\r\n", " ");
-			_frm = form;
+			ThreadedLoad load = new ThreadedLoad();
+			load._frm = form;
 			if (!SeparateThread) 
 			{
 				Show(rpt, form, PreviewCaption, DisablePrintButton);
@@ -184,21 +199,21 @@ namespace RensaTra.Reports
 				frm.ZoomOutByDefault = ZoomOut2Pages;
 				frm.Text = PreviewCaption;
 				frm.arViewer.Document = rpt.Document;
-				frm.arViewer.Document.LoadCompleted += new DataDynamics.ActiveReports.Document.LoadCompletedEventHandler(Document_LoadCompleted);
+				frm.arViewer.Document.LoadCompleted += new DataDynamics.ActiveReports.Document.LoadCompletedEventHandler(load.Document_LoadCompleted);
 				frm.WindowState = FormWindowState.Maximized;
 				frm.Show();
 			
-				thrLoadReport = new System.Threading.Thread(new System.Threading.ThreadStart(rpt.Run));
-				thrLoadReport.Name = "LoadingReport";
-				thrLoadReport.Start();
+				load.thrLoadReport = new System.Threading.Thread(new System.Threading.ThreadStart(rpt.Run));
+				load.thrLoadReport.Name = "LoadingReport";
+				load.thrLoadReport.Start();
 			
 				frm.Text = PreviewCaption;
 
-				frm.Closed += new System.EventHandler(myFrm_Closed);
+				frm.Closed += new System.EventHandler(load.myFrm_Closed);
 
-				myStatus = new LongStatus();
-				myStatus.Closed += new System.EventHandler(myStatus_Closed);
-				myStatus.Show();
+				load.myStatus = new LongStatus();
+				load.myStatus.Closed += new System.EventHandler(load.myStatus_Closed);
+				load.myStatus.Show();
 			}
 			catch(System.Exception excp)
 			{
@@ -217,21 +232,36 @@ namespace RensaTra.Reports
 			}
 		}
 
-		static void Document_LoadCompleted(object sender, EventArgs e)
+		private class ThreadedLoad
+		{
+		public Thread thrLoadReport;
+
+		public void Document_LoadCompleted(object sender, EventArgs e)
 		{
 			GeneralDelegate d = new GeneralDelegate(ActualCloseStatus);
-			_frm.Invoke(d);
+			try
+			{
+				_frm.Invoke(d);
+			}
+			catch(ObjectDisposedException exc)
+			{
+				//the calling form may already be closed
+			}
+			catch(InvalidOperationException exc)
+			{
+				//the calling form may already be closed
+			}
 		}
 
-		static void ActualCloseStatus()
+		void ActualCloseStatus()
 		{
 			if(myStatus != null)
 				myStatus.Close();
 		}
 
-		private static LongStatus myStatus;
-		private static Form _frm;
-		private static void myFrm_Closed(object sender, EventArgs e)
+		public LongStatus myStatus;
+		public Form _frm;
+		public void myFrm_Closed(object sender, EventArgs e)
 		{
 			try
 			{
@@ -258,9 +288,10 @@ namespace RensaTra.Reports
 			}
 		}
 
-		private static void myStatus_Closed(object sender, EventArgs e)
+		public void myStatus_Closed(object sender, EventArgs e)
 		{
 			myStatus = null;
+		}
 		}
 	}
 }
