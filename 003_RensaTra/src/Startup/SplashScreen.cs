@@ -221,8 +221,8 @@ namespace RensaTra.Startup
 
 		private void LoadingUsers_OnItem(float f, float g)
 		{
-			// Example: bar at 20, f 10 and g 200 gives 20 + 50 * (10 / 100) = 25.
-			this.progressBar1.Value = (int)(20 + (70 - this.progressBar1.Value) * (f / (g-100)));
+			// Example: bar at 20, f 10 and g 200 gives 20 + 50 * (10 / 200) = 22.
+			this.progressBar1.Value = (int)(20 + (70 - this.progressBar1.Value) * (f / g));
 
 			this.ProbablyNotGoingToFindUsers = 2;
 			this.progressBar1.Refresh();
