@@ -18,6 +18,9 @@ namespace RensaTra
 		{
 			try 
 			{
+				string HostName = GetLocalInfo.GetHostName();
+				string IPAddress = GetLocalInfo.GetIPAddress(HostName);
+
 				SqlConnection conn = new SqlConnection(ConnectionString);
 				conn.Open();
 
@@ -25,9 +28,6 @@ namespace RensaTra
 				Cmd.Connection = conn;
 				Cmd.CommandType = System.Data.CommandType.StoredProcedure;
 				Cmd.CommandText = "Users_IPs_Computers_AddUpdate";
-
-				string HostName = GetLocalInfo.GetHostName();
-				string IPAddress = GetLocalInfo.GetIPAddress(HostName);
 
 				Cmd.Parameters.Add("@hostname", (object)HostName);
 				Cmd.Parameters.Add("@ip_address", (object)IPAddress);
@@ -54,6 +54,8 @@ namespace RensaTra
 		{
 			try 
 			{
+				string HostName = GetLocalInfo.GetHostName();
+
 				SqlConnection conn = new SqlConnection(ConnectionString);
 				conn.Open();
 
@@ -61,8 +63,6 @@ namespace RensaTra
 				Cmd.Connection = conn;
 				Cmd.CommandType = System.Data.CommandType.StoredProcedure;
 				Cmd.CommandText = "Users_IPs_Computers_Delete";
-
-				string HostName = GetLocalInfo.GetHostName();
 
 				Cmd.Parameters.Add("@hostname", (object)HostName);
 				Cmd.Parameters.Add("@port", (object)Port);

@@ -246,6 +246,9 @@ namespace RensaTra
 		{
 			try
 			{
+				string HostName = GetLocalInfo.GetHostName();
+				string IPAddress = GetLocalInfo.GetIPAddress(HostName);
+
 				SqlConnection conn = new SqlConnection(ConnectionString);
 				conn.Open();
 
@@ -253,9 +256,6 @@ namespace RensaTra
 				Cmd.Connection = conn;
 				Cmd.CommandType = System.Data.CommandType.StoredProcedure;
 				Cmd.CommandText = "Users_IPs_Delete";
-
-				string HostName = GetLocalInfo.GetHostName();
-				string IPAddress = GetLocalInfo.GetIPAddress(HostName);
 
 				Cmd.Parameters.Add("@username", (object)UserName);
 				Cmd.Parameters.Add("@ip_address", (object)IPAddress);
@@ -296,8 +296,11 @@ namespace RensaTra
 					Count = Convert.ToInt32(Cmd.ExecuteScalar());
 				}
 				catch(NullReferenceException ex){}
+				finally
+				{
+					conn.Close();
+				}
 
-				conn.Close();
 				Cmd.Dispose();
 			} 
 			catch(Exception ex)
@@ -329,8 +332,10 @@ namespace RensaTra
 					Count = Convert.ToInt32(Cmd.ExecuteScalar());
 				}
 				catch(NullReferenceException ex){}
-
-				conn.Close();
+				finally
+				{
+					conn.Close();
+				}
 			} 
 			catch(Exception ex)
 			{
