@@ -432,7 +432,7 @@ namespace RensaTra.WO.Files
 				}
 				SetCursorWait(true);
 
-				if (FileName!="" && FileName!=myFile.FileName) {
+				if (FileName!="" && FileName!=OldName) {
 					FileName = FileName + "." + OldFileExtension;
 					// The directory string is joined directly to the new name to test for a
 					// collision in the estimate's folder.
@@ -453,6 +453,7 @@ namespace RensaTra.WO.Files
 				}
 				SetCursorWait(false);
 			} catch (Exception Ex) {
+				SetCursorWait(false);
 				ShowErrorMessage.ShowProperMessage(Ex.Message, "6603", Ex.StackTrace);
 			}
 		}
