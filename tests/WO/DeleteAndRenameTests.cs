@@ -1,5 +1,5 @@
 // Issue 42 on the W/O screen: the item's picture and file renamed in the item's folder of the files location
-// (ViewPicture's Change File Name, ViewFileCaption's Change Name); a part line and an item whose parts were taken
+// (ViewPicture's Change File Name, ViewFileCaption's Change Name; the name left as it was says nothing); a part line and an item whose parts were taken
 // from stock deleted with the parts put back into the order's location's stock. Issue 49: their usage falls by what is put
 // back; an R/O's usage names the R/O. Issue 88 item 5: what is put back keeps the cost (a piece its price and condition) it had in stock.
 // Issue 93 item 3: the usage falls only by what the line counted (none for the parts a P/O brought).
@@ -33,8 +33,10 @@ namespace WOTests
 				RunAnswering(() => Get<Button>(wo, "cmdAddFile").PerformClick(), PickFile(Path.Combine(src, "work-card.txt")));
 
 				Call(wo, "ViewPicture", 1);
+				Assert.Empty(RunAnswering(() => Get<C1.Win.C1Command.C1Command>(Get<Form>(wo, "myPictViewer"), "c1ChangeFileName").PerformClick(), Rename("leak_left"), Answer(DialogResult.OK)));
 				Assert.Empty(RunAnswering(() => Get<C1.Win.C1Command.C1Command>(Get<Form>(wo, "myPictViewer"), "c1ChangeFileName").PerformClick(), Rename("leak_left_wing"), Answer(DialogResult.OK)));
 				Call(wo, "ViewFile", 1);
+				Assert.Empty(RunAnswering(() => Get<C1.Win.C1Command.C1Command>(Get<Form>(wo, "myFileCaption"), "c1ChangeName").PerformClick(), Rename("work-card"), Answer(DialogResult.OK)));
 				Assert.Empty(RunAnswering(() => Get<C1.Win.C1Command.C1Command>(Get<Form>(wo, "myFileCaption"), "c1ChangeName").PerformClick(), Rename("card-2"), Answer(DialogResult.OK)));
 
 				string dir = Path.Combine(src, "store", "EBisFiles", "WO" + ItemID(wo));

@@ -593,6 +593,28 @@ namespace WOTests
 			finally { wo.Close(); wo.Dispose(); Directory.Delete(src, true); }
 		}
 
+		// Rotate on a picture whose file ends in .jpeg writes the turned picture back to its file, saying nothing.
+		[Fact]
+		public void PictureViewer_Rotate_OfAJpegPicture_WritesItBack()
+		{
+			Overview ov;
+			RensaTra.WO.MainWO wo = OpenOrder("K-ROT", "N37KA", out ov);
+			string src = Path.Combine(Path.GetTempPath(), "k-rot-" + Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(src);
+			try
+			{
+				db.Exec("UPDATE Options_All SET pics_location = @p", "@p", Path.Combine(src, "store"));
+				using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(8, 4)) b.Save(Path.Combine(src, "prop.jpeg"), System.Drawing.Imaging.ImageFormat.Jpeg);
+				Get<TabControl>(wo, "tabControl1").SelectedTab = Get<TabPage>(wo, "tbMedia");
+				RunAnswering(() => Get<Button>(wo, "cmdAddPicture").PerformClick(), PickFile(Path.Combine(src, "prop.jpeg")));
+				Call(wo, "ViewPicture", 1);
+				Assert.Empty(RunAnswering(() => Get<C1.Win.C1Command.C1Command>(Get<Form>(wo, "myPictViewer"), "c1Rotate").PerformClick(), Answer(DialogResult.OK)));
+				using (System.Drawing.Image i = System.Drawing.Image.FromFile(Directory.GetFiles(Path.Combine(src, "store"), "prop.jpeg", SearchOption.AllDirectories).Single()))
+					Assert.Equal(new System.Drawing.Size(4, 8), i.Size);
+			}
+			finally { wo.Close(); wo.Dispose(); Directory.Delete(src, true); }
+		}
+
 		// Issue 32: New Tool keeps the dates typed into the tool shown before the next one is added.
 		[Fact]
 		public void Tools_NewTool_KeepsTheDatesOfTheToolShown()

@@ -951,7 +951,7 @@ namespace RensaTra.WO.Files
 
                 SetCursorWait(true);
 
-                if (NewName == "" || NewName == myPic.FileName)
+                if (NewName == "" || NewName == OldName)
                 {
                     // Do nothing
                 }
@@ -986,6 +986,7 @@ namespace RensaTra.WO.Files
             }
             catch (Exception ex)
             {
+                SetCursorWait(false);
                 ShowErrorMessage.ShowProperMessage(ex.Message, "6500", ex.StackTrace);
             }
 
@@ -1007,9 +1008,9 @@ namespace RensaTra.WO.Files
 
                 // Define the extension
                 Atalasoft.Imaging.Codec.ImageType type;
-                // The type comes from the last three characters of the file name, for example
+                // The type comes from the extension of the file name, for example
                 // "photo.bmp" gives "bmp" and then the BMP encoder.
-                type = GetImageType(myPic.FileName.Substring(myPic.FileName.Length - 3, 3));
+                type = GetImageType(CalvaTia.FileIO.FileInfo.ReturnFileExtension(myPic.FileName));
                 Atalasoft.Imaging.Codec.ImageEncoder encoder = GetEncoderFromType(type);
 
                 // For an unknown type GetEncoderFromType has already told the user and returned
