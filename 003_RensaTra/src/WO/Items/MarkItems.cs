@@ -48,6 +48,8 @@ namespace RensaTra.WO.Items
 		/// DoAll is still walking its rows.
 		/// </summary>
 		private bool bDoNotRefreshList = false;
+		private Font mNormalFont = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+		private Font mBoldFont = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold,  System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
 
 		public MarkItems(Settings settings, EBisLib.Records.WO.Overview ov)
 		{
@@ -80,6 +82,8 @@ namespace RensaTra.WO.Items
 				{
 					components.Dispose();
 				}
+				mNormalFont.Dispose();
+				mBoldFont.Dispose();
 			}
 			base.Dispose( disposing );
 		}
@@ -372,8 +376,8 @@ namespace RensaTra.WO.Items
 			chkYes.ForeColor = System.Drawing.Color.Black;
 			chkNo.ForeColor = System.Drawing.Color.Black;
 			chkOpen.ForeColor = System.Drawing.Color.Black;
-			Font NormalFont = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
-			Font BoldFont = new Font("Microsoft Sans Serif", 8.25F, System.Drawing.FontStyle.Bold,  System.Drawing.GraphicsUnit.Point, ((System.Byte)(0)));
+			Font NormalFont = mNormalFont;
+			Font BoldFont = mBoldFont;
 			chkYes.Font = NormalFont;
 			chkNo.Font = NormalFont;
 			chkOpen.Font = NormalFont;
@@ -440,6 +444,7 @@ namespace RensaTra.WO.Items
 			{
 				cmdMarkAll.Enabled = false;
 				bool bLocked = false;
+				bool bFailed = false;
 				SetCursorWait(true);
 				bDoNotRefreshList = true;
 				// The loop starts at 1 to skip the header. Each row is selected and loaded before
@@ -460,6 +465,8 @@ namespace RensaTra.WO.Items
 						// closing message. Any failed row is left unchanged and the loop goes on.
 						if (ex.Message == "db700")
 						{ bLocked = true; }
+						else
+						{ bFailed = true; }
 					}
 				}
 				bDoNotRefreshList = false;
@@ -467,7 +474,9 @@ namespace RensaTra.WO.Items
 				SetCursorWait(false);
 				cmdMarkAll.Enabled = true;
 			
-				if (bLocked)
+				if (bFailed)
+				{MessageBox.Show(this, "Some items could not be changed to owner authorization \"Yes\".");}
+				else if (bLocked)
 				{MessageBox.Show(this, "All items that were not locked were changed to owner authorization \"Yes\".");}
 				else
 				{MessageBox.Show(this, "All items were changed to have owner authorization \"Yes\".");}
