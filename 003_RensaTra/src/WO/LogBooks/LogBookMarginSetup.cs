@@ -246,17 +246,28 @@ namespace RensaTra.WO.LogBooks
             LogBookMarginSetup f = new LogBookMarginSetup(sInfo, IsMotorcycle);
             // ShowDialog blocks until the form closes. Its DialogResult is not checked, so every
             // way of closing commits the edited values.
+            try
+            {
             f.ShowDialog();
             sInfo.CustomMargins_Use = f.chkLB_CustomMargins.Checked;
             // The caller's own instance is modified and returned.
-            sInfo.CustomMargins_Bottom = Convert.ToSingle(f.c1LB_Bottom.Value);
-            sInfo.CustomMargins_Top = Convert.ToSingle(f.c1LB_Top.Value);
-            sInfo.CustomMargins_Left = Convert.ToSingle(f.c1LB_Left.Value);
-            sInfo.CustomMargins_Right = Convert.ToSingle(f.c1LB_Right.Value);
+            sInfo.CustomMargins_Bottom = ToMargin(f.c1LB_Bottom.Value, sInfo.CustomMargins_Bottom);
+            sInfo.CustomMargins_Top = ToMargin(f.c1LB_Top.Value, sInfo.CustomMargins_Top);
+            sInfo.CustomMargins_Left = ToMargin(f.c1LB_Left.Value, sInfo.CustomMargins_Left);
+            sInfo.CustomMargins_Right = ToMargin(f.c1LB_Right.Value, sInfo.CustomMargins_Right);
+            }
+            finally
+            {
             // Dispose comes only after the controls are read, because a form shown with ShowDialog
             // keeps its controls after closing until it is disposed.
             f.Dispose();
+            }
             return sInfo;
+        }
+
+        private static float ToMargin(object value, float current)
+        {
+            return value is DBNull ? current : Convert.ToSingle(value);
         }
         
         private void cmdClose_Click(object sender, System.EventArgs e)
