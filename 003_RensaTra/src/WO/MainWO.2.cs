@@ -378,7 +378,7 @@ namespace RensaTra.WO
                         if (ReportName.IndexOf("One Group") != -1)
                         {
                             tempStr = EnterName_FromDropDown.ShowScreen("Select a Group", "Group", "", true, EBisLib.Records.WO.Estimate.ListGroupingForWO(mySettings.dbString, myOv.PrimaryKey), true);
-                            if (tempStr == "") { return; }
+                            if (tempStr == "") { SetCursorWait(false); return; }
                         }
                         //grab info
                         dt = EBisLib.Records.WO.Reports.Reports.GroupingList_ItemStatus(mySettings.dbString, myOv.PrimaryKey, tempStr);
