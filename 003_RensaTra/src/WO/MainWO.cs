@@ -126,12 +126,32 @@ namespace RensaTra.WO
 				// it.
 				myOv.DisposeEverything();
 				this.myOv = null;
+			}
+			catch(Exception ex)
+			{}
+			try
+			{
 				myService.DisposeEverything();
 				this.myService = null;
+			}
+			catch(Exception ex)
+			{}
+			try
+			{
 				myEst.DisposeEverything();
 				this.myEst = null;
+			}
+			catch(Exception ex)
+			{}
+			try
+			{
 				myPics.DisposeEverything();
 				this.myPics = null;
+			}
+			catch(Exception ex)
+			{}
+			try
+			{
 				myFiles.DisposeEverything();
 				this.myFiles = null;
 			}
