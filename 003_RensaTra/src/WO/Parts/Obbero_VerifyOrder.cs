@@ -521,7 +521,11 @@ namespace RensaTra.WO.Parts
       // from the editor text instead.
       if(e.Col == 5)
       {        
-        Qty1 = Convert.ToDouble(c1List.Editor.Text);
+        if(!double.TryParse(c1List.Editor.Text, out Qty1))
+        {
+          e.Cancel = true;
+          return;
+        }
       }
       else
       {
@@ -530,7 +534,11 @@ namespace RensaTra.WO.Parts
 
       if(e.Col == 8)
       {        
-        Qty2 = Convert.ToDouble(c1List.Editor.Text);
+        if(!double.TryParse(c1List.Editor.Text, out Qty2))
+        {
+          e.Cancel = true;
+          return;
+        }
       }
       else
       {
