@@ -541,7 +541,7 @@ namespace RensaTra.WO.Parts
             // 
             this.c1DateNeeded.Calendar.DayNameLength = 1;
             this.c1DateNeeded.EmptyAsNull = true;
-            this.c1DateNeeded.FormatType = C1.Win.C1Input.FormatTypeEnum.LongTime;
+            this.c1DateNeeded.FormatType = C1.Win.C1Input.FormatTypeEnum.ShortDate;
             this.c1DateNeeded.Location = new System.Drawing.Point(12, 196);
             this.c1DateNeeded.Name = "c1DateNeeded";
             this.c1DateNeeded.Size = new System.Drawing.Size(128, 21);
