@@ -1735,7 +1735,7 @@ namespace RensaTra.WO.RO
 																	"PROTOTYPE",
 																	"REBUILT",
 																	"REPAIRED",
-																	"TEST"});
+																	"TESTED"});
 			this.cmbProp_StatusWork.Location = new System.Drawing.Point(356, 156);
 			this.cmbProp_StatusWork.Name = "cmbProp_StatusWork";
 			this.cmbProp_StatusWork.Size = new System.Drawing.Size(224, 21);
