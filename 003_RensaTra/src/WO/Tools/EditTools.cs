@@ -951,12 +951,19 @@ namespace RensaTra.WO.Tools
 
 		#region "EditTools Closed"
 		/// <summary>
-		/// SaveInfo runs outside the try block, so an exception while saving escapes this handler
-		/// and the cleanup below is skipped. An exception during cleanup is discarded.
+		/// An exception while saving is shown to the user, and the cleanup below still runs. An
+		/// exception during cleanup is discarded.
 		/// </summary>
 		private void EditTools_Closed(object sender, System.EventArgs e)
 		{
-			myTools.SaveInfo();
+			try
+			{
+				myTools.SaveInfo();
+			}
+			catch (Exception ex)
+			{
+				ShowErrorMessage.ShowProperMessage(ex.Message, "4802", ex.StackTrace);
+			}
 
 			try
 			{
