@@ -650,10 +650,12 @@ namespace RensaTra
                 ReceiveGARRITIX_StartProcess();	
             }	
 
-            // The test is a case-insensitive search for "pooling" anywhere in the connection
-            // string, so any pooling keyword triggers it. It shows once per window unless the
+            // The test is a case-insensitive search, ignoring spaces, for a pooling keyword set
+            // to false or no in the connection string. It shows once per window unless the
             // database option turns the warning off.
-            if ((!bShowedConnectPoolWarning) && (mySettings.dbString.ToLower().IndexOf("pooling") != -1) && 
+            if ((!bShowedConnectPoolWarning) &&
+              ((mySettings.dbString.ToLower().Replace(" ", "").IndexOf("pooling=false") != -1) ||
+               (mySettings.dbString.ToLower().Replace(" ", "").IndexOf("pooling=no") != -1)) && 
               (!Options_All.DisableNoConnectPoolWarning(mySettings.dbString)))
             {
                 bShowedConnectPoolWarning = true;
