@@ -101,7 +101,7 @@ namespace RensaTra.Integ
             {
                 //write to log file
                 CalvaTia.FileIO.WriteCSV.AppendStringToFile(FileName, DateTime.Now.ToShortDateString() + "," + DateTime.Now.ToLongTimeString() + ","
-                + TypeOfEdit + "," + SectionName + ",\"" + MainFieldInfo + "\",\"" + ErrorMessage + "\"\r\n");
+                + TypeOfEdit + "," + SectionName + ",\"" + (MainFieldInfo ?? "").Replace("\"", "\"\"") + "\",\"" + (ErrorMessage ?? "").Replace("\"", "\"\"") + "\"\r\n");
             }
             catch (Exception)
             {
@@ -213,7 +213,7 @@ namespace RensaTra.Integ
             {
                 //write to log file
                 CalvaTia.FileIO.WriteCSV.AppendStringToFile(FileName, DateTime.Now.ToShortDateString() + "," + DateTime.Now.ToLongTimeString() + ","
-                + SectionName + ",\"" + Info + "\"\r\n");
+                + SectionName + ",\"" + (Info ?? "").Replace("\"", "\"\"") + "\"\r\n");
             }
             catch (Exception)
             {
