@@ -174,7 +174,7 @@ namespace RensaTra.Integ.Customers
             }
             catch (Exception)
             {
-                //don't care
+                throw;
             }
             return c;
 

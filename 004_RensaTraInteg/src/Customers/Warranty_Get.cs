@@ -93,6 +93,7 @@ namespace RensaTra.Integ.Customers
             }
             catch (Exception)
             {
+                throw;
             }
             return d;
         }
