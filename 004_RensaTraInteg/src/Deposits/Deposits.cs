@@ -133,6 +133,7 @@ namespace RensaTra.Integ.Deposits
             }
             catch (Exception)
             {
+                throw;
             }
             return d;
         }
