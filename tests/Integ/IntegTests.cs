@@ -157,6 +157,18 @@ namespace IntegTests
 		}
 
 		[Fact]
+		public void Parts_BatchEvent_KeepsItsBatchType()
+		{
+			db.LogChange("mparts", "Main", "", "", (int)Part_TypeOfChange.Batch_StockCleared);
+
+			Parts_Get g = new Parts_Get(db.dbString, "Main");
+			g.LoadChanges();
+			Part p = g.GetRecord();
+			Assert.Equal(Part_TypeOfChange.Batch_StockCleared, p.Prt_TypeOfChange);
+			Assert.Equal("Main", p.BatchField1);
+		}
+
+		[Fact]
 		public void Parts_JustPartsLog_ReadsItsLocationAndMarksUpToTheLastChange()
 		{
 			db.Exec("INSERT INTO MParts (part_number, descrip, class, online_price, online_price_retail) VALUES ('AN960', 'Washer', 'Standard', 0.05, 0.09)");

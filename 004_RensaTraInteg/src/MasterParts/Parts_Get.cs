@@ -90,11 +90,11 @@ namespace RensaTra.Integ.MasterParts
                 switch (type)
                 {
                     case "mparts":
-                        p.Prt_TypeOfChange = Part_TypeOfChange.GeneralInfo;
+                        if (eventnumber <= 10) p.Prt_TypeOfChange = Part_TypeOfChange.GeneralInfo;
                         p.PartNumber = dt.Rows[onRow]["field2"].ToString();
                         break;
                     case "mparts_perloc":
-                        p.Prt_TypeOfChange = Part_TypeOfChange.GeneralInfo;
+                        if (eventnumber <= 10) p.Prt_TypeOfChange = Part_TypeOfChange.GeneralInfo;
                         p.PartNumber = dt.Rows[onRow]["field2"].ToString();
                         if (p.type_of_change == TypeOfChange.Add)
                         {
@@ -104,11 +104,11 @@ namespace RensaTra.Integ.MasterParts
                         break;
                         
                     case "mparts_stock":
-                        p.Prt_TypeOfChange = Part_TypeOfChange.StockQuantity;
+                        if (eventnumber <= 10) p.Prt_TypeOfChange = Part_TypeOfChange.StockQuantity;
                         p.PartNumber = dt.Rows[onRow]["field2"].ToString();
                         break;
                     case "mparts_serial":
-                        p.Prt_TypeOfChange = Part_TypeOfChange.StockQuantity;
+                        if (eventnumber <= 10) p.Prt_TypeOfChange = Part_TypeOfChange.StockQuantity;
                         p.PartNumber = dt.Rows[onRow]["field2"].ToString();
                         break;
 
@@ -236,7 +236,7 @@ namespace RensaTra.Integ.MasterParts
             }
             catch (Exception)
             {
-                
+                p.HasValuableInfo = false;
             }
             return p;
 
