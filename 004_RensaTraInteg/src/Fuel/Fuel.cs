@@ -98,6 +98,7 @@ namespace RensaTra.Integ.Fuel
             catch (Exception e)
             {
                 AddToSuperLog("Error retrieving record - " + e.Message);
+                throw;
             }
             return f;
         }

@@ -78,6 +78,7 @@ namespace RensaTra.Integ.OTC
             catch (Exception ex)
             {
                 AddToSuperLog("Error retrieving record - " + ex.Message);
+                throw;
             }
             return a;
         }
