@@ -60,7 +60,7 @@ namespace RensaTra.Integ.PurchaseOrders
             }
             catch (Exception)
             {
-                return z;
+                throw;
             }
             return z;
         }
