@@ -60,7 +60,7 @@ namespace RensaTra.Integ.PurchaseOrders
             }
             catch (Exception)
             {
-                // ingore
+                throw;
             }
 
             return rec;
