@@ -95,6 +95,7 @@ namespace RensaTra.Integ.Vendors
             }
             catch (Exception)
             {
+                throw;
             }
             return d;
         }
