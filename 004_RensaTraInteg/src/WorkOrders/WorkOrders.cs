@@ -20,7 +20,7 @@ namespace RensaTra.Integ.WorkOrders
         {
             dbString = ConnectionString;
             version = v;
-            myInv = new EstimateInvoice(dbString, "", default(VersionType));
+            myInv = new EstimateInvoice(dbString, "", version);
             myInv.AlsoBreakDownByDepartment = true;
             SUPER_LOG_PATH = SuperLogFile;
         }
