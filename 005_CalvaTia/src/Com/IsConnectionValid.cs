@@ -32,6 +32,10 @@ namespace CalvaTia.Com
 				bHasConnection = false;
 			}
 			
+			myTimer.Stop();
+			myTimer.Elapsed -= new ElapsedEventHandler(myTimer_Elapsed);
+			myTimer.Dispose();
+
 			// close the TCP connection (don't wait for garbage collection to do it)
 			tcp.Close();
 
@@ -40,6 +44,8 @@ namespace CalvaTia.Com
 
 		private void myTimer_Elapsed(object sender, ElapsedEventArgs e) 
 		{	
+			if (sender != myTimer)
+				return;
 			myTimer.Stop();
 			tcp.Close();
 		}
