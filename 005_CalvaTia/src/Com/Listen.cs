@@ -3,6 +3,7 @@ using System.Net.Sockets;
 using System.Net;
 using System.Text;
 using System.Threading;
+using System.IO;
 
 namespace CalvaTia.Com
 {
@@ -80,7 +81,8 @@ namespace CalvaTia.Com
 				{
 					try
 					{
-						server.Stop();
+						if(server != null)
+							server.Stop();
 						thr1.Abort();
 					}
 					catch(SocketException err)
@@ -110,6 +112,8 @@ namespace CalvaTia.Com
 				while(true)
 				{
 					TcpClient client = server.AcceptTcpClient();
+					try
+					{
 
 					data = null;
 					NetworkStream stream = client.GetStream();
@@ -121,16 +125,27 @@ namespace CalvaTia.Com
 						data += Encoding.ASCII.GetString(bytes, 0, i);
 					}
 
+					ReceivedItem handler = al;
 					try
 					{
-						al(data);
+						handler(data);
 					}
 					catch(NullReferenceException)
 					{
+						if(handler != null)
+							throw;
 						//listening on a port, but no program is listening for the result
 						//eat exception
 					}
-					client.Close();
+					}
+					catch(IOException)
+					{
+						//connection dropped by the peer, wait for the next one
+					}
+					finally
+					{
+						client.Close();
+					}
 
 				}
 			}
