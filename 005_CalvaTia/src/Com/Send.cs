@@ -53,12 +53,18 @@ namespace CalvaTia.Com
 				
                 IPEndPoint oIPEndPoint = new IPEndPoint(oIPHostEntry.AddressList[0], port);
 				Socket oSocket = new Socket(oIPEndPoint.Address.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
+				try
+				{
 				oSocket.Connect(oIPEndPoint);
 
 				byte[] arrData = Encoding.ASCII.GetBytes(str.ToCharArray());
 				oSocket.Send(arrData, arrData.Length, SocketFlags.None);
 				oSocket.Shutdown(SocketShutdown.Both);
+				}
+				finally
+				{
 				oSocket.Close();
+				}
 			}
 			catch(Exception) {}
 		}
