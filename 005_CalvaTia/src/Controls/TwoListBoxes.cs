@@ -11,7 +11,7 @@ namespace CalvaTia.Controls
 			int index = 0;
 			string strText = toRemove.Text;
 
-			index = toAdd.FindString(strText, -1);
+			index = toAdd.FindStringExact(strText, -1);
 			if(index == -1)
 			{
 				toAdd.Items.Add(strText);
