@@ -26,7 +26,12 @@ namespace CalvaTia.Data
             {
                 cnt = Convert.ToInt32(cmd.ExecuteScalar());
             }
-            catch (Exception exp) { }
+            catch
+            {
+                con.Close();
+                con.Dispose();
+                throw;
+            }
 
             con.Close();
             con.Dispose();
@@ -55,7 +60,12 @@ namespace CalvaTia.Data
             {
                 cnt = Convert.ToInt64(cmd.ExecuteScalar());
             }
-            catch (Exception exp) { }
+            catch
+            {
+                con.Close();
+                con.Dispose();
+                throw;
+            }
 
             con.Close();
             con.Dispose();
@@ -80,6 +90,9 @@ namespace CalvaTia.Data
             catch (Exception exp)
             {
                 Console.Write(exp.Message);
+                con.Close();
+                con.Dispose();
+                throw;
             }
 
             con.Close();
@@ -101,9 +114,14 @@ namespace CalvaTia.Data
             String txt = "";
             try
             {
-                txt = cmd.ExecuteScalar().ToString();
+                txt = Convert.ToString(cmd.ExecuteScalar());
             }
-            catch (Exception exp) { }
+            catch
+            {
+                con.Close();
+                con.Dispose();
+                throw;
+            }
 
             con.Close();
             con.Dispose();
@@ -125,7 +143,12 @@ namespace CalvaTia.Data
             {
                 cnt = Convert.ToDouble(cmd.ExecuteScalar());
             }
-            catch (Exception exp) { }
+            catch
+            {
+                con.Close();
+                con.Dispose();
+                throw;
+            }
 
             con.Close();
             con.Dispose();
@@ -204,6 +227,8 @@ namespace CalvaTia.Data
                 }
                 catch (Exception exp)
                 {
+                    con.Close();
+                    con.Dispose();
                     throw new ApplicationException(exp.Message, exp.InnerException);
                 }
                 con.Close();
@@ -230,7 +255,12 @@ namespace CalvaTia.Data
                 {
                     cmd.ExecuteNonQuery();
                 }
-                catch (Exception exp) { }
+                catch (Exception exp)
+                {
+                    con.Close();
+                    con.Dispose();
+                    throw new ApplicationException(exp.Message, exp.InnerException);
+                }
                 con.Close();
                 con.Dispose();
                 con = null;
@@ -258,6 +288,9 @@ namespace CalvaTia.Data
             catch (Exception exp)
             {
                 Console.WriteLine(exp.Message);
+                con.Close();
+                con.Dispose();
+                throw;
             }
             con.Close();
             con.Dispose();
@@ -282,11 +315,23 @@ namespace CalvaTia.Data
             {
                 cmd.ExecuteNonQuery();
             }
-            catch (Exception exp)
+            catch
             {
+                con.Close();
+                con.Dispose();
+                throw;
             }
 
-            identity = Convert.ToInt32(cmd.Parameters["@Identity"].Value);
+            try
+            {
+                identity = Convert.ToInt32(cmd.Parameters["@Identity"].Value);
+            }
+            catch
+            {
+                con.Close();
+                con.Dispose();
+                throw;
+            }
 
             con.Close();
             con.Dispose();
@@ -314,6 +359,9 @@ namespace CalvaTia.Data
             catch (Exception exp)
             {
                 Console.WriteLine(exp.Message);
+                con.Close();
+                con.Dispose();
+                throw;
             }
 
             try
@@ -351,6 +399,9 @@ namespace CalvaTia.Data
             catch (Exception exp)
             {
                 Console.WriteLine(exp.Message);
+                con.Close();
+                con.Dispose();
+                throw;
             }
 
             try
@@ -388,6 +439,9 @@ namespace CalvaTia.Data
             catch (Exception exp)
             {
                 Console.WriteLine(exp.Message);
+                con.Close();
+                con.Dispose();
+                throw;
             }
 
             try
@@ -425,6 +479,9 @@ namespace CalvaTia.Data
             catch (Exception exp)
             {
                 Console.WriteLine(exp.Message);
+                con.Close();
+                con.Dispose();
+                throw;
             }
 
             try
@@ -468,8 +525,11 @@ namespace CalvaTia.Data
             {
                 cmd.ExecuteNonQuery();
             }
-            catch (Exception exp)
+            catch
             {
+                con.Close();
+                con.Dispose();
+                throw;
             }
 
             try
@@ -525,8 +585,11 @@ namespace CalvaTia.Data
             {
                 cmd.ExecuteNonQuery();
             }
-            catch (Exception exp)
+            catch
             {
+                con.Close();
+                con.Dispose();
+                throw;
             }
 
             try
@@ -571,7 +634,16 @@ namespace CalvaTia.Data
                         cmd.Parameters.Add(all_params.Parameters[x].ParameterName, all_params.Parameters[x].Value);
                     }
                 }
-                cmd.ExecuteNonQuery();
+                try
+                {
+                    cmd.ExecuteNonQuery();
+                }
+                catch
+                {
+                    con.Close();
+                    con.Dispose();
+                    throw;
+                }
                 con.Close();
                 con.Dispose();
                 con = null;
@@ -654,8 +726,11 @@ namespace CalvaTia.Data
                 {
                     numRows = Convert.ToInt32(cmd.ExecuteScalar());
                 }
-                catch (Exception exp)
+                catch
                 {
+                    con.Close();
+                    con.Dispose();
+                    throw;
                 }
 
                 con.Close();
@@ -692,7 +767,16 @@ namespace CalvaTia.Data
             }
 
             int numRows = 0;
-            numRows = Convert.ToInt32(cmd.ExecuteScalar());
+            try
+            {
+                numRows = Convert.ToInt32(cmd.ExecuteScalar());
+            }
+            catch
+            {
+                con.Close();
+                con.Dispose();
+                throw;
+            }
 
             con.Close();
             con.Dispose();
@@ -881,7 +965,16 @@ namespace CalvaTia.Data
             }
 
             long numRows = 0;
-            numRows = Convert.ToInt64(cmd.ExecuteScalar());
+            try
+            {
+                numRows = Convert.ToInt64(cmd.ExecuteScalar());
+            }
+            catch
+            {
+                con.Close();
+                con.Dispose();
+                throw;
+            }
         
 
             con.Close();
