@@ -29,7 +29,7 @@ namespace CalvaTia.Date
                     return 30;
 
                 case 2:
-                    if (dtDate.Year % 4 == 0)
+                    if (DateTime.IsLeapYear(dtDate.Year))
                         return 29;
                     else
                         return 28;
