@@ -11,8 +11,8 @@ namespace CalvaTia.FileIO
 
 		public static string ReturnJustFileName(string FullPath)
 		{
-			if(FullPath.IndexOf("\\") == -1) return "";
-			return FullPath.Substring(FullPath.LastIndexOf("\\")).Replace("\\","");
+			int pos = FullPath.LastIndexOfAny(new char[]{'\\','/'});
+			return FullPath.Substring(pos+1);
 		}
 
 		public static string ReturnFileExtension(string FileName)
