@@ -12,10 +12,11 @@ namespace CalvaTia.FileIO
         public static int NumberOfColumns(string FullFilePath)
         {
             int ReturnValue = 0;
+            System.IO.StreamReader sr = null;
 
             try
             {
-                System.IO.StreamReader sr = new System.IO.StreamReader(FullFilePath);
+                sr = new System.IO.StreamReader(FullFilePath);
 
                 string str = sr.ReadLine();
 
@@ -33,6 +34,13 @@ namespace CalvaTia.FileIO
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                if (sr != null)
+                {
+                    sr.Close();
+                }
             }
 
             return ReturnValue;
@@ -335,7 +343,7 @@ namespace CalvaTia.FileIO
                     else
                     {
                         srtvalue = FullLine.Substring(0, ipos).Replace("~", "");
-                        FullLine = FullLine.Substring(ipos + 1);
+                        FullLine = FullLine.Substring(ipos + OverrideSeparator.Length);
                         srtvalue = System.Text.RegularExpressions.Regex.Replace(srtvalue, @"\u00A0", " ");
                         return srtvalue;
                     }
