@@ -114,10 +114,11 @@ namespace CalvaTia.FileIO
         public static string ReadToEnd_FromFile(string FullFilePath)
         {
             string srvalue = "";
+            System.IO.StreamReader sr = null;
 
             try
             {
-                System.IO.StreamReader sr = new System.IO.StreamReader(FullFilePath);
+                sr = new System.IO.StreamReader(FullFilePath);
 
                 srvalue = sr.ReadToEnd();
 
@@ -126,6 +127,13 @@ namespace CalvaTia.FileIO
             }
             catch (Exception)
             {
+            }
+            finally
+            {
+                if (sr != null)
+                {
+                    sr.Close();
+                }
             }
 
             return srvalue;

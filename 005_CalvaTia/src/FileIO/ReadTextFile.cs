@@ -12,8 +12,15 @@ namespace CalvaTia.FileIO
 		public static string ReadFile(string FullPath)
 		{
 			StreamReader sr = new StreamReader(FullPath);
-            string ReturnVal = sr.ReadToEnd();
-			sr.Close();
+			string ReturnVal;
+			try
+			{
+				ReturnVal = sr.ReadToEnd();
+			}
+			finally
+			{
+				sr.Close();
+			}
 			sr = null;
 	
 			return ReturnVal;

@@ -10,9 +10,15 @@ namespace CalvaTia.FileIO
         {
             System.IO.StreamReader MyStreamReader = new System.IO.StreamReader(FullPath);
 
-            string FileContents = MyStreamReader.ReadToEnd();
-
-            MyStreamReader.Close();
+            string FileContents;
+            try
+            {
+                FileContents = MyStreamReader.ReadToEnd();
+            }
+            finally
+            {
+                MyStreamReader.Close();
+            }
             MyStreamReader = null;
 
             return FileContents;
