@@ -221,5 +221,30 @@ namespace ObreRaTests
 			}
 			finally { File.Delete(file); }
 		}
+
+		[Fact]
+		public void ExportData_WritesACsvFile_WithAQuoteInACell()
+		{
+			string file = Path.Combine(Path.GetTempPath(), "obrera_export_" + Guid.NewGuid().ToString("N") + ".csv");
+			try
+			{
+				DataTable dt = new DataTable("parts");
+				dt.Columns.Add("part_number", typeof(string));
+				dt.Columns.Add("descrip", typeof(string));
+				dt.Rows.Add("AN3-5A", "Bolt 3/16\" x 5/8\"");
+				ExportData export = new ExportData();
+				export.SUPPRESS_DIALOGS = true;
+				Dialogs.Drive(() => export.ExportToRawData("Export", "parts", dt), f =>
+				{
+					System.Reflection.BindingFlags any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic;
+					object dialog = f.GetType().GetField("owner", any).GetValue(f);
+					((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", any).GetValue(dialog)).Text = file;
+					((Button)typeof(FileDialog).GetField("openSaveButton", any).GetValue(dialog)).PerformClick();
+				});
+				string[] lines = File.ReadAllLines(file);
+				Assert.Equal("\"AN3-5A\",\"Bolt 3/16\"\" x 5/8\"\"\"", lines[1]);
+			}
+			finally { File.Delete(file); }
+		}
 	}
 }

@@ -13,12 +13,13 @@ namespace CalvaTia.FileIO
 
 		public static void WriteTABFile(DataTable dt, bool WriteHeaders, string FullFileOutput)
 		{
+			StreamWriter sw = null;
 			try
 			{
 				if(dt.Columns.Count == 0)
 					throw new ApplicationException("There must be at least one column to export.");
 
-				StreamWriter sw = new StreamWriter(FullFileOutput);
+				sw = new StreamWriter(FullFileOutput);
 				string rowString = "";
 				int i = 0;
 				if(WriteHeaders)
@@ -49,18 +50,24 @@ namespace CalvaTia.FileIO
 			}
 			catch(Exception e)
 			{
-				throw new ApplicationException(e.Message,e.InnerException);
+				throw new ApplicationException(e.Message,e);
+			}
+			finally
+			{
+				if(sw != null)
+					sw.Close();
 			}
 		}
 
 		public static void WriteCSVFile(DataTable dt, bool WriteHeaders, string FullFileOutput)
 		{
+			StreamWriter sw = null;
 			try
 			{
 				if(dt.Columns.Count == 0)
 					throw new ApplicationException("There must be at least one column to export.");
 
-				StreamWriter sw = new StreamWriter(FullFileOutput);
+				sw = new StreamWriter(FullFileOutput);
 				string rowString = "";
 				int i = 0;
 				if(WriteHeaders)
@@ -78,10 +85,10 @@ namespace CalvaTia.FileIO
 				{
 					rowString = "";
 					for(i=0; i<dt.Columns.Count-1; i++)
-						rowString += "\"" + dt.Rows[j][i].ToString() + "\",";
+						rowString += "\"" + dt.Rows[j][i].ToString().Replace("\"", "\"\"") + "\",";
 
 					if(dt.Columns.Count >= 1)
-						rowString += "\"" + dt.Rows[j][dt.Columns.Count-1].ToString() + "\"";
+						rowString += "\"" + dt.Rows[j][dt.Columns.Count-1].ToString().Replace("\"", "\"\"") + "\"";
 
 					sw.WriteLine(rowString);
 				}
@@ -91,19 +98,25 @@ namespace CalvaTia.FileIO
 			}
 			catch(Exception e)
 			{
-				throw new ApplicationException(e.Message,e.InnerException);
+				throw new ApplicationException(e.Message,e);
+			}
+			finally
+			{
+				if(sw != null)
+					sw.Close();
 			}
 		}
 
         // New 9-13-2004
 		public static void WriteCSVFile(DataView dv, bool WriteHeaders, string FullFileOutput)
 		{
+			StreamWriter sw = null;
 			try
 			{
 				if(dv.Table.Columns.Count == 0)
 					throw new ApplicationException("There must be at least one column to export.");
 
-				StreamWriter sw = new StreamWriter(FullFileOutput);
+				sw = new StreamWriter(FullFileOutput);
 				string rowString = "";
 				int i = 0;
 				if(WriteHeaders)
@@ -121,10 +134,10 @@ namespace CalvaTia.FileIO
 				{
 					rowString = "";
 					for(i=0; i<dv.Table.Columns.Count-1; i++)
-						rowString += "\"" + dv[j][i].ToString() + "\",";
+						rowString += "\"" + dv[j][i].ToString().Replace("\"", "\"\"") + "\",";
 
 					if(dv.Table.Columns.Count >= 1)
-						rowString += "\"" + dv[j][dv.Table.Columns.Count-1].ToString() + "\"";
+						rowString += "\"" + dv[j][dv.Table.Columns.Count-1].ToString().Replace("\"", "\"\"") + "\"";
 
 					sw.WriteLine(rowString);
 				}
@@ -134,7 +147,12 @@ namespace CalvaTia.FileIO
 			}
 			catch(Exception e)
 			{
-				throw new ApplicationException(e.Message,e.InnerException);
+				throw new ApplicationException(e.Message,e);
+			}
+			finally
+			{
+				if(sw != null)
+					sw.Close();
 			}
 		}
 
@@ -142,7 +160,7 @@ namespace CalvaTia.FileIO
 		{
 			dt.TableName = DataTable_Name;
 			DataSet ds = new DataSet(DataSet_Name);
-			ds.Tables.Add(dt);
+			ds.Tables.Add(dt.Copy());
 			ds.WriteXml(FullFileOutput);
 			ds.Dispose();
 			ds = null;
@@ -150,9 +168,10 @@ namespace CalvaTia.FileIO
 
         public static void WriteStringToFile(string FullFileOutput, string StringToWrite)
 		{
+			StreamWriter sw = null;
 			try
 			{
-				StreamWriter sw = new StreamWriter(FullFileOutput);
+				sw = new StreamWriter(FullFileOutput);
 				sw.Write(StringToWrite);
 				sw.Close();
 				
@@ -160,15 +179,21 @@ namespace CalvaTia.FileIO
 			}
 			catch(Exception e)
 			{
-				throw new ApplicationException(e.Message,e.InnerException);
+				throw new ApplicationException(e.Message,e);
+			}
+			finally
+			{
+				if(sw != null)
+					sw.Close();
 			}
 		}
 
 		public static void AppendStringToFile(string FullFileOutput, string StringToWrite)
 		{
+			StreamWriter sw = null;
 			try
 			{
-				StreamWriter sw = new StreamWriter(FullFileOutput, true);
+				sw = new StreamWriter(FullFileOutput, true);
 				sw.Write(StringToWrite);
 				sw.Close();
 				
@@ -176,7 +201,12 @@ namespace CalvaTia.FileIO
 			}
 			catch(Exception e)
 			{
-				throw new ApplicationException(e.Message,e.InnerException);
+				throw new ApplicationException(e.Message,e);
+			}
+			finally
+			{
+				if(sw != null)
+					sw.Close();
 			}
 		}
 

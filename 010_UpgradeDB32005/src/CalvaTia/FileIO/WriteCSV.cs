@@ -13,10 +13,11 @@ namespace CalvaTia.FileIO
         public static void WriteStringToFile(string FullFileOutput, string StringToWrite)
         {
 
+            System.IO.StreamWriter objStreamWriter = null;
             try
             {
 
-                System.IO.StreamWriter objStreamWriter = new System.IO.StreamWriter(FullFileOutput);
+                objStreamWriter = new System.IO.StreamWriter(FullFileOutput);
 
                 objStreamWriter.Write(StringToWrite);
                 objStreamWriter.Close();
@@ -25,7 +26,12 @@ namespace CalvaTia.FileIO
             }
             catch (Exception ex)
             {
-                throw new ApplicationException(ex.Message, ex.InnerException);
+                throw new ApplicationException(ex.Message, ex);
+            }
+            finally
+            {
+                if (objStreamWriter != null)
+                    objStreamWriter.Close();
             }
         }
     }
