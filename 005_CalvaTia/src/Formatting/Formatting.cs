@@ -14,8 +14,8 @@ namespace CalvaTia.Formatting
 		}
 		public static string GetNumberFormat()
 		{
-			string DecimalSeperator = NumberFormatInfo.CurrentInfo.NumberDecimalSeparator.ToString();
-			string GroupSeperator = NumberFormatInfo.CurrentInfo.NumberGroupSeparator.ToString();
+			string DecimalSeperator = NumberFormatInfo.InvariantInfo.NumberDecimalSeparator.ToString();
+			string GroupSeperator = NumberFormatInfo.InvariantInfo.NumberGroupSeparator.ToString();
 			string NumFormat = "#"+GroupSeperator+"##0"+DecimalSeperator+"00";
 			return NumFormat;
 		}
@@ -51,7 +51,7 @@ namespace CalvaTia.Formatting
 				Address_Format="";	//change to USA
 			}
 			else if( UseCountry && (
-				Country=="AU" ||
+				Country.ToUpper()=="AU" ||
 				Country.ToUpper()=="AUSTRALIA"
 				))
 			{
@@ -348,10 +348,10 @@ namespace CalvaTia.Formatting
 		public static string FormatAsNumber_WithMinLength(double number, int MinLength)
 		{
 			//takes a string and outputs a preceding 0 value for the min_string length
-			string ret = "";
-			string tmp = number.ToString();
+			string tmp = System.Math.Abs(number).ToString();
+			string ret = number < 0 ? NumberFormatInfo.CurrentInfo.NegativeSign : "";
 
-			int CountUntil = MinLength - tmp.Length;
+			int CountUntil = MinLength - tmp.Length - ret.Length;
 			for(int x=0;x<CountUntil;x++)
 			{
 				//preceds to string with 0 values
@@ -372,7 +372,7 @@ namespace CalvaTia.Formatting
 			//used in the fraction generation process
 			string ret = "";
 			ret = val.ToString();
-			ret = ret.Replace(CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator, DecimalSeparator);
+			ret = ret.Replace(CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, DecimalSeparator);
 			return ret;
 		}
 

@@ -25,8 +25,8 @@ namespace CalvaTia.Formatting
             string dec_format;
             string thou_format;
             string a;
-            dec_format = System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator.ToString();
-            thou_format = System.Globalization.NumberFormatInfo.CurrentInfo.NumberGroupSeparator.ToString();
+            dec_format = System.Globalization.NumberFormatInfo.InvariantInfo.NumberDecimalSeparator.ToString();
+            thou_format = System.Globalization.NumberFormatInfo.InvariantInfo.NumberGroupSeparator.ToString();
             // sets the format to 365,000.00
             a = "#" + thou_format + "##0" + dec_format + "00";
             return a;
@@ -283,7 +283,7 @@ namespace CalvaTia.Formatting
             // EBis uses .00 format
             string ExistField = "";
             ExistField = val.ToString();
-            ExistField = ExistField.Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.CurrencyDecimalSeparator, DecimalSeparator);
+            ExistField = ExistField.Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, DecimalSeparator);
             return ExistField;
         }
 
