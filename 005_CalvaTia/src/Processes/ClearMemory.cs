@@ -15,6 +15,9 @@ namespace CalvaTia.Processes
         [DllImport("kernel32.dll")]
         public static extern bool SetProcessWorkingSetSize(IntPtr proc, int min, int max);
 
+        [DllImport("kernel32.dll", EntryPoint = "SetProcessWorkingSetSize")]
+        private static extern bool SetProcessWorkingSetSizeNative(IntPtr proc, IntPtr min, IntPtr max);
+
         public ClearMemory()
 		{}
 
@@ -38,7 +41,7 @@ namespace CalvaTia.Processes
                 // if using over ?? mb's of memory, clear
                 if((proc.WorkingSet / 1024) > ClearIfBiggerThan)
                 {
-                    SetProcessWorkingSetSize(proc.Handle, -1, -1);
+                    SetProcessWorkingSetSizeNative(proc.Handle, new IntPtr(-1), new IntPtr(-1));
                     Thread.Sleep(100);
                 }
                 proc.Dispose();
