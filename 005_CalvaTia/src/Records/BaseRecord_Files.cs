@@ -369,7 +369,8 @@ namespace CalvaTia.Records
             try
             {
                 //Copy file over new directory
-                this.CopyOverFile(this.Get_Directory(this.Related_ID) + this.FileName, New_RelatedID);
+                if (!this.CopyOverFile(this.Get_Directory(this.Related_ID) + this.FileName, New_RelatedID))
+                    throw new ApplicationException("The file could not be copied to the new location.");
 
                 //Delete the old one
                 File.Delete(this.Get_Directory(this.Related_ID) + this.FileName);
@@ -466,7 +467,7 @@ namespace CalvaTia.Records
             bool Passed = true;
             string sourcePath = FileToCopy;
 
-            if (MainPath.Length >= 1)
+            if (MainPath.Length >= 1 && MainPath.Length <= 2)
                 MainPath = MainPath.Substring(0, 1) + ":\\EBisFiles";
 
             if (!Directory.Exists(MainPath))
