@@ -230,9 +230,9 @@ namespace CalvaTia.Records
                 }
 
                 if (dA_String == "")
-                    throw new ApplicationException(er.Message);
+                    throw new ApplicationException(er.Message, er);
                 else
-                    throw new ApplicationException(er.Message + "\r\n\r\nTABLE:\r\n" + dA_String);
+                    throw new ApplicationException(er.Message + "\r\n\r\nTABLE:\r\n" + dA_String, er);
             }
         }
         
@@ -247,7 +247,7 @@ namespace CalvaTia.Records
             {
                 long val = 0;
                 SqlCommand lastInsertIDCommand = new SqlCommand("SELECT @@IDENTITY", this.da.SelectCommand.Connection);
-                val = Convert.ToInt32(lastInsertIDCommand.ExecuteScalar());
+                val = Convert.ToInt64(lastInsertIDCommand.ExecuteScalar());
                 e.Row["id"] = val;
                 lastInsertIDCommand.Dispose();
                 lastInsertIDCommand = null;
@@ -318,10 +318,10 @@ namespace CalvaTia.Records
                 try
                 {
                     SQL = aList_FKeyCheck[i].ToString().Replace("@id", ID.ToString());
-                    iVal = AccessSP.Manual_Query_Int64(this.dbString, SQL, null);
+                    iVal = AccessSP.Manual_Query_Int64_NoErrorHandling(this.dbString, SQL, null);
                     if (iVal > 0) GotRecord = true;
                 }
-                catch (Exception) { }
+                catch (Exception) { GotRecord = true; }
             }
 
             return GotRecord;
