@@ -123,6 +123,8 @@ namespace CalvaTia.Records
 				SqlCommand cmd = new SqlCommand();
 				cmd.Parameters.Add("@word", System.Data.SqlDbType.VarChar, 50);
 
+				try
+				{
 				while(inString != null)
 				{
 					inString = read.ReadLine();
@@ -134,7 +136,11 @@ namespace CalvaTia.Records
 						Data.AccessSP.NonQuery(dbString, "Dictionary002",cmd);
 					}
 				}
+				}
+				finally
+				{
 				read.Close();
+				}
 
 				// Dump all values into the main file (so it will save machines the time of going through the whole database)
 				StreamWriter writer = new StreamWriter(appPath_All, true);
