@@ -50,9 +50,9 @@ namespace CalvaTia.Records
 		{
 			int[] positions = new int[2];
 			string sql_statement = "";
-			SqlConnection l_Connection;
-			SqlCommand l_Command;
-			SqlDataReader l_Reader;
+			SqlConnection l_Connection = null;
+			SqlCommand l_Command = null;
+			SqlDataReader l_Reader = null;
 		
 			try 
 			{
@@ -136,6 +136,13 @@ namespace CalvaTia.Records
 			} 
 			catch (Exception exc)
 			{
+				if (l_Reader != null)
+					l_Reader.Close();
+				if (l_Command != null)
+					l_Command.Dispose();
+				if (l_Connection != null)
+					l_Connection.Dispose();
+
 				// Any other failure, including an empty connection string or a failed Open, also
 				// yields the top-left default.
 				positions[0] = 0;
@@ -170,9 +177,9 @@ namespace CalvaTia.Records
 			int[] positions = new int[4];
 			string sql_statement = "";
 
-			SqlConnection l_Connection;
-			SqlCommand l_Command;
-			SqlDataReader l_Reader;
+			SqlConnection l_Connection = null;
+			SqlCommand l_Command = null;
+			SqlDataReader l_Reader = null;
 		
 			try 
 			{
@@ -261,6 +268,13 @@ namespace CalvaTia.Records
 			} 
 			catch (Exception exc)
 			{
+				if (l_Reader != null)
+					l_Reader.Close();
+				if (l_Command != null)
+					l_Command.Dispose();
+				if (l_Connection != null)
+					l_Connection.Dispose();
+
 				// Only left and top are reset here; width and height remain whatever the fresh
 				// array held.
 				positions[0] = 0;
@@ -283,7 +297,15 @@ namespace CalvaTia.Records
 			SqlCommand l_Command = new SqlCommand("DELETE FROM Users_Windows WHERE id IN (SELECT t1.id FROM Users_Windows as t1, Users as t2 WHERE t2.username = @username AND t1.related_id = t2.id)", l_Connection);
 			l_Command.Parameters.AddWithValue ("@username", UserName);
 
-			l_Command.ExecuteNonQuery();
+			try
+			{
+				l_Command.ExecuteNonQuery();
+			}
+			finally
+			{
+				l_Command.Dispose();
+				l_Connection.Close();
+			}
 
 			l_Connection.Close();
 
@@ -389,7 +411,15 @@ namespace CalvaTia.Records
 					l_Command.Parameters.AddWithValue ("@username", UserName);
 
 					// If the user has no row yet, no rows match and the call changes nothing.
-					l_Command.ExecuteNonQuery();
+					try
+					{
+						l_Command.ExecuteNonQuery();
+					}
+					finally
+					{
+						l_Command.Dispose();
+						l_Connection.Close();
+					}
 
 					l_Command.Dispose();
 					l_Command=null;
@@ -435,7 +465,15 @@ namespace CalvaTia.Records
 					SqlCommand l_Command = new SqlCommand(sql_statement, l_Connection);
 					l_Command.Parameters.AddWithValue ("@username", UserName);
 
-					l_Command.ExecuteNonQuery();
+					try
+					{
+						l_Command.ExecuteNonQuery();
+					}
+					finally
+					{
+						l_Command.Dispose();
+						l_Connection.Close();
+					}
 
 					l_Command.Dispose();
 					l_Command=null;
