@@ -44,12 +44,14 @@ namespace CalvaTia.Web
             {
                 WebRequest webrequest = WebRequest.Create(url);
                 webrequest.Proxy = WebProxy.GetDefaultProxy();
-                Stream stream = webrequest.GetResponse().GetResponseStream();
-                StreamReader streamreader = new StreamReader(stream);
-                String res = streamreader.ReadToEnd();
-                streamreader.Close();
-                stream.Close();
-                return res;
+                using (Stream stream = webrequest.GetResponse().GetResponseStream())
+                using (StreamReader streamreader = new StreamReader(stream))
+                {
+                    String res = streamreader.ReadToEnd();
+                    streamreader.Close();
+                    stream.Close();
+                    return res;
+                }
             }
             catch (Exception exp)
             {
@@ -73,7 +75,7 @@ namespace CalvaTia.Web
                 byte[] retvalue = wc.UploadValues(url, "POST", post);
                 String ret = "";
 
-                ret = System.Text.ASCIIEncoding.ASCII.GetString(retvalue);
+                ret = System.Text.Encoding.UTF8.GetString(retvalue);
 
                 return ret;
             }
