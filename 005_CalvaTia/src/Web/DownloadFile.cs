@@ -132,7 +132,7 @@ namespace CalvaTia.Web
 			FileStream f_out;
 			long totalBytesToReceive=0;
 			int bytesRead = 0;
-			int totalBytesRead = 0;
+			long totalBytesRead = 0;
 			string filename = PathToDownloadTo + @"\" +CalvaTia.Text.TextFuncs.FileName_FromFullWebAddress(FileURL);
 
 			if (Override_DownloadFileName!="")
@@ -144,6 +144,11 @@ namespace CalvaTia.Web
 			filename=filename.Replace(@"\\\\",@"\");
 			filename=filename.Replace(@"\\\",@"\");
 			filename=filename.Replace(@"\\",@"\");
+			if (PathToDownloadTo.StartsWith(@"\\"))
+			{
+				//keep the leading double backslash of a network share path
+				filename = @"\" + filename;
+			}
 
 			bool fired_started_download=false;
 			#region create directory if not exist
@@ -153,15 +158,15 @@ namespace CalvaTia.Web
 			}
 			#endregion
 
-			//Open output file
-			f_out=new FileStream(filename,FileMode.Create);
-
 			//Get response stream
 			req=WebRequest.Create(FileURL);
 			if (Header!="")
 			{
 				req.Headers.Add(Header);
 			}
+
+			//Open output file
+			f_out=new FileStream(filename,FileMode.Create);
 			try
 			{
 				//Download from remote location
@@ -231,6 +236,7 @@ namespace CalvaTia.Web
 				{
 					f_out.Close();
 					f_out.Dispose();
+					f_out = null;
 				}
 				catch (Exception eats)
 				{
@@ -261,7 +267,15 @@ namespace CalvaTia.Web
 					f_out.Close();
 					f_out = null;
 				}
-				req.GetResponse().Close();
+				try
+				{
+					req.GetResponse().Close();
+				}
+				catch (Exception eats)
+				{
+					//no response to close
+					eats.ToString();
+				}
 			}
 
 		}
@@ -281,8 +295,8 @@ namespace CalvaTia.Web
 		{
 			int tmp_Received = 0;
 			int tmp_FileSize = 0;
-			tmp_Received = (int) bytesDownloaded / 1048576;
-			tmp_FileSize = (int) totalBytes / 1048576;
+			tmp_Received = (int) (bytesDownloaded / 1048576);
+			tmp_FileSize = (int) (totalBytes / 1048576);
 			try
 			{
 				Update_StatusMegs_Event(tmp_Received, tmp_FileSize);
@@ -297,8 +311,8 @@ namespace CalvaTia.Web
 		{
 			int tmp_Received = 0;
 			int tmp_FileSize = 0;
-			tmp_Received = (int) bytesDownloaded / 1024;
-			tmp_FileSize = (int) totalBytes / 1024;
+			tmp_Received = (int) (bytesDownloaded / 1024);
+			tmp_FileSize = (int) (totalBytes / 1024);
 			try
 			{
 				Update_StatusKB_Event (tmp_Received, tmp_FileSize);
