@@ -12,8 +12,13 @@ namespace CalvaTia.Win32
 		[DllImport("User32.dll")]
 		public static extern int FindWindow (string lpClassName, string lpWindowName);
 
-		[DllImport("User32.dll")]
-		public static extern int FindWindowEx (long hWndParent, long hWndChildAfter, string lpClassName, string lpWindowName);
+		public static int FindWindowEx (long hWndParent, long hWndChildAfter, string lpClassName, string lpWindowName)
+		{
+			return unchecked((int)FindWindowExNative(new IntPtr(hWndParent), new IntPtr(hWndChildAfter), lpClassName, lpWindowName).ToInt64());
+		}
+
+		[DllImport("User32.dll", EntryPoint = "FindWindowEx")]
+		private static extern IntPtr FindWindowExNative (IntPtr hWndParent, IntPtr hWndChildAfter, string lpClassName, string lpWindowName);
 
 		[DllImport("User32.dll")]
 		public static extern int SetForegroundWindow (int hWnd);
