@@ -1104,9 +1104,9 @@ namespace BriroVia.Aircraft
             {
                 try
                 {
-                    TachCorrectionChanged(Convert.ToDouble(c1TachCorrection.Value));
+                    TachCorrectionChanged(c1TachCorrection.Value is DBNull ? 0 : Convert.ToDouble(c1TachCorrection.Value));
                 }
-                catch (Exception) { }
+                catch (NullReferenceException) { }
             }
         }
 
