@@ -786,7 +786,8 @@ namespace BriroVia.Aircraft
 		/// after LoadLayout. An empty string becomes DBNull.Value, which shows as a blank field.
 		/// Any other string is assigned to Value as it is. For the APU, hour-inspection and heater
 		/// fields, an assignment that throws is caught and the field is set to DBNull.Value, so the
-		/// load goes on. Example: APUTSO "1200.5" sets c1APU_TSO, while "" leaves it blank.
+		/// load goes on. The airframe time and landings fields are handled the same way.
+		/// Example: APUTSO "1200.5" sets c1APU_TSO, while "" leaves it blank.
 		/// </summary>
 		public void LoadInfo(string APUMake, string APUModel, string APUSerial, string APUTSO, string APUTC, string APUTCSO, 
 			string APUTSN, string AirframeTT, string AirframeLandings, string AC50Hour, string AC100Hour, 
@@ -844,29 +845,46 @@ namespace BriroVia.Aircraft
 			}
 			// Airframe total time goes to both the jet and the turbine field, so either panel
 			// shows it.
-			if (AirframeTT == "")
+			try
+			{
+				if (AirframeTT == "")
+				{
+					this.c1AirframeTT.Value = DBNull.Value;
+					this.c1Turbine_TT.Value = DBNull.Value;
+				}
+				else
+				{
+					this.c1AirframeTT.Value = AirframeTT;
+					this.c1Turbine_TT.Value = AirframeTT;
+				}
+			}
+			catch(Exception)
 			{
 				this.c1AirframeTT.Value = DBNull.Value;
 				this.c1Turbine_TT.Value = DBNull.Value;
 			}
-			else
-			{
-				this.c1AirframeTT.Value = AirframeTT;
-				this.c1Turbine_TT.Value = AirframeTT;
-			}
 
 			// Landings go to the jet, turbine and piston fields alike.
-			if (AirframeLandings == "")
+			try
+			{
+				if (AirframeLandings == "")
+				{
+					this.c1AirframeLndgs.Value = DBNull.Value;
+					this.c1Turbine_Lndgs.Value = DBNull.Value;
+					this.c1Single_Landings.Value = DBNull.Value;
+				}
+				else
+				{
+					this.c1AirframeLndgs.Value = AirframeLandings;
+					this.c1Turbine_Lndgs.Value = AirframeLandings;
+					this.c1Single_Landings.Value = AirframeLandings;
+				}
+			}
+			catch(Exception)
 			{
 				this.c1AirframeLndgs.Value = DBNull.Value;
 				this.c1Turbine_Lndgs.Value = DBNull.Value;
 				this.c1Single_Landings.Value = DBNull.Value;
-			}
-			else
-			{
-				this.c1AirframeLndgs.Value = AirframeLandings;
-				this.c1Turbine_Lndgs.Value = AirframeLandings;
-				this.c1Single_Landings.Value = AirframeLandings;
 			}
 			// Gross weight is copied as plain text, without parsing, into each panel's weight box.
 			this.txtJetWeight.Text = GrossWeight;
