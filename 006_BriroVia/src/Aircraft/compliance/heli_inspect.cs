@@ -1157,6 +1157,7 @@ namespace BriroVia.Aircraft.compliance
 			txt_ACTCRemain.Text = ((dr["c_actc_remain"] == System.DBNull.Value) ? "(n/a)" : Convert.ToDouble(dr["c_actc_remain"].ToString()).ToString("n2"));
 			chkDays.Checked = Convert.ToBoolean(dr["is_days"]);
 			chkIsBulletin.Checked = Convert.ToBoolean(dr["is_bulletin"]);
+			ShowHidobviZainFields(chkIsBulletin.Checked);
 			chkOneTime.Checked = Convert.ToBoolean(dr["is_one_time"]);
 			txtAmendmentNo.Text = dr["amendment_no"].ToString();
 
