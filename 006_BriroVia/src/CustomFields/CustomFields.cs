@@ -225,6 +225,8 @@ namespace BriroVia.CustomFields
             if ((LoadedID > 0 && this.IsDirty) || (LoadedStr != "" && this.IsDirty))
             {
                 this.SaveInfo();
+                if (this.IsDirty)
+                    return;
             }
             // A non-empty string takes priority over the ID.
             if (strVal != "")
@@ -269,7 +271,8 @@ namespace BriroVia.CustomFields
                         }
                         catch (Exception)
                         {
-                            // do nothing - just dont add it           
+                            // an unreadable number is shown as empty
+                            c1Num.Value = System.DBNull.Value;
                         }
                     }
                 }
@@ -402,7 +405,10 @@ namespace BriroVia.CustomFields
             {
                 // Always removes index 0 until the collection is empty; the counter caps the loop
                 // at 999 removals.
+                Control cRemoved = this.Controls[0];
                 this.Controls.RemoveAt(0);
+                if (cRemoved != label1)
+                    cRemoved.Dispose();
             }
         }
 
