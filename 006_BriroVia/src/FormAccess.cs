@@ -39,7 +39,7 @@ namespace BriroVia
 				{
 					string l_ClipboardData=l_cb.SelectedText.ToString();
 					Clipboard.SetDataObject(l_ClipboardData);
-					l_cb.Text="";
+					l_cb.SelectedText="";
 				}
 			}
 			else if (c.GetType().ToString()=="C1.Win.C1Input.C1NumericEdit")
