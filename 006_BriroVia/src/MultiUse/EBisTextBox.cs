@@ -44,6 +44,7 @@ namespace BriroVia.MultiUse
 
 		private void EBisTextBox_Load(object sender, System.EventArgs e)
 		{
+			LoadLayout();
 			ResizeIfNeeded();
 		}
 		/// <summary>
