@@ -366,6 +366,7 @@ namespace BriroVia.MultiUse
 				default:
 					//change combobox text
 					cmbTaxMethod.Text = "Standard";
+					strTaxMethod = "Standard";
 
 					lblTax1.Text = "Tax Rate";
 					lblTax1.Visible = true;
@@ -532,7 +533,7 @@ namespace BriroVia.MultiUse
 		/// </summary>
 		private void c1Num3_ValueChanged(object sender, System.EventArgs e)
 		{
-			if (!mflgLoading)
+			if (c1Num3.Value.ToString().Length > 0 && !mflgLoading)
 			{
 				// update outside variable
 				dblTaxRate_Above = Convert.ToDouble(c1Num3.Value);
