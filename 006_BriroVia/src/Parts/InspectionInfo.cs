@@ -611,12 +611,12 @@ namespace BriroVia.Parts
 
     /// <summary>
     /// Adds the initials as an extra item when the list lacks them, so a signer absent from the
-    /// current list still appears. FindString matches by prefix, so "A" counts as found when "AB"
-    /// is listed.
+    /// current list still appears. FindStringExact matches the whole entry, so "A" is added even
+    /// when "AB" is listed.
     /// </summary>
     private void SetInitialsToField(string Initials)
     {
-      if (cmbInsp_Initials.FindString(Initials) == -1)
+      if (cmbInsp_Initials.FindStringExact(Initials) == -1)
         cmbInsp_Initials.Items.Add(Initials);
       cmbInsp_Initials.Text = Initials;
     }
