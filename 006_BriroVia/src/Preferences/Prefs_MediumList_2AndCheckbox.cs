@@ -263,9 +263,11 @@ namespace BriroVia.Preferences
 			arrList3.Clear();
 
 			System.Data.SqlClient.SqlConnection dbTACTTEMP = new System.Data.SqlClient.SqlConnection(dbString);
+            System.Data.SqlClient.SqlDataReader rdrTEMP = null;
+			try
+			{
 			dbTACTTEMP.Open();
 			System.Data.SqlClient.SqlCommand dbCMDTEMP = dbTACTTEMP.CreateCommand();
-            System.Data.SqlClient.SqlDataReader rdrTEMP;
 
             // Rows are sorted by the name column, so list positions follow that order and shift
             // when a name is added or renamed; no index stays valid across a reload.
@@ -285,9 +287,13 @@ namespace BriroVia.Preferences
                 RecordCount++;
             }
 
-			rdrTEMP.Close();
+			}
+			finally
+			{
+			if (rdrTEMP != null) rdrTEMP.Close();
 			dbTACTTEMP.Close();
 			dbTACTTEMP.Dispose();
+			}
 
 			LoadList();
 		}
@@ -432,7 +438,7 @@ namespace BriroVia.Preferences
 			// the item count.
 			while (i < listBox1.Items.Count)
 			{
-				listBox1.SelectedItem = i;
+				listBox1.SelectedIndex = i;
                 if (listBox1.Text.ToLower() == str.ToLower())
 				{
 					listBox1.SetSelected(i, true);
@@ -602,9 +608,9 @@ namespace BriroVia.Preferences
                 catch (Exception) { }
                 try { Deleted_ValueString(strItemDeletedString); }
                 catch (Exception) { }
-				// The reload goes through RefreshAfterAdd, which clears the fields and highlights
-				// whatever name was in the text box before.
-				RefreshAfterAdd();
+				// The reload goes through RefreshAfterDelete, which clears the fields and leaves
+				// nothing selected.
+				RefreshAfterDelete();
 			}
 		    else
             {
