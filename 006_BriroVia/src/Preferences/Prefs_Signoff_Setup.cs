@@ -563,7 +563,7 @@ namespace BriroVia.Preferences
 					// try.
 					Updated_Value(Convert.ToInt64(id), itemValue, txtItem.Text);
 				}
-				catch	(NullReferenceException)
+				catch	(Exception)
 				{
 				}
 			}
