@@ -58,6 +58,26 @@ namespace BriroViaTests
 		}
 
 		[Fact]
+		public void DeletingAPreferenceListItemLeavesNoOtherItemSelected()
+		{
+			Prefs_SmallList p = new Prefs_SmallList();
+			using (Form f = Ui.Host(p))
+			{
+				p.Initialize(db.dbString, "Vendors", "vendor", "Vendor", "Vendors");
+				ListBox list = Ui.Get<ListBox>(p, "listBox1");
+				foreach (string name in new[] { "Alpha Avionics", "Zulu Tires" })
+				{
+					Ui.Get<TextBox>(p, "txtItem").Text = name;
+					Ui.Get<Button>(p, "cmdSave").PerformClick();
+				}
+				list.SelectedIndex = list.Items.IndexOf("Alpha Avionics");
+				Ui.Answering(DialogResult.Yes, () => Raise(p, "listBox1_KeyDown", new KeyEventArgs(Keys.Delete)));
+				Assert.DoesNotContain("Alpha Avionics", list.Items.Texts());
+				Assert.Equal(-1, list.SelectedIndex);
+			}
+		}
+
+		[Fact]
 		public void SignoffIsSetUpWithTheItemStatusItSets()
 		{
 			System.Data.DataTable statuses = new System.Data.DataTable();

@@ -241,41 +241,53 @@ namespace BriroVia.Preferences
 			arrID.Clear();
 			arrList.Clear();
 			SqlConnection myConnection = new SqlConnection(dbString);
-			myConnection.Open();
-			SqlCommand myCommand = myConnection.CreateCommand();
+			try
+			{
+				myConnection.Open();
+				SqlCommand myCommand = myConnection.CreateCommand();
 
-			if(tType==1)
-			{
-				myCommand.CommandText = "SELECT id, " + strFieldName + " FROM " + strTableName + " WHERE loc_id = @loc_id ORDER BY " + strFieldName + " ASC";
-				myCommand.Parameters.AddWithValue("@loc_id", strLocID);
-			}
-			else if(tType==2)
-			{
-				myCommand.CommandText = "SELECT id, " + strFieldName + " FROM " + strTableName + " WHERE loc_id = @loc_id AND company_name = @company_name ORDER BY " + strFieldName + " ASC";
-				myCommand.Parameters.AddWithValue("@loc_id", strLocID);
-				myCommand.Parameters.AddWithValue("@company_name", strCompName);
-			}
-			else
-			{
-				myCommand.CommandText = "SELECT id, " + strFieldName + " FROM " + strTableName + " ORDER BY " + strFieldName + " ASC";
-			}
+				if(tType==1)
+				{
+					myCommand.CommandText = "SELECT id, " + strFieldName + " FROM " + strTableName + " WHERE loc_id = @loc_id ORDER BY " + strFieldName + " ASC";
+					myCommand.Parameters.AddWithValue("@loc_id", strLocID);
+				}
+				else if(tType==2)
+				{
+					myCommand.CommandText = "SELECT id, " + strFieldName + " FROM " + strTableName + " WHERE loc_id = @loc_id AND company_name = @company_name ORDER BY " + strFieldName + " ASC";
+					myCommand.Parameters.AddWithValue("@loc_id", strLocID);
+					myCommand.Parameters.AddWithValue("@company_name", strCompName);
+				}
+				else
+				{
+					myCommand.CommandText = "SELECT id, " + strFieldName + " FROM " + strTableName + " ORDER BY " + strFieldName + " ASC";
+				}
 
 			
 
-			SqlDataReader myReader = myCommand.ExecuteReader();
+				SqlDataReader myReader = myCommand.ExecuteReader();
+				try
+				{
 		
-			// RecordCount bounds the loop in LoadList, so it must equal the number of entries
-			// added to both arrays.
-			RecordCount = 0;
-			while (myReader.Read())
-			{
-				arrID.Add(myReader[0].ToString());
-				arrList.Add(myReader[1].ToString());
-				RecordCount++;
+					// RecordCount bounds the loop in LoadList, so it must equal the number of entries
+					// added to both arrays.
+					RecordCount = 0;
+					while (myReader.Read())
+					{
+						arrID.Add(myReader[0].ToString());
+						arrList.Add(myReader[1].ToString());
+						RecordCount++;
+					}
+				}
+				finally
+				{
+					myReader.Close();
+				}
 			}
-			myReader.Close();
-			myConnection.Close();
-			myConnection.Dispose();
+			finally
+			{
+				myConnection.Close();
+				myConnection.Dispose();
+			}
 
 			LoadList();
 		}
@@ -627,7 +639,7 @@ namespace BriroVia.Preferences
 				{
 				}
 				
-				RefreshAfterAdd();
+				RefreshAfterDelete();
 			}
 			else
 			{
