@@ -271,6 +271,9 @@ namespace BriroVia.Preferences
 
 			//build the command
 			SqlConnection conn = new SqlConnection(dbString);
+			SqlDataReader reader = null;
+			try
+			{
 
 			conn.Open();
 			SqlCommand cmd = conn.CreateCommand();
@@ -294,7 +297,7 @@ namespace BriroVia.Preferences
 				cmd.CommandText = "SELECT id, " + strFieldName + ", " + strFieldName2 + " FROM " + strTableName
 					+ " ORDER BY " + strFieldName + " ASC";
 
-			SqlDataReader reader = cmd.ExecuteReader();
+			reader = cmd.ExecuteReader();
 			// Reset before counting so RecordCount matches only the rows read now.
 			RecordCount = 0;
 			while (reader.Read()) 
@@ -304,9 +307,14 @@ namespace BriroVia.Preferences
 				arrList2.Add(reader[2].ToString());
 				RecordCount += 1;
 			}
-			reader.Close();
-			conn.Close();
-			conn.Dispose();
+			}
+			finally
+			{
+				if (reader != null)
+					reader.Close();
+				conn.Close();
+				conn.Dispose();
+			}
 
 			// Must follow the read loop, since LoadList reads the freshly filled lists.
 			LoadList();
@@ -558,10 +566,10 @@ namespace BriroVia.Preferences
 				{
 					// Raised straight after the command runs, inside the try, with the id
 					// converted to long, the old value and the new text. If no handler is
-					// attached, the NullReferenceException is swallowed here.
+					// attached or it throws, the exception is swallowed here.
 					this.Updated_Value(Convert.ToInt64(id), itemValue, txtItem.Text);
 				}
-				catch(NullReferenceException) {}
+				catch(Exception) {}
 			}
 			catch (SqlException SQLx) {
 				strErrMsg = SQLx.Message;
