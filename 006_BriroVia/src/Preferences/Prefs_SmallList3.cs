@@ -256,8 +256,10 @@ namespace BriroVia.Preferences
 			arrList.Clear();
 
 			SqlConnection cn = new SqlConnection(dbString);
+			SqlCommand cmd = null;
+			try
+			{
 			cn.Open();
-			SqlCommand cmd;
 			SqlDataReader rst;
 
 			cmd = cn.CreateCommand();
@@ -297,9 +299,13 @@ namespace BriroVia.Preferences
 				RecordCount++;
 			}
 			rst.Close();
-
-			cn.Close();
-			cn.Dispose();
+			}
+			finally
+			{
+				if (cmd != null) cmd.Dispose();
+				cn.Close();
+				cn.Dispose();
+			}
 
 			// The list box is rebuilt only after the connection is closed, and it uses the same
 			// order as arrID.
@@ -440,7 +446,7 @@ namespace BriroVia.Preferences
 		{
 			for(int j = 0; j < listBox1.Items.Count; j++)
 			{
-				listBox1.SelectedItem = j;
+				listBox1.SelectedIndex = j;
 				if(listBox1.Text.ToLower() == str.ToLower())
 				{
 					listBox1.SetSelected(j,true);
@@ -624,7 +630,7 @@ namespace BriroVia.Preferences
 				}
 				catch(Exception){}
 
-				RefreshAfterAdd();
+				RefreshAfterDelete();
 			}
 			else
 			{
