@@ -329,6 +329,8 @@ namespace BriroVia.Preferences
 			}
 
 			SqlDataReader dr;
+			try
+			{
 			dr = tmp.ExecuteReader();
 			// RecordCount is reset before the read, so it equals the number of rows in this load,
 			// for example 3 rows gives indexes 0 to 2 in each list.
@@ -343,8 +345,12 @@ namespace BriroVia.Preferences
 				RecordCount += 1;
 			}
 			dr.Close();
+			}
+			finally
+			{
 			Conn.Close();
 			Conn.Dispose();
+			}
 			
 			// The list box is rebuilt only after the reader and connection are closed.
 			LoadList();
@@ -681,9 +687,9 @@ namespace BriroVia.Preferences
 					Deleted_ValueString(str);
 				} 
 				catch {}
-				// This reload also reselects whatever text is in the text box, through
-				// RefreshAfterAdd.
-				this.RefreshAfterAdd();
+				// This reload clears the text box and leaves nothing selected, through
+				// RefreshAfterDelete.
+				this.RefreshAfterDelete();
 			} 
 			else 
 			{
