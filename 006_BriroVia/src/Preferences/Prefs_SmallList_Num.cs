@@ -419,6 +419,9 @@ namespace  BriroVia.Preferences
             int iAddParm = 0;
             // Opens a new connection for each load and closes it after reading.
             SqlConnection conn = new SqlConnection(dbString);
+            SqlDataReader dr = null;
+            try
+            {
             conn.Open();
             SqlCommand cmd = conn.CreateCommand();
             if (tType == 1)
@@ -463,7 +466,7 @@ namespace  BriroVia.Preferences
             }
 
             //execute query and fill arraylists
-            SqlDataReader dr = cmd.ExecuteReader();
+            dr = cmd.ExecuteReader();
             // Reset before reading so LoadList never walks past the freshly filled lists.
             RecordCount = 0;
             while (dr.Read())
@@ -475,11 +478,18 @@ namespace  BriroVia.Preferences
                 arrList2.Add(dr[2].ToString());
                 RecordCount += 1;
             }
-            // The reader is closed before the connection; both are closed only when no exception
-            // occurs while reading.
+            // The reader is closed before the connection; if loading fails, both are released
+            // before the error is passed on.
             dr.Close();
             conn.Close();
             conn.Dispose();
+            }
+            catch
+            {
+                if (dr != null) dr.Close();
+                conn.Dispose();
+                throw;
+            }
 
             //load listbox
             LoadList();
@@ -686,7 +696,7 @@ namespace  BriroVia.Preferences
             for (int x = 0; x < listBox1.Items.Count; x++)
             {
                 //set selectedindex so 'search' code will work
-                listBox1.SelectedItem = x;
+                listBox1.SelectedIndex = x;
                 if (listBox1.Text.ToLower() == str.ToLower())
                 {
                     //user s setselected to multi-highlight items..
@@ -945,8 +955,8 @@ namespace  BriroVia.Preferences
                     //do nothing
                 }
 
-                // Reloads the list and tries to highlight whatever text is left in txtItem.
-                RefreshAfterAdd();
+                // Reloads the list and leaves nothing selected.
+                RefreshAfterDelete();
             }
             else
             {
