@@ -262,7 +262,7 @@ namespace BriroVia.WO
 			if (c1List.Rows.Count > 1)
 			{
 				// The last data row is Count - 1, so only rows above it can move down.
-				if (c1List.RowSel < c1List.Rows.Count - 1)
+				if (c1List.RowSel > 0 && c1List.RowSel < c1List.Rows.Count - 1)
 				{
 					int iRow2Select = c1List.RowSel;
 
@@ -320,8 +320,10 @@ namespace BriroVia.WO
 				SelectedId = (long)c1List[c1List.Row, "id"];
 
 				LoadAddEditForm();
+				SetupStatus_AddEdit frm = myFrm;
 				myFrm.EnterEditMode(SelectedId);
 				myFrm.ShowDialog();
+				frm.Dispose();
 			}
 		}
 		private void LoadAddEditForm()
@@ -337,8 +339,10 @@ namespace BriroVia.WO
 		private void NewItem()
 		{
 			LoadAddEditForm();
+			SetupStatus_AddEdit frm = myFrm;
 			myFrm.EnterAddMode();
 			myFrm.ShowDialog();			
+			frm.Dispose();
 		}
 		private void DeleteItem()
 		{
