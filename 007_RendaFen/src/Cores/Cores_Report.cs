@@ -798,7 +798,7 @@ namespace RendaFen.Cores
 			if (txtHiddenType.Text == "4")
 				this.txtDescrip.Width = 6.656F;
 			else
-				this.txtDescrip.Width = 1.010F;
+				this.txtDescrip.Width = 0.916F;
 		}
 
 		private void groupFooter1_Format(object sender, System.EventArgs e)
