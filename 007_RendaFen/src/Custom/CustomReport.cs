@@ -87,7 +87,7 @@ namespace RendaFen.Custom
 			string sDecSep=System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator.ToString();
 			string sGrpSep=System.Globalization.NumberFormatInfo.CurrentInfo.NumberGroupSeparator.ToString();
 
-			this.numberFormatting = "#" + sGrpSep + "##0" + sDecSep + "00";
+			this.numberFormatting = "#,##0.00";
 		}
 
 		private void LoadDataSet()
@@ -212,12 +212,12 @@ namespace RendaFen.Custom
 				this.ReportFooter.Visible=true;
 			
 				//Create Labels & Sum Boxes
-				float lblHeight = Convert.ToSingle("0.188");
-				float lblWidth = Convert.ToSingle("1.5");
-				float lblLeft = Convert.ToSingle("4.313");
-				float txtLeft = Convert.ToSingle("6");
+				float lblHeight = Convert.ToSingle("0.188", CultureInfo.InvariantCulture);
+				float lblWidth = Convert.ToSingle("1.5", CultureInfo.InvariantCulture);
+				float lblLeft = Convert.ToSingle("4.313", CultureInfo.InvariantCulture);
+				float txtLeft = Convert.ToSingle("6", CultureInfo.InvariantCulture);
 
-				float lblTop = Convert.ToSingle("0.063");
+				float lblTop = Convert.ToSingle("0.063", CultureInfo.InvariantCulture);
 				for (int i=0; i < mySum.Count; i++)
 				{
 					dd.Label lb = new dd.Label();
@@ -333,6 +333,12 @@ namespace RendaFen.Custom
 						{
 							openBrack = Function.IndexOf("[");
 							closeBrack = Function.IndexOf("]");
+							if (openBrack < 0 || closeBrack < openBrack)
+							{
+								Function = Function.Substring(1);
+								counter = counter + 1;
+								continue;
+							}
 							char1 = Function.Substring(openBrack+1, closeBrack - openBrack-1);
 							Function = Function.Substring(closeBrack+1);
 
@@ -347,7 +353,7 @@ namespace RendaFen.Custom
 						counter = counter + 1;
 					}
 
-					CalculationFormulaOutput = CalculationFormulaOutput.Replace(" ","").Replace(",","");
+					CalculationFormulaOutput = CalculationFormulaOutput.Replace(" ","").Replace(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberGroupSeparator.ToString(),"");
 
 					CalvaTia.Math.Function myFunction = new CalvaTia.Math.Function();
 					myFunction.Parse(CalculationFormulaOutput);
