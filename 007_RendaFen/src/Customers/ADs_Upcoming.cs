@@ -68,7 +68,7 @@ namespace RendaFen.Customers
                 case "2":
                     txtCurrent.Text = Convert.ToDouble(dt.Rows[row]["current_tt"]).ToString("n");
                     txtDueIn.Text = Convert.ToDouble(dt.Rows[row]["due_tt"]).ToString("n");
-                    txtDueInCountdown.Text = Convert.ToInt32(dt.Rows[row]["duein_tt"]).ToString("n");
+                    txtDueInCountdown.Text = Convert.ToDouble(dt.Rows[row]["duein_tt"]).ToString("n");
                     break;
                 case "3":
                     txtCurrent.Text = Convert.ToDouble(dt.Rows[row]["current_cycles"]).ToString("n");

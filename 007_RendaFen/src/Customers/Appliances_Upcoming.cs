@@ -65,7 +65,7 @@ namespace RendaFen.Customers
                 case "2":
                     this.txtCurrent.Text = System.Convert.ToDouble(dt.Rows[row]["current_tt"]).ToString("n");
                     this.txtDueIn.Text = System.Convert.ToDouble(dt.Rows[row]["due_tt"]).ToString("n");
-                    this.txtDueInCountdown.Text = System.Convert.ToInt32(dt.Rows[row]["duein_tt"]).ToString("n");
+                    this.txtDueInCountdown.Text = System.Convert.ToDouble(dt.Rows[row]["duein_tt"]).ToString("n");
                     break;
                 case "3":
                     this.txtCurrent.Text = System.Convert.ToDouble(dt.Rows[row]["current_cycles"]).ToString("n");
