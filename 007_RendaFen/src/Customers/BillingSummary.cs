@@ -201,6 +201,7 @@ namespace RendaFen.Customers
 				this.Detail.Visible = false;
                 this.GroupFooter2.Visible = false;
 				this.GroupHeader2.Height = this.lineGroupHeader.Y1 + 0.01f;
+				this.Label.Visible = false;
 				this.Label1.Visible = false;
 				this.Label2.Visible = false;
 				this.Label3.Visible = false;
