@@ -47,9 +47,9 @@ namespace RendaFen.Customers
 			{
 				if (ctl.GetType().ToString() == "DataDynamics.ActiveReports.TextBox")
 				{
-					if (ctl.Height > fPosition && ctl.Name != notes.Name)
+					if (ctl.Top + ctl.Height > fPosition && ctl.Name != notes.Name)
 					{
-						fPosition = ctl.Height;
+						fPosition = ctl.Top + ctl.Height;
 					}
 				}
 			}
