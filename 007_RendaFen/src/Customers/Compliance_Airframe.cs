@@ -2014,7 +2014,7 @@ namespace RendaFen.Customers
 			if (this.txt5_SortType.Text == "2")
 			{
 				this.GroupHeader5.Visible = true;
-				if (this.txtDisable.Text == "True") 
+				if (this.txtDisable2.Text == "True") 
 				{
 					this.txtCompl_Cycles.Text = "(n/a)";
 					this.txtdue_next_date2.Text = "(n/a)";
