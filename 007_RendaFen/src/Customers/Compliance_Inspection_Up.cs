@@ -55,7 +55,7 @@ namespace RendaFen.Customers
 				if(IsCycles)
 				{
 					this.lblCW.Text = "C/W Cycles";
-					this.txtCW.DataField = "compl_hours";
+					this.txtCW.DataField = "compl_cycles";
 					this.txtCW.OutputFormat = "n";
 					this.lblInterval.Text = "Intrvl (Cyc)";
 					this.txtTotal.DataField = "due_ntrvl_cycles";
