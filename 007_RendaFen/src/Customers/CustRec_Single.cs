@@ -56,6 +56,7 @@ namespace RendaFen.Customers
 			txtWarrantyDate.OutputFormat = dateFormat;
 			txtEngOHDate.OutputFormat = dateFormat;
 			txtPropOHDate.OutputFormat = dateFormat;
+			txtRegExpires.OutputFormat = dateFormat;
 
             try
             {
