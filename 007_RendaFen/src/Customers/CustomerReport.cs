@@ -124,7 +124,7 @@ namespace RendaFen.Customers
 
 		private void GroupFooter1_Format(object sender, EventArgs eArgs)
 		{
-			this.GroupFooter1.Height = Convert.ToSingle("0.063");
+			this.GroupFooter1.Height = Convert.ToSingle("0.063", System.Globalization.CultureInfo.InvariantCulture);
 		}
 	}
 }
