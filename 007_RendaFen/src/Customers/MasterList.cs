@@ -77,11 +77,11 @@ namespace RendaFen.Customers {
             Common.SetReportMargins(this, this.objInfo.ConnectionString, this.objInfo.LocationID);
             GeneratePageHeader.SetPageHeader(this.PageHeader, this.objInfo.myType, this.objInfo.ReportName, this.objInfo.ConnectionString, this.objInfo.CompanyName, this.objInfo.glb_loctype, this.objInfo.LocationID, this.objInfo.logoPrefs);
             Common.SetPageFooters(this.PageFooter);
-            this.GroupFooter1.Height = System.Convert.ToSingle("0.063");
+            this.GroupFooter1.Height = System.Convert.ToSingle("0.063", System.Globalization.CultureInfo.InvariantCulture);
             if ((this.enumType == RendaFen.Customers.MasterList_Style.SortByMake)) {
                 this.grpMake.DataField = "make";
                 this.grpMake.Visible = true;
-                this.GroupFooter2.Height = System.Convert.ToSingle("0.115");
+                this.GroupFooter2.Height = System.Convert.ToSingle("0.115", System.Globalization.CultureInfo.InvariantCulture);
                 this.dv = EBisLib.Records.Customers.Reports.Reports.MasterList_Make(this.objInfo.ConnectionString);
                 this.DataSource = this.dv;
             }
