@@ -1147,7 +1147,7 @@ namespace RendaFen.Fuel
 			txtTotalRetail.OutputFormat = LanraRel.Config.Currency.GetCurrencyFormat_CurrentCulture();
 			if (bShow4Dec)
 			{
-				this.txtRetail.OutputFormat = "c6";
+				this.txtRetail.OutputFormat = "c4";
 			}
 			else
 			{
@@ -1222,11 +1222,12 @@ namespace RendaFen.Fuel
 			{
 				txtInvoiceNum.Text = myOv.InvoiceNumber;
 				txtNNumber.Text = myOv.RegistrationNumber;
-				txtDate.Text = System.Convert.ToDateTime(ds.Tables[1].Rows[0]["date_display"]).ToShortDateString();
 				txtTerms.Text = myOv.Terms;
+				txtDate.Text = System.Convert.ToDateTime(ds.Tables[1].Rows[0]["date_display"]).ToShortDateString();
 			}
 			catch(System.Exception)
 			{
+				txtDate.Text = "";
 			}
 			
 			string billto = "";
@@ -1240,7 +1241,7 @@ namespace RendaFen.Fuel
 					ds.Tables[1].Rows[0]["state"].ToString(), 
 					ds.Tables[1].Rows[0]["zip"].ToString(), 
 					ds.Tables[1].Rows[0]["country"].ToString(), 
-					System.Convert.ToBoolean(ds.Tables[1].Rows[0]["use_country"]));
+					ds.Tables[1].Rows[0]["use_country"] != DBNull.Value && System.Convert.ToBoolean(ds.Tables[1].Rows[0]["use_country"]));
 			}
 			catch(System.Exception){}
 			
