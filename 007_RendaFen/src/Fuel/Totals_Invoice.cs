@@ -126,16 +126,16 @@ namespace RendaFen.Fuel
                     }
                     else
                         regNum++;
-                    total_cost += (Convert.ToDouble(dv[onRow]["total_parts_cost"]) + Convert.ToDouble(dv[onRow]["total_fuel_cost"]) + Convert.ToDouble(dv[onRow]["total_other_cost"]));
-                    total_retail += (Convert.ToDouble(dv[onRow]["total_parts"]) + Convert.ToDouble(dv[onRow]["total_fuel_pretax"]) + Convert.ToDouble(dv[onRow]["total_other"]));
+                    total_cost += (ToDoubleOrZero(dv[onRow]["total_parts_cost"]) + ToDoubleOrZero(dv[onRow]["total_fuel_cost"]) + ToDoubleOrZero(dv[onRow]["total_other_cost"]));
+                    total_retail += (ToDoubleOrZero(dv[onRow]["total_parts"]) + ToDoubleOrZero(dv[onRow]["total_fuel_pretax"]) + ToDoubleOrZero(dv[onRow]["total_other"]));
                 }
                 else
                 {
                     if (dt.Rows[onRow]["total_fuel_pretax"] == System.DBNull.Value)
                         dt.Rows[onRow]["total_fuel_pretax"] = 0;
 
-                    total_cost += (Convert.ToDouble(dt.Rows[onRow]["total_parts_cost"]) + Convert.ToDouble(dt.Rows[onRow]["total_fuel_cost"]) + Convert.ToDouble(dt.Rows[onRow]["total_other_cost"]));
-                    total_retail += (Convert.ToDouble(dt.Rows[onRow]["total_parts"]) + Convert.ToDouble(dt.Rows[onRow]["total_fuel_pretax"]) + Convert.ToDouble(dt.Rows[onRow]["total_other"]));
+                    total_cost += (ToDoubleOrZero(dt.Rows[onRow]["total_parts_cost"]) + ToDoubleOrZero(dt.Rows[onRow]["total_fuel_cost"]) + ToDoubleOrZero(dt.Rows[onRow]["total_other_cost"]));
+                    total_retail += (ToDoubleOrZero(dt.Rows[onRow]["total_parts"]) + ToDoubleOrZero(dt.Rows[onRow]["total_fuel_pretax"]) + ToDoubleOrZero(dt.Rows[onRow]["total_other"]));
 
                 }
             }
@@ -143,6 +143,12 @@ namespace RendaFen.Fuel
             {
             }
             onRow++;
+        }
+        private static double ToDoubleOrZero(object value)
+        {
+            if (value == null || value == System.DBNull.Value)
+                return 0;
+            return Convert.ToDouble(value);
         }
         private int regNum = 0;
         private string onReg = "";
