@@ -155,7 +155,11 @@ namespace RendaFen
 
 				try
 				{
-					System.Drawing.Bitmap myBitmap = new System.Drawing.Bitmap(myLogoPrefs.FileName);
+					System.Drawing.Bitmap myBitmap;
+					using(System.Drawing.Bitmap myFileBitmap = new System.Drawing.Bitmap(myLogoPrefs.FileName))
+					{
+						myBitmap = new System.Drawing.Bitmap(myFileBitmap);
+					}
 					
 					myPic.Name = "picLogo";
 					myPic.Image = myBitmap;
@@ -339,9 +343,9 @@ namespace RendaFen
 						myControl.Top = myControl.Top + myCompanyHeaderHeight;
 
 						myAdjustmentMade = true;
-						if((myControl.Top > myMaxHeight))
+						if((myControl.Top + myControl.Height > myMaxHeight))
 						{
-							myMaxHeight = myControl.Top;
+							myMaxHeight = myControl.Top + myControl.Height;
 							myLineIsHighestPoint = false;
 							myLineHeight = 0;
 						}
@@ -472,7 +476,11 @@ namespace RendaFen
 			{
 				try
 				{
-					System.Drawing.Bitmap myBitmap = new System.Drawing.Bitmap(myLogoPrefs.FileName);
+					System.Drawing.Bitmap myBitmap;
+					using(System.Drawing.Bitmap myFileBitmap = new System.Drawing.Bitmap(myLogoPrefs.FileName))
+					{
+						myBitmap = new System.Drawing.Bitmap(myFileBitmap);
+					}
 
 					picLogo.Image = myBitmap;
 					picLogo.SizeMode = mySizeMode;

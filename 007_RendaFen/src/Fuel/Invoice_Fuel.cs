@@ -1389,7 +1389,7 @@ namespace RendaFen.Fuel
 			//SET THE PICTURE BOX ITSELF
 			try
 			{
-				Bitmap imgLogoImage = new Bitmap(objInfo.logoPrefs.FileName);
+				Bitmap imgLogoImage = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(objInfo.logoPrefs.FileName)));
 				logo.Image = imgLogoImage;
 				logo.SizeMode = pbSizeMode;
 				logo.PictureAlignment = pbLogoAlignment;

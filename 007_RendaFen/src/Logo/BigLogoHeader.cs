@@ -286,7 +286,7 @@ namespace RendaFen.Logo
 
             try
             {
-                System.Drawing.Bitmap b = new System.Drawing.Bitmap(this.objInfo.logoPrefs.FileName);
+                System.Drawing.Bitmap b = new System.Drawing.Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(this.objInfo.logoPrefs.FileName)));
                 this.logo.Image = b;
                 this.logo.SizeMode = sizeMode;
                 this.logo.PictureAlignment = align;

@@ -860,7 +860,7 @@ namespace RendaFen.WO
 
             try
             {
-                Bitmap objImage = new Bitmap(objInfo.logoPrefs.FileName);
+                Bitmap objImage = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(objInfo.logoPrefs.FileName)));
 
                 this.logo.Image = objImage;
                 this.logo.SizeMode = objSizeMode;

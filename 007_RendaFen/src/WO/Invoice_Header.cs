@@ -655,7 +655,7 @@ namespace RendaFen.WO
 
 				// Loading the bitmap throws when the file is missing or unreadable, which sends
 				// control to the catch.
-				System.Drawing.Bitmap b = new System.Drawing.Bitmap(this.objInfo.logoPrefs.FileName);
+				System.Drawing.Bitmap b = new System.Drawing.Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(this.objInfo.logoPrefs.FileName)));
 				this.logo.Image = b;
 				this.logo.SizeMode = showAs;
 				this.logo.PictureAlignment = align;

@@ -1279,7 +1279,7 @@ namespace RendaFen.WO
 			{
 				// A missing or unreadable file throws here; the exception is swallowed, and the
 				// picture settings are left unapplied.
-				System.Drawing.Bitmap img = new Bitmap(objInfo.logoPrefs.FileName);
+				System.Drawing.Bitmap img = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(objInfo.logoPrefs.FileName)));
 				logo.Image = img;
 				logo.SizeMode = sizeType;
 				logo.PictureAlignment = align;

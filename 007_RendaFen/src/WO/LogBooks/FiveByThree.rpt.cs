@@ -454,7 +454,7 @@ namespace RendaFen.WO.LogBooks
 
 			try
 			{
-				Bitmap b = new Bitmap(this.objInfo.logoPrefs.FileName);
+				Bitmap b = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(this.objInfo.logoPrefs.FileName)));
 
 				this.logo.Image = b;
 				this.logo.SizeMode = sizeMode;

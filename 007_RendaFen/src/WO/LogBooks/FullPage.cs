@@ -421,7 +421,7 @@ using DataDynamics.ActiveReports.Document;
 			}
 				Picture p = new Picture();
 				try {
-					Bitmap b = new Bitmap(this.objInfo.logoPrefs.FileName);
+					Bitmap b = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(this.objInfo.logoPrefs.FileName)));
 					if (this.bEveryPage==false) {
 						this.logo.Image = b;
 						this.logo.SizeMode = mode;

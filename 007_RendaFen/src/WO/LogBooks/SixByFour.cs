@@ -676,7 +676,7 @@ namespace RendaFen.WO.LogBooks
 			// -------------------------
 			try
 			{
-					Bitmap myimage = new Bitmap(objInfo.logoPrefs.FileName);
+					Bitmap myimage = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(objInfo.logoPrefs.FileName)));
 					this.logo.Image = myimage;
 					this.logo.SizeMode = SizeMode;
 					this.logo.PictureAlignment = AlignMode;

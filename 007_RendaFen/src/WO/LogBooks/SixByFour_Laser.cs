@@ -439,7 +439,7 @@ namespace RendaFen.WO.LogBooks
 			
 			try
 			{
-				System.Drawing.Bitmap _bitmap = new Bitmap(objInfo.logoPrefs.FileName);
+				System.Drawing.Bitmap _bitmap = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(objInfo.logoPrefs.FileName)));
 				this.logo.Image = _bitmap;
 				this.logo.SizeMode = mode;
 				this.logo.PictureAlignment = align;

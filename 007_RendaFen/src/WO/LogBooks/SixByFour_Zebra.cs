@@ -483,7 +483,7 @@ namespace RendaFen.WO.LogBooks
             Picture pct = new Picture();
             try
             {
-                Bitmap b = new Bitmap(objInfo.logoPrefs.FileName);
+                Bitmap b = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(objInfo.logoPrefs.FileName)));
                 this.logo.Image = b;
                 this.logo.SizeMode = we;
                 this.logo.PictureAlignment = pa;

@@ -404,7 +404,7 @@ namespace RendaFen.WO.LogBooks
 
             try
             {
-                Bitmap bmp = new Bitmap(objInfo.logoPrefs.FileName);
+                Bitmap bmp = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(objInfo.logoPrefs.FileName)));
 
                 this.logo.Image = bmp;
                 this.logo.SizeMode = SizeMode;

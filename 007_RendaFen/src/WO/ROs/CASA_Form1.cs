@@ -306,7 +306,7 @@ namespace RendaFen.WO.ROs
 			Picture p = new Picture();
 			try
 			{
-				Bitmap b = new Bitmap(objInfo.logoPrefs.FileName);
+				Bitmap b = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(objInfo.logoPrefs.FileName)));
 				this.logo.Image = b;
 				this.logo.SizeMode = sizeMode;
 				this.logo.PictureAlignment = picAlign;

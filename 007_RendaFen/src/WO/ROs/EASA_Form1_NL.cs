@@ -1538,7 +1538,7 @@ namespace RendaFen.WO.ROs
 			try
 			{
 				#pragma warning disable 612
-				Bitmap tmp = new Bitmap(objInfo.logoPrefs.FileName);
+				Bitmap tmp = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(objInfo.logoPrefs.FileName)));
 				logo.Image = tmp;
 				
 				logo.SizeMode = TSize;

@@ -265,7 +265,7 @@ namespace RendaFen.WO.ROs {
 			
 			DataDynamics.ActiveReports.Picture logoToCheck = new DataDynamics.ActiveReports.Picture();
 			try {
-				System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(this.objInfo.logoPrefs.FileName);
+				System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(this.objInfo.logoPrefs.FileName)));
 				this.logo.Image = bmp;
 				this.logo.SizeMode = tSizeMode;
 				this.logo.PictureAlignment = tPicAlign;

@@ -415,7 +415,7 @@ namespace RendaFen.WO.ROs
             Picture pic1 = new Picture();
             try
             {
-                Bitmap image1 = new Bitmap(objInfo.logoPrefs.FileName);
+                Bitmap image1 = new Bitmap(new System.IO.MemoryStream(System.IO.File.ReadAllBytes(objInfo.logoPrefs.FileName)));
                 logo.Image = image1;
                 logo.SizeMode = mode;
                 logo.PictureAlignment = align;
