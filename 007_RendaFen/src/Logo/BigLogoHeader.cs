@@ -80,8 +80,8 @@ namespace RendaFen.Logo
             LanraRel.Config.LogoPrefs logoPref = new LanraRel.Config.LogoPrefs();
             logoPref = this.objInfo.logoPrefs;
 
-            // if do not support either long logo or superlong logo, can't use those logos
-            if ((this.DoNotSupportLongLogo && this.DoNotSupportSuperLongLogo))
+            // if do not support long logo, can't use long or superlong logos
+            if (this.DoNotSupportLongLogo)
                 if (logoPref.logoType == LanraRel.Config.Logo_Type.Long_Logo || logoPref.logoType == LanraRel.Config.Logo_Type.Super_Long_Logo)
                 {
                     logoPref.logoType = LanraRel.Config.Logo_Type.Square_Logo;
