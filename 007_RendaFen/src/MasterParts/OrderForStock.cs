@@ -120,7 +120,7 @@ namespace RendaFen.MasterParts
 
 				result = min_stk_level - stock_qty;
 
-				if(result < min_order_qty && min_order_qty > 0)
+				if(result > 0 && result < min_order_qty && min_order_qty > 0)
 				{
 					result = min_order_qty;
 				}	
