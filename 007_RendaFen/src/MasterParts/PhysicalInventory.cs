@@ -121,7 +121,7 @@ namespace RendaFen.MasterParts
         {
             if (dv.Count > 0)
             {
-                if (dv[row]["class"].ToString() == "Serialized")
+                if (Convert.ToString(this.Fields["class"].Value) == "Serialized")
                 {
                     if (txtSerial.Text == "")
                     {
