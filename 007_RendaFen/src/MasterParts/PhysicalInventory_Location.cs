@@ -102,6 +102,14 @@ namespace RendaFen.MasterParts
 
 		private void Detail_Format(object sender, System.EventArgs eArgs)
 		{
+			if (bUseGray == true)
+			{
+				row++;
+				if (row % 2 == 0)
+					this.Detail.BackColor = System.Drawing.Color.LightGray;
+				else
+					this.Detail.BackColor = System.Drawing.Color.Transparent;
+			}
 			memCounter++;
 			if (memCounter > 500)
 			{
