@@ -336,7 +336,7 @@ namespace RendaFen.MultiUse
 						txt.OutputFormat = System.Globalization.DateTimeFormatInfo.CurrentInfo.ShortDatePattern;
 					else if(fieldType == "System.Int32" || fieldType == "System.Int64" || fieldType == "System.Double" || fieldType == "System.Single")
 						txt.OutputFormat = numberFormatting;
-					else if(fieldType == "System.DateTime")
+					else if(fieldType == "System.TimeSpan")
 						txt.OutputFormat = System.Globalization.DateTimeFormatInfo.CurrentInfo.ShortTimePattern;
 
 					this.Detail.Controls.Add(txt);
