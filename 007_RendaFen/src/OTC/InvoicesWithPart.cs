@@ -50,7 +50,7 @@ namespace RendaFen.OTC
 
 		int intCurrencyLCID;
 		/// <summary>
-		/// Starts at 0, so the first currency comparison (at row 1) always counts as a change.
+		/// Starts at 0, so the first currency comparison (at row 0) always counts as a change.
 		/// </summary>
 		int intPreviousCurrency;
 		int intCurrentCurrency;
@@ -152,9 +152,9 @@ namespace RendaFen.OTC
 					intCurrentCurrency = 1033;
 				}
 
-				// Row 0 is skipped and keeps the formats set at report start. Later rows that
-				// repeat the previous currency also keep their bound formatting.
-				if(row > 0 && intCurrentCurrency!=intPreviousCurrency)
+				// Row 0 always applies its own currency. Later rows that
+				// repeat the previous currency keep their bound formatting.
+				if(intCurrentCurrency!=intPreviousCurrency)
 				{
 					//--reset and update
 					intPreviousCurrency = intCurrentCurrency;
