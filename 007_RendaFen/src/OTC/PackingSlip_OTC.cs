@@ -226,7 +226,7 @@ namespace RendaFen.OTC
                 catch(Exception) { }
 
             }
-            catch(Exception) { }
+            catch(Exception) { throw; }
         }
 
         private void FixIfFirstPageHeaderIsLarge()
