@@ -184,7 +184,7 @@ public class PackingSlip_OTC_SuperLongLogo : ActiveReport
 				this.txtSoldBy.Text = myOv.SoldBy;
 				this.txtContact.Text = myOv.BuyerContact;
 			}
-			catch(Exception ex){}
+			catch(Exception){ throw; }
 			
 			// Assign BillTo & ShipTo.
 			DataTable dtTotals = Totals_SingleInvoice.GetOTCTotals(objInfo.ConnectionString, lngInvoiceID, false, false).Tables[1];
@@ -212,7 +212,7 @@ public class PackingSlip_OTC_SuperLongLogo : ActiveReport
 			catch (Exception ex){}
 			
 		}
-		catch(Exception ex){}
+		catch(Exception){ throw; }
 	}
 	
 	/// <summary>
