@@ -152,7 +152,7 @@ namespace RendaFen.OTC {
                 bool isKitComponent = System.Convert.ToBoolean(ds.Tables[0].Rows[row]["PartOfKit"]);
 
                 //make part lighter gray
-                if (isKit && !isKitComponent) {
+                if (bUseGray && isKit && !isKitComponent) {
                     this.Detail.BackColor = Color.LightGray;
                 }
                 else {
