@@ -1308,7 +1308,7 @@ namespace RendaFen.OTC
                 this.lblYourPrice.Left = 4.687f;
                 this.txtYourPrice.Left = this.lblYourPrice.Left;
 
-                this.txtDescription.Width = 3.542f;
+                this.txtDescription.Width = 3.542f - (this.bShowLineNumber ? this.txtLine.Width : 0f);
             }
         }
 
@@ -1459,7 +1459,7 @@ namespace RendaFen.OTC
                     {
                         this.lineNotes.Y1 = this.txtCustomerInfo.Top + this.txtCustomerInfo.Height + 0.038F;
                     }
-                    else if (this.txtShipTo.Width > this.txtBillTo.Width)
+                    else if (this.txtShipTo.Height > this.txtBillTo.Height)
                     {
                         this.lineNotes.Y1 = this.txtShipTo.Top + this.txtShipTo.Height + 0.038F;
                     }
@@ -1698,7 +1698,7 @@ namespace RendaFen.OTC
                 {
                     this.lineNotes.Y1 = this.txtCustomerInfo.Top + this.txtCustomerInfo.Height + 0.038F;
                 }
-                else if (this.txtShipTo.Width > this.txtBillTo.Width)
+                else if (this.txtShipTo.Height > this.txtBillTo.Height)
                 {
                     this.lineNotes.Y1 = this.txtShipTo.Top + this.txtShipTo.Height + 0.038F;
                 }

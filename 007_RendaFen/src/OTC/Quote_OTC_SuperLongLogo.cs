@@ -201,7 +201,7 @@ namespace RendaFen.OTC
 				txtYourPrice.Left	= lblYourPrice.Left;
 
 				// Make description wider
-				txtDescription.Width = 3.542F;
+				txtDescription.Width = 3.542F - (bShowLineNumber ? txtLine.Width : 0F);
 
 			}
 		}
@@ -355,7 +355,7 @@ namespace RendaFen.OTC
 				{
 					lineNotes.Y1			= txtCustomerInfo.Top + txtCustomerInfo.Height	+ 0.038F;
 				}
-				else if(txtShipTo.Width > txtBillTo.Width)
+				else if(txtShipTo.Height > txtBillTo.Height)
 				{
 					lineNotes.Y1			= txtShipTo.Top	+ txtShipTo.Height				+ 0.038F;
 				}
@@ -413,7 +413,7 @@ namespace RendaFen.OTC
 					{
 						lineNotes.Y1			= txtCustomerInfo.Top + txtCustomerInfo.Height	+ 0.038F;
 					}
-					else if(txtShipTo.Width > txtBillTo.Width)
+					else if(txtShipTo.Height > txtBillTo.Height)
 					{
 						lineNotes.Y1			= txtShipTo.Top	+ txtShipTo.Height				+ 0.038F;
 					}
