@@ -101,7 +101,7 @@ namespace RendaFen.PO
 					intCurrentCurrency = 1033;
 				}
 
-				// The first row only seeds the comparison. For LCIDs 1033, 1033, 2057, the flag is
+				// The first row seeds the comparison and sets its culture. For LCIDs 1033, 1033, 2057, the flag is
 				// set and the culture switched on the third row.
 				if (row > 0)
 				{
@@ -125,6 +125,7 @@ namespace RendaFen.PO
 				else
 				{
 					intPreviousCurrency = intCurrentCurrency;
+					Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo(intCurrentCurrency);
 				}
 				
 				// The height is set on every row because the section keeps whatever height the
