@@ -59,7 +59,7 @@ namespace RendaFen.PO.Parts {
 			if (dt.Rows.Count > 0) {
 				string SingleLine = "";
 
-				if (!NoBarCodeLabels) {
+				if (NoBarCodeLabels) {
 					txtLine1_Big.Text = dt.Rows[onRow]["part_number"].ToString();
 				} else {
 					Barcode1.Text = dt.Rows[onRow]["part_number"].ToString();

@@ -51,7 +51,7 @@ namespace RendaFen.PO.Parts
             if (dt.Rows.Count > 0)
             {
                 string strTemp = "";
-                if (!NoBarCodeLabels)
+                if (NoBarCodeLabels)
                 {
                     txtLine1_Big.Text = dt.Rows[onRow]["part_number"].ToString();
                 }
