@@ -71,7 +71,7 @@ namespace RendaFen.PO.Parts
       if (dt.Rows.Count > 0)
       {
         string line;
-        if (!NoBarCodeLabels)
+        if (NoBarCodeLabels)
         {
           txtLine1_Big.Text = dt.Rows[onRow]["part_number"].ToString();
         }
