@@ -123,7 +123,7 @@ namespace RendaFen.PO.Parts {
 
 			objInfo = info;
 			lngID = ID_PO_Overview;
-			bUseGray = false;
+			bUseGray = UseGray;
 			bShowDestinations = ShowDestinations;
 			bShowPricing = ShowPricing;
 			bShowShipping = ShowShipping;
@@ -434,7 +434,7 @@ namespace RendaFen.PO.Parts {
                 this.lineNotes.Y2 = this.lineNotes.Y1;
                 this.lblNotes.Top = this.lineNotes.Top + 0.038f;
                 this.txtNotes.Top = this.lblNotes.Top + this.lblNotes.Height - 0.034f;
-                float fltDif = lineNotes.Y1 - fltOnePartLine;
+                float fltDif = fltOnePartLine - lineNotes.Y1;
 
                 this.lineReportHeader.Y1 -= fltDif;
                 this.lineReportHeader.Y2 -= fltDif;
@@ -479,7 +479,7 @@ namespace RendaFen.PO.Parts {
             this.lineNotes.Y2 = this.lineNotes.Y1;
             this.lblNotes.Top = this.lineNotes.Top + 0.038f;
             this.txtNotes.Top = this.lblNotes.Top + this.lblNotes.Height - 0.034f;
-            float fltDif = lineNotes.Y1 - fltOnePartLine;
+            float fltDif = fltOnePartLine - lineNotes.Y1;
 
             this.lineReportHeader.Y1 -= fltDif;
             this.lineReportHeader.Y2 -= fltDif;

@@ -123,7 +123,7 @@ namespace RendaFen.PO.Parts
 			InitializeComponent();
 			objInfo = info;
 			lngID = ID_PO_Overview;
-			bUseGray = false;
+			bUseGray = UseGray;
 			bShowDestinations = ShowDestinations;
 			bShowPricing = ShowPricing;
 			bShowShipping = ShowShipping;

@@ -106,7 +106,7 @@ namespace RendaFen.PO.Service
 			objInfo = info;
 
             lngID = ID_PO_Overview;
-            bUseGray = false;
+            bUseGray = UseGray;
             bShowDestinations = ShowDestinations;
             bShowPricing = ShowPricing;
             bShowShipping = ShowShipping;
