@@ -486,7 +486,7 @@ namespace RendaFen.PO.Parts
 			this.lblNotes.Top = this.lineNotes.Top + System.Convert.ToSingle(.038);
 			this.txtNotes.Top = this.lblNotes.Top + this.lblNotes.Height - 
 				System.Convert.ToSingle(.034);
-			float fBeforeAfterValue = this.lineNotes.Y1 - fBeforeValue;
+			float fBeforeAfterValue = fBeforeValue - this.lineNotes.Y1;
 			//MOVE REPORTHEADER
 			this.lineReportHeader.Y1 -= fBeforeAfterValue;
 			this.lineReportHeader.Y2 -= fBeforeAfterValue;
@@ -528,7 +528,7 @@ namespace RendaFen.PO.Parts
 					this.lineNotes.Y2 = this.lineNotes.Y1;
 					this.lblNotes.Top = this.lineNotes.Top + System.Convert.ToSingle(.038);
 					this.txtNotes.Top = this.lblNotes.Top + this.lblNotes.Height - System.Convert.ToSingle(.034);
-					float fBeforeAfterValue = this.lineNotes.Y1 - fBeforeValue;
+					float fBeforeAfterValue = fBeforeValue - this.lineNotes.Y1;
 					//MOVE REPORTHEADER
 					this.lineReportHeader.Y1 -= fBeforeAfterValue;
 					this.lineReportHeader.Y2 -= fBeforeAfterValue;
