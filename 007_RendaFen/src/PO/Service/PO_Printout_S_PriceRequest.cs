@@ -412,7 +412,7 @@ namespace RendaFen.PO.Service
                 lblNotes.Top = lineNotes.Top + .038f;
                 txtNotes.Top = lblNotes.Top + lblNotes.Height - .034F;
 
-                float adjustment = lineNotes.Y1 - temp;
+                float adjustment = temp - lineNotes.Y1;
 
                 lineReportHeader.Y1 -= adjustment;
                 lineReportHeader.Y2 -= adjustment;
@@ -472,7 +472,7 @@ namespace RendaFen.PO.Service
             lblNotes.Top = lineNotes.Top + .038f;
             txtNotes.Top = lblNotes.Top + lblNotes.Height - .034F;
 
-            float adjustment = lineNotes.Y1 - temp;
+            float adjustment = temp - lineNotes.Y1;
 
             lineReportHeader.Y1 -= adjustment;
             lineReportHeader.Y2 -= adjustment;
