@@ -34,5 +34,24 @@ namespace ReportsTests
 			Assert.Contains("Stock", all);
 			Assert.Contains("$37.50", all);
 		}
+
+		[Fact]
+		public void ServiceReceivingHistory_PrintsTheDescriptionBesideTheNewSerial()
+		{
+			System.Data.DataTable dt = new System.Data.DataTable();
+			foreach (string c in new string[] { "username", "po", "po_vendor", "part_number", "descrip", "full_destination", "new_sn" })
+				dt.Columns.Add(c);
+			dt.Columns.Add("date_log", typeof(DateTime));
+			dt.Columns.Add("date_log_justdate", typeof(DateTime));
+			dt.Columns.Add("vendor_parts_and_labor", typeof(double));
+			dt.Rows.Add("admin", "S-77", "Prop Overhaul Co", "HC-C2YK", "Propeller overhaul", "Work Order: 1234", "SN-9001", DateTime.Now, DateTime.Today, 450.0);
+
+			string today = DateTime.Today.ToShortDateString();
+			RendaFen.PO.Service.ReceivingHistory_S rpt = new RendaFen.PO.Service.ReceivingHistory_S(db.Info("Receiving History"), dt, false, today, today, false, false, "", "", "");
+			List<string> all = ReportsDb.Pages(rpt).SelectMany(p => p).ToList();
+
+			Assert.Contains("SN-9001", all);
+			Assert.Contains("Propeller overhaul", all);
+		}
 	}
 }

@@ -672,7 +672,7 @@ namespace RendaFen.PO.Service
 			// textBox2
 			// 
 			this.textBox2.CanGrow = false;
-			this.textBox2.DataField = "new_sn";
+			this.textBox2.DataField = "descrip";
 			this.textBox2.Height = 0.167F;
 			this.textBox2.Left = 2.125F;
 			this.textBox2.Name = "textBox2";
