@@ -456,7 +456,7 @@ namespace RendaFen.TimeClock
                         //Add a "cross-tab" value
                         dtJob.Rows.Add(myCode, 0);
                         //Toss the previous contents, turn up the filter
-                        dv.RowFilter = "job_code = '" + myCode.Replace("'", "''") + "'";
+                        dv.RowFilter = dtCopy.Rows[j].IsNull("job_code") ? "job_code IS NULL" : "job_code = '" + myCode.Replace("'", "''") + "'";
                         //Sum the dataview contents
                         for (Int32 i = 0; i < dv.Count; i++)
                         {
