@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Text;
+using System.Drawing;
 using DataDynamics.ActiveReports;
 using DataDynamics.ActiveReports.Document;
 using EBisLib.Reports;
@@ -42,6 +43,15 @@ namespace RendaFen.TimeClock
             Common.SetPageFooters(this.PageFooter);
 
             this.DataSource = dt;
+        }
+
+        private void Detail_Format(object sender, EventArgs eArgs)
+        {
+            if (bUseGray)
+            {
+                this.Detail.BackColor = (row % 2 == 1) ? Color.LightGray : Color.Transparent;
+                row++;
+            }
         }
 
         public void InitializeComponent()
@@ -207,6 +217,7 @@ namespace RendaFen.TimeClock
             ((ISupportInitialize)(this.TextBox5)).EndInit();
             ((ISupportInitialize)(this)).EndInit();
             this.ReportStart += new EventHandler(this.Log_ReportStart);
+            this.Detail.Format += new EventHandler(this.Detail_Format);
         }
     }
 }
