@@ -57,8 +57,11 @@ namespace MessagesTests
 			Assert.Contains("Productivity:\n" + (0.75).ToString("p"), work);
 
 			Get<ComboBox>(frm, "cmbReport").Text = "Time Comparison (One Employee)";
-			string time = Text(frm.MakeReport());
+			DataDynamics.ActiveReports.ActiveReport cmp = frm.MakeReport();
+			string time = Text(cmp);
 			Assert.Contains("·W-880", time);
+			// the day's lines stand together on one page
+			Assert.Equal(1, cmp.Document.Pages.Count);
 			Assert.Contains(day.AddHours(14).ToShortTimeString(), time);
 
 			// a range ending before it starts is refused with a message

@@ -163,7 +163,7 @@ namespace RendaFen.TimeClock
             this.Detail.Height = 0.4576389F;
             this.Detail.KeepTogether = true;
             this.Detail.Name = "Detail";
-            this.Detail.NewPage = DataDynamics.ActiveReports.NewPage.BeforeAfter;
+            this.Detail.NewPage = DataDynamics.ActiveReports.NewPage.None;
             // 
             // PageHeader
             // 
