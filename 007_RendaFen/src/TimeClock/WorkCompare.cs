@@ -105,11 +105,11 @@ namespace RendaFen.TimeClock
 			txtAccounted.Text = total_accounted.ToString("n");
 			txtUnaccounted.Text = (System.Math.Round(total_hrs, 2) - System.Math.Round(total_accounted, 2)).ToString("n");
 
-			double productivity = (total_accounted / total_hrs);
+			double productivity = total_hrs != 0 ? (total_accounted / total_hrs) : 0;
 			txtProductivity.Text = productivity.ToString("p");
 			txtNumDays.Text = row_grp.ToString("n");
 
-			double avg =  System.Math.Round(total_hrs, 2) / row_grp;
+			double avg = row_grp != 0 ? System.Math.Round(total_hrs, 2) / row_grp : 0;
 			txtAvgADay.Text = avg.ToString("n");
 
 			total_overrides = System.Math.Round(total_overrides, 2);
