@@ -622,7 +622,7 @@ namespace RendaFen.WO
             this.txtImportantInfo.Html = RendaFen.Labels.RichLines.MakeLine(temp, 8, false, "", false, "pt");
 
 
-            this.txtInfoBox.Text = dr["info_box_text"].ToString().Replace("Pilot Services", pilot_rename);
+            this.txtInfoBox.Text = (pilot_rename != "" ? dr["info_box_text"].ToString().Replace("Pilot Services", pilot_rename) : dr["info_box_text"].ToString());
 
             string last_person = LanraRel.Config.Options_All.Get_ReportRename(objInfo.ConnectionString, "wo_inv_override_sign");
             if (last_person == "")
