@@ -67,5 +67,16 @@ namespace WOTests
 			Assert.Contains("Balance Due (K71 Euro):", text);
 			Assert.Contains("425,25", text);
 		}
+
+		// Issue 101: currency override K101 Rupee (culture 1102, its currency decimal separator not its number one): the invoice,
+		// and a quote's estimate, print, the customer box's height read in the number format
+		[Theory, InlineData(false), InlineData(true)]
+		public void Invoice_OfAnOrderInACultureWhoseCurrencySeparatorDiffers_Prints(bool Quote)
+		{
+			db.Exec("INSERT INTO Currencies (name, lcid) VALUES ('K101 Rupee " + Quote + "', 1102)");
+			Overview ov = Order("K101-CUR", "K71 Alpha", 425.25);
+			ov.Currency_Override = "K101 Rupee " + Quote; ov.Is_Quote = Quote; ov.SaveInfo();
+			Assert.Contains("425`25", new WarrantyInvoiceTests(db).InvoiceText(ov, "K101-CUR"));
+		}
 	}
 }

@@ -243,7 +243,7 @@ namespace RendaFen.Customers
 
 		private void ReportHeader_BeforePrint(object sender, EventArgs eArgs)
 		{
-			string decSep = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.CurrencyDecimalSeparator;
+			string decSep = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
 
 			if (this.txtCustInfo.Height > System.Convert.ToSingle("1" + decSep + "292"))
 			{

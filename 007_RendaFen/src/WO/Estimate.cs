@@ -684,7 +684,7 @@ namespace RendaFen.WO
 
         private void ReportHeader_BeforePrint(object sender, System.EventArgs eArgs)
         {
-            string delim = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.CurrencyDecimalSeparator;
+            string delim = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
 
             if (this.txtCustInfo.Height > System.Convert.ToSingle("1" + delim + @"292"))
             {

@@ -699,7 +699,7 @@ namespace RendaFen.WO
 			string disclaimerLines = thisRow["disclaimer"].ToString();
 			disclaimerLines = disclaimerLines.Replace("\r\n", "<br>");
 			this.txtImportantInfo.Html = RichLines.MakeLine(disclaimerLines, 8, false, "", false, "pt");
-			this.txtInfoBox.Text = thisRow["info_box_text"].ToString().Replace("Pilot Services", this.pilot_rename);
+			this.txtInfoBox.Text = (this.pilot_rename != "") ? thisRow["info_box_text"].ToString().Replace("Pilot Services", this.pilot_rename) : thisRow["info_box_text"].ToString();
 
 			string freeformSignatureLine = LanraRel.Config.Options_All.Get_ReportRename(objInfo.ConnectionString, "wo_inv_override_sign");
 			if(freeformSignatureLine=="")
@@ -759,7 +759,7 @@ namespace RendaFen.WO
 		#region ReportHeader..on..format
 		private void ReportHeader_BeforePrint(object sender, System.EventArgs eArgs)
 		{
-			string currencyDecimalSeparator = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.CurrencyDecimalSeparator;
+			string currencyDecimalSeparator = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
 			float maxHeight = System.Convert.ToSingle("1" + currencyDecimalSeparator + "292");
 			if(this.txtCustInfo.Height > maxHeight)
 			{

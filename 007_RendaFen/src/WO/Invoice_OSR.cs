@@ -874,7 +874,7 @@ namespace RendaFen.WO
 
 		private void ReportHeader_BeforePrint(object sender, System.EventArgs eArgs)
 		{
-			string decSep = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.CurrencyDecimalSeparator;
+			string decSep = System.Threading.Thread.CurrentThread.CurrentCulture.NumberFormat.NumberDecimalSeparator;
 			if(txtCustInfo.Height > Convert.ToSingle("1" + decSep + "292"))
 			{
 				float diff =  txtCustInfo.Height - Convert.ToSingle("1" + decSep + "292");
