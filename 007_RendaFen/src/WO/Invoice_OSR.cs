@@ -809,7 +809,7 @@ namespace RendaFen.WO
 			txtImportantInfo.Html =
 				RendaFen.Labels.RichLines.MakeLine(disc, 8, false, "", false, "pt");
 
-			txtInfoBox.Text = dr["info_box_text"].ToString().Replace("Pilot Services", pilot_rename);
+			txtInfoBox.Text = (pilot_rename != "") ? dr["info_box_text"].ToString().Replace("Pilot Services", pilot_rename) : dr["info_box_text"].ToString();
 
 
 
