@@ -43,7 +43,7 @@ namespace RendaFen.WO.LogBooks
 			#region-----Support New Fad For Category At Top-----
 			if (LanraRel.Config.Options.ShowLogBookCategories__Austrailia(i.ConnectionString, i.LocationID) || CategoryAtTop != "")
 			{
-				int pct1 = 0;
+				float pct1 = this.txtStatus.Height;
 				this.txtTopLeft.Top += pct1;
 				this.txtTopRight.Top += pct1;
 				this.logo.Top += pct1;
@@ -55,7 +55,7 @@ namespace RendaFen.WO.LogBooks
 				txtLL_RH.Top = 0;
 				txtLL_RH.Left = this.txtStatus.Left;
 				txtLL_RH.Width = this.txtStatus.Width;
-				txtLL_RH.Height = ((float)pct1 - 4);
+				txtLL_RH.Height = pct1;
 				txtLL_RH.Name = "looseleaf";
 				txtLL_RH.Font = txtStatus.Font;
 				txtLL_RH.Text = (CategoryAtTop != "") ? CategoryAtTop : "Loose Leaf Logbook Entry";
@@ -65,7 +65,7 @@ namespace RendaFen.WO.LogBooks
 				txtLL_PH.Top = 0;
 				txtLL_PH.Left = this.txtStatus.Left;
 				txtLL_PH.Width = this.txtStatus.Width;
-				txtLL_PH.Height = ((float)pct1 - 4);
+				txtLL_PH.Height = pct1;
 				txtLL_PH.Font = txtStatus.Font;
 				txtLL_PH.Text = (CategoryAtTop != "") ? CategoryAtTop : "Loose Leaf Logbook Entry";
 				this.PageHeader.Controls.Add(txtLL_PH);
