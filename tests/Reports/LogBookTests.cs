@@ -1,9 +1,10 @@
 // Log book entry (6x4): the entry's header, items, statement and technicians; with page breaks turned on
-// for the location, the items print one part a page.
+// for the location, the items print one part a page; a category asked for prints above the header.
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Xunit;
 
 namespace ReportsTests
@@ -52,6 +53,30 @@ namespace ReportsTests
 			finally
 			{
 				db.Exec("DELETE FROM Options WHERE loc_id = 'Main'");
+			}
+		}
+
+		// The category at top gets its own line above the header text (the header moves down by the category box's height).
+		[Fact]
+		public void CategoryAtTop_PrintsAboveTheHeaderText()
+		{
+			EBisLib.Records.WO.Reports.LogBookCustomMargins m = new EBisLib.Records.WO.Reports.LogBookCustomMargins();
+			foreach (DataDynamics.ActiveReports.ActiveReport rpt in new DataDynamics.ActiveReports.ActiveReport[] {
+				new RendaFen.WO.LogBooks.FiveByThree(Entry("Changed oil."), db.Info("Log Book"), m, false, "", RendaFen.WO.LogBooks.Avery5160Style.None, "Engine Logbook"),
+				new RendaFen.WO.LogBooks.SixByFour(Entry("Changed oil."), db.Info("Log Book"), m, false, "", "Engine Logbook"),
+				new RendaFen.WO.LogBooks.SixByFour_Laser(Entry("Changed oil."), db.Info("Log Book"), m, "", "Engine Logbook"),
+				new RendaFen.WO.LogBooks.SixByFour_Zebra(Entry("Changed oil."), db.Info("Log Book"), "", "Engine Logbook"),
+				new RendaFen.WO.LogBooks.SixByFour_ZebraGK420t(Entry("Changed oil."), db.Info("Log Book"), "", "Engine Logbook") })
+			{
+				rpt.Run();
+				System.IO.MemoryStream ms = new System.IO.MemoryStream();
+				new DataDynamics.ActiveReports.Export.Pdf.PdfExport().Export(rpt.Document, ms);
+				// each text line's baseline, in points from the page's bottom
+				Dictionary<string, float> y = new Dictionary<string, float>();
+				foreach (Match t in Regex.Matches(System.Text.Encoding.GetEncoding("iso-8859-1").GetString(ms.ToArray()), @"[\d.]+ ([\d.]+) Td \(([^)]*)\) Tj"))
+					if (!y.ContainsKey(t.Groups[2].Value)) y[t.Groups[2].Value] = float.Parse(t.Groups[1].Value, System.Globalization.CultureInfo.InvariantCulture);
+				// a whole 8 pt line (or more) above the header's first line
+				Assert.True(y["Engine Logbook"] - y["N42AB  Cessna 172N"] >= 9f, rpt.GetType().Name + ": " + y["Engine Logbook"] + " / " + y["N42AB  Cessna 172N"]);
 			}
 		}
 	}

@@ -132,7 +132,7 @@ namespace RendaFen.WO.LogBooks
 				i.LocationID) || (CategoryAtTop != ""))
 			{
 				// needed 'offset'
-				int offset = 0;
+				float offset = this.txtStatus.Height;
 				
 				this.txtTopLeft.Top = this.txtTopLeft.Top + offset;
 				this.txtTopRight.Top = this.txtTopRight.Top + offset;
@@ -146,7 +146,7 @@ namespace RendaFen.WO.LogBooks
 				tb.Top = 0;
 				tb.Left = this.txtStatus.Left;
 				tb.Width = this.txtStatus.Width;
-				tb.Height = offset - 4;
+				tb.Height = offset;
 				tb.Name = "looseleaf";
 				tb.Font = this.txtStatus.Font;
 				tb.Text = (CategoryAtTop != "" ? CategoryAtTop : "Loose Leaf Logbook Entry");
@@ -157,7 +157,7 @@ namespace RendaFen.WO.LogBooks
 				tb2.Top = 0;
 				tb2.Left = this.txtStatus.Left;
 				tb2.Width = this.txtStatus.Width;
-				tb2.Height = offset - 4;
+				tb2.Height = offset;
 				tb2.Font = this.txtStatus.Font;
 				tb2.Text = (CategoryAtTop != "" ? CategoryAtTop : "Loose Leaf Logbook Entry");
 				this.PageHeader.Controls.Add(tb2); // little hackery

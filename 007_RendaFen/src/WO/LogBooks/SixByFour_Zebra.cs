@@ -75,7 +75,7 @@ namespace RendaFen.WO.LogBooks
                 i.ConnectionString, i.LocationID)
                 || CategoryAtTop != "")
             {
-                int nudge = 0;
+                float nudge = txtStatus.Height;
                 txtTopLeft.Top += nudge;
                 txtTopRight.Top += nudge;
                 logo.Top += nudge;
@@ -89,7 +89,7 @@ namespace RendaFen.WO.LogBooks
                 loose.Left = txtStatus.Left;
                 loose.Width = txtStatus.Width;
                 loose.Name = "looseleaf";
-                loose.Height = nudge - 4;
+                loose.Height = nudge;
                 loose.Font = txtStatus.Font;
                 loose.Text = (CategoryAtTop != "" ?
                     CategoryAtTop :
@@ -100,7 +100,7 @@ namespace RendaFen.WO.LogBooks
                 loose2.Top = 0;
                 loose2.Left = txtStatus.Left;
                 loose2.Width = txtStatus.Width;
-                loose2.Height = nudge - 4;
+                loose2.Height = nudge;
                 loose2.Font = txtStatus.Font;
                 loose2.Text = (CategoryAtTop != "" ?
                     CategoryAtTop :

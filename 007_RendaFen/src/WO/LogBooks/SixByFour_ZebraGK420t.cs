@@ -59,7 +59,7 @@ namespace RendaFen.WO.LogBooks
             if (LanraRel.Config.Options.ShowLogBookCategories__Austrailia(i.ConnectionString, i.LocationID) ||
                 CategoryAtTop != "")
             {
-                int pushSouth = 0;
+                float pushSouth = txtStatus.Height;
                 txtTopLeft.Top += pushSouth;
                 txtTopRight.Top += pushSouth;
                 logo.Top += pushSouth;
@@ -72,7 +72,7 @@ namespace RendaFen.WO.LogBooks
                 looseleaf.Left = txtStatus.Left;
                 looseleaf.Width = txtStatus.Width;
                 looseleaf.Name = "looseleaf";
-                looseleaf.Height = (float) (pushSouth - 4);
+                looseleaf.Height = pushSouth;
                 looseleaf.Font = txtStatus.Font;
                 looseleaf.Text = (CategoryAtTop != "" ? CategoryAtTop : "Loose Leaf Logbook Entry");
                 this.ReportHeader.Controls.Add(looseleaf);
@@ -81,7 +81,7 @@ namespace RendaFen.WO.LogBooks
                 looseleaf_page.Top = 0;
                 looseleaf_page.Left = txtStatus.Left;
                 looseleaf_page.Width = txtStatus.Width;
-                looseleaf_page.Height = (float) (pushSouth - 4);
+                looseleaf_page.Height = pushSouth;
                 looseleaf_page.Font = txtStatus.Font;
                 looseleaf_page.Text = (CategoryAtTop != "" ? CategoryAtTop : "Loose Leaf Logbook Entry");
                 this.PageHeader.Controls.Add(looseleaf_page);
