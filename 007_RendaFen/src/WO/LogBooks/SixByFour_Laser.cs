@@ -71,7 +71,7 @@ namespace RendaFen.WO.LogBooks
 		
 			if(LanraRel.Config.Options.ShowLogBookCategories__Austrailia(i.ConnectionString, i.LocationID) || CategoryAtTop != "")
 			{
-				int addToTop = 0;
+				float addToTop = this.txtStatus.Height;
 					
 				this.txtTopLeft.Top = this.txtTopLeft.Top + addToTop;
 				this.txtTopRight.Top = this.txtTopRight.Top + addToTop;
@@ -86,7 +86,7 @@ namespace RendaFen.WO.LogBooks
 				t_a.Width = this.txtStatus.Width;
 				t_a.Name = "looseleaf";
 
-				t_a.Height = addToTop-4;
+				t_a.Height = addToTop;
 				t_a.Font = txtStatus.Font;
 
 
@@ -98,7 +98,7 @@ namespace RendaFen.WO.LogBooks
 				t_b.Top = 0;
 				t_b.Left = this.txtStatus.Left;
 				t_b.Width = this.txtStatus.Width;
-				t_b.Height = addToTop-4;
+				t_b.Height = addToTop;
 				t_b.Font = txtStatus.Font;
 				t_b.Text = CategoryAtTop != "" ? CategoryAtTop: "Loose Leaf Logbook Entry";
 
