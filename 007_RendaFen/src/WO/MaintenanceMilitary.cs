@@ -1565,10 +1565,12 @@ namespace RendaFen.WO
 				groupFooter2.Visible=true;
 				try
 				{
-					txtPartsTotalForItem.Value=(double)ds.Tables[1].Rows[onRow2]["parts"];
+					txtPartsTotalForItem.Value=Convert.ToDouble(ds.Tables[1].Rows[onRow2]["parts"]);
 				}
 				catch(System.Exception)
 				{
+					txtPartsTotalForItem.Value=null;
+					txtPartsTotalForItem.Text="";
 				}
 			}
 			onRow2++;
