@@ -165,7 +165,7 @@ namespace RendaFen.WO
 				
 				Line ln = new Line();
 				ln.X1 = rtb.Left;
-				ln.X2 = rtb.Width;
+				ln.X2 = rtb.Left + rtb.Width;
 				ln.Y1 = rtb.Top + rtb.Height;
 				ln.Y2 = ln.Y1;
 				ln.LineWeight = 1;
