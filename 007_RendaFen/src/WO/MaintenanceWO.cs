@@ -127,7 +127,7 @@ namespace RendaFen.WO
 
 				DataDynamics.ActiveReports.Line lob = new DataDynamics.ActiveReports.Line();
 				lob.X1 = fReadings.Left;
-				lob.X2 = fReadings.Width;
+				lob.X2 = fReadings.Left + fReadings.Width;
 				lob.Y1 = fReadings.Top + fReadings.Height;
 				lob.Y2 = lob.Y1;
 				lob.LineWeight = 1;
