@@ -265,6 +265,7 @@ namespace RendaFen.WO
 			if ((isCustom))
 			{
 				if (this.TextBox1.Text == "0") { this.TextBox1.Visible = false; }
+				else { this.TextBox1.Visible = true; }
 			}
 
 		}

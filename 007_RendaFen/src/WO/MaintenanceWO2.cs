@@ -177,7 +177,7 @@ namespace RendaFen.WO
 
 				DataDynamics.ActiveReports.Line theLine = new DataDynamics.ActiveReports.Line();
 				theLine.X1 = rtb.Left;
-				theLine.X2 = rtb.Width;
+				theLine.X2 = rtb.Left + rtb.Width;
 				theLine.Y1 = rtb.Top + rtb.Height;
 				theLine.Y2 = theLine.Y1;
 				theLine.LineWeight = 1f;
@@ -278,6 +278,10 @@ namespace RendaFen.WO
 				if (this.TextBox1.Text == "0")
 				{
 					this.TextBox1.Visible = false;
+				}
+				else
+				{
+					this.TextBox1.Visible = true;
 				}
 			}
 		}
