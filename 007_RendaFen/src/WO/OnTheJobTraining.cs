@@ -72,6 +72,12 @@ namespace RendaFen.WO
 			objInfo = info;
 			bUseGray = UseGray;
 			dv = v;	
+
+			//if dealing with motorcycles, change the column name.
+			if (objInfo.IsMotorCycle)
+			{
+				this.Label.Text = "Work Code";
+			}
 		}
 		#endregion
 
@@ -80,6 +86,7 @@ namespace RendaFen.WO
 
 		private void OnTheJobTraining_ReportStart(object sender, System.EventArgs eArgs)
 		{
+			onRow = 0;
 			this.Document.Name = "EBis " + objInfo.ReportName;
 			this.PageSettings.Orientation = PageOrientation.Landscape;
 			this.PageSettings.Margins.Left = Convert.ToSingle(0.6);
