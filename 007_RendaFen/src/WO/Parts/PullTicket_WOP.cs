@@ -77,7 +77,8 @@ namespace RendaFen.WO.Parts
 					this.Detail.BackColor = Color.Transparent;
 			}
 
-			this.row++;
+			if (this.Detail.Visible)
+				this.row++;
 		}
 
 		#region ActiveReports Designer generated code
