@@ -128,7 +128,7 @@ namespace RendaFen.WO.ROs
 				f = new Font("Arial", 7);
 				TextBox8.Font = f;
 			}
-			if (Convert.ToBoolean(dt.Rows[0]["use_extrasignoff_remarks"]))
+			if (dt.Rows.Count > 0 && Convert.ToBoolean(dt.Rows[0]["use_extrasignoff_remarks"]))
 			{
 				this.TextBox10.Width = 6.66F;
 				this.txtExtraRemarks.Visible = true;
