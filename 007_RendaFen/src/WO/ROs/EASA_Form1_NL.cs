@@ -1310,7 +1310,7 @@ namespace RendaFen.WO.ROs
                 this.TextBox8.Font = f;
             }
 
-            if (Convert.ToBoolean(dt.Rows[0]["use_extrasignoff_remarks"]))
+            if (dt.Rows.Count > 0 && dt.Rows[0]["use_extrasignoff_remarks"] != DBNull.Value && Convert.ToBoolean(dt.Rows[0]["use_extrasignoff_remarks"]))
             {
                 TextBox10.Width = 6.66f;
                 txtExtraRemarks.Visible = true;
