@@ -95,6 +95,8 @@ namespace RendaFen.WO.Service
 					lblRII.Visible = true;
 					lineRII.Visible = true;
 					dateRII.Visible = true;
+					txtRII.Visible = txtFinalInspector.Visible;
+					txtRII_Date.Visible = txtFinalInspector.Visible;
 
 					PageBreak1.Top = lineRII.Top + (float)0.05;
 					Detail.Height = PageBreak1.Top;
@@ -105,6 +107,8 @@ namespace RendaFen.WO.Service
 					lblRII.Visible = false;
 					lineRII.Visible = false;
 					dateRII.Visible = false;
+					txtRII.Visible = false;
+					txtRII_Date.Visible = false;
 
 					PageBreak1.Top = Line2.Top + (float)0.05;
 					Detail.Height = PageBreak1.Top;
