@@ -282,6 +282,16 @@ namespace ConfigTests
 				text[i] = PageText(preview.arViewer.Document);
 				preview.Close();
 			}
+			// a location pricing without the markup formula prints the profit over cost
+			string loc = main.mySettings.glb_LocNow;
+			bool had = db.Count("SELECT count(*) FROM Options WHERE loc_id = '" + loc + "'") > 0;
+			db.Exec(had ? "UPDATE Options SET parts_no_markup = 1 WHERE loc_id = '" + loc + "'" : "INSERT INTO Options (loc_id, parts_no_markup) VALUES ('" + loc + "', 1)");
+			Get<ComboBox>(totals, "cmbPrintout").SelectedItem = "Parts Percentage";
+			Click(totals, "cmdPreview");
+			RensaTra.Reports.Preview over = OpenPreview();
+			Assert.Matches("T-5001\\s+Fmt Air\\s+50.00%\\s[\\s\\S]*T-5002\\s+Fmt Air\\s+66.67%\\s", PageText(over.arViewer.Document));
+			over.Close();
+			db.Exec(had ? "UPDATE Options SET parts_no_markup = 0 WHERE loc_id = '" + loc + "'" : "DELETE FROM Options WHERE loc_id = '" + loc + "'");
 			totals.Close();
 			main.Dispose();
 			Assert.Matches("T-5001\\s+Fmt Air\\s+33.33%\\s+30.00\\s+20.00\\s[\\s\\S]*T-5002\\s+Fmt Air\\s+40.00%\\s+50.00\\s+30.00\\s", text[0]);

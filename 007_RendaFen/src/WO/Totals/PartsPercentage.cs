@@ -48,7 +48,7 @@ namespace RendaFen.WO.Totals
 				return 0;
 
 			if (bNoMarkup) //If we have no markup, we don't show the profit based on the difference from retail
-				return Retail / Cost;
+				return (Retail - Cost) / Cost;
 
 			return 1.0 - (Cost / Retail);
 		}
