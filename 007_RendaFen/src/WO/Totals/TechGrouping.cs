@@ -104,17 +104,20 @@ namespace RendaFen.WO.Totals
 						// do report summaries
 						if (bArrayInit == false)
 						{
-							strNames = new string[ds.Tables[0].Rows.Count];
-							dblTotals = new double[ds.Tables[0].Rows.Count];
-							for (int j = 0; j < ds.Tables[0].Rows.Count; j++)
-							{
-								dblTotals[j] = 0;
-							}
+							strNames = new string[0];
+							dblTotals = new double[0];
 							bArrayInit = true;
 						}
 
-						strNames[i] = name;
-						dblTotals[i] += hours;
+						int idx = Array.IndexOf(strNames, name);
+						if (idx < 0)
+						{
+							idx = strNames.Length;
+							Array.Resize(ref strNames, idx + 1);
+							Array.Resize(ref dblTotals, idx + 1);
+							strNames[idx] = name;
+						}
+						dblTotals[idx] += hours;
 
 					}
 

@@ -21,7 +21,7 @@ namespace EBisLib.Records.WO
 			t.Columns.Add("date_created", typeof(string));
 			t.Columns.Add("date_completed_text", typeof(string));
 			t.Columns.Add("tech_grouping_totals_xml", typeof(string));
-			// every order lists every group (0 hours when none), as the printout adds up its groups by their place
+			// every order lists every group (0 hours when none)
 			System.Collections.Generic.SortedDictionary<string, bool> names = new System.Collections.Generic.SortedDictionary<string, bool>();
 			DataTable[] hours = new DataTable[t.Rows.Count];
 			for (int i = 0; i < t.Rows.Count; i++)
