@@ -114,11 +114,14 @@ namespace RendaFen.WO
 			this.PageSettings.Margins.Bottom = 0.3f;
 			
 			RendaFen.Common.SetPageFooters(pageFooter);
-			// The same light gray fill (240, 240, 240) shades the order-number box and the heading
-			// strips of the contact and component panels.
-			boxTopRight.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
-			boxContactInfo.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
-			boxDueDates.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
+			// When gray is requested, the same light gray fill (240, 240, 240) shades the order-number
+			// box and the heading strips of the contact and component panels.
+			if (bUseGray)
+			{
+				boxTopRight.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
+				boxContactInfo.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
+				boxDueDates.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
+			}
 			this.SetCompanyInfo();
 
 			DataRow thisRow = ds.Tables[0].Rows[0];

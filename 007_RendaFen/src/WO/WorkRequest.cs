@@ -121,11 +121,14 @@ namespace RendaFen.WO
 
             RendaFen.Common.SetPageFooters(this.pageFooter);
 
-            // The three header boxes get a light gray fill of RGB 240,240,240 at run time; their
-            // designer settings carry no fill.
-            boxTopRight.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
-            boxContactInfo.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
-            boxDueDates.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
+            // When gray is requested, the three header boxes get a light gray fill of RGB 240,240,240
+            // at run time; their designer settings carry no fill.
+            if (bUseGray)
+            {
+                boxTopRight.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
+                boxContactInfo.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
+                boxDueDates.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
+            }
 
             // Fix - 06/18/2014 - Put Company Info in Header //
             SetCompanyInfo();
