@@ -49,6 +49,13 @@ namespace Tests.ConfigFile
 				Assert.Equal("Data Source=tcp:127.0.0.1,14330;Initial Catalog=Hangar;User ID=shop;Password=s3cret",
 					LanraRel.Config.ConfigFile.GetConnectionString(false));
 
+				// a password with letters outside ASCII comes back as typed, not as question marks
+				back.Password = "Gr\u00fc\u00dfe1";
+				back.SaveInfo();
+				LanraRel.Config.ConfigFile again = new LanraRel.Config.ConfigFile();
+				again.LoadInfo();
+				Assert.Equal("Gr\u00fc\u00dfe1", again.Password);
+
 				// a plain file read as encrypted is refused with an ApplicationException
 				cfg.SaveInfo(true);
 				Assert.Throws<ApplicationException>(() => new LanraRel.Config.ConfigFile().LoadInfo(false));

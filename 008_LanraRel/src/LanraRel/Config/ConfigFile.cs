@@ -42,7 +42,7 @@ namespace LanraRel.Config
 			string sWriteXml = ds.GetXml();
 			if(!DoNotEncrypt)
 			{
-				sWriteXml = LanraRel.Security.EBisEncryption.DoActualWork(true,sWriteXml,"CONFIG_ENCRYPTION_KEY_PLACEHOLDER");
+				sWriteXml = LanraRel.Security.EBisEncryption.DoActualWork(true,sWriteXml,"CONFIG_ENCRYPTION_KEY_PLACEHOLDER",System.Text.Encoding.UTF8);
 			}
 			StreamWriter sw;
 			sw = new StreamWriter(FileName,false);
@@ -109,7 +109,7 @@ namespace LanraRel.Config
 			{
 				try
 				{
-					FileContents = LanraRel.Security.EBisEncryption.DoActualWork(false,FileContents,"CONFIG_ENCRYPTION_KEY_PLACEHOLDER");
+					FileContents = LanraRel.Security.EBisEncryption.DoActualWork(false,FileContents,"CONFIG_ENCRYPTION_KEY_PLACEHOLDER",System.Text.Encoding.UTF8);
 				}
 				catch(Exception bbb)
 				{
@@ -198,7 +198,7 @@ namespace LanraRel.Config
 			string sWriteXml = ds.GetXml();
 			if(!DoNotEncrypt)
 			{
-				sWriteXml = LanraRel.Security.EBisEncryption.DoActualWork(true,sWriteXml,"CONFIG_ENCRYPTION_KEY_PLACEHOLDER");
+				sWriteXml = LanraRel.Security.EBisEncryption.DoActualWork(true,sWriteXml,"CONFIG_ENCRYPTION_KEY_PLACEHOLDER",System.Text.Encoding.UTF8);
 			}
 			StreamWriter sw;
 			sw = new StreamWriter(FileName,false); // truncate the file

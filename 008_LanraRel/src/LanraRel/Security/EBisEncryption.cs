@@ -23,8 +23,9 @@ namespace LanraRel.Security
         /// <param name="Encrypt">Whether or not you wish to encrypt the string or to decrypt it.</param>
         /// <param name="StringToWrite">The string you want encrypted or decrypted</param>
         /// <param name="Password">a cipher key (password)</param>
+        /// <param name="TextEncoding">how the text is turned into bytes; ASCII when not given (the licence codes depend on it)</param>
         /// <returns>Returns an encrypted or decrypted string based on the parameters given</returns>
-        public static string DoActualWork(bool Encrypt, string StringToWrite, string Password)
+        public static string DoActualWork(bool Encrypt, string StringToWrite, string Password, System.Text.Encoding TextEncoding = null)
         {
             try
             {
@@ -41,14 +42,14 @@ namespace LanraRel.Security
 
                 if (Encrypt)
                 {
-                    byte[] buff = System.Text.ASCIIEncoding.ASCII.GetBytes(StringToWrite);
+                    byte[] buff = (TextEncoding ?? System.Text.Encoding.ASCII).GetBytes(StringToWrite);
                     result = Convert.ToBase64String(des.CreateEncryptor().TransformFinalBlock(buff,
                         0, buff.Length));
                 }
                 else
                 {
                     byte[] buff = Convert.FromBase64String(StringToWrite);
-                    result = System.Text.ASCIIEncoding.ASCII.GetString(
+                    result = (TextEncoding ?? System.Text.Encoding.ASCII).GetString(
                         des.CreateDecryptor().TransformFinalBlock(buff, 0, buff.Length));
                 }
 
