@@ -97,7 +97,7 @@ namespace ObreRa.Controls {
                 {
 					if (c1List.Rows.Count > 1) 
                     {
-						intNewRow = 1;
+						intNewRow = fixedRow;
 					}
                     else 
                     {
@@ -144,7 +144,7 @@ namespace ObreRa.Controls {
 
 				case 3: // Move Next Item
 					if (c1List.RowSel + 1 >= c1List.Rows.Count) {
-						intNewRow = c1List.Rows.Count - fixedRow;
+						intNewRow = c1List.Rows.Count - 1;
 					}
 					else {
 						intNewRow = c1List.RowSel + 1;
@@ -153,7 +153,7 @@ namespace ObreRa.Controls {
 					break;
 
 				case 4: // Bottom
-					intNewRow = c1List.Rows.Count - fixedRow;
+					intNewRow = c1List.Rows.Count - 1;
 					break;
 
 				default: // Top
@@ -814,7 +814,7 @@ namespace ObreRa.Controls {
 				case "ComboBox": 
 				{
 					if (SetAccess_IsOnExceptionList(c.Name, Exceptions) == true) {
-						c.Enabled = SetAccess_ForReadOnly(Enable);
+						c.Enabled = true;
 					}
 					else {
 						c.Enabled = Enable;
