@@ -49,6 +49,10 @@ namespace Tests.ConfigFile
 				Assert.Equal("Data Source=tcp:127.0.0.1,14330;Initial Catalog=Hangar;User ID=shop;Password=s3cret",
 					LanraRel.Config.ConfigFile.GetConnectionString(false));
 
+				// a password holding a semicolon or quote comes through whole
+				back.Password = "s3;c\"ret";
+				Assert.Equal("s3;c\"ret", new System.Data.SqlClient.SqlConnectionStringBuilder(back.ConnectionString).Password);
+
 				// a password with letters outside ASCII comes back as typed, not as question marks
 				back.Password = "Gr\u00fc\u00dfe1";
 				back.SaveInfo();

@@ -268,7 +268,12 @@ namespace LanraRel.Config
 		{							
 			get
 			{
-				return "Data Source="+GetNetworkLibraryName()+servername+";Initial Catalog="+SQLCatalog+";User ID="+username+";Password="+password+(DisableNetworkPooling ? ";Pooling=False" : "");
+				System.Data.Common.DbConnectionStringBuilder builder = new System.Data.Common.DbConnectionStringBuilder();
+				builder["Data Source"]=GetNetworkLibraryName()+servername;
+				builder["Initial Catalog"]=SQLCatalog;
+				builder["User ID"]=username;
+				builder["Password"]=password;
+				return builder.ConnectionString+(DisableNetworkPooling ? ";Pooling=False" : "");
 			}
 		}
 

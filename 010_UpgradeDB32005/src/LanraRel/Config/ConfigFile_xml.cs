@@ -1,6 +1,7 @@
 using System;
 using System.Xml;
 using System.Data;
+using System.Data.Common;
 using System.IO;
 
 namespace LanraRel.Config
@@ -312,13 +313,18 @@ namespace LanraRel.Config
         {
             get
             {
+                DbConnectionStringBuilder builder = new DbConnectionStringBuilder();
+                builder["Data Source"] = servername;
+                builder["Initial Catalog"] = SQLCatalog;
+                builder["User ID"] = username;
+                builder["Password"] = password;
                 if (disablePooling)
                 {
-                    return "Data Source=" + servername + ";Initial Catalog=" + SQLCatalog + ";User ID=" + username + ";Password=" + password + ";" + GetNetworkLibraryName() + ";Pooling=False";
+                    return builder.ConnectionString + ";" + GetNetworkLibraryName() + ";Pooling=False";
                 }
                 else
                 {
-                    return "Data Source=" + servername + ";Initial Catalog=" + SQLCatalog + ";User ID=" + username + ";Password=" + password + ";" + GetNetworkLibraryName();
+                    return builder.ConnectionString + ";" + GetNetworkLibraryName();
                 }
             }
         }
@@ -354,7 +360,8 @@ namespace LanraRel.Config
         {
             ConfigFile cs = new ConfigFile(ApplicationStartupPath);
             cs.LoadInfo(IsNotEncrypted);
-            return cs.ConnectionString.Replace(cs.SQLCatalog, "GarnoDor_FAA");
+            cs.SQLCatalog = "GarnoDor_FAA";
+            return cs.ConnectionString;
         }
         #endregion
     }
