@@ -300,8 +300,8 @@ namespace UpgradeDB3_2005
 				"SET    due_next_hrs = 0," + CR +
 				"   due_next_engtt_willbe = 0" + CR +
 				"WHERE  id = @id" + CR +
-				"AND    time_limit <= 0" + CR +
-				"OR     disable_time_limit = 1;" + CR;
+				"AND    (time_limit <= 0" + CR +
+				"OR     disable_time_limit = 1);" + CR;
 			s += CR +
 				"-- Cycles" + CR +
 				"UPDATE Compliance_Engine" + CR +
@@ -329,8 +329,8 @@ namespace UpgradeDB3_2005
 				"SET    due_next_cycles = 0," + CR +
 				"   due_next_engcycles_willbe = 0" + CR +
 				"WHERE  id = @id" + CR +
-				"AND    time_limit_cycles <= 0" + CR +
-				"OR    disable_time_limit = 1;" + CR +
+				"AND    (time_limit_cycles <= 0" + CR +
+				"OR    disable_time_limit = 1);" + CR +
 				"SET NOCOUNT OFF" + CR +
 				"GO";
 			d.Create_StoredProcedure("Compliance_Engine_Recalculate",s);
@@ -1139,9 +1139,9 @@ namespace UpgradeDB3_2005
 			s += CR +
 				"   due_next_lndgscycles_willbe = 0" + CR +
 				"WHERE  id = @id" + CR +
-				"AND    time_limit_cycles <= 0" + CR +
+				"AND    (time_limit_cycles <= 0" + CR +
 				"OR    disable_time_limit = 1" + CR +
-				"OR     cycles_use = 0;" + CR +
+				"OR     cycles_use = 0);" + CR +
 				CR +
 				"SET NOCOUNT OFF;";
 			d.Create_StoredProcedure("Compliance_Airframe_Recalculate",s);
