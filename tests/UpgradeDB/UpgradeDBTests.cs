@@ -117,6 +117,14 @@ namespace UpgradeDBTests
         }
 
         [Fact]
+        public void AutoTakesOptionsWrittenInUpperCase()
+        {
+            string catalog = "Upc" + Guid.NewGuid().ToString("N").Substring(0, 8);
+            RunExe("-AUTO", "-SERVER:" + srv.Server, "-USER:" + srv.User, "-PASS:" + srv.Password, "-CATALOG:" + catalog);
+            Assert.Equal(3693, Convert.ToInt32(srv.Scalar(catalog, "SELECT TOP 1 build_num FROM UpgradeInfo ORDER BY build_num DESC")));
+        }
+
+        [Fact]
         public void SystemCheckOnlyLeavesItsMark()
         {
             string mark = Path.Combine(ExeDir, "updbchk.txt");

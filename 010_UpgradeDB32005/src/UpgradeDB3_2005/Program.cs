@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.Text.RegularExpressions;
 
 namespace UpgradeDB3_2005
 {
@@ -38,19 +39,19 @@ namespace UpgradeDB3_2005
                     }
                     else if (param[x].ToLower().IndexOf("-server:") != -1)
                     {
-                        server = param[x].Replace("-server:", "");
+                        server = Regex.Replace(param[x], "-server:", "", RegexOptions.IgnoreCase);
                     }
                     else if (param[x].ToLower().IndexOf("-user:") != -1)
                     {
-                        username = param[x].Replace("-user:", "");
+                        username = Regex.Replace(param[x], "-user:", "", RegexOptions.IgnoreCase);
                     }
                     else if (param[x].ToLower().IndexOf("-pass:") != -1)
                     {
-                        password = param[x].Replace("-pass:", "");
+                        password = Regex.Replace(param[x], "-pass:", "", RegexOptions.IgnoreCase);
                     }
                     else if (param[x].ToLower().IndexOf("-catalog:") != -1)
                     {
-                        catalog = param[x].Replace("-catalog:", "");
+                        catalog = Regex.Replace(param[x], "-catalog:", "", RegexOptions.IgnoreCase);
                     }
                     else if (param[x].ToLower().IndexOf("-auto") != -1)
                     {
