@@ -623,10 +623,11 @@ namespace RensaTra.MultiUse
             {
                 ((System.Timers.Timer)sender).Stop();
                 myTimer = null;
-                if (thr != null)
+                System.Threading.Thread loadThread = thr;
+                thr = null;
+                if (loadThread != null)
                 {
-                    thr.Abort();
-                    thr = null;
+                    loadThread.Abort();
                 }
                 return;
             }

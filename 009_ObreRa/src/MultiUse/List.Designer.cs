@@ -629,9 +629,10 @@ namespace ObreRa.MultiUse {
 			if(DoneLoading) {
 				((System.Timers.Timer)sender).Stop();
 				myTimer = null;
-				if(thr != null) {
-					thr.Abort();
-					thr = null;
+				System.Threading.Thread loadThread = thr;
+				thr = null;
+				if(loadThread != null) {
+					loadThread.Abort();
 				}
 			} else {
 				GeneralDelegate DynInvoke = new GeneralDelegate(AddToStatusBar);
