@@ -115,6 +115,18 @@ namespace ConfigTests
 			main.Dispose();
 		}
 
+		// Logs in, adds the location in the Admin window and opens Move Records Between Locations.
+		RensaTra.Admin.MLoc_Manager OpenMoveRecords(string NewLocation, out RensaTra.mdiMain main)
+		{
+			main = LogIn("admin");
+			Click(main, "c1ShowAdmin");
+			RensaTra.Admin.AdminMain admin = Get<RensaTra.Admin.AdminMain>(main, "myFrm_Admin");
+			Answering(() => Click(admin, "cmdAddLocation"), NewLocation);
+			RensaTra.Admin.MLoc_Manager move = new RensaTra.Admin.MLoc_Manager(main.mySettings);
+			Assert.Empty(Answering(() => move.Show()));
+			return move;
+		}
+
 		// Admin > Move Records Between Locations: a location only a record carries is offered and its tool listed, a new
 		// user (of no location) is moved to a location added in the Admin window, and Move with nothing picked is refused.
 		[Fact]
@@ -122,12 +134,8 @@ namespace ConfigTests
 		{
 			db.Exec("INSERT INTO Users (username, password) VALUES ('mover', 'm')");
 			db.Exec("INSERT INTO Tools (tool_name, loc_id) VALUES ('Jack', 'Old Shop')");
-			RensaTra.mdiMain main = LogIn("admin");
-			Click(main, "c1ShowAdmin");
-			RensaTra.Admin.AdminMain admin = Get<RensaTra.Admin.AdminMain>(main, "myFrm_Admin");
-			Answering(() => Click(admin, "cmdAddLocation"), "Hangar 5");
-			RensaTra.Admin.MLoc_Manager move = new RensaTra.Admin.MLoc_Manager(main.mySettings);
-			Assert.Empty(Answering(() => move.Show()));
+			RensaTra.mdiMain main;
+			RensaTra.Admin.MLoc_Manager move = OpenMoveRecords("Hangar 5", out main);
 			Assert.True(Get<ComboBox>(move, "cmbLocation").Items.Contains("Old Shop"));
 
 			Get<ComboBox>(move, "cmbType").Text = "Tools";
@@ -156,12 +164,8 @@ namespace ConfigTests
 			db.Exec("INSERT INTO MParts_PerLoc (part_number, loc_id) VALUES ('MV-100', 'Shop C')");
 			db.Exec("INSERT INTO MParts_History (part_number, loc_id) VALUES ('MV-100', 'Shop A')");
 			db.Exec("INSERT INTO MParts_History (part_number, loc_id) VALUES ('MV-100', 'Shop C')");
-			RensaTra.mdiMain main = LogIn("admin");
-			Click(main, "c1ShowAdmin");
-			RensaTra.Admin.AdminMain admin = Get<RensaTra.Admin.AdminMain>(main, "myFrm_Admin");
-			Answering(() => Click(admin, "cmdAddLocation"), "Hangar 6");
-			RensaTra.Admin.MLoc_Manager move = new RensaTra.Admin.MLoc_Manager(main.mySettings);
-			Assert.Empty(Answering(() => move.Show()));
+			RensaTra.mdiMain main;
+			RensaTra.Admin.MLoc_Manager move = OpenMoveRecords("Hangar 6", out main);
 
 			Get<ComboBox>(move, "cmbType").Text = "Master Parts - Per Location";
 			Get<ComboBox>(move, "cmbLocation").Text = "Shop A";

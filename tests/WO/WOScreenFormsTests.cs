@@ -578,11 +578,7 @@ namespace WOTests
 			Directory.CreateDirectory(src);
 			try
 			{
-				db.Exec("UPDATE Options_All SET pics_location = @p", "@p", Path.Combine(src, "store"));
-				using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(8, 8)) b.Save(Path.Combine(src, "tail.png"), System.Drawing.Imaging.ImageFormat.Png);
-				Get<TabControl>(wo, "tabControl1").SelectedTab = Get<TabPage>(wo, "tbMedia");
-				RunAnswering(() => Get<Button>(wo, "cmdAddPicture").PerformClick(), PickFile(Path.Combine(src, "tail.png")));
-				Call(wo, "ViewPicture", 1);
+				AddPictureAndView(wo, src, "tail.png", 8, 8, System.Drawing.Imaging.ImageFormat.Png);
 				Form viewer = Get<Form>(wo, "myPictViewer");
 				Assert.True(viewer.Width >= viewer.MinimumSize.Width && viewer.Height >= viewer.MinimumSize.Height, viewer.Size.ToString());
 				TextBox caption = Get<TextBox>(viewer, "txtCaption");
@@ -591,6 +587,16 @@ namespace WOTests
 				Assert.Equal("Tail, before paint", (string)Scalar("SELECT caption FROM WO_Files WHERE fid = @id AND file_name = 'tail.png'", "@id", ItemID(wo)));
 			}
 			finally { wo.Close(); wo.Dispose(); Directory.Delete(src, true); }
+		}
+
+		// Keeps the pictures in a store folder under src, adds the new picture src/name on the Media tab and opens it in the viewer.
+		void AddPictureAndView(RensaTra.WO.MainWO wo, string src, string name, int width, int height, System.Drawing.Imaging.ImageFormat format)
+		{
+			db.Exec("UPDATE Options_All SET pics_location = @p", "@p", Path.Combine(src, "store"));
+			using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(width, height)) b.Save(Path.Combine(src, name), format);
+			Get<TabControl>(wo, "tabControl1").SelectedTab = Get<TabPage>(wo, "tbMedia");
+			RunAnswering(() => Get<Button>(wo, "cmdAddPicture").PerformClick(), PickFile(Path.Combine(src, name)));
+			Call(wo, "ViewPicture", 1);
 		}
 
 		// Rotate on a picture whose file ends in .jpeg writes the turned picture back to its file, saying nothing.
@@ -603,11 +609,7 @@ namespace WOTests
 			Directory.CreateDirectory(src);
 			try
 			{
-				db.Exec("UPDATE Options_All SET pics_location = @p", "@p", Path.Combine(src, "store"));
-				using (System.Drawing.Bitmap b = new System.Drawing.Bitmap(8, 4)) b.Save(Path.Combine(src, "prop.jpeg"), System.Drawing.Imaging.ImageFormat.Jpeg);
-				Get<TabControl>(wo, "tabControl1").SelectedTab = Get<TabPage>(wo, "tbMedia");
-				RunAnswering(() => Get<Button>(wo, "cmdAddPicture").PerformClick(), PickFile(Path.Combine(src, "prop.jpeg")));
-				Call(wo, "ViewPicture", 1);
+				AddPictureAndView(wo, src, "prop.jpeg", 8, 4, System.Drawing.Imaging.ImageFormat.Jpeg);
 				Assert.Empty(RunAnswering(() => Get<C1.Win.C1Command.C1Command>(Get<Form>(wo, "myPictViewer"), "c1Rotate").PerformClick(), Answer(DialogResult.OK)));
 				using (System.Drawing.Image i = System.Drawing.Image.FromFile(Directory.GetFiles(Path.Combine(src, "store"), "prop.jpeg", SearchOption.AllDirectories).Single()))
 					Assert.Equal(new System.Drawing.Size(4, 8), i.Size);
