@@ -1,5 +1,5 @@
 /*
- * The main window's View > Labor Kits and Parts Kits (issue 13): the open screen (OpenKit) chooses or creates a
+ * The main window's View > Labor Kits and Parts Kits: the open screen (OpenKit) chooses or creates a
  * kit, which opens in its edit screen inside the main window (one at a time of each kind); the parts kit
  * analyzer opens from the parts kits' open screen.
  */

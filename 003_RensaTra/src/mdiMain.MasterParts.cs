@@ -1,5 +1,5 @@
 /*
- * The main window's commands of the master parts, stock, kits, cores and tools screens (issue 13) that are in the
+ * The main window's commands of the master parts, stock, kits, cores and tools screens that are in the
  * build: each screen built on first use, shown inside the main window, and forgotten when it closes.
  */
 using System;

@@ -1,5 +1,5 @@
 /*
- * The main window's Go to > List Pre-Orders (issue 13): the list of the parts store's pre-orders, built on first use,
+ * The main window's Go to > List Pre-Orders: the list of the parts store's pre-orders, built on first use,
  * shown inside the main window and forgotten when it closes; a pre-order chosen there opens in its own screen
  * (SpecificPreOrder, one at a time).
  */

@@ -1,5 +1,5 @@
 /*
- * Admin window buttons for the configuration screens that no menu command opens (issue 15): the
+ * Admin window buttons for the configuration screens that no menu command opens: the
  * aircraft time profiles and the translations, both dialogs.
  */
 using System;
