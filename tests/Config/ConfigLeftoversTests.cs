@@ -1,4 +1,4 @@
-// The configuration screens that came in last (issue 15): A/C time profiles and translations from
+// The configuration screens that came in last: A/C time profiles and translations from
 // the Admin window, the accounting "More..." of the preferences (completed items), as the main
 // window opens them, against the SQL Server stand-in and a catalog made by UpgradeDB3_2005.
 using System;

@@ -1,4 +1,4 @@
-// The W/O & R/O totals screen's Technician Grouping printout (issue 28): each completed order's logged hours by the
+// The W/O & R/O totals screen's Technician Grouping printout: each completed order's logged hours by the
 // grouping of its technicians, and the summary of each group; against a catalog made by 010.
 using System;
 using System.Collections.Generic;

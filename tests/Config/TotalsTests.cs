@@ -175,7 +175,7 @@ namespace ConfigTests
 			Assert.DoesNotContain("4999 Not Here", text);
 		}
 
-		// Issue 45: Department and Parts Percentage are printouts of the completed orders; the profit by department goes to an
+		// Department and Parts Percentage are printouts of the completed orders; the profit by department goes to an
 		// Excel book named in the save dialog (the question to view it answered No).
 		[Fact]
 		public void WOTotals_DepartmentAndPartsPercentagePrintouts_ProfitByDepartmentToExcel()
@@ -227,7 +227,7 @@ namespace ConfigTests
 			main.Dispose();
 		}
 
-		// Issue 48: the items without a department make one group of the orders, and the company total adds up every order.
+		// The items without a department make one group of the orders, and the company total adds up every order.
 		[Fact]
 		public void WOTotals_ProfitByDepartment_OrdersWithoutDepartmentMakeOneGroup()
 		{
@@ -255,7 +255,7 @@ namespace ConfigTests
 			main.Dispose();
 		}
 
-		// Issue 50: Parts Percentage prints each order's margin as a percent, Technician Grouping its hours and money to two decimals.
+		// Parts Percentage prints each order's margin as a percent, Technician Grouping its hours and money to two decimals.
 		[Fact]
 		public void WOTotals_PartsPercentageAndTechnicianGrouping_PrintMarginAsPercentHoursAndMoneyToTwoDecimals()
 		{

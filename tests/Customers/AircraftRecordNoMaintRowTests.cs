@@ -1,4 +1,4 @@
-// Issue 77, 3: the Aircraft Record of a new aircraft (fixed-wing and helicopter) whose Maintenance screen was never opened prints
+// The Aircraft Record of a new aircraft (fixed-wing and helicopter) whose Maintenance screen was never opened prints
 // its body (its current W/O, with the maintenance fields empty) as well as its W/O history; printed from the customer screen.
 using StartupTests;
 using WOTests;

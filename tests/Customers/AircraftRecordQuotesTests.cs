@@ -1,4 +1,4 @@
-// Issue 72: the Aircraft Record's "Current W/O or W/O Quote Number:" and "Work Order / Quote History:" take the aircraft's
+// The Aircraft Record's "Current W/O or W/O Quote Number:" and "Work Order / Quote History:" take the aircraft's
 // W/O quotes too, not its work orders alone; printed from the customer screen against a catalog made by 010.
 using System.Windows.Forms;
 using StartupTests;

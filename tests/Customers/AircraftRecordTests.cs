@@ -1,4 +1,4 @@
-// The customer screen's printouts (issue 28): the Aircraft Record of the aircraft shown, on the form of its engine type;
+// The customer screen's printouts: the Aircraft Record of the aircraft shown, on the form of its engine type;
 // the parts used on the customer's orders; the inspections of every aircraft coming due; against a catalog made by 010.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Issue 68: the customer's Billing Summary prints each invoice under its order's currency (its currency override, else the
+// The customer's Billing Summary prints each invoice under its order's currency (its currency override, else the
 // default currency) and sums each currency apart.
 using System;
 using System.Windows.Forms;

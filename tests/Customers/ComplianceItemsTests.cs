@@ -86,7 +86,7 @@ namespace CustomersTests
 			Assert.Equal(450, db.Count("SELECT due_next_hrs FROM Compliance_Engine WHERE id = " + id));
 		}
 
-		// Issue 44: Copy To run twice on the helicopter compliance screen's dialog copies each item once (an item of the same name
+		// Copy To run twice on the helicopter compliance screen's dialog copies each item once (an item of the same name
 		// on another engine is an item of its own).
 		[Fact]
 		public void HelicopterCopyTo_RunTwice_MakesNoDuplicateRecords()

@@ -1,4 +1,4 @@
-// Compliance Reports of the customer screen (issue 38): the aircraft's inspections, airframe items or engine items, each
+// Compliance Reports of the customer screen: the aircraft's inspections, airframe items or engine items, each
 // on its own printout, the report and its sort picked in turn and offered first the next time; against a catalog made by 010.
 using System.Collections.Generic;
 using System.Linq;

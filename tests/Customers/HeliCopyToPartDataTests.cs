@@ -1,5 +1,5 @@
-// Issue 72, 3: Copy To on the helicopter compliance screen copies the airframe and engine items but not the source's own
-// part data (serial, install date and times, calendar time on part: issue 77, 4), which the copies leave empty.
+// Copy To on the helicopter compliance screen copies the airframe and engine items but not the source's own
+// part data (serial, install date and times, calendar time on part), which the copies leave empty.
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Issue 77, 1: a helicopter's current times and registration expiry are its helicopter maintenance row's, in the W/O's
+// A helicopter's current times and registration expiry are its helicopter maintenance row's, in the W/O's
 // Upcoming Maintenance, Upcoming Maintenance (All), the customer screen's aircraft line and its upcoming registrations e-mail list.
 using System;
 using System.Collections.Generic;
@@ -65,8 +65,8 @@ namespace CustomersTests
 			Assert.Equal("Reg. Expires 0,Appliance/Equipment 20", offered);
 		}
 
-		// Issue 84, 1: its A/D's and appliances due by cycles or landings count from that row too (engine #1 TCSN), not the whole limit;
-		// issue 89, 1: its landings are XTUBE LNDGS, not ACTC (its total cycles).
+		// Its A/D's and appliances due by cycles or landings count from that row too (engine #1 TCSN), not the whole limit;
+		// its landings are XTUBE LNDGS, not ACTC (its total cycles).
 		[Fact]
 		public void Helicopter_ADByCycles_ApplianceByLandings_DueInFromItsHelicopterMaintenanceRow()
 		{

@@ -1,4 +1,4 @@
-// Issue 72, 4: Upcoming Maintenance (All), printed from the customer screen, lists the appliances due by time within the
+// Upcoming Maintenance (All), printed from the customer screen, lists the appliances due by time within the
 // hours ahead asked.
 using System.Collections.Generic;
 using System.Windows.Forms;

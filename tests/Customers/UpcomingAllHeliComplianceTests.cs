@@ -1,4 +1,4 @@
-// Issue 77, 2: Upcoming Maintenance (All), printed from the customer screen, lists a helicopter's active inspection, airframe and
+// Upcoming Maintenance (All), printed from the customer screen, lists a helicopter's active inspection, airframe and
 // engine items due within the hours or days asked, with their due as the helicopter compliance screens count it.
 using System;
 using System.Collections.Generic;

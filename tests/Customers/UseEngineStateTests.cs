@@ -1,4 +1,4 @@
-// Issue 38: Update A/C Times of a turbine warns of "Use Engine" by the Engine tab's own boxes; the aircraft record
+// Update A/C Times of a turbine warns of "Use Engine" by the Engine tab's own boxes; the aircraft record
 // prints the customer's state in the Zip/City/State line (a currency sign other than "$").
 using System;
 using System.Collections.Generic;

@@ -1,5 +1,5 @@
-// Issue 79 item 4: without individual inspection Master Parts' Add Stock adds into the location's shop stock row
-// (as P/O receiving does), so line services, which reads that one row, can sell all of it. Issue 88 item 4: with individual
+// Without individual inspection Master Parts' Add Stock adds into the location's shop stock row
+// (as P/O receiving does), so line services, which reads that one row, can sell all of it. With individual
 // inspection each Add Stock is a row of its own, and line services counts them all.
 using System.Windows.Forms;
 using Xunit;

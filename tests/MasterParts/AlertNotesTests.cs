@@ -1,4 +1,4 @@
-// Issue 55: a master part's Alert Notes, typed on the master parts screen's Notes tab, are shown when the part is put
+// A master part's Alert Notes, typed on the master parts screen's Notes tab, are shown when the part is put
 // on a counter sales (OTC) invoice's line.
 using System;
 using System.Collections.Generic;

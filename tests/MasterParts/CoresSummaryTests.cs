@@ -1,4 +1,4 @@
-// Issue 45: Cores > Summary Report groups the cores by their status (open, sent, credited, in stock), not by where they came from.
+// Cores > Summary Report groups the cores by their status (open, sent, credited, in stock), not by where they came from.
 using System;
 using System.Windows.Forms;
 using Xunit;
@@ -29,7 +29,7 @@ namespace MasterPartsTests
 			finally { summary.Close(); summary.Dispose(); }
 		}
 
-		// Issue 49: a core made in the new-core dialog takes its master part's core charge, which the summary totals.
+		// A core made in the new-core dialog takes its master part's core charge, which the summary totals.
 		[Fact]
 		public void Cores_NewCores_TakeTheMasterPartsCoreCharge_AndTheSummaryTotalsIt()
 		{

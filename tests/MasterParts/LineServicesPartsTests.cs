@@ -1,5 +1,5 @@
-// Issue 79.2, 79.3: parts sold on line services and returned on a counter sale in the part's usage; a serialized part
-// sold on line services takes its pieces, and removing the line puts them back. Issue 93.2: a part line removed puts its
+// Parts sold on line services and returned on a counter sale in the part's usage; a serialized part
+// sold on line services takes its pieces, and removing the line puts them back. A part line removed puts its
 // quantity back into the shop row at the row's cost.
 using System;
 using System.Windows.Forms;

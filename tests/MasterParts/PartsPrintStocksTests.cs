@@ -1,4 +1,4 @@
-// Master Parts' Preview (issue 28): the part's labels on the Avery 8463 stock, the location's stock row by row with its
+// Master Parts' Preview: the part's labels on the Avery 8463 stock, the location's stock row by row with its
 // value (Cost and Retail (Break Down)) and the parts under their minimum level (Order for Stock).
 using System;
 using System.Windows.Forms;

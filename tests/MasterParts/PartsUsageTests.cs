@@ -60,7 +60,7 @@ namespace MasterPartsTests
 			}
 		}
 
-		// Issue 82 item 3: a serialized part's stock on the printouts is its pieces. One of three serials deducted on a W/O
+		// A serialized part's stock on the printouts is its pieces. One of three serials deducted on a W/O
 		// leaves two: the W/O's All Parts Needed (In Stock) lists the two still needed, Parts Usage prints the two in stock.
 		[Fact]
 		public void MasterParts_SerializedPartsPiecesInStock_OnAllPartsNeededAndPartsUsage()

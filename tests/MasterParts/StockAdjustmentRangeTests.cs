@@ -1,4 +1,4 @@
-// Master Parts > Stock Adjustment's range filters (003 MasterParts/StockAdjustment, issue 73): an empty end is the start,
+// Master Parts > Stock Adjustment's range filters (003 MasterParts/StockAdjustment): an empty end is the start,
 // and the end keeps every value that begins with it.
 using System.Windows.Forms;
 using Xunit;

@@ -1,4 +1,4 @@
-// The stock printouts of issue 39: Physical Inventory (both) of stock added by Add Stock, Order for Stock with the part's
+// The stock printouts: Physical Inventory (both) of stock added by Add Stock, Order for Stock with the part's
 // vendor prices (Master Parts' Preview) and the outstanding parts by part number (P/O Totals' Print/Preview list).
 using System;
 using System.Windows.Forms;

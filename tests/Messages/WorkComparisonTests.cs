@@ -1,4 +1,4 @@
-// The time clock printouts' comparisons of an employee's clock time with the work it logged on orders (issue 28):
+// The time clock printouts' comparisons of an employee's clock time with the work it logged on orders:
 // Time Clock vs. Work and Time Comparison, and the date range the screen refuses; against a catalog made by 010.
 using System;
 using System.Collections.Generic;

@@ -225,7 +225,7 @@ namespace OTCTests
 			return inv;
 		}
 
-		// issue 88.1: an invoice's parts are out of stock and in usage once while it is Processed
+		// an invoice's parts are out of stock and in usage once while it is Processed
 		[Fact]
 		public void Invoice_ProcessedAgain_TakesItsPartsOnce_VoidGivesThemBack()
 		{
@@ -245,7 +245,7 @@ namespace OTCTests
 			main.Dispose();
 		}
 
-		// issue 88.2: a serialized part's oldest piece leaves stock with its serial on the line (packing slip); its return puts it back
+		// a serialized part's oldest piece leaves stock with its serial on the line (packing slip); its return puts it back
 		[Fact]
 		public void SerializedPart_Sold_TakesItsOldestPiece_PrintsItsSerial_ReturnPutsItBack()
 		{
@@ -269,7 +269,7 @@ namespace OTCTests
 			main.Dispose();
 		}
 
-		// issue 88.3: with individual inspection (a shop row per receipt) an invoice takes the shop's rows, not an owner's
+		// with individual inspection (a shop row per receipt) an invoice takes the shop's rows, not an owner's
 		[Fact]
 		public void IndividualInspection_Invoice_TakesTheShopsStock_NotAnOwners()
 		{
@@ -284,7 +284,7 @@ namespace OTCTests
 			main.Dispose();
 		}
 
-		// issue 92.4: processing writes the piece it takes from stock before the serial a P/O brought (packing slip); Open puts back only the piece
+		// processing writes the piece it takes from stock before the serial a P/O brought (packing slip); Open puts back only the piece
 		[Fact]
 		public void SerializedLine_WithAPOSerial_Processed_PrintsBothSerials_OpenPutsBackOnlyTheStockPiece()
 		{
@@ -303,7 +303,7 @@ namespace OTCTests
 			main.Dispose();
 		}
 
-		// issue 93.1: a part with no shop stock row (an owner's only) is taken from no stock, and Open gives none back
+		// a part with no shop stock row (an owner's only) is taken from no stock, and Open gives none back
 		[Fact]
 		public void Invoice_OfAPartWithNoShopRow_ProcessedThenOpen_MakesNoStock()
 		{

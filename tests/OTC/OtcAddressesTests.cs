@@ -1,4 +1,4 @@
-// Counter sales addresses and customers (issue 39), from the main window's commands against a catalog made by 010:
+// Counter sales addresses and customers, from the main window's commands against a catalog made by 010:
 // the invoice, its packing slip and the quote print the customer's billing address and the chosen ship-to; a customer
 // without an OTC account is told so.
 using System;

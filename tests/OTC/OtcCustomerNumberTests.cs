@@ -1,4 +1,4 @@
-// An OTC invoice's customer found through its OTC account (issue 73): OTC_Overview.cust_id is the account's number
+// An OTC invoice's customer found through its OTC account: OTC_Overview.cust_id is the account's number
 // (Customers_OTCInfo.cust_id), not the customer's id.
 using System;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// The customer's OTC settings (issue 55) on the counter sales screen, against a catalog made by 010: a new invoice takes the
+// The customer's OTC settings on the counter sales screen, against a catalog made by 010: a new invoice takes the
 // customer's "% Off" and its lines are priced by it; a customer on a discount price level gets that level's percentage off;
 // processing an invoice over the customer's max outstanding amount is refused, and its deposits start at the customer's
 // default payment method.

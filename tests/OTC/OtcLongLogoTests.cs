@@ -1,4 +1,4 @@
-// The counter sale's invoice and quote when the company's logo runs across the page (issue 28): the super long logo
+// The counter sale's invoice and quote when the company's logo runs across the page: the super long logo
 // picks the invoice and quote laid out for it; against a catalog made by 010.
 using System;
 using System.Collections.Generic;

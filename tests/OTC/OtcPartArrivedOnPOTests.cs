@@ -1,4 +1,4 @@
-// Issue 78.5: a part ordered on a P/O for a counter sale is shipped, on arrival, on the invoice's line that waits for it, and
+// A part ordered on a P/O for a counter sale is shipped, on arrival, on the invoice's line that waits for it, and
 // processing the invoice leaves the stock as it was.
 using StartupTests;
 using Xunit;

@@ -132,7 +132,7 @@ namespace OTCTests
 			main.Dispose();
 		}
 
-		// issue 59.5: an invoice in its customer's currency override prints in that currency, not the default one
+		// an invoice in its customer's currency override prints in that currency, not the default one
 		[Fact]
 		public void Invoice_InCustomersCurrencyOverride_PrintsInIt()
 		{

@@ -1,4 +1,4 @@
-// Issue 71: checking a parts P/O's line in to a W/O item whose primary sign-off (the first in rank) is not given puts the
+// Checking a parts P/O's line in to a W/O item whose primary sign-off (the first in rank) is not given puts the
 // part on the item for a user without edit-when-inspected access, though another sign-off is given (the P/O screen as
 // PurchaseOrderTests drives it, with ServiceUpdateTwiceTests' helpers).
 using System;

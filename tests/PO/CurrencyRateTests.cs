@@ -1,4 +1,4 @@
-// Options > Currencies' Add Currency and Options > Currency Rates refuse an exchange rate that is not a number above 0 (issue 68.6).
+// Options > Currencies' Add Currency and Options > Currency Rates refuse an exchange rate that is not a number above 0.
 using System;
 using System.Reflection;
 using System.Windows.Forms;

@@ -45,7 +45,7 @@ namespace POTests
 			Assert.Null(typeof(RensaTra.mdiMain).GetField("myFrm_Currencies", ANY).GetValue(main));
 			Assert.Equal("Euro", LanraRel.Config.Currency_Default.GetDefault(db.dbString));
 			Assert.Equal(1031, LanraRel.Config.Currency.GetCurrencyID_FromCurrencyName(db.dbString, "Euro"));
-			// issue 60.1: the money boxes and printouts take it at once, the W/O invoice too
+			// the money boxes and printouts take it at once, the W/O invoice too
 			Assert.Equal(1031, main.mySettings.DefaultLCID);
 			main.mySettings.strUserName = "admin";
 			main.mySettings.glb_LocNow = "Main";

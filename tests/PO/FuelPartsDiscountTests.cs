@@ -1,4 +1,4 @@
-// Issue 55: the line services invoice's Billing Info parts discount prices its part lines (percent off retail, or
+// The line services invoice's Billing Info parts discount prices its part lines (percent off retail, or
 // over cost), and "Fuel Retail is Pre-Taxed" takes the tax out of the fuel's retail; read on the printed invoice.
 using System;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Issue 79.1: fuel put on a line services invoice of an aircraft with pre-paid fuel left draws on it, oldest first: the
+// Fuel put on a line services invoice of an aircraft with pre-paid fuel left draws on it, oldest first: the
 // customer's Pre-Paid Fuel tab shows it used and logs each invoice's gallons, the printed invoice gives its pre-paid
 // credit, and removing the fuel line gives the gallons back.
 using System;
@@ -95,7 +95,7 @@ namespace POTests
 			return inv;
 		}
 
-		// Issue 83.2: Billing Info, after a fuel line drew on the pre-paid fuel, saves the Acct Inv # typed.
+		// Billing Info, after a fuel line drew on the pre-paid fuel, saves the Acct Inv # typed.
 		[Fact]
 		public void LineServicesInvoice_BillingInfoAfterAFuelLineDrewPrepaidFuel_SavesTheAcctInvNumber()
 		{
@@ -113,7 +113,7 @@ namespace POTests
 			inv.Dispose();
 		}
 
-		// Issue 83.3: removing a fuel line that drew none of the pre-paid fuel leaves the other line's draw and the invoice's credit.
+		// Removing a fuel line that drew none of the pre-paid fuel leaves the other line's draw and the invoice's credit.
 		[Fact]
 		public void LineServicesInvoice_RemovingAFuelLineThatDrewNoPrepaidFuel_LeavesThePrepaidCredit()
 		{

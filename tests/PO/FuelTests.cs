@@ -162,7 +162,7 @@ namespace POTests
 			Assert.Equal(142.5, (double)t.Rows[0]["total_fuel_pretax"], 2);
 			Assert.Equal(90d, (double)t.Rows[0]["total_fuel_cost"], 2);
 			Assert.Equal(52.5, (double)t.Rows[0]["profit"], 2);
-			// issue 44: the grid's columns are the table's plus its fixed one: the profit in currency, the mark-up a percentage
+			// the grid's columns are the table's plus its fixed one: the profit in currency, the mark-up a percentage
 			C1.Win.C1FlexGrid.C1FlexGrid grid = Field<C1.Win.C1FlexGrid.C1FlexGrid>(totals, "c1List");
 			Assert.Equal("c", grid.Cols["profit"].Format);
 			Assert.Equal("p", grid.Cols["average_markup"].Format);
@@ -192,7 +192,7 @@ namespace POTests
 			return main;
 		}
 
-		// Issue 44: a new invoice for an aircraft takes the aircraft's fuel discount (its "Cents Off Per Gallon" the invoice's too).
+		// A new invoice for an aircraft takes the aircraft's fuel discount (its "Cents Off Per Gallon" the invoice's too).
 		[Fact]
 		public void LineServicesInvoice_ForAnAircraftWithAFuelDiscount_StartsWithThatDiscount()
 		{
@@ -210,7 +210,7 @@ namespace POTests
 			db.Exec("DELETE FROM Fuel_Invoice WHERE loc_id = 'Disc Ramp'");
 		}
 
-		// Issue 44: a fuel line gets the location's extra taxes on fuel as its extra charges; an edit in Extra Charges changes the total.
+		// A fuel line gets the location's extra taxes on fuel as its extra charges; an edit in Extra Charges changes the total.
 		[Fact]
 		public void FuelLine_GetsTheExtraTaxesOnFuel_AnEditInExtraChargesChangesTheTotal()
 		{
@@ -276,7 +276,7 @@ namespace POTests
 			db.Exec("DELETE FROM Fuel_Invoice WHERE loc_id = 'Apron'");
 		}
 
-		// Issue 48: the fuel is priced by the invoice's discount set on Billing Info (10 % off retail, then 0.50 a gallon off);
+		// The fuel is priced by the invoice's discount set on Billing Info (10 % off retail, then 0.50 a gallon off);
 		// a charge worked out before discounts is taken on the undiscounted amount; the footer words the discount as the printout does.
 		[Fact]
 		public void FuelInvoice_DiscountOnBillingInfo_PricesTheFuel_ChargeBeforeDiscountsOnTheFullAmount()
@@ -311,7 +311,7 @@ namespace POTests
 			db.Exec("DELETE FROM Fuel_Invoice WHERE loc_id = 'Disc48'");
 		}
 
-		// Issue 48: the printout's "Total Tax (Parts & Other)" is the tax of the other lines, the fuel's on its own line.
+		// The printout's "Total Tax (Parts & Other)" is the tax of the other lines, the fuel's on its own line.
 		[Fact]
 		public void FuelInvoicePrintout_TotalTaxPartsAndOther_LeavesOutTheFuelTax()
 		{

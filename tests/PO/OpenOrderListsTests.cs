@@ -1,4 +1,4 @@
-// Issue 71: a new P/O's W/O and R/O destinations (New Item's drop-down) and Admin > Move W/O Item's order lists hold
+// A new P/O's W/O and R/O destinations (New Item's drop-down) and Admin > Move W/O Item's order lists hold
 // the open orders only, not those whose status is of type Completed or Void (the P/O screen as PurchaseOrderTests drives it).
 using System.Data;
 using System.Linq;

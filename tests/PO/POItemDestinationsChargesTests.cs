@@ -1,6 +1,6 @@
-// Issue 78: a parts P/O's New Part orders for a W/O item, an OTC invoice or an aircraft's owner stock (4); a service
-// P/O's New Item keeps the labor and parts to bill, which Update Items' outside repair bills (7); the P/O's Est. Arrival
-// Date prints on the service P/O printout and the Outstanding Service report (8). The P/O screen as PurchaseOrderTests drives it.
+// A parts P/O's New Part orders for a W/O item, an OTC invoice or an aircraft's owner stock; a service
+// P/O's New Item keeps the labor and parts to bill, which Update Items' outside repair bills; the P/O's Est. Arrival
+// Date prints on the service P/O printout and the Outstanding Service report. The P/O screen as PurchaseOrderTests drives it.
 using System;
 using System.Collections.Generic;
 using System.Reflection;
@@ -93,7 +93,7 @@ namespace POTests
 			main.Dispose();
 		}
 
-		// Issue 84.2: the Outstanding Service report prints each W/O item's lines under that item's own header, the W/O's registration after it (issue 89.2)
+		// The Outstanding Service report prints each W/O item's lines under that item's own header, the W/O's registration after it
 		[Fact]
 		public void ServicePO_TwoItemsOfOneWO_OutstandingServiceReport_EachUnderItsItem()
 		{
@@ -116,7 +116,7 @@ namespace POTests
 			main.Dispose();
 		}
 
-		// Issue 89.3: Outstanding Parts (By Part Number) costs each destination's quantity at its line's price; Qty in Stock counts an owner's stock too
+		// Outstanding Parts (By Part Number) costs each destination's quantity at its line's price; Qty in Stock counts an owner's stock too
 		[Fact]
 		public void PartsPO_LineForTwoDestinations_OutstandingParts_CostsEachDestination_CountsOwnerStock()
 		{
@@ -145,7 +145,7 @@ namespace POTests
 			main.Dispose();
 		}
 
-		// Issue 92.5: the outstanding reports list the lines still to come of every P/O neither Void nor Completed (a new one is Open), a service line under its master part's description
+		// The outstanding reports list the lines still to come of every P/O neither Void nor Completed (a new one is Open), a service line under its master part's description
 		[Fact]
 		public void OpenAndVoidPOs_OutstandingPartsAndService_ListTheOpenOne_UnderTheMasterDescription()
 		{
@@ -175,7 +175,7 @@ namespace POTests
 			main.Dispose();
 		}
 
-		// Issue 96.2: Outstanding Parts' Total Cost is the cost of what is still out: 2 of 4 at 12.34 received leave 24.68
+		// Outstanding Parts' Total Cost is the cost of what is still out: 2 of 4 at 12.34 received leave 24.68
 		[Fact]
 		public void PartlyReceivedLine_OutstandingPartsByPartNumber_CostsWhatIsStillOut()
 		{

@@ -1,4 +1,4 @@
-// Issue 68.4: the parts P/O and its price request print line numbers only when the location's "line numbers on
+// The parts P/O and its price request print line numbers only when the location's "line numbers on
 // OTC/P/O" option (Options.parts_otcpo_uselinenumbers) is on, as read at login; against a catalog made by 010.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// The P/O printouts a user picks (issue 28): the price request from the P/O screen's print choice, the
+// The P/O printouts a user picks: the price request from the P/O screen's print choice, the
 // arrived-part labels on the label stock picked at receiving, and the outstanding parts, open ordered
 // P/Os and receiving history from the P/O totals screen's print list; against a catalog made by 010.
 using System;
@@ -119,7 +119,7 @@ namespace POTests
 			return po;
 		}
 
-		// issue 59.5: a P/O whose currency is set on its screen prints in it, not the default currency
+		// a P/O whose currency is set on its screen prints in it, not the default currency
 		[Fact]
 		public void PartsPO_SetToEuro_PurchaseOrderPrintsInEuros()
 		{
@@ -204,7 +204,7 @@ namespace POTests
 			main.Dispose();
 		}
 
-		// Issue 45: a P/O set to Completed in its status list is dated completed, so P/O Totals list it.
+		// A P/O set to Completed in its status list is dated completed, so P/O Totals list it.
 		[Fact]
 		public void PO_CompletedInItsStatusList_IsInPOTotals()
 		{

@@ -1,4 +1,4 @@
-// Issue 83 item 1: a part received on a P/O for the W/O open on the main window saves its open part screen first (the edit
+// A part received on a P/O for the W/O open on the main window saves its open part screen first (the edit
 // typed there kept) and shows the receipt on it after; the open W/O lists the part received for its item; the part
 // screen's Outstanding Purchase Orders for Part lists the P/O its Requisitions put the part on at once.
 using System;
@@ -63,7 +63,7 @@ namespace POTests
 			Driving(() => Click(po, "c1CheckIn"), null, null, Receive(2));
 			C1.Win.C1FlexGrid.C1FlexGrid parts = Field<C1.Win.C1FlexGrid.C1FlexGrid>(wo, "c1Parts");
 			Assert.Equal(2, parts.Rows.Count);
-			Assert.Equal("K83-BRK2 at 65 Issued", parts[1, "part_number"] + " at " + parts[1, "price_each"] + " " + parts[1, "request_status"]); // issue 87.1: the master retail
+			Assert.Equal("K83-BRK2 at 65 Issued", parts[1, "part_number"] + " at " + parts[1, "price_each"] + " " + parts[1, "request_status"]); // the master retail
 			po.Close();
 			wo.Close();
 			main.Dispose();

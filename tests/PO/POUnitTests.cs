@@ -1,4 +1,4 @@
-// Issue 78.6: a parts P/O line takes its master part's unit, and the P/O printout's Unit column prints it.
+// A parts P/O line takes its master part's unit, and the P/O printout's Unit column prints it.
 using System.Collections.Generic;
 using Xunit;
 

@@ -1,4 +1,4 @@
-// Issue 82 item 4: a part arrived on a parts P/O for a W/O item or an OTC invoice with no line waiting for it goes on a new
+// A part arrived on a parts P/O for a W/O item or an OTC invoice with no line waiting for it goes on a new
 // line that needs what arrived: the W/O's part list shows it needed, and Admin's OTC totals count it on the open invoice.
 using System;
 using System.Collections.Generic;

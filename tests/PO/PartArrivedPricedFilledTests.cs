@@ -1,7 +1,7 @@
-// Issue 87 items 1 and 2: a part arrived on a parts P/O with no line waiting goes on a new OTC line at the master part's
+// A part arrived on a parts P/O with no line waiting goes on a new OTC line at the master part's
 // retail (a new W/O line: POReceipt_ForTheOpenWO_ListsThePartOnIt); a part added on the W/O (Requested) and ordered on the P/O's New Part is that line filled.
-// Issue 92 items 1-3: the waiting W/O and OTC lines take the price chosen at check-in, the W/O line's cost stays the average
-// over its used quantity, and a new OTC line is taxable as the customer is (the issue-87 OTC test).
+// The waiting W/O and OTC lines take the price chosen at check-in, the W/O line's cost stays the average
+// over its used quantity, and a new OTC line is taxable as the customer is (the first test below).
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Xunit;
@@ -11,7 +11,7 @@ namespace POTests
 	public partial class PurchaseOrderTests
 	{
 		// a taxed customer's invoice, taxed 10 % on its taxable lines; 3 arrive at the master retail 65.00 with no line waiting;
-		// processed: 195.00 + 19.50 tax (issue 92.3)
+		// processed: 195.00 + 19.50 tax
 		[Fact]
 		public void PartsPO_PartArrived_NoLineWaiting_PricedAtTheMasterRetail_TaxedAsTheCustomer()
 		{
@@ -36,7 +36,7 @@ namespace POTests
 			main.Dispose();
 		}
 
-		// the W/O line has 2 used at 10.00; 2 more arrive at 20.00: it costs their average, 15.00 (issue 92.2)
+		// the W/O line has 2 used at 10.00; 2 more arrive at 20.00: it costs their average, 15.00
 		[Fact]
 		public void PartsPO_PartArrivedOnWaitingLines_WOPriceRefused_TakesTheMasterRetail_CostsTheAverage()
 		{

@@ -196,7 +196,7 @@ namespace POTests
 			main.Dispose();
 		}
 
-		// Issue 50: a parts P/O's lines and View > Line Service Totals are headed in words, the lines' id hidden.
+		// A parts P/O's lines and View > Line Service Totals are headed in words, the lines' id hidden.
 		[Fact]
 		public void PartsPOLines_AndLineServiceTotals_HeadedInWords()
 		{

@@ -1,6 +1,6 @@
-// Issue 78 item 1: a serialized part received on a parts P/O (Parts Arrived, its serial asked) is kept as its serial
-// row alone, not also as a stock row, so it is counted once. Issue 87 item 3: two serials received in two shipments onto
-// one W/O line both stay on it, and Delete Part puts both pieces back. Issue 92 item 4: so do two onto one OTC line.
+// A serialized part received on a parts P/O (Parts Arrived, its serial asked) is kept as its serial
+// row alone, not also as a stock row, so it is counted once. Two serials received in two shipments onto
+// one W/O line both stay on it, and Delete Part puts both pieces back. So do two onto one OTC line.
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;

@@ -1,4 +1,4 @@
-// Issue 39: Update Items run twice on a service P/O puts its line on the W/O's item once (the P/O screen as
+// Update Items run twice on a service P/O puts its line on the W/O's item once (the P/O screen as
 // PurchaseOrderTests drives it, through its own helpers).
 using System;
 using System.Collections.Generic;

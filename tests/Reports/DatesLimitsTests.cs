@@ -1,4 +1,4 @@
-// Issue 56, items 6-9: the pricing history's currency on the master parts screen, dates, limits and months on the
+// The pricing history's currency on the master parts screen, dates, limits and months on the
 // printouts, a long word broken to fit its box as drawn, and the technicians' log hours; against a catalog made by 010.
 using System;
 using System.Collections.Generic;

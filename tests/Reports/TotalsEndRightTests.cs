@@ -1,4 +1,4 @@
-// Issue 56: totals and printouts that end as the invoice bills: the customer's Billing Summary parts and the profit by department's
+// Totals and printouts that end as the invoice bills: the customer's Billing Summary parts and the profit by department's
 // billed hours leave out the items not billed, Line Service Totals costs the part and other lines (Profit % as its printout's footer),
 // and the W/O's Parts Percentage prints each line's total cost.
 using System;
@@ -146,7 +146,7 @@ namespace ReportsTests
 			e.OwnerAuthorization = "Yes"; e.SaveInfo();
 			db.Exec("INSERT INTO WO_Parts (fid, part_number, descrip, qty_needed, qty_used, retail_price, retail_price_afterdiscount, cost) VALUES (@f, 'PP-A', 'Gasket', 2, 2, 15, 15, 10), (@f, 'PP-B', 'Hose', 4, 4, 20, 20, 15)",
 				"@f", e.PrimaryKey);
-			// issue 59.6: an item the owner did not authorize: its part is neither printed nor costed
+			// an item the owner did not authorize: its part is neither printed nor costed
 			Estimate no = new Estimate(db.dbString, "admin");
 			no.AddNewItem(ov.PrimaryKey);
 			no.OwnerAuthorization = "No"; no.SaveInfo();

@@ -1,4 +1,4 @@
-// Issue 76.6: completing an order whose items bill two customers stores each customer's invoice totals, so each one's
+// Completing an order whose items bill two customers stores each customer's invoice totals, so each one's
 // Billing Summary prints its own amounts (the primary customer's with the order's charges).
 using System;
 using System.Windows.Forms;

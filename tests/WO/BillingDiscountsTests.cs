@@ -1,5 +1,5 @@
-// The W/O Options' pricing (issue 54 items 1-5) on the invoice the W/O screen prints: labor and parts discounts, dealer
-// prices, the special rate, billing at cost with no shipping; and a quote's estimate pricing the parts needed (issue 56).
+// The W/O Options' pricing on the invoice the W/O screen prints: labor and parts discounts, dealer
+// prices, the special rate, billing at cost with no shipping; and a quote's estimate pricing the parts needed.
 // Each order has labor 2 h at 100.00 and a part 2 x 50.00 (cost 30.00); its options are set on the Options screen.
 using System;
 using System.Windows.Forms;
@@ -48,7 +48,7 @@ namespace WOTests
 			finally { WOScreenFormsTests.ClosePreviews(); wo.Close(); wo.Dispose(); }
 		}
 
-		// 54.1: "Labor % Discount" 10 (typed as a percent) and a flat 5.00 off: labor 200.00 bills 175.00, said on the discount line.
+		// "Labor % Discount" 10 (typed as a percent) and a flat 5.00 off: labor 200.00 bills 175.00, said on the discount line.
 		[Fact]
 		public void LaborDiscount_PercentAndFlatAmount_ComeOffTheLabor()
 		{
@@ -59,7 +59,7 @@ namespace WOTests
 			Assert.Contains("A labor discount of 5.00 is taken off", text);
 		}
 
-		// 54.2: "Parts % Discount" 10 % over cost: each part 30.00 / 0.9 = 33.33 (the mark-up formula), whatever its own price.
+		// "Parts % Discount" 10 % over cost: each part 30.00 / 0.9 = 33.33 (the mark-up formula), whatever its own price.
 		[Fact]
 		public void PartsDiscount_OverCost_PricesEachPartOverItsCost()
 		{
@@ -69,7 +69,7 @@ namespace WOTests
 			Assert.Contains("over cost discount", text);
 		}
 
-		// 54.3: Use Dealer Prices: the master part's dealer price (20 % off its retail 50.00) bills 2 x 40.00.
+		// Use Dealer Prices: the master part's dealer price (20 % off its retail 50.00) bills 2 x 40.00.
 		[Fact]
 		public void UseDealerPrices_BillsTheMasterPartsDealerPrice()
 		{
@@ -79,7 +79,7 @@ namespace WOTests
 			Assert.Contains("dealer discount", text);
 		}
 
-		// 54.4: "Use Special Rate / Hr." 120: the 2 hours bill 240.00.
+		// "Use Special Rate / Hr." 120: the 2 hours bill 240.00.
 		[Fact]
 		public void SpecialRate_BillsTheLaborAtThatRate()
 		{
@@ -88,7 +88,7 @@ namespace WOTests
 			Assert.Contains("352.00", text);
 		}
 
-		// 54.5: Is Internal - Bill at Costs with Do not charge shipping: labor at the technician's cost 40.00 an hour,
+		// Is Internal - Bill at Costs with Do not charge shipping: labor at the technician's cost 40.00 an hour,
 		// the parts at their cost, the shipping 12.00 left off: 80.00 + 60.00.
 		[Fact]
 		public void Internal_BillsAtCost_AndNoShipping()
@@ -101,7 +101,7 @@ namespace WOTests
 			Assert.Contains("These prices are billed at cost Shipping is not charged", text);
 		}
 
-		// 56.1: a quote's estimate prices the 2 parts needed while none is used: 100.00, with the labor 300.00.
+		// a quote's estimate prices the 2 parts needed while none is used: 100.00, with the labor 300.00.
 		[Fact]
 		public void QuoteEstimate_PricesThePartsNeeded()
 		{
@@ -111,7 +111,7 @@ namespace WOTests
 			Assert.Contains("312.00", text);
 		}
 
-		// 64.4: a quote's estimate prints on the estimate form, its credit card box naming the shop's cards, and the location's
+		// a quote's estimate prints on the estimate form, its credit card box naming the shop's cards, and the location's
 		// "Customer Estimate - Options: Do not show any hours" leaves out the item's 2 hours; the invoice's own option does so
 		// on an order's invoice.
 		[Fact]

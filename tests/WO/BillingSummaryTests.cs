@@ -1,5 +1,5 @@
-// Issue 44: completing a W/O on its screen stores its billed totals for its customer (Customers_Totals_WORO), so the
-// customer's Billing Summary lists the completed orders of its dates. Issue 48: printed from the customer screen, a W/O and
+// Completing a W/O on its screen stores its billed totals for its customer (Customers_Totals_WORO), so the
+// customer's Billing Summary lists the completed orders of its dates. Printed from the customer screen, a W/O and
 // an R/O of the same number are two orders, each with its hours and, with Show Parts, the parts used on it.
 using System;
 using System.Data;

@@ -1,4 +1,4 @@
-// Issue 78 item 2: the W/O part screen's Qty On Hand and Deduct from Stock count and take the shop's stock and the
+// The W/O part screen's Qty On Hand and Deduct from Stock count and take the shop's stock and the
 // order's aircraft's owner stock (kept under its registration), not another aircraft's.
 using System.Windows.Forms;
 using EBisLib.Records.WO;
@@ -29,7 +29,7 @@ namespace WOTests
 			finally { wo.Close(); wo.Dispose(); }
 		}
 
-		// Issue 82 item 2: the part deleted, its parts put back, returns what it took of the owner's stock to the owner's stock.
+		// The part deleted, its parts put back, returns what it took of the owner's stock to the owner's stock.
 		[Fact]
 		public void DeletePart_PutBack_ReturnsTheOwnersStockToTheOwner()
 		{

@@ -1,8 +1,8 @@
-// Issue 42 on the W/O screen: the item's picture and file renamed in the item's folder of the files location
+// On the W/O screen: the item's picture and file renamed in the item's folder of the files location
 // (ViewPicture's Change File Name, ViewFileCaption's Change Name; the name left as it was says nothing); a part line and an item whose parts were taken
-// from stock deleted with the parts put back into the order's location's stock. Issue 49: their usage falls by what is put
-// back; an R/O's usage names the R/O. Issue 88 item 5: what is put back keeps the cost (a piece its price and condition) it had in stock.
-// Issue 93 item 3: the usage falls only by what the line counted (none for the parts a P/O brought).
+// from stock deleted with the parts put back into the order's location's stock. Their usage falls by what is put
+// back; an R/O's usage names the R/O. What is put back keeps the cost (a piece its price and condition) it had in stock.
+// The usage falls only by what the line counted (none for the parts a P/O brought).
 using System;
 using System.IO;
 using System.Linq;
@@ -72,7 +72,7 @@ namespace WOTests
 			finally { wo.Close(); wo.Dispose(); }
 		}
 
-		// Issue 88 item 5: a part (its master part has no cost) received at 10.00 and a piece at 100.00, taken on a W/O and deleted with
+		// A part (its master part has no cost) received at 10.00 and a piece at 100.00, taken on a W/O and deleted with
 		// the parts put back, without and with individual inspection: the stock rows keep 10.00, the piece its cost, price and condition.
 		[Fact]
 		public void DeletePart_PutBack_KeepsTheCostItHadInStock()
@@ -101,7 +101,7 @@ namespace WOTests
 			finally { wo.Close(); wo.Dispose(); }
 		}
 
-		// Issue 49: on an R/O, 5 and 3 of a part taken from stock; the 3 deleted with the part put back, then the item: the
+		// On an R/O, 5 and 3 of a part taken from stock; the 3 deleted with the part put back, then the item: the
 		// part's usage (Master Parts' Usage) falls to 5, then 0, and each use names the R/O.
 		[Fact]
 		public void DeletePartAndItem_PutBackOnAnRO_UsageFallsAndNamesTheRO()
@@ -131,7 +131,7 @@ namespace WOTests
 			finally { wo.Close(); wo.Dispose(); }
 		}
 
-		// Issue 93 item 3: 2 of a part received on a P/O onto a line (and given to a technician), 3 taken from stock onto another;
+		// 2 of a part received on a P/O onto a line (and given to a technician), 3 taken from stock onto another;
 		// the P/O's line deleted with the parts put back, then the other: usage stays 3, then 0; the stock is 5.
 		[Fact]
 		public void DeletePart_PutBack_OfPartsAPOBrought_TakesNoUsage()

@@ -1,4 +1,4 @@
-// Issue 71: Maintenance Printout #2 sets apart the final sign-off (the last-ranked one that changes the item's status), and
+// Maintenance Printout #2 sets apart the final sign-off (the last-ranked one that changes the item's status), and
 // the W/O inventory pull ticket prints the warranty date of the order's aircraft (its Maintenance screen's).
 using System;
 using System.Windows.Forms;

@@ -70,7 +70,7 @@ namespace WOTests
 			Assert.Equal("WORK ORDER ESTIMATE", tot["number_wording"].ToString());
 		}
 
-		// Issue 32: a part marked not taxable is left out of the tax (7.5% of the taxable part's 28.00 only).
+		// A part marked not taxable is left out of the tax (7.5% of the taxable part's 28.00 only).
 		[Fact]
 		public void Invoice_DoesNotTaxAPartMarkedNotTaxable()
 		{
@@ -92,7 +92,7 @@ namespace WOTests
 			Assert.Equal(2.10, Convert.ToDouble(tot["tax"]), 2);
 		}
 
-		// Issue 32: the printout reads the items and their lines by row, so the lines follow the items in the query's order
+		// The printout reads the items and their lines by row, so the lines follow the items in the query's order
 		// (a labor kit's item after the others): each item's footer shows its own amounts.
 		[Fact]
 		public void Estimate_LinesFollowTheItemsOrder_SoEachItemShowsItsOwnKitAmounts()

@@ -1,4 +1,4 @@
-// Issue 45, 1-4: labor and parts kits put on a W/O item, Use Superseding on the W/O part screen, Upcoming Maintenance
+// Labor and parts kits put on a W/O item, Use Superseding on the W/O part screen, Upcoming Maintenance
 // with an inspection and an airframe item of the same id; through the W/O screen (and View > Labor Kits' kit screen).
 using System;
 using System.Data;

@@ -1,4 +1,4 @@
-// The log book entry on the 6 x 4 label stocks the W/O screen's log book printout offers (issue 28): the entry the
+// The log book entry on the 6 x 4 label stocks the W/O screen's log book printout offers: the entry the
 // order's items make (LogBooks.LogBookEntry) prints on each label layout. The catalog is the reports' one (ReportsDb).
 using System;
 using System.Collections.Generic;
@@ -41,7 +41,7 @@ namespace WOTests
 			}
 		}
 
-		// Issue 32: the label printer of the location (P/O, tools and log book labels) is a location option: once the
+		// The label printer of the location (P/O, tools and log book labels) is a location option: once the
 		// location's options were saved it is read from them, not refused as a missing column.
 		[Fact]
 		public void LabelPrinter_IsReadFromTheLocationsSavedOptions()

@@ -1,4 +1,4 @@
-// Issue 54.9: an order made from the main window's Create commands takes its defaults: a new R/O its customer's R/O
+// An order made from the main window's Create commands takes its defaults: a new R/O its customer's R/O
 // discounts, a new W/O its aircraft's discounts and specific rate / hr, either its customer's dealer prices, currency and
 // shop supplies (none when the customer is not charged them by default), as a new OTC and line services invoice take its
 // currency; the customer's notes (an R/O's: its R/O notes) are shown on the create when the customer asks for them.

@@ -1,5 +1,5 @@
-// Issue 71.7: the W/O screen's Invoice of an order billing two customers, neither the primary one, lists the primary customer
-// too, whose invoice carries the order's charges; 71.8: an order's invoice prints in its currency override's culture.
+// The W/O screen's Invoice of an order billing two customers, neither the primary one, lists the primary customer
+// too, whose invoice carries the order's charges; an order's invoice prints in its currency override's culture.
 using System.Windows.Forms;
 using EBisLib.Records.WO;
 using ReportsTests;
@@ -29,7 +29,7 @@ namespace WOTests
 			return ov;
 		}
 
-		// 71.7: Misc. Charges 45.50, items billing K71 Bravo (425.25) and K71 Charlie (99.99): the chooser's default, the primary
+		// Misc. Charges 45.50, items billing K71 Bravo (425.25) and K71 Charlie (99.99): the chooser's default, the primary
 		// customer, is accepted and its invoice bills the 45.50 and neither item
 		[Fact]
 		public void Invoice_OfAnOrderBillingTwoOtherCustomers_ThePrimaryCustomersCarriesTheCharges()
@@ -56,7 +56,7 @@ namespace WOTests
 			Assert.DoesNotContain("425.25", text);
 		}
 
-		// 71.8: currency override K71 Euro (culture 1031): the invoice gives 425.25 as 425,25
+		// currency override K71 Euro (culture 1031): the invoice gives 425.25 as 425,25
 		[Fact]
 		public void Invoice_OfAnOrderWithACurrencyOverride_PrintsInItsCulture()
 		{
@@ -68,7 +68,7 @@ namespace WOTests
 			Assert.Contains("425,25", text);
 		}
 
-		// Issue 101: currency override K101 Rupee (culture 1102, its currency decimal separator not its number one): the invoice,
+		// Currency override K101 Rupee (culture 1102, its currency decimal separator not its number one): the invoice,
 		// and a quote's estimate, print, the customer box's height read in the number format
 		[Theory, InlineData(false), InlineData(true)]
 		public void Invoice_OfAnOrderInACultureWhoseCurrencySeparatorDiffers_Prints(bool Quote)

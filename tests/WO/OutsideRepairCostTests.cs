@@ -1,4 +1,4 @@
-// Issue 39: the W/O screen's Outside Repair tab shows an outside repair's cost as its labor and parts cost.
+// The W/O screen's Outside Repair tab shows an outside repair's cost as its labor and parts cost.
 using System;
 using EBisLib.Records.WO;
 using ReportsTests;

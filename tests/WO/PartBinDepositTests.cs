@@ -1,5 +1,5 @@
-// Issue 45: a W/O part line keeps the part's bin at the order's location, which the inventory pull ticket prints; W/O
-// Options' "Total Deposit Amount" shows the order's deposits. Issue 49: so do the parts of an expanded kit and a superseding part.
+// A W/O part line keeps the part's bin at the order's location, which the inventory pull ticket prints; W/O
+// Options' "Total Deposit Amount" shows the order's deposits. So do the parts of an expanded kit and a superseding part.
 using System;
 using System.Windows.Forms;
 using EBisLib.Records.WO;
@@ -31,7 +31,7 @@ namespace WOTests
 			finally { ClosePreviews(); wo.Close(); wo.Dispose(); }
 		}
 
-		// Issue 49: the parts Expand Part Kit puts on the item and a line changed by Use Superseding print their own bins.
+		// The parts Expand Part Kit puts on the item and a line changed by Use Superseding print their own bins.
 		[Fact]
 		public void PullTicketFromInventory_KitPartsAndSupersedingPartPrintTheirOwnBins()
 		{

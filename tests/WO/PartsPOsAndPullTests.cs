@@ -1,4 +1,4 @@
-// Issue 49: the W/O part screen's Outstanding Purchase Orders lists only the part's P/Os still open; W/O > Parts to Pull
+// The W/O part screen's Outstanding Purchase Orders lists only the part's P/Os still open; W/O > Parts to Pull
 // shows its ten columns, Processed last, and Save & Close clears the ticked part's pull.
 using System;
 using System.Windows.Forms;

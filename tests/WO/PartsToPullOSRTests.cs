@@ -1,4 +1,4 @@
-// Issue 71: Assign Parts to Technician (003 WO/Parts/PartsToPull_AllWOs) lists the outside repair of an open W/O once
+// Assign Parts to Technician (003 WO/Parts/PartsToPull_AllWOs) lists the outside repair of an open W/O once
 // its service P/O line is checked in, and gives it to a technician (the P/O screen as PurchaseOrderTests drives it).
 using System;
 using System.Collections.Generic;

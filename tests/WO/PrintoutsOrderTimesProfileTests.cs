@@ -1,4 +1,4 @@
-// Issue 76: the W/O printouts print the readings of the times profile the order uses (W/O Options' "Est/Invoice - Show
+// The W/O printouts print the readings of the times profile the order uses (W/O Options' "Est/Invoice - Show
 // A/C Times Profile", WO_Overview.ac_times_profile) that Report Defaults assigns to them; the Discrepancy Action Report
 // previewed from the W/O screen.
 using System.Windows.Forms;

@@ -1,5 +1,5 @@
-// Issue 76.1: a quote's estimate prints in the order's currency override; 76.3: Upcoming Maintenance leaves out inactive
-// compliance items; 76.5: the W/O part screen's Outstanding Purchase Orders lists only lines with a quantity still to come.
+// A quote's estimate prints in the order's currency override; Upcoming Maintenance leaves out inactive
+// compliance items; the W/O part screen's Outstanding Purchase Orders lists only lines with a quantity still to come.
 using System;
 using System.Data;
 using System.Linq;
@@ -11,7 +11,7 @@ namespace WOTests
 {
 	public partial class WOScreenFormsTests
 	{
-		// 76.1: quote with currency override K76 Euro (culture 1031) and 1 h at 376.50: the estimate gives 376,50
+		// quote with currency override K76 Euro (culture 1031) and 1 h at 376.50: the estimate gives 376,50
 		[Fact]
 		public void QuoteEstimate_WithACurrencyOverride_PrintsInItsCulture()
 		{
@@ -28,7 +28,7 @@ namespace WOTests
 			Assert.Contains("376,50", text);
 		}
 
-		// 76.3: an inactive compliance item of each fixed-wing kind and an active inspection: only the active one is offered
+		// an inactive compliance item of each fixed-wing kind and an active inspection: only the active one is offered
 		[Fact]
 		public void UpcomingMaintenance_InactiveComplianceItems_NotOffered()
 		{
@@ -52,7 +52,7 @@ namespace WOTests
 			finally { wo.Close(); wo.Dispose(); }
 		}
 
-		// 76.5: P/O 7601's K76-BRK line of 2 received in full, P/O 7602's line of 3 received 1: only 7602 is listed, with 2
+		// P/O 7601's K76-BRK line of 2 received in full, P/O 7602's line of 3 received 1: only 7602 is listed, with 2
 		[Fact]
 		public void PartScreen_OutstandingPOs_ListsTheQuantityStillToCome()
 		{

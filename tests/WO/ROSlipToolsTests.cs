@@ -1,4 +1,4 @@
-// Issue 38: a new R/O's packing slip shows the customer's billing and shipping addresses, and More R/O Info offers the
+// A new R/O's packing slip shows the customer's billing and shipping addresses, and More R/O Info offers the
 // three "Addresses Shown" the printout knows; the W/O tools dialog keeps the dates typed into the tool shown when < / >
 // show another. The W/O screen is opened as the W/O list opens it, against a catalog made by 010.
 using System;

@@ -1,4 +1,4 @@
-// Issue 65: the sign-off window's "Show timestamp next to date" (with "Ask for sign-off date"), compliance items added
+// The sign-off window's "Show timestamp next to date" (with "Ask for sign-off date"), compliance items added
 // from Upcoming Maintenance with their notes, and the item notes' changes kept with the discrepancy's.
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-// Issue 68.1: the W/O screen's Invoice of an order whose items all bill one customer who is not the primary customer
+// The W/O screen's Invoice of an order whose items all bill one customer who is not the primary customer
 // prints that customer's invoice.
 using System.Windows.Forms;
 using EBisLib.Records.WO;

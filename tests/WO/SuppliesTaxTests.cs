@@ -1,4 +1,4 @@
-// Issue 54: the W/O Options' shop supplies as a percentage of labor and its tax settings (method with its break-off, tax
+// The W/O Options' shop supplies as a percentage of labor and its tax settings (method with its break-off, tax
 // credit, the Cores and OSR shipping tax items), set on the Options screen the W/O screen opens and read on its invoice.
 using System;
 using System.Windows.Forms;
@@ -44,7 +44,7 @@ namespace WOTests
 			return WOScreenFormsTests.PreviewText(WOScreenFormsTests.LastPreview());
 		}
 
-		// 54.6: Shop Supplies "% Labor", Use Dual Rate %: labor 200, 10% up to the break-off 150 and 5% over it, 15.00 + 2.50.
+		// Shop Supplies "% Labor", Use Dual Rate %: labor 200, 10% up to the break-off 150 and 5% over it, 15.00 + 2.50.
 		[Fact]
 		public void Invoice_ShopSuppliesPercentOfLabor_AtTheBreakOffRates()
 		{
@@ -67,7 +67,7 @@ namespace WOTests
 			finally { wo.Close(); wo.Dispose(); }
 		}
 
-		// 54.7: Tax Dual Rate, 5% up to 100 and 10% over, on labor 200, the outside repair's ship in 20 (Ship In (OSR); the
+		// Tax Dual Rate, 5% up to 100 and 10% over, on labor 200, the outside repair's ship in 20 (Ship In (OSR); the
 		// part's own ship in 7 is not taxed) and the cores 50 + 30 less the 30 credited (Cores, Cores (Credit)): 270 taxed,
 		// 5.00 + 17.00, less the tax credit 4.00: 18.00.
 		[Fact]
@@ -102,7 +102,7 @@ namespace WOTests
 			finally { wo.Close(); wo.Dispose(); }
 		}
 
-		// 59.3: a warranty item whose company pays its shipping: the customer's invoice neither bills nor taxes (Ship In (OSR)) its outside
+		// a warranty item whose company pays its shipping: the customer's invoice neither bills nor taxes (Ship In (OSR)) its outside
 		// repair's ship in 50; 10% on the labor 200
 		[Fact]
 		public void Invoice_ShipInOSR_OfAWarrantyItemsPaidShipping_IsNotTaxed()

@@ -1,4 +1,4 @@
-// Issue 68.2: the W/O screen's invoice prints the Preferences' Tax ID disclaimer when its bill-to customer has a Tax ID
+// The W/O screen's invoice prints the Preferences' Tax ID disclaimer when its bill-to customer has a Tax ID
 // (the customer screen's) and the invoice carries no tax.
 using System.Windows.Forms;
 using EBisLib.Records.WO;

@@ -1,4 +1,4 @@
-// The technicians' reports (issue 38): Time Report (Technician) of the W/O printouts with each technician's hours on each
+// The technicians' reports: Time Report (Technician) of the W/O printouts with each technician's hours on each
 // item, timed on the labor tab; the Technician Grouping printout of the W/O & R/O totals by the groupings set in the
 // preferences' user details.
 using System;

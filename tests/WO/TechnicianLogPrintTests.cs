@@ -1,4 +1,4 @@
-// View > Technician Logs' Print (issue 28): the chosen technician's logs between the dates, with the amount its hours
+// View > Technician Logs' Print: the chosen technician's logs between the dates, with the amount its hours
 // generated at its rate on each item, and the message when no technician is chosen; against a catalog made by 010.
 using System;
 using System.Collections.Generic;

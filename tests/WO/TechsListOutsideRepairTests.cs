@@ -1,4 +1,4 @@
-// Issue 76: Assign Parts to Technician's "Print for Techs" (003 WO/Parts/PartsToPull_AllWOs) lists the outside repairs
+// Assign Parts to Technician's "Print for Techs" (003 WO/Parts/PartsToPull_AllWOs) lists the outside repairs
 // given to technicians in the range as well as the parts.
 using System.Reflection;
 using System.Windows.Forms;

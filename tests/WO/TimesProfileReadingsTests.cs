@@ -1,4 +1,4 @@
-// Issue 72: the readings a times profile prints on the W/O printouts leave out a blank one unless the profile's "Show Data
+// The readings a times profile prints on the W/O printouts leave out a blank one unless the profile's "Show Data
 // That is Blank" is on, and a 0 unless "Show Data That = 0" is; the Discrepancy Action Report previewed from the W/O screen.
 using System.Linq;
 using EBisLib.Records.WO;
@@ -24,7 +24,7 @@ namespace WOTests
 			db.Exec("INSERT INTO Aircraft (nnumber, make, model, eng_type, times_profile) VALUES ('N72BZ', 'Piper', 'PA-28', 'Single', 'Blank Zero Profile')");
 			Overview ov = new Overview(db.dbString, "admin");
 			ov.AddNew("K-PROFILE", "Prop Shop", false, false, "N72BZ", "Blue Sky Air", "", "");
-			db.Exec("UPDATE WO_Overview SET ac_times_profile = 'Blank Zero Profile' WHERE id = @wo", "@wo", ov.PrimaryKey); // issue 76: the order's profile
+			db.Exec("UPDATE WO_Overview SET ac_times_profile = 'Blank Zero Profile' WHERE id = @wo", "@wo", ov.PrimaryKey); // the order's profile
 			Estimate e = new Estimate(db.dbString, "admin");
 			e.AddNewItem(ov.PrimaryKey);
 			e.Discrepancy = "Oil leak"; e.CorrectiveAction = "Replaced gasket"; e.Item_Status = "Open";

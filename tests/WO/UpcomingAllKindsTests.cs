@@ -1,4 +1,4 @@
-// Issue 71, 6: Upcoming Maintenance offers the aircraft's maintenance dates and A/D's too, not only its compliance items,
+// Upcoming Maintenance offers the aircraft's maintenance dates and A/D's too, not only its compliance items,
 // through the W/O screen.
 using System;
 using System.Data;

@@ -1,4 +1,4 @@
-// Issue 68, 5: Upcoming Maintenance leaves out the items already on another open W/O of the registration, through the
+// Upcoming Maintenance leaves out the items already on another open W/O of the registration, through the
 // W/O screen.
 using System;
 using System.Data;

@@ -1,4 +1,4 @@
-// The main W/O screen's printouts list (issue 32): it offers each printout Print_OtherReport (003 WO/MainWO.2.cs) prints
+// The main W/O screen's printouts list: it offers each printout Print_OtherReport (003 WO/MainWO.2.cs) prints
 // by name, the R/O ones on a repair order only and those of one item for the item shown; an entry chosen and previewed
 // prints its report with the order's data. The screen is opened as the W/O list opens it, against a catalog made by 010.
 using System;
@@ -167,7 +167,7 @@ namespace WOTests
 			finally { WOScreenFormsTests.ClosePreviews(); wo.Close(); wo.Dispose(); }
 		}
 
-		// Issue 50: the W/O invoice's part number longer than its column with no space prints whole (broken inside itself,
+		// The W/O invoice's part number longer than its column with no space prints whole (broken inside itself,
 		// its box grown to the lines), and at the preview's opening zoom each printed line of the part number and of a long
 		// corrective action is drawn as the printout has it: its ink reaches the line's end, none of it moved to the next line.
 		[Fact]
@@ -224,7 +224,7 @@ namespace WOTests
 			finally { WOScreenFormsTests.ClosePreviews(); wo.Close(); wo.Dispose(); }
 		}
 
-		// Issue 59.4: W/O Options' "Est/Invoice - Show A/C Times Profile" lists the A/C time profiles; the invoice's info box shows
+		// W/O Options' "Est/Invoice - Show A/C Times Profile" lists the A/C time profiles; the invoice's info box shows
 		// under the registration the readings of the profile picked, from the order's times (Log Book Values), not another profile's.
 		[Fact]
 		public void Invoice_InfoBoxShowsTheReadingsOfTheTimesProfilePickedOnOptions()

@@ -522,7 +522,7 @@ namespace WOTests
 			finally { wo.Close(); wo.Dispose(); }
 		}
 
-		// Issue 32: a serialized part with three serials in stock shows them as on hand; the one taken from stock waits in
+		// A serialized part with three serials in stock shows them as on hand; the one taken from stock waits in
 		// Assign Parts to Technician.
 		[Fact]
 		public void DeductStock_SerializedPart_ShowsSerialsOnHand_AndWaitsToBeGivenToATechnician()
@@ -547,7 +547,7 @@ namespace WOTests
 			finally { wo.Close(); wo.Dispose(); }
 		}
 
-		// Issue 32: a new catalog has the statuses of each type, so a new W/O is in a status of type Open (the open orders'
+		// A new catalog has the statuses of each type, so a new W/O is in a status of type Open (the open orders'
 		// procedures find it) and the status box shows it; an order whose status is not set up shows its own.
 		[Fact]
 		public void NewOrder_OnANewCatalog_IsInAnOpenStatus_AndTheStatusBoxShowsTheOrdersOwn()
@@ -567,7 +567,7 @@ namespace WOTests
 			finally { wo.Close(); wo.Dispose(); }
 		}
 
-		// Issue 32: the picture viewer opened with no bounds kept yet is at least its minimum size (not a bare title bar
+		// The picture viewer opened with no bounds kept yet is at least its minimum size (not a bare title bar
 		// under Mono), and the caption typed is kept.
 		[Fact]
 		public void PictureViewer_WithNoBoundsKept_OpensAtItsMinimumSize_AndKeepsTheCaptionTyped()
@@ -617,7 +617,7 @@ namespace WOTests
 			finally { wo.Close(); wo.Dispose(); Directory.Delete(src, true); }
 		}
 
-		// Issue 32: New Tool keeps the dates typed into the tool shown before the next one is added.
+		// New Tool keeps the dates typed into the tool shown before the next one is added.
 		[Fact]
 		public void Tools_NewTool_KeepsTheDatesOfTheToolShown()
 		{
@@ -642,7 +642,7 @@ namespace WOTests
 			finally { wo.Close(); wo.Dispose(); }
 		}
 
-		// Issue 32: the order's tax rate box is a percent box ("##.####%"): "7.5" typed is 7.5%, kept as the fraction 0.075.
+		// The order's tax rate box is a percent box ("##.####%"): "7.5" typed is 7.5%, kept as the fraction 0.075.
 		[Fact]
 		public void Options_TaxRateTyped_IsAPercent()
 		{

@@ -1,5 +1,5 @@
-// Issue 54.8: the W/O Options' Warranty Info tab (WO_Warranty_ForWO) prices a warranty item on the warranty company's
-// invoice (the one the accounting export reads) and on the customer's (the W/O screen's Invoice); issue 64.1: the W/O screen's
+// The W/O Options' Warranty Info tab (WO_Warranty_ForWO) prices a warranty item on the warranty company's
+// invoice (the one the accounting export reads) and on the customer's (the W/O screen's Invoice); the W/O screen's
 // Invoice prints the invoice of the customer or warranty company picked, and new items bill the order's default bill-to customer.
 using System;
 using System.Data;
@@ -103,7 +103,7 @@ namespace WOTests
 			finally { WOScreenFormsTests.ClosePreviews(); wo.Close(); wo.Dispose(); }
 		}
 
-		// Issue 64.1: an order billing two customers and a warranty company asks whose invoice to print and prints that one's
+		// An order billing two customers and a warranty company asks whose invoice to print and prints that one's
 		// with its own items (the company's with its address, as its invoice); cancelled, it prints nothing.
 		[Fact]
 		public void Invoice_OfAnOrderBillingTwoCustomersAndAWarrantyCompany_PrintsTheOnePicked()
@@ -128,7 +128,7 @@ namespace WOTests
 			Assert.Null(InvoiceText(ov, "K64-WHO", WOScreenFormsTests.Press("cmdCancel")));
 		}
 
-		// 64.1: an item added on the W/O screen bills the order's default bill-to customer (W/O Options > Billing)
+		// an item added on the W/O screen bills the order's default bill-to customer (W/O Options > Billing)
 		[Fact]
 		public void AddItem_BillsTheOrdersDefaultBillToCustomer()
 		{
@@ -142,7 +142,7 @@ namespace WOTests
 			Assert.Equal("K64 Leasing", Estimate.ListBillToNames(db.dbString, ov.PrimaryKey).Rows[0][0]);
 		}
 
-		// Issue 59: an order of two items for Prop Works, 10 hours at 100 each, which its Warranty Info tab pays as Set answers it.
+		// An order of two items for Prop Works, 10 hours at 100 each, which its Warranty Info tab pays as Set answers it.
 		Overview TwoWarrantyItems(string Loc, Action<Form> Set)
 		{
 			Overview ov = new Overview(db.dbString, "admin");
@@ -162,7 +162,7 @@ namespace WOTests
 			return ov;
 		}
 
-		// 59.1: the tab's Dual Rate, 5% up to 1,000.00 and 8% over it, on the 2,000.00 of labor the warranty pays, the customer paying the tax:
+		// the tab's Dual Rate, 5% up to 1,000.00 and 8% over it, on the 2,000.00 of labor the warranty pays, the customer paying the tax:
 		// 50.00 + 80.00 on the customer's invoice
 		[Fact]
 		public void WarrantyInfoTab_TaxMethod_TaxesTheInvoiceAtItsBreakOffRates()
@@ -181,7 +181,7 @@ namespace WOTests
 			Assert.Contains("130.00", text);
 		}
 
-		// 59.2: the warranty company's invoice prints in the tab's Currency (Balance Due in it, amounts in its culture)
+		// the warranty company's invoice prints in the tab's Currency (Balance Due in it, amounts in its culture)
 		[Fact]
 		public void WarrantyInfoTab_Currency_IsTheWarrantyInvoicesCurrency()
 		{
@@ -213,7 +213,7 @@ namespace WOTests
 			main.Dispose();
 		}
 
-		// 64.2: "Show tax in default currency on warranty invoices" on: the warranty company's invoice in K64 Euro (0.8 against the base,
+		// "Show tax in default currency on warranty invoices" on: the warranty company's invoice in K64 Euro (0.8 against the base,
 		// the default US Dollar 1) marks its tax, 5% of 2,000.00, and gives it in US Dollar too (125.00)
 		[Fact]
 		public void ShowTaxInDefaultCurrency_WarrantyInvoiceInAnotherCurrency_GivesItsTaxInTheDefaultOne()
@@ -231,7 +231,7 @@ namespace WOTests
 			Assert.Contains("* = $125,00", InvoiceText(ov, "K64-WDC", WOScreenFormsTests.Choose("c1Combo", "Prop Works", "cmdOK")));
 		}
 
-		// 64.3: "Show total amount above first item" on for the location: the W/O screen's invoice shows the balance due above the items
+		// "Show total amount above first item" on for the location: the W/O screen's invoice shows the balance due above the items
 		[Fact]
 		public void ShowTotalAboveFirstItem_TheInvoiceShowsTheBalanceAtTheTop()
 		{

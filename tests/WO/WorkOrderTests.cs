@@ -156,7 +156,7 @@ namespace WOTests
 			Assert.Equal("Q1001", quote.Quote_Number);
 		}
 
-		// Issue 96.1: the W/O and R/O numbers of a location are one series, so a service line or a report header finds its own order by the number.
+		// The W/O and R/O numbers of a location are one series, so a service line or a report header finds its own order by the number.
 		[Fact]
 		public void NewWO_ThenNewRO_TakeTheNextNumberOfOneSeries()
 		{
@@ -193,7 +193,7 @@ namespace WOTests
 			Assert.Equal("SN4471", again.Accessory_SerialNumber);
 		}
 
-		// Issue 48: a new W/O or R/O item is authorized "Yes" unless its customer always requires owner authorization.
+		// A new W/O or R/O item is authorized "Yes" unless its customer always requires owner authorization.
 		[Fact]
 		public void NewItem_OwnerAuthorizationOpenOnlyForCustomerWhoAlwaysRequiresIt()
 		{
