@@ -1,4 +1,4 @@
-// The preferences' other tabs (Preferences_New.3) of RensaTra (003) as the main window opens them, against the
+// The preferences' other tabs (Preferences_New.Handlers) of RensaTra (003) as the main window opens them, against the
 // SQL Server stand-in and a catalog made by UpgradeDB3_2005 (the Startup tests' fixture).
 using System;
 using System.Collections.Generic;

@@ -2,7 +2,7 @@
  * The main part of the preferences screen, which no file holds: the fields the other pieces use,
  * the constructor and the controls in their plainest form (the list of users and, for the user
  * picked there, the grids of user options and user access that Preferences_New.cs fills and
- * edits; the grid of W/O options that Preferences_New.2.cs fills), and the saving of an edited
+ * edits; the grid of W/O options that Preferences_New.WOOptions.cs fills), and the saving of an edited
  * user when another user is picked or the screen closes, of edited options when it closes.
  */
 using System;

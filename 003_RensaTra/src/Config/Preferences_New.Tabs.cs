@@ -2,7 +2,7 @@
  * The preferences' other tabs, whose controls no file holds: the user's details, time clock and
  * defaults (loaded with each user picked), the company, parts and counter sales, accounting,
  * printout and other options (of the location, of every location, of the company), laid out in
- * their plainest form, one captioned box a row. Preferences_New.3.cs handles their changes; their
+ * their plainest form, one captioned box a row. Preferences_New.Handlers.cs handles their changes; their
  * values are loaded here and saved when the screen closes.
  */
 using System;
