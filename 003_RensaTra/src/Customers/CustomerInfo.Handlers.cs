@@ -1,5 +1,5 @@
 /*
- * The rest of the customer screen that CustomerInfo.cs and CustomerInfo.2.cs call and the designer
+ * The rest of the customer screen that CustomerInfo.cs and CustomerInfo.LinkedScreens.cs call and the designer
  * (CustomerInfo.Designer.cs) wires: the records it edits (customer, its aircraft, its OTC account),
  * the list of customer names it moves through, the aircraft list and panel, and the change handlers,
  * each of which writes its control's value into the record in the pattern of CustomerInfo.cs.
