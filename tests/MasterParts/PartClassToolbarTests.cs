@@ -1,4 +1,4 @@
-// The master parts screen (003 MasterParts/MasterParts.3.cs) as Go to > Master Parts opens it: the part class box
+// The master parts screen (003 MasterParts/MasterParts.LoadSave.cs) as Go to > Master Parts opens it: the part class box
 // of each part shown, and the Add Photo / Add File toolbars of its Photos and Files tabs (the C1 stand-in's toolbar).
 using System;
 using System.Drawing;

@@ -1,5 +1,5 @@
 /*
- * The members of the master parts screen that its designer code (MasterParts.2.cs) and its other pieces
+ * The members of the master parts screen that its designer code (MasterParts.Designer.cs) and its other pieces
  * use and that no file held: the designer's controls, the screen's state and the handlers its designer wires.
  */
 using System;
