@@ -1,4 +1,4 @@
-// The main W/O screen's printouts list: it offers each printout Print_OtherReport (003 WO/MainWO.2.cs) prints
+// The main W/O screen's printouts list: it offers each printout Print_OtherReport (003 WO/MainWO.OtherReports.cs) prints
 // by name, the R/O ones on a repair order only and those of one item for the item shown; an entry chosen and previewed
 // prints its report with the order's data. The screen is opened as the W/O list opens it, against a catalog made by 010.
 using System;

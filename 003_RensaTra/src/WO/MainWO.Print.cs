@@ -1,5 +1,5 @@
 /*
- * The printouts of the main W/O screen besides those of Print_OtherReport (MainWO.2.cs): the
+ * The printouts of the main W/O screen besides those of Print_OtherReport (MainWO.OtherReports.cs): the
  * invoice (or the estimate, for a quote) of the order for its primary customer or the one picked, a log book entry
  * of its items through the return to service dialog (on a full page or a 6 x 4 label stock), and the 8130-3 (or EASA Form 1, CASA Form 1)
  * of the order.

@@ -4,7 +4,7 @@
  * saved when another item or order is shown and when the screen closes (MainWO.cs). Labor (hours, or
  * a technician's timer started and stopped), outside repairs and tools are added to the item at once;
  * parts go through the part screen (EditPart). The order's own screens (options, R/O info, sign-offs) open from the header, and so do its printouts:
- * the invoice, a log book entry and the reports of Print_OtherReport (MainWO.2.cs).
+ * the invoice, a log book entry and the reports of Print_OtherReport (MainWO.OtherReports.cs).
  */
 using System;
 using System.Data;
@@ -263,7 +263,7 @@ namespace RensaTra.WO
 		}
 
 		/// <summary>
-		/// The printouts of Print_OtherReport (MainWO.2.cs) by the names it prints them by: the R/O ones on a repair order
+		/// The printouts of Print_OtherReport (MainWO.OtherReports.cs) by the names it prints them by: the R/O ones on a repair order
 		/// only, and those of one item for the item shown.
 		/// </summary>
 		private void FillReports()
