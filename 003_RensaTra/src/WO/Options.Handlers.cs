@@ -1,5 +1,5 @@
 /*
- * The parts of the W/O options screen that the designer (Options.3.cs) wires and no other piece holds:
+ * The parts of the W/O options screen that the designer (Options.Designer.cs) wires and no other piece holds:
  * the change handler of each box, which writes its value into the order (myOv) or into the warranty
  * vendor's billing on the order (myWarr); the loading of the screen from them; the tax boxes; the
  * buttons that change every item at once (taxable flags, bill-to, department); and the warranty list.
