@@ -1,7 +1,7 @@
 /*
- * The change handlers of the repair order information screen that the designer (RO_Info.2.cs) wires:
+ * The change handlers of the repair order information screen that the designer (RO_Info.Designer.cs) wires:
  * each writes its control's value into the repair order record (myRO) or the order (myOv), in the
- * pattern of the handlers of RO_Info.3.cs; the final approval code is taken on Enter.
+ * pattern of the handlers of RO_Info.Record.cs; the final approval code is taken on Enter.
  */
 namespace RensaTra.WO.RO
 {
