@@ -2,7 +2,7 @@
  * The customer, aircraft and customizing commands of the main window (Go to > Customers, Update
  * A/C Times, Scheduler; Customize > Field Designer, Lists, Reports > Add New Report, Open Existing
  * Report): one instance a screen, built on first use, its events wired and unhooked when it
- * closes, in the pattern of mdiMain.4.cs.
+ * closes, in the pattern of mdiMain.SubForms.cs.
  */
 using System;
 using System.Data;

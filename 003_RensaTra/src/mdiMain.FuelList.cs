@@ -1,6 +1,6 @@
 /*
  * The list of line services invoices (Fuel_List), opened from the Line Services screen's List, in
- * the pattern of mdiMain.4.cs: one instance, built on first use, unhooked and cleared when it closes.
+ * the pattern of mdiMain.SubForms.cs: one instance, built on first use, unhooked and cleared when it closes.
  */
 using System;
 

@@ -1,6 +1,6 @@
 /*
  * Menu commands of messages, the time clock, action items and help, in the pattern of
- * mdiMain.4.cs: one instance a screen, built on first use, MdiParent set, its events wired, unhooked
+ * mdiMain.SubForms.cs: one instance a screen, built on first use, MdiParent set, its events wired, unhooked
  * and cleared when it closes. The vendor's locations (upgrades, release notes, documents, messages)
  * are found through Options_All.VendorLocation, which a setting points at this machine.
  */

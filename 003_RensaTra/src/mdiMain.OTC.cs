@@ -1,6 +1,6 @@
 /*
  * The counter sales commands of the main window (Create > New OTC Invoice, OTC Quote; Go to > Over the
- * Counter) in the pattern of mdiMain.4.cs: one screen for quotes and one for invoices, each built on
+ * Counter) in the pattern of mdiMain.SubForms.cs: one screen for quotes and one for invoices, each built on
  * first use, MdiParent set, its events wired and unhooked when it closes; the same for the
  * Over the Counter window and the quote and invoice lists.
  */

@@ -1,6 +1,6 @@
 /*
  * Menu commands of purchase orders, counter sales, line services (fuel) and currencies, in the
- * pattern of mdiMain.4.cs: one instance a screen, built on first use, MdiParent set, unhooked and
+ * pattern of mdiMain.SubForms.cs: one instance a screen, built on first use, MdiParent set, unhooked and
  * cleared when it closes.
  */
 using System;

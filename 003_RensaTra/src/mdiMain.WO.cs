@@ -3,7 +3,7 @@
  * Repair Order, R/O Quote; Go to > Work Orders, Repair Orders; View > Active Timers, Technician
  * Logs, ATA Codes, Action Items: R/O Remarks, W/O Item Notes, W/O Misc. Charges Notes): one
  * instance a screen, built on first use, its events wired and unhooked when it closes, in the
- * pattern of mdiMain.4.cs. The main W/O screen is one window that shows the order asked for.
+ * pattern of mdiMain.SubForms.cs. The main W/O screen is one window that shows the order asked for.
  */
 using System;
 using System.Windows.Forms;

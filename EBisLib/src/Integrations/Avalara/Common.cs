@@ -1,5 +1,5 @@
 /*
- * The tax service client that the main window's hidden "Avalara Test" command makes (mdiMain.4.cs). No file says
+ * The tax service client that the main window's hidden "Avalara Test" command makes (mdiMain.SubForms.cs). No file says
  * what its request holds or where it is sent, so the request sends nothing (see the README).
  */
 namespace EBisLib.Integrations.Avalara
