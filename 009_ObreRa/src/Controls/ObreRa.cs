@@ -687,7 +687,7 @@ namespace ObreRa.Controls {
 		public static void SetAccessToFields(System.Windows.Forms.Form f, bool Enable, string[] Exceptions) {
 
 			for (int j = 0; j < f.Controls.Count; j++) {
-				Control oControl		= (Control)f.Controls[j];
+				Control oControl		= f.Controls[j];
 				SetAccess_HandleControl(oControl, Enable, Exceptions);
 			}
 		}
@@ -705,7 +705,7 @@ namespace ObreRa.Controls {
 		public static void SetAccessToFields(System.Windows.Forms.Panel p, bool Enable, string[] Exceptions) {
 
 			for (int j = 0; j < p.Controls.Count; j++) {
-				Control oControl		= (Control)p.Controls[j];
+				Control oControl		= p.Controls[j];
 				SetAccess_HandleControl(oControl, Enable, Exceptions);
 			}
 		}
@@ -724,7 +724,7 @@ namespace ObreRa.Controls {
 
 			for (int i = 0; i < t.TabPages.Count; i++) {
 				for (int j = 0; j < t.TabPages[i].Controls.Count; j++) {
-					Control oControl		= (Control)t.TabPages[i].Controls[j];
+					Control oControl		= t.TabPages[i].Controls[j];
 					SetAccess_HandleControl(oControl, Enable, Exceptions);
 				}
 			}
@@ -743,7 +743,7 @@ namespace ObreRa.Controls {
     public static void SetAccessToFields(System.Windows.Forms.GroupBox g, bool Enable, string[] Exceptions) {
 
       for (int j = 0; j < g.Controls.Count; j++) {
-        Control oControl		= (Control)g.Controls[j];
+        Control oControl		= g.Controls[j];
         SetAccess_HandleControl(oControl, Enable, Exceptions);
       }
     }
