@@ -12,10 +12,9 @@ namespace EBisLib.Records.Customers
 		{
 			SqlCommand cmd = new SqlCommand();
 			cmd.Parameters.AddWithValue("@name", CustomerName ?? "");
-			DataTable t = AccessSP.Manual_Query_DataSet(dbString, "SELECT phn_work as phone FROM Customers WHERE name = @name AND isnull(phn_work,'') <> '' "
+			return AccessSP.Manual_Query_DataSet(dbString, "SELECT phn_work as phone FROM Customers WHERE name = @name AND isnull(phn_work,'') <> '' "
 				+ "UNION ALL SELECT phn_home FROM Customers WHERE name = @name AND isnull(phn_home,'') <> '' "
 				+ "UNION ALL SELECT phn_cell FROM Customers WHERE name = @name AND isnull(phn_cell,'') <> ''", cmd).Tables[0];
-			return t;
 		}
 
 		/// <summary>A warning when the customer's tax exemption has expired ("" when it has not, or none is kept).</summary>

@@ -20,11 +20,10 @@ namespace EBisLib.Records.Fuel
 			string where = CustomerID > 0
 				? "p.fid IN (SELECT a2.id FROM Aircraft a2, AC_Owner o WHERE o.nnumber = a2.nnumber AND o.fid = @c)"
 				: "p.fid = @a";
-			DataTable t = WOData.Table(dbString, "SELECT p.id, a.nnumber as [Reg Num], isnull((SELECT TOP 1 c.name FROM Customers c WHERE c.id = @c),'') as [Customer], " +
+			return WOData.Table(dbString, "SELECT p.id, a.nnumber as [Reg Num], isnull((SELECT TOP 1 c.name FROM Customers c WHERE c.id = @c),'') as [Customer], " +
 				"p.qty as [Qty], p.qty_used as [Used], p.qty - p.qty_used as [Left], p.rate as [Rate], p.date_paid as [Date Paid], p.username as [Paid By] " +
 				"FROM Fuel_Prepaid p, Aircraft a WHERE a.id = p.fid AND " + where + (ShowAll ? "" : " AND p.qty - p.qty_used > 0") + " ORDER BY p.date_paid",
 				"@a", AircraftID, "@c", CustomerID);
-			return t;
 		}
 
 		/// <summary>What was taken of the aircraft's pre-paid fuel: id, Reg Num, Date Paid, Retail Ea., Date Logged, Qty, Invoice No., fid.</summary>
