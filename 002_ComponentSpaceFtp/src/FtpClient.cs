@@ -398,7 +398,7 @@ namespace ComponentSpace.Ftp
 		/// <param name="password">The password.</param>
 		public void Connect(string serverAddress, string userName, string password)
 		{
-			Connect(serverAddress, 21, userName, password);
+			Connect(serverAddress, FtpCommandConnection.defaultCommandPort, userName, password);
 		}
 
 		/// <summary>
@@ -489,7 +489,7 @@ namespace ComponentSpace.Ftp
 			// Transfer aborted assuming server complies with the RFC.
 			if (!ftpCommandReply.IsPositiveCompletionReply())
 			{
-				if (ftpCommandReply.ReplyCode == 426)
+				if (ftpCommandReply.ReplyCode == FtpCommandReply.transferAbortedReplyCode)
 					return;
 
 				throw new FtpException("Failed to abort." + Environment.NewLine + ftpCommandReply.ToString(), ftpCommandReply);
@@ -562,7 +562,7 @@ namespace ComponentSpace.Ftp
 		/// <returns>An IAsyncResult that references the asynchronous connect.</returns>
 		public IAsyncResult BeginConnect(string serverAddress, string userName, string password)
 		{
-			return BeginConnect(serverAddress, 21, userName, password);
+			return BeginConnect(serverAddress, FtpCommandConnection.defaultCommandPort, userName, password);
 		}
 
 		/// <summary>
@@ -578,7 +578,7 @@ namespace ComponentSpace.Ftp
 			string password,
 			object  stateObject)
 		{
-			return BeginConnect(serverAddress, 21, userName, password, stateObject);
+			return BeginConnect(serverAddress, FtpCommandConnection.defaultCommandPort, userName, password, stateObject);
 		}
 
 		/// <summary>
@@ -596,7 +596,7 @@ namespace ComponentSpace.Ftp
 			object stateObject,
 			AsyncCallback asyncCallback)
 		{
-			return BeginConnect(serverAddress, 21, userName, password, stateObject, asyncCallback);
+			return BeginConnect(serverAddress, FtpCommandConnection.defaultCommandPort, userName, password, stateObject, asyncCallback);
 		}
 
 		/// <summary>

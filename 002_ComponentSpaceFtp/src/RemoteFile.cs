@@ -313,10 +313,10 @@ namespace ComponentSpace.Ftp
 			switch(transferMode)
 			{
 				case TransferMode.Ascii:
-					typeCommand.TypeCode = 'A';
+					typeCommand.TypeCode = TypeCommand.asciiTypeCode;
 					break;
 				case TransferMode.Binary:
-					typeCommand.TypeCode = 'I';
+					typeCommand.TypeCode = TypeCommand.imageTypeCode;
 					break;
 			}
 
