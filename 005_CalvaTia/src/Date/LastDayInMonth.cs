@@ -12,8 +12,7 @@ namespace CalvaTia.Date
         //Calls from the start date and just changes the day to the last day of the month
         public static DateTime GetLastDay (DateTime dtStartDate)
         {
-            DateTime NewDate = new DateTime(dtStartDate.Year, dtStartDate.Month, DateTime.DaysInMonth(dtStartDate.Year, dtStartDate.Month) );
-            return NewDate;
+            return new DateTime(dtStartDate.Year, dtStartDate.Month, DateTime.DaysInMonth(dtStartDate.Year, dtStartDate.Month) );
         }
 
 

@@ -16,8 +16,7 @@ namespace CalvaTia.Formatting
 		{
 			string DecimalSeperator = NumberFormatInfo.InvariantInfo.NumberDecimalSeparator.ToString();
 			string GroupSeperator = NumberFormatInfo.InvariantInfo.NumberGroupSeparator.ToString();
-			string NumFormat = "#"+GroupSeperator+"##0"+DecimalSeperator+"00";
-			return NumFormat;
+			return "#"+GroupSeperator+"##0"+DecimalSeperator+"00";
 		}
 		#region MakeFulllAddressInfo
 		public static string MakeFullAddressInfo(string Name, string Address, string Address2, string Address3, string City, string State, string Zip, string Country, bool UseCountry, bool CountryOwnLine, string Address_Format)
