@@ -115,9 +115,9 @@ namespace EBisLib.Records.Customers.Compliance
 			}
 			switch (NavigateDirection)
 			{
-				case 2: pos = Math.Max(0, pos - 1); break;
-				case 3: pos = Math.Min(ids.Rows.Count - 1, pos + 1); break;
-				case 4: pos = ids.Rows.Count - 1; break;
+				case (int)NavigationDirection.Previous: pos = Math.Max(0, pos - 1); break;
+				case (int)NavigationDirection.Next: pos = Math.Min(ids.Rows.Count - 1, pos + 1); break;
+				case (int)NavigationDirection.Last: pos = ids.Rows.Count - 1; break;
 				default: pos = 0; break;
 			}
 			return Convert.ToInt64(ids.Rows[pos][0]);
