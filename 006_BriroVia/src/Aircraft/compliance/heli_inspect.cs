@@ -1157,7 +1157,7 @@ namespace BriroVia.Aircraft.compliance
 			txt_ACTCRemain.Text = ((dr["c_actc_remain"] == System.DBNull.Value) ? "(n/a)" : Convert.ToDouble(dr["c_actc_remain"].ToString()).ToString("n2"));
 			chkDays.Checked = Convert.ToBoolean(dr["is_days"]);
 			chkIsBulletin.Checked = Convert.ToBoolean(dr["is_bulletin"]);
-			ShowHidobviZainFields(chkIsBulletin.Checked);
+			ShowHideBulletinFields(chkIsBulletin.Checked);
 			chkOneTime.Checked = Convert.ToBoolean(dr["is_one_time"]);
 			txtAmendmentNo.Text = dr["amendment_no"].ToString();
 
@@ -1803,7 +1803,7 @@ namespace BriroVia.Aircraft.compliance
 			// The first call marks the record dirty without the banner. Only a recurring bulletin,
 			// which depends on its intervals, also shows the banner.
 			SetIsDirty(true);
-			ShowHidobviZainFields(chkIsBulletin.Checked);
+			ShowHideBulletinFields(chkIsBulletin.Checked);
 			if (chkIsBulletin.Checked && !chkOneTime.Checked) {
 				SetIsDirty();
 			}
@@ -1817,7 +1817,7 @@ namespace BriroVia.Aircraft.compliance
 		/// Bulletin fields can be edited only on a bulletin, and the chapter box is then labelled
 		/// as the bulletin number.
 		/// </summary>
-		private void ShowHidobviZainFields(bool Show) {
+		private void ShowHideBulletinFields(bool Show) {
 			lblAmendmentNo.Enabled = Show;
 			txtAmendmentNo.Enabled = Show;
 			chkOneTime.Enabled = Show;
