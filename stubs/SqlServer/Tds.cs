@@ -243,7 +243,7 @@ namespace SqlServer
                 case Wire.Money:
                     if (v == null) { U8(0); break; }
                     {
-                        long m = (long)Math.Round((decimal)SqlType.ToDecimal(v) * 10000m);
+                        long m = (long)Math.Round(SqlType.ToDecimal(v) * 10000m);
                         if (t.FixedSize == 4) { U8(4); I32((int)m); }
                         else { U8(8); I32((int)(m >> 32)); I32((int)m); }
                     }
@@ -440,7 +440,7 @@ namespace SqlServer
                                     var b = r.Bytes(len - 1);
                                     var ints = new int[4];
                                     for (int i = 0; i < (len - 1) / 4 && i < 3; i++) ints[i] = BitConverter.ToInt32(b, i * 4);
-                                    decimal d = new decimal(ints[0], ints[1], ints[2], sign == 0, (byte)t.Scale);
+                                    decimal d = new decimal(ints[0], ints[1], ints[2], sign == 0, t.Scale);
                                     return t.Scale == 0 && d >= long.MinValue && d <= long.MaxValue ? (object)(long)d : (double)d;
                                 }
                             case 0x28: { var b = r.Bytes(3); int days = b[0] | (b[1] << 8) | (b[2] << 16); return SqlType.DateText(new DateTime(1, 1, 1).AddDays(days)); }

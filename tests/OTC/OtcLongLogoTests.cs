@@ -43,7 +43,7 @@ namespace OTCTests
 				string box = kind == "EnterName_FromDropDown" ? "c1Combo" : kind == "SelectPartNumber" ? "cmbGotoPart" : kind == "EnterName" ? "txtInfo" : null;
 				if (box == null) return;
 				done.Add(f);
-				((Control)Field<Control>(f, box)).Text = next.Dequeue();
+				Field<Control>(f, box).Text = next.Dequeue();
 				string ok = kind == "EnterName_FromDropDown" ? "cmdOK" : kind == "SelectPartNumber" ? "cmdContinue" : "cmdAdd";
 				f.BeginInvoke((MethodInvoker)delegate { Call(f, ok + "_Click", null, null); });
 			};

@@ -552,7 +552,7 @@ namespace WOTests
 		[Fact]
 		public void NewOrder_OnANewCatalog_IsInAnOpenStatus_AndTheStatusBoxShowsTheOrdersOwn()
 		{
-			Assert.Equal(new[] { "Completed", "Open", "Void" }, ((DataTable)EBisLib.Records.WO.Status.ListStatus_ForSetup(db.dbString)).Rows.Cast<DataRow>()
+			Assert.Equal(new[] { "Completed", "Open", "Void" }, EBisLib.Records.WO.Status.ListStatus_ForSetup(db.dbString).Rows.Cast<DataRow>()
 				.Select(r => r["status_type"].ToString()).Distinct().OrderBy(t => t).ToArray());
 			Overview ov;
 			RensaTra.WO.MainWO wo = OpenOrder("K-STAT", "N35KA", out ov);
