@@ -605,8 +605,8 @@ namespace BriroVia.Preferences
 			string strValueName = listBox1.Text;
 
 			string strErrMsg = "";
-			int i = (int) listBox1.SelectedIndex;
-			string strID = arrID[(int) i].ToString();
+			int i = listBox1.SelectedIndex;
+			string strID = arrID[i].ToString();
 
 			SqlConnection conn = new SqlConnection(dbString);
 
@@ -717,7 +717,7 @@ namespace BriroVia.Preferences
 		{
 			// Enter (character 13) saves only when both boxes have text; Handled keeps the Enter
 			// key from being processed further by the text box.
-			if ((int)(e.KeyChar) == (int)(13)) 
+			if ((int)(e.KeyChar) == 13) 
 			{
 				if (txtItem.Text.Length > 0 && txtItem2.Text.Length > 0) 
 				{
@@ -729,7 +729,7 @@ namespace BriroVia.Preferences
 
 		private void txtItem2_KeyPress(object sender, System.Windows.Forms.KeyPressEventArgs e)
 		{
-			if ((int)(e.KeyChar) == (int)(13)) 
+			if ((int)(e.KeyChar) == 13) 
 			{
 				if (txtItem.Text.Length > 0 && txtItem2.Text.Length > 0) 
 				{

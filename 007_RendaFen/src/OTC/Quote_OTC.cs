@@ -1247,7 +1247,7 @@ namespace RendaFen.OTC
             GeneratePageHeader.SetPageHeader(this.PageHeader, PageHeaderChoice.NoLogo, this.objInfo.ReportName, this.objInfo.ConnectionString, this.objInfo.CompanyName, this.objInfo.glb_loctype, this.objInfo.LocationID, true, false, "", objInfo.logoPrefs, false, false, "", true);
 
             this.ds = Totals_SingleInvoice.GetOTCTotals(this.objInfo.ConnectionString, this.lngQuoteID, false, false);
-            this.DataSource = (DataTable)ds.Tables[0];
+            this.DataSource = ds.Tables[0];
 
             this.myTranslate = new TranslateLanguage(this.objInfo.ConnectionString, ds.Tables["OTC_Vert_Info"].Rows[0]["translate_to"].ToString());
             if (ds.Tables["OTC_Vert_Info"].Rows[0]["translate_to"].ToString() != "")

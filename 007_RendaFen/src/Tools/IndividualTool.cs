@@ -68,7 +68,7 @@ namespace RendaFen.Tools
         }
         private void IndividualTool_ReportStart(object sender, EventArgs eArgs)
         {
-            this.DataSource = (DataTable)dt;  
+            this.DataSource = dt;  
             Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
 
             string title="Tool Info";

@@ -71,7 +71,7 @@ namespace RendaFen.WO.Parts {
 					EBisLib.Records.Customers.Aircraft aircraft = new EBisLib.Records.Customers.Aircraft(objInfo.ConnectionString, "");
 					aircraft.Load(regNumber);
 					if (aircraft.DidFindRecord == true) {
-						txtDisclaimer.Text = txtDisclaimer.Text.Replace("[*Make*]", (string)aircraft.AircraftMake).Replace("[*Model*]", (string)aircraft.AircraftModel).Replace("[*Year*]", (string)aircraft.AircraftYear);
+						txtDisclaimer.Text = txtDisclaimer.Text.Replace("[*Make*]", aircraft.AircraftMake).Replace("[*Model*]", aircraft.AircraftModel).Replace("[*Year*]", aircraft.AircraftYear);
 					}
 					((EBisLib.Records.EBisGeneral_Record)aircraft).DisposeEverything();
 					aircraft = null;
@@ -85,7 +85,7 @@ namespace RendaFen.WO.Parts {
 		private void Detail_Format(object sender, System.EventArgs eArgs) {
 			// Rows with a blank part number are hidden, yet row still advances below so later rows
 			// stay aligned.
-			if (((string)(TextBox6.Text)) == "") {
+			if (TextBox6.Text == "") {
 				Detail.Visible = false;
 			} else {
 				Detail.Visible = true;

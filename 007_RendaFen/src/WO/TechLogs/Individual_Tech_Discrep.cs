@@ -52,7 +52,7 @@ namespace RendaFen.WO.TechLogs
 		{
 			base.Document.Name = "EBis " + objInfo.ReportName;
 			Common.SetReportMargins(this, objInfo.ConnectionString, objInfo.LocationID);
-			GeneratePageHeader.SetPageHeader((DataDynamics.ActiveReports.PageHeader)PageHeader, objInfo.myType, objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, objInfo.logoPrefs);
+			GeneratePageHeader.SetPageHeader(PageHeader, objInfo.myType, objInfo.ReportName, objInfo.ConnectionString, objInfo.CompanyName, objInfo.glb_loctype, objInfo.LocationID, objInfo.logoPrefs);
 			Common.SetPageFooters(PageFooter);
 			DataSource = dv;
 			base.Document.Name = "EBis Individual Tech Log";
