@@ -189,7 +189,7 @@ namespace MasterPartsTests
 			{
 				main.mySettings = new RensaTra.Settings();
 				main.mySettings.dbString = db.dbString;
-				Click0(main, "RunNotifications");
+				Call(main, "RunNotifications");
 				DataTable t = new EBisLib.Records.Messages.Messages(db.dbString).ListMessages("admin");
 				DataRow[] from = t.Select("[From] = 'EBis Notification'");
 				Assert.Single(from);
@@ -204,7 +204,7 @@ namespace MasterPartsTests
 			}
 		}
 
-		static void Click0(object o, string method) { o.GetType().GetMethod(method, ANY).Invoke(o, null); }
+		static void Call(object o, string method) { o.GetType().GetMethod(method, ANY).Invoke(o, null); }
 			// the caption and text of the report preview open now (closed after reading)
 		static string[] TakePreview()
 		{
