@@ -196,7 +196,7 @@ namespace RendaFen.WO
 		{
 			string sOtherSignoffs = "";
 
-			string signoffUserNeig = EBisLib.Records.WO.Signoffs.FinalSignoff(objInfo.ConnectionString);
+			string strFinal = EBisLib.Records.WO.Signoffs.FinalSignoff(objInfo.ConnectionString);
 			System.Data.DataTable dtSignoffs = EBisLib.Records.WO.Signoffs.ListSignoffs_InPrefs(objInfo.ConnectionString);
 			
 			if (dtSignoffs.Rows.Count > 0)
@@ -207,7 +207,7 @@ namespace RendaFen.WO
 				{
 					tmpName = dtSignoffs.Rows[i]["name"].ToString();
 
-					if ((tmpName != signoffUserNeig))
+					if ((tmpName != strFinal))
 					{
 						if (tmpName != "Inspector Code")
 						{
