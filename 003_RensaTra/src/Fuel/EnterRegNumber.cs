@@ -326,12 +326,12 @@ namespace RensaTra.Fuel
 						if (System.Windows.Forms.MessageBox.Show("A customer record was found in the FAA database.  Is the customer name: " + RegInfo.FAA_Name + "?", "Found in FAA Database", System.Windows.Forms.MessageBoxButtons.YesNo, System.Windows.Forms.MessageBoxIcon.Question, System.Windows.Forms.MessageBoxDefaultButton.Button2) == DialogResult.Yes)
 						{
 							//	copy info if it is correct
-							long[] sends = EBisLib.Records.Customers.Customers_FAA.Import_FromFAA_ToEBis(mySettings.dbString, RegInfo.FAA_ID);
+							long[] ids = EBisLib.Records.Customers.Customers_FAA.Import_FromFAA_ToEBis(mySettings.dbString, RegInfo.FAA_ID);
 
 
-							if (sends[0] == 0 || sends[1] == 0)
+							if (ids[0] == 0 || ids[1] == 0)
 							{
-								//	if the 'sends' were not found, something went wrong.
+								//	if the 'ids' were not found, something went wrong.
 
 								//	has no access
 								if (! bSec[2] || ! bSec[3] || ! bSec[4] || ! bSec[5])
@@ -350,7 +350,7 @@ namespace RensaTra.Fuel
 								//	the populuation of the customer and aircraft info went well
 								if (this.Create_FuelInvoice != null)
 								{
-									this.Create_FuelInvoice(sends[1], sends[0]);
+									this.Create_FuelInvoice(ids[1], ids[0]);
 								}
 							}
 

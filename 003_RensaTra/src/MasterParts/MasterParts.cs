@@ -134,15 +134,15 @@ namespace RensaTra.MasterParts {
             // The returned flags follow the order of the column names: index 0 is vendor-price
             // add, 1 is vendor-price delete, 2 and 3 are snapshot view and create, and 4 is
             // history export.
-            bool[] rried = CalvaTia.Records.BaseRecord.Security_Get_Info(mySettings.dbString, "Users", "username", mySettings.strUserName, new string[] { "mp_vendorprice_add", "mp_vendorprice_delete", 
+            bool[] rights = CalvaTia.Records.BaseRecord.Security_Get_Info(mySettings.dbString, "Users", "username", mySettings.strUserName, new string[] { "mp_vendorprice_add", "mp_vendorprice_delete", 
 				"mp_snapshot_view", "mp_snapshot_create", "mp_export_history" });
-            bVendorPricing_Add = rried[0];
-            bVendorPricing_Delete = rried[1];
-            bSnapshot_View = rried[2];
-            bSnapshot_Create = rried[3];
+            bVendorPricing_Add = rights[0];
+            bVendorPricing_Delete = rights[1];
+            bSnapshot_View = rights[2];
+            bSnapshot_Create = rights[3];
             // History export has no stored flag. Its only effect is whether the c1Export control
             // is shown.
-            c1Export.Visible = rried[4];
+            c1Export.Visible = rights[4];
 
             // The blue colour is set whether or not lblObberoQty ends up visible.
             if (mySettings.UseBlueLinks)
@@ -259,8 +259,8 @@ namespace RensaTra.MasterParts {
         {
             // Permission is checked before the P/O lookup, so a user without view_po never reaches
             // the database search.
-            bool[] eaten = CalvaTia.Records.BaseRecord.Security_Get_Info(mySettings.dbString, "Users", "username", mySettings.strUserName, new string[] { "view_po" });
-            if (!eaten[0])
+            bool[] rights = CalvaTia.Records.BaseRecord.Security_Get_Info(mySettings.dbString, "Users", "username", mySettings.strUserName, new string[] { "view_po" });
+            if (!rights[0])
             {
                 MessageBox.Show("This user account does not have access to view P/Os.");
                 return;
@@ -292,10 +292,10 @@ namespace RensaTra.MasterParts {
         {
             // Unlike the other permission reads, this one uses the numeric user ID and the
             // "acc_MP_" prefix. Index 0 is photo editing and index 1 is file editing.
-            bool[] mine = LanraRel.Config.Users.Has_Photo_File_Acccess(mySettings.dbString, mySettings.lngUserID, "acc_MP_");
+            bool[] access = LanraRel.Config.Users.Has_Photo_File_Acccess(mySettings.dbString, mySettings.lngUserID, "acc_MP_");
 
-            this.bEdit_Photos = mine[0];
-            this.bEdit_Files = mine[1];
+            this.bEdit_Photos = access[0];
+            this.bEdit_Files = access[1];
 
             this.c1AddFile.Enabled = this.bEdit_Files;
             this.c1AddPhoto.Enabled = this.bEdit_Photos;

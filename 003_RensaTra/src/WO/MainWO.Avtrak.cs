@@ -19,9 +19,9 @@ namespace RensaTra.WO
 				RensaTra.avtrak.CampLink camp = new RensaTra.avtrak.CampLink(mySettings.dbString, mySettings.glb_LocNow);
 				if (!camp.IsSetUp)
 					return;
-				RensaTra.avtrak.ScheduledMaintenance[] kept = camp.SubmitWorkOrder(myOv.PrimaryKey, myOv.RegNumber, myOv.WorkOrderNumber, DateTime.Parse(myOv.Date_Completed));
-				if (kept.Length > 0)
-					MessageBox.Show(this, kept.Length + " task(s) of this work order were reported to CAMP as done.", "CAMP");
+				RensaTra.avtrak.ScheduledMaintenance[] reported = camp.SubmitWorkOrder(myOv.PrimaryKey, myOv.RegNumber, myOv.WorkOrderNumber, DateTime.Parse(myOv.Date_Completed));
+				if (reported.Length > 0)
+					MessageBox.Show(this, reported.Length + " task(s) of this work order were reported to CAMP as done.", "CAMP");
 			}
 			catch (Exception ex)
 			{
