@@ -59,7 +59,7 @@ namespace RensaTra.Customers
 		/// Backing delegate for Return_BillSummaryInfo; it stays null until someone subscribes,
 		/// which is why RunReport checks it before invoking.
 		/// </summary>
-		private RunBillSummaryReport ah;
+		private RunBillSummaryReport returnBillSummaryInfoHandler;
 		/// <summary>
 		/// Taken from the constructor and copied unchanged into every BillingSummaryResult.
 		/// </summary>
@@ -85,12 +85,12 @@ namespace RensaTra.Customers
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			add
 			{
-				ah = (RunBillSummaryReport)System.Delegate.Combine(ah, value);
+				returnBillSummaryInfoHandler = (RunBillSummaryReport)System.Delegate.Combine(returnBillSummaryInfoHandler, value);
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			remove
 			{
-				ah = (RunBillSummaryReport)System.Delegate.Remove(ah, value);
+				returnBillSummaryInfoHandler = (RunBillSummaryReport)System.Delegate.Remove(returnBillSummaryInfoHandler, value);
 			}
 		}
 
@@ -629,10 +629,10 @@ namespace RensaTra.Customers
 						BS.DateToDisplay = DateTime.Now.ToShortDateString();
 					}
 					// With no subscriber the result is built and then dropped.
-					if(ah != null)
+					if(returnBillSummaryInfoHandler != null)
 					{
 						//triger the receiving form to handle the passed info
-						ah(BS);
+						returnBillSummaryInfoHandler(BS);
 					}
 				}
 			}

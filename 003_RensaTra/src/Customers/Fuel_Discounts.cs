@@ -74,20 +74,20 @@ namespace RensaTra.Customers
         /// </summary>
         private long CustomerId;
 
-        private GeneralDelegate_String mg;
+        private GeneralDelegate_String refreshLineServicesInvoiceItemsHandler;
         /// <summary>
-        /// The accessors combine subscribers into mg so that FireRefresh_LineServicesInvoiceItems
+        /// The accessors combine subscribers into refreshLineServicesInvoiceItemsHandler so that FireRefresh_LineServicesInvoiceItems
         /// can invoke them all with one call.
         /// </summary>
         public event GeneralDelegate_String Refresh_LineServicesInvoiceItems
         {
             add
             {
-                mg = (GeneralDelegate_String)System.Delegate.Combine(mg, value);
+                refreshLineServicesInvoiceItemsHandler = (GeneralDelegate_String)System.Delegate.Combine(refreshLineServicesInvoiceItemsHandler, value);
             }
             remove
             {
-                mg = (GeneralDelegate_String)System.Delegate.Remove(mg, value);
+                refreshLineServicesInvoiceItemsHandler = (GeneralDelegate_String)System.Delegate.Remove(refreshLineServicesInvoiceItemsHandler, value);
             }
         }
 		public Fuel_Discounts(Settings settings,EBisLib.Records.Customers.Aircraft a, long customerID)
@@ -805,14 +805,14 @@ namespace RensaTra.Customers
                 myAC.Fuel_Grouping = txtGrouping.Text;
         }
         /// <summary>
-        /// The null check covers a form with no subscribers, since mg stays null until something
+        /// The null check covers a form with no subscribers, since refreshLineServicesInvoiceItemsHandler stays null until something
         /// subscribes.
         /// </summary>
         private void FireRefresh_LineServicesInvoiceItems()
         {
-            if (this.mg != null)
+            if (this.refreshLineServicesInvoiceItemsHandler != null)
             {
-                this.mg(myAC.RegistrationNumber);
+                this.refreshLineServicesInvoiceItemsHandler(myAC.RegistrationNumber);
             }
         }
 

@@ -481,9 +481,9 @@ namespace RensaTra.Files
         /// </summary>
         private void FireRefreshMediaCheck()
         {
-            if (cl != null)
+            if (refreshIfMediaExistsHandler != null)
             {
-                cl();
+                refreshIfMediaExistsHandler();
             }
         }
 
@@ -926,15 +926,15 @@ namespace RensaTra.Files
         #region Events
 
         /// <summary>
-        /// Subscribers are kept in cl and called by FireRefreshMediaCheck whenever a reload changes
+        /// Subscribers are kept in refreshIfMediaExistsHandler and called by FireRefreshMediaCheck whenever a reload changes
         /// a grid's row count.
         /// </summary>
         public event GeneralDelegate RefreshIfMediaExists
         {
-            add { cl += value; }
-            remove { cl -= value; }
+            add { refreshIfMediaExistsHandler += value; }
+            remove { refreshIfMediaExistsHandler -= value; }
         }
-        private GeneralDelegate cl;
+        private GeneralDelegate refreshIfMediaExistsHandler;
 
         #endregion
 	}

@@ -30,18 +30,18 @@ namespace RensaTra.Fuel
 		/// Backing delegate for Refresh_ItemSetupScreen; it is invoked once after each processing
 		/// run, and a null value means there are no subscribers.
 		/// </summary>
-		private GeneralDelegate rt;
+		private GeneralDelegate refreshItemSetupScreenHandler;
 		public event GeneralDelegate Refresh_ItemSetupScreen
 		{
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			add
 			{
-				rt += value;
+				refreshItemSetupScreenHandler += value;
 			} 
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			remove
 			{
-				rt -= value;
+				refreshItemSetupScreenHandler -= value;
 			}
 		}
 
@@ -280,10 +280,10 @@ namespace RensaTra.Fuel
 				//refreshing list
 				ActualLoad();
 				//tell item setup form to reload its list, if it's still open
-				if(rt != null)
+				if(refreshItemSetupScreenHandler != null)
 				{
 					// This runs after the grid has reloaded, whether or not any row failed.
-					rt();
+					refreshItemSetupScreenHandler();
 				}
 				//processing done, displaying upon errors, or done deal
 				if(errors != "")

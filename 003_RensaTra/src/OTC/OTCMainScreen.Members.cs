@@ -34,8 +34,8 @@ namespace RensaTra.OTC
 		private string strAdjustPartNumber = "";
 		private string formName;
 
-		private GotoCustomerNotes fh;
-		public event GotoCustomerNotes Goto_CustomerNotes { add { fh += value; } remove { fh -= value; } }
+		private GotoCustomerNotes gotoCustomerNotesHandler;
+		public event GotoCustomerNotes Goto_CustomerNotes { add { gotoCustomerNotesHandler += value; } remove { gotoCustomerNotesHandler -= value; } }
 		public event GotoCustomerName Goto_CustomerName;
 		public event OpenNewlyConvertedInvoice Open_NewlyConvertedInvoice;
 		public event UpdatedOTCStatus Updated_OTCStatus;

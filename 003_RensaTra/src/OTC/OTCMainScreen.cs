@@ -337,8 +337,8 @@ namespace RensaTra.OTC
 
         private void GotoNotesForCustomer(long id, bool isRO, bool isOTC)
         {
-            if (fh != null)
-                fh.Invoke(id, isRO, isOTC);
+            if (gotoCustomerNotesHandler != null)
+                gotoCustomerNotesHandler.Invoke(id, isRO, isOTC);
         }
 
         private void SetCursorWait(bool SetWait)

@@ -65,16 +65,16 @@ namespace RensaTra.OTC
 		/// invoked directly after a successful add, so with no subscriber the call throws, and the
 		/// empty catch there absorbs that.
 		/// </summary>
-		private RefreshPOIfOpen eo;			
+		private RefreshPOIfOpen refreshPOIfOpenHandler;			
 		public event RefreshPOIfOpen Refresh_POIfOpen
 		{
 			add
 			{
-				eo += value;
+				refreshPOIfOpenHandler += value;
 			}
 			remove
 			{
-				eo -= value;
+				refreshPOIfOpenHandler -= value;
 			}
 		}
 		#endregion[/Events]
@@ -400,7 +400,7 @@ namespace RensaTra.OTC
 							try
 							{
 								// Lets subscribers, such as an open order screen, reload.
-								eo();	
+								refreshPOIfOpenHandler();	
 							}
 							catch(Exception){}
 							// Reloading shows the new P/O quantity and number for the part.

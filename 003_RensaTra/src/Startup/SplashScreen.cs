@@ -26,7 +26,7 @@ namespace RensaTra.Startup
 		/// Holds Done_Loading's handlers; the event's add and remove change it under a lock on this
 		/// form.
 		/// </summary>
-		private GeneralDelegate em;
+		private GeneralDelegate doneLoadingHandler;
 
 		private Thread thrGetUsers;
 
@@ -67,14 +67,14 @@ namespace RensaTra.Startup
 			{
 				lock (this)
 				{
-					em += value;
+					doneLoadingHandler += value;
 				}
 			}
 			remove
 			{
 				lock (this)
 				{
-					em -= value;
+					doneLoadingHandler -= value;
 				}
 			}
 		}
@@ -323,7 +323,7 @@ namespace RensaTra.Startup
 			// ignored.
 			try
 			{
-				this.em();
+				this.doneLoadingHandler();
 			}
 			catch (System.Exception)
 			{

@@ -73,7 +73,7 @@ namespace RensaTra.Kits.Labor
 		/// <summary>
 		/// Backing delegate for Navigate_OSR; it stays null until something subscribes.
 		/// </summary>
-		private RensaTra.Kits.Labor.NavigateOSR ip;
+		private RensaTra.Kits.Labor.NavigateOSR navigateOSRHandler;
 		/// <summary>
 		/// Culture id for the six currency editors; zero, or a value equal to the default LCID,
 		/// means the default culture is used.
@@ -91,11 +91,11 @@ namespace RensaTra.Kits.Labor
 		{
 			add
 			{
-				ip += new RensaTra.Kits.Labor.NavigateOSR(value);
+				navigateOSRHandler += new RensaTra.Kits.Labor.NavigateOSR(value);
 			}
 			remove
 			{
-				ip -= new RensaTra.Kits.Labor.NavigateOSR(value);
+				navigateOSRHandler -= new RensaTra.Kits.Labor.NavigateOSR(value);
 			}
 		}
 		#endregion
@@ -735,10 +735,10 @@ namespace RensaTra.Kits.Labor
 		{
 			try
 			{
-				// With no subscribers, ip is null and the call throws a NullReferenceException,
+				// With no subscribers, navigateOSRHandler is null and the call throws a NullReferenceException,
 				// which is swallowed, so the button does nothing. Any exception raised by a
 				// subscriber is swallowed the same way.
-				ip(true);
+				navigateOSRHandler(true);
 			}
 			catch(System.Exception)
 			{
@@ -749,7 +749,7 @@ namespace RensaTra.Kits.Labor
 		{
 			try
 			{
-				ip(false);
+				navigateOSRHandler(false);
 			}
 			catch(System.Exception)
 			{

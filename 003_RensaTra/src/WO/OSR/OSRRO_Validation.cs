@@ -165,7 +165,7 @@ namespace RensaTra.WO.OSR
 		/// Backing delegate for GotoItemOSR; it stays null until a handler is added, so the
 		/// double-click handlers check it first.
 		/// </summary>
-		GeneralDelegate_Long2 es;
+		GeneralDelegate_Long2 gotoItemOSRHandler;
 		public event GeneralDelegate_Long2 GotoItemOSR
 		{
 			// Synchronized on instance accessors locks on this form, so concurrent add and remove
@@ -173,12 +173,12 @@ namespace RensaTra.WO.OSR
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			add
 			{
-				es+= value;
+				gotoItemOSRHandler+= value;
 			}
 			[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
 			remove
 			{
-				es -= value;
+				gotoItemOSRHandler -= value;
 			}
 		}
 
@@ -227,24 +227,24 @@ namespace RensaTra.WO.OSR
 
 		private void c1List1_DoubleClick(object sender, System.EventArgs e)
 		{
-			if(es!=null)
+			if(gotoItemOSRHandler!=null)
 			{
 				// A RowSel of -1 means no row is selected; otherwise the row's item_id and osr_id
 				// are read by name and converted to long.
 				if(this.c1List1.RowSel!=-1)
 				{
-					es(Convert.ToInt64(this.c1List1[this.c1List1.RowSel,"item_id"]),Convert.ToInt64(this.c1List1[this.c1List1.RowSel,"osr_id"]));
+					gotoItemOSRHandler(Convert.ToInt64(this.c1List1[this.c1List1.RowSel,"item_id"]),Convert.ToInt64(this.c1List1[this.c1List1.RowSel,"osr_id"]));
 				}
 			}
 		}
 
 		private void c1List2_DoubleClick(object sender, System.EventArgs e)
 		{
-			if(es!=null)
+			if(gotoItemOSRHandler!=null)
 			{
 				if(this.c1List2.RowSel!=-1)
 				{
-					es(Convert.ToInt64(this.c1List2[this.c1List2.RowSel,"item_id"]),Convert.ToInt64(this.c1List2[this.c1List2.RowSel,"osr_id"]));
+					gotoItemOSRHandler(Convert.ToInt64(this.c1List2[this.c1List2.RowSel,"item_id"]),Convert.ToInt64(this.c1List2[this.c1List2.RowSel,"osr_id"]));
 				}
 			}
 		}
