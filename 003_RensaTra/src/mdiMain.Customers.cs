@@ -30,8 +30,8 @@ namespace RensaTra
 			{
 				myFrm_CustInfo = new RensaTra.Customers.CustomerInfo(mySettings);
 				myFrm_CustInfo.Closed += new EventHandler(myFrm_CustInfo_Closed);
-				myFrm_CustInfo.pp += new GeneralDelegate_Long(myFrm_CustInfo_GotoOrder);
-				myFrm_CustInfo.pq += new GeneralDelegate_Long(myFrm_CustInfo_GotoOrder);
+				myFrm_CustInfo.Goto_WorkOrder += new GeneralDelegate_Long(myFrm_CustInfo_GotoOrder);
+				myFrm_CustInfo.Goto_RepairOrder += new GeneralDelegate_Long(myFrm_CustInfo_GotoOrder);
 				myFrm_CustInfo.Create_WorkOrder += new RensaTra.Customers.CreateWorkOrder(CreateWorkOrder_ForAircraft);
 				myFrm_CustInfo.Create_OTCInvoice += new GeneralDelegate_String(CreateOTCInvoice_ForCustomer);
 				myFrm_CustInfo.MdiParent = this;
@@ -52,8 +52,8 @@ namespace RensaTra
 			if (myFrm_CustInfo != null)
 			{
 				myFrm_CustInfo.Closed -= new EventHandler(myFrm_CustInfo_Closed);
-				myFrm_CustInfo.pp -= new GeneralDelegate_Long(myFrm_CustInfo_GotoOrder);
-				myFrm_CustInfo.pq -= new GeneralDelegate_Long(myFrm_CustInfo_GotoOrder);
+				myFrm_CustInfo.Goto_WorkOrder -= new GeneralDelegate_Long(myFrm_CustInfo_GotoOrder);
+				myFrm_CustInfo.Goto_RepairOrder -= new GeneralDelegate_Long(myFrm_CustInfo_GotoOrder);
 				myFrm_CustInfo.Create_WorkOrder -= new RensaTra.Customers.CreateWorkOrder(CreateWorkOrder_ForAircraft);
 				myFrm_CustInfo.Create_OTCInvoice -= new GeneralDelegate_String(CreateOTCInvoice_ForCustomer);
 				myFrm_CustInfo = null;

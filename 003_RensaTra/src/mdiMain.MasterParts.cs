@@ -17,7 +17,7 @@ namespace RensaTra
 			{
 				myFrm_MParts = new RensaTra.MasterParts.MasterParts(mySettings, myDCG_Parts);
 				myFrm_MParts.Closed += new EventHandler(myFrm_MParts_Closed);
-				myFrm_MParts.sw += new GeneralDelegate_Long(OpenPO);
+				myFrm_MParts.Goto_PO += new GeneralDelegate_Long(OpenPO);
 				myFrm_MParts.MdiParent = this;
 			}
 			myFrm_MParts.Show();
@@ -30,7 +30,7 @@ namespace RensaTra
 			if (myFrm_MParts != null)
 			{
 				myFrm_MParts.Closed -= new EventHandler(myFrm_MParts_Closed);
-				myFrm_MParts.sw -= new GeneralDelegate_Long(OpenPO);
+				myFrm_MParts.Goto_PO -= new GeneralDelegate_Long(OpenPO);
 				myFrm_MParts = null;
 			}
 		}

@@ -43,13 +43,13 @@ namespace RensaTra.Customers
 		private EBisLib.Records.Customers.Reports.strUpcoming_Maintenance_All lastUpcomingSettings;
 
 		/// <summary>Opens a work order (by id) from the aircraft's history.</summary>
-		public event GeneralDelegate_Long pp;
+		public event GeneralDelegate_Long Goto_WorkOrder;
 		/// <summary>Opens a repair order (by id) from the repair order history.</summary>
-		public event GeneralDelegate_Long pq;
+		public event GeneralDelegate_Long Goto_RepairOrder;
 		/// <summary>Opens an OTC invoice (by id) from the parts history.</summary>
-		public event GeneralDelegate_Long pz;
+		public event GeneralDelegate_Long Goto_OTCInvoice;
 		/// <summary>Refreshes the line services invoice items of a registration number.</summary>
-		public event GeneralDelegate_String qa;
+		public event GeneralDelegate_String Refresh_LineServicesInvoiceItems;
 		/// <summary>Asks the main window to create a work order for a registration number.</summary>
 		public event CreateWorkOrder Create_WorkOrder;
 		/// <summary>Asks the main window to create an OTC invoice for an OTC customer ID.</summary>

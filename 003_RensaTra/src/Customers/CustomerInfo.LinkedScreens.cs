@@ -139,9 +139,9 @@ namespace RensaTra.Customers
 		}
 		private void myFuelDisc_Refresh_LineServicesInvoiceItems(string val)
 		{
-			if (qa != null)
+			if (Refresh_LineServicesInvoiceItems != null)
 			{
-				qa(val);
+				Refresh_LineServicesInvoiceItems(val);
 			}
 		}
 		public void RefreshPrePaidList(string RegNumber)
@@ -173,7 +173,7 @@ namespace RensaTra.Customers
 			flgAllowView = LanraRel.Config.Users.CanUserViewWORO(mySettings.dbString, mySettings.strUserName, false);
 			if (flgAllowView)
 			{
-				if (pp != null)
+				if (Goto_WorkOrder != null)
 				{
 					long wo_ro_id = 0;
 
@@ -191,7 +191,7 @@ namespace RensaTra.Customers
 							{
 								if (wo_ro_id > 0)
 								{
-									pp(wo_ro_id);
+									Goto_WorkOrder(wo_ro_id);
 								}
 							}
 							else
@@ -205,7 +205,7 @@ namespace RensaTra.Customers
 						{
 							if (wo_ro_id > 0)
 							{
-								pp(wo_ro_id);
+								Goto_WorkOrder(wo_ro_id);
 							}
 						}
 					}
@@ -224,7 +224,7 @@ namespace RensaTra.Customers
 			flgAllowView = LanraRel.Config.Users.CanUserViewWORO(mySettings.dbString, mySettings.strUserName, true);
 			if (flgAllowView)
 			{
-				if (pq != null)
+				if (Goto_RepairOrder != null)
 				{
 					long wo_ro_id = 0;
 
@@ -242,7 +242,7 @@ namespace RensaTra.Customers
 							{
 								if (wo_ro_id > 0)
 								{
-									pq(wo_ro_id);
+									Goto_RepairOrder(wo_ro_id);
 								}
 							}
 							else
@@ -256,7 +256,7 @@ namespace RensaTra.Customers
 						{
 							if (wo_ro_id > 0)
 							{
-								pq(wo_ro_id);
+								Goto_RepairOrder(wo_ro_id);
 							}
 						}
 					}
@@ -342,9 +342,9 @@ namespace RensaTra.Customers
 			{
 				if (this.c1OTCParts.RowSel > 0)
 				{
-					if (pz != null)
+					if (Goto_OTCInvoice != null)
 					{
-						pz(System.Convert.ToInt64(c1OTCParts[c1OTCParts.RowSel, 0]));
+						Goto_OTCInvoice(System.Convert.ToInt64(c1OTCParts[c1OTCParts.RowSel, 0]));
 					}
 				}
 			}

@@ -314,7 +314,7 @@ namespace RensaTra.MasterParts
 		/// <summary>The part number shown (the main window asks it while a stock adjustment is open).</summary>
 		public string OnPartNumber = "";
 		/// <summary>Opens the purchase order (by id) that the inspection's P/O link names.</summary>
-		public event GeneralDelegate_Long sw;
+		public event GeneralDelegate_Long Goto_PO;
 		/// <summary>The stock of the part shown changed.</summary>
 		public event LoadPartNumber Added_StockQuantity;
 

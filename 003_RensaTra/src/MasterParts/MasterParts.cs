@@ -5,7 +5,7 @@
  * separate thread started from the constructor. The shared parts collection reports its loading
  * progress through two handlers that update the status bar. Purchase-order links from the
  * inspection control pass a P/O number to GotoPartsPO, which checks the view permission, resolves
- * the number to an ID and hands it to sw when sw is set.
+ * the number to an ID and hands it to Goto_PO when Goto_PO is set.
  */
 using System;
 using System.Drawing;
@@ -281,10 +281,10 @@ namespace RensaTra.MasterParts {
 
         private void GotoPartsPO(long ID)
         {
-            // When sw is null the ID is dropped and nothing opens.
-            if (this.sw != null)
+            // When Goto_PO is null the ID is dropped and nothing opens.
+            if (this.Goto_PO != null)
             {
-                sw(ID);
+                Goto_PO(ID);
             }
         }
 

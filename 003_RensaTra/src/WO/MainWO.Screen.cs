@@ -643,7 +643,7 @@ namespace RensaTra.WO
 		{
 			SaveInfo();
 			Options frm = new Options(mySettings, myOv, false);
-			frm.et += new GeneralDelegate(RefreshItems);
+			frm.Reset_ItemDepartments += new GeneralDelegate(RefreshItems);
 			frm.Updated_Items += new GeneralDelegate(RefreshItems);
 			frm.ShowDialog(this);
 			frm.Dispose();

@@ -14,7 +14,7 @@ namespace RensaTra.WO
 	public partial class Options : System.Windows.Forms.Form
 	{
 		/// <summary>Raised after every item was reset to one department, so the order screen reloads its items.</summary>
-		public event GeneralDelegate et;
+		public event GeneralDelegate Reset_ItemDepartments;
 		/// <summary>Raised after the items' taxable flags or bill-to were changed together.</summary>
 		public event GeneralDelegate Updated_Items;
 

@@ -46,8 +46,8 @@ namespace RensaTra.WO {
 				this.RefreshScreen();
                 EBisLib.Records.WO.Estimate.ResetAllItems_ToDepartment(mySettings.dbString, myOv.PrimaryKey, strDepartment);
 
-				if (et != null) {
-					et();
+				if (Reset_ItemDepartments != null) {
+					Reset_ItemDepartments();
 				}
 				this.SetWaitCursor(false);
 				System.Windows.Forms.MessageBox.Show("All items have been reset to have department: " + strDepartment + ".");
