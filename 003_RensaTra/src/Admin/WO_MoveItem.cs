@@ -41,7 +41,7 @@ namespace RensaTra.Admin
 			InitializeComponent();
 
 			//Return text field to NULL when deleted
-			c1Item.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.ResetTextOnDeleteAndIncompleteOrInvalidText;
+			c1Item.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
 
 			mySettings = settings;
 		}

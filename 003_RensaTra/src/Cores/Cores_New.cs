@@ -90,7 +90,7 @@ namespace RensaTra.Cores
 			InitializeComponent();
 
 			// Set up numeric mask edits
-			c1ItemNum.ValueChangedBehavior=C1.Win.C1Input.ValueChangedBehaviorEnum.MaskedEdit;
+			c1ItemNum.ValueChangedBehavior=C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
 
 			// Get settings
 			mySettings=settings;

@@ -107,9 +107,9 @@ namespace RensaTra.Customers
 			InitializeComponent();
 
 			//So C1Texts will refresh when their ValueChanged event is fired.
-			c1To.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.UpdateOnShow;
-			c1From.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.UpdateOnShow;
-			c1DisplayDate.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.UpdateOnShow;
+			c1To.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1From.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1DisplayDate.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
 
 			mySettings = settings;
 			LoadInfo();

@@ -75,8 +75,8 @@ namespace RensaTra.Fuel
 		public Fuel_BillInfo(Settings settings, EBisLib.Records.Fuel.Invoice.Overview ov)
 		{
 			InitializeComponent();
-			c1Discount.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.ResetFocusChanged;
-			c1PartsDiscount.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.ResetFocusChanged;
+			c1Discount.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1PartsDiscount.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
 
 			mySettings = settings;
 			myOv = ov;

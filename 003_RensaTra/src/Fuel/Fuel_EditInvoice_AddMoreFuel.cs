@@ -108,11 +108,11 @@ namespace RensaTra.Fuel
 
             // Makes ValueChanged fire on any edit, so the gallons fields follow the meters while
             // the user types.
-            c1BeginMeter1.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.OnAnyChange;
-            c1EndMeter1.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.OnAnyChange;
-            c1BeginMeter2.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.OnAnyChange;
-            c1EndMeter2.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.OnAnyChange;
-            c1Qty.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.OnAnyChange;
+            c1BeginMeter1.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            c1EndMeter1.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            c1BeginMeter2.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            c1EndMeter2.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            c1Qty.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
 
             mySettings = settings;
             myOv = ov;

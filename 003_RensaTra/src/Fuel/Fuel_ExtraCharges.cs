@@ -86,9 +86,9 @@ namespace RensaTra.Fuel
 			InitializeComponent();
             // OnAnyChange raises ValueChanged on each edit, so the handlers below copy values into
             // myTax as the user types rather than only when the value is committed.
-            this.c1Tax_Min.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.OnAnyChange;
-            this.c1Tax_Max.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.OnAnyChange;
-            this.c1Tax_Percent.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.OnAnyChange;
+            this.c1Tax_Min.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            this.c1Tax_Max.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            this.c1Tax_Percent.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
 
             mySettings = settings;
             onItemID = Invoice_Item_ID;

@@ -83,8 +83,8 @@ namespace RensaTra.MasterParts
 			InitializeComponent();
 			// With Immediate behaviour, Value follows the typed text as it changes, so VerifyInfo
 			// and the queries read the current entry.
-			c1Retail.ValueChangedBehavior = ValueChangedBehaviorEnum.Immediate;
-			c1Cost.ValueChangedBehavior = ValueChangedBehaviorEnum.Immediate;
+			c1Retail.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1Cost.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
 			mySettings = settings;
 
 			// Fills the supplier list. PreviewList and cmdNew_Click use its Text as the supplier

@@ -39,29 +39,29 @@ namespace RensaTra.MasterParts {
 	
             #region remove controls while loading
 
-            // NotifyOnEveryChange makes these C1Input boxes raise ValueChanged on each edit
+            // FireOnAnyChange makes these C1Input boxes raise ValueChanged on each edit
             // instead of only when the value is validated.
-            this.c1MinOrder.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.NotifyOnEveryChange;
-            this.c1MaxLevel.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.NotifyOnEveryChange;
-            this.c1MinLevel.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.NotifyOnEveryChange;
-            this.c1ManualRetail.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.NotifyOnEveryChange;
-            this.c1ManualMarkup.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.NotifyOnEveryChange;
-            this.c1HazardousFee.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.NotifyOnEveryChange;
-            this.c1Markup.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.NotifyOnEveryChange;
-            this.c1DealerPrice.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.NotifyOnEveryChange;
-            this.c1DealerPercent.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.NotifyOnEveryChange;
-            this.c1ListPrice.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.NotifyOnEveryChange;
-            this.c1GeneralCost.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.NotifyOnEveryChange;
-            this.c1Weight.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.NotifyOnEveryChange;
+            this.c1MinOrder.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            this.c1MaxLevel.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            this.c1MinLevel.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            this.c1ManualRetail.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            this.c1ManualMarkup.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            this.c1HazardousFee.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            this.c1Markup.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            this.c1DealerPrice.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            this.c1DealerPercent.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            this.c1ListPrice.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            this.c1GeneralCost.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            this.c1Weight.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
 
-            this.c1CoreCharge.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.NotifyOnEveryChange;
-            this.c1CoreQty.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.NotifyOnEveryChange;
+            this.c1CoreCharge.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            this.c1CoreQty.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
            
-            this.c1MaxOrder.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.NotifyOnEveryChange;
-            this.c1QtyPerLabel.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.NotifyOnEveryChange;
-            this.c1AutoPrice.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.NotifyOnEveryChange;
-            this.c1OnlinePrice.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.NotifyOnEveryChange;
-            this.c1OnlinePrice_Retail.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.NotifyOnEveryChange;
+            this.c1MaxOrder.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            this.c1QtyPerLabel.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            this.c1AutoPrice.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            this.c1OnlinePrice.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+            this.c1OnlinePrice_Retail.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
             #endregion remove controls while loading
             #region Load Tabs
 

@@ -32,8 +32,8 @@ namespace RensaTra.MasterParts
 		{
 			InitializeComponent();
 
-			this.c1DateTo.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.DelayedAndBlockPaint;
-			this.c1DateFrom.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.DelayedAndBlockPaint;
+			this.c1DateTo.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			this.c1DateFrom.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
 		}
 
 		protected override void Dispose( bool disposing )

@@ -57,7 +57,7 @@ namespace RensaTra.MasterParts
             // turn off value changed behavior on the date edit control 
             // so an exception is not raised in the event that the 
             // entered date is invalid. 
-            c1DueDate.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.IgnoreIfInvalid;
+            c1DueDate.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
 
             mySettings = settings;
             c1Status.DataSource = EBisLib.Records.WO.Status.ListJustStatus(mySettings.dbString);

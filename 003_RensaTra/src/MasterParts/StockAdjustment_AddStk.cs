@@ -33,7 +33,7 @@ namespace RensaTra.MasterParts
 			InitializeComponent();
 
             // DistinctValue limits ValueChanged to real changes of the value.
-            this.c1Qty.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.DistinctValue;
+            this.c1Qty.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
 		}
 
 		/// <summary>

@@ -72,7 +72,7 @@ namespace RensaTra.PO.Part
 			InitializeComponent();
 
 			//because of wierd .net soft keyboard issue with 2 decimal places, I have to do below
-			c1QtyToAssign.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.OnAnyChange;
+			c1QtyToAssign.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
 
             mySettings = settings;
 			myLastCurrency = l;

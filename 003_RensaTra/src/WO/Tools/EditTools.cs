@@ -113,9 +113,9 @@ namespace RensaTra.WO.Tools
 			InitializeComponent();
 
 			//Used to fix the invalid formatting of the dates when not loading after moving from one record to the next
-			c1Date_label.ValueChangedBehavior = ValueChangedBehaviorEnum.IgnoreIfTextIsDifferent;
-			c1Due_date.ValueChangedBehavior = ValueChangedBehaviorEnum.IgnoreIfTextIsDifferent;
-			c1Cal_date.ValueChangedBehavior = ValueChangedBehaviorEnum.IgnoreIfTextIsDifferent;
+			c1Date_label.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1Due_date.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1Cal_date.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
 
 			mySettings = settings;
 			strLocationID = LocationID;
