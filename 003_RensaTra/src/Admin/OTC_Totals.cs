@@ -385,7 +385,7 @@ namespace RensaTra.Admin
             this.c1To.Size = new System.Drawing.Size(112, 21);
             this.c1To.TabIndex = 3;
             this.c1To.Tag = null;
-            this.c1To.VisibleButtons = C1.Win.C1Input.DropDownControlButtonFlags.DropDownCalendar;
+            this.c1To.VisibleButtons = C1.Win.C1Input.DropDownControlButtonFlags.DropDown;
             // 
             // c1From
             // 
@@ -396,7 +396,7 @@ namespace RensaTra.Admin
             this.c1From.Size = new System.Drawing.Size(120, 21);
             this.c1From.TabIndex = 1;
             this.c1From.Tag = null;
-            this.c1From.VisibleButtons = C1.Win.C1Input.DropDownControlButtonFlags.DropDownCalendar;
+            this.c1From.VisibleButtons = C1.Win.C1Input.DropDownControlButtonFlags.DropDown;
             // 
             // cmdClose
             // 

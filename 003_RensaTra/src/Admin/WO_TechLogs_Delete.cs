@@ -213,7 +213,7 @@ namespace RensaTra.Admin {
 			this.c1List.Rows.DefaultSize = 18;
 			this.c1List.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.c1List.SelectionMode = ((C1.Win.C1FlexGrid.SelectionModeEnum)(C1.Win.C1FlexGrid.SelectionModeEnum.Row));
-			this.c1List.ShowButtons = ((C1.Win.C1FlexGrid.ShowButtonsEnum)(C1.Win.C1FlexGrid.ShowButtonsEnum.None));
+			this.c1List.ShowButtons = ((C1.Win.C1FlexGrid.ShowButtonsEnum)(C1.Win.C1FlexGrid.ShowButtonsEnum.Never));
 			this.c1List.ShowCursor = true;
 			this.c1List.Size = new System.Drawing.Size(560, 362);
 			this.c1List.StyleInfo = ((string)(resources.GetObject("c1List.StyleInfo")));

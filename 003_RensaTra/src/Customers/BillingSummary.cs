@@ -358,7 +358,7 @@ namespace RensaTra.Customers
 			this.c1To.Size = new System.Drawing.Size(120, 21);
 			this.c1To.TabIndex = 7;
 			this.c1To.Tag = null;
-			this.c1To.VisibleButtons = C1.Win.C1Input.DropDownControlButtonFlags.DropDownCalendar;
+			this.c1To.VisibleButtons = C1.Win.C1Input.DropDownControlButtonFlags.DropDown;
 			// 
 			// label3
 			// 
@@ -377,7 +377,7 @@ namespace RensaTra.Customers
 			this.c1From.Size = new System.Drawing.Size(120, 21);
 			this.c1From.TabIndex = 6;
 			this.c1From.Tag = null;
-			this.c1From.VisibleButtons = C1.Win.C1Input.DropDownControlButtonFlags.DropDownCalendar;
+			this.c1From.VisibleButtons = C1.Win.C1Input.DropDownControlButtonFlags.DropDown;
 			// 
 			// label4
 			// 
@@ -482,7 +482,7 @@ namespace RensaTra.Customers
 			this.c1DisplayDate.Size = new System.Drawing.Size(120, 21);
 			this.c1DisplayDate.TabIndex = 9;
 			this.c1DisplayDate.Tag = null;
-			this.c1DisplayDate.VisibleButtons = C1.Win.C1Input.DropDownControlButtonFlags.DropDownCalendar;
+			this.c1DisplayDate.VisibleButtons = C1.Win.C1Input.DropDownControlButtonFlags.DropDown;
 			// 
 			// label6
 			// 

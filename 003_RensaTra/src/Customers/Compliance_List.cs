@@ -303,7 +303,7 @@ namespace RensaTra.Customers
             this.c1List.Rows.DefaultSize = 18;
             this.c1List.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.c1List.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
-            this.c1List.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.None;
+            this.c1List.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.Never;
             this.c1List.ShowCursor = true;
             this.c1List.Size = new System.Drawing.Size(274, 428);
             this.c1List.StyleInfo = resources.GetString("c1List.StyleInfo");

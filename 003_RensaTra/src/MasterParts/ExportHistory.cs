@@ -219,7 +219,7 @@ namespace RensaTra.MasterParts
 			this.c1Compl1.Size = new System.Drawing.Size(116, 21);
 			this.c1Compl1.TabIndex = 10;
 			this.c1Compl1.Tag = null;
-			this.c1Compl1.VisibleButtons = C1.Win.C1Input.DropDownControlButtonFlags.DropDownCalendar;
+			this.c1Compl1.VisibleButtons = C1.Win.C1Input.DropDownControlButtonFlags.DropDown;
 			// 
 			// label34
 			// 
@@ -249,7 +249,7 @@ namespace RensaTra.MasterParts
 			this.c1Compl2.Size = new System.Drawing.Size(116, 21);
 			this.c1Compl2.TabIndex = 11;
 			this.c1Compl2.Tag = null;
-			this.c1Compl2.VisibleButtons = C1.Win.C1Input.DropDownControlButtonFlags.DropDownCalendar;
+			this.c1Compl2.VisibleButtons = C1.Win.C1Input.DropDownControlButtonFlags.DropDown;
 			// 
 			// c1POVendor
 			// 

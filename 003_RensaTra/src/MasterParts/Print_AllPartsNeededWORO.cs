@@ -161,7 +161,7 @@ namespace RensaTra.MasterParts
             this.c1DueDate.Size = new System.Drawing.Size(116, 21);
             this.c1DueDate.TabIndex = 1;
             this.c1DueDate.Tag = null;
-            this.c1DueDate.VisibleButtons = C1.Win.C1Input.DropDownControlButtonFlags.Date;
+            this.c1DueDate.VisibleButtons = C1.Win.C1Input.DropDownControlButtonFlags.DropDown;
             // 
             // label2
             // 

@@ -360,7 +360,7 @@ namespace RensaTra.MultiUse
             this.c1List.Rows.DefaultSize = 18;
             this.c1List.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.c1List.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
-            this.c1List.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.None;
+            this.c1List.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.Never;
             this.c1List.ShowCursor = true;
             this.c1List.Size = new System.Drawing.Size(460, 405);
             this.c1List.StyleInfo = ((string)(resources.GetObject("c1List.StyleInfo")));

@@ -182,7 +182,7 @@ namespace RensaTra.WO
             this.c1List.AllowDragging = C1.Win.C1FlexGrid.AllowDraggingEnum.None;
             this.c1List.AllowEditing = false;
             this.c1List.AutoResize = false;
-            this.c1List.AutoSearch = C1.Win.C1FlexGrid.AutoSearchEnum.FromStart;
+            this.c1List.AutoSearch = C1.Win.C1FlexGrid.AutoSearchEnum.FromTop;
             this.c1List.AutoSearchDelay = 2;
             this.c1List.ColumnInfo = "4,0,0,0,0,90,Columns:";
             this.c1List.DrawMode = C1.Win.C1FlexGrid.DrawModeEnum.OwnerDraw;
@@ -195,7 +195,7 @@ namespace RensaTra.WO
             this.c1List.Rows.Fixed = 0;
             this.c1List.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.c1List.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.RowRange;
-            this.c1List.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.None;
+            this.c1List.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.Never;
             this.c1List.ShowCursor = true;
             this.c1List.Size = new System.Drawing.Size(132, 312);
             this.c1List.StyleInfo = resources.GetString("c1List.StyleInfo");

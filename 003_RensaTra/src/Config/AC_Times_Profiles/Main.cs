@@ -196,7 +196,7 @@ namespace RensaTra.Config.AC_Times_Profiles
             this.c1List.Rows.Fixed = 0;
             this.c1List.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.c1List.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
-            this.c1List.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.None;
+            this.c1List.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.Never;
             this.c1List.ShowCursor = true;
             this.c1List.Size = new System.Drawing.Size(415, 263);
             this.c1List.StyleInfo = resources.GetString("c1List.StyleInfo");

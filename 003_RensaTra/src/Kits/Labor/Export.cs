@@ -132,7 +132,7 @@ namespace RensaTra.Kits.Labor
 			this.c1List2.Rows.Fixed = 0;
 			this.c1List2.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.c1List2.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
-			this.c1List2.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.None;
+			this.c1List2.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.Never;
 			this.c1List2.ShowCursor = true;
 			this.c1List2.Size = new System.Drawing.Size(224, 304);
 			this.c1List2.StyleInfo = resources.GetString("c1List2.StyleInfo");
@@ -166,7 +166,7 @@ namespace RensaTra.Kits.Labor
 			this.c1List1.Rows.Fixed = 0;
 			this.c1List1.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
 			this.c1List1.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
-			this.c1List1.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.None;
+			this.c1List1.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.Never;
 			this.c1List1.ShowCursor = true;
 			this.c1List1.Size = new System.Drawing.Size(224, 304);
 			this.c1List1.StyleInfo = resources.GetString("c1List1.StyleInfo");

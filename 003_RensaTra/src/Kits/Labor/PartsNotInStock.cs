@@ -90,7 +90,7 @@ namespace RensaTra.Kits.Labor
             this.c1List.Rows.Count = 1;
             this.c1List.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.c1List.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
-            this.c1List.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.None;
+            this.c1List.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.Never;
             this.c1List.ShowCursor = true;
             this.c1List.Size = new System.Drawing.Size(448, 176);
             this.c1List.Styles = new C1.Win.C1FlexGrid.CellStyleCollection("Normal{Font:Tahoma, 8.25pt;}\tFixed{BackColor:236, 233, 216;ForeColor:0, 0," +

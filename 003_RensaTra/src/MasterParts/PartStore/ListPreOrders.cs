@@ -86,7 +86,7 @@ namespace RensaTra.MasterParts.PartStore
             this.c1List.Rows.Count = 5;
             this.c1List.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.c1List.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
-            this.c1List.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.None;
+            this.c1List.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.Never;
             this.c1List.ShowCursor = true;
             this.c1List.Size = new System.Drawing.Size(444, 396);
             this.c1List.Styles = new C1.Win.C1FlexGrid.CellStyleCollection("Normal{Font:Tahoma, 8.25pt;}\tFixed{BackColor:236, 233, 216;ForeColor:0, 0, 0;Border:" +

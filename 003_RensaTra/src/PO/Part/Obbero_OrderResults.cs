@@ -108,7 +108,7 @@ namespace RensaTra.PO.Part
 			this.c1List.AllowResizing = C1.Win.C1FlexGrid.AllowResizingEnum.None;
 			this.c1List.AllowSorting = C1.Win.C1FlexGrid.AllowSortingEnum.None;
 			this.c1List.AutoResize = false;
-			this.c1List.AutoSearch = C1.Win.C1FlexGrid.AutoSearchEnum.FromBeginning;
+			this.c1List.AutoSearch = C1.Win.C1FlexGrid.AutoSearchEnum.FromTop;
 			this.c1List.AutoSearchDelay = 2;
 			this.c1List.ColumnInfo = "4,0,0,0,0,90,Columns:";
 			this.c1List.ExtendLastCol = true;

@@ -85,7 +85,7 @@ namespace RensaTra.PO.Part
             this.c1Shipped.Rows.DefaultSize = 18;
             this.c1Shipped.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.c1Shipped.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.ListBox;
-            this.c1Shipped.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.WhenFocused;
+            this.c1Shipped.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.WithFocus;
             this.c1Shipped.ShowCursor = true;
             this.c1Shipped.Size = new System.Drawing.Size(548, 168);
             this.c1Shipped.StyleInfo = "Normal{Font:Tahoma, 8.25pt;}\tAlternate{}\tFixed{BackColor:212, 208, 200;ForeColor:Black;Border:Flat,1,ControlDark,Both;}\tHighlight{BackColor:10, 36, 106;ForeColor:White;}\tFocus{}\tEditor{}\tSearch{BackColor:10, 36, 106;ForeColor:White;}\tFrozen{BackColor:Beige;}\tNewRow{}\tEmptyArea{BackColor:Gray;Border:Flat,1,ControlDarkDark,Both;}\tSelectedColumnHeader{}\tSelectedRowHeader{}\tGrandTotal{BackColor:Black;ForeColor:White;}\tSubtotal0{BackColor:64, 64, 64;ForeColor:White;}\tSubtotal1{BackColor:64, 64, 64;ForeColor:White;}\tSubtotal2{BackColor:64, 64, 64;ForeColor:White;}\tSubtotal3{BackColor:64, 64, 64;ForeColor:White;}\tSubtotal4{BackColor:64, 64, 64;ForeColor:White;}\tSubtotal5{BackColor:64, 64, 64;ForeColor:White;}\t";
@@ -141,7 +141,7 @@ namespace RensaTra.PO.Part
             this.c1Outstanding.Rows.DefaultSize = 18;
             this.c1Outstanding.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.c1Outstanding.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.ListBox;
-            this.c1Outstanding.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.WhenFocused;
+            this.c1Outstanding.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.WithFocus;
             this.c1Outstanding.ShowCursor = true;
             this.c1Outstanding.Size = new System.Drawing.Size(548, 168);
             this.c1Outstanding.StyleInfo = "Normal{Font:Tahoma, 8.25pt;}\tAlternate{}\tFixed{BackColor:212, 208, 200;ForeColor:Black;Border:Flat,1,ControlDark,Both;}\tHighlight{BackColor:10, 36, 106;ForeColor:White;}\tFocus{}\tEditor{}\tSearch{BackColor:10, 36, 106;ForeColor:White;}\tFrozen{BackColor:Beige;}\tNewRow{}\tEmptyArea{BackColor:Gray;Border:Flat,1,ControlDarkDark,Both;}\tSelectedColumnHeader{}\tSelectedRowHeader{}\tGrandTotal{BackColor:Black;ForeColor:White;}\tSubtotal0{BackColor:64, 64, 64;ForeColor:White;}\tSubtotal1{BackColor:64, 64, 64;ForeColor:White;}\tSubtotal2{BackColor:64, 64, 64;ForeColor:White;}\tSubtotal3{BackColor:64, 64, 64;ForeColor:White;}\tSubtotal4{BackColor:64, 64, 64;ForeColor:White;}\tSubtotal5{BackColor:64, 64, 64;ForeColor:White;}\t";

@@ -77,7 +77,7 @@ namespace RensaTra.WO.Items
 			this.c1List.AllowEditing = false;
 			this.c1List.AllowResizing = C1.Win.C1FlexGrid.AllowResizingEnum.None;
 			this.c1List.AutoResize = false;
-			this.c1List.AutoSearch = C1.Win.C1FlexGrid.AutoSearchEnum.FromStart;
+			this.c1List.AutoSearch = C1.Win.C1FlexGrid.AutoSearchEnum.FromTop;
 			this.c1List.AutoSearchDelay = 2.0;
 			this.c1List.ColumnInfo = "4,0,0,0,0,90,Columns:";
 			this.c1List.ExtendLastCol = true;
