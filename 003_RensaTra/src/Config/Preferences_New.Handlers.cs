@@ -318,7 +318,7 @@ namespace RensaTra.Config
 				IDataObject iData = Clipboard.GetDataObject();   // Clipboard provides IdataObject interface
 				if (iData.GetDataPresent(DataFormats.Text))      // If inside object is text type, then 
 				{
-					strClipboard = (string)iData.GetData(DataFormats.Text).ToString();
+					strClipboard = iData.GetData(DataFormats.Text).ToString();
 				}
 
 				if (strClipboard == "")
@@ -762,7 +762,7 @@ namespace RensaTra.Config
                     {
                         LanraRel.Config.Users.Duplicate_UserProfile(mySettings.dbString, existingUsername, strNewName);
                         // Now, add it to the list box
-                        list_Users.Items.Add((object)strNewName);
+                        list_Users.Items.Add(strNewName);
                         int intIndex = list_Users.FindStringExact(strNewName);
 
                         if (intIndex != -1)

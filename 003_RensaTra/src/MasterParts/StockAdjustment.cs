@@ -703,7 +703,7 @@ namespace RensaTra.MasterParts
             // Suppliers are loaded before LoadList so the combo has its list before the first
             // listing.
             dtSuppliers = EBisLib.Records.VariousLists.ListSuppliers(mySettings.dbString);
-            c1Cmb_Supplier.DataSource = (object)dtSuppliers;
+            c1Cmb_Supplier.DataSource = dtSuppliers;
 
             LoadList();
 		}
@@ -961,7 +961,7 @@ namespace RensaTra.MasterParts
             if (tmpdblEnterNumber_BasicNumber[0] != -1) {
                 // Convert.ToInt32 rounds the entered number to the nearest integer, sending ties
                 // to the even value.
-                System.Data.DataTable tmpdt = EBisLib.Records.MasterParts.StockInfo.QtyOK_ListPartsNotOKRecently(mySettings.dbString, mySettings.glb_LocNow, (int) Convert.ToInt32(tmpdblEnterNumber_BasicNumber[1]));
+                System.Data.DataTable tmpdt = EBisLib.Records.MasterParts.StockInfo.QtyOK_ListPartsNotOKRecently(mySettings.dbString, mySettings.glb_LocNow, Convert.ToInt32(tmpdblEnterNumber_BasicNumber[1]));
                 if (tmpdt.Rows.Count == 0) {
                     MessageBox.Show("There is no data to export for the range specified.");
                 } else {

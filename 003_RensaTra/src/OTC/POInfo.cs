@@ -472,7 +472,7 @@ namespace RensaTra.OTC
 			this.c1List.Cols["part_number"].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.LeftTop;
 			this.c1List.Cols["part_number"].TextAlignFixed = C1.Win.C1FlexGrid.TextAlignEnum.LeftTop;
 
-			this.c1List.Cols["descrip"].Width = 172 - (int)xLineNum;
+			this.c1List.Cols["descrip"].Width = 172 - xLineNum;
 			this.c1List.Cols["descrip"].TextAlign = C1.Win.C1FlexGrid.TextAlignEnum.LeftTop;
 			this.c1List.Cols["descrip"].TextAlignFixed = C1.Win.C1FlexGrid.TextAlignEnum.LeftTop;
 

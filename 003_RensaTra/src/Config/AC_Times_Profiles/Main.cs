@@ -562,7 +562,7 @@ namespace RensaTra.Config.AC_Times_Profiles
 				{
 					// Clamps a row past the end, e.g. _onListRow 5 with 3 rows becomes 2; an empty
 					// grid gives -1 and no selection.
-					if((int)c1List.Rows.Count <= _onListRow)
+					if(c1List.Rows.Count <= _onListRow)
 						_onListRow = c1List.Rows.Count - 1;
 
 					if(_onListRow != -1)

@@ -52,7 +52,7 @@ namespace RensaTra.WO.Items
 		{
 			if (disposing && components != null)
 			{
-				((IDisposable)components).Dispose();
+				components.Dispose();
 			}
 
 			base.Dispose(disposing);
@@ -212,24 +212,24 @@ namespace RensaTra.WO.Items
 			this.dt.PrimaryKey = keys;
 			this.c1List.DataSource = this.dt;
 			AlignAllColumns.SetAlignmnet(this.c1List);
-			((RowCol)this.c1List.Cols[0]).Visible = false;
-			((RowCol)this.c1List.Cols[1]).Visible = false;
-			((RowCol)this.c1List.Cols[2]).Visible = false;
-			((RowCol)this.c1List.Cols[3]).Visible = false;
+			this.c1List.Cols[0].Visible = false;
+			this.c1List.Cols[1].Visible = false;
+			this.c1List.Cols[2].Visible = false;
+			this.c1List.Cols[3].Visible = false;
 			this.c1List.Cols[4].Width = 170;
 			this.c1List.Cols[4].Caption = "Type";
 			this.c1List.Cols[5].Width = 240;
 			this.c1List.Cols[5].Caption = "Info";
 			this.c1List.Cols[6].Width = 80;
 			this.c1List.Cols[6].Caption = "Due Date";
-			((RowCol)this.c1List.Cols[6]).Format = "yyyy-MM-dd";
+			this.c1List.Cols[6].Format = "yyyy-MM-dd";
 			this.c1List.Cols[7].Width = 70;
 			this.c1List.Cols[7].Caption = "Due in (TT)";
 			this.c1List.Cols[8].Width = 70;
 			this.c1List.Cols[8].Caption = "Due in (TC)";
 			this.c1List.Cols[9].Width = 70;
 			this.c1List.Cols[9].Caption = "Due in (Lndg)";
-			((RowCol)this.c1List.Cols[10]).Visible = false;
+			this.c1List.Cols[10].Visible = false;
 			this.c1List.Redraw = true;
 		}
 
@@ -249,7 +249,7 @@ namespace RensaTra.WO.Items
 			for (int x = 0; x < rows.Count; x++)
 			{
 				// Index 0 is the grid's header row, which has no data behind it.
-				if (((RowCol)rows[x]).Index > 0)
+				if (rows[x].Index > 0)
 				{
 					string ID = rows[x][0].ToString();
 					DataRow dR = this.dt.Rows.Find(ID);
@@ -261,16 +261,16 @@ namespace RensaTra.WO.Items
 						if (dR[2].ToString() == "0")
 						{
 							dR[2] = "1";
-							((RowCol)rows[x]).Style = this.c1List.Styles["marked"];
+							rows[x].Style = this.c1List.Styles["marked"];
 						}
 						else
 						{
 							dR[2] = "0";
-							((RowCol)rows[x]).Style = this.c1List.Styles["standard"];
+							rows[x].Style = this.c1List.Styles["standard"];
 						}
 					}
 				}
-				((RowCol)rows[x]).Selected = false;
+				rows[x].Selected = false;
 			}
 			this.SetCursorWait(false);
 		}
@@ -280,7 +280,7 @@ namespace RensaTra.WO.Items
 			try
 			{
 				this.Cursor = (Wait ? Cursors.WaitCursor : Cursors.Default);
-				((Control)base.MdiParent).Cursor = (Wait ? Cursors.WaitCursor : Cursors.Default);
+				base.MdiParent.Cursor = (Wait ? Cursors.WaitCursor : Cursors.Default);
 			}
 			catch (Exception)
 			{
@@ -305,11 +305,11 @@ namespace RensaTra.WO.Items
 			{
 				if (this.c1List[x, 2].ToString() == "0")
 				{
-					((RowCol)this.c1List.Rows[x]).Style = this.c1List.Styles["standard"];
+					this.c1List.Rows[x].Style = this.c1List.Styles["standard"];
 				}
 				else
 				{
-					((RowCol)this.c1List.Rows[x]).Style = this.c1List.Styles["marked"];
+					this.c1List.Rows[x].Style = this.c1List.Styles["marked"];
 				}
 			}
 		}
@@ -357,7 +357,7 @@ namespace RensaTra.WO.Items
 			if (v.Count == 0)
 			{
 				MessageBox.Show("Please select at least one item to import and try again.");
-				((Control)this.c1List).Focus();
+				this.c1List.Focus();
 			}
 			else if (MessageBox.Show("This will add the selected items to the W/O.  Continue?", "Add To W/O?", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 			{
