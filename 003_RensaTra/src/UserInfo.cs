@@ -217,8 +217,7 @@ namespace RensaTra
 		public static System.Data.DataTable GetAllUserInfo(string ConnectionString)
 		{
 			string strSQL = "SELECT * FROM Users_IPs";
-			DataTable dt = AccessSP.Manual_Query_DataSet(ConnectionString, strSQL, null).Tables[0];
-			return dt;
+			return AccessSP.Manual_Query_DataSet(ConnectionString, strSQL, null).Tables[0];
 		}
 
 

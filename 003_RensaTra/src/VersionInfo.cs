@@ -39,8 +39,7 @@ namespace RensaTra
 		{
 			get
 			{
-				string sReturn="3.2.7";
-				return sReturn;
+				return "3.2.7";
 			}
 		}
 
