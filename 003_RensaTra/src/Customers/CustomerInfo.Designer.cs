@@ -1893,7 +1893,7 @@ namespace RensaTra.Customers {
             this.c1SalesRep.ContentHeight = 15;
             this.c1SalesRep.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.c1SalesRep.DeadAreaBackColor = System.Drawing.Color.Empty;
-            this.c1SalesRep.DropdownPosition = C1.Win.C1List.DropdownPositionEnum.Left;
+            this.c1SalesRep.DropdownPosition = C1.Win.C1List.DropdownPositionEnum.LeftDown;
             this.c1SalesRep.DropDownWidth = 150;
             this.c1SalesRep.EditorBackColor = System.Drawing.SystemColors.Window;
             this.c1SalesRep.EditorFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -2769,7 +2769,7 @@ namespace RensaTra.Customers {
             this.c1LKitClass.ContentHeight = 15;
             this.c1LKitClass.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.c1LKitClass.DeadAreaBackColor = System.Drawing.Color.Empty;
-            this.c1LKitClass.DropdownPosition = C1.Win.C1List.DropdownPositionEnum.Left;
+            this.c1LKitClass.DropdownPosition = C1.Win.C1List.DropdownPositionEnum.LeftDown;
             this.c1LKitClass.DropDownWidth = 120;
             this.c1LKitClass.EditorBackColor = System.Drawing.SystemColors.Window;
             this.c1LKitClass.EditorFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -2867,7 +2867,7 @@ namespace RensaTra.Customers {
             this.c1AC_Make.ContentHeight = 15;
             this.c1AC_Make.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.c1AC_Make.DeadAreaBackColor = System.Drawing.Color.Empty;
-            this.c1AC_Make.DropdownPosition = C1.Win.C1List.DropdownPositionEnum.Left;
+            this.c1AC_Make.DropdownPosition = C1.Win.C1List.DropdownPositionEnum.LeftDown;
             this.c1AC_Make.DropDownWidth = 200;
             this.c1AC_Make.EditorBackColor = System.Drawing.SystemColors.Window;
             this.c1AC_Make.EditorFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -2944,7 +2944,7 @@ namespace RensaTra.Customers {
             this.c1AC_Rate.ContentHeight = 15;
             this.c1AC_Rate.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.c1AC_Rate.DeadAreaBackColor = System.Drawing.Color.Empty;
-            this.c1AC_Rate.DropdownPosition = C1.Win.C1List.DropdownPositionEnum.Left;
+            this.c1AC_Rate.DropdownPosition = C1.Win.C1List.DropdownPositionEnum.LeftDown;
             this.c1AC_Rate.DropDownWidth = 120;
             this.c1AC_Rate.EditorBackColor = System.Drawing.SystemColors.Window;
             this.c1AC_Rate.EditorFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -2983,7 +2983,7 @@ namespace RensaTra.Customers {
             this.c1AC_Model.ContentHeight = 15;
             this.c1AC_Model.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.c1AC_Model.DeadAreaBackColor = System.Drawing.Color.Empty;
-            this.c1AC_Model.DropdownPosition = C1.Win.C1List.DropdownPositionEnum.Left;
+            this.c1AC_Model.DropdownPosition = C1.Win.C1List.DropdownPositionEnum.LeftDown;
             this.c1AC_Model.DropDownWidth = 200;
             this.c1AC_Model.EditorBackColor = System.Drawing.SystemColors.Window;
             this.c1AC_Model.EditorFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
@@ -3023,7 +3023,7 @@ namespace RensaTra.Customers {
             this.c1AC_Fuel.ContentHeight = 15;
             this.c1AC_Fuel.Cursor = System.Windows.Forms.Cursors.Arrow;
             this.c1AC_Fuel.DeadAreaBackColor = System.Drawing.Color.Empty;
-            this.c1AC_Fuel.DropdownPosition = C1.Win.C1List.DropdownPositionEnum.Left;
+            this.c1AC_Fuel.DropdownPosition = C1.Win.C1List.DropdownPositionEnum.LeftDown;
             this.c1AC_Fuel.DropDownWidth = 120;
             this.c1AC_Fuel.EditorBackColor = System.Drawing.SystemColors.Window;
             this.c1AC_Fuel.EditorFont = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
