@@ -917,8 +917,8 @@ namespace RensaTra.avtrak
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "InstalledPartInformationSegmentType-ServicobviZain", Namespace = "urn:avtrakglobal-net:corridor:messages:v1")]
-    public class InstalledPartInformationSegmentTypeServicobviZain {
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName = "InstalledPartInformationSegmentType-ServiceBulletin", Namespace = "urn:avtrakglobal-net:corridor:messages:v1")]
+    public class InstalledPartInformationSegmentTypeServiceBulletin {
 
         private System.DateTime dOIField;
 

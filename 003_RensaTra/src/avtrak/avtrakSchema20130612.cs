@@ -7,7 +7,7 @@ namespace RensaTra.avtrak {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:avtrakglobal-net:corridor:messages:v1")]
-    public partial class ServicobviZainQualityQuestionnaireSegmentType {
+    public partial class ServiceBulletinQualityQuestionnaireSegmentType {
         
         private QOC qOCField;
         
@@ -162,8 +162,8 @@ namespace RensaTra.avtrak {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(TypeName="ServicobviZainInformationSegmentType-SummaryData", Namespace="urn:avtrakglobal-net:corridor:messages:v1")]
-    public partial class ServicobviZainInformationSegmentTypeSummaryData {
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="ServiceBulletinInformationSegmentType-SummaryData", Namespace="urn:avtrakglobal-net:corridor:messages:v1")]
+    public partial class ServiceBulletinInformationSegmentTypeSummaryData {
         
         private string mFRField;
         
@@ -319,7 +319,7 @@ namespace RensaTra.avtrak {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:avtrakglobal-net:corridor:messages:v1")]
-    public partial class ServicobviZainInformationSegmentType {
+    public partial class ServiceBulletinInformationSegmentType {
         
         private string mFRField;
         
@@ -464,7 +464,7 @@ namespace RensaTra.avtrak {
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="urn:avtrakglobal-net:corridor:messages:v1")]
-    public partial class ServicobviZainIncorporationSegmentType {
+    public partial class ServiceBulletinIncorporationSegmentType {
         
         private MDX mDXField;
         
@@ -1747,8 +1747,8 @@ namespace RensaTra.avtrak {
     [System.SerializableAttribute()]
     [System.Diagnostics.DebuggerStepThroughAttribute()]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
-    [System.Xml.Serialization.XmlTypeAttribute(TypeName="RemovedPartInformationSegmentType-ServicobviZain", Namespace="urn:avtrakglobal-net:corridor:messages:v1")]
-    public partial class RemovedPartInformationSegmentTypeServicobviZain {
+    [System.Xml.Serialization.XmlTypeAttribute(TypeName="RemovedPartInformationSegmentType-ServiceBulletin", Namespace="urn:avtrakglobal-net:corridor:messages:v1")]
+    public partial class RemovedPartInformationSegmentTypeServiceBulletin {
         
         private System.DateTime rEDField;
         
