@@ -153,24 +153,24 @@ namespace BriroVia.Aircraft
 			InitializeComponent();
 
 			//Setup nonstandard fields
-			((C1.Win.C1Input.C1TextBox)c1Prop_TSMOHL).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.EveryChange;
-			((C1.Win.C1Input.C1TextBox)c1Prop_TSMOHR).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.EveryChange;
-			((C1.Win.C1Input.C1TextBox)c1Prop_OHL).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.EveryChange;
-			((C1.Win.C1Input.C1TextBox)c1Prop_OHR).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.EveryChange;
-			((C1.Win.C1Input.C1TextBox)c1Prop_TTR).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.EveryChange;
-			((C1.Win.C1Input.C1TextBox)c1Prop_TTL).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.EveryChange;
-			((C1.Win.C1Input.C1TextBox)c1Prop_TBO).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.EveryChange;
-			((C1.Win.C1Input.C1TextBox)c1Prop_VacR).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.EveryChange;
-			((C1.Win.C1Input.C1TextBox)c1Prop_VacL).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.EveryChange;
-			((C1.Win.C1Input.C1TextBox)c1Prop_TSNR).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.EveryChange;
-			((C1.Win.C1Input.C1TextBox)c1Prop_TSNL).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.EveryChange;
-			((C1.Win.C1Input.C1TextBox)c1Jet_Vac).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.EveryChange;
-			((C1.Win.C1Input.C1TextBox)c1Jet_TT).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.EveryChange;
-			((C1.Win.C1Input.C1TextBox)c1Jet_TSO).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.EveryChange;
-			((C1.Win.C1Input.C1TextBox)c1Jet_TC).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.EveryChange;
-			((C1.Win.C1Input.C1TextBox)c1Jet_TC2).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.EveryChange;
-			((C1.Win.C1Input.C1TextBox)c1Jet_TCSO).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.EveryChange;
-			((C1.Win.C1Input.C1TextBox)c1Jet_HSI).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.EveryChange;
+			((C1.Win.C1Input.C1TextBox)c1Prop_TSMOHL).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			((C1.Win.C1Input.C1TextBox)c1Prop_TSMOHR).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			((C1.Win.C1Input.C1TextBox)c1Prop_OHL).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			((C1.Win.C1Input.C1TextBox)c1Prop_OHR).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			((C1.Win.C1Input.C1TextBox)c1Prop_TTR).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			((C1.Win.C1Input.C1TextBox)c1Prop_TTL).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			((C1.Win.C1Input.C1TextBox)c1Prop_TBO).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			((C1.Win.C1Input.C1TextBox)c1Prop_VacR).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			((C1.Win.C1Input.C1TextBox)c1Prop_VacL).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			((C1.Win.C1Input.C1TextBox)c1Prop_TSNR).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			((C1.Win.C1Input.C1TextBox)c1Prop_TSNL).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			((C1.Win.C1Input.C1TextBox)c1Jet_Vac).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			((C1.Win.C1Input.C1TextBox)c1Jet_TT).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			((C1.Win.C1Input.C1TextBox)c1Jet_TSO).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			((C1.Win.C1Input.C1TextBox)c1Jet_TC).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			((C1.Win.C1Input.C1TextBox)c1Jet_TC2).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			((C1.Win.C1Input.C1TextBox)c1Jet_TCSO).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			((C1.Win.C1Input.C1TextBox)c1Jet_HSI).ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
 		}
 
 		/// <summary>

@@ -70,23 +70,23 @@ namespace BriroVia.Aircraft
 			InitializeComponent();
 
 			// We want to allow people to Empty out the fields
-			c1Annual.ValueChangedBehavior = ValueChangedBehaviorEnum.Immediate;
-			c1Elt.ValueChangedBehavior = ValueChangedBehaviorEnum.Immediate;
-			c1Corrosion.ValueChangedBehavior = ValueChangedBehaviorEnum.Immediate;
-			c1O2.ValueChangedBehavior = ValueChangedBehaviorEnum.Immediate;
-			c1Far411.ValueChangedBehavior = ValueChangedBehaviorEnum.Immediate;
-			c1Far413.ValueChangedBehavior = ValueChangedBehaviorEnum.Immediate;
-			c1Warranty.ValueChangedBehavior = ValueChangedBehaviorEnum.Immediate;
-			c1BatteryDate.ValueChangedBehavior = ValueChangedBehaviorEnum.Immediate;
-			c1OilDate.ValueChangedBehavior = ValueChangedBehaviorEnum.Immediate;
-			c1RegExpires.ValueChangedBehavior = ValueChangedBehaviorEnum.Immediate;
+			c1Annual.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1Elt.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1Corrosion.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1O2.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1Far411.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1Far413.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1Warranty.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1BatteryDate.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1OilDate.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1RegExpires.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
 			
 			// The numeric readings also commit each change at once, so a reading the user empties
 			// is reported like a date the user clears.
-			c1CurrentACTT.ValueChangedBehavior = ValueChangedBehaviorEnum.Immediate;
-			c1CurrentACTach.ValueChangedBehavior = ValueChangedBehaviorEnum.Immediate;
-			c1Hobbs.ValueChangedBehavior = ValueChangedBehaviorEnum.Immediate;
-            c1TachCorrection.ValueChangedBehavior = ValueChangedBehaviorEnum.Immediate;
+			c1CurrentACTT.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1CurrentACTach.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1Hobbs.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
+            c1TachCorrection.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
 		}
 
 		/// <summary>

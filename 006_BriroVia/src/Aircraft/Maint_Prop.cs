@@ -73,23 +73,23 @@ namespace BriroVia.Aircraft
 			// These settings come after InitializeComponent because the editors exist only once it
 			// has run. Any C1 editor added to the panel needs the same line to behave like the
 			// others.
-			c1Prop_TSNR.ValueChangedBehavior = ValueChangedBehaviorEnum.Always;
+			c1Prop_TSNR.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
 
-			c1Prop_TSNL.ValueChangedBehavior = ValueChangedBehaviorEnum.Always;
+			c1Prop_TSNL.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
 
-			c1Prop_TBO.ValueChangedBehavior    = ValueChangedBehaviorEnum.Always;
+			c1Prop_TBO.ValueChangedBehavior    = ValueChangedBehaviorEnum.FireOnAnyChange;
 			
-			c1Prop_TTR.ValueChangedBehavior    = ValueChangedBehaviorEnum.Always;
-			c1Prop_TTL.ValueChangedBehavior    = ValueChangedBehaviorEnum.Always;
+			c1Prop_TTR.ValueChangedBehavior    = ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1Prop_TTL.ValueChangedBehavior    = ValueChangedBehaviorEnum.FireOnAnyChange;
 			
-			c1Prop_OHR.ValueChangedBehavior    = ValueChangedBehaviorEnum.Always;
-			c1Prop_OHL.ValueChangedBehavior    = ValueChangedBehaviorEnum.Always;
+			c1Prop_OHR.ValueChangedBehavior    = ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1Prop_OHL.ValueChangedBehavior    = ValueChangedBehaviorEnum.FireOnAnyChange;
 			
-			c1Prop_BalR.ValueChangedBehavior   = ValueChangedBehaviorEnum.Always;
-			c1Prop_BalL.ValueChangedBehavior   = ValueChangedBehaviorEnum.Always;
+			c1Prop_BalR.ValueChangedBehavior   = ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1Prop_BalL.ValueChangedBehavior   = ValueChangedBehaviorEnum.FireOnAnyChange;
 
-			c1Prop_TSPOHR.ValueChangedBehavior = ValueChangedBehaviorEnum.Always;
-			c1Prop_TSPOHL.ValueChangedBehavior = ValueChangedBehaviorEnum.Always;
+			c1Prop_TSPOHR.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1Prop_TSPOHL.ValueChangedBehavior = ValueChangedBehaviorEnum.FireOnAnyChange;
 		}
 
 		/// <summary>

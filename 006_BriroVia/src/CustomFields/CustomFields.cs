@@ -501,7 +501,7 @@ namespace BriroVia.CustomFields
                         C1.Win.C1Input.C1DateEdit C1TmpDate = new C1.Win.C1Input.C1DateEdit();
                         // Fires ValueChanged on every keystroke, so SetDirty runs as soon as the
                         // user types.
-                        C1TmpDate.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.ChangedOnEveryChange;
+                        C1TmpDate.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
                         // This full name is the key ActualLoadInfo and SaveInfo pass to the
                         // record.
                         C1TmpDate.Name = "c1Date" + sFieldDef;
@@ -524,7 +524,7 @@ namespace BriroVia.CustomFields
                     {
                         #region New Style
                         C1.Win.C1Input.C1NumericEdit C1TmpNum = new C1.Win.C1Input.C1NumericEdit();
-                        C1TmpNum.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.ChangedOnEveryChange;
+                        C1TmpNum.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
                         C1TmpNum.Name = "c1Num" + sFieldDef;
                         // Shows 0 while the value itself starts as DBNull, so an untouched field
                         // saves as "0".

@@ -54,10 +54,10 @@ namespace BriroVia.MultiUse
 			// This is required for Visual Designer support.
 			InitializeComponent();
 			
-			c1Num1.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.ValueChanged;
-			c1Num2.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.ValueChanged;
-			c1Num3.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.ValueChanged;
-			c1Breakoff.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.ValueChanged;
+			c1Num1.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1Num2.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1Num3.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1Breakoff.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
 		}
 
 		// some programs do not support tax fluctuation

@@ -99,8 +99,8 @@ namespace BriroVia.Preferences
 		public Prefs_MediumList_Nums()
 		{
 			InitializeComponent();
-			c1Num.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.ValueChangedOnly;
-			c1Num2.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.ValueChangedOnly;
+			c1Num.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
+			c1Num2.ValueChangedBehavior = C1.Win.C1Input.ValueChangedBehaviorEnum.FireOnAnyChange;
 		}
 
 		/// <summary>
