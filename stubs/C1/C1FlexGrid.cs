@@ -15,8 +15,8 @@ namespace C1.Win.C1FlexGrid
 	public enum TextAlignEnum { LeftTop, LeftCenter, LeftBottom, CenterTop, CenterCenter, CenterBottom, RightTop, RightCenter, RightBottom, GeneralTop, GeneralCenter, GeneralBottom }
 	public enum AllowDraggingEnum { None, Columns, Rows, Both }
 	public enum SelectionModeEnum { Default, Cell, CellRange, Row, RowRange, Column, ColumnRange, ListBox }
-	public enum AutoSearchEnum { None, FromTop, FromCursor, FromBeginning, FromStart, FromEditWindow }
-	public enum ShowButtonsEnum { WhenEditing, WithFocus, Always, AlwaysNone, Never, None, WhenFocused }
+	public enum AutoSearchEnum { None, FromTop, FromCursor, FromEditWindow }
+	public enum ShowButtonsEnum { WhenEditing, WithFocus, Always, AlwaysNone, Never }
 	public enum FocusRectEnum { None, Light, Heavy, Solid, Raised, Inset }
 	public enum AllowResizingEnum { None, Columns, Rows, Both }
 	public enum DrawModeEnum { Normal, OwnerDraw, Managed }

@@ -17,15 +17,10 @@ namespace C1.Win.C1Input
 	}
 
 	[Flags]
-	public enum DropDownControlButtonFlags { None = 0, DropDown = 1, UpDown = 2, Date = 4, DropDownCalendar = 8 }
+	public enum DropDownControlButtonFlags { None = 0, DropDown = 1, UpDown = 2 }
 
 	/// <summary>When ValueChanged is raised: on every accepted keystroke, or once the edit is left.</summary>
-	public enum ValueChangedBehaviorEnum
-	{
-		Default, Always, ChangedOnEveryChange, DelayedAndBlockPaint, DistinctValue, EveryChange, FireOnAnyChange,
-		IgnoreIfInvalid, IgnoreIfTextIsDifferent, Immediate, MaskedEdit, NotifyOnEveryChange, OnAnyChange, ResetFocusChanged,
-		ResetTextOnDeleteAndIncompleteOrInvalidText, Strict, UpdateOnShow, ValueChanged, ValueChangedOnly
-	}
+	public enum ValueChangedBehaviorEnum { Default, FireOnAnyChange }
 
 	/// <summary>A text box holding a typed value (DataType), shown with FormatType/CustomFormat.</summary>
 	public partial class C1TextBox : TextBox, ISupportInitialize

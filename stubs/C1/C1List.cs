@@ -12,7 +12,7 @@ using System.Windows.Forms;
 
 namespace C1.Win.C1List
 {
-	public enum DropdownPositionEnum { Default, Left, LeftDown, LeftRight, PreferBottomOrRight }
+	public enum DropdownPositionEnum { DefaultPosition, LeftDown, LeftRight, PreferBottomOrRight }
 	public enum ComboStyleEnum { DropdownCombo, SimpleCombo, DropdownList }
 
 	public delegate void ChangeEventHandler(object sender, EventArgs e);
