@@ -16,7 +16,7 @@ namespace C1.Win.C1FlexGrid
 	public enum AllowDraggingEnum { None, Columns, Rows, Both }
 	public enum SelectionModeEnum { Default, Cell, CellRange, Row, RowRange, Column, ColumnRange, ListBox }
 	public enum AutoSearchEnum { None, FromTop, FromCursor, FromEditWindow }
-	public enum ShowButtonsEnum { WhenEditing, WithFocus, Always, AlwaysNone, Never }
+	public enum ShowButtonsEnum { WhenEditing, WithFocus, Always, Never }
 	public enum FocusRectEnum { None, Light, Heavy, Solid, Raised, Inset }
 	public enum AllowResizingEnum { None, Columns, Rows, Both }
 	public enum DrawModeEnum { Normal, OwnerDraw, Managed }

@@ -447,7 +447,7 @@ namespace ObreRa.MultiUse {
             this.c1List.Rows.Count = 5;
             this.c1List.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.c1List.SelectionMode = C1.Win.C1FlexGrid.SelectionModeEnum.Row;
-            this.c1List.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.AlwaysNone;
+            this.c1List.ShowButtons = C1.Win.C1FlexGrid.ShowButtonsEnum.Never;
             this.c1List.ShowCursor = true;
             this.c1List.Size = new System.Drawing.Size(460, 400);
             this.c1List.Styles = new C1.Win.C1FlexGrid.CellStyleCollection("Normal{Font:Tahoma, 8.25pt;}\tFixed{BackColor:212, 208, 200;ForeColor:0, 0, 0;Border:Flat,1,ControlDark,Both;}\tHighlight{BackColor:10, 36, 106;ForeColor:255, 255, 255;}\tSearch{BackColor:10, 36, 106;ForeColor:255, 255, 255;}\tFrozen{BackColor:245, 245, 220;}\tEmptyArea{BackColor:128, 128, 128;Border:Flat,1,ControlDarkDark,Both;}\tGrandTotal{BackColor:0, 0, 0;ForeColor:255, 255, 255;}\tSubtotal0{BackColor:64, 64, 64;ForeColor:255, 255, 255;}\tSubtotal1{BackColor:64, 64, 64;ForeColor:255, 255, 255;}\tSubtotal2{BackColor:64, 64, 64;ForeColor:255, 255, 255;}\tSubtotal3{BackColor:64, 64, 64;ForeColor:255, 255, 255;}\tSubtotal4{BackColor:64, 64, 64;ForeColor:255, 255, 255;}\tSubtotal5{BackColor:64, 64, 64;ForeColor:255, 255, 255;}\t");
