@@ -11,8 +11,8 @@ namespace C1.Win.C1Input
 {
 	public enum FormatTypeEnum
 	{
-		DefaultFormat, UserFormattedText, CustomFormat, GeneralNumber, Currency, CurrencyCustom, FixedPoint, FloatingPoint,
-		NormalNumber, Integer, Percent, NumericCustom, ExtendedGeneral, ShortDate, LongDate, LongDateShort, ShortDateTime,
+		DefaultFormat, UserFormattedText, CustomFormat, GeneralNumber, Currency, FixedPoint, FloatingPoint,
+		NormalNumber, Integer, Percent, ExtendedGeneral, ShortDate, LongDate, LongDateShort, ShortDateTime,
 		ShortDateShortTime, LongTime
 	}
 
@@ -121,8 +121,6 @@ namespace C1.Win.C1Input
 				switch (formatType)
 				{
 					case FormatTypeEnum.CustomFormat:
-					case FormatTypeEnum.NumericCustom:
-					case FormatTypeEnum.CurrencyCustom:
 						return customFormat != "" ? customFormat : null;
 					case FormatTypeEnum.Currency: return "C";
 					case FormatTypeEnum.FixedPoint: return "F";
@@ -305,7 +303,7 @@ namespace C1.Win.C1Input
 		protected override object Parse(string text)
 		{
 			string pct = FormatCulture.NumberFormat.PercentSymbol;
-			bool percentBox = FormatType == FormatTypeEnum.Percent || (FormatType == FormatTypeEnum.NumericCustom || FormatType == FormatTypeEnum.CustomFormat) && CustomFormat.Contains(pct);
+			bool percentBox = FormatType == FormatTypeEnum.Percent || FormatType == FormatTypeEnum.CustomFormat && CustomFormat.Contains(pct);
 			if (percentBox && text.Trim() != "" && !text.Trim().EndsWith(pct))
 				text = text.Trim() + pct;
 			return base.Parse(text);

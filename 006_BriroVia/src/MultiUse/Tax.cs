@@ -122,7 +122,7 @@ namespace BriroVia.MultiUse
 			// 
 			// c1Breakoff
 			// 
-			this.c1Breakoff.FormatType = C1.Win.C1Input.FormatTypeEnum.CurrencyCustom;
+			this.c1Breakoff.FormatType = C1.Win.C1Input.FormatTypeEnum.CustomFormat;
 			this.c1Breakoff.Location = new System.Drawing.Point(16, 96);
 			this.c1Breakoff.Name = "c1Breakoff";
 			this.c1Breakoff.Size = new System.Drawing.Size(136, 21);
@@ -135,7 +135,7 @@ namespace BriroVia.MultiUse
 			// c1Num3
 			// 
 			this.c1Num3.CustomFormat = "##.####%";
-			this.c1Num3.FormatType = C1.Win.C1Input.FormatTypeEnum.NumericCustom;
+			this.c1Num3.FormatType = C1.Win.C1Input.FormatTypeEnum.CustomFormat;
 			this.c1Num3.Location = new System.Drawing.Point(120, 120);
 			this.c1Num3.Name = "c1Num3";
 			this.c1Num3.Size = new System.Drawing.Size(136, 21);
@@ -155,7 +155,7 @@ namespace BriroVia.MultiUse
 			// c1Num2
 			// 
 			this.c1Num2.CustomFormat = "##.####%";
-			this.c1Num2.FormatType = C1.Win.C1Input.FormatTypeEnum.NumericCustom;
+			this.c1Num2.FormatType = C1.Win.C1Input.FormatTypeEnum.CustomFormat;
 			this.c1Num2.Location = new System.Drawing.Point(120, 80);
 			this.c1Num2.Name = "c1Num2";
 			this.c1Num2.Size = new System.Drawing.Size(136, 21);
@@ -175,7 +175,7 @@ namespace BriroVia.MultiUse
 			// c1Num1
 			// 
 			this.c1Num1.CustomFormat = "##.####%";
-			this.c1Num1.FormatType = C1.Win.C1Input.FormatTypeEnum.NumericCustom;
+			this.c1Num1.FormatType = C1.Win.C1Input.FormatTypeEnum.CustomFormat;
 			this.c1Num1.Location = new System.Drawing.Point(120, 40);
 			this.c1Num1.Name = "c1Num1";
 			this.c1Num1.Size = new System.Drawing.Size(136, 21);
