@@ -12,7 +12,7 @@ namespace C1.Win.C1Input
 	public enum FormatTypeEnum
 	{
 		DefaultFormat, UserFormattedText, CustomFormat, GeneralNumber, Currency, FixedPoint, FloatingPoint,
-		NormalNumber, Integer, Percent, ExtendedGeneral, ShortDate, LongDate, LongDateShort, ShortDateTime,
+		NormalNumber, Integer, Percent, ExtendedGeneral, ShortDate, LongDate, LongDateShort,
 		ShortDateShortTime, LongTime
 	}
 
@@ -131,7 +131,6 @@ namespace C1.Win.C1Input
 					case FormatTypeEnum.ShortDate: return "d";
 					case FormatTypeEnum.LongDate: return "D";
 					case FormatTypeEnum.LongDateShort: return "D";
-					case FormatTypeEnum.ShortDateTime: return "g";
 					case FormatTypeEnum.ShortDateShortTime: return "g";
 					case FormatTypeEnum.LongTime: return "T";
 					default: return null;

@@ -142,7 +142,7 @@ namespace RensaTra.PO
             // 
             this.c1D1.Calendar.DayNameLength = 1;
             this.c1D1.EmptyAsNull = true;
-            this.c1D1.FormatType = C1.Win.C1Input.FormatTypeEnum.ShortDateTime;
+            this.c1D1.FormatType = C1.Win.C1Input.FormatTypeEnum.ShortDateShortTime;
             this.c1D1.Location = new System.Drawing.Point(412, 60);
             this.c1D1.Name = "c1D1";
             this.c1D1.Size = new System.Drawing.Size(144, 21);
@@ -163,7 +163,7 @@ namespace RensaTra.PO
             // 
             this.c1D2.Calendar.DayNameLength = 1;
             this.c1D2.EmptyAsNull = true;
-            this.c1D2.FormatType = C1.Win.C1Input.FormatTypeEnum.ShortDateTime;
+            this.c1D2.FormatType = C1.Win.C1Input.FormatTypeEnum.ShortDateShortTime;
             this.c1D2.Location = new System.Drawing.Point(412, 87);
             this.c1D2.Name = "c1D2";
             this.c1D2.Size = new System.Drawing.Size(144, 21);
@@ -175,7 +175,7 @@ namespace RensaTra.PO
             // 
             this.c1D3.Calendar.DayNameLength = 1;
             this.c1D3.EmptyAsNull = true;
-            this.c1D3.FormatType = C1.Win.C1Input.FormatTypeEnum.ShortDateTime;
+            this.c1D3.FormatType = C1.Win.C1Input.FormatTypeEnum.ShortDateShortTime;
             this.c1D3.Location = new System.Drawing.Point(412, 114);
             this.c1D3.Name = "c1D3";
             this.c1D3.Size = new System.Drawing.Size(144, 21);
@@ -187,7 +187,7 @@ namespace RensaTra.PO
             // 
             this.c1D4.Calendar.DayNameLength = 1;
             this.c1D4.EmptyAsNull = true;
-            this.c1D4.FormatType = C1.Win.C1Input.FormatTypeEnum.ShortDateTime;
+            this.c1D4.FormatType = C1.Win.C1Input.FormatTypeEnum.ShortDateShortTime;
             this.c1D4.Location = new System.Drawing.Point(412, 141);
             this.c1D4.Name = "c1D4";
             this.c1D4.Size = new System.Drawing.Size(144, 21);
@@ -199,7 +199,7 @@ namespace RensaTra.PO
             // 
             this.c1D5.Calendar.DayNameLength = 1;
             this.c1D5.EmptyAsNull = true;
-            this.c1D5.FormatType = C1.Win.C1Input.FormatTypeEnum.ShortDateTime;
+            this.c1D5.FormatType = C1.Win.C1Input.FormatTypeEnum.ShortDateShortTime;
             this.c1D5.Location = new System.Drawing.Point(412, 168);
             this.c1D5.Name = "c1D5";
             this.c1D5.Size = new System.Drawing.Size(144, 21);
