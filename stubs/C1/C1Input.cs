@@ -12,7 +12,7 @@ namespace C1.Win.C1Input
 	public enum FormatTypeEnum
 	{
 		DefaultFormat, UserFormattedText, CustomFormat, GeneralNumber, Currency, FixedPoint, FloatingPoint,
-		NormalNumber, Integer, Percent, ExtendedGeneral, ShortDate, LongDate, LongDateShort,
+		StandardNumber, Integer, Percent, ExtendedGeneral, ShortDate, LongDate, LongDateShort,
 		ShortDateShortTime, LongTime
 	}
 
@@ -124,7 +124,7 @@ namespace C1.Win.C1Input
 						return customFormat != "" ? customFormat : null;
 					case FormatTypeEnum.Currency: return "C";
 					case FormatTypeEnum.FixedPoint: return "F";
-					case FormatTypeEnum.NormalNumber: return "N";
+					case FormatTypeEnum.StandardNumber: return "N";
 					case FormatTypeEnum.Integer: return "0";
 					case FormatTypeEnum.Percent: return "P";
 					case FormatTypeEnum.FloatingPoint: return "R";

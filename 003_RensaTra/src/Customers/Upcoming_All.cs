@@ -183,7 +183,7 @@ namespace RensaTra.Customers
             // c1Landings
             // 
             this.c1Landings.EmptyAsNull = true;
-            this.c1Landings.FormatType = C1.Win.C1Input.FormatTypeEnum.NormalNumber;
+            this.c1Landings.FormatType = C1.Win.C1Input.FormatTypeEnum.StandardNumber;
             this.c1Landings.Location = new System.Drawing.Point(164, 148);
             this.c1Landings.Name = "c1Landings";
             this.c1Landings.Size = new System.Drawing.Size(131, 21);
@@ -194,7 +194,7 @@ namespace RensaTra.Customers
             // c1Cycles
             // 
             this.c1Cycles.EmptyAsNull = true;
-            this.c1Cycles.FormatType = C1.Win.C1Input.FormatTypeEnum.NormalNumber;
+            this.c1Cycles.FormatType = C1.Win.C1Input.FormatTypeEnum.StandardNumber;
             this.c1Cycles.Location = new System.Drawing.Point(164, 120);
             this.c1Cycles.Name = "c1Cycles";
             this.c1Cycles.Size = new System.Drawing.Size(131, 21);
@@ -205,7 +205,7 @@ namespace RensaTra.Customers
             // c1Hrs
             // 
             this.c1Hrs.EmptyAsNull = true;
-            this.c1Hrs.FormatType = C1.Win.C1Input.FormatTypeEnum.NormalNumber;
+            this.c1Hrs.FormatType = C1.Win.C1Input.FormatTypeEnum.StandardNumber;
             this.c1Hrs.Location = new System.Drawing.Point(164, 92);
             this.c1Hrs.Name = "c1Hrs";
             this.c1Hrs.Size = new System.Drawing.Size(131, 21);
@@ -216,7 +216,7 @@ namespace RensaTra.Customers
             // c1Days
             // 
             this.c1Days.EmptyAsNull = true;
-            this.c1Days.FormatType = C1.Win.C1Input.FormatTypeEnum.NormalNumber;
+            this.c1Days.FormatType = C1.Win.C1Input.FormatTypeEnum.StandardNumber;
             this.c1Days.Location = new System.Drawing.Point(164, 64);
             this.c1Days.Name = "c1Days";
             this.c1Days.Size = new System.Drawing.Size(131, 21);
