@@ -19,7 +19,7 @@ namespace C1.Win.C1FlexGrid
 	public enum ShowButtonsEnum { WhenEditing, WithFocus, Always, Never }
 	public enum FocusRectEnum { None, Light, Heavy, Solid, Raised, Inset }
 	public enum AllowResizingEnum { None, Columns, Rows, Both }
-	public enum DrawModeEnum { Normal, OwnerDraw, Managed }
+	public enum DrawModeEnum { Normal, OwnerDraw }
 	public enum HighLightEnum { Never, Always, WithFocus }
 	public enum KeyActionEnum { None, MoveDown, MoveAcross }
 	public enum DropModeEnum { None, Manual, Automatic }

@@ -83,7 +83,7 @@ namespace RensaTra.TimeClock
 			this.c1List.AutoSearch = C1.Win.C1FlexGrid.AutoSearchEnum.FromEditWindow;
 			this.c1List.AutoSearchDelay = 2F;
 			this.c1List.ColumnInfo = "4,0,0,0,0,90,Columns:";
-			this.c1List.DrawMode = C1.Win.C1FlexGrid.DrawModeEnum.Managed;
+			this.c1List.DrawMode = C1.Win.C1FlexGrid.DrawModeEnum.Normal;
 			this.c1List.ExtendLastCol = true;
 			this.c1List.FocusRect = C1.Win.C1FlexGrid.FocusRectEnum.Heavy;
 			this.c1List.Font = new System.Drawing.Font("Tahoma", 8.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
