@@ -214,10 +214,10 @@ namespace RensaTra.Customers
 			ShowItem(TabType, Inspection.FindID(mySettings.dbString, TabType, lngACID, loadedID[TabType], Direction, ""));
 		}
 
-		private void c1MoveFirst_Click(object sender, ClickEventArgs e) { MoveTo(1); }
-		private void c1MovePrev_Click(object sender, ClickEventArgs e) { MoveTo(2); }
-		private void c1MoveNext_Click(object sender, ClickEventArgs e) { MoveTo(3); }
-		private void c1MoveLast_Click(object sender, ClickEventArgs e) { MoveTo(4); }
+		private void c1MoveFirst_Click(object sender, ClickEventArgs e) { MoveTo((int)EBisLib.NavigationDirection.First); }
+		private void c1MovePrev_Click(object sender, ClickEventArgs e) { MoveTo((int)EBisLib.NavigationDirection.Previous); }
+		private void c1MoveNext_Click(object sender, ClickEventArgs e) { MoveTo((int)EBisLib.NavigationDirection.Next); }
+		private void c1MoveLast_Click(object sender, ClickEventArgs e) { MoveTo((int)EBisLib.NavigationDirection.Last); }
 
 		private void c1New_Click(object sender, ClickEventArgs e)
 		{

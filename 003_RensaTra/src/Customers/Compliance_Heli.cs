@@ -51,10 +51,10 @@ namespace RensaTra.Customers
 			this.ctlEngine = new heli_engine();
 			this.toolBar = new ToolStrip();
 
-			this.toolBar.Items.Add("<<", null, delegate { Navigate(1); });
-			this.toolBar.Items.Add("<", null, delegate { Navigate(2); });
-			this.toolBar.Items.Add(">", null, delegate { Navigate(3); });
-			this.toolBar.Items.Add(">>", null, delegate { Navigate(4); });
+			this.toolBar.Items.Add("<<", null, delegate { Navigate((int)EBisLib.NavigationDirection.First); });
+			this.toolBar.Items.Add("<", null, delegate { Navigate((int)EBisLib.NavigationDirection.Previous); });
+			this.toolBar.Items.Add(">", null, delegate { Navigate((int)EBisLib.NavigationDirection.Next); });
+			this.toolBar.Items.Add(">>", null, delegate { Navigate((int)EBisLib.NavigationDirection.Last); });
 			this.toolBar.Items.Add("New", null, delegate { AddNew(); });
 			this.toolBar.Items.Add("Remove", null, delegate { Remove(); });
 			this.toolBar.Items.Add("Copy To...", null, delegate { CopyTo(); });

@@ -225,17 +225,17 @@ namespace RensaTra.WO.Parts
 			int at = -1;
 			for (int i = 0; i < dtIDs.Rows.Count; i++)
 				if (Convert.ToInt64(dtIDs.Rows[i][0]) == myPart.PrimaryKey) at = i;
-			int to = Direction == 1 ? 0 : Direction == 4 ? dtIDs.Rows.Count - 1 : at + (Direction == 2 ? -1 : 1);
+			int to = Direction == (int)EBisLib.NavigationDirection.First ? 0 : Direction == (int)EBisLib.NavigationDirection.Last ? dtIDs.Rows.Count - 1 : at + (Direction == (int)EBisLib.NavigationDirection.Previous ? -1 : 1);
 			if (to < 0 || to >= dtIDs.Rows.Count || to == at)
 				return;
 			SavePart();
 			myPart.Load(Convert.ToInt64(dtIDs.Rows[to][0]));
 		}
 
-		private void c1GotoFirst_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { Navigate(1); }
-		private void c1GotoPrevious_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { Navigate(2); }
-		private void c1GotoNext_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { Navigate(3); }
-		private void c1GotoLast_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { Navigate(4); }
+		private void c1GotoFirst_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { Navigate((int)EBisLib.NavigationDirection.First); }
+		private void c1GotoPrevious_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { Navigate((int)EBisLib.NavigationDirection.Previous); }
+		private void c1GotoNext_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { Navigate((int)EBisLib.NavigationDirection.Next); }
+		private void c1GotoLast_Click(object sender, C1.Win.C1Command.ClickEventArgs e) { Navigate((int)EBisLib.NavigationDirection.Last); }
 
 		private void c1NewPart_Click(object sender, C1.Win.C1Command.ClickEventArgs e)
 		{
