@@ -1505,11 +1505,11 @@ namespace ComponentSpace.Ftp
 		/// End an asynchronous List operation.
 		/// </summary>
 		/// <param name="asyncResult">The async result object containing the state of the asynchronous operation.</param>
-		public void EndList(IAsyncResult asyncResult)
+		public string EndList(IAsyncResult asyncResult)
 		{
 			ListCallback listCallback = (ListCallback)((AsyncResult)asyncResult).AsyncDelegate;
 
-			listCallback.EndInvoke(asyncResult);
+			return listCallback.EndInvoke(asyncResult);
 		}
 	}
 }

@@ -76,6 +76,22 @@ namespace Tests.Ftp
 		}
 
 		[Fact]
+		public void AsynchronousFileListDeliversTheListing()
+		{
+			string name = "l" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
+
+			using (FtpClient ftp = Connect())
+			{
+				ftp.RemoteFile.Upload(new MemoryStream(Encoding.ASCII.GetBytes("x\r\n")), name);
+				IAsyncResult asyncResult = ftp.RemoteFile.BeginList(name, null, null);
+				string listing = ftp.RemoteFile.EndList(asyncResult);
+				ftp.RemoteFile.Delete(name);
+				Assert.Contains(name, listing);
+				ftp.Disconnect();
+			}
+		}
+
+		[Fact]
 		public void DownloadOverALongerLocalFileLeavesJustTheServerFile()
 		{
 			string name = "d" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
