@@ -17,8 +17,8 @@ namespace ComponentSpace.Ftp
 			}
 		}
 
-		/// <include file='MSDOSDirectoryListItem.xml' path='doc/member[@name="M:#ctor(System.String,System.String,System.Boolean,System.Int32,System.String)"]'/>
-		public MSDOSDirectoryListItem(string date, string time, bool isDirectory, int size, string name): base(name, GetItemType(isDirectory), date, time, size, null)
+		/// <include file='MSDOSDirectoryListItem.xml' path='doc/member[@name="M:#ctor(System.String,System.String,System.Boolean,System.Int64,System.String)"]'/>
+		public MSDOSDirectoryListItem(string date, string time, bool isDirectory, long size, string name): base(name, GetItemType(isDirectory), date, time, size, null)
 		{
 		}
 	}

@@ -67,7 +67,7 @@ namespace ComponentSpace.Ftp
 			}
 		}
 
-		public UnixDirectoryListItem(string permissions, int inodes, string owner, string group, int size,
+		public UnixDirectoryListItem(string permissions, int inodes, string owner, string group, long size,
 										string date, string time, string name) :
 								base(GetName(name), GetItemType(permissions), date, time, size, GetSoftLink(name))
 		{

@@ -52,7 +52,7 @@ namespace ComponentSpace.Ftp
 		/// <param name="time">The time.</param>
 		/// <param name="size">The size of the item.</param>
 		/// <param name="softLink">The soft link - e.g. -> another file etc.</param>
-		public DirectoryListItem(string name, DirectoryListItemType itemType, string date, string time, int size, string softLink)
+		public DirectoryListItem(string name, DirectoryListItemType itemType, string date, string time, long size, string softLink)
 		{
 			// Stores the values as given. Date and time stay as text and are never parsed.
 			this.name = name;
@@ -154,7 +154,7 @@ namespace ComponentSpace.Ftp
 		private string					date;
 		private string					time;
 		/// <summary>
-		/// Held as long and returned as long through Size, though the constructor takes an int.
+		/// Held as long and returned as long through Size.
 		/// </summary>
 		private long					size;
 		private string					softLink;
@@ -253,12 +253,12 @@ namespace ComponentSpace.Ftp
 			else
 				group = string.Empty;
 
-			int	size;
+			long	size;
 
 			try
 			{
-				// The size must fit an int; a larger value throws FtpException.
-				size = Int32.Parse(whitespaceDelimitedItems[i++]);
+				// The size must fit a long; a larger value throws FtpException.
+				size = Int64.Parse(whitespaceDelimitedItems[i++]);
 			}
 			catch (Exception e)
 			{
@@ -335,15 +335,15 @@ namespace ComponentSpace.Ftp
 			// first, so the marker matches in any case.
 			bool	isDirectory = whitespaceDelimitedItems[i].ToLower(System.Globalization.CultureInfo.InvariantCulture) == msdosDirectoryIndicator;
 
-			int		size = 0;
+			long	size = 0;
 
-			// Directories keep a size of zero. For files the third token must parse as an int, or
+			// Directories keep a size of zero. For files the third token must parse as a long, or
 			// FtpException is thrown.
 			if (!isDirectory)
 			{
 				try
 				{
-					size = Int32.Parse(whitespaceDelimitedItems[i++]);
+					size = Int64.Parse(whitespaceDelimitedItems[i++]);
 				}
 				catch (Exception e)
 				{

@@ -92,6 +92,15 @@ namespace Tests.Ftp
 		}
 
 		[Fact]
+		public void ListingLinesOfFilesOverTwoGigabytesParse()
+		{
+			DirectoryListItem unix = DirectoryListParser.ParseUnixDirectoryListItem("-rw-r--r--    1 ftp      ftp      3000000000 Jan 01 12:00 backup.zip");
+			Assert.Equal(3000000000L, unix.Size);
+			DirectoryListItem msdos = DirectoryListParser.ParseMSDOSDirectoryListItem("01-01-24  12:00PM           3000000000 backup.zip");
+			Assert.Equal(3000000000L, msdos.Size);
+		}
+
+		[Fact]
 		public void DownloadOverALongerLocalFileLeavesJustTheServerFile()
 		{
 			string name = "d" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
