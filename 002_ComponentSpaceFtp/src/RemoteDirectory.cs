@@ -216,7 +216,16 @@ namespace ComponentSpace.Ftp
 			{
 				string[] list = List(pathName);
 
-				return (list != null && list.Length > 0);
+				if (list != null && list.Length > 0)
+					return true;
+
+				// An empty directory lists as empty as a missing one, so it is told apart by changing into it and back.
+				string current = GetCurrent();
+
+				Change(pathName);
+				Change(current);
+
+				return true;
 			}
 			catch (FtpException exception)
 			{

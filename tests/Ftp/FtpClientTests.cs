@@ -101,6 +101,21 @@ namespace Tests.Ftp
 		}
 
 		[Fact]
+		public void EmptyDirectoryExists()
+		{
+			string dir = "e" + Guid.NewGuid().ToString("N").Substring(0, 8);
+
+			using (FtpClient ftp = Connect())
+			{
+				ftp.RemoteDirectory.Make(dir);
+				bool exists = ftp.RemoteDirectory.Exists(dir);
+				ftp.RemoteDirectory.Remove(dir);
+				Assert.True(exists);
+				ftp.Disconnect();
+			}
+		}
+
+		[Fact]
 		public void DownloadOverALongerLocalFileLeavesJustTheServerFile()
 		{
 			string name = "d" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".txt";
