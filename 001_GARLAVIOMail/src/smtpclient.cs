@@ -258,7 +258,7 @@ namespace GARLAVIO.Mail
 			{
 				return false;
 			}
-			if (decodeString.IndexOf(SMTPCode, 0, 10) != -1)
+			if (decodeString.IndexOf(SMTPCode, 0, Math.Min(10, decodeString.Length)) != -1)
 			{
 				return true;
 			}

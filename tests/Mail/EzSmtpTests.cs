@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Net;
 using System.Net.Sockets;
+using System.Reflection;
 using GARLAVIO.Mail;
 using Xunit;
 
@@ -31,6 +32,18 @@ namespace Tests.Mail
 			{
 				server.Stop();
 			}
+		}
+
+		// A short reply such as "250 OK" (python's smtpd sends it) is read as the code it holds,
+		// not thrown on for being under ten characters.
+		[Fact]
+		public void AShortServerReplyIsReadAsItsCode()
+		{
+			Type client = typeof(ezSMTP).Assembly.GetType("GARLAVIO.Mail.SMTPClient");
+			MethodInfo isCode = client.GetMethod("IsSMTPCode");
+			object tcp = Activator.CreateInstance(client);
+			Assert.True((bool)isCode.Invoke(tcp, new object[] { "250 OK\r\n", "250" }));
+			Assert.False((bool)isCode.Invoke(tcp, new object[] { "221 Bye\r\n", "250" }));
 		}
 	}
 }
