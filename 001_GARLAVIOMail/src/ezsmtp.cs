@@ -606,7 +606,7 @@ namespace GARLAVIO.Mail
 				else
 				{
 					// Append Date we already set
-					itemToWrite = itemToWrite + _date;
+					itemToWrite = itemToWrite + StripLineBreaks(_date) + Environment.NewLine;
 				}
 
 				// Build Priority headers
