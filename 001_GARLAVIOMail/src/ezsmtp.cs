@@ -535,7 +535,10 @@ namespace GARLAVIO.Mail
 				itemToWrite = "MAIL FROM: " + StripLineBreaks(_fromAddress);
 				itemToWrite += Environment.NewLine;
 				HeaderBuffer.Add(itemToWrite);
-				TransferBufferContents(HeaderBuffer, true);
+				if(!TransferBufferContents(HeaderBuffer, true))
+				{
+					return false;
+				}
 
 				// Make and send RCPT TO connections
 				foreach(Recipient aRec in _to)
@@ -554,7 +557,10 @@ namespace GARLAVIO.Mail
 					HeaderBuffer.Add(itemToWrite);
 				}
 
-                TransferBufferContents(HeaderBuffer, true);
+                if(!TransferBufferContents(HeaderBuffer, true))
+				{
+					return false;
+				}
 
 				// Build subject header
 				itemToWrite = "";
@@ -887,7 +893,10 @@ namespace GARLAVIO.Mail
 
 				// Terminator
 				itemToWrite = "." + Environment.NewLine;
-				SendData(itemToWrite);
+				if(!SendData(itemToWrite))
+				{
+					return false;
+				}
 
 				// Quit connection to server and were done
 				itemToWrite = "QUIT" + Environment.NewLine;
