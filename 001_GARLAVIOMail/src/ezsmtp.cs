@@ -944,8 +944,8 @@ namespace GARLAVIO.Mail
 		
 		void SendDataChunk(string value)
 		{
-			// Write it to the stream
-			tcp.SendCommandToServer(value);
+			// Write it to the stream, doubling a period that starts a line so it cannot end the DATA early
+			tcp.SendCommandToServer(value.Replace("\n.", "\n.."));
 		}
         
 		bool SendData(string value)
