@@ -679,7 +679,7 @@ namespace GARLAVIO.Mail
 							altBody = null;
 							if(aBody.Charset.ToUpper() != "ISO-8859-1" && aBody.Charset.ToUpper() != "US-ASCII")
 							{
-								altBody = PerformCharacterEncoding(aBody.Text);
+								altBody = PerformCharacterEncoding(aBody.Text, aBody.Charset);
 							}
 							else
 							{
@@ -709,7 +709,7 @@ namespace GARLAVIO.Mail
 						if(_charEncoding != CharacterEncodings.ISO_8859_1 && _charEncoding != CharacterEncodings.US_ASCII)
 						{
 							String converted = null;
-							converted = PerformCharacterEncoding(_body);
+							converted = PerformCharacterEncoding(_body, ConvertCharsetEncoding(_charEncoding));
 							itemToWrite += Environment.NewLine + Environment.NewLine + ProcessWordWrap(converted);
 						}
 						else
@@ -741,7 +741,7 @@ namespace GARLAVIO.Mail
 								itemToWrite += "Content-Transfer-Encoding: " + PerformConvertTransferEncoding(_contentTransferEncoding);
 							}
 							String converted = null;
-							converted = PerformCharacterEncoding(_body);
+							converted = PerformCharacterEncoding(_body, ConvertCharsetEncoding(_charEncoding));
 							itemToWrite += Environment.NewLine + Environment.NewLine + ProcessWordWrap(converted);
 						}
 						else
@@ -1044,6 +1044,16 @@ namespace GARLAVIO.Mail
 				return value;
 
 			ArrayList chars = new ArrayList();
+			Encoding charEncoding;
+			try
+			{
+				charEncoding = Encoding.GetEncoding(charSet);
+			}
+			catch(System.Exception)
+			{
+				// A charset this system lacks gets the Latin-1 bytes
+				charEncoding = Encoding.GetEncoding("ISO-8859-1");
+			}
 
 			for(int charPos = 0; charPos < value.Length; charPos++)
 			{
@@ -1052,18 +1062,29 @@ namespace GARLAVIO.Mail
 					chars.Add(value[charPos]);
 				}
 			}
-			StringBuilder buildCopy = new StringBuilder(value);
+			// Escape what Q encoding reserves before the charset bytes bring their own '='
+			StringBuilder buildCopy = new StringBuilder(value).Replace("=", "=3D").Replace("?", "=3F").Replace("_", "=5F");
 			
 			for(int charPos = 0; charPos < chars.Count; charPos++)
 			{
-				buildCopy = buildCopy.Replace(chars[charPos].ToString(), "=" + Convert.ToString(Convert.ToInt32(chars[charPos]), 16).ToUpper());
+				buildCopy = buildCopy.Replace(chars[charPos].ToString(), "=" + BitConverter.ToString(charEncoding.GetBytes(chars[charPos].ToString())).Replace("-", "="));
 			}
-			return "=?" + charSet + "?Q?" + buildCopy.ToString() + "?=";
+			return "=?" + charSet + "?Q?" + buildCopy.Replace(" ", "_").ToString() + "?=";
 		}
 
-		private string PerformCharacterEncoding(string value)
+		private string PerformCharacterEncoding(string value, string charSet)
 		{
 			ArrayList chars = new ArrayList();
+			Encoding charEncoding;
+			try
+			{
+				charEncoding = Encoding.GetEncoding(charSet);
+			}
+			catch(System.Exception)
+			{
+				// A charset this system lacks gets the Latin-1 bytes
+				charEncoding = Encoding.GetEncoding("ISO-8859-1");
+			}
 
 			for(int charPos = 0; charPos < value.Length; charPos++)
 			{
@@ -1075,7 +1096,7 @@ namespace GARLAVIO.Mail
 			StringBuilder buildCopy = new StringBuilder(value);
 			for(int chrsPos = 0; chrsPos < chars.Count; chrsPos++)
 			{
-				buildCopy = buildCopy.Replace(chars[chrsPos].ToString(), "=" + Convert.ToString(Convert.ToInt32(chars[chrsPos]), 16).ToUpper());
+				buildCopy = buildCopy.Replace(chars[chrsPos].ToString(), "=" + BitConverter.ToString(charEncoding.GetBytes(chars[chrsPos].ToString())).Replace("-", "="));
 			}
 			return buildCopy.ToString();
 		}
