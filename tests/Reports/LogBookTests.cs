@@ -56,6 +56,17 @@ namespace ReportsTests
 			}
 		}
 
+		// The 5x3 entry on no label sheet and without custom margins fits its 6x4 paper: one page holds it all.
+		[Fact]
+		public void FiveByThree_DefaultLayout_PrintsTheEntryOnOnePage()
+		{
+			List<List<string>> pages = ReportsDb.Pages(new RendaFen.WO.LogBooks.FiveByThree(Entry("Changed oil."), db.Info("Log Book"),
+				new EBisLib.Records.WO.Reports.LogBookCustomMargins(), false, "", RendaFen.WO.LogBooks.Avery5160Style.None, ""));
+			Assert.Single(pages);
+			Assert.Contains("Changed oil.", pages[0]);
+			Assert.Contains("W/O: W-42", pages[0]);
+		}
+
 		// The category at top gets its own line above the header text (the header moves down by the category box's height).
 		[Fact]
 		public void CategoryAtTop_PrintsAboveTheHeaderText()

@@ -206,9 +206,9 @@ namespace RendaFen.WO.LogBooks
 				else
 				{
 					this.PageSettings.Margins.Top = 0.2f;
-					this.PageSettings.Margins.Bottom = 6.8f;
+					this.PageSettings.Margins.Bottom = 0.2f;
 					this.PageSettings.Margins.Left = 0.2f;
-					this.PageSettings.Margins.Right = 2.3f;
+					this.PageSettings.Margins.Right = 0.2f;
 				}
 			}
 			#endregion
