@@ -262,6 +262,30 @@ namespace MessagesTests
 			}));
 		}
 
+		[Fact]
+		public void VendorMessage_BothSendsFailing_ShowsTheErrorAlone_AndKeepsTheFormOpen()
+		{
+			// a mail server port nothing listens on: the send and its retry are both refused
+			TcpListener none = new TcpListener(IPAddress.Loopback, 0);
+			none.Start();
+			int port = ((IPEndPoint)none.LocalEndpoint).Port;
+			none.Stop();
+			db.Exec("UPDATE Options_All SET vendor_smtp_server = '127.0.0.1', vendor_smtp_port = '" + port + "'");
+			RensaTra.Help.Send_GARRITIX_Message g = new RensaTra.Help.Send_GARRITIX_Message(As("admin"));
+			g.Show();
+			Ui.Get<System.Collections.ArrayList>(g, "fileList").Add("http://uploads.example/RensaTra_Ups/_log.txt");
+			g.txtSubject.Text = "Engine log question";
+			g.txtMessage.Text = "See the uploaded engine log.";
+			Ui.Get<TextBox>(g, "txtEmail").Text = "admin@shop.example";
+			List<string> said = Ui.Answering(DialogResult.OK, () => Call(g, "SendMessage"));
+
+			Assert.Single(said);
+			Assert.StartsWith("This message could not be sent.", said[0]);
+			Assert.False(g.IsDisposed);
+			Assert.Single(Ui.Get<System.Collections.ArrayList>(g, "fileList"));
+			Ui.Answering(DialogResult.Yes, () => g.Close());
+		}
+
 		// A mail server for one message: answers each command and keeps what the client sends.
 		static void Smtp(TcpListener l, StringBuilder mail)
 		{

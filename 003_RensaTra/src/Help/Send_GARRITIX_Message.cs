@@ -448,6 +448,8 @@ namespace RensaTra.Help
 						catch(Exception e)
 						{
 							System.Windows.Forms.MessageBox.Show("This message could not be sent.  Please send an email to support@vendor.example with the information you entered on this screen.\r\n\r\nError:\r\n" + e.Message,"Email not sent",System.Windows.Forms.MessageBoxButtons.OK,System.Windows.Forms.MessageBoxIcon.Warning);
+							SetCursorWait(false);
+							return;
 						}
 					}
 					System.Windows.Forms.MessageBox.Show("This message has been sent successfully.");
