@@ -46,8 +46,8 @@ namespace RensaTra.MultiUse
 		private static bool bCheckIfExist;
 		private static string strField1;
 		/// <summary>
-		/// Zero makes ActualRename look the item up by name; any other value makes it use the
-		/// ID-based lookup instead.
+		/// The ID of the record being renamed, zero when none is given; ActualRename looks the
+		/// new name up either way.
 		/// </summary>
 		private static long lngID;
 		// Disable Copy/Paste functionality for the following textboxes...
@@ -310,7 +310,7 @@ namespace RensaTra.MultiUse
 		
 		/// <summary>
 		/// The shorter overloads forward an empty Field1 and, where no ID is given, a CurrentID of
-		/// zero, which makes ActualRename check by name.
+		/// zero.
 		/// </summary>
 		public static string ShowRenameItem(string ConnectionString, EBisLib.Records.EBis_Sections mySection, bool DoNotAllowDuplicates,
 			long CurrentID, string OldName, string NewName, int cursorLoc)
@@ -549,10 +549,8 @@ namespace RensaTra.MultiUse
 			if (bCheckIfExist)
 			{
 				EBisLib.Records.DoesItemExist rsDoesExist;
-				// Without an ID the lookup uses the new name plus strField1; with an ID the
-				// ID-based constructor is used and the new name is not passed.
-				if (lngID == 0) { rsDoesExist = new EBisLib.Records.DoesItemExist(dbString, enumSection, this.txtNew.Text.ToString(), strField1); }
-				else { rsDoesExist = new EBisLib.Records.DoesItemExist(dbString, enumSection, lngID); }
+				// The lookup uses the new name plus strField1, with or without an ID.
+				rsDoesExist = new EBisLib.Records.DoesItemExist(dbString, enumSection, this.txtNew.Text.ToString(), strField1);
 				
 				exists = rsDoesExist.DoesRecordExist();
 			}
