@@ -120,6 +120,13 @@ namespace CustomersTests
 		}
 
 		[Fact]
+		public void EmailAddresses_UpcomingAnnualsByMonth_AreThoseOfTheAnnualsDue()
+		{
+			RensaTra.Customers.CustomerInfo ci = Customers(LogIn());
+			Assert.Equal(EBisLib.Records.Customers.Reports.Upcoming_Type.Upcoming_Annuals, Call(ci, "SetUpcomingEnum", "Upcoming Annuals (By Month)"));
+		}
+
+		[Fact]
 		public void AircraftTimes_UpdatedFromTach_InspectionComesUpAsDue()
 		{
 			RensaTra.Customers.CustomerInfo ci = Customers(LogIn());

@@ -22,6 +22,7 @@ namespace RensaTra.Customers
 			switch (ReportName)
 			{
 				case "Upcoming Annuals":
+				case "Upcoming Annuals (By Month)":
 					retValue = EBisLib.Records.Customers.Reports.Upcoming_Type.Upcoming_Annuals;
 					break;
 				case "Upcoming Corrosion":
