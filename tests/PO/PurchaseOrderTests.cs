@@ -1,5 +1,5 @@
 // Purchase orders (003 PO/) from the main window's commands, against a catalog made by 010: a parts P/O
-// received in two shipments into stock, a service P/O, the printout dated the order's day; Update Items of a service
+// received in two shipments into stock, a shipment into stock of a part not in Master Parts refused to a user who cannot create it, a service P/O, the printout dated the order's day; Update Items of a service
 // P/O putting its W/O destination on the W/O's item and naming the W/O that is not there; the lines' and Line Service
 // Totals' grids headed in words.
 using System;
@@ -141,6 +141,34 @@ namespace POTests
 			Assert.Equal(30, db.Count("SELECT sum(qty) FROM MParts_Stock WHERE part_number = 'AN3-5A' AND loc_id = 'Main'"));
 			Assert.Equal(4, db.Count("SELECT sum(qty) FROM MParts_Stock WHERE part_number = 'MS28775-224' AND loc_id = 'Main'"));
 			Assert.Equal(1, db.Count("SELECT count(*) FROM PO_Overview WHERE id = " + id + " AND status = 'Completed' AND vendor = 'Aero Supply'"));
+			po.Close();
+			main.Dispose();
+		}
+
+		// The check-in of the line of Part on the P/O screen, as the partial shipment screen makes it.
+		RensaTra.PO.Part.CheckInParts CheckIn(RensaTra.mdiMain main, RensaTra.PO.POMainScreen po, string Part)
+		{
+			EBisLib.Records.PO.Parts.Parts part = new EBisLib.Records.PO.Parts.Parts(db.dbString, "admin");
+			part.Load(db.Count("SELECT id FROM PO_Parts WHERE part_number = '" + Part + "'"));
+			return new RensaTra.PO.Part.CheckInParts(main.mySettings, Field<EBisLib.Records.PO.PO_Overview>(po, "myOv"), part, new RensaTra.Currency.LastCurrencySettings(), "");
+		}
+
+		[Fact]
+		public void PartialShipment_IntoStock_OfAPartNotInMasterParts_ByAUserWhoCannotCreateIt_IsRefused()
+		{
+			db.Exec("INSERT INTO Users (username, password, edit_mp) VALUES ('clerk9', 'c', 0)");
+			db.Exec("INSERT INTO MParts (part_number, descrip, general_cost) VALUES ('AN6-9A', 'Bolt', 0.9)");
+			RensaTra.mdiMain main = Main();
+			RensaTra.PO.POMainScreen po = NewPO(main, "Bolt Supply", false);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "AN6-9A", "5", "0.9", "Stock" }), null, null);
+			db.Exec("DELETE FROM MParts WHERE part_number = 'AN6-9A'");
+			main.mySettings.strUserName = "clerk9";
+			RensaTra.PO.Part.CheckInParts c = CheckIn(main, po, "AN6-9A");
+			long dest = db.Count("SELECT d.id FROM PO_Parts_Dest d, PO_Parts p WHERE d.fid = p.id AND p.part_number = 'AN6-9A'");
+
+			List<string> said = Driving(() => c.CheckIn_PartialShipment(new RensaTra.PO.Part.CheckInScreenInfo(), dest, 2), null, null, null);
+			Assert.Contains(said, s => s.StartsWith("This part number does not exist in Master Parts"));
+			Assert.Equal(0, db.Count("SELECT count(*) FROM MParts_Stock WHERE part_number = 'AN6-9A'"));
 			po.Close();
 			main.Dispose();
 		}

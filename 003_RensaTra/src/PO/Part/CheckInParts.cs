@@ -39,8 +39,12 @@ namespace RensaTra.PO.Part
         {
             DataTable dt = new DataTable();
             dt.Columns.Add("id", Type.GetType("System.Int64"));
+            dt.Columns.Add("Destination", Type.GetType("System.String"));
             DataRow dr = dt.NewRow();
             dr[0] = ID_PO_Parts_Dest;
+            EBisLib.Records.PO.Parts.Destinations myDest = new EBisLib.Records.PO.Parts.Destinations(mySettings.dbString, mySettings.strUserName);
+            myDest.Load(ID_PO_Parts_Dest);
+            dr["Destination"] = myDest.Destination_Type;
             dt.Rows.Add(dr);
             dt.AcceptChanges();
             ActualStartCheckIn(screenInfo, TypeOfCheckIn.PartialShipment, dt, QtyToAdd, myLastCurrency);
