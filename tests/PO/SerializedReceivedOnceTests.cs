@@ -1,12 +1,14 @@
 // A serialized part received on a parts P/O (Parts Arrived, its serial asked) is kept as its serial
 // row alone, not also as a stock row, so it is counted once. Two serials received in two shipments onto
-// one W/O line both stay on it, and Delete Part puts both pieces back. So do two onto one OTC line.
+// one W/O line both stay on it, and Delete Part puts both pieces back. So do two onto one OTC line. A line
+// received whole after a serial prompt was cancelled asks the serial of each of its destinations.
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
 
-using static WOTests.WOScreenFormsTests; // RunAnswering, Answer
+using static WOTests.WOScreenFormsTests; // RunAnswering, Answer, Press
 
 namespace POTests
 {
@@ -73,6 +75,28 @@ namespace POTests
 			RunAnswering(() => Field<C1.Win.C1Command.C1Command>(part, "c1DeletePart").PerformClick(), Answer(DialogResult.Yes));
 			Assert.Equal(2, db.Count("SELECT count(*) FROM MParts_Serial WHERE part_number = 'SN-ALT-87' AND serial IN ('A87-1', 'A87-2')"));
 			wo.Close();
+			main.Dispose();
+		}
+
+		// A serialized line received whole into its two stock destinations, on a check-in whose serial prompt was cancelled once
+		[Fact]
+		public void PartsPO_FullCheckIn_AfterACancelledSerial_AsksTheSerialOfEachDestination()
+		{
+			db.Exec("INSERT INTO MParts (part_number, descrip, class, general_cost) VALUES ('SN-VAC-21', 'Vacuum pump', 'Serialized', 150)");
+			RensaTra.mdiMain main = Main();
+			RensaTra.PO.POMainScreen po = NewPO(main, "Pump Supply", false);
+			Driving(() => Click(po, "c1NewPart"), new Queue<string>(new[] { "SN-VAC-21", "1", "150", "Stock" }), null, null);
+			db.Exec("INSERT INTO PO_Parts_Dest (qty, qty_assign, fid, dest, dest_num, dest_item, processed) SELECT 1, 0, d.fid, d.dest, d.dest_num, d.dest_item, 0 "
+				+ "FROM PO_Parts_Dest d, PO_Parts p WHERE d.fid = p.id AND p.part_number = 'SN-VAC-21'");
+			RensaTra.PO.Part.CheckInParts c = CheckIn(main, po, "SN-VAC-21");
+			RensaTra.PO.Part.CheckInScreenInfo s = new RensaTra.PO.Part.CheckInScreenInfo();
+			s.PartClass = "Serialized";
+			Func<string, Func<Form, bool>> serial = sn => f => { Field<TextBox>(f, "txtInfo").Text = sn; Click(f, "cmdAdd"); return true; };
+
+			RunAnswering(() => c.CheckIn_PartialShipment(s, db.Count("SELECT min(d.id) FROM PO_Parts_Dest d, PO_Parts p WHERE d.fid = p.id AND p.part_number = 'SN-VAC-21'"), 1), Press("cmdCancel"));
+			RunAnswering(() => c.CheckIn_FullQty(s), serial("V21-1"), serial("V21-2"));
+			Assert.Equal(2, db.Count("SELECT count(*) FROM MParts_Serial WHERE part_number = 'SN-VAC-21' AND serial IN ('V21-1', 'V21-2')"));
+			po.Close();
 			main.Dispose();
 		}
 

@@ -67,6 +67,7 @@ namespace RensaTra.PO.Part
                 fulQty = true;
 
             bAddedDestination = false;
+            bCancelBatchAdd = false;
             EBisLib.Records.PO.Parts.Destinations myDest = new EBisLib.Records.PO.Parts.Destinations(mySettings.dbString, mySettings.strUserName);
             myDest.Added_ToDestination += new EBisLib.Records.PO.Parts.AddedToDestination(AddedDestination);
             myDest.Added_WORO += new EBisLib.Records.PO.Parts.AddedWORO(myDest_Added_WORO);
