@@ -112,15 +112,15 @@ namespace CustomersTests
 		}
 
 		[Fact]
-		public void Rename_GivenTheRecordsID_TakesAFreeName_RefusesOneThatExists()
+		public void Rename_GivenTheRecordsID_KeepsItsOwnName_RefusesAnotherRecordsName()
 		{
 			db.Exec("INSERT INTO Counties (county) VALUES ('Marion'), ('Chase')");
 			long id = db.Count("SELECT id FROM Counties WHERE county = 'Marion'");
 			string name = null;
 			List<string> said = Answering(() => name = RensaTra.MultiUse.frm_Rename.ShowRenameItem(db.dbString, EBisLib.Records.EBis_Sections.Counties, true, id, "Marion", "Marion", 0),
-				"Chase", "Marion Co", null);
+				"Chase", " Marion ", null);
 			Assert.Equal(new[] { "This name already exists. Please enter another name." }, said);
-			Assert.Equal("Marion Co", name);
+			Assert.Equal("Marion", name);
 		}
 
 		[Fact]

@@ -47,7 +47,7 @@ namespace RensaTra.MultiUse
 		private static string strField1;
 		/// <summary>
 		/// The ID of the record being renamed, zero when none is given; ActualRename looks the
-		/// new name up either way.
+		/// new name up either way, on the other records when an ID is given.
 		/// </summary>
 		private static long lngID;
 		// Disable Copy/Paste functionality for the following textboxes...
@@ -549,8 +549,9 @@ namespace RensaTra.MultiUse
 			if (bCheckIfExist)
 			{
 				EBisLib.Records.DoesItemExist rsDoesExist;
-				// The lookup uses the new name plus strField1, with or without an ID.
-				rsDoesExist = new EBisLib.Records.DoesItemExist(dbString, enumSection, this.txtNew.Text.ToString(), strField1);
+				// The lookup uses the new name plus strField1; with an ID the record's own row does not count.
+				if (lngID == 0) { rsDoesExist = new EBisLib.Records.DoesItemExist(dbString, enumSection, this.txtNew.Text.ToString(), strField1); }
+				else { rsDoesExist = new EBisLib.Records.DoesItemExist(dbString, enumSection, this.txtNew.Text.ToString(), strField1, lngID); }
 				
 				exists = rsDoesExist.DoesRecordExist();
 			}

@@ -8,7 +8,7 @@ namespace EBisLib.Records
 	public delegate void DidDeleteRecord(bool Deleted, long ID);
 
 	/// <summary>
-	/// Whether a name (or an id) is already in use in a section's table: the rename dialog asks it
+	/// Whether a name is already in use in a section's table: the rename dialog asks it
 	/// before it gives a new name back.
 	/// </summary>
 	public partial class DoesItemExist
@@ -31,11 +31,10 @@ namespace EBisLib.Records
 			}
 		}
 
-		/// <summary>Is there a record with this id in the section's table?</summary>
-		public DoesItemExist(string ConnectionString, EBis_Sections Section, long ID)
+		/// <summary>Is Name already in use on another record than ID?</summary>
+		public DoesItemExist(string ConnectionString, EBis_Sections Section, string Name, string Field1, long ID) : this(ConnectionString, Section, Name, Field1)
 		{
-			dbString = ConnectionString;
-			strQuery = "SELECT count(*) FROM " + TableAndColumn(Section)[0] + " WHERE id = @id";
+			strQuery += " AND id <> @id";
 			cmd.Parameters.AddWithValue("@id", ID);
 		}
 
