@@ -1,6 +1,7 @@
-// Aircraft compliance: the AD list of an aircraft, all of its AD's or only the recurring ones due soon.
+// Aircraft compliance: the AD list of an aircraft, all of its AD's or only the recurring ones due soon; the appliances coming due.
 using System;
 using System.Collections.Generic;
+using System.Data;
 using System.Linq;
 using Xunit;
 
@@ -29,6 +30,21 @@ namespace ReportsTests
 			Assert.Contains("Fuel cap", due);
 			Assert.DoesNotContain("Seat rails", due);
 			Assert.DoesNotContain("Vacuum pump", due);
+		}
+
+		// the upcoming appliances print each appliance's make under Make and its model under Model
+		[Fact]
+		public void AppliancesUpcoming_PrintsTheModelUnderModel()
+		{
+			DataTable t = new DataTable();
+			foreach (string c in new[] { "due_type", "due_type_str", "nnumber", "name", "man", "model", "part_number", "serial" }) t.Columns.Add(c);
+			t.Columns.Add("date_due", typeof(DateTime));
+			t.Columns.Add("duein_days", typeof(int));
+			t.Rows.Add("1", "By Date", "N78AP", "ELT", "Artex", "ME406", "453-6604", "A1234", DateTime.Today.AddDays(12), 12);
+
+			List<string> text = ReportsDb.Pages(new RendaFen.Customers.Appliances_Upcoming(db.Info("Upcoming Appliances"), t, false)).SelectMany(p => p).ToList();
+			Assert.Contains("Artex", text);
+			Assert.Contains("ME406", text);
 		}
 	}
 }

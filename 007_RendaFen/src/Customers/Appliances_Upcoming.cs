@@ -457,12 +457,12 @@ namespace RendaFen.Customers
             //
             // TextBox3
             //
-            this.TextBox3.DataField = "man";
+            this.TextBox3.DataField = "model";
             this.TextBox3.Height = 0.1875F;
             this.TextBox3.Left = 3.375F;
             this.TextBox3.Name = "TextBox3";
             this.TextBox3.Style = "ddo-char-set: 1; font-size: 8.25pt";
-            this.TextBox3.Text = "man";
+            this.TextBox3.Text = "model";
             this.TextBox3.Top = 0.0625F;
             this.TextBox3.Width = 1F;
             //
