@@ -261,5 +261,35 @@ namespace WOTests
 			Assert.Contains("Reg. No.: N59AT Total Time: 2100.5", text);
 			Assert.DoesNotContain("Tach", text);
 		}
+
+		// "Envelope header" on and the company's logo a super long one: the logo runs across the invoice's top, the
+		// company's name under it at the left edge (not beside a 1.5 in long logo)
+		[Fact]
+		public void Invoice_EnvelopeHeader_SuperLongLogo_PutsTheCompanyBelowTheLogo()
+		{
+			db.Exec("INSERT INTO Options (loc_id, wo_inv_envelopeheader) VALUES ('ENV-LOGO', 1)");
+			Overview ov = new Overview(db.dbString, "admin");
+			ov.AddNew("ENV-LOGO", "Prop Shop", false, false, "N41EL", "Blue Sky Air", "", "");
+			Estimate e = new Estimate(db.dbString, "admin");
+			e.AddNewItem(ov.PrimaryKey);
+			e.Discrepancy = "Oil leak"; e.OwnerAuthorization = "Yes"; e.SaveInfo();
+			string pic = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "wide-logo-" + Guid.NewGuid().ToString("N") + ".png");
+			using (Bitmap b = new Bitmap(300, 40)) b.Save(pic, System.Drawing.Imaging.ImageFormat.Png);
+			EBisLib.Reports.EBisReportInfo info = db.Info("Invoice");
+			info.logoPrefs.logoType = LanraRel.Config.Logo_Type.Super_Long_Logo;
+			info.logoPrefs.FileName = pic;
+			System.Data.DataSet ds = new EBisLib.Records.WO.Reports.EstimateInvoice(db.dbString, "admin", 0).CalculateInvoice(ov.PrimaryKey, "Blue Sky Air", "",
+				EBisLib.Records.WO.Reports.InvoiceStyle.Customer, false, false, true, true, false, false, false, false, false, false, false);
+			CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			RendaFen.WO.Invoice rpt = new RendaFen.WO.Invoice(info, ds, false, 1033, false, false, false, false, false, false, false);
+			try { rpt.Run(); }
+			finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; System.IO.File.Delete(pic); }
+			RendaFen.WO.Invoice_Header header = WOScreenFormsTests.Get<RendaFen.WO.Invoice_Header>(rpt, "invHeader");
+			DataDynamics.ActiveReports.Picture logo = WOScreenFormsTests.Get<DataDynamics.ActiveReports.Picture>(header, "logo");
+			DataDynamics.ActiveReports.TextBox name = WOScreenFormsTests.Get<DataDynamics.ActiveReports.TextBox>(header, "txtRptHead_CompName");
+			Assert.Equal(4.625f, logo.Width);
+			Assert.Equal(0f, name.Left);
+			Assert.True(name.Top >= logo.Top + logo.Height);
+		}
 	}
 }

@@ -404,10 +404,13 @@ namespace RendaFen.WO
 				// designer layout unchanged.
 				this.SetNoLogo();
 			}
-			else if(this.objInfo.logoPrefs.logoType == Logo_Type.Long_Logo ||
-				this.objInfo.logoPrefs.logoType == Logo_Type.Super_Long_Logo)
+			else if(this.objInfo.logoPrefs.logoType == Logo_Type.Long_Logo)
 			{
 				this.SetLongLogo();
+			}
+			else if(this.objInfo.logoPrefs.logoType == Logo_Type.Super_Long_Logo)
+			{
+				this.SetSuperLongLogo();
 			}
 			else if(this.objInfo.logoPrefs.logoType == Logo_Type.Square_Logo)
 			{
