@@ -1,6 +1,6 @@
 // Totals and printouts that end as the invoice bills: the customer's Billing Summary parts and the profit by department's
 // billed hours leave out the items not billed, Line Service Totals costs the part and other lines (Profit % as its printout's footer),
-// and the W/O's Parts Percentage prints each line's total cost.
+// and the W/O's Parts Percentage prints each line's total cost, each currency's totals under its own lines.
 using System;
 using System.Data;
 using System.Linq;
@@ -164,6 +164,28 @@ namespace ReportsTests
 			// Total Cost 80.00 and Total Retail 110.00 of the billed parts, 1 - 80 / 110
 			Assert.DoesNotContain("PP-C", text);
 			Assert.Contains("Total Cost: 80.00 Total Retail: 110.00 Total Profit: 30.00 Total Margin: 27.27%", text);
+		}
+
+		// parts in two currencies: each currency's footer totals its own billed lines, not the invoice's
+		[Fact]
+		public void WOPartsPercentage_EachCurrencyTotalsItsOwnParts()
+		{
+			DataSet ds = new DataSet();
+			DataTable lines = ds.Tables.Add("Horiz_IndivItems");
+			foreach (string c in new[] { "currency_name", "part_number", "part_description" }) lines.Columns.Add(c);
+			foreach (string c in new[] { "item_num", "auto_number" }) lines.Columns.Add(c, typeof(int));
+			foreach (string c in new[] { "billed", "part_is_kit" }) lines.Columns.Add(c, typeof(bool));
+			foreach (string c in new[] { "part_qty", "part_cost_total", "part_price_subtotal", "part_profit_margin" }) lines.Columns.Add(c, typeof(double));
+			lines.Rows.Add("Euro", "PP-E", "Filter", 1, 1, true, false, 1, 50, 100, 0.5);
+			lines.Rows.Add("US Dollar", "PP-U", "Seal", 1, 2, true, false, 1, 20, 30, 1 - 20 / 30.0);
+			DataTable tot = ds.Tables.Add("Vert_Totals");
+			tot.Columns.Add("parts_justshop_cost", typeof(double));
+			tot.Columns.Add("parts_justshop", typeof(double));
+			tot.Rows.Add(70, 130);
+
+			string text = string.Join(" ", ReportsDb.Pages(new RendaFen.WO.Parts.PartsPercentage_WOP(db.Info("Parts Percentage"), ds, false, false)).SelectMany(p => p));
+			Assert.Contains("Total Cost: 50.00 Total Retail: 100.00 Total Profit: 50.00 Total Margin: 50.00%", text);
+			Assert.Contains("Total Cost: 20.00 Total Retail: 30.00 Total Profit: 10.00 Total Margin: 33.33%", text);
 		}
 	}
 }

@@ -14,6 +14,7 @@ namespace RendaFen.WO.Parts
 		private System.Data.DataSet ds;
 		private bool bUseGray;
 		private int row=0;
+		private double groupCost=0, groupRetail=0;
 		private bool bNoMarkup;
 		private System.Data.DataView dv;
 		private EBisLib.Reports.EBisReportInfo objInfo = new EBisLib.Reports.EBisReportInfo();
@@ -68,6 +69,9 @@ namespace RendaFen.WO.Parts
 			else
 			{
 				this.Detail.Visible = true;
+				//The printed line counts in its currency group's totals
+				groupCost += Convert.ToDouble(dv[row]["part_cost_total"]);
+				groupRetail += Convert.ToDouble(dv[row]["part_price_subtotal"]);
 			}
 
 			//This controls whether lines on kits get shaded gray or not
@@ -114,10 +118,13 @@ namespace RendaFen.WO.Parts
 
 		private void GroupFooter1_Format(object sender, System.EventArgs eArgs)
 		{
-			txtTotalCost.Value = Convert.ToDouble(ds.Tables["Vert_Totals"].Rows[0]["parts_justshop_cost"]);
-			txtTotalRetail.Value = Convert.ToDouble(ds.Tables["Vert_Totals"].Rows[0]["parts_justshop"]);
+			txtTotalCost.Value = groupCost;
+			txtTotalRetail.Value = groupRetail;
 			txtTotalProfit.Value = (double)txtTotalRetail.Value - (double)txtTotalCost.Value;
 			txtTotalMargin.Value = GetProfitMargin( (double)txtTotalCost.Value, (double)txtTotalRetail.Value);
+			//The next currency group starts its totals at zero
+			groupCost = 0;
+			groupRetail = 0;
 		}
 
 		private void GroupHeader1_Format(object sender, System.EventArgs eArgs)
