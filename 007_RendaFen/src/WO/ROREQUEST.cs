@@ -228,7 +228,7 @@ namespace RendaFen.WO
 			txtRptHead_CompName.Top = logo.Top + logo.Height + 0.1f;
 			txtRptHead_CompInfo.Left = 0f;
 			txtRptHead_CompInfo.Top = txtRptHead_CompName.Top + txtRptHead_CompName.Height + 0.04f;
-			txtRptHead_CompInfo.Height = boxTopRight.Height - txtRptHead_CompInfo.Top + 0.01f;
+			txtRptHead_CompInfo.Height = txtWording.Top - txtRptHead_CompInfo.Top + 0.01f;
 			txtRptHead_CompInfo.CanGrow = true;
 		} // end myLogo_MoveInvoiceWordingAtTop
 

@@ -291,7 +291,7 @@ namespace RendaFen.WO
 
             txtRptHead_CompInfo.Left = 0F;
             txtRptHead_CompInfo.Top = txtRptHead_CompName.Top + txtRptHead_CompName.Height + .04F;
-            txtRptHead_CompInfo.Height = (this.boxTopRight.Height - txtRptHead_CompInfo.Top) + .010F;
+            txtRptHead_CompInfo.Height = (this.txtWording.Top - txtRptHead_CompInfo.Top) + .010F;
             txtRptHead_CompInfo.CanGrow = true;
         }
 
