@@ -137,7 +137,17 @@ namespace SqlServer
         {
             if (ident == null || n == 0) return;
             var cur = Scalar("SELECT cur FROM " + Tx.Q(target.Schema) + ".\"__identity\" WHERE tbl = $t", new Dictionary<string, object> { ["$t"] = target.Table });
-            if (cur is long l) { sc.Identity = l; LastIdentity = l; }
+            if (cur is long l) sc.Identity = l;
+        }
+
+        /// <summary>@@IDENTITY takes an INSERT's identity as soon as its rows are in, before its triggers run, so an
+        /// identity a trigger's own insert makes is the session's last one, as in SQL Server.</summary>
+        long NoteIdentity(Source target, string action, long n)
+        {
+            if (action == "INSERT" && n > 0 && IdentityOf(target.Schema, target.Table) != null
+                && Scalar("SELECT cur FROM " + Tx.Q(target.Schema) + ".\"__identity\" WHERE tbl = $t", new Dictionary<string, object> { ["$t"] = target.Table }) is long l)
+                LastIdentity = l;
+            return n;
         }
 
         // ---------------- UPDATE ----------------
@@ -320,7 +330,7 @@ namespace SqlServer
         {
             var triggers = target.Schema == "temp" ? new List<Module>() : TriggersFor(target.Schema, target.Table, action);
             string key = target.Schema + "." + target.Table;
-            if (triggers.Count == 0 || runningTriggers.Contains(key)) return Exec(sql, prms);
+            if (triggers.Count == 0 || runningTriggers.Contains(key)) return NoteIdentity(target, action, Exec(sql, prms));
             int d = NextId();
             string ci = "__ci" + d, cd = "__cd" + d, tn = "__ct" + d;
             var cols = TableColumns(target.Schema, target.Table);
@@ -338,6 +348,7 @@ namespace SqlServer
             long n;
             try { n = Exec(sql, prms); }
             finally { Exec("DROP TRIGGER IF EXISTS temp." + Tx.Q(tn)); }
+            NoteIdentity(target, action, n);
             try
             {
                 var map = new Dictionary<string, MappedTable>(StringComparer.OrdinalIgnoreCase)
