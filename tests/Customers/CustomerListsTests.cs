@@ -112,6 +112,24 @@ namespace CustomersTests
 		}
 
 		[Fact]
+		public void ListRowAdded_ToATableWhoseTriggerAddsToAnother_GetsItsOwnID()
+		{
+			db.Exec("CREATE TABLE Counties_Log (id bigint IDENTITY(500,1) NOT NULL PRIMARY KEY, county varchar(50) NULL)");
+			db.Exec("CREATE TRIGGER tr_Counties_Log ON Counties AFTER INSERT AS INSERT INTO Counties_Log (county) SELECT county FROM inserted");
+			try
+			{
+				CalvaTia.Records.BaseRecord_List l = new CalvaTia.Records.BaseRecord_List(db.dbString);
+				l.Setup_SetQueryInfo("SELECT * FROM Counties WHERE 1 = 0", false, null);
+				l.Load();
+				DataRow r = l.dtList.Rows.Add();
+				r["county"] = "Marion";
+				l.Save();
+				Assert.Equal(db.Count("SELECT id FROM Counties WHERE county = 'Marion'"), Convert.ToInt32(r["id"]));
+			}
+			finally { db.Exec("DROP TRIGGER tr_Counties_Log"); }
+		}
+
+		[Fact]
 		public void NewWorkOrder_OfATaxableCustomer_IsTaxedAtItsCountysRate()
 		{
 			db.Exec("INSERT INTO Counties (county, tax_rate) VALUES ('Cowley', 0.0725)");

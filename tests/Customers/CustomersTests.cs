@@ -247,6 +247,20 @@ namespace CustomersTests
 		}
 
 		[Fact]
+		public void Customer_AddedToATableWhoseTriggerAddsToAnother_GetsItsOwnID()
+		{
+			db.Exec("CREATE TABLE Customers_Log (id bigint IDENTITY(500,1) NOT NULL PRIMARY KEY, name varchar(100) NULL)");
+			db.Exec("CREATE TRIGGER tr_Customers_Log ON Customers AFTER INSERT AS INSERT INTO Customers_Log (name) SELECT name FROM inserted");
+			try
+			{
+				EBisLib.Records.Customers.Customer c = new EBisLib.Records.Customers.Customer(db.dbString, "admin");
+				c.AddNew("Trigger Air");
+				Assert.Equal((long)db.Count("SELECT id FROM Customers WHERE name = 'Trigger Air'"), c.PrimaryKey);
+			}
+			finally { db.Exec("DROP TRIGGER tr_Customers_Log"); }
+		}
+
+		[Fact]
 		public void Picture_AttachedToAircraft_ListedOnItsMedia()
 		{
 			RensaTra.mdiMain main = LogIn();

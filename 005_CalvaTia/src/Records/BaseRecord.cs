@@ -122,6 +122,9 @@ namespace CalvaTia.Records
             try
             {
                 SqlCommandBuilder b = new SqlCommandBuilder(da);
+                //after the builder's handler, which makes the insert, so the insert reads its new id itself
+                da.RowUpdating -= new SqlRowUpdatingEventHandler(da_RowUpdating);
+                da.RowUpdating += new SqlRowUpdatingEventHandler(da_RowUpdating);
                 da.Update(dt);
                 dt.AcceptChanges();
             }
@@ -147,9 +150,17 @@ namespace CalvaTia.Records
         {
             if (e.StatementType == StatementType.Insert && e.Row.Table.Columns.Contains("id"))
             {
-                SqlCommand lastInsertIDCommand = new SqlCommand("SELECT @@IDENTITY", e.Command.Connection);
-                e.Row["id"] = Convert.ToInt64(lastInsertIDCommand.ExecuteScalar());
-                lastInsertIDCommand.Dispose();
+                e.Row["id"] = Convert.ToInt64(e.Command.Parameters["@new_id"].Value);
+            }
+        }
+
+        //The insert the command builder has made also reads the identity it made (SCOPE_IDENTITY: not one a trigger made)
+        private void da_RowUpdating(object sender, SqlRowUpdatingEventArgs e)
+        {
+            if (e.StatementType == StatementType.Insert && e.Row.Table.Columns.Contains("id") && e.Status == UpdateStatus.Continue)
+            {
+                e.Command.CommandText += "; SET @new_id = SCOPE_IDENTITY()";
+                e.Command.Parameters.Add("@new_id", SqlDbType.BigInt).Direction = ParameterDirection.Output;
             }
         }
         #endregion

@@ -193,6 +193,9 @@ namespace CalvaTia.Records
             {
                 //Save then accept
                 SqlCommandBuilder b = new SqlCommandBuilder(this.da);
+                //after the builder's handler, which makes each insert, so the insert reads its new id itself
+                da.RowUpdating -= new SqlRowUpdatingEventHandler(da_RowUpdating_NewID);
+                da.RowUpdating += new SqlRowUpdatingEventHandler(da_RowUpdating_NewID);
                 da.Update(this.dtList);
                 dtList.AcceptChanges();
 
@@ -246,11 +249,18 @@ namespace CalvaTia.Records
             if (e.StatementType == StatementType.Insert && !this.Setup_NoIDColumn)
             {
                 long val = 0;
-                SqlCommand lastInsertIDCommand = new SqlCommand("SELECT @@IDENTITY", this.da.SelectCommand.Connection);
-                val = Convert.ToInt64(lastInsertIDCommand.ExecuteScalar());
+                val = Convert.ToInt64(e.Command.Parameters["@new_id"].Value);
                 e.Row["id"] = val;
-                lastInsertIDCommand.Dispose();
-                lastInsertIDCommand = null;
+            }
+        }
+
+        // Handle an insert the command builder has made -- it also reads the id it made (SCOPE_IDENTITY: not one a trigger made)
+        private void da_RowUpdating_NewID(object sender, SqlRowUpdatingEventArgs e)
+        {
+            if (e.StatementType == StatementType.Insert && !this.Setup_NoIDColumn && e.Status == UpdateStatus.Continue)
+            {
+                e.Command.CommandText += "; SET @new_id = SCOPE_IDENTITY()";
+                e.Command.Parameters.Add("@new_id", SqlDbType.BigInt).Direction = ParameterDirection.Output;
             }
         }
 
