@@ -49,6 +49,19 @@ namespace BriroViaTests
 		}
 
 		[Fact]
+		public void LogBookNotesLeftUnsavedAreSavedWhenTheNextAircraftIsLoaded()
+		{
+			Maint_Helicopter m = new Maint_Helicopter();
+			using (Form f = Ui.Host(m))
+			{
+				m.LoadInfo(db.dbString, 1, "N110H", 0, false);
+				m.Notes = "hoist checked";
+				m.LoadInfo(db.dbString, 1, "N120H", 0, false);
+			}
+			Assert.Equal("hoist checked", db.Scalar("SELECT notes FROM Aircraft_Maint_Helicopter WHERE nnumber = 'N110H' AND wo_id = 0"));
+		}
+
+		[Fact]
 		public void EngineItemIsSavedWithItsDueTimesFromTheLogBook()
 		{
 			long ac = Helicopter("N200H");

@@ -61,7 +61,7 @@ namespace BriroVia.Aircraft
         private string dbString = "";
         /// <summary>
         /// Last-modified stamp of the loaded row as short date, a space and short time in the
-        /// current culture. It is empty from the start of LoadInfo until a row is shown.
+        /// current culture. LoadInfo empties it once any pending save has succeeded, until a row is shown.
         /// </summary>
         public string LastUpdated = "";
 
@@ -375,11 +375,6 @@ namespace BriroVia.Aircraft
 		/// </summary>
 		public void LoadInfo(string ConnectionString, long UserID, string RegNumber, long WO_ID, bool LockScreen)
 		{
-            // Both public values start empty for the new load, so a failed load leaves no stale
-            // notes or timestamp.
-            NotesOnLoad = "";
-            LastUpdated = "";
-
             // Stored before the save step below, so that save already uses the connection and user
             // passed to this call.
             dbString = ConnectionString;
@@ -399,6 +394,11 @@ namespace BriroVia.Aircraft
                     return;
                 }
             }
+
+            // Both public values start empty for the new load (after the pending save, which sends
+            // the notes), so a failed load leaves no stale notes or timestamp.
+            NotesOnLoad = "";
+            LastUpdated = "";
 
 			DataTable dt = new DataTable();
             // The record class returns either the record row or a single cell holding a message.
