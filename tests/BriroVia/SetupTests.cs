@@ -58,6 +58,24 @@ namespace BriroViaTests
 		}
 
 		[Fact]
+		public void NewNumberedListItemWithoutItsNumberIsRefusedByAdd()
+		{
+			Prefs_MediumList_Nums m = new Prefs_MediumList_Nums();
+			Prefs_SmallList_Num s = new Prefs_SmallList_Num();
+			using (Form f = Ui.Host(m))
+			using (Form g = Ui.Host(s))
+			{
+				m.Initialize(db.dbString, "Options_Rates", "name", "rate", "", "Name", "Rate", "", "Rates", "MAIN", "Shop");
+				Ui.Get<TextBox>(m, "txtItem").Text = "Overtime";
+				Assert.Equal(new[] { "Please enter a valid item and try again." }, Ui.Answering(DialogResult.OK, () => Ui.Get<Button>(m, "cmdAdd").PerformClick()));
+				s.Initialize(db.dbString, "Options_Rates", "name", "rate", "Name", "Rate", "Rates");
+				Ui.Get<TextBox>(s, "txtItem").Text = "Weekend";
+				Assert.Equal(new[] { "Please enter a valid item and try again." }, Ui.Answering(DialogResult.OK, () => Ui.Get<Button>(s, "cmdAdd").PerformClick()));
+			}
+			Assert.Equal(0L, Convert.ToInt64(db.Scalar("SELECT COUNT(*) FROM Options_Rates WHERE name IN ('Overtime', 'Weekend')")));
+		}
+
+		[Fact]
 		public void DeletingAPreferenceListItemLeavesNoOtherItemSelected()
 		{
 			Prefs_SmallList p = new Prefs_SmallList();

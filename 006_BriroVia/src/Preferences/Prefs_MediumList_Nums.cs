@@ -565,15 +565,15 @@ namespace BriroVia.Preferences
 			}
 			else
 			{
-				// Typing a new item with nothing picked makes Add act as Save. This path calls
-				// SaveRecord directly, so the number checks in cmdSave_Click are not applied here.
+				// Typing a new item with nothing picked makes Add act as Save, with the same number
+				// checks as cmdSave_Click.
 				if(id == "0" && listBox1.SelectedIndex == -1 && txtItem.Text.Trim() != "")
 				{
 					// if there is an item filled in the item description and nothing selected,
 					// that means the add button should place the options into the things to save.
 					// in other words, the add button is acting as a save button, so it needs to save the 
 					// information pretty much right away.
-					SaveRecord();
+					cmdSave_Click(sender, e);
 				}
 				else
 				{

@@ -607,7 +607,7 @@ namespace  BriroVia.Preferences
                 // of saving.
                 if (id == "0" && listBox1.SelectedIndex == -1 && txtItem.Text.Trim() != "")
                 {
-                    SaveRecord();
+                    cmdSave_Click(sender, e);
                 }
                 else
                 {
