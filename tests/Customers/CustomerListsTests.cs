@@ -134,9 +134,9 @@ namespace CustomersTests
 				l.Setup_SetQueryInfo("SELECT * FROM Counties WHERE 1 = 0", false, null);
 				l.Load();
 				DataRow r = l.dtList.Rows.Add();
-				r["county"] = "Marion";
+				r["county"] = "Sedgwick";
 				l.Save();
-				Assert.Equal(db.Count("SELECT id FROM Counties WHERE county = 'Marion'"), Convert.ToInt32(r["id"]));
+				Assert.Equal(db.Count("SELECT id FROM Counties WHERE county = 'Sedgwick'"), Convert.ToInt32(r["id"]));
 			}
 			finally { db.Exec("DROP TRIGGER tr_Counties_Log"); }
 		}
