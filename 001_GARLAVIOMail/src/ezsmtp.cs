@@ -1044,16 +1044,7 @@ namespace GARLAVIO.Mail
 				return value;
 
 			ArrayList chars = new ArrayList();
-			Encoding charEncoding;
-			try
-			{
-				charEncoding = Encoding.GetEncoding(charSet);
-			}
-			catch(System.Exception)
-			{
-				// A charset this system lacks gets the Latin-1 bytes
-				charEncoding = Encoding.GetEncoding("ISO-8859-1");
-			}
+			Encoding charEncoding = GetCharsetEncoding(charSet);
 
 			for(int charPos = 0; charPos < value.Length; charPos++)
 			{
@@ -1072,19 +1063,23 @@ namespace GARLAVIO.Mail
 			return "=?" + charSet + "?Q?" + buildCopy.Replace(" ", "_").ToString() + "?=";
 		}
 
-		private string PerformCharacterEncoding(string value, string charSet)
+		// The bytes a charset gives its letters; a charset this system lacks gets the Latin-1 bytes
+		private static Encoding GetCharsetEncoding(string charSet)
 		{
-			ArrayList chars = new ArrayList();
-			Encoding charEncoding;
 			try
 			{
-				charEncoding = Encoding.GetEncoding(charSet);
+				return Encoding.GetEncoding(charSet);
 			}
 			catch(System.Exception)
 			{
-				// A charset this system lacks gets the Latin-1 bytes
-				charEncoding = Encoding.GetEncoding("ISO-8859-1");
+				return Encoding.GetEncoding("ISO-8859-1");
 			}
+		}
+
+		private string PerformCharacterEncoding(string value, string charSet)
+		{
+			ArrayList chars = new ArrayList();
+			Encoding charEncoding = GetCharsetEncoding(charSet);
 
 			for(int charPos = 0; charPos < value.Length; charPos++)
 			{
