@@ -69,6 +69,39 @@ namespace MasterPartsTests
 			}
 		}
 
+		// CalvaTia's DownloadFile, given such a service's address with a query string, names the file from the address's path
+		[Fact]
+		public void DownloadFile_FromAnAddressWithAQueryString_NamesTheFileByItsPath()
+		{
+			string root = AppDomain.CurrentDomain.BaseDirectory;
+			while (root != null && !Directory.Exists(Path.Combine(root, "010_UpgradeDB32005"))) root = Path.GetDirectoryName(root);
+			root = root ?? Environment.GetEnvironmentVariable("REPO_ROOT");
+			int port = FreePort();
+			string dir = Path.Combine(Path.GetTempPath(), "download" + port);
+			Process stock = StartupTests.StartupDb.Start("dotnet", "\"" + Path.Combine(root, "stubs", "OutsideStock", "bin", "Debug", "OutsideStock.dll") + "\" --port " + port
+				+ " --data \"" + Path.Combine(root, "tests", "MasterParts", "outside_stock.xml") + "\"");
+			try
+			{
+				for (int i = 0; ; i++)
+				{
+					try { using (TcpClient c = new TcpClient("127.0.0.1", port)) { } break; }
+					catch (SocketException) { if (i > 100) throw; Thread.Sleep(200); }
+				}
+				CalvaTia.Web.DownloadFile download = new CalvaTia.Web.DownloadFile();
+				download.FileURL = "http://127.0.0.1:" + port + "/stock.xml?part_number=MP-OUT-1&zip=66101";
+				download.PathToDownloadTo = dir;
+				download.Download();
+
+				Assert.Equal("stock.xml", Path.GetFileName(download.AfterDownload_FullPathLocation.Replace('\\', '/')));
+				Assert.Contains("Prairie Aero Parts", File.ReadAllText(download.AfterDownload_FullPathLocation));
+			}
+			finally
+			{
+				try { stock.Kill(); stock.WaitForExit(5000); } catch (Exception) { }
+				try { Directory.Delete(dir, true); } catch (Exception) { }
+			}
+		}
+
 		static int FreePort()
 		{
 			TcpListener l = new TcpListener(IPAddress.Loopback, 0);

@@ -256,7 +256,8 @@ namespace CalvaTia.Text
 		{
 			try
 			{
-				return FullURL.Substring(FullURL.LastIndexOf("/")+1);
+				string path = FullURL.Split('?')[0];
+				return path.Substring(path.LastIndexOf("/")+1);
 			}
 			catch(Exception){ return ""; }
 		}
