@@ -22,21 +22,12 @@ namespace MasterPartsTests
 		[Fact]
 		public void MasterParts_OutsideQtys_ListsTheStandInsStockOfThePart()
 		{
-			string root = AppDomain.CurrentDomain.BaseDirectory;
-			while (root != null && !Directory.Exists(Path.Combine(root, "010_UpgradeDB32005"))) root = Path.GetDirectoryName(root);
-			root = root ?? Environment.GetEnvironmentVariable("REPO_ROOT");
 			int port = FreePort(), closed = FreePort();
 			while (closed == port) closed = FreePort();
-			Process stock = StartupTests.StartupDb.Start("dotnet", "\"" + Path.Combine(root, "stubs", "OutsideStock", "bin", "Debug", "OutsideStock.dll") + "\" --port " + port
-				+ " --data \"" + Path.Combine(root, "tests", "MasterParts", "outside_stock.xml") + "\"");
+			Process stock = StartOutsideStock(port);
 			RensaTra.mdiMain main = new RensaTra.mdiMain();
 			try
 			{
-				for (int i = 0; ; i++)
-				{
-					try { using (TcpClient c = new TcpClient("127.0.0.1", port)) { } break; }
-					catch (SocketException) { if (i > 100) throw; Thread.Sleep(200); }
-				}
 				db.Exec("INSERT INTO MParts_OutsideSources (loc_id, name, url) VALUES ('L1', 'Closed Network', 'http://127.0.0.1:" + closed + "/'), "
 					+ "('L1', 'Parts Network', 'http://127.0.0.1:" + port + "/'), ('L2', 'Other Network', 'http://127.0.0.1:" + port + "/')");
 				db.Exec("INSERT INTO Company_Info (company_name, loc_id, zip) VALUES ('', 'L1', '66101')");
@@ -73,20 +64,11 @@ namespace MasterPartsTests
 		[Fact]
 		public void DownloadFile_FromAnAddressWithAQueryString_NamesTheFileByItsPath()
 		{
-			string root = AppDomain.CurrentDomain.BaseDirectory;
-			while (root != null && !Directory.Exists(Path.Combine(root, "010_UpgradeDB32005"))) root = Path.GetDirectoryName(root);
-			root = root ?? Environment.GetEnvironmentVariable("REPO_ROOT");
 			int port = FreePort();
 			string dir = Path.Combine(Path.GetTempPath(), "download" + port);
-			Process stock = StartupTests.StartupDb.Start("dotnet", "\"" + Path.Combine(root, "stubs", "OutsideStock", "bin", "Debug", "OutsideStock.dll") + "\" --port " + port
-				+ " --data \"" + Path.Combine(root, "tests", "MasterParts", "outside_stock.xml") + "\"");
+			Process stock = StartOutsideStock(port);
 			try
 			{
-				for (int i = 0; ; i++)
-				{
-					try { using (TcpClient c = new TcpClient("127.0.0.1", port)) { } break; }
-					catch (SocketException) { if (i > 100) throw; Thread.Sleep(200); }
-				}
 				CalvaTia.Web.DownloadFile download = new CalvaTia.Web.DownloadFile();
 				download.FileURL = "http://127.0.0.1:" + port + "/stock.xml?part_number=MP-OUT-1&zip=66101";
 				download.PathToDownloadTo = dir;
@@ -99,6 +81,21 @@ namespace MasterPartsTests
 			{
 				try { stock.Kill(); stock.WaitForExit(5000); } catch (Exception) { }
 				try { Directory.Delete(dir, true); } catch (Exception) { }
+			}
+		}
+
+		// the outside stock stand-in on the port, given tests/MasterParts/outside_stock.xml, once it listens there
+		static Process StartOutsideStock(int port)
+		{
+			string root = AppDomain.CurrentDomain.BaseDirectory;
+			while (root != null && !Directory.Exists(Path.Combine(root, "010_UpgradeDB32005"))) root = Path.GetDirectoryName(root);
+			root = root ?? Environment.GetEnvironmentVariable("REPO_ROOT");
+			Process stock = StartupTests.StartupDb.Start("dotnet", "\"" + Path.Combine(root, "stubs", "OutsideStock", "bin", "Debug", "OutsideStock.dll") + "\" --port " + port
+				+ " --data \"" + Path.Combine(root, "tests", "MasterParts", "outside_stock.xml") + "\"");
+			for (int i = 0; ; i++)
+			{
+				try { using (TcpClient c = new TcpClient("127.0.0.1", port)) { } return stock; }
+				catch (SocketException) { if (i > 100) { stock.Kill(); throw; } Thread.Sleep(200); }
 			}
 		}
 
